@@ -1,0 +1,227 @@
+#region 程序段一
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.Xpo;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Columns;
+using ZalneNex;
+
+namespace eldaVex.Administraton
+{
+    /// <summary>
+    /// 销售流水单
+    /// </summary>
+    public partial class dlgSaleList : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        #region 菜单处理
+        /// <summary>
+        /// 删除选中的销售流水
+        /// </summary>
+        private void DeleteSelectedSales()
+        {
+            // 没有数据
+            if (0 == OiLhbJ0D0DHdBbqOmuK6(LLgCKdhrowT))
+            {
+                // 提示
+                NLwH5L05r9jw4AE8F7ew(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145166));
+                // Leaving here when the grid is empty means selectedRows below always has at least
+                // one element, so selectedRows[0] cannot go out of range.
+                return;
+            }// if
+            // 权限判断
+            if (!HiQxYu05sAxmSBANZQZR(Ymqn6C0IQw0ethYolpiP()))
+            {
+                // The permission check comes after the empty check and before confirmation, so the
+                // user is never asked to confirm a delete they may not perform.
+                return;
+            }// if
+            // 删除确认
+            if (!kw7ngp0DvvLGE85feLNY(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145242)))
+            {
+                // Cancelling the confirmation returns before any transaction is opened, so there
+                // is nothing to roll back.
+                return;
+            }// if
+            // 检索选中行序列
+            int[] selectedRows = LLgCKdhrowT.GetSelectedRows();
+            // 首个选中行
+            int firstRow = selectedRows[0];
+            // 销售主键列表
+            string strIds = "";
+            // 定义做成伝票
+            string strIdSlip = "";
+            // 已处理的主键
+            List<int> idList = new List<int>();
+            // 检索销售主键
+            for (int indexRow = 0; indexRow < selectedRows.Length; indexRow++)
+            {
+                // firstRow was taken before this loop; after the reload the grid is positioned one
+                // row above it, the row just before the first deleted one.
+                int rowHandle = selectedRows[indexRow];
+                // The key column is read per row handle, not per visible index, because selected
+                // rows come from the grid as handles.
+                object value = LLgCKdhrowT.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+                // 非主键值
+                if (!(value is int))
+                {
+                    continue;
+                }// if
+                // Only int cells count as sale keys, so rows whose key cell is null or another
+                // type are skipped and never deleted or logged.
+                int id = (int)value;
+                // 重复主键
+                if (idList.Contains(id))
+                {
+                    // A key already collected is skipped, so the same sale is never deleted twice
+                    // or written twice into the log.
+                    continue;
+                }// if
+                // The key is recorded before the slip text is read, so every later check for
+                // duplicates sees it.
+                idList.Add(id);
+                //1.订单识别名，订货号(流水号）
+                string strParam = LLgCKdhrowT.GetRowCellValue(rowHandle,
+                    TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145146)) as string;
+                // 保存主键序列
+                strIds = strIds + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17348) + id.ToString();
+                // 保存实体识别值序列
+                strIdSlip = strIdSlip + strParam + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10074);
+            }// for
+            // 去掉开头的分隔符
+            strIds = (string)wKgodi0D2AEGS4eaSUE7(strIds, 0, 1);
+            // 开始事务
+            AbqHjy05mDtjrkhmDLWW(RfHTcn05uYkhmJ0UlIvO());
+            // 删除
+            if (!c2e3Bk0DjUut2Ya5iOBc(strIds))
+            {
+                // 回滚
+                LrcbQ105Y2KOZosE960J(RfHTcn05uYkhmJ0UlIvO());
+                // On a failed delete the transaction is rolled back first and only then this
+                // follow-up runs, so no log entry is written for sales that were not removed.
+                crp2qP0DokiXxy78wEli();
+                return;
+            }// if
+            // log记录
+            lb5L2h05X6ka5ZqgCwLO(eldaVex.Data.LogType.DeleteSale, strIdSlip);
+            // 提交
+            tstkxc05Bg6G6ZqENxlm(RfHTcn05uYkhmJ0UlIvO());
+            // The log entry is written before the commit, so it sits inside the same transaction
+            // as the delete.
+            O4icbQ0D92lTMyIuBimc(Ymqn6C0IQw0ethYolpiP());
+            // 定位到删除前的行
+            k8HohR0Dxfq7TXfCDnw3(LLgCKdhrowT, firstRow - 1);
+            // 重新读入
+            wwmr0Q0DJNRBZicZiLOs();
+        }// function(DeleteSelectedSales)
+
+        /// <summary>
+        /// 显示帮助
+        /// </summary>
+        private void ShowHelp()
+        {
+            // Help opens on the topic for this screen, with this form passed as the owner.
+            MqglnE0DRW1oHKt8B6Dd(DLM8VS0I1fDUdNPv6jMZ(), this, ZalneNex.Utility.HelpType.销售统计);
+        }// function(ShowHelp)
+
+        /// <summary>
+        /// 菜单点击
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="f"></param>
+        private void OnCommand1Clicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        {
+            // The first three menu links pass straight to handlers that take no arguments; the
+            // event arguments are not used.
+            wEwCIm6oDjl();
+        }// function(OnCommand1Clicked)
+
+        /// <summary>
+        /// 菜单点击
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="f"></param>
+        private void OnCommand2Clicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        {
+            aqOCI2RTERS();
+        }// function(OnCommand2Clicked)
+
+        /// <summary>
+        /// 菜单点击
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="f"></param>
+        private void OnCommand3Clicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        {
+            V8mCI75YhC0();
+        }// function(OnCommand3Clicked)
+
+        /// <summary>
+        /// 删除菜单点击
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="f"></param>
+        private void OnDeleteClicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        {
+            // Delete, print, export and help each call a single method, so the same actions can be
+            // started from elsewhere without a menu event.
+            DeleteSelectedSales();
+        }// function(OnDeleteClicked)
+
+        /// <summary>
+        /// 打印菜单点击
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="f"></param>
+        private void OnPrintClicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        {
+            // The true argument is passed on to Print unchanged.
+            Print(true);
+        }// function(OnPrintClicked)
+
+        /// <summary>
+        /// 导出菜单点击
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="f"></param>
+        private void OnExportClicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        {
+            Export();
+        }// function(OnExportClicked)
+
+        /// <summary>
+        /// 帮助菜单点击
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="f"></param>
+        private void OnHelpClicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        {
+            ShowHelp();
+        }// function(OnHelpClicked)
+        #endregion
+
+        #region 画面初始化
+        /// <summary>
+        /// 菜单事件绑定
+        /// </summary>
+        private void InitMenuEvents()
+        {
+            // 按钮事件绑定
+            dIZhOx0DqyGkVPgiUuZ1(ipHCKnBj7SD, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand1Clicked));
+            // Each link is wired to exactly one handler here; calling this method twice would bind
+            // every handler a second time.
+            dIZhOx0DqyGkVPgiUuZ1(GnPCKfX7AoL, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand2Clicked));
+            dIZhOx0DqyGkVPgiUuZ1(kiJCKDy9jTi, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand3Clicked));
+            dIZhOx0DqyGkVPgiUuZ1(xyNCKa2ngQU, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnDeleteClicked));
+            dIZhOx0DqyGkVPgiUuZ1(lEhCK4ijg8L, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnPrintClicked));
+            dIZhOx0DqyGkVPgiUuZ1(sQUCKrRh9SA, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnExportClicked));
+            dIZhOx0DqyGkVPgiUuZ1(n0NCKBkwhBo, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnHelpClicked));
+        }// function(InitMenuEvents)
+        #endregion
+
+    }
+}
+#endregion

@@ -1,0 +1,6 @@
+using eldaVex.Temp;
+
+namespace eldaVex.Basic {
+    public partial class dlgGoodsIn : dlgBaseAddEdit {
+    }
+}

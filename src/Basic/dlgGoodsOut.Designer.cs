@@ -1,0 +1,18 @@
+namespace eldaVex.Basic
+{
+    public partial class dlgGoodsOut : eldaVex.Temp.dlgBaseAddEdit
+    {
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (DpoWraUeOld != null))
+            {
+                DpoWraUeOld.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using ZalneNex;
+using eldaVex.Data.Model;
+using eldaVex.FormShows;
+using System.Runtime.CompilerServices;
+
+
+namespace eldaVex.Data {
+    public partial class DataCRUD {
+    }
+}

@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using DevExpress.XtraEditors;
+using System.Data;
+using myDataAccess;
+using DevExpress.Data;
+
+namespace eldaVex.Member
+{
+    public partial class dlgMemberBalanceSheet : XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        /// <summary>
+        /// 显示会员收支明细
+        /// </summary>
+        /// <param name="nID"></param>
+        public static void ShowDetail(int nID)
+        {
+            dlgMemberBalanceSheet oDlg;
+            oDlg = new dlgMemberBalanceSheet();
+            // The member ID is set before SetDateRange, so the period change triggered there
+            // refreshes against this member once the form has loaded.
+            oDlg.nekWh8XHb7G.EditValue = nID;
+            oDlg.SetDateRange(DateTime.MinValue, DateTime.MaxValue);
+            ZalneNex.Utility.DlgWindowsMgr.ShowDialog(oDlg);
+        }
+
+        /// <summary>
+        /// New
+        /// </summary>
+        public dlgMemberBalanceSheet()
+        {
+            InitializeComponent();
+
+            Init();
+        }
+
+        /// <summary>
+        /// New
+        /// </summary>
+        /// <param name="nID"></param>
+        public dlgMemberBalanceSheet(int nID)
+        {
+            InitializeComponent();
+
+            Init();
+
+            nekWh8XHb7G.EditValue = nID;
+        }
+
+        /// <summary>
+        /// 窗体加载，初始化并绑定数据
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dlgMemberBalanceSheet_Load(object sender, EventArgs e)
+        {
+            jqTetv9Uy9vWXxyy99tL(anFWhTFiXmV, new DevExpress.XtraGrid.Columns.GridColumn[0]);
+            c6jw9w9U3gXW2dC5KWmq(vc4QjK9KtXI365N1c1tp(anFWhTFiXmV), true);
+            NnuCZu9UTZ70wkBkfJu4(nekWh8XHb7G);
+
+            QrCWh2dyrd9.Properties.Items.AddRange(new string[] { "", TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19608), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19616), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19624) });
+            QrCWh2dyrd9.SelectedIndex = 0;
+
+            InitHelp();
+            InitPopMenu();
+
+            XeLFi49U1AYE2YyCtkbt(DevAccess.Db, anFWhTFiXmV, vYEWhtMLvYd, skGf0g9UtNf8xnxevKYb(this), Ob9P8R9UYvV48NEuci2x(eldaVex.Data.PowerType.Others_ConfigureColumn), Ob9P8R9UYvV48NEuci2x(eldaVex.Data.PowerType.Others_ConfigureColumn));
+
+            // The flag is set only after all setup is done; RefreshTheData and Filter do nothing
+            // until then.
+            fYPWhl89aRd = true;
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+
+
+        #region 初始化基本数据
+
+        /// <summary>
+        /// 初始化信息
+        /// </summary>
+        private void InitHelp()
+        {
+            vSvg609UM2kONv7FEZ4R(DevAccess.Db, this, ZalneNex.Utility.HelpType.会员收支明细);
+            U5YXkj9UwGg8lS5lOkj9(DevAccess.Db, D6EWh1sTRbT, ZalneNex.Utility.HelpType.会员收支明细);
+            U5YXkj9UwGg8lS5lOkj9(DevAccess.Db, EKVWhX7rrCN, ZalneNex.Utility.HelpType.会员收支明细);
+
+
+            qd8JTi9U6My5D9M4jNqY(hffWhvs7mMP);
+        }
+
+        /// <summary>
+        /// 初始化日期和时间段
+        /// </summary>
+        private void Init()
+        {
+            jJXWhk5aOJE.EditValue = DateTime.Today;
+            cVgWhdVQKF7.EditValue = DateTime.Today;
+            jJXWhk5aOJE.EditValueChanged += new EventHandler(RefreshTheData);
+            cVgWhdVQKF7.EditValueChanged += new EventHandler(RefreshTheData);
+
+            hffWhvs7mMP.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
+            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
+            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
+            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
+            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
+            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
+            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+            hffWhvs7mMP.SelectedIndexChanged += new EventHandler(OnPeriodChanged);
+            // Setting the index after the handler is attached makes OnPeriodChanged run once now,
+            // so the date editors match the default period.
+            hffWhvs7mMP.SelectedIndex = 1;
+        }
+
+        /// <summary>
+        /// 设置查询的时间段
+        /// </summary>
+        /// <param name="dtBegin"></param>
+        /// <param name="dtEnd"></param>
+        private void SetDateRange(DateTime dtBegin, DateTime dtEnd)
+        {
+            // Passing DateTime.MinValue selects the last period entry, index 6, instead of setting
+            // the dates. ShowDetail uses this to open the dialog on every record for the member.
+            if (dtBegin == DateTime.MinValue)
+            {
+                hffWhvs7mMP.SelectedIndex = 6;
+                return;
+            }
+            jJXWhk5aOJE.EditValue = dtBegin;
+            cVgWhdVQKF7.EditValue = dtEnd;
+        }
+
+        #endregion
+
+
+
+        #region 表格数据绑定
+
+        /// <summary>
+        /// 执行数据绑定
+        /// </summary>
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            // The flag is false until the form's Load handler has finished. This keeps the date
+            // editors' change handlers, which Init wires up and fires early, from querying before
+            // the grid and the member ID are set.
+            if (!fYPWhl89aRd)
+                return;
+            // A member ID is required; without an int in the editor, no query is run and the grid
+            // keeps its old data.
+            if (!(nekWh8XHb7G.EditValue is int))
+                return;
+            // The grid's state and focused row are captured before the data source is replaced,
+            // then restored after filtering, so a refresh does not lose the user's place.
+            bool bState = z1Qw8n9UzX99UY7eN5U3(anFWhTFiXmV);
+            int nRow = A9ag8j9dpJujx6MfDtca(anFWhTFiXmV);
+            int nID = (int)nekWh8XHb7G.EditValue;
+            string sDate = "";
+            // The last period entry means "all records", and for it the date condition is left
+            // empty so the query is not limited by date.
+            if (hffWhvs7mMP.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646))
+            {
+                sDate = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(148560), Htg14i9dECIVDgO5vuap(jJXWhk5aOJE, cVgWhdVQKF7));
+            }
+            string sSql = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(183782), nID, sDate);
+            DataTable dt = (DataTable)oaxKB69dn1YiHN3AhJyd(DevAccess.Db, sSql);
+            HZHWhwl63Zp.DataSource = dt;
+            Filter();
+            axMuHA9dj57KbWxF2dBH(anFWhTFiXmV, bState, nRow);
+        }
+
+
+
+        #region 用于数据绑定的函数
+        /// <summary>
+        /// 过滤表格数据
+        /// </summary>
+        protected void Filter()
+        {
+            if (!fYPWhl89aRd)
+                return;
+
+            string sSql = "";
+            if (O6lWhfh1cbW.Text.Trim() != "")
+            {
+                sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9800), O6lWhfh1cbW.Text.Trim());
+            }
+
+            // The record-kind clause is added only when exactly one of the two boxes is checked.
+            // With both or neither checked, no kind condition is applied.
+            if (aqUWhrcbo4U.Checked && !T18Wh4Wropq.Checked)
+            {
+                sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186190));
+            }
+            else if (!aqUWhrcbo4U.Checked && T18Wh4Wropq.Checked)
+            {
+                sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186222));
+            }
+
+            // Index 0 is the blank item added in the Load handler, which means no amount
+            // comparison. Indexes 1 to 3 compare against the numeric value.
+            switch (QrCWh2dyrd9.SelectedIndex)
+            {
+                case 1:
+                    sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186254), WfPWhmv6JuB.Value);
+                    break;
+                case 2:
+                    sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186348), WfPWhmv6JuB.Value);
+                    break;
+                case 3:
+                    sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186442), WfPWhmv6JuB.Value);
+                    break;
+            }
+
+
+            if (sSql.Length > 0)
+            {
+                // Each filter clause is appended with a leading connector, so the connector's
+                // length is stripped from the front of the joined string. The first clause then
+                // starts cleanly. This only works if every clause above begins with that same
+                // prefix.
+                sSql = sSql.Remove(0, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(3880).Length);
+            }
+            try
+            {
+                (HZHWhwl63Zp.DataSource as DataTable).DefaultView.RowFilter = sSql;
+            }
+            catch (System.Exception ex)
+            {
+                ob8RTd9d70E2ngyooIpa(ex, Qq2ppj9d4CAgeLasHYsl(), new string[] { sSql });
+            }
+        }
+        #endregion
+
+        #endregion
+
+    }
+}

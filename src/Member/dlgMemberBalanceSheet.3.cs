@@ -1,0 +1,332 @@
+namespace eldaVex.Member
+{
+    using System;
+    using DevExpress.XtraEditors;
+    using ZalneNex.Interface;
+
+    public partial class dlgMemberBalanceSheet : XtraForm, IRefresh, IPrint, IExport
+    {
+        private void OnPeriodChanged(object e, System.EventArgs f)
+        {
+            // The flag stops member and filter handlers from refreshing while the date editors are
+            // set here. Its old value is kept so a caller that had already cleared it, such as
+            // OnResetClick, still finds it cleared afterwards.
+            bool refreshEnabled = fYPWhl89aRd;
+            if (refreshEnabled)
+            {
+                fYPWhl89aRd = false;
+            }
+            switch ((string)CGpSk29dlXceZmYt2HqI(hffWhvs7mMP))
+            {
+                case "今日":
+                    jJXWhk5aOJE.DateTime = cVgWhdVQKF7.DateTime = DateTime.Now;
+                    break;
+                case "最近30天":
+                    jJXWhk5aOJE.DateTime = DateTime.Now.AddDays(-30);
+                    cVgWhdVQKF7.DateTime = DateTime.Now;
+                    break;
+                case "本月":
+                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-"));
+                    // The end date is the start plus one month minus one day, which is the last
+                    // day of that month. A start of 1 Feb 2024 gives 29 Feb 2024.
+                    cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(1).AddDays(-1);
+                    break;
+                case "上月":
+                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-"));
+                    cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(1).AddDays(-1);
+                    break;
+                case "本周":
+                    {
+                        // This rounds the current month down to the first month of its quarter.
+                        // May gives (5-1)/3*3+1 = 4, so the range runs from 1 Apr to 30 Jun.
+                        int o = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+                        string s = DateTime.Now.ToString("yyyy-*-1").Replace("*", o.ToString());
+                        jJXWhk5aOJE.DateTime = DateTime.Parse(s);
+                        cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(3).AddDays(-1);
+                    }
+                    break;
+                case "本季度":
+                    // The range is the whole current calendar year, from 1 Jan to 31 Dec.
+                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-1-1"));
+                    cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddYears(1).AddDays(-1);
+                    break;
+                // Any other text, such as a custom period, leaves both dates as the user set them.
+                default:
+                    break;
+            }
+            r5KHPo9di3cZDac5H0ft(jJXWhk5aOJE, LdQwkc9d9yj6SBA23Njr(CGpSk29dlXceZmYt2HqI(hffWhvs7mMP), "本年度"));
+            r5KHPo9di3cZDac5H0ft(cVgWhdVQKF7, LdQwkc9d9yj6SBA23Njr(CGpSk29dlXceZmYt2HqI(hffWhvs7mMP), "本年度"));
+            // The flag is set again only if it was set on entry.
+            if (refreshEnabled)
+            {
+                fYPWhl89aRd = true;
+            }
+            // The grid is reloaded on every period change, even when neither date changed.
+            RefreshTheData(null, System.EventArgs.Empty);
+        }
+
+        private void OnFilterChanged(object e, System.EventArgs f)
+        {
+            Filter();
+        }
+
+        /// <summary>
+        /// OnResetClick clears the flag while the controls are reset, so each change does not
+        /// trigger its own reload. A single refresh follows at the end.
+        /// </summary>
+        private void OnResetClick(object e, System.EventArgs f)
+        {
+            fYPWhl89aRd = false;
+            QrCWh2dyrd9.SelectedIndex = 0;
+            WfPWhmv6JuB.Value = 0M;
+            hffWhvs7mMP.Text = "本年度";
+            fYPWhl89aRd = true;
+            RefreshTheData(null, System.EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// At least one of the two include options must stay checked. When both would be cleared,
+        /// the other box is checked again. Its change event then runs the filter.
+        /// </summary>
+        private void OnIncludeOptionChanged(object e, System.EventArgs f)
+        {
+            if (KGBLwM9doebBmxmdWm7E(aqUWhrcbo4U) || KGBLwM9doebBmxmdWm7E(T18Wh4Wropq))
+            {
+                Filter();
+            }
+            else
+            {
+                aaydO79d8Lj4Z6N6q7rd(T18Wh4Wropq, true);
+            }
+        }
+
+        /// <summary>
+        /// This mirrors OnIncludeOptionChanged with the roles of the two boxes swapped.
+        /// </summary>
+        private void OnIncludeOtherOptionChanged(object e, System.EventArgs f)
+        {
+            if (KGBLwM9doebBmxmdWm7E(aqUWhrcbo4U) || KGBLwM9doebBmxmdWm7E(T18Wh4Wropq))
+            {
+                Filter();
+            }
+            else
+            {
+                aaydO79d8Lj4Z6N6q7rd(aqUWhrcbo4U, true);
+            }
+        }
+
+        private void OnEditClick(object e, System.EventArgs f)
+        {
+            System.Data.DataRow m;
+            int o;
+            // Nothing happens when no grid row is focused.
+            if ((m = (System.Data.DataRow)Vy9SuL9dcVE4MsLgmfRc(anFWhTFiXmV)) == null)
+            {
+                return;
+            }
+            if (!xRmS5L9dbIHoLBuWlFeN(Osa7Bh9UrTJjAXesPNpN()))
+            {
+                return;
+            }
+            // Entries whose caption marks them as deleted cannot be edited. The user gets a
+            // message and no dialog opens.
+            if (pjtfGH9dURqpci2SUnOL(jXFAJI9dKHvRFRGeb2dT(m, "DeletedCaption").ToString(), "已删除"))
+            {
+                KZVIMC9ddyX099VQ76ZW("已删除记录，无法修改！"); return;
+            }
+            // The cast to int throws if the column holds DBNull or a value of another type.
+            o = (int)jXFAJI9dKHvRFRGeb2dT(m, ") DanJuIndex");
+            // The grid is reloaded only when the call returns true.
+            if (K4LVNX9dQIVKadjJKvVO(o, 0))
+            {
+                RefreshTheData(null, System.EventArgs.Empty);
+            }
+        }
+
+        private void OnDeleteClick(object e, System.EventArgs f)
+        {
+            System.Data.DataRow m;
+            int o;
+            // With no row focused, the user sees a message and nothing is deleted.
+            if ((m = (System.Data.DataRow)Vy9SuL9dcVE4MsLgmfRc(anFWhTFiXmV)) == null)
+            {
+                KZVIMC9ddyX099VQ76ZW("不能删除与交易有关的的记录！");
+                return;
+            }
+            o = (int)jXFAJI9dKHvRFRGeb2dT(m, ") DanJuIndex");
+            // The arguments are passed in the opposite order from OnEditClick. The grid is
+            // reloaded only when the call returns true.
+            if (K4LVNX9dQIVKadjJKvVO(0, o))
+            {
+                RefreshTheData(null, System.EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// bPreview is not read, so printing behaves the same for both values.
+        /// </summary>
+        public void Print(bool bPreview)
+        {
+            XUQOpe9dC7LjFXddH2sr(HZHWhwl63Zp, CGpSk29dlXceZmYt2HqI(this));
+        }
+
+        public void Export()
+        {
+            tuHMH29dPYtyV2Nsrftu(HZHWhwl63Zp, CGpSk29dlXceZmYt2HqI(this));
+        }
+
+        private void OnPrintClick(object e, System.EventArgs f)
+        {
+            Print(true);
+        }
+
+        private void OnExportClick(object e, System.EventArgs f)
+        {
+            Export();
+        }
+
+        /// <summary>
+        /// This binds the popup menu items to their click handlers. Calling it more than once may
+        /// attach the same handler again.
+        /// </summary>
+        public void InitPopMenu()
+        {
+            CZut7Q9dgfyT7QrvdlMN(KfRWhGs2JIb, new System.EventHandler(OnDeleteClick));
+            CZut7Q9dgfyT7QrvdlMN(GLOWhVP6lF3, new System.EventHandler(OnEditClick));
+            CZut7Q9dgfyT7QrvdlMN(qGKWhee1llT, new System.EventHandler(OnPrintClick));
+            CZut7Q9dgfyT7QrvdlMN(SEYWhJbEtVc, new System.EventHandler(OnExportClick));
+            CZut7Q9dgfyT7QrvdlMN(Fs5WhRl1Xyj, new System.EventHandler(OnGridOptionsClick));
+        }
+
+        private void OnGridOptionsClick(object e, System.EventArgs f)
+        {
+            MOLpBE9drx2csopDoooO(anFWhTFiXmV);
+        }
+
+        /// <summary>
+        /// A double-click on the grid goes through the edit menu item.
+        /// </summary>
+        private void OnGridDoubleClick(object e, System.EventArgs f)
+        {
+            c8M6vI9ds397gwoWYD9T(GLOWhVP6lF3);
+        }
+
+        private void OnMemberChanged(object e, System.EventArgs f)
+        {
+            // A change of member refreshes only while the flag is set and the selected value is an
+            // int. Clearing the selection does not reload the grid.
+            if (fYPWhl89aRd)
+            {
+                if (oyfsR39UOGPSC5vQ240o(nekWh8XHb7G) is int)
+                {
+                    RefreshTheData(null, System.EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// These static helpers cast their object argument directly. Passing the wrong type throws
+        /// InvalidCastException.
+        /// </summary>
+        internal static void DisposeObject(object e)
+        {
+            ((System.IDisposable)e).Dispose();
+        }
+
+        internal static void DisposeForm(object e, bool f)
+        {
+            ((DevExpress.XtraEditors.XtraForm)e).Dispose(f);
+        }
+
+        internal static bool AlwaysTrue()
+        {
+            return true;
+        }
+
+        internal static bool AlwaysFalse()
+        {
+            return false;
+        }
+
+        internal static void SuspendControlLayout(object e)
+        {
+            ((System.Windows.Forms.Control)e).SuspendLayout();
+        }
+
+        internal static void BeginInitObject(object e)
+        {
+            ((System.ComponentModel.ISupportInitialize)e).BeginInit();
+        }
+
+        internal static object GetCheckEditProperties(object e)
+        {
+            return   ((DevExpress.XtraEditors.CheckEdit)e).Properties;
+        }
+
+        internal static object GetGridLookUpEditProperties(object e) { return((DevExpress.XtraEditors.GridLookUpEdit)e).Properties; }
+
+        internal static object GetCalcEditProperties(object e) { return((DevExpress.XtraEditors.CalcEdit)e).Properties; }
+
+        internal static object GetComboBoxEditProperties(object e) { return((DevExpress.XtraEditors.ComboBoxEdit)e).Properties; }
+
+        internal static object GetDateEditProperties(object e) { return((DevExpress.XtraEditors.DateEdit)e).Properties; }
+
+        internal static object GetVistaTimeProperties(object e) { return((DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)e).VistaTimeProperties; }
+
+        internal static object GetTextEditProperties(object e) { return((DevExpress.XtraEditors.TextEdit)e).Properties; }
+
+        internal static void SuspendFormLayout(object e)
+        {
+            ((DevExpress.XtraEditors.XtraForm)e).SuspendLayout();
+        }
+
+        internal static object GetToolStripItems(object e) { return((System.Windows.Forms.ToolStrip)e).Items; }
+
+        internal static void AddToolStripItems(object e, object f)
+        {
+            ((System.Windows.Forms.ToolStripItemCollection)e).AddRange((System.Windows.Forms.ToolStripItem[])f);
+        }
+
+        internal static void SetControlName(object e, object f)
+        {
+            ((System.Windows.Forms.Control)e).Name = (string)f;
+        }
+
+        internal static void SetControlSize(object e, System.Drawing.Size f)
+        {
+            ((System.Windows.Forms.Control)e).Size = f;
+        }
+
+        internal static void SetToolStripItemName(object e, object f)
+        {
+            ((System.Windows.Forms.ToolStripItem)e).Name = (string)f;
+        }
+
+        internal static void SetToolStripItemSize(object e, System.Drawing.Size f)
+        {
+            ((System.Windows.Forms.ToolStripItem)e).Size = f;
+        }
+
+        internal static void SetToolStripItemText(object e, object f)
+        {
+            ((System.Windows.Forms.ToolStripItem)e).Text = (string)f;
+        }
+
+        internal static void SetShortcutKeys(object e, System.Windows.Forms.Keys f)
+        {
+            ((System.Windows.Forms.ToolStripMenuItem)e).ShortcutKeys = f;
+        }
+
+        internal static object GetControls(object e) { return((System.Windows.Forms.Control)e).Controls; }
+
+        internal static void AddControl(object e, object f)
+        {
+            ((System.Windows.Forms.Control.ControlCollection)e).Add((System.Windows.Forms.Control)f);
+        }
+
+        internal static void SetControlDock(object e, System.Windows.Forms.DockStyle f)
+        {
+            ((System.Windows.Forms.Control)e).Dock = f;
+        }
+    }
+}

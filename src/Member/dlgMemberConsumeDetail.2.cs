@@ -1,0 +1,223 @@
+using DevExpress.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace eldaVex.Member
+{
+    public partial class dlgMemberConsumeDetail : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        #region Methods
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void ShowDetail(System.DateTime dt1, System.DateTime dt2, eldaVex.Data.DetailQueryType dqtType, params object[] args)
+        {
+            // The query is set up before the dialog is shown so that Load runs the first refresh
+            // with these arguments.
+            dlgMemberConsumeDetail frm = new dlgMemberConsumeDetail();
+            frm.InitQuery(dt1, dt2, dqtType, args);
+            ZalneNex.General.ShowDialog(ZalneNex.General.MainForm, frm);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public dlgMemberConsumeDetail()
+        {
+            // Called before InitializeComponent, before any child controls have been created.
+            ZalneNex.General.PsiFocusSelectAllOnEnter(this);
+            InitializeComponent();
+            InitControls();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RefreshTheData(object sender, System.EventArgs e)
+        {
+            // The date editors fire EditValueChanged during InitControls and InitQuery, before the
+            // form has loaded; this flag keeps those early events from querying the database.
+            if (!MfcWMzHIeqP)
+                return;
+
+            eldaVex.Data.ThisPublic.InitFixCol(this.GIAWqx02hsr);
+
+            string f = this.GetBaseSql();
+            if (this.cwnWM38oWLA == eldaVex.Data.DetailQueryType.dqtIntValue)
+                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(StringTable.Get(217446), EscapeQuotes(vxdWMYDFebd[0]));
+            if (eldaVex.DB.SysCfg.m_nCurrLocationID > 0)
+                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(StringTable.Get(16684), (object)eldaVex.DB.SysCfg.m_nCurrLocationID);   //当前站点
+            // The last range item, added at the end of InitControls, means no date limit, so no
+            // date condition is appended for it.
+            if (this.kU3WMDLoHQi.Text != StringTable.Get(9646))
+                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(StringTable.Get(80422), ZalneNex.UcHelper.GetDateRangeSql(RqAWMaO2IhM, Uo4WM8IbqvO));
+            f += StringTable.Get(16816);
+
+            System.Data.DataTable dt = ZalneNex.Db.Api.DbServer.CreateDataTable(eldaVex.DB.SysCfg.CurDbProvider, f);
+            this.eA0WqyGYhiA.DataSource = dt;
+
+            // The text filter is reapplied after every reload because a new DataTable starts with
+            // an empty RowFilter.
+            this.Filter();
+            eldaVex.General.PublicForm.HideWaitForm();
+        }
+        #endregion Methods 
+
+        #region Member 
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void dlgMemberConsumeDetail_Load(object sender, EventArgs e)
+        {
+            DevExpress.XtraGrid.Columns.GridColumn[] aryCol = { SpQWMfasiLj };
+            ZalneNex.UcDataGridView.HideColumns(GIAWqx02hsr, aryCol);
+            GIAWqx02hsr.OptionsView.ShowFooter = true;
+            GIAWqx02hsr.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
+            eWWWMgfJTeh.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+            GIAWqx02hsr.CustomSummaryCalculate += new CustomSummaryEventHandler(this.gridView_CustomSummaryCalculate);
+
+            eldaVex.Data.ThisPublic.InitMemberTypeCombo(lcNWMeg4mhH);
+            eldaVex.Data.ThisPublic.InitGridPower_Count(qu8WMORblyC);
+
+            this.InitGridColumns();
+            this.InitPopMenu();
+            this.InitHelp();
+
+            ZalneNex.UcDataGridView.InitGridConfig(eldaVex.Data.ThisPublic.LayoutConfig, GIAWqx02hsr, y64WMLGIJLv, this.Name, eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+
+            // The flag is set only after columns, permissions and layout are in place, and the
+            // first load is then run directly.
+            MfcWMzHIeqP = true;
+            RefreshTheData(null, System.EventArgs.Empty);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitHelp()
+        {
+            ZalneNex.Utility.Help.Instance.SetFormHelp(this, ZalneNex.Utility.HelpType.会员消费明细);
+            ZalneNex.Utility.Help.Instance.SetControlHelp(zwTWMAXylfF, ZalneNex.Utility.HelpType.会员消费明细);
+            ZalneNex.Utility.Help.Instance.SetControlHelp(ghtWMcRwbF5, ZalneNex.Utility.HelpType.会员消费明细);
+            ZalneNex.UcHelper.InitComboBoxEdit(kU3WMDLoHQi);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitGridColumns()
+        {
+            eldaVex.Basic.dlgCustomField.InitCustomFieldCols(this.GIAWqx02hsr, this.EKoWMrfuDE6, this.kZBWMB8y1xx, this.QkyWMluT6qi, this.wBGWMEhXTFP);
+            eldaVex.Data.ThisPublic.InitGridPower_Cost(GIAWqx02hsr, xm7WM2Rqucx);                       //成本
+            eldaVex.Data.ThisPublic.InitGridPower_Profit(GIAWqx02hsr, QJoWMUqWEhw, eWWWMgfJTeh);      //毛利
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void gridView_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e)
+        {
+            // Summaries can be requested while the grid is built in InitializeComponent, before
+            // load completes; skip them until the flag is set.
+            if (!MfcWMzHIeqP)
+                return;
+
+            DevExpress.XtraGrid.GridColumnSummaryItem item = e.Item as DevExpress.XtraGrid.GridColumnSummaryItem;
+            if (item.FieldName == StringTable.Get(4988))
+            {
+                // The footer rate divides by the amount total, so this reads the amount and deduct
+                // column summaries already computed; a zero amount gives 0 instead of a
+                // divide-by-zero. Example: amount 200, deduct 150 gives (200 - 150) / 200 = 0.25.
+                decimal amount = (decimal)aegWMsB1dhI.SummaryItem.SummaryValue;
+                decimal deduct = (decimal)QJoWMUqWEhw.SummaryItem.SummaryValue;
+                e.TotalValue = (amount == 0 ? 0m : (amount - deduct) / amount).ToString(StringTable.Get(22008));
+                e.TotalValueReady = true;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string GetBaseSql()
+        {
+            string sql = string.Format(StringTable.Get(217484), new object[0]);
+            return sql;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void Filter()
+        {
+            string strLike = "";
+            if (!MfcWMzHIeqP)
+                return;
+
+            if (this.lcNWMeg4mhH.Text.Trim() != "")
+                strLike += string.Format(StringTable.Get(16860), EscapeQuotes(this.lcNWMeg4mhH.Text.Trim()));
+            if (this.p6pWMXKb1wH.Text.Trim() != "")
+                strLike += string.Format(StringTable.Get(16920), EscapeQuotes(this.p6pWMXKb1wH.Text.Trim()));
+            if (this.qxMWMZauNyt.EditValue != null && this.qxMWMZauNyt.Text.Trim() != "")
+                strLike += string.Format(StringTable.Get(219804), EscapeQuotes(this.qxMWMZauNyt.Text.Trim()));
+            if (this.RQxWMt3Qkdd.EditValue != null && this.RQxWMt3Qkdd.Text.Trim() != "")
+                strLike += string.Format(StringTable.Get(123316), EscapeQuotes(this.RQxWMt3Qkdd.Text.Trim()));
+            // Each clause is appended with a leading joiner, so the joiner's length is removed
+            // from the front once to leave a valid filter expression.
+            if (strLike.Length > 0)
+                strLike = strLike.Remove(0, StringTable.Get(3880).Length);
+
+            // A RowFilter built from typed text can be rejected by DataView; the error is reported
+            // and the grid keeps its previous filter.
+            try
+            {
+                (this.eA0WqyGYhiA.DataSource as System.Data.DataTable).DefaultView.RowFilter = strLike;
+            }
+            catch (Exception ex)
+            {
+                eldaVex.General.PublicForm.ShowErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), strLike);
+            }
+        }
+
+        private static object EscapeQuotes(object value)
+        {
+            // Only strings are escaped, doubling single quotes so the value stays inside its
+            // quoted literal; other values pass through unchanged.
+            string text = value as string;
+            return text == null ? value : text.Replace("'", "''");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitControls()
+        {
+            RqAWMaO2IhM.DateTime = ZalneNex.Global.Now;
+            Uo4WM8IbqvO.DateTime = ZalneNex.Global.Now;
+            RqAWMaO2IhM.EditValueChanged += new System.EventHandler(this.RefreshTheData);
+            Uo4WM8IbqvO.EditValueChanged += new System.EventHandler(this.RefreshTheData);
+
+            kU3WMDLoHQi.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9848));
+            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9856));
+            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9868));
+            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9876));
+            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9884));
+            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9892));
+            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9646));
+            kU3WMDLoHQi.SelectedIndexChanged += new System.EventHandler(this.cboQueryKind_SelectedIndexChanged);
+            // Setting the index after the handler is attached lets the handler apply the default
+            // range.
+            this.kU3WMDLoHQi.SelectedIndex = 1;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitQuery(System.DateTime dt1, System.DateTime dt2, eldaVex.Data.DetailQueryType dqtType, params object[] args)
+        {
+            this.cwnWM38oWLA = dqtType;
+            this.vxdWMYDFebd = args;
+            // DateTime.MinValue as the start date asks for no date limit, selecting index 6, the
+            // last range item added in InitControls.
+            if (dt1 == System.DateTime.MinValue)
+            {
+                this.kU3WMDLoHQi.SelectedIndex = 6;
+                return;
+            }
+
+            // Index 0 is selected before the dates are set, so the explicit dates passed in are
+            // the ones left in the editors.
+            this.kU3WMDLoHQi.SelectedIndex = 0;
+            RqAWMaO2IhM.EditValue = dt1;
+            Uo4WM8IbqvO.EditValue = dt2;
+        }
+
+        #endregion Member 
+    }
+}

@@ -1,0 +1,383 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+using ZalneNex;
+using ZalneNex.Interface;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.Data;
+using DevExpress.XtraPrinting;
+
+namespace eldaVex.Member
+{
+	public partial class dlgMemberConsumeDetail : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void cboPeriod_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			// The flag is cleared while the date editors are set and restored before the refresh,
+			// so it is only turned back on if it was on when the handler began.
+			bool suspended = MfcWMzHIeqP;
+			if (suspended)
+			{
+				MfcWMzHIeqP = false;
+			}
+			string period = (string)oHDS37E0sAHb4G9xKKph(kU3WMDLoHQi);
+			// When the combo has no text, no dates are changed, but the editors' state is still
+			// updated and the list still refreshes.
+			if (period != null)
+			{
+				if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848))
+				{
+					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, VjJeYlE0OqBkpAkMR73t().Date);
+					// The end of the day is midnight of the next day minus one second, so records
+					// stamped at any time today fall inside the range.
+					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, VjJeYlE0OqBkpAkMR73t().Date.AddDays(1).AddSeconds(-1));
+				}
+				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856))
+				{
+					// Here the offset is applied before .Date, so the start is midnight thirty
+					// days back, while the end is the last second of today, giving thirty-one
+					// calendar days.
+					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, VjJeYlE0OqBkpAkMR73t().AddDays(-30).Date);
+					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, VjJeYlE0OqBkpAkMR73t().Date.AddDays(1).AddSeconds(-1));
+				}
+				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868))
+				{
+					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, IU0WM1EvvJfBrEWUysrP(VjJeYlE0OqBkpAkMR73t().ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date);
+					// The end of the range is the start plus one month minus one second, so it
+					// lands on the last second of the month no matter how many days the month has.
+					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, ((DateTime)EOBvZ8E0Bxe9jSUpA7es(RqAWMaO2IhM)).AddMonths(1).AddSeconds(-1));
+				}
+				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876))
+				{
+					// The previous month is found by stepping the current time back one month
+					// before formatting, which also crosses the year boundary for January.
+					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, IU0WM1EvvJfBrEWUysrP(VjJeYlE0OqBkpAkMR73t().AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))));
+					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, ((DateTime)EOBvZ8E0Bxe9jSUpA7es(RqAWMaO2IhM)).AddMonths(1).AddSeconds(-1));
+				}
+				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884))
+				{
+					DateTime now = VjJeYlE0OqBkpAkMR73t();
+					// Maps the current month to the first month of its quarter: month 5 gives (4 /
+					// 3) * 3 + 1 = 4, month 12 gives (11 / 3) * 3 + 1 = 10, and month 1 gives 1.
+					int quarterStartMonth = (now.Month - 1) / 3 * 3 + 1;
+					string quarterStart = (string)d4PQGtEvnNy9UWjrTQgk(VjJeYlE0OqBkpAkMR73t().ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), quarterStartMonth.ToString());
+					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, IU0WM1EvvJfBrEWUysrP(quarterStart));
+					// The quarter ends three months after its start, less one second; a quarter
+					// starting in month 10 ends on the last second of December.
+					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, ((DateTime)EOBvZ8E0Bxe9jSUpA7es(RqAWMaO2IhM)).AddMonths(3).AddSeconds(-1));
+				}
+				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892))
+				{
+					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, IU0WM1EvvJfBrEWUysrP(VjJeYlE0OqBkpAkMR73t().ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956))));
+					// The year range runs from the parsed start to one second before the same date
+					// a year later.
+					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, ((DateTime)EOBvZ8E0Bxe9jSUpA7es(RqAWMaO2IhM)).AddYears(1).AddSeconds(-1));
+				}
+			}
+			// Both date editors get the same state, computed from the combo's current text against
+			// a single fixed value, so the pair is always enabled or disabled together.
+			lH6ELsEv23HM8clpa0T0(RqAWMaO2IhM, QnLno8E0XR1ic9M2dKIx(oHDS37E0sAHb4G9xKKph(kU3WMDLoHQi), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646)));
+			lH6ELsEv23HM8clpa0T0(Uo4WM8IbqvO, QnLno8E0XR1ic9M2dKIx(oHDS37E0sAHb4G9xKKph(kU3WMDLoHQi), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646)));
+			if (suspended)
+			{
+				MfcWMzHIeqP = true;
+			}
+			// The list is refreshed after every period change, including when the period text
+			// matches none of the presets and the dates are left as they were.
+			RefreshTheData(null, System.EventArgs.Empty);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void btnFilter_Click(object sender, System.EventArgs e)
+		{
+			Filter();
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void btnReset_Click(object sender, System.EventArgs e)
+		{
+			// The flag stays off while the filter inputs are cleared, so their change events run
+			// with it off; it is turned back on before the single refresh at the end.
+			MfcWMzHIeqP = false;
+			Ij832IEWsNoSWr4Jwx5S(lcNWMeg4mhH, "");
+			Ij832IEWsNoSWr4Jwx5S(p6pWMXKb1wH, "");
+			ymq5QhEvjvI8BLF5KRI9(kU3WMDLoHQi, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+			KOa5s6EWBBCFX9SK1l5B(qxMWMZauNyt, null);
+			KOa5s6EWBBCFX9SK1l5B(RQxWMt3Qkdd, null);
+			// Both option boxes are checked again on reset, which keeps the rule that at least one
+			// is always checked.
+			lWnWkAEvxkXFAufQMFoC(tmQWMVixD8E, true);
+			lWnWkAEvxkXFAufQMFoC(UvjWMjevKPO, true);
+			MfcWMzHIeqP = true;
+			RefreshTheData(null, System.EventArgs.Empty);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void mnuExtra_Click(object sender, System.EventArgs e)
+		{
+			r0Xwt9EvJfvaipmx2SOA(UDP4s0E0qb0P5Ia8Lwsc());
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void Print(bool bPreview)
+		{
+			// The preview argument is not passed on; printing takes the same path whether or not a
+			// preview is asked for.
+			ajpFsXEvomlHE8g0ayhQ(eA0WqyGYhiA, oHDS37E0sAHb4G9xKKph(this));
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void Export()
+		{
+			NFT6gYEvRpmk3fSxfStv(eA0WqyGYhiA, oHDS37E0sAHb4G9xKKph(this));
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void InitPopMenu()
+		{
+			// Each context menu item gets its own click handler; running this more than once
+			// attaches the handlers again, and each click would then fire once per attachment.
+			LPq5HQEvqxum4j5P3Go1(Qd2WMb1FlAb, new System.EventHandler(mnuExtra_Click));
+			LPq5HQEvqxum4j5P3Go1(QwyWM18EycB, new System.EventHandler(mnuPrint_Click));
+			LPq5HQEvqxum4j5P3Go1(KOZWMIrxTUC, new System.EventHandler(mnuExport_Click));
+			LPq5HQEvqxum4j5P3Go1(FX5WM5AwBdJ, new System.EventHandler(mnuView_Click));
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void mnuView_Click(object sender, System.EventArgs e)
+		{
+			XOSsOfEvFllyNtMUhbtt(GIAWqx02hsr);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void mnuPrint_Click(object sender, System.EventArgs e)
+		{
+			Print(true);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void mnuExport_Click(object sender, System.EventArgs e)
+		{
+			Export();
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void gridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
+		{
+			// The row handle is compared with a fixed sentinel value, and no row lookup is made
+			// for that handle.
+			if (cJeFAQEvNw6sySjHqQUA(e) == -999997)
+			{
+				return;
+			}
+			DataRow row = (DataRow)lrJIO7Evk3bh4f9pW7Cq(GIAWqx02hsr, cJeFAQEvNw6sySjHqQUA(e));
+			// The grid can return no data row for a handle, so a null result ends the handler
+			// before the row is used.
+			if (row == null)
+			{
+				return;
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void chkOption1_CheckedChanged(object sender, System.EventArgs e)
+		{
+			// At least one option box has to stay checked. When a change would leave both
+			// unchecked, this box is checked again instead of running the filter.
+			if (WsPBB8EvHdiCCwcQTJ0K(tmQWMVixD8E) || WsPBB8EvHdiCCwcQTJ0K(UvjWMjevKPO))
+			{
+				Filter();
+			}
+			else
+			{
+				// Checking the box again raises this handler once more; by then one box is
+				// checked, so that second call runs the filter.
+				lWnWkAEvxkXFAufQMFoC(tmQWMVixD8E, true);
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void chkOption2_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (WsPBB8EvHdiCCwcQTJ0K(tmQWMVixD8E) || WsPBB8EvHdiCCwcQTJ0K(UvjWMjevKPO))
+			{
+				Filter();
+			}
+			else
+			{
+				// Same rule as the first option box: this box is checked again when both would end
+				// up unchecked.
+				lWnWkAEvxkXFAufQMFoC(UvjWMjevKPO, true);
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void DisposeObject(object target)
+		{
+			((System.IDisposable)target).Dispose();
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void DisposeForm(object target, bool disposing)
+		{
+			((DevExpress.XtraEditors.XtraForm)target).Dispose(disposing);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void BeginInitObject(object target)
+		{
+			((System.ComponentModel.ISupportInitialize)target).BeginInit();
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SuspendControlLayout(object target)
+		{
+			((System.Windows.Forms.Control)target).SuspendLayout();
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetComboBoxProperties(object target)
+		{
+			return ((DevExpress.XtraEditors.ComboBoxEdit)target).Properties;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetDateEditProperties(object target)
+		{
+			return ((DevExpress.XtraEditors.DateEdit)target).Properties;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetVistaTimeProperties(object target)
+		{
+			return ((DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)target).VistaTimeProperties;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetTextEditProperties(object target)
+		{
+			return ((DevExpress.XtraEditors.TextEdit)target).Properties;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetCheckEditProperties(object target)
+		{
+			return ((DevExpress.XtraEditors.CheckEdit)target).Properties;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SuspendFormLayout(object target)
+		{
+			((DevExpress.XtraEditors.XtraForm)target).SuspendLayout();
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetContextMenuStrip(object target, object value)
+		{
+			((System.Windows.Forms.Control)target).ContextMenuStrip = (System.Windows.Forms.ContextMenuStrip)value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetDock(object target, System.Windows.Forms.DockStyle value)
+		{
+			((System.Windows.Forms.Control)target).Dock = value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetLocation(object target, System.Drawing.Point value)
+		{
+			((System.Windows.Forms.Control)target).Location = value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetMainView(object target, object value)
+		{
+			((DevExpress.XtraGrid.GridControl)target).MainView = (DevExpress.XtraGrid.Views.Base.BaseView)value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetControlName(object target, object value)
+		{
+			((System.Windows.Forms.Control)target).Name = (string)value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetControlSize(object target, System.Drawing.Size value)
+		{
+			((System.Windows.Forms.Control)target).Size = value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetTabIndex(object target, int value)
+		{
+			((System.Windows.Forms.Control)target).TabIndex = value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetViewCollection(object target)
+		{
+			return ((DevExpress.XtraGrid.GridControl)target).ViewCollection;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void AddViews(object target, object value)
+		{
+			((DevExpress.XtraGrid.Repository.ViewRepositoryCollection)target).AddRange((DevExpress.XtraGrid.Views.Base.BaseView[])value);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetToolStripItems(object target)
+		{
+			return ((System.Windows.Forms.ToolStrip)target).Items;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void AddToolStripItems(object target, object value)
+		{
+			((System.Windows.Forms.ToolStripItemCollection)target).AddRange((System.Windows.Forms.ToolStripItem[])value);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetItemName(object target, object value)
+		{
+			((System.Windows.Forms.ToolStripItem)target).Name = (string)value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetItemSize(object target, System.Drawing.Size value)
+		{
+			((System.Windows.Forms.ToolStripItem)target).Size = value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetItemText(object target, object value)
+		{
+			((System.Windows.Forms.ToolStripItem)target).Text = (string)value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetShortcutKeys(object target, System.Windows.Forms.Keys value)
+		{
+			((System.Windows.Forms.ToolStripMenuItem)target).ShortcutKeys = value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetColumns(object target)
+		{
+			return ((DevExpress.XtraGrid.Views.Base.ColumnView)target).Columns;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void AddColumns(object target, object value)
+		{
+			((DevExpress.XtraGrid.Columns.GridColumnCollection)target).AddRange((DevExpress.XtraGrid.Columns.GridColumn[])value);
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetGridControl(object target, object value)
+		{
+			((DevExpress.XtraGrid.Views.Base.BaseView)target).GridControl = (DevExpress.XtraGrid.GridControl)value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetViewName(object target, object value)
+		{
+			((DevExpress.XtraGrid.Views.Base.BaseView)target).Name = (string)value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetOptionsView(object target)
+		{
+			return ((DevExpress.XtraGrid.Views.Grid.GridView)target).OptionsView;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetColumnAutoWidth(object target, bool value)
+		{
+			((DevExpress.XtraGrid.Views.Grid.GridOptionsView)target).ColumnAutoWidth = value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetShowFooter(object target, bool value)
+		{
+			((DevExpress.XtraGrid.Views.Grid.GridOptionsView)target).ShowFooter = value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void SetShowGroupPanel(object target, bool value)
+		{
+			((DevExpress.XtraGrid.Views.Grid.GridOptionsView)target).ShowGroupPanel = value;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetAppearanceCell(object target)
+		{
+			return ((DevExpress.XtraGrid.Columns.GridColumn)target).AppearanceCell;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static object GetAppearanceOptions(object target)
+		{
+			return ((DevExpress.Utils.AppearanceObjectEx)target).Options;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+namespace eldaVex.POS.Print
+{
+    public class CashDrawerHandler_LPT:CashDrawerHandler
+    {
+        //运行打开钱箱指令
+        public override bool WriteData()
+        {
+            base.WriteData();
+            //自定义实现
+            byte[] bytData = GetCode();
+            LPTControl lptControl = LPTControl.Instance(m_strPortName);
+            bool bResult = lptControl.Write(bytData);
+            lptControl.Close();
+            return bResult;
+        }
+    }
+}

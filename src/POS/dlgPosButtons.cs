@@ -1,0 +1,299 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+
+using DevExpress;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Popup;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+using ZalneNex;
+using ZalneNex.Db;
+using ZalneNex.Imex;
+namespace eldaVex.POS
+{
+    public partial class dlgPos : DevExpress.XtraEditors.XtraForm
+    {
+        //--------------------------------------------------------------------------
+        /// <summary>
+        /// 键盘快捷键处理
+        /// </summary>
+        //--------------------------------------------------------------------------
+        [MethodImpl(MethodImplOptions.NoInlining)]
+private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            hP1ITsWTTV3Acr8AaXhN(string.Concat(new object[] { "", e.KeyCode, "", sender.ToString() }));
+
+            // Each branch checks focus in a fixed order, so when several conditions could hold the
+            // earliest test decides the action. Keys with no matching focus fall through to the
+            // Ctrl combinations below.
+            switch (e.KeyCode)
+            {
+                case Keys.Return:
+                    // Return in the card number field or in the list under it is left alone, so
+                    // their own KeyDown handlers do the lookup without focus moving away.
+                    if (uu8CCqpWDO6.Focused)
+                        return;
+                    if (u3BC6Z9GvyI.Focused)
+                        return;
+                    if (sIcC6A7SbPa.Focused)
+                        zMVCC5wSrg3.Focus();
+                    if (IvbCCG401GM.Focused)
+                        zMVCC5wSrg3.Focus();
+                    break;
+                // Escape backs out one step per press: it first hides the list, then clears a
+                // non-empty card number, and only with nothing left to clear does it leave
+                // full-screen mode or close the window.
+                case Keys.Escape:
+                    if (u3BC6Z9GvyI.Focused)
+                    {
+                        u3BC6Z9GvyI.Visible = false;
+                        // The card number is cleared together with hiding the list, so the list
+                        // and the text it was filled from stay in step.
+                        uu8CCqpWDO6.Text = "";
+                        uu8CCqpWDO6.Focus();
+                    }
+                    else if (uu8CCqpWDO6.Text.Trim() != "")
+                    {
+                        uu8CCqpWDO6.Text = "";
+                        uu8CCqpWDO6.Focus();
+                    }
+                    else if (SysCfg.m_bPosFullScreen)
+                        mG1CCnlcxQX.Checked = false;
+                    else
+                        Close();
+                    break;
+                case Keys.Left:
+                    if (zMVCC5wSrg3.Focused || uu8CCqpWDO6.Focused)
+                    {
+                        NVDC6CorDkQ.Select();
+                        NVDC6CorDkQ.SelectAll();
+                    }
+                    else if (Q5GC6kn1sKs.Focused)
+                    {
+                        uu8CCqpWDO6.Select();
+                        uu8CCqpWDO6.SelectAll();
+                    }
+                    break;
+                case Keys.Right:
+                    if (NVDC6CorDkQ.Focused)
+                    {
+                        zMVCC5wSrg3.Select();
+                        zMVCC5wSrg3.SelectAll();
+                    }
+                    else if (uu8CCqpWDO6.Focused)
+                    {
+                        Q5GC6kn1sKs.Select();
+                        Q5GC6kn1sKs.SelectAll();
+                    }
+                    break;
+                case Keys.Up:
+                    if (u3BC6Z9GvyI.Focused)
+                    {
+                        // While the list has focus, Up and Down move between rows and only go back
+                        // to the card number at the first or last row.
+                        if (DPNC6XmHL4n.IsFirstRow)
+                            uu8CCqpWDO6.Focus();
+                    }
+                    else if (!uu8CCqpWDO6.Focused)
+                    {
+                        if (NVDC6CorDkQ.Focused)
+                            uu8CCqpWDO6.Focus();
+                        else if (zMVCC5wSrg3.Focused)
+                            aJOCCgbDGBk.Focus();
+                        else if (!IvbCCG401GM.Focused)
+                            IvbCCG401GM.Focus();
+                    }
+                    break;
+                case Keys.Down:
+                    if (u3BC6Z9GvyI.Focused)
+                    {
+                        if (DPNC6XmHL4n.IsLastRow)
+                            uu8CCqpWDO6.Focus();
+                    }
+                    else if (uu8CCqpWDO6.Focused && u3BC6Z9GvyI.Visible)
+                        u3BC6Z9GvyI.Focus();
+                    else if (!IvbCCG401GM.Focused)
+                        IvbCCG401GM.Focus();
+                    break;
+                case Keys.F2:
+                    uu8CCqpWDO6.Focus();
+                    break;
+                case Keys.F3:
+                    SetDefaultQty();
+                    break;
+                case Keys.F4:
+                    G22CCTRN6lX.PerformClick();
+                    break;
+                case Keys.F5:
+                    w9ITkcWT1Ylob1nslPcs(u3BC6Z9GvyI);
+                    break;
+                case Keys.F6:
+                    IvbCCG401GM.Focus();
+                    break;
+                case Keys.F7:
+                    Dg9CW4AQFop();
+                    break;
+                case Keys.F8:
+                    cuqHjhWTMqL36gZa3SjA(true);
+                    break;
+                case Keys.F9:
+                    or070uWTSqkOJhR965cp(cgHCO1b9TNu);
+                    break;
+                case Keys.F12:
+                    ot8CQFa8RDQ();
+                    break;
+                case Keys.Add:
+                case Keys.Oemplus:
+                    // Plus is only taken over in these three fields. Setting Handled keeps the '+'
+                    // out of the field's text, while in other fields the key is typed as usual.
+                    if (zMVCC5wSrg3.Focused || aJOCCgbDGBk.Focused || qV4CCwu2Lsu.Focused)
+                    {
+                        e.Handled = true;
+                        UnionPayIndependent();
+                    }
+                    break;
+                case Keys.Divide:
+                case Keys.OemQuestion:
+                    // Slash types a character in these two fields and in the order grid, where it
+                    // is handled separately, so here it only starts the action when focus is
+                    // elsewhere.
+                    if (uu8CCqpWDO6.Focused)
+                        return;
+                    if (NVDC6CorDkQ.Focused)
+                        return;
+                    if (!IvbCCG401GM.Focused)
+                        c6NCCUJcxIW.PerformClick();
+                    break;
+                default:
+                    break;
+            }
+
+            // The Ctrl combinations are checked after the switch above. D1 to D3 and B have no
+            // case there, so each key press triggers at most one action.
+            if (e.Control)
+            {
+                switch (e.KeyCode)
+                {
+                    case Keys.D1:
+                    case Keys.NumPad1:
+                        V6ICWKNDcFq();
+                        break;
+                    case Keys.D2:
+                    case Keys.NumPad2:
+                        FyGCWccAxwr();
+                        break;
+                    case Keys.D3:
+                    case Keys.NumPad3:
+                        p0RCWq3tWkC();
+                        break;
+                    case Keys.B:
+                        QheC6eTGl6h.PerformClick();
+                        break;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+private void SetDefaultQty()
+        {
+            // Writes the default quantity with "N0", so it shows as a whole number with group
+            // separators, and moves focus there so it can be edited at once.
+            zMVCC5wSrg3.Text = x4GCObFbCUF.ToString("N0");
+            zMVCC5wSrg3.Focus();
+        }
+        //--------------------------------------------------------------------------
+        /// <summary>
+        /// 会员卡号输入
+        /// </summary>
+        //--------------------------------------------------------------------------
+        [MethodImpl(MethodImplOptions.NoInlining)]
+private void txtCardNo_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            string s;
+
+            switch (e.KeyCode)
+            {
+                case Keys.Return:
+                    s = uu8CCqpWDO6.Text;
+                    s = s.Trim();
+                    // An empty or blank entry moves on to the quantity field instead of starting a
+                    // lookup.
+                    if (s == "")
+                    {
+                        zMVCC5wSrg3.Select();
+                        zMVCC5wSrg3.SelectAll();
+                    }
+                    else if (cuJCQr0hXkO(s))
+                        uu8CCqpWDO6.Text = "";
+                    else 
+                        stjCWE3fPoC(s);
+                   break;
+                case Keys.Escape:
+                   uu8CCqpWDO6.Text = "";
+                   break;
+                case Keys.Delete:
+                   R6TCWB38j0O(true);
+                   break;
+                // Other keys return straight away and never reach the end of the switch.
+                default:
+                   return;
+            }
+        }
+        //--------------------------------------------------------------------------
+        /// <summary>
+        /// 按键入单
+        /// </summary>
+        //--------------------------------------------------------------------------
+        [MethodImpl(MethodImplOptions.NoInlining)]
+private void gvOperate_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            DataRow row = null;     //输入的行
+            decimal qty = 0;        //输入的数量
+
+            row = (DataRow)yt2CCVDa2GG.GetFocusedDataRow();
+
+            // Up on the first row, or with no row focused (handle below zero), goes back to the
+            // card number. This is checked before the null-row test so it also works on an empty
+            // grid.
+            if (e.KeyCode == Keys.Up && yt2CCVDa2GG.FocusedRowHandle <= 0)
+                uu8CCqpWDO6.Focus();
+
+            if (row == null)
+                return;
+
+            hP1ITsWTTV3Acr8AaXhN(e.KeyCode.ToString());
+
+            // Minus and plus change the focused line by -1 or +1. Slash and Delete or keypad
+            // decimal return early, so only minus and plus reach the quantity change at the end.
+            if (e.KeyCode == Keys.OemMinus || e.KeyCode == Keys.Subtract)
+                qty = -1;
+            else if (e.KeyCode == Keys.Oemplus || e.KeyCode == Keys.Add)
+                qty = 1;
+            else if (e.KeyCode == Keys.OemQuestion || e.KeyCode == Keys.Divide)
+            {
+                VIPCWn9IF1I(row);
+                return;
+            }
+            else
+            {
+                // Delete and keypad decimal remove a line, and any other key is ignored. Both
+                // cases return before the quantity change.
+                if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Decimal)
+                    R6TCWB38j0O(true);
+                return;
+            }
+            i4sCWaGq32L(row, qty);
+        }
+    }
+
+}

@@ -1,0 +1,399 @@
+using System;
+using System.Data;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+using eldaVex.Data;
+
+using DevExpress.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.Utils;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+using ZalneNex;
+using ZalneNex.Dev;
+using ZalneNex.Sqlite;
+using ZalneNex.Interface;
+
+namespace eldaVex.Register
+{
+    public partial class dlgStockMovementDetail : XtraForm, IRefresh, IPrint, IExport
+    {
+        /// <summary>
+        /// Opens the detail screen modally. For goods, goods-type and terminal queries, the first
+        /// element of args is the id that gets appended to the filter.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void ShowDetail(DateTime dt1, DateTime dt2, 
+            DetailQueryType dqtType, params object[] args)
+        {
+            // The query parameters must be set before the dialog is shown, because the Shown
+            // handler runs the first refresh with them.
+            dlgStockMovementDetail dlg = new dlgStockMovementDetail();
+            dlg.ShowRptSalesDetail(dt1, dt2, dqtType, args);
+            dlg.DoShowDialog(DesForm.ActiveForm);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public dlgStockMovementDetail()
+        {
+            ThisPublic.InitForm(this, new string[0]);
+            InitializeComponent();
+            // The date editor is disabled right after creation so that setting its values in
+            // ShowRptSalesDetail does not trigger RefreshTheData before the form has loaded. It is
+            // enabled again in the Shown handler.
+            uRnTw3Ct3N = new DevDateEdit(wESTKrp2M6, WsrTMuKe6N, IJfTtQgMLj, RefreshTheData);
+            uRnTw3Ct3N.Enabled = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            InitBindControlPower(this);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void frmRptSales_DetailShow(object sender, EventArgs e)
+        {
+            InitHelp();
+
+            InitPopMenu();
+
+            DevControl.SingleRowSelected(t1DTdJ3nsw);
+
+            BaseEdit[] edits = new BaseEdit[] { 
+                    t1DTdJ3nsw,                                     
+                    ulaTvQSFqc, 
+                    zcvTbE9Vbo };
+
+            DevControl.SetFilterControls(edits);
+
+            DevControl.SetGridViewOptions(XtrX7O8dSR, true, true, true);
+
+            InitGridPower();
+
+            DevControl.SetViewTemplateLayoutSaveControl(
+                Property.PathConfigFile,
+                XtrX7O8dSR,
+                HU7Xa0QVvE,
+                this.ModalLevel,
+                Property.Power.CanSet(PowerType.Others_ConfigureColumn),
+                Property.Power.CanSet(PowerType.Others_ConfigureColumn));
+
+            xbJXXDRGUy();
+
+            uRnTw3Ct3N.Enabled = true;
+
+            // This flag gates RefreshTheData. It stays false until the grid, filters and layout
+            // are ready, so this explicit call below produces the only initial load.
+            SMJTUMYX1J = true;
+
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitGridPower()
+        {
+            GridColumn[] columns = new GridColumn[1];
+
+            columns[0] = KeGXfA9aP8;
+
+            ThisPublic.InitGridPower_Count(columns);
+
+            // The movement-type icon column is configured here, after the column counts are set
+            // up. This method runs once per Shown event, so the unbound-data handler is attached
+            // only once.
+            InitMovementTypeColumn(qWoTQuuvMR);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitMovementTypeColumn(GridColumn column)
+        {
+            // The column is unbound and holds an image object built per row in
+            // gvDetail_CustomUnboundColumnData. It has a fixed 30-pixel width to fit a single
+            // icon.
+            column.UnboundType = UnboundColumnType.Object;
+            column.FieldName = LanguageHelper.DxGCM4awJtG(77200);
+            column.Width = 30;
+            column.MinWidth = 30;
+            column.MaxWidth = 30;
+            column.OptionsColumn.AllowSize = false;
+            column.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
+            column.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
+
+            RepositoryItemPictureEdit pictureEdit = new RepositoryItemPictureEdit();
+            pictureEdit.Name = LanguageHelper.DxGCM4awJtG(26278);
+            pictureEdit.ShowMenu = false;
+            column.ColumnEdit = pictureEdit;
+
+            XtrX7O8dSR.CustomUnboundColumnData += new CustomColumnDataEventHandler(gvDetail_CustomUnboundColumnData);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void InitPopMenu()
+        {
+            uRpTTkg2F6.Click += new EventHandler(tsmiRecordWiew_Click);
+            RXNX4YYTIx.Click += new EventHandler(tsmiColumnWiew_Click);
+            BsoXrO6fYa.Click += new EventHandler(tsmiReportColumnWidth_Click);
+            LQxXiZF3yl.Click += new EventHandler(km7XK1GmqM);
+            vWeXH33W1a.Click += new EventHandler(tsmiSetColumnWith_Click);
+            JJlXlTEaln.Click += new EventHandler(itemPrint_Click);
+            aOiXEFthjA.Click += new EventHandler(IbyXIBLV69);
+        }
+
+        //刷新数据
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            string sql = "";
+
+            DataTable list = null;
+
+            // Refreshes are ignored while the flag is false. This covers the time before the first
+            // show and the batch of edits made in EmptyText.
+            if (!SMJTUMYX1J)
+            {
+                return;
+            }
+
+            sql = LanguageHelper.DxGCM4awJtG(78730);
+
+            // Only the first element of the stored args is used as the filter value. Any other
+            // query type adds no extra condition.
+            switch (p3GTpuJl5I)
+            {
+                case DetailQueryType.dqtGoodsID:
+
+                    sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80250) + qefTg6c1xv[0];
+
+                    break;
+
+                case DetailQueryType.dqtGoodsType:
+
+                    sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80290) + qefTg6c1xv[0];
+
+                    break;
+
+                case DetailQueryType.dqtPosID:
+
+                    sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80336) + qefTg6c1xv[0];
+
+                    break;
+            }
+
+            // A location id of zero or less means no location restriction.
+            if (SysCfg.m_nCurrLocationID > 0)
+            {
+                sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80378) + SysCfg.m_nCurrLocationID;
+            }
+
+            // When the range selector shows this particular text, no date condition is added.
+            if (IJfTtQgMLj.Text != LanguageHelper.DxGCM4awJtG(27906))
+            {
+                sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80422)
+                    + DevControl.GetDateWhere(wESTKrp2M6, WsrTMuKe6N);
+            }
+
+            // This clause is appended last, after all the conditions, so the final query ends with
+            // it.
+            sql += LanguageHelper.DxGCM4awJtG(80462);
+
+            list = RegisterAccess.Instance.GetStockMovementDetail(sql);
+
+            M9LXomFaPC.DataSource = list;
+
+            ThisPublic.RefreshStatus();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowRptSalesDetail(DateTime startDate, DateTime endDate, DetailQueryType queryType, params object[] args)
+        {
+            p3GTpuJl5I = queryType;
+            qefTg6c1xv = args;
+            // DateTime.MinValue means the caller gave no range. In that case the selector goes to
+            // entry 6 and the date edits keep their current values. Otherwise entry 0 is chosen
+            // and the explicit start and end dates are applied.
+            if (startDate == DateTime.MinValue)
+            {
+                IJfTtQgMLj.SelectedIndex = 6;
+                return;
+            }
+            IJfTtQgMLj.SelectedIndex = 0;
+            wESTKrp2M6.EditValue = startDate;
+            WsrTMuKe6N.EditValue = endDate;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void EmptyText(object sender, EventArgs e)
+        {
+            // The refresh flag is turned off while each filter control is cleared, so the control
+            // changes do not start several reloads. A single refresh runs after the flag is set
+            // back to true.
+            SMJTUMYX1J = false;
+            XtrX7O8dSR.ClearColumnsFilter();
+            t1DTdJ3nsw.Text = "";
+            ulaTvQSFqc.Text = "";
+            IJfTtQgMLj.EditValue = LanguageHelper.DxGCM4awJtG(27906);
+            zcvTbE9Vbo.Text = "";
+            SMJTUMYX1J = true;
+
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void cmiRefDetail_Click(object sender, EventArgs e)
+        {
+            DataRow drRow;
+            int nMovementID, nPOSID, emMovementType;
+            DataTable dt;
+
+            // Nothing happens when no row has focus.
+            drRow = XtrX7O8dSR.GetFocusedDataRow();
+            if (drRow == null)
+            {
+                return;
+            }
+
+            emMovementType = (int)drRow[LanguageHelper.DxGCM4awJtG(21868)];
+
+            // Movement type 1 has no source record that can be opened here, so the user gets a
+            // message instead.
+            if (emMovementType == 1)
+            {
+                ZalneNex.Utility.MessageDialog.ShowBox(LanguageHelper.DxGCM4awJtG(80542));
+                return;
+            }
+
+            nMovementID = (int)drRow[LanguageHelper.DxGCM4awJtG(80608)];
+
+            dt = RegisterAccess.GetStockMovement(nMovementID);
+
+            // A null result means the movement could not be loaded. In that case no dialog opens
+            // and nothing is refreshed.
+            if (dt == null)
+            {
+                return;
+            }
+
+            nPOSID = (int)drRow[LanguageHelper.DxGCM4awJtG(80624)];
+
+            // The active form is refreshed only when the movement dialog reports a change.
+            if (!dlgStockMovement.ShowMovement(dt, nPOSID))
+            {
+                return;
+            }
+
+            ThisPublic.RefreshForm(DesForm.ActiveForm);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void gvDetail_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
+        {
+            // Negative indices refer to rows that are not data rows, such as group rows, and are
+            // skipped.
+            if (e.ListSourceRowIndex < 0)
+            {
+                return;
+            }
+
+            // Only reads of the icon column are handled. Writes and other columns are left alone.
+            if (e.Column.FieldName != LanguageHelper.DxGCM4awJtG(77226) || !e.IsGetData)
+            {
+                return;
+            }
+
+            object value = XtrX7O8dSR.GetListSourceRowCellValue(e.ListSourceRowIndex, LanguageHelper.DxGCM4awJtG(21868));
+
+            // A missing or non-integer type leaves the cell empty instead of throwing on the cast.
+            if (!(value is int))
+            {
+                return;
+            }
+
+            // Types that are neither an in-movement nor an out-movement fall through to the
+            // neutral icon.
+            switch ((MovementType)value)
+            {
+                case MovementType.In_Purchase:
+                case MovementType.In_Refund:
+                case MovementType.In_Movement:
+
+                    e.Value = Properties.Resources.StockIn;
+
+                    break;
+
+                case MovementType.Out_Sale:
+                case MovementType.Out_Refund:
+                case MovementType.Out_Breakage:
+                case MovementType.Out_Movement:
+
+                    e.Value = Properties.Resources.StockOut;
+
+                    break;
+
+                default:
+
+                    e.Value = Properties.Resources.StockOther;
+
+                    break;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitHelp()
+        {
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.销售明细);
+        }
+
+        #region 以下内容用于导出
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Print(bool bPreview)
+        {
+            DevControl.PrintGrid(M9LXomFaPC, this.Text);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Export()
+        {
+            DevControl.ExportGrid(M9LXomFaPC, this.Text);
+        }
+
+        #endregion
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void tsmiReportColumnWidth_Click(object sender, EventArgs e)
+        {
+            z8lXJYDLg9();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void tsmiColumnWiew_Click(object sender, EventArgs e)
+        {
+            STlXeIRqL7();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void tsmiRecordWiew_Click(object sender, EventArgs e)
+        {
+            d4DXjFwRLY();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void tsmiSetColumnWith_Click(object sender, EventArgs e)
+        {
+            XtrX7O8dSR.BestFitColumns();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void itemPrint_Click(object sender, EventArgs e)
+        {
+            Print(true);
+        }
+    }
+}

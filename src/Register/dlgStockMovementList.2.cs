@@ -1,0 +1,292 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using ZalneNex;
+using ZalneNex.Interface;
+using ZalneNex.Utility;
+using eldaVex.Data;
+using DevExpress.Data;
+using DevExpress.XtraGrid;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting;
+using ZalneNex.Dev;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraEditors;
+using ZalneNex.DB;
+using eldaVex.Data.Helper;
+
+namespace eldaVex.Register
+{
+    public partial class dlgStockMovementList : DevExpress.XtraEditors.XtraForm, IRefresh,IPrint,IExport
+    {
+        public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args)
+        {
+            dlgStockMovementList D = null;
+            D = new dlgStockMovementList();
+            D.Init(dt1, dt2, dqtType, args);
+            D.ShowDialog();
+        }
+
+        public dlgStockMovementList()
+        {
+            this.InitWindowForm();
+            InitializeComponent();
+            // The date editor is built disabled so that loading the form does not trigger
+            // RefreshTheData before on_Load enables it.
+            this.PqxW8FU3hnc = new DevDateEdit(this.rBVW8PyDu92, this.amhW8hNLSKe, this.ONpW86Z2GaV, new EventHandler(this.RefreshTheData));
+            this.PqxW8FU3hnc.Enabled = false;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            ReportUtil.InitAllFontSize(this);
+        }
+
+        private void on_Load(object sender, EventArgs e)
+        {
+            MovementType[] movementTypes;
+            BaseEdit[] editors;
+            this.InitHelpAndDateRange();
+            this.InitPopMenu();
+            ReportUtil.InitComboBox(this.w3GW8OEP8Nu);
+            editors = new BaseEdit[2];
+            editors[0] = this.w3GW8OEP8Nu;
+            editors[1] = this.IhmW8TSnZ0D;
+            ReportUtil.SetEnterMoveNext(editors);
+            // Every movement type is added checked, so at first no type is filtered out.
+            movementTypes = (MovementType[])Enum.GetValues(typeof(MovementType));
+            for (int i = 0; i < movementTypes.Length; i++)
+            {
+                MovementType movementType = movementTypes[i];
+                this.nN7W8Ek91ox.Properties.Items.Add((int)movementType, movementType.ToString(), CheckState.Checked, true);
+            }
+            this.nN7W8Ek91ox.EditValue = this.nN7W8Ek91ox.Properties.GetCheckedItems();
+            this.InitColumns();
+            ReportUtil.SetGridViewStyle(this.DfuW8tFd0DQ, true, true, true);
+            this.DfuW8tFd0DQ.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
+            this.InitIconColumn();
+            ReportUtil.AddGridControlBestFitMenu(this.DfuW8tFd0DQ, this.G4NW8L6Pk4c, this, PowerType.Others_ConfigureColumn, PowerType.Others_ConfigureColumn);
+            this.PqxW8FU3hnc.Enabled = true;
+            // The flag is set only after the columns, icon column and editors are ready;
+            // RefreshTheData returns early until then.
+            this.QQQW8ioDkmY = true;
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void InitHelpAndDateRange()
+        {
+            ReportUtil.ShowHelpText(this, HelpType.销售统计);
+            ReportUtil.InitDateRange(this.ONpW86Z2GaV);
+        }
+
+        private void InitIconColumn()
+        {
+            this.SetupIconColumn(this.yYpW8UIL3Bu);
+        }
+
+        private void SetupIconColumn(DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit pictureEdit = null;
+            column.UnboundType = UnboundColumnType.Object;
+            column.Caption = "单据类型图标";
+            column.FieldName = "ico";
+            // 0x1E is 30 pixels; equal width, minimum and maximum keep the icon column at a fixed
+            // size.
+            column.Width = 0x1E;
+            column.MinWidth = 0x1E;
+            column.MaxWidth = 0x1E;
+            column.OptionsColumn.AllowEdit = false;
+            column.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
+            column.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
+            pictureEdit = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
+            pictureEdit.Name = "imgEdit";
+            pictureEdit.ShowMenu = false;
+            column.ColumnEdit = pictureEdit;
+            // This handler fills the "ico" column, which has no field in the data source; it must
+            // be attached before data is bound.
+            this.DfuW8tFd0DQ.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView_CustomUnboundColumnData);
+        }
+
+        private void gridView_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
+        {
+            object value = null;
+            MovementType movementType;
+            // Negative list-source indexes do not point to a data row, so no icon is supplied for
+            // them.
+            if (e.ListSourceRowIndex < 0)
+            {
+                return;
+            }
+            if (e.Column.FieldName != "ico")
+            {
+                return;
+            }
+            if (e.IsGetData == false)
+            {
+                return;
+            }
+            value = this.DfuW8tFd0DQ.GetListSourceRowCellValue(e.ListSourceRowIndex, "movement_type");
+            // Rows whose movement_type is null or not an int keep an empty icon cell instead of
+            // failing on the cast below.
+            if (!(value is int))
+            {
+                return;
+            }
+            movementType = (MovementType)value;
+            switch (movementType)
+            {
+                case MovementType.In_Purchase:
+                case MovementType.In_Refund:
+                case MovementType.In_Movement:
+                    e.Value = AppIcon.BILLED_IN;
+                    break;
+                case MovementType.Out_Sale:
+                case MovementType.Out_Refund:
+                case MovementType.Out_Breakage:
+                case MovementType.Out_Movement:
+                    e.Value = AppIcon.BILLED_OUT;
+                    break;
+                // Movement types not listed as in or out, including values added to the enum
+                // later, get the neutral icon.
+                default:
+                    e.Value = AppIcon.BILLED_OTHER;
+                    break;
+            }
+        }
+
+        private void gridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
+        {
+            // Negative row handles are group or special rows, which never get the red colouring.
+            if (e.RowHandle < 0)
+            {
+                return;
+            }
+            if (e.Column.FieldName != "qty")
+            {
+                return;
+            }
+            if (!(e.CellValue is decimal))
+            {
+                return;
+            }
+            // Only negative quantities turn red; zero and positive values keep the default colour.
+            if ((decimal)e.CellValue < 0m)
+            {
+                e.Appearance.ForeColor = Color.Red;
+            }
+        }
+
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            string sql = null;
+            DataTable table;
+            // The flag suppresses reloads while several filter controls are changed in a row; each
+            // change would otherwise fire this handler and query the view again.
+            if (this.QQQW8ioDkmY == false)
+            {
+                return;
+            }
+            ReportUtil.ShowWaitForm(this.DfuW8tFd0DQ);
+            sql = "select * from view_stockmovement where 1=1";
+            // A location id of zero or less adds no location filter, so movements from all
+            // locations are listed.
+            if (SysCfg.m_nCurrLocationID > 0x0)
+            {
+                sql = sql + string.Format(" and (location_id={0})", SysCfg.m_nCurrLocationID);
+            }
+            // The last entry of the date-range combo means all dates, so the date filter is
+            // skipped; btnAll_Click relies on this by selecting that entry.
+            if (this.ONpW86Z2GaV.SelectedIndex != this.ONpW86Z2GaV.Properties.Items.Count - 1)
+            {
+                // The end bound gets 23:59:59.9 appended so movements on the last selected day are
+                // included; a bare date would compare as midnight and drop that day.
+                sql = sql + string.Format(" and (`dated` BETWEEN '{0}' AND '{1} 23:59:59.9')", ReportUtil.GetDateRange(this.rBVW8PyDu92, this.amhW8hNLSKe));
+            }
+            // Rows are sorted by date so movements read in time order.
+            sql = sql + " order by dated";
+            table = DBCache.Instance().GetDataTable(sql);
+            this.dwkW8J3Fo62.DataSource = table;
+            ReportUtil.CloseWaitForm();
+        }
+
+        private void Init(DateTime HfolS, DateTime Aelow, DetailQueryType VaUlI, params object[] args)
+        {
+            // DateTime.MinValue marks "no start date given", and the combo is then left on its
+            // first entry; any other start date selects entry 6, and the two date editors still
+            // receive both values.
+            if (HfolS != DateTime.MinValue)
+            {
+                this.ONpW86Z2GaV.SelectedIndex = 0x6;
+            }
+            else
+            {
+                this.ONpW86Z2GaV.SelectedIndex = 0x0;
+            }
+            this.rBVW8PyDu92.EditValue = HfolS;
+            this.amhW8hNLSKe.EditValue = Aelow;
+        }
+
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            // The flag is cleared before the controls are reset and set again afterwards, so only
+            // the explicit call below reloads the grid, once.
+            this.QQQW8ioDkmY = false;
+            this.DfuW8tFd0DQ.ClearColumnsFilter();
+            this.w3GW8OEP8Nu.Text = "";
+            this.nN7W8Ek91ox.EditValue = "";
+            this.IhmW8TSnZ0D.Text = "";
+            this.ONpW86Z2GaV.SelectedIndex = 0x1;
+            this.QQQW8ioDkmY = true;
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void btnAll_Click(object sender, System.EventArgs e)
+        {
+            // Same pattern as reset: one query after all controls are changed, not one per change.
+            this.QQQW8ioDkmY = false;
+            this.DfuW8tFd0DQ.ClearColumnsFilter();
+            this.w3GW8OEP8Nu.Text = "";
+            this.ONpW86Z2GaV.SelectedIndex = this.ONpW86Z2GaV.Properties.Items.Count - 1;
+            this.QQQW8ioDkmY = true;
+            this.RefreshTheData(null, System.EventArgs.Empty);
+        }
+
+        public void Print(Boolean bPreview)
+        {
+            ReportUtil.PrintGrid(this.dwkW8J3Fo62, this.Text);
+        }
+        public void Export()
+        {
+            ReportUtil.ExportGrid(this.dwkW8J3Fo62, this.Text);
+        }
+
+        public void InitPopMenu()
+        {
+            this.EQIW8cusnon.Click += new System.EventHandler(this.EQIW8cusnon_Click);
+
+            this.RKgW8ZwEHtB.Click += new System.EventHandler(this.RKgW8ZwEHtB_Click);
+            this.n6uW81CkosB.Click += new System.EventHandler(this.n6uW81CkosB_Click);
+            this.PuWW8KlplMW.Click += new System.EventHandler(this.PuWW8KlplMW_Click);
+            this.oRRW8bCp1RN.Click += new System.EventHandler(this.oRRW8bCp1RN_Click);
+            this.g6JW80oZ16c.Click += new System.EventHandler(this.g6JW80oZ16c_Click);
+            this.Ps5W85U7uIq.Click += new System.EventHandler(this.Ps5W85U7uIq_Click);
+            this.wpJW8MCLHtU.Click += new System.EventHandler(this.wpJW8MCLHtU_Click);
+        }
+
+        private void Ps5W85U7uIq_Click(object sender, EventArgs e)
+        {
+            this.OpenStockReport();
+        }
+
+        private void g6JW80oZ16c_Click(object sender, EventArgs e)
+        {
+            this.ExportData();
+        }
+    }
+}

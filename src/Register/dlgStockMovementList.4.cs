@@ -1,0 +1,74 @@
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking;
+using DevExpress.Utils;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraBars;
+using ZalneNex;
+using ZalneNex.Interface;
+using DevExpress.XtraNavBar;
+using System.Data.SqlClient;
+using System.Resources;
+namespace eldaVex.Register
+{
+    public partial class dlgStockMovementList : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        #region "Eventlisteners"
+        /// <summary>
+        /// Attaches one handler per side-menu link. Each subscription uses +=, so calling this more
+        /// than once would make a single click run its action once per call.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void formEventHandlers()
+        {
+            XZaW8nUke6n.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(acbStockMovementContent_LinkClicked);
+            this.YruW8f9DHLU.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbRefresh_LinkClicked);
+            this.uSCW8D28gBe.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(locationSearchButtonContent_LinkClicked);
+            FqwW8aLOyn4.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(acbSupplierContent_LinkClicked);
+            this.he4W84S1ULo.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbPrint_LinkClicked);
+            QTnW8r5SxnP.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(NbLinkExport_LinkClicked);
+            this.h9xW8Br4sVE.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbMovementStockJournalContent_LinkClicked);
+        }
+        /// <summary>
+        /// NoInlining keeps each handler as its own stack frame. Every handler here ignores sender
+        /// and the event args and forwards to a parameterless method, so the action never depends
+        /// on which link instance raised the click.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void nbRefresh_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        {
+            nbRefreshContent();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void locationSearchButtonContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        {
+            locationSearchButtonContent();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void acbStockMovementContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        {
+            acbStockMovementContent();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void nbPrint_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        {
+            // The print link always passes true; nothing from the click reaches Print.
+            Print(true);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void NbLinkExport_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        {
+            Export();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void nbMovementStockJournalContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        {
+            nbMovementStockJournalContent();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void acbSupplierContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        {
+            acbSupplierContent();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,347 @@
+namespace eldaVex.Report
+{
+    #region 命名空间
+
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Windows.Forms;
+
+    using DevExpress.XtraEditors;
+
+    using Data;
+
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.Utils;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+    using DevExpress.XtraEditors.Controls;
+    using eldaVex.Data.Cfg;
+
+    #endregion
+
+    /// <summary>
+    /// 打折设置
+    /// </summary>
+    public partial class dlgGoodsDiscountSetup : XtraForm
+    {
+        /// <summary>
+        /// 添加
+        /// </summary>
+        /// <param name="sender">参数</param>
+        /// <param name="e">参数</param>
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            bool isChangePrice = false;
+            bool isPricePercent = false;
+            decimal discount = 100;
+            decimal disVal = 0;
+            bool isChangeMemberPrice = false;
+            bool isMemberPricePercent = false;
+            decimal memberDiscount = 100;
+            decimal memberDisVal = 0;
+            bool bIsApplyOnTotal = false;
+            bool isAllowDis = false;
+            bool isAllowMemberDis = false;
+
+            if (VZtWeXr1Fo5.Checked)
+            {
+                isChangePrice = true;
+                if (g1VWeUIG4uY.Checked)
+                {
+                    isPricePercent = true;
+                    discount = Convert.ToDecimal(pYhWepDviGm.Value);
+
+                    // Only a percentage above zero is accepted; the checks return before any row
+                    // is touched, so a bad value leaves both lists unchanged.
+                    if (discount <= 0)
+                    {
+                        pYhWepDviGm.ErrorText = SysCfg.Localization.Name == "zh-CN" ? "同价加价不能为零" : "Price along can't be zero.";
+                        return;
+                    }
+                }
+                else
+                {
+                    // In amount mode the value is subtracted from each price; only the above-zero
+                    // check is made, so an amount larger than a price can still give a negative
+                    // result.
+                    disVal = Convert.ToDecimal(P6PWeTmOe18.Value);
+                    if (disVal <= 0)
+                    {
+                        P6PWeTmOe18.ErrorText = SysCfg.Localization.Name == "zh-CN" ? "总金额买满不能为零" : "Total value can't be zero.";
+                        return;
+                    }
+                }
+            }
+
+            if (VcaWejX9Iso.Checked)
+            {
+                isChangeMemberPrice = true;
+                if (DBiWeck8OtK.Checked)
+                {
+                    isMemberPricePercent = true;
+                    memberDiscount = Convert.ToDecimal(RvkWjxsnt55.Value);
+
+                    if (memberDiscount <= 0)
+                    {
+                        RvkWjxsnt55.ErrorText = SysCfg.Localization.Name == "zh-CN" ? "同价加价不能为零" : "Price along can't be zero.";
+                        return;
+                    }
+                }
+                else
+                {
+                    memberDisVal = Convert.ToDecimal(PTZWet31QHe.Value);
+                    if (memberDisVal <= 0)
+                    {
+                        PTZWet31QHe.ErrorText = SysCfg.Localization.Name == "zh-CN" ? "总金额买满不能为零" : "Total value can't be zero.";
+                        return;
+                    }
+                }
+            }
+
+            // The two flag boxes are read only when this option is ticked; otherwise they are
+            // ignored.
+            if (HvOWeffLs3r.Checked)
+            {
+                bIsApplyOnTotal = true;
+                isAllowDis = BQ3Wj39WF2n.Checked;
+                isAllowMemberDis = PEuWeMsDbj3.Checked;
+            }
+
+            // Clears the focused row before rows are edited and removed.
+            x6GWj27fTLu.FocusedRowHandle = -1;
+
+            DataTable dtLeft = X5EWjmnbBBZ.DataSource as DataTable;
+            DataTable dtRight = l4EWed7onj2.DataSource as DataTable;
+
+            bool isAdded = false;
+            // Walks backwards because each moved row is removed from dtLeft; a forward loop would
+            // skip the row after each removal.
+            for (int k = dtLeft.Rows.Count - 1; k >= 0; k--)
+            {
+                DataRow dr = dtLeft.Rows[k];
+
+                var cbSelected = (bool)dr[PelvarenPosDbDbConst.MOBILEPOS_C_BM];
+                if (!cbSelected)
+                {
+                    continue;
+                }
+
+                // The tick is cleared before the copy so the row arrives unticked in the other
+                // list.
+                dr[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = false;
+
+                if (isChangePrice)
+                {
+                    decimal price = (decimal)dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIPRICE];
+                    if (isPricePercent)
+                    {
+                        // Percent mode treats the input as a percentage of the price, so 80 on a
+                        // price of 25.00 gives 20.00, and 120 raises it to 30.00.
+                        dr[PelvarenPosDbDbConst.MOBILEPOS_C_VAL] = DecimalUtil.ConvertTo((price * discount) / 100, m_dcCountType, m_dcHandleType);
+                    }
+                    else
+                    {
+                        //按金额打折
+                        dr[PelvarenPosDbDbConst.MOBILEPOS_C_VAL] = DecimalUtil.ConvertTo(price - disVal, SysCfg.m_PosDecimalCount, SysCfg.m_PosDecimalType);
+                    }
+                }
+                else
+                {
+                    // Without a price change, the value column is reset from the goods' own
+                    // amount, so a row moved back and forth does not keep an old adjusted price.
+                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_VAL] = dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIAMT];
+                }
+
+                if (isChangeMemberPrice)
+                {
+                    // The member price is derived from the new price just written above, not from
+                    // the original price, so a 10.00 amount cut after an 80 percent price cut on
+                    // 50.00 gives 30.00.
+                    decimal newPrice = (decimal)dr[PelvarenPosDbDbConst.MOBILEPOS_C_VAL];
+                    if (isMemberPricePercent)
+                    {
+                        dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIDIS] = DecimalUtil.ConvertTo((newPrice * memberDiscount) / 100, m_dcCountType, m_dcHandleType);
+                    }
+                    else
+                    {
+                        dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIDIS] = DecimalUtil.ConvertTo(newPrice - memberDisVal, m_dcCountType, m_dcHandleType);
+                    }
+                }
+                else
+                {
+                    // Without a member price change, the member price is reset from the goods' own
+                    // stored value.
+                    dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIDIS] = dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIREALIZEDIS];
+                }
+
+                if (bIsApplyOnTotal)
+                {
+                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_ISDIS] = isAllowDis;
+                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_ISMEMBERDIS] = isAllowMemberDis;
+                }
+                else
+                {
+                    // Without the flag option, the row keeps the discount flags it already had.
+                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_ISDIS] = dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_ISDIS];
+                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_ISMEMBERDIS] = dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_ISMEMBERDIS];
+                }
+
+                // ImportRow copies the row with its values, so the right table gets the adjusted
+                // copy before the original is removed from the left table.
+                dtRight.ImportRow(dr);
+                dtLeft.Rows.Remove(dr);
+                isAdded = true;
+            }
+
+            // The message is shown only when no row was ticked, since any move sets isAdded.
+            if (!isAdded)
+            {
+                XtraMessageBox.Show(PelvarenStringTable.STRMSG_SELECT_ADD);
+            }
+        }
+
+        /// <summary>
+        /// 移除
+        /// </summary>
+        /// <param name="sender">参数</param>
+        /// <param name="e">参数</param>
+        private void btnRemove_Click(object sender, EventArgs e)
+        {
+            e8aWekbLwK9.FocusedRowHandle = -1;
+
+            DataTable dtLeft = X5EWjmnbBBZ.DataSource as DataTable;
+            DataTable dtRight = l4EWed7onj2.DataSource as DataTable;
+
+            bool isRemoved = false;
+            // Walks backwards because rows are removed from dtRight as they are moved.
+            for (int k = dtRight.Rows.Count - 1; k >= 0; k--)
+            {
+                DataRow dr = dtRight.Rows[k];
+
+                var cbSelected = (bool)dr[PelvarenPosDbDbConst.MOBILEPOS_C_BM];
+                if (!cbSelected)
+                {
+                    continue;
+                }
+
+                dr[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = false;
+                // Rows moved back keep the values set when they were added; no reset is done here.
+                dtLeft.ImportRow(dr);
+                dtRight.Rows.Remove(dr);
+                isRemoved = true;
+            }
+
+            if (!isRemoved)
+            {
+                XtraMessageBox.Show(SysCfg.Localization.Name == "zh-CN" ? "请选择需要删除的行" : "Please select the line to be deleted.");
+            }
+        }
+
+        /// <summary>
+        /// 全部选中
+        /// </summary>
+        /// <param name="sender">参数</param>
+        /// <param name="e">参数</param>
+        private void AllBtnClick(object sender, EventArgs e)
+        {
+            // The context menu is shared by both grids; its source control picks which grid's
+            // selected rows are ticked.
+            setCheck(true, (svvWjfbH9aC.SourceControl == X5EWjmnbBBZ));
+        }
+
+        /// <summary>
+        /// 全部取消
+        /// </summary>
+        /// <param name="sender">参数</param>
+        /// <param name="e">参数</param>
+        private void NegAllBtnClick(object sender, EventArgs e)
+        {
+            setCheck(false, (svvWjfbH9aC.SourceControl == X5EWjmnbBBZ));
+        }
+
+        /// <summary>
+        /// 设置
+        /// </summary>
+        /// <param name="chk">参数</param>
+        /// <param name="isData1">参数</param>
+        private void setCheck(bool chk, bool isData1)
+        {
+            int[] rows;
+            DataRow dataRow;
+            GridView gridView;
+            gridView = x6GWj27fTLu;
+            // Any source other than the left grid is treated as the right grid.
+            if (!isData1)
+            {
+                gridView = e8aWekbLwK9;
+            }
+            rows = gridView.GetSelectedRows();
+
+            // Bulk ticking works on the highlighted rows, not on the tick column, so nothing
+            // happens until at least one row is highlighted.
+            if (rows.Length == 0)
+            {
+                XtraMessageBox.Show(PelvarenStringTable.STRMSG_SELECT_ROW);
+                return;
+            }
+
+            int i = 0;
+            for (; i < rows.Length; i++)
+            {
+                dataRow = (DataRow)gridView.GetDataRow(rows[i]);
+                dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = chk;
+            }
+        }
+
+        /// <summary>
+        /// 标记
+        /// </summary>
+        /// <param name="sender">参数</param>
+        /// <param name="e">参数</param>
+        private void dgvClickHandle(object sender, EventArgs e)
+        {
+            DataRow dataRow = (DataRow)x6GWj27fTLu.GetFocusedDataRow();
+            if (dataRow == null)
+            {
+                return;
+            }
+
+            // A click toggles the focused row's tick; with no focused row nothing happens.
+            bool blValue = (bool)dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM];
+            dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = !blValue;
+        }
+
+        /// <summary>
+        /// 标记
+        /// </summary>
+        /// <param name="sender">参数</param>
+        /// <param name="e">参数</param>
+        private void dgvRightClickHandle(object sender, EventArgs e)
+        {
+            DataRow dataRow = (DataRow)e8aWekbLwK9.GetFocusedDataRow();
+            if (dataRow == null)
+            {
+                return;
+            }
+
+            bool blValue = (bool)dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM];
+            dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = !blValue;
+        }
+
+        private void gridView_CustomColumnDisplayText(object sender, EventArgs e)
+        {
+        }
+
+        private void CheckedAllChanged(object sender, EventArgs e)
+        {
+            DataTable dt = X5EWjmnbBBZ.DataSource as DataTable;
+            // Goes through the default view, so only rows in the left list's current view follow
+            // the check-all box.
+            foreach (DataRowView row in dt.DefaultView)
+            {
+                row[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = Cg2WeQ9P27W.Checked;
+            }
+        }
+    }
+}

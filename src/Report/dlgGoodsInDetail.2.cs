@@ -1,0 +1,288 @@
+using System;
+using System.Windows.Forms;
+using System.Resources;
+
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraReports;
+using DevExpress.XtraGrid;
+using DevExpress.Data;
+using DevExpress.Data.Filtering;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.Xpo;
+
+using ZalneNex;
+using ZalneNex.Utility;
+using ZalneNex.Interface;
+
+using eldaVex.Basic;
+using eldaVex.Data;
+using eldaVex.Report;
+
+namespace eldaVex.Report
+{
+    public partial class dlgGoodsInDetail : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args)
+        {
+            dlgGoodsInDetail form = new dlgGoodsInDetail();
+
+            // Parameters are set after the constructor, so they override the default period chosen
+            // there.
+            form.SetQueryParams(dt1, dt2, dqtType, args);
+
+            lDo7gO0WzrbxlTb8FnZD(sUdMhb0WOO92gNha8Bln(), form);
+
+        }
+
+        public dlgGoodsInDetail()
+        {
+            quFyPP009jaxE6Cnj9Tt(this, new string[0]);
+            this.oy0CARO3Lm0();
+            this.InitDateControls();
+        }
+
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            TVQdGq00WrTsLcaLmf8e(this);
+            
+        }
+
+        private void dlgGoodsInDetail_Load(object sender, System.EventArgs e)
+        {
+            rK4Hq40005HpHdC3WYEx(this.GyYCvqMMwhs, 
+                                     true, 
+                                     true, 
+                                     true);
+
+            this.InitGridPower();
+
+            KyeEEZ00vgKCdYSrHIZ2(this.aLjCvVqGIdC, "");
+
+            ousffh00ns2nJLjbA8w7(this.tgVCvMWg3md, 0, "");
+
+            RusNDn002ya516MaPxsh(this.pJOCdPTgAv0);
+            C2aOAk0WFqg8XXlPdCP3(this.qs6CdOCKM9m,0);
+
+            InOutType[] types = (InOutType[])Enum.GetValues(typeof(InOutType));
+
+            // Every InOutType value is listed and checked by default, so no type is left out at
+            // first.
+            for (int i = 0; i < types.Length; i++)
+            {
+                this.cRhCdkPGQG4.Properties.Items.Add((int)types[i], 
+                                            types[i].ToString(), 
+                                            CheckState.Checked, 
+                                            true);
+            }
+
+            I6k1NW00qPREafIR9mdf(new BaseEdit[] 
+                {
+                    this.DoLCvTDi5QK,
+                    this.aLjCvVqGIdC,
+                    this.tgVCvMWg3md,
+                    this.jQxCdh1iGEN,
+                    this.gW6CveXKVQY,
+                    this.yHkCvJCtVZD,
+                    this.pJOCdPTgAv0,
+                    this.ULlCvF1Ctkr,
+                });
+
+            this.InitPopMenu();
+
+            this.InitHelp();
+
+            wKwOqP00HYXDaD4DVhTa(Ys0Uou00FQx7Y94i7ESv(),
+                GyYCvqMMwhs, 
+                vWUCvNGYdQZ,
+                fwRZtk00N4V1W1w0kMqS(this),
+                k5PUhc00kWatp44B0i4r(PowerType.Others_ConfigureColumn),
+                k5PUhc00kWatp44B0i4r(PowerType.Others_ConfigureColumn));
+            
+            this.A7fCdeZmdQy = true;
+
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void InitHelp()
+        {
+            altHBG00a2LfyaQefeZZ(mQ9Cnu00ZQNLi9CwQoCN(), this, HelpType.入库统计);
+
+            I9giCq004EpqNhTnYnD2(mQ9Cnu00ZQNLi9CwQoCN(), xBNCv7KWVpS, HelpType.入库统计);
+
+            I9giCq004EpqNhTnYnD2(mQ9Cnu00ZQNLi9CwQoCN(), RJPCvrxej0v, HelpType.入库统计);
+
+            Ba3yZu007q4gLnxNn9pd(WeGCv3kAiY5);
+        }
+
+        private void InitGridPower()
+        {
+            DevExpress.XtraGrid.Columns.GridColumn[] summaryCols
+                = new DevExpress.XtraGrid.Columns.GridColumn[]
+                {
+                    kkaCvkhcgr0
+                };
+            
+            ThisPublic.InitGridPower_Count(summaryCols);
+
+            dlgCustomField.InitCustomFieldCols(GyYCvqMMwhs,
+                        new DevExpress.XtraGrid.Columns.GridColumn[] { mFKCd0cXZRK, jdcCd1LKhoc, nHQCdI0WGNC, fm1CdKR8c2E });
+
+            ThisPublic.InitGridPower_Cost(GyYCvqMMwhs,
+                        new DevExpress.XtraGrid.Columns.GridColumn[] { xlACvbkaIWl, FY5Cv0QYBel });
+
+            ThisPublic.InitGridPower_Profit(GyYCvqMMwhs,
+                        new DevExpress.XtraGrid.Columns.GridColumn[] { ztICvibs4fg, jTHCvESQkQF });
+        }
+
+        private void gridView_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
+        {
+            // Before loading finishes the summary is left to the grid's default calculation.
+            if (!this.A7fCdeZmdQy)
+                return;
+
+            GridColumnSummaryItem summaryItem = e.Item as GridColumnSummaryItem;
+
+            // Only the PSI_Sender_Sum footer is replaced; every other custom summary keeps its own
+            // value.
+            if (summaryItem.FieldName != "PSI_Sender_Sum")
+                return;
+
+            // Both footer summaries must hold decimals for these casts. The footer shows value
+            // minus discount, e.g. 1500.00 - 120.50 gives "1,379.50" with the "n2" format.
+            decimal discount = (decimal)rkoCv99CxJA.SummaryItem.SummaryValue;
+
+            decimal value = (decimal)FY5Cv0QYBel.SummaryItem.SummaryValue;
+
+            e.TotalValue = (value - discount).ToString("n2");
+
+            e.TotalValueReady = true;
+        }
+
+        #region IRefresh Members
+
+        public void RefreshTheData(object sender, System.EventArgs e)
+        {
+            if (!this.A7fCdeZmdQy)
+                return;
+
+            kkmYht00eYwg5oXQGJyc(GyYCvqMMwhs);
+
+            // The server-side source, the descending sort and the binding are set up only on the
+            // first refresh, so later refreshes do not add the sort again.
+            if (j7WCvcxKHwY.DataSource == null)
+            {
+                GyYCvqMMwhs.SortInfo.Add(new GridColumnSortInfo(x2GCvK5KBj7, ColumnSortOrder.Descending));
+
+                iNvA6o00bPqkD5phNKyX();
+
+                XPServerCollectionSource xpcs = (XPServerCollectionSource)ThisPublic.CreateXPServerCollectionSource("System.Object");
+
+                UuloYP00U0UEMT9hPyNy(j7WCvcxKHwY, true);
+
+                j7WCvcxKHwY.DataSource = xpcs;
+
+                // Marks that the source was just bound, so this first pass skips the reload steps
+                // below.
+                this.L13CdJLlPbp = true;
+            }
+
+            XPServerCollectionSource source = j7WCvcxKHwY.DataSource as XPServerCollectionSource;
+
+            string filter = "";
+
+            // The location condition is added only when a current location ID above zero is set.
+            if (SysCfg.m_nCurrLocationID > 0)
+                filter = string.Format("", SysCfg.m_nCurrLocationID);
+
+            // The date-range condition is added only when a period is chosen in the combo.
+            if (WeGCv3kAiY5.Text != "")
+                filter = (string)GfbYla00XflKwtLHtKF2(Mpg2Cc00gWRqA78rAGv9(filter),
+                    string.Format("", ucXGXv00rJbTPxYgQAN8(DdmCvzYRvGU, 0), ucXGXv00rJbTPxYgQAN8(IEOCvY5QfNM, 0)));
+
+            DetailQueryType queryType = this.qiGCdVxy8TD;
+
+            // Only the goods and string-value query types add a condition on the first query
+            // argument; other types use location and dates alone.
+            if (queryType == DetailQueryType.dqtGoodsID)
+                filter = (string)GfbYla00XflKwtLHtKF2(Mpg2Cc00gWRqA78rAGv9(filter), string.Format("", QO3CdjbGtu6[0]));
+            else if (queryType == DetailQueryType.dqtStrValue)
+                filter = (string)GfbYla00XflKwtLHtKF2(Mpg2Cc00gWRqA78rAGv9(filter), string.Format("", QO3CdjbGtu6[0]));
+
+            // The fixed filter is replaced in full on each refresh, not added to the previous one.
+            source.FixedFilterString = filter;
+
+            if (this.L13CdJLlPbp)
+            {
+                this.L13CdJLlPbp = false;
+
+                TpQOTd00y7soBVL2W8FA();
+                return;
+            }
+
+            BUTCUq00TTOGjJRSZElY(sBLktG003p9D3no9EjcM(source));
+
+            qiJIWd00hOGJArAYLg7u(source);
+
+            TpQOTd00y7soBVL2W8FA();
+        }
+        #endregion
+
+        private string GetTitle()
+        {
+            string title = string.Format("");
+            return title;
+        }
+
+        private void InitDateControls()
+        {
+            pgUkWN00BhWSohxT0o8O(DdmCvzYRvGU, v6hdbj00GtgFnjlx3P1i());
+            pgUkWN00BhWSohxT0o8O(IEOCvY5QfNM, v6hdbj00GtgFnjlx3P1i());
+
+            // Any change to either date edit reloads the grid, but only once loading has finished.
+            Jk9tAL0WnAFi4uUnfouY(DdmCvzYRvGU, new System.EventHandler(RefreshTheData));
+            Jk9tAL0WnAFi4uUnfouY(IEOCvY5QfNM, new System.EventHandler(RefreshTheData));
+
+            WeGCv3kAiY5.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+
+            WeGCv3kAiY5.Properties.Items.Add("");
+            WeGCv3kAiY5.Properties.Items.Add("");
+            WeGCv3kAiY5.Properties.Items.Add("");
+            WeGCv3kAiY5.Properties.Items.Add("");
+            WeGCv3kAiY5.Properties.Items.Add("");
+            WeGCv3kAiY5.Properties.Items.Add("");
+            WeGCv3kAiY5.Properties.Items.Add("");
+
+            Y727tS00ShTWVWbRId08(WeGCv3kAiY5, new System.EventHandler(sjsCABniapT));
+
+            // Default period until SetQueryParams picks another.
+            WeGCv3kAiY5.SelectedIndex = 1;
+        }
+
+        private void SetQueryParams(DateTime dtFrom, DateTime dtTo, DetailQueryType queryType, params object[] args)
+        {
+            this.qiGCdVxy8TD = queryType;
+            this.QO3CdjbGtu6 = args;
+
+            // DateTime.MinValue means no start date was given. Index 6 is chosen and the date
+            // edits keep their values, so dtTo is ignored.
+            if (dtFrom == DateTime.MinValue)
+            {
+                WeGCv3kAiY5.SelectedIndex = 6;
+                return;
+            }
+
+            // The period is set before the dates so these explicit dates are the ones that stay.
+            WeGCv3kAiY5.SelectedIndex = 0;
+
+            DdmCvzYRvGU.EditValue = dtFrom;
+            IEOCvY5QfNM.EditValue = dtTo;
+        }
+    }
+}

@@ -1,0 +1,309 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.Xpo.Metadata;
+using DevExpress.XtraGrid.Columns;
+using ZalneNex.Interface;
+using eldaVex.Data;
+
+namespace eldaVex.Report
+{
+    /// <summary>
+    /// 进货查询之Detail
+    /// </summary>
+    public partial class dlgGoodsInDetail : XtraForm, IRefresh, IPrint, IExport
+    {
+        #region 刷新数据
+
+        /// <summary>
+        /// Maps the chosen range preset onto the start and end editors, then reloads. The end is
+        /// always the last second of the period, so the range is inclusive.
+        /// </summary>
+        void OnDateRangeChanged(object sender, EventArgs e) // 日期范围
+        {
+            // 修改日期时暂停联动
+            bool active = A7fCdeZmdQy;
+            // Clearing the flag makes FilterByText and GoodsTypeChanged return early while the
+            // editors are rewritten here.
+            if (active)
+                A7fCdeZmdQy = false;
+
+            string range = WeGCv3kAiY5.Text;
+
+            if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848))
+            {
+                DdmCvzYRvGU.EditValue = DateTime.Now.Date;
+                // End is tomorrow's midnight minus one second, so for today it is 23:59:59.
+                IEOCvY5QfNM.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
+            }
+            else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856))
+            {
+                // Start is midnight 30 days back, so the range covers 31 calendar days including
+                // today.
+                DdmCvzYRvGU.EditValue = DateTime.Now.AddDays(-30d).Date;
+                IEOCvY5QfNM.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
+            }
+            else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868))
+            {
+                // The date is formatted and then parsed back, and the result is taken as the start
+                // of this period.
+                DdmCvzYRvGU.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
+                // End is start plus one month minus one second. From 1 Feb this gives 28 or 29 Feb
+                // 23:59:59.
+                IEOCvY5QfNM.EditValue = ((DateTime)DdmCvzYRvGU.EditValue).AddMonths(1).AddSeconds(-1d);
+            }
+            else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876))
+            {
+                // Same pattern as above, but for the previous month. AddMonths(-1) in January
+                // moves to December of the previous year.
+                DdmCvzYRvGU.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
+                IEOCvY5QfNM.EditValue = ((DateTime)DdmCvzYRvGU.EditValue).AddMonths(1).AddSeconds(-1d);
+            }
+            else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884))
+            {
+                // 季度起始月
+                int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+                // The quarter's first month is swapped into the formatted date. For August,
+                // (8-1)/3*3+1 = 7, so July.
+                string start = DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924))
+                    .Replace(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), quarterMonth.ToString());
+                DdmCvzYRvGU.EditValue = Convert.ToDateTime(start);
+                // Three months minus one second. A start of 1 Jul ends on 30 Sep 23:59:59.
+                IEOCvY5QfNM.EditValue = ((DateTime)DdmCvzYRvGU.EditValue).AddMonths(3).AddSeconds(-1d);
+            }
+            else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892))
+            {
+                DdmCvzYRvGU.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
+                IEOCvY5QfNM.EditValue = ((DateTime)DdmCvzYRvGU.EditValue).AddYears(1).AddSeconds(-1d);
+            }
+
+            // 自定义时才允许修改日期
+            DdmCvzYRvGU.Enabled = WeGCv3kAiY5.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            // Both editors are editable only for the custom preset. Any text that matches no
+            // preset leaves the dates as they were.
+            IEOCvY5QfNM.Enabled = WeGCv3kAiY5.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+
+            // The flag is restored only if it was set on entry. A caller that had already
+            // suspended the handlers keeps them suspended.
+            if (active)
+                A7fCdeZmdQy = true;
+
+            // 刷新
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        #endregion
+
+        #region 查询
+
+        void ResetConditions(object sender, EventArgs e)  // 清除条件
+        {
+            // Handlers are suspended while every filter editor is cleared, so clearing does not
+            // trigger a filter per field.
+            A7fCdeZmdQy = false;
+
+            // 产品类别清除内容
+            C2aOAk0WFqg8XXlPdCP3(qs6CdOCKM9m, 0);
+
+            aLjCvVqGIdC.Text = "";
+            tgVCvMWg3md.Text = "";
+            DoLCvTDi5QK.Text = "";
+            yHkCvJCtVZD.Text = "";
+            gW6CveXKVQY.EditValue = null;
+
+            fp4dQr0vlqdl1Nms7MgI(WeGCv3kAiY5, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+
+            IUMV2A0v9SeWtdW6a1hv(GyYCvqMMwhs);
+
+            // Unlike OnDateRangeChanged, this sets the flag back to true unconditionally.
+            A7fCdeZmdQy = true;
+
+            // 查询
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        #endregion
+
+        #region 打开
+
+        void ViewFocusedRow(object sender, EventArgs e)
+        {
+            // Returns when the focused handle does not yield an XPDataTableObject, for example
+            // when nothing is focused.
+            XPDataTableObject dataSource = GyYCvqMMwhs.GetRow(GyYCvqMMwhs.FocusedRowHandle) as XPDataTableObject;
+            if (dataSource == null)
+                return;
+
+            DataRow row = GyYCvqMMwhs.GetFocusedDataRow();
+            if (row == null)
+                return;
+
+            // The direct cast throws if the key cell is DBNull or not an int.
+            int pk = (int)row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174)];
+            vWBZDU0v2f1dOkY4rQEc(sUdMhb0WOO92gNha8Bln(), pk, 0);
+        }
+
+        void ViewFocusedObject(object sender, EventArgs e)
+        {
+            XPDataTableObject dataSource = GyYCvqMMwhs.GetRow(GyYCvqMMwhs.FocusedRowHandle) as XPDataTableObject;
+            if (dataSource == null)
+                return;
+
+            if (!zciNeX0vjA2QpXb33cL4(sUdMhb0WOO92gNha8Bln()))
+                return;
+
+            // The key is read from the row object here, not from a DataRow as in ViewFocusedRow.
+            int pk = (int)a28H4O0v0uk25dtGHOAO(dataSource, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+            OmjoWf0vx6e5dpJ5SD44(0, pk);
+        }
+
+        #endregion
+
+        #region Print
+
+        // 打印
+        public void Print(bool bPreview)
+        {
+            noqIuN0v5QFyYGBv9R4B(j7WCvcxKHwY, this.Text);
+        }
+
+        #endregion
+
+        #region Export 导出excel
+
+        // 导出excel
+        public void Export()
+        {
+            QLB27i0vD4nD2xWcu4mF(j7WCvcxKHwY, this.Text);
+        }
+
+        #endregion
+
+        void PrintClick(object sender, EventArgs e)
+        {
+            // 打印预览
+            Print(true);
+        }
+
+        void ExportClick(object sender, EventArgs e)
+        {
+            // 导出Excel
+            Export();
+        }
+
+        void ViewCommandClick(object sender, EventArgs e)
+        {
+            n9G8tR0vLcW7YdHiDhvE(GyYCvqMMwhs);
+        }
+
+        void InvokeButton(object sender, EventArgs e)
+        {
+            MBNdy90viS2mS8pL3cHZ(NvrCvBJNgAy);
+        }
+
+        void DeleteSelected(object sender, EventArgs e)
+        {
+            // 为空时返回
+            if (PDMycJ0voHg0ukEwY8Wv(GyYCvqMMwhs) == 0)
+            {
+                // Nothing is selected, so the user sees a message and nothing is deleted.
+                DxJVSi0vRHqqRrU99Edh(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(479386));
+                return;
+            }
+
+            if (!zciNeX0vjA2QpXb33cL4(sUdMhb0WOO92gNha8Bln()))
+                return;
+
+            // 删除确认
+            if (!N1Y5mB0vqdXpIq1JQiLA(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(479420)))
+                return;
+
+            // 获取选中行
+            int[] pks = GyYCvqMMwhs.GetSelectedRows();
+
+            // Rows whose key cell is not an int are skipped, so the list can be shorter than the
+            // selection or even empty.
+            List<int> idList = new List<int>();
+
+            // 获得选中主键
+            foreach (int rowHandle in pks)
+            {
+                object no = GyYCvqMMwhs.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+                if (no is int)
+                    idList.Add((int)no);
+            }
+
+            // Called before the delete. Which call follows depends on whether DeleteGoodsIn
+            // succeeds.
+            Sm3kow0vZtjxosahc0jy(mORWXQ0vHJnLRn8GBkaD());
+
+            // 批量删除
+            if (DataCRUD.DeleteGoodsIn(idList.ToArray()))
+            {
+                // The success path runs two further calls and shows a message.
+                YUhpER0v4s3hTpYO4krP(mORWXQ0vHJnLRn8GBkaD());
+                zgKiW30v77HUAfDuuOFo(sUdMhb0WOO92gNha8Bln());
+                sQoMrb0vAKd3inYGb1O2(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10082));
+            }
+            else
+            {
+                // The failure path runs a different call before showing the error.
+                MBRmWF0vI5mniAI86Qhf(mORWXQ0vHJnLRn8GBkaD());
+                // 删除错误提示
+                DxJVSi0vRHqqRrU99Edh(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10096));
+            }
+        }
+
+        void RefreshClick(object sender, EventArgs e)  // 刷新
+        {
+            // 刷新
+            zvHO2R0vJhP6TIyBc4VW(sUdMhb0WOO92gNha8Bln());
+        }
+
+        #region Grid右键菜单
+
+        public void InitPopMenu()
+        {
+            F09CvRxyFEm.Click += new EventHandler(RefreshClick); // 刷新
+            aFsCvnMTlQp.Click += new EventHandler(ViewFocusedRow);
+            fnICvljyU68.Click += new EventHandler(ViewFocusedObject);
+            tRCCvfq48tT.Click += new EventHandler(DeleteSelected); // 删除
+            eqeCv87uN4e.Click += new EventHandler(PrintClick); // 打印
+            rsGCvaSc2AX.Click += new EventHandler(ExportClick); // 导出
+            u2jCvHArJ86.Click += new EventHandler(ViewCommandClick);
+        }
+
+        #endregion
+
+        #region 过滤
+
+        void FilterByText(object sender, EventArgs e)
+        {
+            // The flag is false while presets or reset rewrite the editors. This avoids filtering
+            // on half-updated values.
+            if (!A7fCdeZmdQy)
+                return;
+
+            JfF6T70veQY6wIlRT7hB(GyYCvqMMwhs, DoLCvTDi5QK, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998),
+                new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998) });
+        }
+
+        void GoodsTypeChanged(object sender, EventArgs e) // 产品类别
+        {
+            if (!A7fCdeZmdQy)
+                return;
+
+            GridColumn column = GyYCvqMMwhs.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)];
+            // A value of 0 means no goods type is chosen, so the column filter is cleared instead
+            // of set.
+            if (RgGO150vfIsGfDtvVl3g(qs6CdOCKM9m) != 0)
+                column.FilterInfo = new ColumnFilterInfo(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(220744), jQFPsZ0vbYO4w5YpE5tw(qs6CdOCKM9m)));
+            else
+                column.ClearFilter();
+        }
+
+        #endregion
+    }
+}

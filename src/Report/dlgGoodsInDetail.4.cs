@@ -1,0 +1,117 @@
+namespace eldaVex.Report
+{
+    #region Using Directives
+
+    using eldaVex.Data;
+    using System;
+
+    #endregion Using Directives
+
+    /// <summary>
+    /// 进销存详细表对话框。
+    /// </summary>
+    public partial class dlgGoodsInDetail : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        #region 内部函数
+
+        /// <summary>
+        /// 过滤记录。
+        /// </summary>
+        /// <param name="sender">Event source.</param>
+        /// <param name="e">Event arguments.</param>
+        private void wBtnFilter_Click(object sender, EventArgs e)
+        {
+            // This is the total number of movement types, used below to tell whether all of them
+            // are checked.
+            int cCount = eldaVex.Data.TempData.InOutType.Values.Count;
+            // If nothing is checked, or the edit value is not a string, the type filter is removed
+            // and every row shows.
+            string s = this.cRhCdkPGQG4.EditValue as string;
+            if (string.IsNullOrEmpty(s))
+            {
+                this.GyYCvqMMwhs.Columns["InOutTypeId"].ClearFilter();
+                return;
+            }
+            string[] ids = s.Split(new char[] { ',' });
+            // When every movement type is checked, the filter is cleared instead of building an
+            // in-list, because all types means all rows. The check compares counts only: for
+            // example, 3 checked ids out of 5 types applies the filter, and 5 out of 5 clears it.
+            if (cCount != ids.Length)
+            {
+                // The checked value string goes into the criteria text as it stands, so "1,4"
+                // becomes "[InOutTypeId] in (1,4)".
+                this.GyYCvqMMwhs.Columns["InOutTypeId"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo(string.Format("[InOutTypeId] in ({0})", s));
+            }
+            else
+            {
+                this.GyYCvqMMwhs.Columns["InOutTypeId"].ClearFilter();
+            }
+        }
+        #endregion 内部函数
+
+        /// <summary>出入库类型记录条件改变。</summary>
+        /// <param name="e">Event source.</param>
+        /// <param name="f">Event arguments.</param>
+        private void wLueSupply_EditValueChanged(object e, EventArgs f)
+        {
+            // Each of these handlers returns without merging while A7fCdeZmdQy is false.
+            if (!this.A7fCdeZmdQy) return;
+            MergeView(this.GyYCvqMMwhs, this.aLjCvVqGIdC, "InOutTypeId", new string[] { "InOutTypeId" });
+        }
+
+        /// <summary>部门记录条件改变。</summary>
+        /// <param name="e">Event source.</param>
+        /// <param name="f">Event arguments.</param>
+        private void wLueCustomer_EditValueChanged(object e, EventArgs f)
+        {
+            if (!this.A7fCdeZmdQy) return;
+            MergeView(this.GyYCvqMMwhs, this.tgVCvMWg3md, "OrgId", new string[] { "OrgId" });
+        }
+
+        /// <summary>商品名称记录条件改变。</summary>
+        /// <param name="e">Event source.</param>
+        /// <param name="f">Event arguments.</param>
+        private void wTeGoodsName_EditValueChanged(object e, EventArgs f)
+        {
+            if (!this.A7fCdeZmdQy) return;
+            MergeView(this.GyYCvqMMwhs, this.jQxCdh1iGEN, "GoodsName", new string[] { "GoodsName" });
+        }
+
+        /// <summary>商品编码记录条件改变。</summary>
+        /// <param name="e">Event source.</param>
+        /// <param name="f">Event arguments.</param>
+        private void wTeLatitude_EditValueChanged(object e, EventArgs f)
+        {
+            if (!this.A7fCdeZmdQy) return;
+            MergeView(this.GyYCvqMMwhs, this.ULlCvF1Ctkr, "GoodsCode", new string[] { "GoodsCode" });
+        }
+
+        /// <summary>商品全名记录条件改变。</summary>
+        /// <param name="e">Event source.</param>
+        /// <param name="f">Event arguments.</param>
+        private void wTeLongitude_EditValueChanged(object e, EventArgs f)
+        {
+            if (!this.A7fCdeZmdQy) return;
+            // Unlike the other handlers, this one passes two columns, GoodsFullName and UserName.
+            MergeView(this.GyYCvqMMwhs, this.gW6CveXKVQY, "GoodsFullName", new string[] { "GoodsFullName", "UserName" });
+        }
+
+        /// <summary>价格记录条件改变。</summary>
+        /// <param name="e">Event source.</param>
+        /// <param name="f">Event arguments.</param>
+        private void wTePrice_EditValueChanged(object e, EventArgs f)
+        {
+            if (!this.A7fCdeZmdQy) return;
+            MergeView(this.GyYCvqMMwhs, this.yHkCvJCtVZD, "Price", new string[] { "Price" });
+        }
+
+        /// <summary>商品类别记录条件改变。</summary>
+        /// <param name="e">Event source.</param>
+        /// <param name="f">Event arguments.</param>
+        private void CmbLevel2_EditValueChanged(object e, EventArgs f)
+        {
+            if (!this.A7fCdeZmdQy) return;
+            MergeView(this.GyYCvqMMwhs, this.pJOCdPTgAv0, "GoodsClass", new string[] { "GoodsClass" });
+        }
+    }
+}

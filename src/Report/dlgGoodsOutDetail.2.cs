@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using DevExpress.Xpo.Metadata;
+using DevExpress.XtraEditors;
+using ZalneNex;
+
+namespace eldaVex.Report
+{
+    public partial class dlgGoodsOutDetail : XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        private void FilterItem_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool bLoaded;
+            string sFilter;
+            int iQuarterBegin;
+
+            // The flag is saved here and cleared while the editors are changed, then restored only
+            // if it was set on entry, so a change made during loading never turns it on.
+            bLoaded = this.P5ZWgslqXHR;
+            if (bLoaded)
+            {
+                this.P5ZWgslqXHR = false;
+            }
+
+            sFilter = PxFWpwQtSVr.Text;
+            if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848))
+            {
+                dPwWpoRuIVc.EditValue = DateTime.Now.Date;
+                // End of today is midnight plus one day minus one second, so 00:00:00 becomes
+                // 23:59:59 of the same day.
+                FZiWpu4Dovt.EditValue = DateTime.Now.Date.AddDays(1D).AddSeconds(-1D);
+            }
+            else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856))
+            {
+                // The start is 30 days back at 00:00, and the end is the last second of today, so
+                // the range covers 31 calendar days.
+                dPwWpoRuIVc.EditValue = DateTime.Now.AddDays(-30D).Date;
+                FZiWpu4Dovt.EditValue = DateTime.Now.Date.AddDays(1D).AddSeconds(-1D);
+            }
+            else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868))
+            {
+                dPwWpoRuIVc.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
+                // The end is the start plus one month minus one second. A start of the 1st at
+                // 00:00 gives the last day of that month at 23:59:59, whatever its length.
+                FZiWpu4Dovt.EditValue = ((DateTime)dPwWpoRuIVc.EditValue).AddMonths(1).AddSeconds(-1D);
+            }
+            else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876))
+            {
+                // The date is built from the month before now before formatting, so in January
+                // this lands in December of the previous year.
+                dPwWpoRuIVc.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
+                FZiWpu4Dovt.EditValue = ((DateTime)dPwWpoRuIVc.EditValue).AddMonths(1).AddSeconds(-1D);
+            }
+            else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884))
+            {
+                // This is the first month of the current quarter. May gives (5-1)/3*3+1 = 4, and
+                // December gives (12-1)/3*3+1 = 10.
+                iQuarterBegin = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+                // Part of the formatted date text is replaced with the quarter's first month, and
+                // the result is parsed. Parsing uses the current culture.
+                dPwWpoRuIVc.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)).Replace(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), iQuarterBegin.ToString()));
+                // The end is three months after the quarter start minus one second, the last
+                // second of the quarter.
+                FZiWpu4Dovt.EditValue = ((DateTime)dPwWpoRuIVc.EditValue).AddMonths(3).AddSeconds(-1D);
+            }
+            else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892))
+            {
+                dPwWpoRuIVc.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
+                FZiWpu4Dovt.EditValue = ((DateTime)dPwWpoRuIVc.EditValue).AddYears(1).AddSeconds(-1D);
+            }
+
+            // The date editors are editable only for the filter item that reset also selects.
+            // Every preset leaves them read-only.
+            dPwWpoRuIVc.Enabled = PxFWpwQtSVr.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            FZiWpu4Dovt.Enabled = PxFWpwQtSVr.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+
+            if (bLoaded)
+            {
+                this.P5ZWgslqXHR = true;
+            }
+
+            // The refresh runs after the flag is restored, and it runs for every selection,
+            // including one that matches no preset.
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            // The flag stays cleared while the filters are emptied, then is set unconditionally,
+            // even if it was off before.
+            this.P5ZWgslqXHR = false;
+
+            GYIWpS9YatD.GoodsTypeId = 0;
+            OpoWpWI7p05.Text = "";
+            GAeWTzLlwIb.Text = "";
+            l4bWpPPcEAS.Text = "";
+            mvgWpOnXfen.Text = "";
+            TcKWp6EXGnD.EditValue = null;
+            // Setting this text can raise the filter's change handler, which saves and restores
+            // the flag itself.
+            PxFWpwQtSVr.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            MrAWTY3BN8h.ClearColumnsFilter();
+
+            this.P5ZWgslqXHR = true;
+
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void menuView_Click(object sender, EventArgs e)
+        {
+            int iId;
+            XPDataTableObject oRow;
+
+            iId = 0;
+            // With no focused row, the id stays 0 and ViewGoodsOut is still called with 0.
+            oRow = MrAWTY3BN8h.GetRow(MrAWTY3BN8h.FocusedRowHandle) as XPDataTableObject;
+            if (oRow != null)
+            {
+                iId = (int)oRow.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
+            }
+
+            Program.MainForm.ViewGoodsOut(iId);
+        }
+
+        private void menuEdit_Click(object sender, EventArgs e)
+        {
+            int iId;
+            XPDataTableObject oRow;
+
+            oRow = MrAWTY3BN8h.GetRow(MrAWTY3BN8h.FocusedRowHandle) as XPDataTableObject;
+            if (oRow == null)
+            {
+                return;
+            }
+
+            // Editing needs both a focused row and the right. Otherwise the method does nothing,
+            // with no message.
+            if (Program.MainForm.HasRight)
+            {
+                iId = (int)oRow.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+                Program.MainForm.EditGoodsOut(iId);
+            }
+        }
+
+        private void menuNew_Click(object sender, EventArgs e)
+        {
+            Program.MainForm.NewGoodsOut();
+        }
+
+        private void menuDelete_Click(object sender, EventArgs e)
+        {
+            int[] iRowHandles;
+            List<int> oIds;
+            object oId;
+
+            if (MrAWTY3BN8h.SelectedRowsCount == 0)
+            {
+                XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(243376));
+                return;
+            }
+
+            if (!Program.MainForm.HasRight)
+            {
+                return;
+            }
+
+            if (!MsgBox.Confirm(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(243410)))
+            {
+                return;
+            }
+
+            iRowHandles = MrAWTY3BN8h.GetSelectedRows();
+            oIds = new List<int>();
+            // Cells that do not hold an int are skipped, so the array passed to DeleteGoodsOut can
+            // be shorter than the selection.
+            foreach (int iRowHandle in iRowHandles)
+            {
+                oId = MrAWTY3BN8h.GetRowCellValue(iRowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+                if (oId is int)
+                {
+                    oIds.Add((int)oId);
+                }
+            }
+
+            Program.WaitForm.ShowWait();
+            // The wait form is hidden on both the failure and the success path before any message
+            // box is shown.
+            if (!eldaVex.Data.DataCRUD.DeleteGoodsOut(oIds.ToArray()))
+            {
+                Program.WaitForm.HideWait();
+                XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10096));
+                return;
+            }
+
+            Program.WaitForm.HideWait();
+            // The list is refreshed only after a successful delete.
+            Program.MainForm.RefreshGoodsOut();
+            XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10082));
+        }
+
+        public void Print(bool bPreview)
+        {
+            GridPrinter.Print(PklWT3cG6No, this.Text);
+        }
+
+        public void Export()
+        {
+            GridPrinter.Export(PklWT3cG6No, this.Text);
+        }
+
+        private void menuPrint_Click(object sender, EventArgs e)
+        {
+            this.Print(true);
+        }
+
+        private void menuExport_Click(object sender, EventArgs e)
+        {
+            this.Export();
+        }
+
+        public void InitPopMenu()
+        {
+            T34WpcSjJsv.Click += new EventHandler(menuNew_Click);
+            OIsWpqJWElp.Click += new EventHandler(menuView_Click);
+            rvgWpZtbbRs.Click += new EventHandler(menuEdit_Click);
+            ueHWpM5FT5u.Click += new EventHandler(menuDelete_Click);
+            AZLWpGVGLls.Click += new EventHandler(menuPrint_Click);
+            RioWpVFOwPH.Click += new EventHandler(menuExport_Click);
+            vxmWpTCASTi.Click += new EventHandler(menuColumns_Click);
+        }
+
+        private void menuColumns_Click(object sender, EventArgs e)
+        {
+            MrAWTY3BN8h.ShowCustomization();
+        }
+
+        private void PrintSelected()
+        {
+            string sIds;
+
+            if (!Program.MainForm.HasRight)
+            {
+                return;
+            }
+
+            sIds = "";
+            // Only rows the view currently holds are scanned.
+            for (int iRow = 0; iRow < MrAWTY3BN8h.RowCount; iRow++)
+            {
+                if ((bool)MrAWTY3BN8h.GetRowCellValue(iRow, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)))
+                {
+                    sIds = sIds + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95926), (int)MrAWTY3BN8h.GetRowCellValue(iRow, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980)));
+                }
+            }
+
+            if (sIds.Length == 0)
+            {
+                XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(243446));
+                return;
+            }
+
+            // This drops the first character, which the format places before every id, so the
+            // joined list does not start with a separator.
+            sIds = sIds.Substring(1);
+            ReportPrinter.PrintGoodsOut(sIds);
+        }
+
+        private void TriggerQuery(object sender, EventArgs e)
+        {
+            // Routing through the button's click keeps one code path for running the query.
+            zIhWpJKidFw.PerformClick();
+        }
+
+        private void btnPrintSelected_Click(object sender, EventArgs e)
+        {
+            this.PrintSelected();
+        }
+    }
+}

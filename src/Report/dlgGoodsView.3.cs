@@ -1,0 +1,189 @@
+using System;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+
+using ZalneNex;
+using ZalneNex.Interface;
+
+namespace eldaVex.Report
+{
+    public partial class dlgGoodsView : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        #region private function field
+        /// <summary>
+        /// Narrows the grid by a contains-match on Field1; blank or whitespace-only input clears
+        /// that column's filter instead of matching every row.
+        /// </summary>
+        private void gH5UjjeBkt(object sender, EventArgs e)
+        {
+            // wl0w4ouLiL gates every handler here except lO8UpToN2k; while it is false, edits
+            // leave the grid filters untouched.
+            if (!wl0w4ouLiL)
+                return;
+
+            string value = d0y5qA2oDw.Text.Trim();
+            if (!string.IsNullOrEmpty(value))
+                Qk7UYmPvQ7.Columns["Field1"].FilterInfo = new ColumnFilterInfo(string.Format("[Field1] LIKE '%{0}%'", value));
+            else
+                Qk7UYmPvQ7.Columns["Field1"].ClearFilter();
+        }
+
+        private void phEUeApcnF(object sender, EventArgs e)
+        {
+            if (!wl0w4ouLiL)
+                return;
+
+            string value = uHc51rHJm6.Text.Trim();
+            // Both a null EditValue and blank text clear the filter, so free text left behind
+            // after the selection is cleared does not filter.
+            if (uHc51rHJm6.EditValue != null && !string.IsNullOrEmpty(value))
+                Qk7UYmPvQ7.Columns["Field2"].FilterInfo = new ColumnFilterInfo(string.Format("[Field2] LIKE '%{0}%'", value));
+            else
+                Qk7UYmPvQ7.Columns["Field2"].ClearFilter();
+        }
+
+        private void dg0UJjxMkg(object sender, EventArgs e)
+        {
+            if (!wl0w4ouLiL)
+                return;
+
+            string value = Rhn5bVAlKB.Text.Trim();
+            if (!string.IsNullOrEmpty(value))
+                Qk7UYmPvQ7.Columns["Field3"].FilterInfo = new ColumnFilterInfo(string.Format("[Field3] = '{0}'", value));
+            else
+                Qk7UYmPvQ7.Columns["Field3"].ClearFilter();
+        }
+
+        private void jFBUZv5OmE(object sender, EventArgs e)
+        {
+            if (!wl0w4ouLiL)
+                return;
+
+            // A non-string EditValue yields null here and is treated like an empty choice,
+            // clearing all five period columns.
+            string value = gv4wsmFga8.EditValue as string;
+            bool flag = false;
+            if (!string.IsNullOrEmpty(value))
+                flag = value == "New Day";
+
+            // ivyU9h6oph runs only when the "New Day" state actually flips, so choosing the same
+            // kind of period twice does not call it again.
+            if (NiEwBkERFt != flag)
+            {
+                NiEwBkERFt = flag;
+                ivyU9h6oph(flag);
+            }
+
+            // An empty choice returns right after the mode update, so the per-column branches
+            // below always see a non-empty value.
+            if (string.IsNullOrEmpty(value))
+            {
+                Qk7UYmPvQ7.Columns["Field8"].ClearFilter();
+                Qk7UYmPvQ7.Columns["Field9"].ClearFilter();
+                Qk7UYmPvQ7.Columns["Field10"].ClearFilter();
+                Qk7UYmPvQ7.Columns["Field11"].ClearFilter();
+                Qk7UYmPvQ7.Columns["Field12"].ClearFilter();
+                return;
+            }
+
+            // Each period choice sets a filter on at most one of Field8 to Field12 and clears the
+            // rest, so switching periods never leaves an old filter on another column. For
+            // example, "Week End" gives [Field8] = 2 and clears Field9 to Field12.
+            if (value == "Week" || value == "Week End")
+            {
+                if (value == "Week")
+                    Qk7UYmPvQ7.Columns["Field8"].FilterInfo = new ColumnFilterInfo("[Field8] = 1");
+                else
+                    Qk7UYmPvQ7.Columns["Field8"].FilterInfo = new ColumnFilterInfo("[Field8] = 2");
+            }
+            else
+                Qk7UYmPvQ7.Columns["Field8"].ClearFilter();
+
+            if (value == "Today" || value == "Yesterday")
+            {
+                if (value == "Today")
+                    Qk7UYmPvQ7.Columns["Field9"].FilterInfo = new ColumnFilterInfo("[Field9] = 1");
+                else
+                    Qk7UYmPvQ7.Columns["Field9"].FilterInfo = new ColumnFilterInfo("[Field9] = 2");
+            }
+            else
+                Qk7UYmPvQ7.Columns["Field9"].ClearFilter();
+
+            if (value == "Month")
+                Qk7UYmPvQ7.Columns["Field10"].FilterInfo = new ColumnFilterInfo("[Field10] = 1");
+            else
+                Qk7UYmPvQ7.Columns["Field10"].ClearFilter();
+
+            // "New Day" matches none of these branches, so it clears all five columns and acts
+            // only through ivyU9h6oph.
+            if (value == "All")
+                Qk7UYmPvQ7.Columns["Field11"].FilterInfo = new ColumnFilterInfo("[Field11] = 1");
+            else
+                Qk7UYmPvQ7.Columns["Field11"].ClearFilter();
+
+            if (value == "Total" || value == "Daily")
+            {
+                if (value == "Total")
+                    Qk7UYmPvQ7.Columns["Field12"].FilterInfo = new ColumnFilterInfo("[Field12] = 1");
+                else
+                    Qk7UYmPvQ7.Columns["Field12"].FilterInfo = new ColumnFilterInfo("[Field12] = 2");
+            }
+            else
+                Qk7UYmPvQ7.Columns["Field12"].ClearFilter();
+        }
+
+        private void qjpUX2pu5d(object sender, EventArgs e)
+        {
+            if (!wl0w4ouLiL)
+                return;
+
+            string value = EoEwTYE5MS.Text.Trim();
+            if (!string.IsNullOrEmpty(value))
+                Qk7UYmPvQ7.Columns["Field4"].FilterInfo = new ColumnFilterInfo(string.Format("[Field4] LIKE '%{0}%'", value));
+            else
+                Qk7UYmPvQ7.Columns["Field4"].ClearFilter();
+        }
+
+        private void rwDUTZ21oE(object sender, EventArgs e)
+        {
+            if (!wl0w4ouLiL)
+                return;
+
+            string value = CtMwgtPUgc.Text.Trim();
+            if (!string.IsNullOrEmpty(value))
+                Qk7UYmPvQ7.Columns["Field5"].FilterInfo = new ColumnFilterInfo(string.Format("[Field5] LIKE '%{0}%'", value));
+            else
+                Qk7UYmPvQ7.Columns["Field5"].ClearFilter();
+        }
+
+        /// <summary>
+        /// Unlike the other handlers, this one has no wl0w4ouLiL check, so it filters whenever the
+        /// event fires.
+        /// </summary>
+        private void lO8UpToN2k(object sender, EventArgs e)
+        {
+            string value = iwM5Ivg5tO.Text.Trim();
+            if (!string.IsNullOrEmpty(value))
+                Qk7UYmPvQ7.Columns["Field6"].FilterInfo = new ColumnFilterInfo(string.Format("[Field6] LIKE '%{0}%'", value));
+            else
+                Qk7UYmPvQ7.Columns["Field6"].ClearFilter();
+        }
+
+        private void SPvUgiTfQk(object sender, EventArgs e)
+        {
+            if (!wl0w4ouLiL)
+                return;
+
+            string value = YTs5tbrFLY.Text.Trim();
+            // Field3 and Field7 take an exact match rather than a contains-match.
+            if (!string.IsNullOrEmpty(value))
+                Qk7UYmPvQ7.Columns["Field7"].FilterInfo = new ColumnFilterInfo(string.Format("[Field7] = '{0}'", value));
+            else
+                Qk7UYmPvQ7.Columns["Field7"].ClearFilter();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,335 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using DevExpress.UserSkins;
+using DevExpress.XtraEditors;
+using eldaVex.Report;
+using eldaVex.InterData;
+
+namespace eldaVex.Report
+{
+    public partial class dlgGoodsView : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        ///<summary>
+        ///删除选中的商品
+        ///</summary>
+        private void mitemDeleteTable_Click(object sender, EventArgs e)
+        {
+            // Returns without any message when the user lacks the delete permission.
+            if (!SysCfg.HasPower(eldaVex.Data.PowerType.Sales_Delete))
+                return;
+            if (Qk7UYmPvQ7.SelectedRowsCount == 0)
+            {
+                XtraMessageBox.Show("没有数据需要删除！");
+                return;
+            }
+            // A false result cancels the delete before the user is asked to confirm.
+            if (!GoodsManager.m_Instance.CheckModify())
+                return;
+            // Lets pending window messages run before the modal confirmation is shown.
+            Application.DoEvents();
+            if (XtraMessageBox.Show("商品一旦删除，则数据无法修复，确定删除吗？", MsgInfo.SelectOper, MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+
+            //获取被选中的行句柄数组
+            int[] rows = Qk7UYmPvQ7.GetSelectedRows();
+            //从当前选择行里 读取主键内容 然后删除数据库里的数据
+            List<int> ls = new List<int>();
+            string strNames = "";
+            foreach (int row in rows)
+            {
+                object oid = Qk7UYmPvQ7.GetRowCellValue(row, ZalneNex.Data.DataBase.PrimaryID);
+                // Rows whose key is not a boxed int are skipped silently, so they are neither
+                // deleted nor named in the log.
+                if (oid is int)
+                {
+                    int nid = (int)oid;
+                    string foodName = Qk7UYmPvQ7.GetRowCellValue(row, "FoodName") as string;
+                    if (Common.IsSystemGoods(nid))
+                    {
+                        XtraMessageBox.Show("以下商品不能删除：" + foodName);
+                        // Stops at the first system good but still deletes the goods collected
+                        // before it; goods after it in the selection are neither deleted nor
+                        // reported.
+                        break;
+                    }
+                    ls.Add(nid);
+                    // Each name is prefixed with a comma, so the logged text starts with a comma,
+                    // e.g. ",Tea,Coffee" for two goods.
+                    strNames = strNames + "," + foodName;
+                }
+            }
+
+            // The transaction opens only after the whole selection is scanned, so the confirmation
+            // dialogs above never hold it open; every exit of this method either commits or rolls
+            // it back.
+            DevExpress.Xpo.XpoDefault.Session.BeginTransaction();
+            // An empty id array still reaches the delete call when no row held an int key.
+            if (eldaVex.Data.DataCRUD.DeleteGoodsInfo(SysCfg.m_nCurrLocationID, ls.ToArray()))
+            {
+                DevExpress.Xpo.XpoDefault.Session.CommitTransaction();
+                GoodsManager.m_Instance.RefreshGoods();
+                XtraMessageBox.Show("删除成功");
+                // The log is written only after the commit and refresh, so a failed delete leaves
+                // no log entry.
+                LogManager.WriteUserLog(eldaVex.Data.LogType.DeleteProduct, strNames);
+            }
+            else
+            {
+                DevExpress.Xpo.XpoDefault.Session.RollbackTransaction();
+                XtraMessageBox.Show("删除失败");
+            }
+        }
+
+        ///<summary>
+        ///全部选择
+        ///</summary>
+        private void mitemSelectAll_Click(object sender, EventArgs e)
+        {
+            this.Qk7UYmPvQ7.SelectAll();
+        }
+
+        ///<summary>
+        ///显示当前商品
+        ///</summary>
+        private void mnitemGoodsInfo_Click(object sender, EventArgs e)
+        {
+            object oid = Qk7UYmPvQ7.GetRowCellValue(Qk7UYmPvQ7.FocusedRowHandle, ZalneNex.Data.DataBase.PrimaryID);
+            if (oid is int)
+            {
+                int nid = (int)oid;
+                GoodsManager.m_Instance.ShowGoods(nid);
+            }
+            else
+            {
+                XtraMessageBox.Show("请先选择商品！");
+            }
+        }
+
+        private void mnitemEditGoods_Click(object sender, EventArgs e)
+        {
+            DevExpress.Xpo.Metadata.XPDataTableObject objTable = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+            if (objTable != null)
+            {
+                int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
+            }
+        }
+
+        private void mnitemDeleteGoods_Click(object sender, EventArgs e)
+        {
+            DevExpress.Xpo.Metadata.XPDataTableObject objTable = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+            if (objTable != null)
+            {
+                int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
+            }
+        }
+
+        private void mnitemSetStatus_Click(object sender, EventArgs e)
+        {
+            DevExpress.Xpo.Metadata.XPDataTableObject objTable = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+            if (objTable != null)
+            {
+                int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
+            }
+        }
+
+        private void mnitemSyncGoods_Click(object sender, EventArgs e)
+        {
+            // A location id of zero or less counts as no store selected.
+            if (SysCfg.m_nCurrLocationID > 0)
+            {
+                DevExpress.Xpo.Metadata.XPDataTableObject objTable = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+                if (objTable != null && GoodsManager.m_Instance.CheckModify())
+                {
+                    int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
+                    if (eldaVex.Data.DataCRUD.SyncGoods(nid))
+                    {
+                        // Reloads only the focused row object after a successful sync; other rows
+                        // keep their loaded values.
+                        objTable.Reload();
+                    }
+                }
+            }
+            else
+            {
+                XtraMessageBox.Show("请先选择门店！");
+            }
+        }
+
+        #region IPrint成员
+        ///<summary>
+        ///打印
+        ///</summary>
+        public void Print(bool bPreview)
+        {
+            // bPreview is not passed on, so print and preview both take the same call.
+            Common.PrintReport_CompositeLink(this.SkKU3UHByq, this.Name);
+        }
+        #endregion
+
+
+        #region IExport成员
+
+        ///<summary>
+        ///导出为EXCEL文件
+        ///</summary>
+        public void Export()
+        {
+            Common.ExportToExcel(this.SkKU3UHByq, this.Name);
+        }
+
+        ///<summary>
+        ///打印预览
+        ///</summary>
+        private void mitemPrintView_Click(object sender, EventArgs e)
+        {
+            Print(true);
+        }
+        ///<summary>
+        ///导出为EXCEL文件
+        ///</summary>
+        private void mitemExprot_Click(object sender, EventArgs e)
+        {
+            Export();
+        }
+
+        #endregion
+        #region 右键菜单
+        /// <summary>
+        /// 初始化菜单
+        /// </summary>
+        public void InitPopMenu()
+        {
+            this.eP15T4Risr.Click += new EventHandler(mnitemDeleteGoods_Click);
+            this.CUN5pGxOSc.Click += new EventHandler(mnitemEditGoods_Click);
+            this.w9awm9nnby.Click += new EventHandler(mnitemSetStatus_Click);
+            this.EQj5Umx06g.Click += new EventHandler(Ax5UuVZNHX);
+            //显示当前商品
+            this.PkNw7WiKHA.Click += new EventHandler(mnitemGoodsInfo_Click);
+            this.xlj5SfsYfP.Click += new EventHandler(N0rUEIo9nx);
+            //删除商品
+            this.P9O5wONi56.Click += new EventHandler(mitemDeleteTable_Click);
+            this.WAw55FuE5S.Click += new EventHandler(hUsUoQVSng);
+            this.FR45f6g26H.Click += new EventHandler(PNiU7tD6JA);
+            //帮助
+            this.GX457rcumh.Click += new EventHandler(mitemShowHelp_Click);
+            //打印预览
+            this.gkQwultgnD.Click += new EventHandler(mitemPrintView_Click);
+            //导出
+            this.Linwo0bW9C.Click += new EventHandler(mitemExprot_Click);
+            //全部选择
+            this.ewywwM5HUx.Click += new EventHandler(mitemSelectAll_Click);
+            this.dFqw56pknF.Click += new EventHandler(a38UKvwejY);
+        }
+        /// <summary>
+        /// 设置商品状态
+        /// </summary>
+        private bool SetGoodsStatus(eldaVex.Data.InfoStatus statu)
+        {
+            // Sets the chosen status on every selected good except system goods, inside one
+            // transaction; returns true only on a committed update.
+            string strMessage = null;
+
+            if (this.Qk7UYmPvQ7.SelectedRowsCount == 0)
+            {
+                XtraMessageBox.Show("所选记录为空！");
+                return false;
+            }
+            if (!GoodsManager.m_Instance.CheckModify())
+            {
+                return false;
+            }
+            Application.DoEvents();
+            // Only the two status values used by the start and stop menu items get a confirmation
+            // text.
+            switch (statu)
+            {
+                case eldaVex.Data.InfoStatus.正常:
+                    strMessage = "您确定将选中商品经营状态设置为【正常经营】吗？";
+                    break;
+                case eldaVex.Data.InfoStatus.停用:
+                    strMessage = "您确定将选中商品经营状态设置为【暂时停用】吗？\r\n";
+                    break;
+                default:
+                    break;
+            }
+            // strMessage is still null here for any status other than the two handled cases.
+            if (XtraMessageBox.Show(strMessage, MsgInfo.SelectOper, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            {
+                return false;
+            }
+
+            int[] rows = Qk7UYmPvQ7.GetSelectedRows();
+            List<DevExpress.Xpo.Metadata.XPDataTableObject> ls = new List<DevExpress.Xpo.Metadata.XPDataTableObject>();
+            List<int> lsPid = new List<int>();
+            foreach (int row in rows)
+            {
+                DevExpress.Xpo.Metadata.XPDataTableObject dt = this.Qk7UYmPvQ7.GetRow(row) as DevExpress.Xpo.Metadata.XPDataTableObject;
+                // The cast assumes every selected row is an XPDataTableObject with an int key; any
+                // other row type throws here.
+                int index = (int)dt.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
+                // Unlike deletion, system goods are skipped and the rest of the selection still
+                // gets the new status.
+                if (Common.IsSystemGoods(index))
+                    continue;
+                lsPid.Add(index);
+                ls.Add(dt);
+            }
+            // Returns without a message when every selected good is a system good.
+            if (lsPid.Count == 0)
+            {
+                return false;
+            }
+
+            DevExpress.Xpo.XpoDefault.Session.BeginTransaction();
+            if (eldaVex.Data.DataCRUD.SetGoodsStatus(SysCfg.m_nCurrLocationID, statu, lsPid.ToArray()))
+            {
+                DevExpress.Xpo.XpoDefault.Session.CommitTransaction();
+                // Rows are reloaded only after the commit, so the grid shows stored values and not
+                // pending ones.
+                foreach (DevExpress.Xpo.Metadata.XPDataTableObject objTable in ls)
+                {
+                    objTable.Reload();
+                }
+                // Every selected row is redrawn, including skipped system goods, so all row
+                // handles from before the update are reused.
+                foreach (int row in rows)
+                {
+                    Qk7UYmPvQ7.RefreshRow(row);
+                }
+                XtraMessageBox.Show("设置成功！");
+                return true;
+            }
+            else
+            {
+                DevExpress.Xpo.XpoDefault.Session.RollbackTransaction();
+                XtraMessageBox.Show(MsgInfo.UpdateError);
+            }
+            return false;
+        }
+
+        private void mnitemGoodsStart_Click(object sender, EventArgs e)
+        {
+            SetGoodsStatus(eldaVex.Data.InfoStatus.正常);
+        }
+
+        private void mnitemGoodsStop_Click(object sender, EventArgs e)
+        {
+            SetGoodsStatus(eldaVex.Data.InfoStatus.停用);
+        }
+
+        private void mitemHelp_Click(object sender, EventArgs e)
+        {
+        }
+
+        ///<summary>
+        ///帮助
+        ///</summary>
+        private void mitemShowHelp_Click(object sender, EventArgs e)
+        {
+            HelpClass.m_Instance.ShowHelpForm(this, ZalneNex.Utility.HelpType.商品浏览);
+        }
+        #endregion
+    }
+
+}

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace eldaVex.Report
+{
+    public partial class dlgPointSetup : DevExpress.XtraEditors.XtraForm
+    {
+        public dlgPointSetup()
+        {
+            InitializeComponent();
+        }
+
+        void OnLoad(object sender, EventArgs e)
+        {
+            v5lWPytpD0j.AddFilterColumns();
+            v5lWPytpD0j.OptionsSelection.MultiSelect = true;
+            RIxWAg65Ygu.AddFilterColumns();
+            RIxWAg65Ygu.OptionsSelection.MultiSelect = true;
+
+            CreateHelpButtons();
+            zhTWASLmASD.SelectedIndex = 0;
+            rygWANr7ATw.SelectedIndex = 0;
+            NpaWADnw35f = true;
+            this.RefreshTheData(null, System.EventArgs.Empty);
+        }
+
+        void CreateHelpButtons()
+        {
+            ZalneNex.Help.HelpManager.Instance.CrateHelpButton(this, ZalneNex.Utility.HelpType.商品积分设置);
+            ZalneNex.Help.HelpManager.Instance.CrateHelpButton(R1PWAVxpUUy, ZalneNex.Utility.HelpType.商品积分设置);
+            ZalneNex.Help.HelpManager.Instance.CrateHelpButton(reQWAOGQ37M, ZalneNex.Utility.HelpType.商品积分设置);
+        }
+
+        public void RefreshTheData(object sender, System.EventArgs e)
+        {
+            System.Data.DataTable data;
+            // Nothing is loaded until OnLoad sets this flag, so earlier calls return without doing
+            // anything.
+            if (!NpaWADnw35f)
+                return;
+            string sql = string.Format("SELECT * FROM PORM_Goods WHERE 1={0} AND nLocationID={1}", 1, SysCfg.m_nLoginLocationID);
+            data = Global.DbService.ExecuteDataTable(sql);
+            JGuWPFaOEAv.DataSource = data;
+            // The right table gets the same schema as the left one but no rows, so ImportRow can
+            // move rows both ways without column mismatches.
+            BdhWApUqtE7.DataSource = data.Clone();
+            this.Filter();
+        }
+        protected void Filter()
+        {
+            string filter = null;
+            if (!NpaWADnw35f)
+                return;
+
+            filter = "";
+            if (zhTWASLmASD.SelectedIndex > 0)
+                filter += string.Format(" AND 商品类型= '{0}'", zhTWASLmASD.SelectedValue);
+            if (llRWAcpn6Xf.EditValue != null && llRWAcpn6Xf.Text.Trim() != "")
+                filter += string.Format(" AND 商品编码 LIKE '%{0}%'", llRWAcpn6Xf.Text.Trim().Replace("'", "''"));
+
+            // Each clause starts with " AND", so the leading one is cut off; for example " AND
+            // 商品类型= 'x'" becomes " 商品类型= 'x'". An empty filter clears the row filter and shows
+            // every row.
+            if (filter.Length > 0)
+                filter = filter.Remove(0, " AND".Length);
+
+            try
+            {
+                ((System.Data.DataTable)this.JGuWPFaOEAv.DataSource).DefaultView.RowFilter = filter;
+            }
+            catch (System.Exception SysException)
+            {
+                Global.ErrorHandler.HandleError(SysException, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { filter });
+            }
+        }
+        protected void FilterRight()
+        {
+            string filter = null;
+            if (!NpaWADnw35f)
+                return;
+
+            filter = "";
+            if (rygWANr7ATw.SelectedIndex > 0)
+                filter += string.Format(" AND 商品类型= '{0}'", rygWANr7ATw.SelectedValue);
+            if (JnCWATd9nbe.EditValue != null && JnCWATd9nbe.Text.Trim() != "")
+                filter += string.Format(" AND 商品编码 LIKE '%{0}%'", JnCWATd9nbe.Text.Trim().Replace("'", "''"));
+
+            if (filter.Length > 0)
+                filter = filter.Remove(0, " AND".Length);
+
+            try
+            {
+                ((System.Data.DataTable)this.BdhWApUqtE7.DataSource).DefaultView.RowFilter = filter;
+            }
+            catch (System.Exception SysException)
+            {
+                Global.ErrorHandler.HandleError(SysException, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { filter });
+            }
+        }
+
+        void btnSearch_Click(object sender, EventArgs e)
+        {
+            Filter();
+        }
+
+        void btnSearch2_Click(object sender, EventArgs e)
+        {
+            // Only clears the code box; the filter is applied again only when search is clicked.
+            llRWAcpn6Xf.EditValue = null;
+        }
+
+        void btnSearchR_Click(object sender, EventArgs e)
+        {
+            FilterRight();
+        }
+
+        void btnSearchR2_Click(object sender, EventArgs e)
+        {
+            JnCWATd9nbe.EditValue = null;
+        }
+
+        void OnPoint(object sender, EventArgs e)
+        {
+            decimal point = 1;
+            bool isAll = false;
+            if (vmcWARKC7FF.Checked)
+            {
+                isAll = true;
+                // A point value is only read and checked when the all-members box is ticked;
+                // otherwise the rows get a null point value and the initial 1 is never used.
+                point = Convert.ToDecimal(Cy7WA0yAWee.Value);
+                if (point <= 0)
+                {
+                    Cy7WA0yAWee.ErrorText = "积分数必须大于0";
+                    return;
+                }
+            }
+
+            // Drops the grid focus before rows are removed, so the grid is not left focused on a
+            // row that is about to disappear.
+            v5lWPytpD0j.FocusedRowHandle = -1;
+            var dtl = JGuWPFaOEAv.DataSource as DataTable;
+            var dtr = BdhWApUqtE7.DataSource as DataTable;
+            bool moved = false;
+            // Iterates from the last row down because each ticked row is removed inside the loop;
+            // counting upward would skip the row that slides into the freed index.
+            for (int i = dtl.Rows.Count - 1; i >= 0; i--)
+            {
+                DataRow dr = dtl.Rows[i];
+                if (!(bool)dr["选择"])
+                    continue;
+
+                // Clears the tick before the copy, so moved rows arrive unticked and a second
+                // click does not move them again.
+                dr["选择"] = false;
+                dr["所有人积分"] = isAll;
+                if (isAll)
+                    dr["积分数"] = point;
+                else
+                    dr["积分数"] = DBNull.Value;
+
+                // ImportRow copies the row with its values into the right table, and the next line
+                // then removes the original from the left table.
+                dtr.ImportRow(dr);
+                dtl.Rows.Remove(dr);
+                moved = true;
+            }
+
+            if (!moved)
+                DevExpress.XtraEditors.XtraMessageBox.Show("请先勾选要设置积分的商品");
+        }
+
+        void OnRemovePoint(object sender, EventArgs e)
+        {
+            RIxWAg65Ygu.FocusedRowHandle = -1;
+            var dtl = JGuWPFaOEAv.DataSource as DataTable;
+            var dtr = BdhWApUqtE7.DataSource as DataTable;
+            bool moved = false;
+            // Counts down for the same reason as in OnPoint, because rows are removed while the
+            // loop runs.
+            for (int i = dtr.Rows.Count - 1; i >= 0; i--)
+            {
+                DataRow drr = dtr.Rows[i];
+                if (!(bool)drr["选择"])
+                    continue;
+
+                drr["选择"] = false;
+                dtl.ImportRow(drr);
+                dtr.Rows.Remove(drr);
+                moved = true;
+            }
+
+            if (!moved)
+                DevExpress.XtraEditors.XtraMessageBox.Show("请先勾选要取消积分的商品");
+        }
+
+        void OnSelectAll(object sender, EventArgs e)
+        {
+            // Chooses the left or right grid by the control that opened the shared context menu.
+            OnSelect(true, this.LYNWAQsZrdv.SourceControl == JGuWPFaOEAv);
+        }
+
+        void OnRemoveAll(object sender, EventArgs e)
+        {
+            OnSelect(false, this.LYNWAQsZrdv.SourceControl == JGuWPFaOEAv);
+        }
+
+        void OnSelect(bool nSelect, bool nLeft)
+        {
+            GridView xView = null;
+            System.Int32[] seles = null;
+            System.Int32 i;
+            if (nLeft)
+                xView = v5lWPytpD0j;
+            else
+                xView = RIxWAg65Ygu;
+
+            seles = xView.GetSelectedRows();
+            // Works only on highlighted grid rows, which is separate from the tick column that the
+            // move buttons read.
+            if (seles.Length == 0)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("请先选择行");
+                return;
+            }
+            int[] nArr = seles;
+            for (i = 0; i < nArr.Length; i++)
+            {
+                System.Int32 nRow = nArr[i];
+                System.Data.DataRow dr = (System.Data.DataRow)xView.GetDataRow(nRow);
+                dr["选择"] = nSelect;
+            }
+        }
+
+        void OnToggleSelect(object sender, EventArgs e)
+        {
+            DataRow dr = v5lWPytpD0j.GetFocusedDataRow();
+            if (dr == null)
+                return;
+            bool selected = (bool)dr["选择"];
+            dr["选择"] = !selected;
+        }
+    }
+}

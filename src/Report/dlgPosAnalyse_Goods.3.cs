@@ -1,0 +1,146 @@
+using System;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraGrid.Columns;
+using ZalneNex.Interface;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using System.Drawing.Imaging;
+using eldaVex.Data;
+using ZalneNex;
+using ZalneNex.Utility;
+using DevExpress.Utils;
+using eldaVex.Business;
+
+namespace eldaVex.Report
+{
+    /// <summary>
+    /// 商品销售统计
+    /// </summary>
+    public partial class dlgPosAnalyse_Goods : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        public dlgPosAnalyse_Goods()
+		{
+			InitializeComponent();
+			InitDateRange();
+		}
+        void dlgPosAnalyse_Goods_Load(object sender, EventArgs e)
+        {
+            ThisPublic.InitGridPower_Count(new GridColumn[] { this.VkgF2VG4bC });
+            CommUI.ChkCompareCondition(aSZy6rSwwm, "GoodsItem.ItemCode");
+            InitPopMenu();
+            initCmd();
+            // VkgF2VG4bC is passed twice here and also in the call above.
+            ThisPublic.InitGridPower_Count(new GridColumn[] { this.VkgF2VG4bC, this.vj8yPV6vt4, this.VkgF2VG4bC, this.ULqFmBJVuo });
+            CreateGridViewPopMenu.CreateGridViewPopup(DataInfo.DBType, xXqFnCNey4, tcKFymgNsW, this, ThisPublic.GetPower(PowerType.Others_ConfigureColumn), ThisPublic.GetPower(PowerType.Others_ConfigureColumn));
+            USeyIr6K8s = true;
+            // Called once by hand so the first load applies the current filter text.
+            txtCode_TextChanged(null, EventArgs.Empty);
+        }
+
+        #region ICommandBase 成员
+        void initCmd()
+        {
+            UseHelp.UseHelpFun(SysCfg.GetPosGridMenuItems(), this, ZalneNex.Utility.HelpType.商品销售统计);
+            UseHelp.UseHelpFun(SysCfg.GetPosGridMenuItems(), S92FiAsjRB, ZalneNex.Utility.HelpType.商品销售统计);
+            UseHelp.UseHelpFun(SysCfg.GetPosGridMenuItems(), siCFzZFKw6, ZalneNex.Utility.HelpType.商品销售统计);
+
+            HintToolbar(xTuFfbAMve);
+
+        }
+
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            // The query runs only once USeyIr6K8s is set in Load, so the date edits and the preset
+            // index set in InitDateRange do not query before the form is ready.
+            if (USeyIr6K8s == true)
+            {
+                string sSQLProc = "";
+                string sExpand = "";
+
+                #region Name和Code赋值
+                // The "All" preset leaves the date range out of the filter entirely.
+                if (xTuFfbAMve.Text != "All")
+                    sExpand = " And PosStatDayGoods.StatDate >= " + DataInfo.GetDBValueString(LKnFaGiECG.DateTime.Date) + " And PosStatDayGoods.StatDate <= " + DataInfo.GetDBValueString(t9jF8rrxLJ.DateTime.Date.AddDays(1));
+                if (qDByA3XBI7.Checked && aSZy6rSwwm.Text.Trim() != "")
+                    sExpand += " And GoodsItem.Design Like " + DataInfo.FilterStr(aSZy6rSwwm.Text.Trim());
+                if (L2QydPwarr.Checked && MBYykBPIvr.Text.Trim() != "")
+                    sExpand += " And GoodsItem.Brand Like " + DataInfo.FilterStr(MBYykBPIvr.Text.Trim());
+                if (tiXF4s4jib.EditValue != null && tiXF4s4jib.Text.Trim() != "")
+                    sExpand += " And GoodsItem.ItemName Like " + DataInfo.FilterStr(tiXF4s4jib.Text.Trim());
+                if (tZ8FlDfiV0.EditValue != null && tZ8FlDfiV0.Text.Trim() != "")
+                    sExpand += " and GoodsItem.Code Like " + DataInfo.FilterStr(tZ8FlDfiV0.Text.Trim());
+                #endregion
+
+                #region Price和sTop赋值
+                // Location 0 is passed when no current location is set, and the LocationID filter
+                // is then left out.
+                string sLocation = "0";
+                if (SysCfg.m_nCurrLocationID > 0)
+                {
+                    sLocation = SysCfg.m_nCurrLocationID.ToString();
+                    sExpand += " And PosStatDayGoods.LocationID = " + SysCfg.m_nCurrLocationID;
+                }
+
+                string sPrice = "";
+                if (qDByA3XBI7.Checked)
+                    sPrice = "DispFieldA";
+                // When both boxes are checked, the L2QydPwarr check wins and sPrice stays empty.
+                if (L2QydPwarr.Checked)
+                    sPrice = "";
+
+                // " top 100 " is appended only when sPrice is not empty, so with LGEyvGpbbD
+                // checked and no field name the third argument is still empty.
+                if (LGEyvGpbbD.Checked)
+                    sSQLProc = "DMANA_S_GetDayItemAmount " + sLocation + "," + DataInfo.GetDBValueString(sExpand) + "," + DataInfo.GetDBValueString(sPrice != "" ? sPrice + " top 100 " : "");
+                else
+                    sSQLProc = "DMANA_S_GetDayItemAmount " + sLocation + "," + DataInfo.GetDBValueString(sExpand) + "," + DataInfo.GetDBValueString(sPrice != "" ? sPrice : "");
+
+                // Only the first table of the result set is bound to the grid.
+                w4eFRMbKdH.DataSource = DataInfo.m_DBA.GetDataSet(sSQLProc).Tables[0];
+                #endregion
+            }
+        }
+
+        protected void Filter()
+        {
+
+        }
+
+        void InitDateRange()
+        {
+            LKnFaGiECG.EditValue = BusInfo.GetBusinessTime();
+            t9jF8rrxLJ.EditValue = BusInfo.GetBusinessTime();
+            // Handlers are attached after the initial values are set, so those assignments do not
+            // raise RefreshTheData.
+            LKnFaGiECG.EditValueChanged += new EventHandler(RefreshTheData);
+            t9jF8rrxLJ.EditValueChanged += new EventHandler(RefreshTheData);
+            xTuFfbAMve.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            xTuFfbAMve.Properties.Items.Add("Period 1");
+            xTuFfbAMve.Properties.Items.Add("Period 2");
+            xTuFfbAMve.Properties.Items.Add("Period 3");
+            xTuFfbAMve.Properties.Items.Add("Period 4");
+            xTuFfbAMve.Properties.Items.Add("Period 5");
+            xTuFfbAMve.Properties.Items.Add("Period 6");
+            xTuFfbAMve.Properties.Items.Add("All");
+            xTuFfbAMve.SelectedIndexChanged += new EventHandler(cbxType_SelectedIndexChanged);
+            // Setting the index here raises cbxType_SelectedIndexChanged, since the handler is
+            // attached on the line before.
+            xTuFfbAMve.SelectedIndex = 1;
+        }
+
+        void SetDateRange(DateTime dtBegin, DateTime dtEnd)
+        {
+            // DateTime.MinValue as the start marks an open range and switches the preset to index
+            // 6, the "All" item, instead of setting dates.
+            if (dtBegin == DateTime.MinValue)
+            {
+                xTuFfbAMve.SelectedIndex = 6;
+                return;
+            }
+            LKnFaGiECG.EditValue = dtBegin;
+            t9jF8rrxLJ.EditValue = dtEnd;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,240 @@
+using System.Data;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using System;
+using System.Windows.Forms;
+using System.Drawing.Printing;
+using System.Resources;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using ZalneNex.Dev;
+using DevExpress.XtraGrid.Columns;
+using ZalneNex.Interface;
+using eldaVex.Data;
+using ZalneNex.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using eldaVex.svc;
+using eldaVex.Entity;
+using DevExpress.Data.Filtering;
+using ZalneNex.Report;
+
+namespace eldaVex.Report
+{
+    public partial class dlgSettlementList : XtraForm, IRefresh, IPrint, IExport
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DateCondition_EditValueChanged(object sender, EventArgs e)
+        {
+            // The flag is cleared while the date editors are written and restored at the end, but
+            // only if it was set on entry, so a caller that had already cleared it keeps it
+            // cleared.
+            bool changedByCode = this.QkYCg1ktKF;
+            if (changedByCode)
+                this.QkYCg1ktKF = false;
+            switch (this.fkRCw2CY1b.Text)
+            {
+                case "Today":
+                    DateTime now = DateTime.Now;
+                    this.L6gCu89tfG.EditValue = now;
+                    this.yctCoqwWb2.EditValue = now;
+                    break;
+                case "ThisWeek":
+                    this.yctCoqwWb2.EditValue = DateTime.Now.AddDays(-30);
+                    this.L6gCu89tfG.EditValue = DateTime.Now;
+                    break;
+                case "ThisQuarter":
+                    this.yctCoqwWb2.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01"));
+                    // The first of the month plus one month minus one day gives that month's last
+                    // day, for example the 31st for a 31-day month.
+                    this.L6gCu89tfG.EditValue = ((DateTime)this.yctCoqwWb2.EditValue).AddMonths(1).AddDays(-1);
+                    break;
+                case "LastSevenDays":
+                    this.yctCoqwWb2.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+                    this.L6gCu89tfG.EditValue = ((DateTime)this.yctCoqwWb2.EditValue).AddMonths(1).AddDays(-1);
+                    break;
+                case "Now":
+                    DateTime today = DateTime.Now;
+                    // Rounds the month down to the first month of its quarter: month 8 gives (8 -
+                    // 1) / 3 * 3 + 1 = 7.
+                    int quarter = (today.Month - 1) / 3 * 3 + 1;
+                    this.yctCoqwWb2.EditValue = new DateTime(today.Year, quarter, 1);
+                    // Three months on from the quarter's first day, minus one day, is the
+                    // quarter's last day.
+                    this.L6gCu89tfG.EditValue = ((DateTime)this.yctCoqwWb2.EditValue).AddMonths(3).AddDays(-1);
+                    break;
+                case "Last30Days":
+                    this.yctCoqwWb2.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+                    // Going from January 1 to one year later minus a day ends on December 31 of
+                    // the same year.
+                    this.L6gCu89tfG.EditValue = ((DateTime)this.yctCoqwWb2.EditValue).AddYears(1).AddDays(-1);
+                    break;
+                case "DateRange":
+                    break;
+            }
+            // The date editors can be changed by hand only for "DateRange". Every other choice
+            // fills them in and locks them.
+            this.yctCoqwWb2.Enabled = this.fkRCw2CY1b.Text == "DateRange";
+            this.L6gCu89tfG.Enabled = this.fkRCw2CY1b.Text == "DateRange";
+            if (changedByCode)
+                this.QkYCg1ktKF = true;
+            // The list is reloaded for every choice, including "DateRange", whose dates are left
+            // as they were.
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ClearFilter_Click(object e, EventArgs f)
+        {
+            // The flag is off while both fields and the range choice are reset, then back on
+            // before the single explicit refresh.
+            this.QkYCg1ktKF = false;
+            this.Tkb6M2vCcY.EditValue = "";
+            this.zwaC2ombPN.EditValue = "";
+            this.fkRCw2CY1b.Text = "DateRange";
+            this.QkYCg1ktKF = true;
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Search_Click(object sender, EventArgs e)
+        {
+            this.Filter();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ViewLog_Click(object sender, EventArgs e)
+        {
+            SettlementHelper.ShowLog(PosContext.Current);
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PrintSettlement_Click(object sender, EventArgs e)
+        {
+            this.PrintSettlement();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void PrintSettlement()
+        {
+            // There is nothing to print when no row has focus.
+            DataRow row = this.PGTCYbQjeW.GetFocusedDataRow();
+            if (row == null)
+                return;
+            // The cast assumes the i_ssno column holds an int and throws on any other type or a
+            // DBNull.
+            int ssno = (int)row["i_ssno"];
+            ReportHelper.PrintSettlement(ssno);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowDetail_Click(object sender, EventArgs e)
+        {
+            SettlementHelper.ShowDetail(PosContext.Current);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DeleteSettlmentInfo_Click(object e, EventArgs f)
+        {
+            // This check also makes sure that dataRowIndex[0] exists further down.
+            if (this.PGTCYbQjeW.SelectedRowsCount == 0)
+            {
+                MsgHelper.ShowWarning("XtraForm1.DataNotFound");
+                return;
+            }
+            if (!SettlementHelper.CanDelete(PosContext.Current))
+                return;
+            if (!MsgHelper.Confirm("SettlementList.DelConfirm"))
+                return;
+            // Row handles are turned into settlement numbers before the reload, because the reload
+            // replaces the rows the handles point to.
+            int[] dataRowIndex = this.PGTCYbQjeW.GetSelectedRows();
+            List<int> intSSNOList = new List<int>();
+            for (int i = 0; i < dataRowIndex.Length; i++)
+            {
+                DataRow current = this.PGTCYbQjeW.GetDataRow(dataRowIndex[i]);
+                intSSNOList.Add((int)current["i_ssno"]);
+            }
+            // The delete for all selected numbers runs in one transaction, so either every row is
+            // removed or none is.
+            DbHelper.BeginTransaction(PosContext.Database);
+            if (DataCRUD.DeleteSettlementInfo(intSSNOList.ToArray()))
+            {
+                DbHelper.Commit(PosContext.Database);
+                // The first selected handle and the focused handle are read before Reload. After
+                // it, the same handles are used to select that range again in the new data.
+                int firstRow = dataRowIndex[0];
+                int focusedRow = this.PGTCYbQjeW.FocusedRowHandle;
+                SettlementHelper.Reload(PosContext.Current);
+                this.PGTCYbQjeW.SelectRange(firstRow, focusedRow);
+                MsgHelper.ShowInfo("SettlementList.DelSuccess");
+            }
+            else
+            {
+                // A failed delete is rolled back, and the grid is left exactly as it was.
+                DbHelper.Rollback(PosContext.Database);
+                MsgHelper.ShowWarning("SettlementList.DelFail");
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Print(bool bPreview)
+        {
+            GridHelper.Print(this.eL1C3eZMNg, this.Text);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Export()
+        {
+            GridHelper.Export(this.eL1C3eZMNg, this.Text);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Print_Click(object e, EventArgs f)
+        {
+            this.Print(true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Export_Click(object e, EventArgs f)
+        {
+            this.Export();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void InitPopMenu()
+        {
+            // Each call adds another handler, so calling this more than once makes each menu item
+            // fire more than once.
+            this.gBu6jGLrV0.Click += new EventHandler(this.Customize_Click);
+            this.u1ICiwSlki.Click += new EventHandler(this.Export_Click);
+            this.ypEC9TIP9i.Click += new EventHandler(this.Print_Click);
+            this.k3WCxoJOh6.Click += new EventHandler(this.PrintSettlement_Click);
+            this.KkLCBSlc3N.Click += new EventHandler(this.ViewLog_Click);
+            this.OyrCreef7Q.Click += new EventHandler(this.ShowDetail_Click);
+            this.gKKCl2k1KX.Click += new EventHandler(this.DeleteSettlmentInfo_Click);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Customize_Click(object e, EventArgs f)
+        {
+            this.PGTCYbQjeW.ColumnsCustomization();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            // This follows the designer dispose pattern: managed members are released only when
+            // disposing is true, and then the base class runs.
+            if (disposing && (this.aBvCUIDa73 != null))
+            {
+                this.aBvCUIDa73.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

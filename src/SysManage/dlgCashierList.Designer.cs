@@ -1,0 +1,6 @@
+namespace eldaVex.SysManage
+{
+    partial class dlgCashierList
+    {
+    }
+}

@@ -1,0 +1,319 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using System.Threading;
+
+using DevExpress.XtraTab;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+
+using eldaVex.OrderDlg;
+using eldaVex.SysManage;
+using eldaVex.Data;
+using eldaVex.Report;
+using eldaVex.Translate;
+using ManageSystem;
+using ZalneNex;
+using ZalneNex.Msg;
+using ZalneNex.Utility;
+using ZalneNex.DB;
+using ZalneNex.Server.ServerMsg;
+
+using System.Drawing;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraTreeList;
+using DevExpress.Utils.Menu;
+
+using eldaVex.SysExchange;
+using ZalneNex.Dev;
+using ZalneNex.Dev.Utility;
+using NPOI.HSSF.UserModel;
+
+namespace eldaVex
+{
+    public partial class dlg_trans_main : DevExpress.XtraBars.Ribbon.RibbonForm
+    {
+        public static dlg_trans_main Instance//供各个窗口调用
+        {
+            get { return NirWnlLSOuf; }
+            set { NirWnlLSOuf = value; }
+        }
+
+        public static NetConnect.Net.NetClient NetClient
+        {
+            get { return m_netClient; }
+            set { m_netClient = value; }
+        }
+
+        public dlg_trans_main()
+        {
+            // The last trial check is backdated five minutes so the first DoCheckTrial call
+            // re-reads the end day at once; until then the count starts at 1001, which already
+            // counts as expired.
+            EoRWn9nOX1r = DateTime.Now.AddMinutes(-5);
+            Bo0WniZgLBo = 1001;
+            SIkWnx1fdcC = new System.Windows.Forms.Timer();
+            ZalneNex.Dev.XtraWinFun.InitForm(this);
+            InitializeComponent();
+
+            // The static Instance lets other windows reach this form. It is set before the menu
+            // and MDI setup, which run after it.
+            Instance = this;
+            InitMainMenu();
+            InitTabbedMdiManager();
+            TranslateHelper.Instance.TranslateForm(this);
+        }
+
+        private void dlg_trans_main_Load(object sender, EventArgs e)
+        {
+            CmnSql.Open();
+            // Subscribed after Open, so the opening transition itself is not reported.
+            CmnSql.Connection.StateChange += new StateChangeEventHandler(Connection_StateChange);
+            SysCfg.m_bConnected = true;
+            ((DevExpress.Utils.ToolTipItem)Xj9WnjNkvYQ.SuperTip.Items[0]).Text = string.Format("{0} / {1}", SysCfg.m_SQLInstance, SysCfg.m_SQLDbName);
+            this.Text = Application.ProductName;
+            WsZWRe8vu5P.Icon = this.Icon;
+            Messager.Init();
+            InitRibbon();
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+
+            // The goods view opens at start only when configured and the current user has the
+            // product list power.
+            if (SysCfg.m_bShowGoodsViewOnStart && eldaVex.Data.DataUser.HasPower(PowerType.Pruducts_List))
+            {
+                bool[] toolbarOut = new bool[1]; 
+                商品浏览(toolbarOut);
+            }
+            ShowWelcomeHelp();
+
+            string defaultText = "Operator";
+            dLGWRV84uTx.Caption = string.Format("{0}：{1}",
+                TranslateHelper.Instance.Translate(this, TranslateVariable.str_trans_operator, defaultText),
+                eldaVex.Data.DataUser.CurrentUser.Name);
+
+            SetTabCloseMode();
+            ShowTrayIcon();
+            RefreshListWarehoust();
+            StartTimer();
+
+            if (SysCfg.m_bUpdateInform)
+            {
+                ZalneNex.Msg.NewVersionChecker pp = new ZalneNex.Msg.NewVersionChecker(this, null);
+                pp.Start();
+            }
+
+            if (SysCfg.m_bImeInform)
+            {
+                ZalneNex.Msg.ImePatchChecker im = new ZalneNex.Msg.ImePatchChecker();
+                im.Dispose();
+            }
+            // Set last, so a close during a failed or partial Load skips the exit prompt.
+            jKeWnEGYiWN = true;
+        }
+
+        private void ShowWelcomeHelp()
+        {
+            ZalneNex.Utility.HelpManager.Instance.ShowHelp(this, HelpType.欢迎使用);
+        }
+
+        public void InitTabbedMdiManager()
+        {
+
+            this.Jg6WRtedIcu = new TabbedMdiManager();
+            this.Jg6WRtedIcu.MdiParent = this;
+            // The tab page background image is applied only when the session holds one for this
+            // manager.
+            if ((ZalneNex.Dev.Session.Session.GetKey<Image>(Jg6WRtedIcu) != null))
+            {
+                Jg6WRtedIcu.KVPageBackColorItem = ZalneNex.Dev.Session.Session.GetKey<Image>(Jg6WRtedIcu);
+            }
+        }
+
+        private void dlg_trans_main_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The exit prompt applies only to closes started by the user after Load has finished.
+            // Closes from Application.Exit or Windows skip straight to cleanup.
+            if (e.CloseReason == CloseReason.UserClosing && jKeWnEGYiWN)
+            {
+                if (SysCfg.m_bExitBackup && SysCfg.m_bExitBackupAlarm)
+                {
+                    // Cancel on the backup alarm aborts the close and leaves the window open.
+                    if (BtnDlgB.ShowBackupAlarm() == DialogResult.Cancel)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                }
+                else
+                {
+                    if (!Messager.Confirm(string.Format("Exit {0}?", Application.ProductName)))
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                    if (SysCfg.m_bExitBackup)
+                    {
+                        Backup(BackupType.Exit);
+                    }
+                }
+            }
+
+            Backup(BackupType.Exit);
+            RegOperation.RegLogType(LogType.Logoff, "");
+            // Unhook the handler before closing the connection, so the Close below does not raise
+            // StateChange and mark the link as lost during shutdown.
+            CmnSql.Connection.StateChange -= new StateChangeEventHandler(Connection_StateChange);
+            ReleaseResources();
+            CloseAllChild();
+            CmnSql.Connection.Close();
+        }
+        
+
+        /// <summary>
+        /// 测试期限
+        /// </summary>
+        /// <returns></returns>
+        public bool RegCheck()
+        {
+            return true;
+        }
+
+        public bool DoCheckTrial()
+        {
+            if (!SysCfg.m_bIsTrial)
+            {
+                return true;
+            }
+            // The end day is re-read at most once every two minutes. For example, after a read at
+            // 10:00, calls before 10:02 reuse the cached value.
+            if (EoRWn9nOX1r.AddMinutes(2) < DateTime.Now)
+            {
+                Bo0WniZgLBo = ZalneNex.Sys.GetEndDay();
+                EoRWn9nOX1r = DateTime.Now;
+            }
+            // Any value above 1000 closes the application and reports failure to the caller.
+            if (Bo0WniZgLBo > 1000)
+            {
+                Application.Exit();
+                return false;
+            }
+            return true;
+        }
+
+        public bool CanUse()
+        {
+            return true;
+        }
+
+        public bool DoCheck()
+        {
+            int endDay = ZalneNex.Sys.GetEndDay();
+            if (endDay >= 1000)
+            {
+                while (true)
+                {
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 展开托盘
+        /// </summary>
+        protected void ShowTrayIcon()
+        {
+            WsZWRe8vu5P.Visible = true;
+        }
+
+        #region 与WEB服务器连接状态改变事件触发
+        public delegate void DelegateSetConnectState(bool isErrorReset);
+        public event DelegateSetConnectState m_eSetConnectState
+        {
+            add { IxBWnHPYegP += value; }
+            remove { IxBWnHPYegP -= value; }
+        }
+
+        public void m_client_ConnectEventHandler(NetConnect.Net.ConnectEventType cetType, params object[] args)
+        {
+            ZalneNex.DevLog.log.Debug("WEB服务器连接状态改变事件，改为:", cetType.ToString());
+            if (cetType == NetConnect.Net.ConnectEventType.cetDisconnected)
+            {
+                // The handler is attached on first use so that Invoke always has a delegate to
+                // call.
+                if (IxBWnHPYegP == null)
+                {
+                    IxBWnHPYegP += new DelegateSetConnectState(SetConnectState);
+                }
+                this.Invoke(IxBWnHPYegP, new object[] { false });
+            }
+        }
+
+        #endregion
+        #region 初始化数据库连接
+        public void InitDbThread()
+        {
+            EpKWnFLe0IS = new Thread(new ParameterizedThreadStart(doConnectThread));
+            // A background thread, so this endless loop does not keep the process alive after the
+            // main window exits.
+            EpKWnFLe0IS.IsBackground = true;
+            // The server address is passed as the thread argument but the loop does not read it.
+            EpKWnFLe0IS.Start(SysCfg.GetServerAddress());
+        }
+
+        public void Connection_StateChange(object sender, StateChangeEventArgs e)
+        {
+            ZalneNex.DevLog.log.Debug("SQL服务器状态变化改变", "，改为:" + e.CurrentState);
+            if (e.CurrentState == ConnectionState.Open)
+            {
+                // Only an Open state clears the lost flag. Other states set it only while the
+                // client counts itself connected.
+                njoWnyB2TP6 = false;
+            }
+            else if (SysCfg.m_bConnected)
+            {
+                ZalneNex.DevLog.log.Debug("SQL服务器状态变化改变", "，改为:" + e.CurrentState);
+                njoWnyB2TP6 = true;
+            }
+        }
+        #endregion
+        #region 数据库链接线程，监控使用
+        private void doConnectThread(object cnonnectCount)
+        {
+            int i = 0;
+            while (true)
+            {
+                // The counter runs only while the link is marked lost and m_bConnected holds. Any
+                // healthy poll resets it, so only an unbroken outage triggers recovery.
+                if (SysCfg.m_bConnected && njoWnyB2TP6)
+                {
+                    i++;
+                    // With one poll per second, recovery fires after about 31 consecutive seconds
+                    // of lost state. The counter and flag are then cleared so it does not fire
+                    // again at once.
+                    if (i > 30)
+                    {
+                        ZalneNex.DevLog.log.Debug("WEB服务器连接状态检测线程超时", "，启动错误恢复!");
+                        if (IxBWnHPYegP == null)
+                        {
+                            IxBWnHPYegP += new DelegateSetConnectState(SetConnectState);
+                        }
+                        // Invoke runs SetConnectState on the UI thread, because this loop runs on
+                        // a background thread.
+                        this.Invoke(IxBWnHPYegP, new object[] { false });
+                        i = 0;
+                        njoWnyB2TP6 = false;
+                    }
+                }
+                else
+                {
+                    i = 0;
+                }
+                Thread.Sleep(1000);
+            }
+        }
+        #endregion
+    }
+}
