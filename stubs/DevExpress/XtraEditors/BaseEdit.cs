@@ -1,0 +1,202 @@
+// Stand-in for DevExpress: the base of every editor (DevExpress.XtraEditors.BaseControl/BaseEdit) on a WinForms Control that hosts the real input control.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class BaseControl : Control
+    {
+        private static readonly ToolTip s_toolTip = new ToolTip();
+        private SuperToolTip m_superTip;
+        private string m_toolTip;
+
+        public SuperToolTip SuperTip { get { return m_superTip; } set { m_superTip = value; ShowToolTip(); } }
+        public string ToolTip { get { return m_toolTip; } set { m_toolTip = value; ShowToolTip(); } }
+
+        // Shows the tooltip (plain or the text of the super tooltip) on this control and its parts.
+        private void ShowToolTip()
+        {
+            string text = !string.IsNullOrEmpty(m_toolTip) ? m_toolTip : (m_superTip == null ? null : m_superTip.ToString());
+            s_toolTip.SetToolTip(this, text);
+            foreach (Control c in Controls) s_toolTip.SetToolTip(c, text);
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (m_superTip != null || m_toolTip != null) ShowToolTip();
+        }
+    }
+
+    public class BaseEdit : BaseControl
+    {
+        private readonly RepositoryItem m_properties;
+        private object m_editValue;
+        private object m_oldEditValue;
+        private string m_errorText;
+        private static ErrorProvider s_errors;
+        // The WinForms control that takes the input (null for editors that draw themselves).
+        protected Control m_inner;
+        // True while the editor writes its value into m_inner, so that m_inner's change events are not taken as input.
+        protected bool m_showing;
+
+        public BaseEdit()
+        {
+            m_properties = CreateRepositoryItem();
+            m_properties.OwnerEdit = this;
+            m_properties.PropertiesChanged += delegate { RefreshProperties(); };
+            Size = new Size(100, 20);
+        }
+
+        protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItem Properties { get { return m_properties; } }
+
+        public virtual object EditValue
+        {
+            get { return m_editValue; }
+            set { SetEditValue(value, true); }
+        }
+
+        public object OldEditValue { get { return m_oldEditValue; } }
+        public bool IsModified { get; set; }
+        public virtual bool ReadOnly { get { return m_properties.ReadOnly; } set { m_properties.ReadOnly = value; } }
+        public bool EnterMoveNextControl { get; set; }
+        public BorderStyles BorderStyle { get { return m_properties.BorderStyle; } set { m_properties.BorderStyle = value; } }
+
+        // Shown by an error icon beside the editor, as a validation message.
+        public string ErrorText
+        {
+            get { return m_errorText; }
+            set
+            {
+                m_errorText = value;
+                if (s_errors == null) s_errors = new ErrorProvider();
+                s_errors.SetError(this, value ?? "");
+            }
+        }
+
+        public event EventHandler EditValueChanged { add { m_properties.EditValueChanged += value; } remove { m_properties.EditValueChanged -= value; } }
+        public event ChangingEventHandler EditValueChanging { add { m_properties.EditValueChanging += value; } remove { m_properties.EditValueChanging -= value; } }
+        public event CustomDisplayTextEventHandler CustomDisplayText { add { m_properties.CustomDisplayText += value; } remove { m_properties.CustomDisplayText -= value; } }
+
+        // Takes a new value: EditValueChanging may cancel or change it, then EditValueChanged follows.
+        // show=false when the value came from m_inner, which already shows it.
+        protected bool SetEditValue(object value, bool show)
+        {
+            if (Equals(value, m_editValue) && !(value == null && m_editValue != null))
+            {
+                if (show) ShowValue();
+                return true;
+            }
+            ChangingEventArgs e = new ChangingEventArgs(m_editValue, value);
+            m_properties.RaiseEditValueChanging(this, e);
+            if (e.Cancel)
+            {
+                ShowValue();
+                return false;
+            }
+            m_oldEditValue = m_editValue;
+            m_editValue = e.NewValue;
+            if (!show) IsModified = true;
+            if (show || !Equals(e.NewValue, value)) ShowValue();
+            OnEditValueChanged();
+            return true;
+        }
+
+        protected virtual void OnEditValueChanged()
+        {
+            m_properties.RaiseEditValueChanged(this);
+        }
+
+        // Writes the value into m_inner.
+        protected virtual void ShowValue()
+        {
+            Invalidate();
+        }
+
+        // Applies the repository item's settings to m_inner.
+        protected internal virtual void RefreshProperties()
+        {
+            if (m_inner == null) return;
+            AppearanceObject app = m_properties.ReadOnly && m_properties.AppearanceReadOnly.Options.UseBackColor ? m_properties.AppearanceReadOnly : null;
+            m_inner.Font = m_properties.Appearance.Options.UseFont ? m_properties.Appearance.Font : Font;
+            m_inner.ForeColor = m_properties.Appearance.Options.UseForeColor ? m_properties.Appearance.ForeColor : ForeColor;
+            m_inner.BackColor = app != null ? app.BackColor : m_properties.Appearance.Options.UseBackColor ? m_properties.Appearance.BackColor : SystemColors.Window;
+            ShowValue();
+        }
+
+        // Puts the input control in the editor and passes its keyboard and mouse events on as the editor's own.
+        protected void SetInner(Control inner)
+        {
+            m_inner = inner;
+            inner.Dock = DockStyle.Fill;
+            inner.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
+            inner.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
+            inner.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
+            inner.Click += delegate (object s, EventArgs e) { OnClick(e); };
+            inner.DoubleClick += delegate (object s, EventArgs e) { OnDoubleClick(e); };
+            inner.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
+            inner.MouseUp += delegate (object s, MouseEventArgs e) { OnMouseUp(e); };
+            Controls.Add(inner);
+            RefreshProperties();
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            m_properties.RaiseKeyDown(this, e);
+            if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter && Parent != null)
+            {
+                Parent.SelectNextControl(this, true, true, true, true);
+                e.Handled = e.SuppressKeyPress = true;
+            }
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); m_properties.RaiseKeyPress(this, e); }
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); m_properties.RaiseKeyUp(this, e); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); m_properties.RaiseClick(this, e); }
+        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); m_properties.RaiseDoubleClick(this, e); }
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); m_properties.RaiseEnter(this, e); }
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); m_properties.RaiseLeave(this, e); }
+        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); m_properties.RaiseValidating(this, e); }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (m_inner != null && m_inner.CanFocus) m_inner.Focus();
+        }
+
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); RefreshProperties(); }
+
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
+
+        // Runs the Validating handlers now; false when one of them cancels.
+        public bool DoValidate()
+        {
+            CancelEventArgs e = new CancelEventArgs();
+            OnValidating(e);
+            if (!e.Cancel) OnValidated(EventArgs.Empty);
+            return !e.Cancel;
+        }
+
+        public virtual void SelectAll() { }
+
+        public virtual void Reset() { EditValue = null; }
+
+        // The text the editor shows for its value.
+        public virtual string GetDisplayText() { return m_properties.GetDisplayText(m_editValue); }
+
+        public override string Text
+        {
+            get { return m_inner != null ? m_inner.Text : GetDisplayText(); }
+            set { EditValue = value; }
+        }
+    }
+}
