@@ -11,6 +11,7 @@ namespace DevExpress.Utils
     {
         public string Text { get; set; }
         public Image Image { get; set; }
+        public int LeftIndent { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 

@@ -14,16 +14,20 @@ namespace DevExpress.XtraEditors
         private static readonly ToolTip s_toolTip = new ToolTip();
         private SuperToolTip m_superTip;
         private string m_toolTip;
+        private ToolTipController m_controller;
 
         public SuperToolTip SuperTip { get { return m_superTip; } set { m_superTip = value; ShowToolTip(); } }
         public string ToolTip { get { return m_toolTip; } set { m_toolTip = value; ShowToolTip(); } }
+        public ToolTipController ToolTipController { get { return m_controller; } set { m_controller = value; ShowToolTip(); } }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
 
         // Shows the tooltip (plain or the text of the super tooltip) on this control and its parts.
         private void ShowToolTip()
         {
             string text = !string.IsNullOrEmpty(m_toolTip) ? m_toolTip : (m_superTip == null ? null : m_superTip.ToString());
-            s_toolTip.SetToolTip(this, text);
-            foreach (Control c in Controls) s_toolTip.SetToolTip(c, text);
+            ToolTip tip = m_controller != null ? m_controller.Tip : s_toolTip;
+            tip.SetToolTip(this, text);
+            foreach (Control c in Controls) tip.SetToolTip(c, text);
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -68,6 +72,9 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public virtual bool ReadOnly { get { return m_properties.ReadOnly; } set { m_properties.ReadOnly = value; } }
         public bool EnterMoveNextControl { get; set; }
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
+        // True while the editor has the input focus.
+        public bool IsEditorActive { get { return ContainsFocus; } }
         public BorderStyles BorderStyle { get { return m_properties.BorderStyle; } set { m_properties.BorderStyle = value; } }
 
         // Shown by an error icon beside the editor, as a validation message.

@@ -13,7 +13,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum CheckStyles { Standard, Radio }
     public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
     public enum SpinStyles { Vertical, Horizontal }
-    public enum PopupFilterMode { Default, StartsWith, Contains }
 
     public class EditorButton
     {

@@ -43,6 +43,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
 
         // The editor this item belongs to (null for items that live in a grid's repository).
         public BaseEdit OwnerEdit { get; internal set; }
@@ -331,6 +332,7 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
+        public bool AutoWidth { get; set; }
 
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) { if (CheckedChanged != null) CheckedChanged(sender, EventArgs.Empty); }
