@@ -24,6 +24,9 @@ namespace DevExpress.XtraEditors.Controls
             Kind = kind; Caption = caption; Width = -1; Enabled = true; Visible = true;
         }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            ImageLocation imageLocation, Image image)
+            : this(kind, caption, width, enabled, visible, isLeft, imageLocation, image, null, null, null, null, null, true) { }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance,
             string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
             : this(kind, caption)
