@@ -213,7 +213,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Keeps the bars and items of a form and shows the bars on it.</summary>
-    public class BarManager : Component, ISupportInitialize
+    public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         Control m_form;
         int m_init;

@@ -1,0 +1,222 @@
+// Stand-in for DevExpress: the print preview control and its bar items (DevExpress.XtraPrinting.Control,
+// DevExpress.XtraPrinting.Preview). PrintControl shows a printing system's pages in a WinForms
+// PrintPreviewControl; a preview bar item runs its command (print, zoom, page moves, export) on it.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+
+namespace DevExpress.XtraPrinting.Control
+{
+    public class PrintControl : System.Windows.Forms.Control
+    {
+        readonly PrintPreviewControl m_preview = new PrintPreviewControl { Dock = DockStyle.Fill, UseAntiAlias = true, AutoZoom = true };
+        PrintingSystemBase m_ps;
+
+        public event EventHandler DocumentChanged;
+        public event EventHandler ZoomChanged;
+
+        public PrintControl() { Controls.Add(m_preview); m_preview.StartPageChanged += (s, e) => DocumentChanged?.Invoke(this, EventArgs.Empty); }
+
+        public Font TooltipFont { get; set; }
+        public bool IsMetric { get; set; }
+        public PrintingSystemBase PrintingSystem
+        {
+            get => m_ps;
+            set
+            {
+                if (m_ps == value) return;
+                if (m_ps != null) m_ps.DocumentChanged -= OnDocumentChanged;
+                m_ps = value;
+                if (m_ps != null) m_ps.DocumentChanged += OnDocumentChanged;
+                OnDocumentChanged(this, EventArgs.Empty);
+            }
+        }
+
+        public int SelectedPageIndex { get => m_preview.StartPage; set => m_preview.StartPage = value; }
+        public int PageCount => m_ps == null ? 0 : m_ps.PageCount;
+
+        public float Zoom
+        {
+            get => (float)m_preview.Zoom;
+            set { m_preview.AutoZoom = false; m_preview.Zoom = Math.Max(0.1, Math.Min(5, value)); ZoomChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        void OnDocumentChanged(object sender, EventArgs e)
+        {
+            m_preview.Document = m_ps == null || m_ps.PageCount == 0 ? null : m_ps.CreatePrintDocument();
+            m_preview.InvalidatePreview();
+            DocumentChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Runs one preview command on the shown document.</summary>
+        public void ExecCommand(PrintingSystemCommand command)
+        {
+            if (m_ps == null) return;
+            switch (command)
+            {
+                case PrintingSystemCommand.Print: m_ps.PrintDlg(); break;
+                case PrintingSystemCommand.PrintDirect: m_ps.Print(); break;
+                case PrintingSystemCommand.PageSetup: m_ps.PageSetup(); break;
+                case PrintingSystemCommand.ZoomIn: Zoom = Zoom * 1.25f; break;
+                case PrintingSystemCommand.ZoomOut: Zoom = Zoom / 1.25f; break;
+                case PrintingSystemCommand.Zoom100: Zoom = 1f; break;
+                case PrintingSystemCommand.ViewWholePage:
+                case PrintingSystemCommand.ZoomToWholePage: m_preview.AutoZoom = true; ZoomChanged?.Invoke(this, EventArgs.Empty); break;
+                case PrintingSystemCommand.ShowFirstPage: SelectedPageIndex = 0; break;
+                case PrintingSystemCommand.ShowPrevPage: SelectedPageIndex = Math.Max(0, SelectedPageIndex - 1); break;
+                case PrintingSystemCommand.ShowNextPage: SelectedPageIndex = Math.Min(PageCount - 1, SelectedPageIndex + 1); break;
+                case PrintingSystemCommand.ShowLastPage: SelectedPageIndex = Math.Max(0, PageCount - 1); break;
+                case PrintingSystemCommand.MultiplePages: m_preview.Columns = m_preview.Columns == 1 ? 2 : 1; break;
+                case PrintingSystemCommand.ExportXls: case PrintingSystemCommand.SendXls:
+                case PrintingSystemCommand.ExportXlsx: case PrintingSystemCommand.SendXlsx: Export("Excel (*.xls)|*.xls", m_ps.ExportToXls); break;
+                case PrintingSystemCommand.ExportCsv: case PrintingSystemCommand.SendCsv: Export("CSV (*.csv)|*.csv", m_ps.ExportToCsv); break;
+                case PrintingSystemCommand.ExportTxt: case PrintingSystemCommand.SendTxt: Export("Text (*.txt)|*.txt", m_ps.ExportToText); break;
+                case PrintingSystemCommand.ExportGraphic: case PrintingSystemCommand.SendGraphic: Export("PNG (*.png)|*.png", m_ps.ExportToImage); break;
+                case PrintingSystemCommand.ClosePreview: case PrintingSystemCommand.Exit: FindForm()?.Close(); break;
+            }
+        }
+
+        internal static bool Supports(PrintingSystemCommand c)
+        {
+            switch (c)
+            {
+                case PrintingSystemCommand.Print: case PrintingSystemCommand.PrintDirect: case PrintingSystemCommand.PageSetup:
+                case PrintingSystemCommand.ZoomIn: case PrintingSystemCommand.ZoomOut: case PrintingSystemCommand.Zoom100:
+                case PrintingSystemCommand.ViewWholePage: case PrintingSystemCommand.ZoomToWholePage:
+                case PrintingSystemCommand.ShowFirstPage: case PrintingSystemCommand.ShowPrevPage: case PrintingSystemCommand.ShowNextPage:
+                case PrintingSystemCommand.ShowLastPage: case PrintingSystemCommand.MultiplePages:
+                case PrintingSystemCommand.ExportXls: case PrintingSystemCommand.SendXls: case PrintingSystemCommand.ExportXlsx: case PrintingSystemCommand.SendXlsx:
+                case PrintingSystemCommand.ExportCsv: case PrintingSystemCommand.SendCsv: case PrintingSystemCommand.ExportTxt: case PrintingSystemCommand.SendTxt:
+                case PrintingSystemCommand.ExportGraphic: case PrintingSystemCommand.SendGraphic: case PrintingSystemCommand.ClosePreview: case PrintingSystemCommand.Exit:
+                case PrintingSystemCommand.File: case PrintingSystemCommand.View: case PrintingSystemCommand.PageLayout: case PrintingSystemCommand.ExportFile: case PrintingSystemCommand.SendFile:
+                    return true;
+            }
+            return false;
+        }
+
+        void Export(string filter, Action<string> write)
+        {
+            using (var dlg = new SaveFileDialog { Filter = filter })
+                if (dlg.ShowDialog(this) == DialogResult.OK) write(dlg.FileName);
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting.Preview
+{
+    using DevExpress.XtraPrinting.Control;
+
+    /// <summary>A tool bar of a print preview.</summary>
+    public class PreviewBar : Bar { }
+
+    public interface IPrintPreviewItem { PrintingSystemCommand Command { get; set; } }
+
+    public class PrintPreviewBarItem : BarButtonItem, IPrintPreviewItem
+    {
+        public PrintingSystemCommand Command { get; set; }
+        protected internal override void OnClick(BarItemLink link)
+        {
+            base.OnClick(link);
+            (Manager as PrintBarManager)?.PrintControl?.ExecCommand(Command);
+        }
+    }
+
+    public class PrintPreviewBarCheckItem : BarCheckItem, IPrintPreviewItem
+    {
+        public PrintingSystemCommand Command { get; set; }
+        protected internal override void OnClick(BarItemLink link)
+        {
+            base.OnClick(link);
+            (Manager as PrintBarManager)?.PrintControl?.ExecCommand(Command);
+        }
+    }
+
+    public class PrintPreviewSubItem : BarSubItem, IPrintPreviewItem
+    {
+        public PrintingSystemCommand Command { get; set; }
+    }
+
+    /// <summary>A status item that shows the page number ("PageOfPages") or the zoom ("ZoomFactor").</summary>
+    public class PrintPreviewStaticItem : BarStaticItem
+    {
+        public string Type { get; set; } = "";
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
+    }
+
+    public class PrintPreviewRepositoryItemComboBox : DevExpress.XtraEditors.Repository.RepositoryItemComboBox { }
+
+    public class ZoomBarEditItem : BarEditItem, IPrintPreviewItem
+    {
+        public PrintingSystemCommand Command { get; set; } = PrintingSystemCommand.Zoom;
+    }
+
+    public class ProgressBarEditItem : BarEditItem { }
+
+    /// <summary>A bar manager whose items drive a PrintControl.</summary>
+    public class PrintBarManager : BarManager
+    {
+        PrintControl m_control;
+        public PrintBarManager() { }
+        public PrintBarManager(IContainer container) : base(container) { }
+
+        public PreviewBar PreviewBar { get; set; }
+        public RepositoryItemList RepositoryItems { get; } = new RepositoryItemList();
+        public DevExpress.Utils.ImageCollectionStreamer ImageStream { get; set; }
+        public object ImageCollection { get; set; }
+
+        public PrintControl PrintControl
+        {
+            get => m_control;
+            set
+            {
+                if (m_control != null) { m_control.DocumentChanged -= UpdateItems; m_control.ZoomChanged -= UpdateItems; }
+                m_control = value;
+                if (m_control != null) { m_control.DocumentChanged += UpdateItems; m_control.ZoomChanged += UpdateItems; }
+                UpdateItems(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>Enables the commands this preview can run once there is a document, and shows page and zoom.</summary>
+        void UpdateItems(object sender, EventArgs e)
+        {
+            PrintingSystemBase ps = m_control?.PrintingSystem;
+            bool doc = ps != null && ps.PageCount > 0;
+            foreach (BarItem item in Items)
+            {
+                if (item is IPrintPreviewItem pi && !(item is ZoomBarEditItem))
+                {
+                    item.Enabled = doc && PrintControl.Supports(pi.Command);
+                    if (ps != null && ps.GetCommandVisibility(pi.Command) == CommandVisibility.None) item.Visibility = BarItemVisibility.Never;
+                }
+                if (item is PrintPreviewStaticItem si && m_control != null)
+                {
+                    if (si.Type == "PageOfPages") si.Caption = doc ? string.Format("{0} / {1}", m_control.SelectedPageIndex + 1, ps.PageCount) : "";
+                    else if (si.Type == "ZoomFactor") si.Caption = string.Format("{0:0}%", m_control.Zoom * 100);
+                }
+            }
+        }
+    }
+
+    public class RepositoryItemList : System.Collections.Generic.List<DevExpress.XtraEditors.Repository.RepositoryItem>
+    {
+        public new void AddRange(System.Collections.Generic.IEnumerable<DevExpress.XtraEditors.Repository.RepositoryItem> items) => base.AddRange(items);
+    }
+}
+
+namespace DevExpress.XtraPrinting
+{
+    /// <summary>The printer dialog of a report: a WinForms PrintDialog over the given printer settings.</summary>
+    public class PrintDialog : IDisposable
+    {
+        public PrinterSettings PrinterSettings { get; set; } = new PrinterSettings();
+        public DialogResult ShowDialog()
+        {
+            using (var dlg = new System.Windows.Forms.PrintDialog { PrinterSettings = PrinterSettings, UseEXDialog = true })
+                return dlg.ShowDialog();
+        }
+        public void Dispose() { }
+    }
+}
