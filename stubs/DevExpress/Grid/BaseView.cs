@@ -27,6 +27,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public string ViewCaption { get; set; }
         public bool IsEditing { get { return ActiveEditor != null || (Grid != null && Grid.IsCurrentCellInEditMode); } }
         public virtual BaseEdit ActiveEditor { get { return null; } }
+        public virtual int RowCount { get { return 0; } }
+        public virtual object GetRow(int rowHandle) { return null; }
+        public virtual bool UpdateCurrentRow() { return true; }
         public bool IsFocusedView { get { return GridControl != null && GridControl.ContainsFocus; } }
 
         internal DataGridView Grid { get { return GridControl == null || GridControl.MainView != this ? null : GridControl.Grid; } }
@@ -337,7 +340,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        internal List<GridColumn> VisibleColumnsList()
+        internal virtual List<GridColumn> VisibleColumnsList()
         {
             List<GridColumn> l = Columns.Cast<GridColumn>().Where(c => c.Visible).ToList();
             return l.Select((c, i) => new { c, i }).OrderBy(x => x.c.VisibleIndex < 0 ? int.MaxValue : x.c.VisibleIndex).ThenBy(x => x.i).Select(x => x.c).ToList();
@@ -424,14 +427,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- rows --------------------------------------------------------------------------------------------
 
-        public int RowCount { get { return m_bs.DataSource == null ? 0 : m_bs.Count; } }
+        public override int RowCount { get { return m_bs.DataSource == null ? 0 : m_bs.Count; } }
         public int DataRowCount { get { return RowCount; } }
 
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
 
-        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? m_bs[rowHandle] : null; }
+        public override object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? m_bs[rowHandle] : null; }
 
         public DataRow GetDataRow(int rowHandle)
         {
@@ -493,7 +496,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 column.UnboundValues.TryGetValue(RowKey(item), out val);
                 if (CustomUnboundColumnData != null)
                 {
-                    CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, ListIndex(item), item, val, true);
+                    CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, ListIndex(item), item, val, true) { RowHandle = rowHandle };
                     CustomUnboundColumnData(this, e);
                     val = e.Value;
                 }
@@ -555,7 +558,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             object item = GetRow(rowHandle);
             if (item == null || column == null) return;
-            SetCell(item, column, value);
+            SetCell(item, column, value, rowHandle);
             RaiseCellValueChanged(rowHandle, column, value);
             RefreshRow(rowHandle);
         }
@@ -574,13 +577,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetFocusedValue(object value) { SetRowCellValue(FocusedRowHandle, FocusedColumn, value); }
         public object FocusedValue { get { return GetRowCellValue(FocusedRowHandle, FocusedColumn); } }
 
-        private void SetCell(object item, GridColumn column, object value)
+        private void SetCell(object item, GridColumn column, object value, int rowHandle)
         {
             if (column.IsUnbound)
             {
                 column.UnboundValues[RowKey(item)] = value;
                 if (CustomUnboundColumnData != null)
-                    CustomUnboundColumnData(this, new CustomColumnDataEventArgs(column, ListIndex(item), item, value, false));
+                    CustomUnboundColumnData(this, new CustomColumnDataEventArgs(column, ListIndex(item), item, value, false) { RowHandle = rowHandle });
                 return;
             }
             PropertyDescriptor pd = Property(column.FieldName);
@@ -613,7 +616,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (m_wired != null) m_wired.Invalidate();
         }
 
-        public bool UpdateCurrentRow()
+        public override bool UpdateCurrentRow()
         {
             CloseEditor();
             if (!RaiseValidateRow(FocusedRowHandle)) return false;
@@ -953,7 +956,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c == null || e.RowIndex < 0 || e.RowIndex >= RowCount) return;
             object v = m_wired.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-            if (c.IsUnbound) SetCell(GetRow(e.RowIndex), c, v);
+            if (c.IsUnbound) SetCell(GetRow(e.RowIndex), c, v, e.RowIndex);
             if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs(e.RowIndex, c, v));
             RaiseCellValueChanged(e.RowIndex, c, v);
             OnDataRefreshed();

@@ -137,6 +137,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowIncrementalSearch { get; set; } = true;
         public bool AllowMerge { get; set; }
         public bool TabStop { get; set; } = true;
+        public bool AllowTabStop { get; set; } = true;
     }
 
     public class OptionsColumnFilter

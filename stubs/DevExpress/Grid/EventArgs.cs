@@ -54,6 +54,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; set; }
         public bool IsGetData { get; private set; }
         public bool IsSetData { get { return !IsGetData; } }
+        public int RowHandle { get; internal set; }
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 

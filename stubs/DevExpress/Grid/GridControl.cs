@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Repository;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : Control, ISupportInitialize
+    public class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
@@ -74,6 +74,8 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public GridLevelNode LevelTree { get; private set; }
         public bool UseEmbeddedNavigator { get; set; }
+        public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
+        public bool ServerMode { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
 
         public object DataSource
@@ -119,6 +121,12 @@ namespace DevExpress.XtraGrid
 
         public void ShowPrintPreview() { if (MainView != null) MainView.ShowPrintPreview(); }
         public void Print() { if (MainView != null) MainView.Print(); }
+    }
+
+    // The record navigator's settings (the grid shows none; moving between rows is the DataGridView's own).
+    public class GridControlNavigator
+    {
+        public Padding Margin { get; set; }
     }
 
     // Detail levels of a grid: kept as the designer sets them.

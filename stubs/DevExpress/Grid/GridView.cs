@@ -25,6 +25,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool m_showFooter, m_showIndicator = true, m_showColumnHeaders = true, m_evenRow, m_oddRow, m_autoWidth = true;
         private bool m_horz = true, m_vert = true, m_rowAutoHeight;
         public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowBands { get; set; } = true;
         public bool ColumnAutoWidth { get { return m_autoWidth; } set { m_autoWidth = value; OnChanged(); } }
         public bool ShowFooter { get { return m_showFooter; } set { m_showFooter = value; OnChanged(); } }
         public bool ShowAutoFilterRow { get; set; }
@@ -249,6 +250,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void HideCustomization() { }
+
+        // The selected rows' shown text, tab between cells, a line a row.
+        public void CopyToClipboard()
+        {
+            List<GridColumn> cols = VisibleColumnsList();
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (int r in GetSelectedRows())
+                sb.AppendLine(string.Join("\t", cols.Select(c => GetRowCellDisplayText(r, c)).ToArray()));
+            if (sb.Length > 0) Clipboard.SetText(sb.ToString());
+        }
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void ClearGrouping() { }
