@@ -54,6 +54,8 @@ namespace DevExpress.XtraEditors
             m_properties = CreateRepositoryItem();
             m_properties.OwnerEdit = this;
             m_properties.PropertiesChanged += delegate { RefreshProperties(); };
+            // The input control takes the focus and the tab stops; the editor itself is not selectable.
+            SetStyle(ControlStyles.Selectable, false);
             Size = new Size(100, 20);
         }
 
@@ -97,7 +99,7 @@ namespace DevExpress.XtraEditors
         // show=false when the value came from m_inner, which already shows it.
         protected bool SetEditValue(object value, bool show)
         {
-            if (Equals(value, m_editValue) && !(value == null && m_editValue != null))
+            if (Equals(value, m_editValue))
             {
                 if (show) ShowValue();
                 return true;
@@ -135,7 +137,10 @@ namespace DevExpress.XtraEditors
             AppearanceObject app = m_properties.ReadOnly && m_properties.AppearanceReadOnly.Options.UseBackColor ? m_properties.AppearanceReadOnly : null;
             m_inner.Font = m_properties.Appearance.Options.UseFont ? m_properties.Appearance.Font : Font;
             m_inner.ForeColor = m_properties.Appearance.Options.UseForeColor ? m_properties.Appearance.ForeColor : ForeColor;
-            m_inner.BackColor = app != null ? app.BackColor : m_properties.Appearance.Options.UseBackColor ? m_properties.Appearance.BackColor : SystemColors.Window;
+            Color back = app != null ? app.BackColor : m_properties.Appearance.Options.UseBackColor ? m_properties.Appearance.BackColor : SystemColors.Window;
+            // Input controls cannot be see-through: a transparent colour shows the first opaque one behind.
+            for (Control p = Parent; back.A < 255; p = p.Parent) back = p == null ? SystemColors.Control : p.BackColor;
+            m_inner.BackColor = back;
             ShowValue();
         }
 
@@ -161,7 +166,7 @@ namespace DevExpress.XtraEditors
             m_properties.RaiseKeyDown(this, e);
             if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter && Parent != null)
             {
-                Parent.SelectNextControl(this, true, true, true, true);
+                (TopLevelControl ?? Parent).SelectNextControl(m_inner ?? this, true, true, true, true);
                 e.Handled = e.SuppressKeyPress = true;
             }
         }
@@ -179,6 +184,24 @@ namespace DevExpress.XtraEditors
             base.OnGotFocus(e);
             if (m_inner != null && m_inner.CanFocus) m_inner.Focus();
         }
+
+        public new bool Focus() { return m_inner != null ? m_inner.Focus() : base.Focus(); }
+
+        protected override void Select(bool directed, bool forward)
+        {
+            if (m_inner != null) m_inner.Select();
+            else base.Select(directed, forward);
+        }
+
+        public override bool Focused { get { return ContainsFocus; } }
+
+        public new bool TabStop
+        {
+            get { return m_inner != null ? m_inner.TabStop : base.TabStop; }
+            set { base.TabStop = value; if (m_inner != null) m_inner.TabStop = value; }
+        }
+
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); RefreshProperties(); }
 
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); RefreshProperties(); }
 

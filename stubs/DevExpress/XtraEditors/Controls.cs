@@ -114,7 +114,7 @@ namespace DevExpress.XtraEditors
 
         public void PerformClick()
         {
-            if (CanSelect || (Visible && Enabled)) OnClick(EventArgs.Empty);
+            if (Enabled) OnClick(EventArgs.Empty);
         }
 
         protected override void OnClick(EventArgs e)

@@ -119,8 +119,7 @@ namespace DevExpress.XtraEditors
         protected internal override void RefreshProperties()
         {
             base.RefreshProperties();
-            int i = SelectedIndex;
-            if (i != m_lastIndex && i >= 0) { m_lastIndex = i; Properties.RaiseSelectedIndexChanged(this); }
+            m_lastIndex = SelectedIndex;
         }
 
         protected override Control CreatePopupControl()
@@ -213,6 +212,9 @@ namespace DevExpress.XtraEditors
 
     public class SpinEdit : ButtonEdit
     {
+        // The spin buttons stand in for the designer's editor buttons.
+        protected override bool ShowButtons { get { return false; } }
+
         public SpinEdit()
         {
             EditorButton up = new EditorButton(ButtonPredefines.SpinUp), down = new EditorButton(ButtonPredefines.SpinDown);
@@ -287,9 +289,13 @@ namespace DevExpress.XtraEditors
             return DateTime.TryParse(s, out t) ? t : (DateTime?)null;
         }
 
+        // The typed text read by the edit mask's pattern first, then as any date.
         protected override object ParseText(string text)
         {
             if (text.Trim().Length == 0) return null;
+            DateTime t;
+            string mask = Properties.Mask.EditMask;
+            if (!string.IsNullOrEmpty(mask) && DateTime.TryParseExact(text.Trim(), mask, CultureInfo.CurrentCulture, DateTimeStyles.None, out t)) return t;
             return ParseDate(text) ?? EditValue;
         }
 
@@ -298,7 +304,7 @@ namespace DevExpress.XtraEditors
             if (value is DateTime && Equals(value, Properties.NullDate)) return "";
             FormatInfo f = editing ? Properties.EditFormat : Properties.DisplayFormat;
             if (value is DateTime && (f.FormatType == FormatType.None || string.IsNullOrEmpty(f.FormatString)))
-                return ((DateTime)value).ToString("d");
+                return string.IsNullOrEmpty(Properties.Mask.EditMask) ? ((DateTime)value).ToString("d") : base.FormatValue(value, editing);
             return base.FormatValue(value, editing);
         }
 

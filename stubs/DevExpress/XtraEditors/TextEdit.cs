@@ -162,6 +162,8 @@ namespace DevExpress.XtraEditors
 
         protected override bool HideText { get { return Properties.TextEditStyle != TextEditStyles.Standard; } }
 
+        protected virtual bool ShowButtons { get { return true; } }
+
         protected internal override void RefreshProperties()
         {
             base.RefreshProperties();
@@ -176,7 +178,7 @@ namespace DevExpress.XtraEditors
             int wl = 0, wr = 0;
             foreach (EditorButton eb in Properties.Buttons)
             {
-                if (!eb.Visible) continue;
+                if (!eb.Visible || !ShowButtons) continue;
                 EditorButton b = eb;
                 Button btn = new Button();
                 btn.Text = b.DisplayText;
