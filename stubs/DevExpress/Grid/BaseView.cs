@@ -23,7 +23,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public string Name { get; set; }
         public object Tag { get; set; }
-        public GridControl GridControl { get; internal set; }
+        public GridControl GridControl { get; set; }
         public string ViewCaption { get; set; }
         public bool IsEditing { get { return ActiveEditor != null || (Grid != null && Grid.IsCurrentCellInEditMode); } }
         public virtual BaseEdit ActiveEditor { get { return null; } }
@@ -165,6 +165,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private int m_editRow;
         private string m_activeFilter = "";
         private bool m_attached;
+        private IEditableObject m_newItem;
 
         protected ColumnView()
         {
@@ -318,7 +319,7 @@ namespace DevExpress.XtraGrid.Views.Base
             dc.Frozen = c.Fixed == FixedStyle.Left;
             dc.ReadOnly = !editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
             dc.Resizable = c.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
-            dc.SortMode = c.OptionsColumn.AllowSort && CanSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            dc.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False && CanSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
             dc.ToolTipText = c.ToolTip;
             ApplyAppearance(c.AppearanceCell, dc.DefaultCellStyle);
             ApplyAppearance(c.AppearanceHeader, dc.HeaderCell.Style);
@@ -417,9 +418,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (m_bs.SupportsSorting)
             {
-                string s = string.Join(",", Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None && !c.IsUnbound)
+                string s = string.Join(",", Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None && !c.IsUnbound && Property(c.FieldName) != null)
                     .OrderBy(c => c.SortIndex < 0 ? int.MaxValue : c.SortIndex)
-                    .Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")).ToArray());
+                    .Select(c => Property(c.FieldName).Name + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")).ToArray());
                 if (s != "" && s != m_bs.Sort) m_bs.Sort = s;
             }
             if (ColumnFilterChanged != null) ColumnFilterChanged(this, EventArgs.Empty);
@@ -610,8 +611,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (m_bs.DataSource == null) return;
             CloseEditor();
-            m_bs.AddNew();
-            int h = m_bs.Position;
+            object item = m_bs.AddNew();
+            m_newItem = item as IEditableObject;
+            int h = m_bs.IndexOf(item);
+            if (h >= 0 && m_bs.Position != h) m_bs.Position = h;
             if (InitNewRow != null) InitNewRow(this, new InitNewRowEventArgs(h));
             if (m_wired != null) m_wired.Invalidate();
         }
@@ -620,6 +623,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             CloseEditor();
             if (!RaiseValidateRow(FocusedRowHandle)) return false;
+            if (m_newItem != null) { m_newItem.EndEdit(); m_newItem = null; }
             m_bs.EndEdit();
             return true;
         }
@@ -628,6 +632,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             HideEditor();
             if (m_wired != null) m_wired.CancelEdit();
+            if (m_newItem != null) { m_newItem.CancelEdit(); m_newItem = null; }
             m_bs.CancelEdit();
         }
 

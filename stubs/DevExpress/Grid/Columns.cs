@@ -126,8 +126,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public DefaultBoolean AllowSortCore { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
@@ -135,7 +134,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
-        public bool AllowMerge { get; set; }
+        public DefaultBoolean AllowMerge { get; set; }
         public bool TabStop { get; set; } = true;
         public bool AllowTabStop { get; set; } = true;
     }
@@ -220,6 +219,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public int Add(GridColumn column) { return List.Add(column); }
+        public GridColumn Add() { GridColumn c = m_view.CreateColumn(); Add(c); return c; }
 
         public GridColumn AddField(string fieldName)
         {
