@@ -8,9 +8,15 @@ namespace DevExpress.Utils
 
     public class FormatInfo
     {
-        public FormatType FormatType { get; set; }
-        public string FormatString { get; set; }
+        private FormatType m_type;
+        private string m_string;
+
+        public FormatType FormatType { get { return m_type; } set { m_type = value; OnChanged(); } }
+        public string FormatString { get { return m_string; } set { m_string = value; OnChanged(); } }
         public IFormatProvider Format { get; set; }
+
+        public event EventHandler Changed;
+        private void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
 
         public static IFormatProvider InvariantInfo { get { return CultureInfo.InvariantCulture; } }
 

@@ -139,7 +139,7 @@ namespace DevExpress.XtraEditors
             m_inner.ForeColor = m_properties.Appearance.Options.UseForeColor ? m_properties.Appearance.ForeColor : ForeColor;
             Color back = app != null ? app.BackColor : m_properties.Appearance.Options.UseBackColor ? m_properties.Appearance.BackColor : SystemColors.Window;
             // Input controls cannot be see-through: a transparent colour shows the first opaque one behind.
-            for (Control p = Parent; back.A < 255; p = p.Parent) back = p == null ? SystemColors.Control : p.BackColor;
+            for (Control p = Parent; back.A < 255; p = p == null ? null : p.Parent) back = p == null ? SystemColors.Control : p.BackColor;
             m_inner.BackColor = back;
             ShowValue();
         }
@@ -225,7 +225,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get { return m_inner != null ? m_inner.Text : GetDisplayText(); }
+            get { return (m_inner != null ? m_inner.Text : GetDisplayText()) ?? ""; }
             set { EditValue = value; }
         }
     }

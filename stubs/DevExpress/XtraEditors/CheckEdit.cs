@@ -44,7 +44,7 @@ namespace DevExpress.XtraEditors
             set { if (value == CheckState.Indeterminate) EditValue = Properties.ValueGrayed; else Checked = value == CheckState.Checked; }
         }
 
-        public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
+        public override string Text { get { return Properties.Caption ?? ""; } set { Properties.Caption = value; } }
 
         public override bool ReadOnly { get { return base.ReadOnly; } set { base.ReadOnly = value; } }
 

@@ -19,11 +19,10 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.Selectable, false);
             BackColor = Color.Transparent;
             TabStop = false;
-            Appearance = new AppearanceObject();
             Appearance.Changed += delegate { FitSize(); Invalidate(); };
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ImageAlignToText ImageAlignToText { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public bool AllowHtmlString { get; set; }
@@ -87,11 +86,10 @@ namespace DevExpress.XtraEditors
     {
         public BaseStyleControl()
         {
-            Appearance = new AppearanceObject();
             Appearance.Changed += delegate { Invalidate(); };
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class BaseButton : BaseStyleControl, IButtonControl
@@ -212,13 +210,12 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.Selectable, false);
             SetStyle(ControlStyles.ContainerControl, true);
             TabStop = false;
-            Appearance = new AppearanceObject();
             Appearance.Changed += delegate { if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor; Invalidate(); };
             BorderStyle = BorderStyles.Default;
             Size = new Size(200, 100);
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
 
         protected bool HasBorder { get { return BorderStyle != BorderStyles.NoBorder; } }
@@ -246,11 +243,10 @@ namespace DevExpress.XtraEditors
 
         public GroupControl()
         {
-            AppearanceCaption = new AppearanceObject();
             AppearanceCaption.Changed += delegate { PerformLayout(); Invalidate(); };
         }
 
-        public AppearanceObject AppearanceCaption { get; private set; }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get { return m_showCaption; } set { m_showCaption = value; PerformLayout(); Invalidate(); } }
 
         private Font CaptionFont { get { return AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font; } }
@@ -332,10 +328,9 @@ namespace DevExpress.XtraEditors
         public XtraScrollableControl()
         {
             AutoScroll = true;
-            Appearance = new AppearanceObject();
             Appearance.Changed += delegate { Appearance.ApplyTo(this); };
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 }

@@ -9,11 +9,10 @@ namespace DevExpress.XtraEditors
     {
         public XtraForm()
         {
-            Appearance = new AppearanceObject();
             Appearance.Changed += delegate { Appearance.ApplyTo(this); };
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 }

@@ -5,8 +5,14 @@ namespace DevExpress.XtraEditors.Mask
 
     public class MaskProperties
     {
-        public MaskType MaskType { get; set; }
-        public string EditMask { get; set; }
+        private MaskType m_type;
+        private string m_mask;
+
+        public MaskType MaskType { get { return m_type; } set { m_type = value; OnChanged(); } }
+        public string EditMask { get { return m_mask; } set { m_mask = value; OnChanged(); } }
+
+        public event System.EventHandler Changed;
+        private void OnChanged() { if (Changed != null) Changed(this, System.EventArgs.Empty); }
         public bool UseMaskAsDisplayFormat { get; set; }
         public bool IgnoreMaskBlank { get; set; } = true;
     }

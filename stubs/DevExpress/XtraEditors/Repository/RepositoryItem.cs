@@ -26,6 +26,8 @@ namespace DevExpress.XtraEditors.Repository
             AutoHeight = true;
             Appearance.Changed += delegate { OnPropertiesChanged(); };
             AppearanceReadOnly.Changed += delegate { OnPropertiesChanged(); };
+            DisplayFormat.Changed += delegate { OnPropertiesChanged(); };
+            EditFormat.Changed += delegate { OnPropertiesChanged(); };
         }
 
         public string Name { get; set; }
@@ -127,6 +129,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int m_maxLength;
         private char m_passwordChar;
+
+        public RepositoryItemTextEdit()
+        {
+            Mask.Changed += delegate { OnPropertiesChanged(); };
+        }
 
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get { return m_maxLength; } set { m_maxLength = value; OnPropertiesChanged(); } }
