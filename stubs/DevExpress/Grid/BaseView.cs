@@ -307,6 +307,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 DataGridViewImageColumn ic = new DataGridViewImageColumn();
                 ic.ImageLayout = DataGridViewImageCellLayout.Zoom;
+                ic.DefaultCellStyle.NullValue = null;
                 dc = ic;
             }
             else dc = new DataGridViewTextBoxColumn();
@@ -897,6 +898,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.CellParsing += OnCellParsing; g.DataError += OnDataError; g.CurrentCellDirtyStateChanged += OnDirtyStateChanged;
                 g.Scroll += OnScroll; g.EditingControlShowing += OnEditingControlShowing; g.ColumnWidthChanged += OnColumnWidthChanged;
                 g.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
+                g.CellDoubleClick += OnCellDoubleClick;
             }
             else
             {
@@ -905,6 +907,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.CellParsing -= OnCellParsing; g.DataError -= OnDataError; g.CurrentCellDirtyStateChanged -= OnDirtyStateChanged;
                 g.Scroll -= OnScroll; g.EditingControlShowing -= OnEditingControlShowing; g.ColumnWidthChanged -= OnColumnWidthChanged;
                 g.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
+                g.CellDoubleClick -= OnCellDoubleClick;
             }
             WireView(g, on);
         }
@@ -924,7 +927,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridViewColumn dc = m_wired.Columns[e.ColumnIndex];
             if (dc is DataGridViewTextBoxColumn)
             {
-                e.Value = DisplayText(e.RowIndex, c, value);
+                e.Value = value is Image ? "" : DisplayText(e.RowIndex, c, value);
                 e.FormattingApplied = true;
             }
             else if (c.IsUnbound) e.Value = value;
@@ -972,11 +975,20 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.RowIndex < 0) return;
             OnRowCellClick(e.RowIndex, ColumnAt(e.ColumnIndex));
             GridColumn c = ColumnAt(e.ColumnIndex);
+            if (c != null && (c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemPictureEdit)) c.ColumnEdit.RaiseClick(this, EventArgs.Empty);
             if (c != null && c.ColumnEdit != null && !m_wired.ReadOnly && !m_wired.Columns[e.ColumnIndex].ReadOnly && !(c.ColumnEdit is RepositoryItemCheckEdit))
                 m_wired.BeginEdit(true);
         }
 
         internal virtual void OnRowCellClick(int rowHandle, GridColumn column) { }
+
+        // Items shown without an in-place editor (check, picture) still hear the clicks on their cells.
+        private void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (e.RowIndex >= 0 && c != null && (c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemPictureEdit))
+                c.ColumnEdit.RaiseDoubleClick(this, EventArgs.Empty);
+        }
 
         private void OnCurrentCellChanged(object sender, EventArgs e)
         {

@@ -37,7 +37,8 @@ namespace DevExpress.XtraGrid.Views.Base
             using (PrintPreviewDialog d = new PrintPreviewDialog())
             {
                 d.Document = p;
-                d.ShowDialog();
+                try { d.ShowDialog(); }
+                catch (InvalidPrinterException ex) { MessageBox.Show(ex.Message); }
             }
         }
 
@@ -48,7 +49,8 @@ namespace DevExpress.XtraGrid.Views.Base
             using (PrintDialog d = new PrintDialog())
             {
                 d.Document = p;
-                if (d.ShowDialog() == DialogResult.OK) p.Print();
+                try { if (d.ShowDialog() == DialogResult.OK) p.Print(); }
+                catch (InvalidPrinterException ex) { MessageBox.Show(ex.Message); }
             }
         }
 

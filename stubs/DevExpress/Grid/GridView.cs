@@ -341,12 +341,29 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            if (CustomDrawCell == null) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= RowCount) return;
             GridColumn c = ColumnAt(e.ColumnIndex);
-            if (c == null || e.RowIndex >= RowCount) return;
-            AppearanceObject a = new AppearanceObject();
+            if (c == null) return;
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            if (CustomDrawCell != null && PaintCustom(e, c, selected)) return;
+            // An unbound column handing out images shows them in place of text.
+            if (c.UnboundType == UnboundColumnType.Object && e.FormattedValue is string && (string)e.FormattedValue == "")
+            {
+                Image img = GetRowCellValue(e.RowIndex, c) as Image;
+                if (img == null) return;
+                e.PaintBackground(e.CellBounds, selected);
+                Rectangle r = Rectangle.Inflate(e.CellBounds, -1, -1);
+                float k = Math.Min(1f, Math.Min((float)r.Width / img.Width, (float)r.Height / img.Height));
+                int w = (int)(img.Width * k), h = (int)(img.Height * k);
+                e.Graphics.DrawImage(img, r.X + (r.Width - w) / 2, r.Y + (r.Height - h) / 2, w, h);
+                e.Handled = true;
+            }
+        }
+
+        // CustomDrawCell: the handler may draw the cell itself, or change its colours, font or text.
+        private bool PaintCustom(DataGridViewCellPaintingEventArgs e, GridColumn c, bool selected)
+        {
+            AppearanceObject a = new AppearanceObject();
             a.BackColor = selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor;
             a.ForeColor = selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
             a.Font = e.CellStyle.Font;
@@ -354,9 +371,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             string text = Convert.ToString(e.FormattedValue);
             RowCellCustomDrawEventArgs ce = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, a, e.RowIndex, c, GetRowCellValue(e.RowIndex, c), text);
             CustomDrawCell(this, ce);
-            if (ce.Handled) { e.Handled = true; return; }
-            if (!a.Options.UseBackColor && !a.Options.UseForeColor && !a.Options.UseFont && ce.DisplayText == text) return;
-            if (!(e.FormattedValue is string)) { if (a.Options.UseBackColor) { e.CellStyle.BackColor = a.BackColor; e.CellStyle.SelectionBackColor = a.BackColor; } return; }
+            if (ce.Handled) { e.Handled = true; return true; }
+            if (!a.Options.UseBackColor && !a.Options.UseForeColor && !a.Options.UseFont && ce.DisplayText == text) return false;
+            if (!(e.FormattedValue is string)) { if (a.Options.UseBackColor) { e.CellStyle.BackColor = a.BackColor; e.CellStyle.SelectionBackColor = a.BackColor; } return false; }
             e.PaintBackground(e.CellBounds, selected && !a.Options.UseBackColor);
             if (a.Options.UseBackColor)
                 using (Brush b = new SolidBrush(a.BackColor)) e.Graphics.FillRectangle(b, Rectangle.Inflate(e.CellBounds, -1, -1));
@@ -368,6 +385,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Color fore = a.Options.UseForeColor ? a.ForeColor : (selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor);
             TextRenderer.DrawText(e.Graphics, ce.DisplayText ?? "", a.Options.UseFont ? a.Font : e.CellStyle.Font, r, fore, flags);
             e.Handled = true;
+            return true;
         }
 
         private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
