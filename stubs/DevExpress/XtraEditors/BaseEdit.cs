@@ -174,6 +174,7 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); m_properties.RaiseKeyPress(this, e); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); m_properties.RaiseKeyUp(this, e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); m_properties.RaiseClick(this, e); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); m_properties.RaiseMouseUp(this, e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); m_properties.RaiseDoubleClick(this, e); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); m_properties.RaiseEnter(this, e); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); m_properties.RaiseLeave(this, e); }

@@ -40,14 +40,19 @@ namespace DevExpress.XtraEditors.Controls
             AppearanceObject appearanceHovered, AppearanceObject appearancePressed, string toolTip)
             : this(kind, caption, width, enabled, visible, isLeft, imageLocation, image, shortcut, appearance, toolTip, null, null, true) { }
 
+        private string m_caption;
+        private bool m_enabled, m_visible;
+        private Image m_image;
+
+        // A change of what the button shows lays the editor's buttons out again.
+        public string Caption { get { return m_caption; } set { m_caption = value; Changed(); } }
+        public bool Enabled { get { return m_enabled; } set { m_enabled = value; Changed(); } }
+        public bool Visible { get { return m_visible; } set { m_visible = value; Changed(); } }
+        public Image Image { get { return m_image; } set { m_image = value; Changed(); } }
         public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
         public int Width { get; set; }
-        public bool Enabled { get; set; }
-        public bool Visible { get; set; }
         public bool IsLeft { get; set; }
         public ImageLocation ImageLocation { get; set; }
-        public Image Image { get; set; }
         public KeyShortcut Shortcut { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
@@ -55,6 +60,7 @@ namespace DevExpress.XtraEditors.Controls
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int Index { get { return Collection == null ? -1 : Collection.IndexOf(this); } }
         internal EditorButtonCollection Collection { get; set; }
+        private void Changed() { if (Collection != null) Collection.OnButtonChanged(); }
 
         // The glyph text a WinForms button shows for this kind of editor button.
         internal string DisplayText
@@ -93,6 +99,7 @@ namespace DevExpress.XtraEditors.Controls
         protected override void ClearItems() { base.ClearItems(); Changed(); }
         protected override void SetItem(int index, EditorButton item) { item.Collection = this; base.SetItem(index, item); Changed(); }
         private void Changed() { if (CollectionChanged != null) CollectionChanged(this, EventArgs.Empty); }
+        internal void OnButtonChanged() { Changed(); }
     }
 
     public class ComboBoxItemCollection : System.Collections.ObjectModel.Collection<object>

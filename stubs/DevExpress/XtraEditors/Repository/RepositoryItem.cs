@@ -55,6 +55,7 @@ namespace DevExpress.XtraEditors.Repository
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
+        public event MouseEventHandler MouseUp;
         public event KeyEventHandler KeyDown;
         public event KeyPressEventHandler KeyPress;
         public event KeyEventHandler KeyUp;
@@ -84,7 +85,7 @@ namespace DevExpress.XtraEditors.Repository
             m_readOnly = item.m_readOnly; NullText = item.NullText; BorderStyle = item.BorderStyle; Tag = item.Tag;
             EditValueChanged = item.EditValueChanged; EditValueChanging = item.EditValueChanging;
             CustomDisplayText = item.CustomDisplayText; Click = item.Click; DoubleClick = item.DoubleClick;
-            KeyDown = item.KeyDown; KeyPress = item.KeyPress; KeyUp = item.KeyUp; Enter = item.Enter; Leave = item.Leave;
+            MouseUp = item.MouseUp; KeyDown = item.KeyDown; KeyPress = item.KeyPress; KeyUp = item.KeyUp; Enter = item.Enter; Leave = item.Leave;
             Validating = item.Validating;
         }
 
@@ -117,6 +118,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { if (EditValueChanging != null) EditValueChanging(sender, e); }
         internal void RaiseClick(object sender, EventArgs e) { if (Click != null) Click(sender, e); }
         internal void RaiseDoubleClick(object sender, EventArgs e) { if (DoubleClick != null) DoubleClick(sender, e); }
+        internal void RaiseMouseUp(object sender, MouseEventArgs e) { if (MouseUp != null) MouseUp(sender, e); }
         internal void RaiseKeyDown(object sender, KeyEventArgs e) { if (KeyDown != null) KeyDown(sender, e); }
         internal void RaiseKeyPress(object sender, KeyPressEventArgs e) { if (KeyPress != null) KeyPress(sender, e); }
         internal void RaiseKeyUp(object sender, KeyEventArgs e) { if (KeyUp != null) KeyUp(sender, e); }
