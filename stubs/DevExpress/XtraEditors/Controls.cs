@@ -25,10 +25,21 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ImageAlignToText ImageAlignToText { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public bool AllowHtmlString { get; set; }
+        private bool m_html;
+        public bool AllowHtmlString { get { return m_html; } set { m_html = value; FitSize(); Invalidate(); } }
         public LabelAutoSizeMode AutoSizeMode { get { return m_autoSizeMode; } set { m_autoSizeMode = value; FitSize(); } }
 
         private Font TextFont { get { return Appearance.Options.UseFont ? Appearance.Font : Font; } }
+
+        // With AllowHtmlString the text's tags are dropped and its entities decoded (formatting tags are not drawn).
+        private string ShownText
+        {
+            get
+            {
+                string t = Text ?? "";
+                return AllowHtmlString ? System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(t, "<[^>]*>", "")) : t;
+            }
+        }
 
         // Default and Horizontal grow the label to its text; Vertical keeps the width and wraps.
         private void FitSize()
@@ -37,12 +48,12 @@ namespace DevExpress.XtraEditors
             Size img = Appearance.Image != null ? Appearance.Image.Size : Size.Empty;
             if (m_autoSizeMode == LabelAutoSizeMode.Vertical)
             {
-                Size t = TextRenderer.MeasureText(Text ?? "", TextFont, new Size(Math.Max(1, Width - img.Width), int.MaxValue), TextFormatFlags.WordBreak);
+                Size t = TextRenderer.MeasureText(ShownText, TextFont, new Size(Math.Max(1, Width - img.Width), int.MaxValue), TextFormatFlags.WordBreak);
                 Height = Math.Max(t.Height, img.Height);
             }
             else
             {
-                Size t = TextRenderer.MeasureText(Text ?? "", TextFont);
+                Size t = TextRenderer.MeasureText(ShownText, TextFont);
                 Size = new Size(t.Width + img.Width, Math.Max(t.Height, img.Height));
             }
         }
@@ -59,7 +70,7 @@ namespace DevExpress.XtraEditors
             Image img = Appearance.Image;
             if (img != null)
             {
-                bool right = ImageAlignToText >= ImageAlignToText.RightTop && ImageAlignToText <= ImageAlignToText.RightCenter + 1;
+                bool right = ImageAlignToText >= ImageAlignToText.RightTop && ImageAlignToText <= ImageAlignToText.RightBottom;
                 int y = ImageAlignToText == ImageAlignToText.LeftTop || ImageAlignToText == ImageAlignToText.RightTop ? 0 : (r.Height - img.Height) / 2;
                 if (ImageAlignToText == ImageAlignToText.None)
                     e.Graphics.DrawImage(img, (r.Width - img.Width) / 2, (r.Height - img.Height) / 2, img.Width, img.Height);
@@ -75,7 +86,7 @@ namespace DevExpress.XtraEditors
             {
                 if (m_autoSizeMode == LabelAutoSizeMode.Vertical) sf.FormatFlags &= ~StringFormatFlags.NoWrap;
                 if (Appearance.TextOptions.VAlignment == VertAlignment.Default) sf.LineAlignment = StringAlignment.Near;
-                e.Graphics.DrawString(Text, TextFont, b, r, sf);
+                e.Graphics.DrawString(ShownText, TextFont, b, r, sf);
             }
             if (BorderStyle != BorderStyles.Default && BorderStyle != BorderStyles.NoBorder)
                 ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
