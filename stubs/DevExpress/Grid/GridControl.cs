@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Repository;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
+    public partial class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;

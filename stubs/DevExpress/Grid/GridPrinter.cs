@@ -16,7 +16,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly string m_title;
         private int m_next;
 
-        private GridPrinter(ColumnView view)
+        internal GridPrinter(ColumnView view)
         {
             m_cols = view.VisibleColumnsList();
             for (int i = 0; i < view.RowCount; i++)
@@ -58,8 +58,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
-            Graphics g = e.Graphics;
-            Rectangle m = e.MarginBounds;
+            e.HasMorePages = PrintPageTo(e.Graphics, e.MarginBounds, e.PageBounds);
+        }
+
+        internal void Begin() { m_next = 0; }
+
+        // Draws the next page of the table within the margins; true while rows are left.
+        internal bool PrintPageTo(Graphics g, Rectangle m, Rectangle page)
+        {
             using (Font font = new Font(Control.DefaultFont.FontFamily, 9f))
             using (Font bold = new Font(font, FontStyle.Bold))
             {
@@ -80,7 +86,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     y += lh;
                 }
             }
-            e.HasMorePages = m_next < m_rows.Count;
+            return m_next < m_rows.Count;
         }
 
         private string[] HeaderTexts()
