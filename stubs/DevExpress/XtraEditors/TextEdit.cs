@@ -47,7 +47,7 @@ namespace DevExpress.XtraEditors
             if (Properties.Mask.MaskType == MaskType.Numeric)
             {
                 decimal d;
-                return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? (object)d : (text.Length == 0 ? null : (object)0m);
+                return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? d : 0m;
             }
             if (Properties.Mask.MaskType == MaskType.DateTime || Properties.Mask.MaskType == MaskType.DateTimeAdvancingCaret)
             {
@@ -77,6 +77,7 @@ namespace DevExpress.XtraEditors
             if (m_textBox.Text == text) return;
             m_showing = true;
             m_textBox.Text = text;
+            if (ContainsFocus) m_textBox.SelectionStart = text.Length;
             m_showing = false;
         }
 
