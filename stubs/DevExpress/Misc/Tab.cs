@@ -37,13 +37,16 @@ namespace DevExpress.XtraTab
         public System.Collections.IEnumerator GetEnumerator() { return m_pages.GetEnumerator(); }
     }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
         private DefaultBoolean m_showTabHeader = DefaultBoolean.Default;
 
         public XtraTabControl() { TabPages = new XtraTabPageCollection(base.TabPages); }
 
         public new XtraTabPageCollection TabPages { get; private set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public XtraTabPage SelectedTabPage
         {

@@ -76,7 +76,7 @@ namespace DevExpress.XtraWizard
         public void AddRange(BaseWizardPage[] pages) { foreach (BaseWizardPage p in pages) Add(p); }
     }
 
-    public class WizardControl : Control
+    public class WizardControl : Control, ISupportInitialize
     {
         private readonly Panel m_header = new Panel(), m_footer = new Panel();
         private readonly Label m_title = new Label(), m_description = new Label();
@@ -108,6 +108,9 @@ namespace DevExpress.XtraWizard
         }
 
         public WizardPageCollection Pages { get; private set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
         public Image HeaderImage { get; set; }
         public Image Image { get; set; }
 

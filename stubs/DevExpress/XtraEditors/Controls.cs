@@ -213,7 +213,7 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
     }
 
-    public class PanelControl : BaseControl
+    public class PanelControl : BaseControl, ISupportInitialize
     {
         public PanelControl()
         {
@@ -228,6 +228,9 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         protected bool HasBorder { get { return BorderStyle != BorderStyles.NoBorder; } }
 
@@ -295,7 +298,7 @@ namespace DevExpress.XtraEditors
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }
 
-    public class SplitContainerControl : BaseControl
+    public class SplitContainerControl : BaseControl, ISupportInitialize
     {
         private readonly SplitContainer m_split = new SplitContainer();
 
@@ -313,6 +316,9 @@ namespace DevExpress.XtraEditors
 
         public SplitGroupPanel Panel1 { get; private set; }
         public SplitGroupPanel Panel2 { get; private set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public int SplitterPosition
         {

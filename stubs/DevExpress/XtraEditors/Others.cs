@@ -396,11 +396,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PopupContainerControl : PanelControl, System.ComponentModel.ISupportInitialize
-    {
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
+    public class PopupContainerControl : PanelControl { }
 
     // Drops down the PopupContainerControl named in Properties.PopupControl.
     public class PopupContainerEdit : PopupBaseEdit
