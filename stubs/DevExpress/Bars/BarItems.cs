@@ -65,6 +65,7 @@ namespace DevExpress.XtraBars
         public int LargeImageIndex { get; set; } = -1;
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public virtual int Width { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
 
         public virtual string Caption { get => m_caption; set { m_caption = value ?? ""; Refresh(); } }
         public bool Enabled { get => m_enabled; set { m_enabled = value; Refresh(); } }
@@ -136,14 +137,18 @@ namespace DevExpress.XtraBars
         internal IEnumerable<ToolStripItem> ShownItems => m_shown;
     }
 
-    public class BarButtonItem : BarItem
+    public class BarBaseButtonItem : BarItem
+    {
+        public int GroupIndex { get; set; }
+    }
+
+    public class BarButtonItem : BarBaseButtonItem
     {
         bool m_down;
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
         public BarButtonStyle ButtonStyle { get; set; }
         public bool AllowAllUp { get; set; }
-        public int GroupIndex { get; set; }
         public bool ActAsDropDown { get; set; }
         public PopupControl DropDownControl { get; set; }
         public bool DropDownEnabled { get; set; } = true;
@@ -179,13 +184,12 @@ namespace DevExpress.XtraBars
 
     public class BarLargeButtonItem : BarButtonItem { }
 
-    public class BarCheckItem : BarItem
+    public class BarCheckItem : BarBaseButtonItem
     {
         bool m_checked;
         public event ItemClickEventHandler CheckedChanged;
         public BarCheckItem() { }
         public BarCheckItem(BarManager manager, bool check) { Manager = manager; m_checked = check; manager?.Items.Add(this); }
-        public int GroupIndex { get; set; }
         public bool Checked
         {
             get => m_checked;
@@ -281,7 +285,7 @@ namespace DevExpress.XtraBars
     {
         public event ListItemClickEventHandler ListItemClick;
         public BarListItem() { Strings.Changed += (s, e) => Refresh(); }
-        public StringList Strings { get; } = new StringList();
+        public Strings Strings { get; } = new Strings();
         public bool ShowChecks { get; set; }
         public bool ShowNumbers { get; set; }
         public int ItemIndex { get; set; } = -1;
@@ -325,7 +329,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>The strings of a BarListItem.</summary>
-    public class StringList : System.Collections.ObjectModel.Collection<string>
+    public class Strings : System.Collections.ObjectModel.Collection<string>
     {
         public event EventHandler Changed;
         public void AddRange(string[] items) { foreach (string s in items) Items.Add(s); Changed?.Invoke(this, EventArgs.Empty); }

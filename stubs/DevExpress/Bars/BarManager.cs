@@ -6,8 +6,19 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
+namespace DevExpress.XtraBars.Helpers.Docking
+{
+    public class BarDockControls : System.Collections.ObjectModel.Collection<DevExpress.XtraBars.BarDockControl>
+    {
+        public new int Add(DevExpress.XtraBars.BarDockControl control) { base.Add(control); return Count - 1; }
+        public void AddRange(DevExpress.XtraBars.BarDockControl[] controls) { foreach (var c in controls) Add(c); }
+    }
+}
+
 namespace DevExpress.XtraBars
 {
+    using DevExpress.XtraBars.Helpers.Docking;
+
     public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
     [Flags]
     public enum BarCanDockStyle { Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
@@ -207,10 +218,6 @@ namespace DevExpress.XtraBars
         public bool IsVertical { get; set; }
     }
 
-    public class BarDockControls : System.Collections.ObjectModel.Collection<BarDockControl>
-    {
-        public void AddRange(BarDockControl[] controls) { foreach (BarDockControl c in controls) Add(c); }
-    }
 
     /// <summary>Keeps the bars and items of a form and shows the bars on it.</summary>
     public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager

@@ -21,6 +21,7 @@ namespace DevExpress.XtraPrinting.Control
         public PrintControl() { Controls.Add(m_preview); m_preview.StartPageChanged += (s, e) => DocumentChanged?.Invoke(this, EventArgs.Empty); }
 
         public Font TooltipFont { get; set; }
+        public bool ShowPageMargins { get; set; } = true;
         public bool IsMetric { get; set; }
         public PrintingSystemBase PrintingSystem
         {
@@ -143,7 +144,6 @@ namespace DevExpress.XtraPrinting.Preview
     public class PrintPreviewStaticItem : BarStaticItem
     {
         public string Type { get; set; } = "";
-        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
     }
 
     public class PrintPreviewRepositoryItemComboBox : DevExpress.XtraEditors.Repository.RepositoryItemComboBox { }

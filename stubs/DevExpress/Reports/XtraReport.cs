@@ -178,7 +178,7 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XtraReport : XtraReportBase
+    public partial class XtraReport : XtraReportBase
     {
         PrintingSystemBase m_ps;
 

@@ -121,6 +121,7 @@ namespace DevExpress.Xpo
     {
         IDbConnection m_connection;
         public Session() { }
+        public static Session DefaultSession => XpoDefault.Session;
         public XPDictionary Dictionary { get; } = new XPDictionary();
         public IDbConnection Connection { get => m_connection; set => m_connection = value; }
         public bool IsConnected => m_connection != null && m_connection.State == ConnectionState.Open;
