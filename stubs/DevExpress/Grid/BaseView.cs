@@ -393,7 +393,10 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (GridColumn c in Columns) c.FilterInfoSilent();
             m_activeFilter = "";
             ApplySortAndFilter();
+            if (m_wired != null) OnFiltersCleared(m_wired);
         }
+
+        internal virtual void OnFiltersCleared(DataGridView g) { }
 
         public void ApplyColumnsFilter() { ApplySortAndFilter(); }
 

@@ -21,6 +21,7 @@ namespace DevExpress.XtraGrid.Columns
         private ColumnSortOrder m_sortOrder;
         private ColumnFilterInfo m_filterInfo = ColumnFilterInfo.Empty;
         private RepositoryItem m_columnEdit;
+        internal string AutoFilterText;
         internal readonly Dictionary<object, object> UnboundValues = new Dictionary<object, object>();
 
         public GridColumn()
@@ -106,7 +107,7 @@ namespace DevExpress.XtraGrid.Columns
             set { m_filterInfo = value ?? ColumnFilterInfo.Empty; if (View != null) View.ApplySortAndFilter(); }
         }
 
-        internal void FilterInfoSilent() { m_filterInfo = ColumnFilterInfo.Empty; }
+        internal void FilterInfoSilent() { m_filterInfo = ColumnFilterInfo.Empty; AutoFilterText = null; }
         internal void SetWidthSilent(int width) { m_width = width; }
         internal void SetSortSilent(ColumnSortOrder order) { m_sortOrder = order; }
 

@@ -20,6 +20,7 @@ namespace DevExpress.XtraGrid
 
         internal readonly DataGridView Grid;
         internal readonly Panel Footer;
+        internal readonly Panel FilterRow;
         private BaseView m_mainView;
         private object m_dataSource;
         private string m_dataMember = "";
@@ -40,8 +41,13 @@ namespace DevExpress.XtraGrid
             Footer.Dock = DockStyle.Bottom;
             Footer.Height = 22;
             Footer.Visible = false;
+            FilterRow = new Panel();
+            FilterRow.Dock = DockStyle.Top;
+            FilterRow.Height = 22;
+            FilterRow.Visible = false;
             Controls.Add(Grid);
             Controls.Add(Footer);
+            Controls.Add(FilterRow);
             Views = new ViewRepositoryCollection(this);
             LevelTree = new GridLevelNode();
             ViewCollection = Views;

@@ -23,12 +23,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsView : ColumnViewOptionsView
     {
         private bool m_showFooter, m_showIndicator = true, m_showColumnHeaders = true, m_evenRow, m_oddRow, m_autoWidth = true;
-        private bool m_horz = true, m_vert = true, m_rowAutoHeight;
+        private bool m_horz = true, m_vert = true, m_rowAutoHeight, m_autoFilter;
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowBands { get; set; } = true;
         public bool ColumnAutoWidth { get { return m_autoWidth; } set { m_autoWidth = value; OnChanged(); } }
         public bool ShowFooter { get { return m_showFooter; } set { m_showFooter = value; OnChanged(); } }
-        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowAutoFilterRow { get { return m_autoFilter; } set { m_autoFilter = value; OnChanged(); } }
         public bool ShowIndicator { get { return m_showIndicator; } set { m_showIndicator = value; OnChanged(); } }
         public bool ShowColumnHeaders { get { return m_showColumnHeaders; } set { m_showColumnHeaders = value; OnChanged(); } }
         public bool ShowHorzLines { get { return m_horz; } set { m_horz = value; OnChanged(); } }
@@ -299,6 +299,51 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!OptionsCustomization.AllowSort) foreach (DataGridViewColumn c in g.Columns) c.SortMode = DataGridViewColumnSortMode.NotSortable;
             GridControl.Footer.Visible = o.ShowFooter;
             GridControl.Footer.Invalidate();
+            BuildFilterRow(g);
+        }
+
+        // ---- auto filter row: a text box over each column; typed text filters the column's rows ---------------
+
+        internal override void OnFiltersCleared(DataGridView g) { BuildFilterRow(g); }
+
+        private void BuildFilterRow(DataGridView g)
+        {
+            Panel p = GridControl.FilterRow;
+            p.Visible = OptionsView.ShowAutoFilterRow;
+            p.Controls.Clear();
+            if (!OptionsView.ShowAutoFilterRow) return;
+            foreach (DataGridViewColumn dc in g.Columns)
+            {
+                GridColumn c = dc.Tag as GridColumn;
+                if (c == null) continue;
+                TextBox t = new TextBox { Tag = c, BorderStyle = BorderStyle.FixedSingle };
+                t.Text = c.AutoFilterText ?? "";
+                t.Enabled = !c.IsUnbound && c.OptionsFilter.AllowFilter && c.OptionsFilter.AllowAutoFilter;
+                t.TextChanged += delegate { c.AutoFilterText = t.Text; c.FilterInfo = AutoFilter(c, t.Text); };
+                p.Controls.Add(t);
+            }
+            PlaceFilterRow();
+        }
+
+        private static ColumnFilterInfo AutoFilter(GridColumn c, string text)
+        {
+            if (text == "") return ColumnFilterInfo.Empty;
+            string t = text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            return new ColumnFilterInfo("CONVERT([" + c.FieldName + "], 'System.String') LIKE '" + t + "%'");
+        }
+
+        private void PlaceFilterRow()
+        {
+            DataGridView g = Grid;
+            if (g == null || !GridControl.FilterRow.Visible) return;
+            int x0 = g.RowHeadersVisible ? g.RowHeadersWidth : 0;
+            foreach (Control t in GridControl.FilterRow.Controls)
+            {
+                DataGridViewColumn dc = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(d => d.Tag == t.Tag);
+                Rectangle r = dc == null ? Rectangle.Empty : g.GetColumnDisplayRectangle(dc.Index, false);
+                t.Visible = r.Width > 0;
+                if (t.Visible) t.Bounds = new Rectangle(Math.Max(r.X, x0), 0, r.Width, GridControl.FilterRow.Height);
+            }
         }
 
         internal override void WireView(DataGridView g, bool on)
@@ -308,16 +353,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 g.CellPainting += OnCellPainting; g.RowPostPaint += OnRowPostPaint; g.CellMouseClick += OnCellMouseClick;
                 g.Scroll += OnGridScroll; g.MouseUp += OnGridMouseUpMenu; f.Paint += OnFooterPaint;
+                g.ColumnWidthChanged += OnFilterRowPlace; g.Resize += OnFilterRowPlace;
             }
             else
             {
                 g.CellPainting -= OnCellPainting; g.RowPostPaint -= OnRowPostPaint; g.CellMouseClick -= OnCellMouseClick;
                 g.Scroll -= OnGridScroll; g.MouseUp -= OnGridMouseUpMenu; f.Paint -= OnFooterPaint;
+                g.ColumnWidthChanged -= OnFilterRowPlace; g.Resize -= OnFilterRowPlace;
             }
         }
 
+        private void OnFilterRowPlace(object sender, EventArgs e) { PlaceFilterRow(); }
+
         private void OnGridScroll(object sender, ScrollEventArgs e)
         {
+            PlaceFilterRow();
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll && TopRowChanged != null) TopRowChanged(this, EventArgs.Empty);
         }
 
