@@ -44,7 +44,7 @@ namespace DevExpress.XtraEditors
         // Default and Horizontal grow the label to its text; Vertical keeps the width and wraps.
         private void FitSize()
         {
-            if (m_autoSizeMode == LabelAutoSizeMode.None || IsDisposed) return;
+            if (m_autoSizeMode == LabelAutoSizeMode.None || Dock != DockStyle.None || IsDisposed) return;
             Size img = Appearance.Image != null ? Appearance.Image.Size : Size.Empty;
             if (m_autoSizeMode == LabelAutoSizeMode.Vertical)
             {
