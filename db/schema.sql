@@ -130,3 +130,104 @@ CREATE TABLE goodsout (
  SupplierName nvarchar(100) NULL, Operator nvarchar(50) NULL, Memo nvarchar(500) NULL, TermNo nvarchar(50) NULL
 )
 GO
+
+-- Till sales (DataPosInfo is the sale header; POSInfo, Pos, pos_info, v_PosList read it under other names)
+CREATE TABLE DataPosInfo (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ FlowNo nvarchar(50) NULL, OperateDate datetime NULL DEFAULT GetDate(), Operator nvarchar(50) NULL, Type int NULL DEFAULT 0,
+ WarehouseID int NULL DEFAULT 0, TermNo nvarchar(50) NULL, MemberID int NULL DEFAULT 0, PayTypeID int NULL DEFAULT 0, Guide nvarchar(50) NULL,
+ RetailCount decimal(18,3) NULL DEFAULT 0, RetailMoney decimal(18,2) NULL DEFAULT 0, DetailDiscount decimal(18,2) NULL DEFAULT 0,
+ DetailMoney decimal(18,2) NULL DEFAULT 0, DetailCost decimal(18,2) NULL DEFAULT 0, DetailProfit decimal(18,2) NULL DEFAULT 0,
+ Tax decimal(18,2) NULL DEFAULT 0, WithTax decimal(18,2) NULL DEFAULT 0, Preferential decimal(18,2) NULL DEFAULT 0, Receivables decimal(18,2) NULL DEFAULT 0,
+ RetailProfit decimal(18,2) NULL DEFAULT 0, ReceiveMoney decimal(18,2) NULL DEFAULT 0, Change decimal(18,2) NULL DEFAULT 0, ReceivedMoney decimal(18,2) NULL DEFAULT 0,
+ CardMoney decimal(18,2) NULL DEFAULT 0, Cash decimal(18,2) NULL DEFAULT 0, Voucher decimal(18,2) NULL DEFAULT 0, Bank decimal(18,2) NULL DEFAULT 0,
+ Signing decimal(18,2) NULL DEFAULT 0, Point decimal(18,2) NULL DEFAULT 0, Memo nvarchar(500) NULL, Tag int NULL DEFAULT 0
+)
+GO
+CREATE VIEW POSInfo AS SELECT * FROM DataPosInfo
+GO
+CREATE VIEW pos_info AS SELECT ID, FlowNo AS OrderNo, WarehouseID, Tag, OperateDate, Operator, TermNo, MemberID, Type, Receivables, Memo FROM DataPosInfo
+GO
+CREATE VIEW Pos AS SELECT ID, FlowNo, Type, OperateDate, RetailCount, RetailMoney, DetailDiscount, DetailCost, DetailProfit AS Profit, DetailMoney AS Money,
+ RetailProfit, Preferential, WithTax, Tax, Receivables, Point, Operator, Guide, Memo, MemberID, WarehouseID FROM DataPosInfo
+GO
+CREATE VIEW v_PosList AS SELECT p.*, p.MemberID AS ClientID FROM DataPosInfo p
+GO
+CREATE TABLE DataPosDetail (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ BillID int NOT NULL DEFAULT 0, WarehouseID int NULL DEFAULT 0, GoodsID int NULL DEFAULT 0, DetailNo int NULL DEFAULT 0, BatchNo nvarchar(50) NULL,
+ Count decimal(18,3) NULL DEFAULT 0, Unit nvarchar(20) NULL, UnitRate decimal(18,3) NULL DEFAULT 1, BillCount decimal(18,3) NULL DEFAULT 0, FrontCount decimal(18,3) NULL DEFAULT 0,
+ tbmCode nvarchar(50) NULL, Price decimal(18,2) NULL DEFAULT 0, Cost decimal(18,2) NULL DEFAULT 0, RetailMoney decimal(18,2) NULL DEFAULT 0, Money decimal(18,2) NULL DEFAULT 0,
+ Discount decimal(18,2) NULL DEFAULT 0, Profit decimal(18,2) NULL DEFAULT 0, DetailMoney decimal(18,2) NULL DEFAULT 0, Vat decimal(18,2) NULL DEFAULT 0, VatRate decimal(18,2) NULL DEFAULT 0,
+ DetailProfit decimal(18,2) NULL DEFAULT 0, Content nvarchar(500) NULL, ArriveFlag int NULL DEFAULT 0, ArriveDate datetime NULL, UnitName nvarchar(20) NULL,
+ VatPricePre decimal(18,2) NULL DEFAULT 0, VatPrice decimal(18,2) NULL DEFAULT 0, Spec nvarchar(100) NULL, Barcode nvarchar(50) NULL, Tax decimal(18,2) NULL DEFAULT 0,
+ WithTax decimal(18,2) NULL DEFAULT 0, RetailPrice decimal(18,2) NULL DEFAULT 0, DetailPrice decimal(18,2) NULL DEFAULT 0, RetailDiscount decimal(18,2) NULL DEFAULT 0,
+ MemberPrice decimal(18,2) NULL DEFAULT 0, Memo nvarchar(500) NULL,
+ Name nvarchar(200) NULL, State int NULL DEFAULT 0, [Plan] nvarchar(50) NULL, TaxPrice decimal(18,2) NULL DEFAULT 0, TaxMoney decimal(18,2) NULL DEFAULT 0,
+ CostMoney decimal(18,2) NULL DEFAULT 0, BarValueID int NULL DEFAULT 0, HasValidDate int NULL DEFAULT 0, ValidDate datetime NULL, Color nvarchar(50) NULL,
+ Size nvarchar(50) NULL, Model nvarchar(50) NULL, SupplyID int NULL DEFAULT 0, SupplyName nvarchar(100) NULL, BrandID int NULL DEFAULT 0, BrandName nvarchar(100) NULL,
+ CategoryID int NULL DEFAULT 0, CategoryName nvarchar(100) NULL
+)
+GO
+CREATE VIEW POSInfoDetail AS SELECT d.*, d.BillID AS POSID, h.MemberID FROM DataPosDetail d LEFT JOIN DataPosInfo h ON h.ID = d.BillID
+GO
+CREATE VIEW PosDetail AS SELECT ID, BillID AS PosID, WarehouseID, GoodsID, Unit, Count AS Qty, RetailPrice, State, Barcode, Name, Spec AS Standard, [Plan], Price, TaxPrice,
+ RetailMoney, Discount, Cost, TaxMoney, Money, CostMoney, BarValueID, Profit, BatchNo AS Batch, HasValidDate, ValidDate, Color, Size, Model, SupplyID, BrandID,
+ Tax, WithTax, BrandName, CategoryName, SupplyName, CategoryID, MemberPrice, Memo FROM DataPosDetail
+GO
+
+-- Members (T_Member; Member and DataMember read it under other names)
+CREATE TABLE T_Member (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ CardNo nvarchar(50) NULL, Name nvarchar(100) NULL, JP nvarchar(100) NULL, Type nvarchar(50) NULL, Birthday datetime NULL, IDNumber nvarchar(50) NULL,
+ Tel nvarchar(50) NULL, Pswd nvarchar(64) NULL, Balance decimal(18,2) NULL DEFAULT 0, ConsumeTimes int NULL DEFAULT 0, ConsumeMoney decimal(18,2) NULL DEFAULT 0,
+ Status int NULL DEFAULT 1, OperateDate datetime NULL DEFAULT GetDate(), WarehouseName nvarchar(100) NULL, InitBalance decimal(18,2) NULL DEFAULT 0,
+ UseMemberPrice int NULL DEFAULT 0, Operator nvarchar(50) NULL, Address nvarchar(200) NULL, QQ nvarchar(50) NULL, Email nvarchar(100) NULL,
+ BirthdayAlarm int NULL DEFAULT 0, UseDiscountRate int NULL DEFAULT 0, DiscountRate decimal(18,2) NULL DEFAULT 1, Memo nvarchar(500) NULL,
+ InitPoint decimal(18,2) NULL DEFAULT 0, Point decimal(18,2) NULL DEFAULT 0, Receivables decimal(18,2) NULL DEFAULT 0, CardMoney decimal(18,2) NULL DEFAULT 0
+)
+GO
+CREATE VIEW Member AS SELECT * FROM T_Member
+GO
+CREATE VIEW DataMember AS SELECT ID, Point, Receivables, CardMoney FROM T_Member
+GO
+CREATE TABLE MemberRechargeInfo (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ MemberID int NOT NULL DEFAULT 0, FlowNo nvarchar(50) NULL, RechargeMoney decimal(18,2) NULL DEFAULT 0, PayMoney decimal(18,2) NULL DEFAULT 0,
+ PayType nvarchar(50) NULL, WarehouseName nvarchar(100) NULL, TermNo nvarchar(50) NULL, OperateDate datetime NULL DEFAULT GetDate(),
+ Operator nvarchar(50) NULL, Memo nvarchar(500) NULL, Category nvarchar(100) NULL
+)
+GO
+CREATE VIEW MemberRemain AS SELECT ID, MemberID FROM MemberRechargeInfo
+GO
+
+-- Shift settlement, stocktaking
+CREATE TABLE TabSettlementInfo (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ WarehouseID int NULL DEFAULT 0, WarehouseName nvarchar(100) NULL, FlowNo nvarchar(50) NULL, OperateDate datetime NULL DEFAULT GetDate(), Operator nvarchar(50) NULL,
+ OnTime datetime NULL, OffTime datetime NULL, InGoodsCount decimal(18,3) NULL DEFAULT 0, InGoodsMoney decimal(18,2) NULL DEFAULT 0,
+ OutGoodsCount decimal(18,3) NULL DEFAULT 0, OutGoodsMoney decimal(18,2) NULL DEFAULT 0, SaleGoodsCount decimal(18,3) NULL DEFAULT 0,
+ SaleRetailMoney decimal(18,2) NULL DEFAULT 0, SaleDiscountMoney decimal(18,2) NULL DEFAULT 0, SalePreferential decimal(18,2) NULL DEFAULT 0,
+ SaleReceivableMoney decimal(18,2) NULL DEFAULT 0, SaleBillCount int NULL DEFAULT 0, SalePoints decimal(18,2) NULL DEFAULT 0, SaleCash decimal(18,2) NULL DEFAULT 0,
+ SaleCard decimal(18,2) NULL DEFAULT 0, SaleBank decimal(18,2) NULL DEFAULT 0, SaleVoucher decimal(18,2) NULL DEFAULT 0, SaleSigning decimal(18,2) NULL DEFAULT 0,
+ SaleRechargeMoney decimal(18,2) NULL DEFAULT 0, SaleRechargeBalance decimal(18,2) NULL DEFAULT 0, ReturnGoodsCount decimal(18,3) NULL DEFAULT 0,
+ ReturnReceivableMoney decimal(18,2) NULL DEFAULT 0, ReturnGoodsMoney decimal(18,2) NULL DEFAULT 0, ReturnGoodsCard decimal(18,2) NULL DEFAULT 0,
+ ReturnBillCount int NULL DEFAULT 0, ReturnPoints decimal(18,2) NULL DEFAULT 0, Memo nvarchar(500) NULL
+)
+GO
+CREATE TABLE STOCKTAKING (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ SID nvarchar(50) NULL, WHID int NULL DEFAULT 0, WHNAME nvarchar(100) NULL, OPER nvarchar(50) NULL, STIME datetime NULL, ETIME datetime NULL,
+ GLCOUNT decimal(18,3) NULL DEFAULT 0, GLMONEY decimal(18,2) NULL DEFAULT 0, TYPE int NULL DEFAULT 0, INFO nvarchar(500) NULL
+)
+GO
+CREATE TABLE STOCKTAKING_DETAIL (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ MID int NOT NULL DEFAULT 0, WHID int NULL DEFAULT 0, WHNAME nvarchar(100) NULL, COUNT decimal(18,3) NULL DEFAULT 0, BARCODE nvarchar(50) NULL,
+ INC_TOTAL decimal(18,2) NULL DEFAULT 0, GCOUNT decimal(18,3) NULL DEFAULT 0, STAT_DATE datetime NULL, UPLOAD_ID int NULL DEFAULT 0, SPEC nvarchar(100) NULL,
+ UNIT nvarchar(20) NULL, PNAME nvarchar(200) NULL, CATEGORY nvarchar(100) NULL, BRAND nvarchar(100) NULL, GLPRICE decimal(18,2) NULL DEFAULT 0,
+ BCOUNT decimal(18,3) NULL DEFAULT 0, NPRICE decimal(18,2) NULL DEFAULT 0, NCOUNT decimal(18,3) NULL DEFAULT 0, PID int NULL DEFAULT 0,
+ TPRICE decimal(18,2) NULL DEFAULT 0, GLMONEY decimal(18,2) NULL DEFAULT 0, INFO nvarchar(500) NULL,
+ EXT1 nvarchar(100) NULL, EXT2 nvarchar(100) NULL, EXT3 nvarchar(100) NULL, EXT4 nvarchar(100) NULL
+)
+GO
