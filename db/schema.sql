@@ -231,3 +231,149 @@ CREATE TABLE STOCKTAKING_DETAIL (
  EXT1 nvarchar(100) NULL, EXT2 nvarchar(100) NULL, EXT3 nvarchar(100) NULL, EXT4 nvarchar(100) NULL
 )
 GO
+
+-- Goods as other pieces name them (T_GOODS_Items, T_GOODS_MultiCode: hdGoods)
+CREATE VIEW T_GOODS_Items AS SELECT GoodsID AS ID, GoodsNo AS No, Barcode, Name, JP, Spec, Item, Unit, Brand, AvgCost, LatestCost, SaleCost, TagPrice, RetailPrice,
+ ProfitRate, MemberPrice, UseIntegral, IntegralPrice, UseDiscountManual, UseDiscountAuto, ProductionDate, UseShelfLife, ShelfLife, ExpirationDate, UseShelfLifeAlarm,
+ ShelfLifeAlarm, Productionbatch, UseStockAlarm, StockAlarm, UnBox, Status, TaxType, CustomField1, CustomField2, CustomField3, CustomField4, MultiCode, MultiCodeStr,
+ SupplierID, SupplierName, Memo, GoodsType FROM hdGoods
+GO
+CREATE VIEW T_GOODS_MultiCode AS SELECT GoodsID AS F_Goods, GoodsNo AS F_Code FROM hdGoodsMultiCode
+GO
+CREATE TABLE tGoodsBlobs (
+ GoodsID int NOT NULL PRIMARY KEY, ImageName nvarchar(200) NULL, UNCompressedImageData varbinary(max) NULL
+)
+GO
+
+-- Touch-screen products, categories, taxes
+CREATE TABLE Category (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Name nvarchar(100) NULL, ParentID int NOT NULL DEFAULT 0, ParentName nvarchar(500) NULL, FullName nvarchar(1000) NULL,
+ OrderNo int NULL DEFAULT 0, InCatalogue int NULL DEFAULT 0, Memo nvarchar(500) NULL, Image varbinary(max) NULL
+)
+GO
+CREATE VIEW T_Category AS SELECT ID, ParentID, Name FROM Category
+GO
+CREATE VIEW categorys AS SELECT c.*, CASE WHEN c.ParentID = 0 THEN NULL ELSE c.ParentID END AS parent FROM Category c
+GO
+CREATE VIEW MaterCategory AS SELECT ID, ParentID, Name, OrderNo AS SortID FROM Category
+GO
+CREATE TABLE Product (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Name nvarchar(200) NULL, Reference nvarchar(50) NULL, Memo nvarchar(500) NULL, InnerCode nvarchar(50) NULL, Barcode nvarchar(50) NULL,
+ CategoryID int NULL DEFAULT 0, OrderNo int NULL DEFAULT 0, BuyPrice decimal(18,2) NULL DEFAULT 0, SellPrice decimal(18,2) NULL DEFAULT 0,
+ SellTaxPrice decimal(18,2) NULL DEFAULT 0, TaxID int NULL DEFAULT 0, TaxRate decimal(18,2) NULL DEFAULT 0,
+ ButtonText1 nvarchar(100) NULL, ButtonColor int NULL DEFAULT 0, ButtonText2 nvarchar(100) NULL, ButtonColor2 int NULL DEFAULT 0, TextTipMessage nvarchar(500) NULL,
+ ImageName nvarchar(200) NULL, buttonImageData varbinary(max) NULL, VariablePrice int NULL DEFAULT 0, IncludeCategory int NULL DEFAULT 0,
+ Minimum decimal(18,3) NULL DEFAULT 0, Maximum decimal(18,3) NULL DEFAULT 0, OnSale int NULL DEFAULT 1, ServiceItem int NULL DEFAULT 0,
+ Inventory decimal(18,3) NULL DEFAULT 0, SortID int NULL DEFAULT 0, Parent int NULL DEFAULT 0, Kind int NULL DEFAULT 0, BCString nvarchar(200) NULL,
+ ProductName nvarchar(200) NULL, ModifyTime datetime NULL DEFAULT GetDate(), GoodsID int NULL DEFAULT 0, ProductTypeID int NULL DEFAULT 0
+)
+GO
+CREATE TABLE ProductLink (
+ Node int NOT NULL, ID int NOT NULL
+)
+GO
+CREATE TABLE antiSell (
+ ID int IDENTITY(1,1) PRIMARY KEY, CategoryID int NOT NULL DEFAULT 0, Terminal int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE ProductStock (
+ ProductID int NOT NULL, Location int NOT NULL, PosRetailCount decimal(18,3) NOT NULL DEFAULT 0,
+ Stock decimal(18,3) NULL DEFAULT 0, ConsumeCount decimal(18,3) NULL DEFAULT 0, PendingProductCount decimal(18,3) NULL DEFAULT 0, ProductClass int NULL DEFAULT 0
+)
+GO
+CREATE TABLE LocationInventory (
+ loc_id int NOT NULL, prod_id int NOT NULL, lock_yn char(1) NULL, stock_qty decimal(18,3) NULL DEFAULT 0, cycle_time int NULL DEFAULT 0,
+ repl_qty decimal(18,3) NULL DEFAULT 0, min_qty decimal(18,3) NULL DEFAULT 0, max_qty decimal(18,3) NULL DEFAULT 0
+)
+GO
+CREATE TABLE Tax (
+ ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL, Rate decimal(18,2) NOT NULL DEFAULT 0, Memo nvarchar(500) NULL
+)
+GO
+CREATE VIEW VAT_INFO AS SELECT ID, Name, Rate, Memo, ID AS VAT_NO, Name AS VAT_NM, Rate AS VAT_RATE, Memo AS VAT_CLASS FROM Tax
+GO
+
+-- Customers and their payments
+CREATE TABLE TCustomerInfo (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Reference nvarchar(50) NULL, Name nvarchar(100) NULL, InnerCode nvarchar(50) NULL, Card nvarchar(50) NULL, OrderNo int NULL DEFAULT 0, TaxID int NULL DEFAULT 0,
+ TaxRate decimal(18,2) NULL DEFAULT 0, CreditLimit decimal(18,2) NULL DEFAULT 0, CurrentDebt decimal(18,2) NULL DEFAULT 0, DebtDate datetime NULL,
+ FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Gender int NULL DEFAULT 0, Phone nvarchar(50) NULL, Email nvarchar(100) NULL,
+ ImageName nvarchar(200) NULL, ImageData varbinary(max) NULL, Address1 nvarchar(200) NULL, Address2 nvarchar(200) NULL, Zipcode nvarchar(20) NULL,
+ City nvarchar(100) NULL, Country nvarchar(100) NULL, Visible int NULL DEFAULT 1, Memo nvarchar(500) NULL
+)
+GO
+CREATE VIEW T_CTM_Customers AS SELECT * FROM TCustomerInfo
+GO
+CREATE TABLE T_CTM_CustomerBills (
+ ID int IDENTITY(1,1) PRIMARY KEY, F_Type int NOT NULL DEFAULT 0, F_Customer int NOT NULL DEFAULT 0, WarehouseID int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE T_CTM_DebtTracking (
+ ID int IDENTITY(1,1) PRIMARY KEY, F_Customer int NOT NULL DEFAULT 0, DT_Date datetime NULL DEFAULT GetDate()
+)
+GO
+CREATE TABLE PaymentInfo (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Amount decimal(18,2) NOT NULL DEFAULT 0, OperateDate datetime NULL DEFAULT GetDate(), CustomerID int NULL DEFAULT 0, LocationID int NULL DEFAULT 0,
+ Operator nvarchar(50) NULL, PayType int NULL DEFAULT 0, Type int NULL DEFAULT 0, Memo nvarchar(500) NULL, AppendPaymentID int NULL DEFAULT 0
+)
+GO
+
+-- Register sales (tSale: ticket, lines, payments)
+CREATE TABLE tSale (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Ticket int NOT NULL DEFAULT 0, SerialNo nvarchar(50) NULL, OperateDate datetime NULL DEFAULT GetDate(), Operator nvarchar(50) NULL,
+ SaleCount decimal(18,3) NULL DEFAULT 0, SubTotal decimal(18,2) NULL DEFAULT 0, Taxes decimal(18,2) NULL DEFAULT 0, Total decimal(18,2) NULL DEFAULT 0,
+ LocationID int NULL DEFAULT 0, Given decimal(18,2) NULL DEFAULT 0, Debt decimal(18,2) NULL DEFAULT 0, CustomerID int NULL DEFAULT 0, Type int NULL DEFAULT 0,
+ Tag int NULL DEFAULT 0, TerminalNo nvarchar(50) NULL, TerminalName nvarchar(100) NULL, Memo nvarchar(500) NULL
+)
+GO
+CREATE VIEW SerialNo AS SELECT SerialNo FROM tSale
+GO
+CREATE VIEW TicketInfo AS SELECT ID, Memo FROM tSale
+GO
+CREATE VIEW vwMinus AS SELECT * FROM tSale WHERE Total < 0
+GO
+CREATE TABLE tSaleDetail (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ SaleID int NOT NULL, GoodsID int NULL DEFAULT 0, GoodsName nvarchar(200) NULL, Unit nvarchar(20) NULL, Quantity decimal(18,3) NULL DEFAULT 0,
+ Price decimal(18,2) NULL DEFAULT 0, Discount decimal(18,2) NULL DEFAULT 0, SubTotal decimal(18,2) NULL DEFAULT 0, TaxType int NULL DEFAULT 0,
+ TaxRate decimal(18,2) NULL DEFAULT 0, TaxAmount decimal(18,2) NULL DEFAULT 0, Cost decimal(18,2) NULL DEFAULT 0
+)
+GO
+CREATE TABLE tSalePay (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ SaleID int NOT NULL, PayType int NULL DEFAULT 0, Amount decimal(18,2) NULL DEFAULT 0, Given decimal(18,2) NULL DEFAULT 0, Change decimal(18,2) NULL DEFAULT 0, Memo nvarchar(500) NULL
+)
+GO
+CREATE TABLE SaleInfo (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Type int NULL DEFAULT 0, LocationID int NULL DEFAULT 0, Amount decimal(18,2) NULL DEFAULT 0, TicketID int NULL, SaleDate datetime NULL DEFAULT GetDate(),
+ ProductID int NULL DEFAULT 0, PackageGroupID int NULL
+)
+GO
+
+-- Stock movement (Movement; [移动数据] and [MovementInfo] name it otherwise)
+CREATE TABLE Movement (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Ticket int NULL DEFAULT 0, OperateDate datetime NULL DEFAULT GetDate(), Operator nvarchar(50) NULL, Count decimal(18,3) NULL DEFAULT 0, Total decimal(18,2) NULL DEFAULT 0,
+ LocationID1 int NULL DEFAULT 0, LocationID2 int NULL DEFAULT 0, Memo nvarchar(500) NULL, Type int NULL DEFAULT 0, SubType int NULL DEFAULT 0,
+ Tag int NULL DEFAULT 0, UnAudit int NULL DEFAULT 0
+)
+GO
+CREATE TABLE MovementDetail (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Movement int NOT NULL, ProductID int NULL DEFAULT 0, TreeByte nvarchar(200) NULL, Ticket nvarchar(50) NULL, PosRetailCount decimal(18,3) NULL DEFAULT 0,
+ Count decimal(18,3) NULL DEFAULT 0, NetPrice decimal(18,2) NULL DEFAULT 0, Cost decimal(18,2) NULL DEFAULT 0, CostPrice decimal(18,2) NULL DEFAULT 0
+)
+GO
+CREATE VIEW MovementInfo AS SELECT Movement AS ID, ProductID, TreeByte, Ticket, PosRetailCount, Count, NetPrice FROM MovementDetail
+GO
+CREATE VIEW [移动数据] AS SELECT ID AS [移动ID], Ticket AS [单号], OperateDate AS [操作日期], Operator AS [操作员], Count AS [数量], Total AS [总计],
+ LocationID1 AS [位置1ID], LocationID2 AS [位置2ID], Memo AS [备注], Type AS [类型], SubType AS [子类型] FROM Movement
+GO
+CREATE VIEW [产品成本明细数据] AS SELECT Movement AS [移动ID], ProductID AS [产品ID], NetPrice AS [价格], Cost AS [成本], Count AS [数量], CostPrice AS [成本价] FROM MovementDetail
+GO
