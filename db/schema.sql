@@ -14,7 +14,8 @@ CREATE VIEW IRF_UserNames AS SELECT ID, Name AS UserName FROM T_Users
 GO
 CREATE TABLE Location (
  ID int IDENTITY(1,1) PRIMARY KEY,
- Name nvarchar(100) NOT NULL, Name_Site2 nvarchar(200) NULL, Country nvarchar(100) NULL, Memo nvarchar(500) NULL
+ Name nvarchar(100) NOT NULL, Name_Site2 nvarchar(200) NULL, Country nvarchar(100) NULL, Memo nvarchar(500) NULL,
+ JP nvarchar(100) NULL, PersonInCharge nvarchar(50) NULL, Contact nvarchar(100) NULL, Status int NOT NULL DEFAULT 1
 )
 GO
 CREATE VIEW warehouse AS SELECT ID AS warehouseid, Name AS name FROM Location
@@ -376,4 +377,48 @@ CREATE VIEW [移动数据] AS SELECT ID AS [移动ID], Ticket AS [单号], Opera
  LocationID1 AS [位置1ID], LocationID2 AS [位置2ID], Memo AS [备注], Type AS [类型], SubType AS [子类型] FROM Movement
 GO
 CREATE VIEW [产品成本明细数据] AS SELECT Movement AS [移动ID], ProductID AS [产品ID], NetPrice AS [价格], Cost AS [成本], Count AS [数量], CostPrice AS [成本价] FROM MovementDetail
+GO
+
+-- Suppliers, breakage/draw notes, cashier in/out
+CREATE TABLE Supplier (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Type nvarchar(50) NULL, Name nvarchar(100) NOT NULL, JP nvarchar(100) NULL, Contact nvarchar(50) NULL, Tel nvarchar(50) NULL, Phone nvarchar(50) NULL,
+ Email nvarchar(100) NULL, QQ nvarchar(50) NULL, IDNumber nvarchar(50) NULL, Address nvarchar(200) NULL, Bank nvarchar(100) NULL, UserName nvarchar(50) NULL,
+ AccountNo nvarchar(50) NULL, CardNo nvarchar(50) NULL, Status int NOT NULL DEFAULT 1, Memo nvarchar(500) NULL
+)
+GO
+CREATE VIEW SupplierInfo AS SELECT * FROM Supplier
+GO
+CREATE TABLE t_db_goodsdraw (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ FlowNo nvarchar(50) NULL, WarehouseID1 int NULL DEFAULT 0, WarehouseName1 nvarchar(100) NULL, WarehouseID2 int NULL DEFAULT 0, WarehouseName2 nvarchar(100) NULL,
+ Operator nvarchar(50) NULL, OperateDate datetime NULL DEFAULT GetDate(), Audit nvarchar(50) NULL, AuditDate datetime NULL, DrawCount decimal(18,3) NULL DEFAULT 0,
+ DrawCostMoney decimal(18,2) NULL DEFAULT 0, DrawRetailMoney decimal(18,2) NULL DEFAULT 0, Status int NULL DEFAULT 0, TermNo nvarchar(50) NULL, Memo nvarchar(500) NULL
+)
+GO
+CREATE TABLE t_db_goodsdrawdetail (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ DrawID int NOT NULL, ProdSysID int NULL DEFAULT 0, ProdName nvarchar(200) NULL, SyncWholeID int NULL DEFAULT 0, Weight decimal(18,3) NULL DEFAULT 0,
+ Price decimal(18,2) NULL DEFAULT 0, AmtMoney decimal(18,2) NULL DEFAULT 0, CostPrice decimal(18,2) NULL DEFAULT 0, CostMoney decimal(18,2) NULL DEFAULT 0,
+ CreateDate datetime NULL DEFAULT GetDate(), LogicDelFlag int NULL DEFAULT 0, UpdateDate datetime NULL, CreateUser nvarchar(50) NULL, CompanyID int NULL DEFAULT 0,
+ UpdateUser nvarchar(50) NULL, Memo nvarchar(500) NULL
+)
+GO
+CREATE TABLE hj_cashier (
+ ID int IDENTITY(1,1) PRIMARY KEY,
+ Type int NULL DEFAULT 0, OperateDate datetime NULL DEFAULT GetDate(), Operator nvarchar(50) NULL, LocationID int NULL DEFAULT 0, SerialNo nvarchar(50) NULL,
+ CashIn_Amount decimal(18,2) NULL DEFAULT 0, CashIn_100 int NULL DEFAULT 0, CashIn_050 int NULL DEFAULT 0, CashIn_020 int NULL DEFAULT 0, CashIn_010 int NULL DEFAULT 0,
+ CashIn_005 int NULL DEFAULT 0, CashIn_001 int NULL DEFAULT 0, CashIn_Other decimal(18,2) NULL DEFAULT 0, CashIn_50 int NULL DEFAULT 0, CashIn_20 int NULL DEFAULT 0,
+ CashIn_10 int NULL DEFAULT 0, CashIn_5 int NULL DEFAULT 0, CashIn_2 int NULL DEFAULT 0, CashIn_1 int NULL DEFAULT 0,
+ CashOut_OperateDate datetime NULL, CashOut_Amount decimal(18,2) NULL DEFAULT 0, CashOut_100 int NULL DEFAULT 0, CashOut_050 int NULL DEFAULT 0,
+ CashOut_020 int NULL DEFAULT 0, CashOut_010 int NULL DEFAULT 0, CashOut_005 int NULL DEFAULT 0, CashOut_001 int NULL DEFAULT 0, CashOut_Other decimal(18,2) NULL DEFAULT 0,
+ CashOut_50 int NULL DEFAULT 0, CashOut_20 int NULL DEFAULT 0, CashOut_10 int NULL DEFAULT 0, CashOut_5 int NULL DEFAULT 0, CashOut_2 int NULL DEFAULT 0,
+ CashOut_1 int NULL DEFAULT 0, CashOut_Cheque decimal(18,2) NULL DEFAULT 0, CashOut_Card decimal(18,2) NULL DEFAULT 0, CashOut_Voucher decimal(18,2) NULL DEFAULT 0,
+ Summary_Starting decimal(18,2) NULL DEFAULT 0, Summary_Cash decimal(18,2) NULL DEFAULT 0, Summary_ShouldHave decimal(18,2) NULL DEFAULT 0,
+ Summary_Have decimal(18,2) NULL DEFAULT 0, Summary_OverShort decimal(18,2) NULL DEFAULT 0, Summary_Cheque decimal(18,2) NULL DEFAULT 0,
+ Summary_Card decimal(18,2) NULL DEFAULT 0, Summary_Voucher decimal(18,2) NULL DEFAULT 0, Summary_Free decimal(18,2) NULL DEFAULT 0,
+ Summary_Debt decimal(18,2) NULL DEFAULT 0, Summary_Other decimal(18,2) NULL DEFAULT 0, Memo nvarchar(500) NULL
+)
+GO
+CREATE VIEW t_sys_cashierinfo AS SELECT * FROM hj_cashier
 GO
