@@ -422,3 +422,49 @@ CREATE TABLE hj_cashier (
 GO
 CREATE VIEW t_sys_cashierinfo AS SELECT * FROM hj_cashier
 GO
+
+-- Goods with their stock figures, as the goods lists read them
+CREATE VIEW GoodsInfo AS SELECT g.ID, g.GoodsID, g.WarehouseID, g.GoodsNo, g.ImageName, g.MultiCode, g.Name, g.Status, g.GoodsType, g.LatestCost AS GoodsPrice,
+ g.StockQuantity, g.RetailPrice, g.TagPrice, g.SaleCost, g.AvgCost, g.LatestCost, g.Memo, g.ExpirationDate, g.ProductionBatch AS Productionbatch, g.UseShelfLife,
+ g.ShelfLife, g.ShelfLifeAlarm, g.UseStockAlarm, g.StockAlarm, g.UseDiscountAuto, g.UseDiscountManual, g.UnBox, g.ProductionDate, g.JP, g.MemberPrice, g.Item,
+ g.Barcode, g.Brand, g.Spec, g.Unit, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, g.TaxRate, g.SupplierID, g.SupplierName, g.TaxType,
+ g.UseIntegral, g.IntegralPrice, g.ProfitRate, g.UseShelfLifeAlarm, g.MultiCodeStr,
+ IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInCount,
+ IsNull((SELECT SUM(i.GoodsInMoney) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInMoney,
+ IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS GoodsOutCount,
+ IsNull((SELECT SUM(o.GoodsOutMoney) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS GoodsOutMoney,
+ IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailCount,
+ IsNull((SELECT SUM(d.RetailMoney) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailMoney,
+ IsNull((SELECT SUM(d.DetailProfit) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailProfit,
+ CAST(NULL AS datetime) AS OperateDate, CAST(NULL AS nvarchar(50)) AS Operator, 0 AS BillTypeID, 0 AS SaleBillID
+ FROM GWarehouseGoods g
+GO
+CREATE VIEW TGoodsInfo AS SELECT * FROM GoodsInfo
+GO
+CREATE VIEW TGoodsMultiCode AS SELECT GoodsID, GoodsNo AS Barcode FROM hdGoodsMultiCode
+GO
+CREATE PROCEDURE RecalcGoodsAccount @IDs nvarchar(4000), @WarehouseID int, @SettleType int AS
+ UPDATE GWarehouseGoods SET StockQuantity =
+  IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = GWarehouseGoods.GoodsID AND i.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+ WHERE (@WarehouseID = 0 OR WarehouseID = @WarehouseID) AND CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
+GO
+
+-- Barcodes, discounts and balances of the product pieces
+CREATE TABLE productbar (
+ id int IDENTITY(1,1) PRIMARY KEY, barcode nvarchar(50) NULL, valid int NOT NULL DEFAULT 1, goodsid int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE product_discount (
+ ID int IDENTITY(1,1) PRIMARY KEY, goodsid int NOT NULL DEFAULT 0, startdate datetime NULL, enddate datetime NULL, discountmodel int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE producttype (
+ producttypeid int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50) NULL, deleted int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE Sys_Goodsbalance (
+ ID int IDENTITY(1,1) PRIMARY KEY, goodsid int NOT NULL DEFAULT 0, warehouseid int NOT NULL DEFAULT 0, productbarid int NULL DEFAULT 0, productcount decimal(18,3) NOT NULL DEFAULT 0
+)
+GO
