@@ -468,3 +468,14 @@ CREATE TABLE Sys_Goodsbalance (
  ID int IDENTITY(1,1) PRIMARY KEY, goodsid int NOT NULL DEFAULT 0, warehouseid int NOT NULL DEFAULT 0, productbarid int NULL DEFAULT 0, productcount decimal(18,3) NOT NULL DEFAULT 0
 )
 GO
+
+-- First start: one location, the administrator (ID 1, password "admin" as MD5Hashing.HashString gives it), counters, database version
+INSERT INTO Location (Name, Name_Site2, Country, Memo) VALUES (N'总店', N'', N'', N'')
+GO
+INSERT INTO T_Users (Name, Pswd, Type, Memo, UserPermission, Warehouse, LastWarehouseID, LastLoginID, UseQuestion, Question, Answer, UseVisible)
+ VALUES (N'admin', '21232f297a57a5a743894a0e4a801fc3', N'管理员', N'', N'', N'1', 1, 1, 0, N'', N'', 1)
+GO
+INSERT INTO CompInfo (LastGoodsNo, LastBarCodeNo) VALUES (0, 0)
+GO
+INSERT INTO Ini (Name, Value) VALUES (N'Version', N'1.10')
+GO
