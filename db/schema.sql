@@ -72,6 +72,7 @@ CREATE TABLE GWarehouseGoods (
  ImageName nvarchar(200) NULL, Status int NULL DEFAULT 1, SaleStatus int NULL DEFAULT 0, Memo nvarchar(500) NULL,
  CustomField1 nvarchar(200) NULL, CustomField2 nvarchar(200) NULL, CustomField3 nvarchar(200) NULL, CustomField4 nvarchar(200) NULL,
  ProductionDate datetime NULL, ExpirationDate datetime NULL, ProductionBatch nvarchar(50) NULL, UnBox int NULL DEFAULT 0,
+ TaxFreeSequence int NULL DEFAULT 0, BondQuantity decimal(18,3) NULL DEFAULT 0,
  StockQuantity decimal(18,3) NULL DEFAULT 0, StockMoney decimal(18,2) NULL DEFAULT 0
 )
 GO
@@ -303,7 +304,7 @@ CREATE TABLE TCustomerInfo (
  TaxRate decimal(18,2) NULL DEFAULT 0, CreditLimit decimal(18,2) NULL DEFAULT 0, CurrentDebt decimal(18,2) NULL DEFAULT 0, DebtDate datetime NULL,
  FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Gender int NULL DEFAULT 0, Phone nvarchar(50) NULL, Email nvarchar(100) NULL,
  ImageName nvarchar(200) NULL, ImageData varbinary(max) NULL, Address1 nvarchar(200) NULL, Address2 nvarchar(200) NULL, Zipcode nvarchar(20) NULL,
- City nvarchar(100) NULL, Country nvarchar(100) NULL, Visible int NULL DEFAULT 1, Memo nvarchar(500) NULL
+ City nvarchar(100) NULL, Country nvarchar(100) NULL, Visible int NULL DEFAULT 1, Memo nvarchar(500) NULL, EditTime datetime NULL DEFAULT GetDate()
 )
 GO
 CREATE VIEW T_CTM_Customers AS SELECT * FROM TCustomerInfo
@@ -469,6 +470,92 @@ CREATE TABLE Sys_Goodsbalance (
 )
 GO
 
+-- Goods, customers and goods types as the dialogs name them
+CREATE VIEW vGoodsStock AS SELECT GoodsID AS Id, GoodsNo AS Cd, Name AS Nm, Barcode AS Bc, Memo, StockQuantity AS Total, RetailPrice AS Price,
+ StockQuantity * RetailPrice AS Amount, WarehouseID AS LocationId FROM GWarehouseGoods
+GO
+CREATE VIEW TableGoodsQuery AS SELECT GoodsID AS ID, GoodsNo AS code, Barcode AS sBarCode, GoodsType, Name, JP, Spec, Item, Unit, Brand, RetailPrice, MemberPrice,
+ TagPrice, SaleCost, Status, Memo FROM hdGoods
+GO
+CREATE FUNCTION dbo.f_getInvCount(@GoodsID int, @LocationID int) RETURNS decimal(18,3) AS
+BEGIN
+ RETURN (SELECT IsNull(SUM(StockQuantity), 0) FROM GWarehouseGoods WHERE GoodsID = @GoodsID AND WarehouseID = @LocationID)
+END
+GO
+CREATE VIEW TGoods AS SELECT ID, GoodsID, TaxFreeSequence AS FTaxFreeSequence, BondQuantity AS FBondQuantity, WarehouseID AS FLocationID, Barcode AS FBarcode FROM GWarehouseGoods
+GO
+CREATE VIEW PORM_Goods AS SELECT g.*, g.WarehouseID AS nLocationID FROM GWarehouseGoods g
+GO
+CREATE VIEW GoodsBatchs AS SELECT ID, GoodsID, WarehouseID AS LocationID, GoodsInCount AS Quantity, ExpirationDate, Productionbatch FROM goodsin
+GO
+CREATE VIEW view_GoodsBatchs AS SELECT i.ID, i.GoodsID, i.WarehouseID AS LocationID, i.GoodsInCount AS Quantity, i.ExpirationDate, g.GoodsType AS SPCateID,
+ t.Name AS SPCateName, g.Name AS GoodsName, i.SupplierID, i.SupplierName, g.Unit AS UnitName, g.Spec AS LevelTypeName
+ FROM goodsin i LEFT JOIN hdGoods g ON g.GoodsID = i.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
+GO
+CREATE TABLE SCSysConfigs (
+ ID int IDENTITY(1,1) PRIMARY KEY, ExpirationDaysAlarm int NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW MENUGROUP AS SELECT ID AS U_ID, Code AS S_CODE, Name AS S_NAME, ParentID AS N_PARENT, Sequence AS N_ORDER FROM GoodsType
+GO
+CREATE VIEW customers AS SELECT c.*, c.ID AS customerid FROM TCustomerInfo c
+GO
+CREATE VIEW vipcards AS SELECT ID AS customerid, Card AS CardNo FROM TCustomerInfo WHERE Card IS NOT NULL AND Card <> ''
+GO
+CREATE VIEW GoodsDrawDetail AS SELECT * FROM t_db_goodsdrawdetail
+GO
+CREATE VIEW view_stockmovement AS SELECT m.*, m.LocationID1 AS location_id, m.OperateDate AS dated FROM Movement m
+GO
+CREATE TABLE orderDetail (
+ id int IDENTITY(1,1) PRIMARY KEY, createByCashDebtID int NULL DEFAULT 0
+)
+GO
+
+-- Shift settlement totals read the till sales and recharges under the settlement's bill and pay codes
+-- (BillType 4004 sale, 4011 return, 3009 recharge, 3011 stored-value use; PayType 4162 cash, 4165 card, 4066 voucher, 4177 signing, 4100 bank)
+CREATE VIEW Sales AS
+ SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END AS BillType, WarehouseID, OperateDate AS CreateDate, OperateDate AS BalDate,
+  Receivables AS ReceivableMoney, RetailMoney AS SaleMoney, 0 AS DataFrom, Operator AS BalUserID FROM DataPosInfo
+ UNION ALL
+ SELECT 3011, WarehouseID, OperateDate, OperateDate, CardMoney, CardMoney, 0, Operator FROM DataPosInfo WHERE CardMoney <> 0
+ UNION ALL
+ SELECT 3009, IsNull(l.ID, 0), r.OperateDate, r.OperateDate, r.PayMoney, r.RechargeMoney, 0, r.Operator
+  FROM MemberRechargeInfo r LEFT JOIN Location l ON l.Name = r.WarehouseName
+GO
+CREATE VIEW v_MoneyDetailList AS
+ SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END AS BillType, WarehouseID, OperateDate AS BalDate, 0 AS DataFrom, Operator AS BalUserID, 1 AS Details,
+  RetailCount AS Amount, -DetailDiscount AS SalePref, 0 AS DiscountType, Preferential AS DealDiscountMoney, Point AS Points,
+  0 AS PayType, CAST(0 AS decimal(18,2)) AS OngoingMoney, CAST(0 AS decimal(18,2)) AS CashMoney FROM DataPosInfo
+ UNION ALL
+ SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END, WarehouseID, OperateDate, 0, Operator, 0, 0, 0, 0, 0, 0, 4162, Cash, Cash FROM DataPosInfo WHERE Cash <> 0
+ UNION ALL
+ SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END, WarehouseID, OperateDate, 0, Operator, 0, 0, 0, 0, 0, 0, 4165, CardMoney, 0 FROM DataPosInfo WHERE CardMoney <> 0
+ UNION ALL
+ SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END, WarehouseID, OperateDate, 0, Operator, 0, 0, 0, 0, 0, 0, 4066, Voucher, 0 FROM DataPosInfo WHERE Voucher <> 0
+ UNION ALL
+ SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END, WarehouseID, OperateDate, 0, Operator, 0, 0, 0, 0, 0, 0, 4177, Signing, 0 FROM DataPosInfo WHERE Signing <> 0
+ UNION ALL
+ SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END, WarehouseID, OperateDate, 0, Operator, 0, 0, 0, 0, 0, 0, 4100, Bank, 0 FROM DataPosInfo WHERE Bank <> 0
+GO
+CREATE VIEW SalesMember AS SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END AS BillType, WarehouseID, OperateDate AS BalDate, Operator AS BalUserID,
+ CAST(0 AS decimal(18,2)) AS ExpendGiftBalance, CardMoney AS ExpendBalance FROM DataPosInfo
+GO
+
+-- Member discount tiers
+CREATE TABLE MEMBER_DISCOUNT (
+ ID int IDENTITY(1,1) PRIMARY KEY, EXT_ID int NULL, FROM_SPEND decimal(18,2) NULL DEFAULT 0, DISC_RATE decimal(18,2) NULL DEFAULT 0,
+ OWNER_ID nvarchar(50) NULL, OWNED_DATE datetime NULL
+)
+GO
+CREATE TABLE MEMBER_DISCOUNT_GROUP (
+ ID int NOT NULL PRIMARY KEY, EXT_ID int NULL, MEMBERSHIP_TYPE int NULL, FROM_SPEND decimal(18,2) NULL DEFAULT 0, DISC_RATE decimal(18,2) NULL DEFAULT 0
+)
+GO
+CREATE TABLE GLOBAL_ID (
+ TABLE_NAME nvarchar(100) NOT NULL PRIMARY KEY, NEXT_GEN_NUM int NOT NULL DEFAULT 1
+)
+GO
+
 -- First start: one location, the administrator (ID 1, password "admin" as MD5Hashing.HashString gives it), counters, database version
 INSERT INTO Location (Name, Name_Site2, Country, Memo) VALUES (N'总店', N'', N'', N'')
 GO
@@ -478,4 +565,10 @@ GO
 INSERT INTO CompInfo (LastGoodsNo, LastBarCodeNo) VALUES (0, 0)
 GO
 INSERT INTO Ini (Name, Value) VALUES (N'Version', N'1.10')
+GO
+INSERT INTO SCSysConfigs (ExpirationDaysAlarm) VALUES (0)
+GO
+INSERT INTO GLOBAL_ID (TABLE_NAME, NEXT_GEN_NUM) VALUES (N'MEMBER_DISCOUNT', 1)
+GO
+INSERT INTO GLOBAL_ID (TABLE_NAME, NEXT_GEN_NUM) VALUES (N'MEMBER_DISCOUNT_GROUP', 1)
 GO
