@@ -235,7 +235,7 @@ CREATE TABLE STOCKTAKING_DETAIL (
 GO
 
 -- Goods as other pieces name them (T_GOODS_Items, T_GOODS_MultiCode: hdGoods)
-CREATE VIEW T_GOODS_Items AS SELECT GoodsID AS ID, GoodsNo AS No, Barcode, Name, JP, Spec, Item, Unit, Brand, AvgCost, LatestCost, SaleCost, TagPrice, RetailPrice,
+CREATE VIEW T_GOODS_Items AS SELECT GoodsID AS ID, GoodsNo AS [No], Barcode, Name, JP, Spec, Item, Unit, Brand, AvgCost, LatestCost, SaleCost, TagPrice, RetailPrice,
  ProfitRate, MemberPrice, UseIntegral, IntegralPrice, UseDiscountManual, UseDiscountAuto, ProductionDate, UseShelfLife, ShelfLife, ExpirationDate, UseShelfLifeAlarm,
  ShelfLifeAlarm, Productionbatch, UseStockAlarm, StockAlarm, UnBox, Status, TaxType, CustomField1, CustomField2, CustomField3, CustomField4, MultiCode, MultiCodeStr,
  SupplierID, SupplierName, Memo, GoodsType FROM hdGoods
@@ -553,6 +553,28 @@ CREATE TABLE MEMBER_DISCOUNT_GROUP (
 GO
 CREATE TABLE GLOBAL_ID (
  TABLE_NAME nvarchar(100) NOT NULL PRIMARY KEY, NEXT_GEN_NUM int NOT NULL DEFAULT 1
+)
+GO
+
+-- Other names of goods, flow numbers, sellers, caches
+CREATE VIEW T_Goods AS SELECT GoodsID AS ID, GoodsNo AS sNO, CAST(LatestCost AS float) AS uNormalInPrice, CAST(AvgCost AS float) AS uAveryInPrice,
+ CAST(RetailPrice AS float) AS uNormalSalePrice FROM hdGoods
+GO
+CREATE FUNCTION dbo.GetTpName_by_ID(@ID int) RETURNS nvarchar(100) AS
+BEGIN
+ RETURN (SELECT Name FROM GoodsType WHERE ID = @ID)
+END
+GO
+CREATE VIEW PD AS SELECT SID AS FlowNo FROM STOCKTAKING
+GO
+CREATE VIEW CashierInfo AS SELECT SerialNo AS CashierInfo FROM hj_cashier
+GO
+CREATE TABLE Seller (
+ ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(50) NOT NULL, HitCount int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE TSYS_CHILD (
+ ID int IDENTITY(1,1) PRIMARY KEY, Main01 nvarchar(100) NULL, Main02 nvarchar(100) NULL, Memo nvarchar(100) NULL, LastValue datetime NULL
 )
 GO
 
