@@ -105,7 +105,7 @@ CREATE TABLE pos_parts_info (
 )
 GO
 CREATE TABLE pos_pay_type (
- ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(50) NULL, Sequence int NOT NULL DEFAULT 0
+ Name nvarchar(50) NULL, ID int IDENTITY(1,1) PRIMARY KEY, Sequence int NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE sys_user_level (
