@@ -106,6 +106,25 @@ namespace SqlServerStandIn
             m_noCount = m_fmtOnly = false;
         }
 
+        // A SQLite error in SQL Server's words.
+        public static TsqlException Map(Exception e)
+        {
+            var m = e.Message.Split('\n').Last().Trim();
+            string Arg(string after) => m.Substring(m.IndexOf(after) + after.Length).Trim();
+            if (m.StartsWith("no such table:")) return new TsqlException(208, "Invalid object name '" + Arg(":") + "'.");
+            if (m.StartsWith("no such column:")) return new TsqlException(207, "Invalid column name '" + Arg(":").Split('.').Last() + "'.");
+            if (m.StartsWith("no such function:")) return new TsqlException(195, "'" + Arg(":") + "' is not a recognized built-in function name.");
+            if (m.StartsWith("UNIQUE constraint failed:")) return new TsqlException(2627, "Violation of UNIQUE KEY constraint. Cannot insert duplicate key in object 'dbo." + Arg(":").Split('.')[0] + "'.", 14);
+            if (m.StartsWith("NOT NULL constraint failed:"))
+            {
+                var tc = Arg(":").Split('.');
+                return new TsqlException(515, "Cannot insert the value NULL into column '" + tc.Last() + "', table '" + tc[0] + "'; column does not allow nulls.");
+            }
+            if (m == "incomplete input") return new TsqlException(102, "Incorrect syntax near the end of the input.", 15);
+            if (m.Contains("syntax error")) return new TsqlException(102, "Incorrect syntax near '" + (m.Contains("\"") ? m.Split('"')[1] : m) + "'.", 15);
+            return new TsqlException(50000, m);
+        }
+
         // ---- batches ----
         public void Exec(string sql) => ExecBatch(sql, null);
 
@@ -148,7 +167,7 @@ namespace SqlServerStandIn
                     return;
                 case "EXEC": case "EXECUTE": ExecStmt(t, sc); return;
                 case "CREATE": case "ALTER": case "DROP": Ddl(t, sc); m_cols = null; m_funcs = null; return;
-                case "BACKUP": case "RESTORE": case "DBCC": Admin(t); return;
+                case "BACKUP": case "RESTORE": case "DBCC": Admin(t, sc); return;
                 case "WHILE": throw new TsqlException(40000, "WHILE is not supported by the SQL Server stand-in.");
             }
             Query(t, sc);
@@ -443,6 +462,16 @@ namespace SqlServerStandIn
                 ExecBatch(args[0].Value as string, args.Skip(2).ToDictionary(a => a.Key, a => a.Value, StringComparer.OrdinalIgnoreCase));
                 return;
             }
+            if (name.Equals("sp_attach_db", StringComparison.OrdinalIgnoreCase))
+            {
+                string Arg(string n, int at) => Convert.ToString(args.FirstOrDefault(x => string.Equals(x.Key, n, StringComparison.OrdinalIgnoreCase)).Value ?? args[at].Value);
+                var db = Arg("@dbname", 0);
+                if (File.Exists(FileOf(db))) throw new TsqlException(1801, "Database '" + db + "' already exists. Choose a different database name.");
+                var from = HostPath(Arg("@filename1", 1));
+                if (!File.Exists(from)) throw new TsqlException(5120, "Unable to open the physical file \"" + from + "\". Operating system error 2.");
+                Copy(null, from, FileOf(db));
+                return;
+            }
             if (name.Equals("sp_databases", StringComparison.OrdinalIgnoreCase))
             {
                 var rs = new ResultSet { Columns = { Column.FromDecl("DATABASE_NAME", "nvarchar"), Column.FromDecl("DATABASE_SIZE", "int"), Column.FromDecl("REMARKS", "nvarchar") } };
@@ -700,15 +729,16 @@ namespace SqlServerStandIn
         // ---- BACKUP / RESTORE / DBCC ----
         static string HostPath(string p) => Path.DirectorySeparatorChar == '/' ? p.Replace('\\', '/') : p;
 
-        void Admin(List<Tok> t)
+        void Admin(List<Tok> t, Scope sc)
         {
+            string Val(Tok x) => x.K == K.Var ? Convert.ToString(sc.Vars.TryGetValue(x.S, out var v) ? v : null) : x.S;
             var h = t[0].U;
             if (h == "DBCC") { if (t[1].U.StartsWith("SHRINK") && m_tran == 0) NonQuery("VACUUM"); return; }
             var disk = t.FindIndex(x => x.Is("DISK"));
-            var path = disk >= 0 ? HostPath(t[disk + 2].S) : null;
+            var path = disk >= 0 ? HostPath(Val(t[disk + 2])) : null;
             if (h == "BACKUP")
             {
-                var db = t[2].S;
+                var db = Val(t[2]);
                 if (!File.Exists(FileOf(db))) throw new TsqlException(911, "Database '" + db + "' does not exist.");
                 if (File.Exists(path)) File.Delete(path);
                 Copy(db.Equals(Database, StringComparison.OrdinalIgnoreCase) ? m_conn : null, FileOf(db), path);
@@ -727,7 +757,7 @@ namespace SqlServerStandIn
                 return;
             }
             if (!t[1].Is("DATABASE")) return;
-            var target = t[2].S;
+            var target = Val(t[2]);
             var current = target.Equals(Database, StringComparison.OrdinalIgnoreCase);
             if (current) Close();
             Copy(null, path, FileOf(target));

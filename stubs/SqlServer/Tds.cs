@@ -205,7 +205,8 @@ namespace SqlServerStandIn
             m_db.Out.Clear();
             try { work(); }
             catch (TsqlException e) { err = e; }
-            catch (Exception e) { err = new TsqlException(50000, e.Message); }
+            catch (Exception e) { err = Engine.Map(e); }
+            if (err != null) Console.WriteLine("error " + err.Number + ": " + err.Message);
             var outs = new List<object>(m_db.Out);
             m_db.Out.Clear();
             Send(w =>
