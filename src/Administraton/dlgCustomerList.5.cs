@@ -16,7 +16,6 @@ namespace eldaVex.Administraton
     using DevExpress.XtraPrinting;
     using ZalneNex;
     using ZalneNex.Dev;
-    using ZalneNex.Db.Sqlite;
     using ZalneNex.Interface;
     using System;
     using System.ComponentModel;

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using ZalneNex;
-using ZalneNex.Db.Sqlite;
 using ZalneNex.Dev;
 using ZalneNex.Interface;
 using ZalneNex.Mdi;

@@ -8,7 +8,6 @@ using DevExpress.XtraPrintingLinks;
 
 using ZalneNex;
 using ZalneNex.Dev;
-using ZalneNex.Db.Sqlite;
 using ZalneNex.pos;
 
 using System.Data;

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 using eldaVex.Data.Model;
 using eldaVex.Data;
 using ZalneNex.Dev;
-using ZalneNex.Db.Sqlite;
 #endregion
 
 namespace eldaVex.POS

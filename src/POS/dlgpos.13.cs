@@ -22,7 +22,6 @@ using DevExpress.XtraPrinting;
 
 using ZalneNex;
 using ZalneNex.Utility;
-using ZalneNex.Db.Sqlite;
 
 namespace eldaVex.POS
 {

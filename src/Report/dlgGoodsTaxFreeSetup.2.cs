@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors; 
 using ZalneNex;
-using ZalneNex.Db.Sqlite;
 
 using eldaVex.BLL;
 using eldaVex.Data;

@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraReports.UI;
 using ZalneNex;
-using ZalneNex.Db.Sqlite;
 
 namespace eldaVex.Report
 {

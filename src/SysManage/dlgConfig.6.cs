@@ -14,7 +14,6 @@ using eldaVex.Data;
 using eldaVex.POS.Print;
 using eldaVex.UI;
 using ZalneNex.Dev;
-using ZalneNex.Db.Sqlite;
 
 namespace eldaVex.SysManage
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using ZalneNex.Utility;
-using ZalneNex.Db.Sqlite;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using eldaVex.Data;

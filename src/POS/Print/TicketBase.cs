@@ -1,6 +1,5 @@
 namespace eldaVex.POS.Print
 {
-    using ZalneNex.Db.Sqlite;
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
