@@ -180,6 +180,17 @@ namespace ZalneNex.Utility
             }
         }
         /// <summary>
+        /// 窗体按 F1 打开帮助页（同 Add），按钮、菜单等点击时打开（同 AddClick）。
+        /// </summary>
+        public void SetHelp(object obj, HelpType htType)
+        {
+            if (obj is Form)
+                Add(obj, htType);
+            else
+                AddClick(obj, htType);
+        }
+
+        /// <summary>
         /// Handles clicks for both Control and ToolStripItem senders.
         /// </summary>
         private void OnHelpClick(object e, EventArgs f)
