@@ -91,11 +91,11 @@ namespace eldaVex
             m_WeidhtScale_IndexLast = ini.ReadInteger(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166630), m_WeidhtScale_IndexLast);
             m_WeidhtScale_DataLast = ini.ReadInteger(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166652), m_WeidhtScale_DataLast);
 
-            new SysCfg().m_ReceiptPrinter_Name = ini.ReadString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503088), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503106), new SysCfg().m_ReceiptPrinter_Name);
+            Instance.m_ReceiptPrinter_Name = ini.ReadString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503088), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503106), Instance.m_ReceiptPrinter_Name);
             // Baud rates are taken as any integer. Whether the value suits the serial port is left
             // to the code that opens it.
             m_ReceiptPrinter_BaudRate = ini.ReadInteger(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503088), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503146), m_ReceiptPrinter_BaudRate);
-            new SysCfg().m_ReportPrinter_Name = ini.ReadString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503088), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503196), new SysCfg().m_ReportPrinter_Name);
+            Instance.m_ReportPrinter_Name = ini.ReadString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503088), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503196), Instance.m_ReportPrinter_Name);
             m_ReportPrinter_Margin_Use = ini.ReadInteger(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503088), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503234), m_ReportPrinter_Margin_Use ? 1 : 0) > 0;
             // The four margins are loaded whether or not m_ReportPrinter_Margin_Use is set.
             // Callers must check the flag before applying them.
@@ -129,7 +129,7 @@ namespace eldaVex
             // value. The configurable display name is m_strPosName, gated by m_bUsePosName.
             m_strTerminalName = System.Environment.MachineName;
 
-            new SysCfg().m_ReceiptPrint_UseLogo = ini.ReadInteger(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503088), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503888), new SysCfg().m_ReceiptPrint_UseLogo ? 1 : 0) > 0;
+            Instance.m_ReceiptPrint_UseLogo = ini.ReadInteger(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503088), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503888), Instance.m_ReceiptPrint_UseLogo ? 1 : 0) > 0;
         }
     }
 }

@@ -129,7 +129,7 @@ namespace eldaVex
         public static bool m_bEditWhenStocktaking;
         public static bool m_bAlarmWhenGoodsNeg = true;
         public static bool m_bShowSpecialGoods= true;
-        public static GoodsCountDemacials m_gcdType = GoodsCountDemacials.Discrete;
+        public static GoodsCountDemacials m_gcdType = GoodsCountDemacials.gcd_3;
         public static bool m_bClearWhenGoodsIn = true;
         public static int m_nLastGoodsNo;
         public static int m_nBarCodePrefix = 0;
@@ -281,10 +281,10 @@ namespace eldaVex
         public static string m_strBarcodeTypeName;
 
         public static bool m_bPosQueryImediately = true;
-        public static DecimalCountType m_PosDecimalCount = DecimalCountType.Fen;
-        public static DecimalHandleType m_PosDecimalType = DecimalHandleType.Round;
-        public static DecimalCountType m_GoodsDecimalCount = DecimalCountType.Fen;
-        public static DecimalHandleType m_GoodsDecimalType = DecimalHandleType.Round;
+        public static DecimalCountType m_PosDecimalCount = DecimalCountType.二位;
+        public static DecimalHandleType m_PosDecimalType = DecimalHandleType.四舍五入;
+        public static DecimalCountType m_GoodsDecimalCount = DecimalCountType.二位;
+        public static DecimalHandleType m_GoodsDecimalType = DecimalHandleType.四舍五入;
         public static bool m_bAutoPay;                  //支付后自动消费完毕
         public static bool m_bShowPosOK;                //开机屏幕截取键盘消息
         public static bool m_bUseUnionPay;                //使用银联支付

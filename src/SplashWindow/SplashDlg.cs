@@ -263,12 +263,12 @@ namespace SplashWindow
         }
 
         /// <summary>
-        /// Runs on the UI thread via SendMsg. Success only updates the text; error freezes the bar
-        /// and timer and reveals the recovery buttons; any other type closes the dialog.
+        /// Runs on the UI thread via SendMsg. A progress message only updates the text; error freezes
+        /// the bar and timer and reveals the recovery buttons; any other type closes the dialog.
         /// </summary>
         void OnProgressMessage(MsgType type, string text)
         {
-            if (type == MsgType.mtSuccess)
+            if (type == MsgType.mtMsg)
             {
                 m_Info.Text = text;
                 return;

@@ -176,12 +176,12 @@ namespace eldaVex.SysManage
             SysCfg.m_SQLPswd = m_Pswd;
 
             Ini l_ini = new Ini();
-            l_ini.IniWriteInt("", "", SysCfg.m_SQLConnType);
-            l_ini.IniWriteValue("", "", SysCfg.m_SQLInstance);
-            l_ini.IniWriteInt("", "", SysCfg.m_SQLPort);
-            l_ini.IniWriteValue("", "", SysCfg.m_SQLDbName);
-            l_ini.IniWriteValue("", "", SysCfg.m_SQLUser);
-            l_ini.IniWriteValue("", "", SysCfg.m_SQLPswd);
+            l_ini.IniWriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30552), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30568), SysCfg.m_SQLConnType);
+            l_ini.IniWriteValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30552), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30594), SysCfg.m_SQLInstance);
+            l_ini.IniWriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30552), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30620), SysCfg.m_SQLPort);
+            l_ini.IniWriteValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30552), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30638), SysCfg.m_SQLDbName);
+            l_ini.IniWriteValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30552), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30660), SysCfg.m_SQLUser);
+            l_ini.IniWriteValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30552), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30678), SysCfg.m_SQLPswd);
         }
 
         private void wizardControl_CancelClick(object sender, CancelEventArgs e)
@@ -213,7 +213,7 @@ namespace eldaVex.SysManage
                 if (string.IsNullOrEmpty(cboInstance.Text))
                     cboInstance.Text = "";
                 m_Instance = cboInstance.Text.Trim();
-                l_connStr = string.Format("", m_Instance, l_dbName, l_timeout);
+                l_connStr = string.Format("Data Source={0};Initial Catalog={1};Integrated Security=True;Connect Timeout={2}", m_Instance, l_dbName, l_timeout);
             }
             else
             {
@@ -236,7 +236,7 @@ namespace eldaVex.SysManage
                 m_ConnType = 1;
                 m_User = txtUser.Text.Trim();
                 m_Pswd = txtPassword.Text.Trim();
-                l_connStr = string.Format("", m_Instance, m_Port, l_dbName, m_User, m_Pswd, l_timeout);
+                l_connStr = string.Format("Data Source={0},{1};Initial Catalog={2};User ID={3};Password={4};Connect Timeout={5}", m_Instance, m_Port, l_dbName, m_User, m_Pswd, l_timeout);
             }
 
             this.Cursor = Cursors.WaitCursor;
@@ -262,22 +262,22 @@ namespace eldaVex.SysManage
             if (!e.Valid)
                 return;
 
-            string l_sql = "";
+            string l_sql = "SELECT name FROM master.dbo.sysdatabases";
             try
             {
                 DataTable l_table = SqlConn.ExecuteForTable(m_Conn, null, l_sql, true, new SqlParameter[0]);
                 cboDatabase.Properties.Items.Clear();
                 foreach (DataRow l_row in l_table.Rows)
                 {
-                    l_sql = string.Format("", l_row[""]);
-                    object l_result = SqlConn.ExecuteScale(m_Conn, null, l_sql, true, new SqlParameter[0]);
+                    l_sql = "SELECT HAS_DBACCESS(@DbName)";
+                    object l_result = SqlConn.ExecuteScale(m_Conn, null, l_sql, true, new SqlParameter[] { new SqlParameter("@DbName", l_row["name"]) });
                     // Databases whose probe does not return the integer 1 are left out of the
                     // list, including when it returns null or a non-integer value.
                     if (!(l_result is int))
                         continue;
                     if (1 != (int)l_result)
                         continue;
-                    cboDatabase.Properties.Items.Add(l_row[""]);
+                    cboDatabase.Properties.Items.Add(l_row["name"]);
                 }
 
                 // chkNewDb is checked first so that chkExistDb, in the same radio group, is only
@@ -393,7 +393,7 @@ namespace eldaVex.SysManage
                         // The file extension decides the action: files with the matching extension
                         // are attached as data files, and all others are restored as backups into
                         // the application's database folder.
-                        if (Path.GetExtension(l_file).ToUpper() == "")
+                        if (Path.GetExtension(l_file).ToUpper() == ".MDF")
                             l_ok = SqlConn.AttatchDb(l_file, m_DbName, m_Instance, "", "", true);
                         else
                             l_ok = SqlConn.RestoreDb(l_file, App.GetAppDBPath(), m_DbName, "", m_Instance, "", "", true, true);

@@ -128,7 +128,7 @@ namespace eldaVex.SysManage {
 			foreach (System.Data.DataRow dr in m_dtUser.Rows)
 			{
 				kp = new KeyValuePairEx<System.Data.DataRow, string>(dr,
-					dr["V_Name"].ToString());
+					dr["Name"].ToString());
 
 				m_vUserTemp = eldaVex.Data.DataCRUD.GetUserInfo(dr);
 				if (m_vUserTemp.Visible == 0)
@@ -165,15 +165,12 @@ namespace eldaVex.SysManage {
 
 			foreach (System.Data.DataRow dr in m_dtLocations.Rows)
 			{
-				if ((int)dr[""] == 0)
-					continue;
-
 				if (!user.CanUseWarehouse((int)dr["ID"]))
 					continue;
 
 				ZalneNex.Utility.KeyValuePairEx<System.Data.DataRow, string> kpBranch =
 					new ZalneNex.Utility.KeyValuePairEx<System.Data.DataRow, string>(dr,
-					dr["V_Name"].ToString());
+					dr["Name"].ToString());
 
 				cboLocation.Properties.Items.Add(kpBranch);
 

@@ -22,10 +22,9 @@ namespace eldaVex.SysManage.Upgrade
 
         public override string Version
         {
-            // Version is the type name minus the base-name prefix, with underscores turned to
-            // dots. A prefix of "VersionStatus_" gives "1.10", so renaming the class changes the
-            // version.
-            get { return this.GetType().Name.Remove(0, m_strBaseName.Length).Replace('_','.'); }
+            // Version is the type name minus the "VersionStatus_" prefix, with underscores turned
+            // to dots, giving "1.10", so renaming the class changes the version.
+            get { return this.GetType().Name.Remove(0, "VersionStatus_".Length).Replace('_','.'); }
         }
 
         /// <summary>
