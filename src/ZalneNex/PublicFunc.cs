@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Media;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
 
@@ -122,6 +123,90 @@ namespace ZalneNex
             Process p = Process.Start(strFile, string.Join(" ", args ?? new string[0]));
             if (bWait && p != null)
                 p.WaitForExit();
+        }
+        /// <summary>用默认浏览器打开网址</summary>
+        public static void ExecWeb(string strUrl)
+        {
+            Process.Start(strUrl);
+        }
+
+        /// <summary>复制文本到剪贴板，失败时返回 false</summary>
+        public static bool CopyText(string strText)
+        {
+            try
+            {
+                Clipboard.SetText(strText);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ShowLog(ex, MethodBase.GetCurrentMethod());
+                return false;
+            }
+        }
+
+        /// <summary>深复制一个可序列化（[Serializable]）的对象</summary>
+        public static object DeepClone(object obj)
+        {
+            BinaryFormatter bf = new BinaryFormatter();
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bf.Serialize(ms, obj);
+                ms.Position = 0;
+                return bf.Deserialize(ms);
+            }
+        }
+
+        private static Stopwatch m_Watch = new Stopwatch();
+
+        /// <summary>开始计时</summary>
+        public static void BeginRecordTime()
+        {
+            m_Watch.Restart();
+        }
+
+        /// <summary>把 BeginRecordTime 以来的毫秒数写进日志</summary>
+        public static void EndRecordTimeOutput()
+        {
+            m_Watch.Stop();
+            ShowLog(new StackFrame(1).GetMethod(), m_Watch.ElapsedMilliseconds + " ms");
+        }
+
+        // GB2312 一级汉字按拼音排序，每个声母的第一个汉字的区位码（高字节*256+低字节）
+        private static readonly int[] m_PinyinCode = { 45217, 45253, 45761, 46318, 46826, 47010, 47297, 47614, 48119, 49062, 49324,
+            49896, 50371, 50614, 50622, 50906, 51387, 51446, 52218, 52698, 52980, 53689, 54481, 55290 };
+        private const string PINYIN_LETTERS = "ABCDEFGHJKLMNOPQRSTWXYZ";
+
+        /// <summary>
+        /// 汉字转成拼音首字母（大写），用于按简码查找；其他字符原样保留，查不到的汉字略去。
+        /// </summary>
+        public static string Get拼音简码(string strText)
+        {
+            if (string.IsNullOrEmpty(strText))
+                return "";
+            Encoding gb2312 = Encoding.GetEncoding(936);
+            StringBuilder sb = new StringBuilder();
+            foreach (char c in strText)
+            {
+                if (c < 0x80)
+                {
+                    sb.Append(char.ToUpper(c));
+                    continue;
+                }
+                byte[] b = gb2312.GetBytes(c.ToString());
+                if (b.Length != 2)
+                    continue;
+                int nCode = b[0] * 256 + b[1];
+                for (int i = 0; i < PINYIN_LETTERS.Length; i++)
+                {
+                    if (nCode >= m_PinyinCode[i] && nCode < m_PinyinCode[i + 1])
+                    {
+                        sb.Append(PINYIN_LETTERS[i]);
+                        break;
+                    }
+                }
+            }
+            return sb.ToString();
         }
     }
 }
