@@ -4,15 +4,12 @@ using System.Data;
 using System.Collections;
 using System.Runtime.CompilerServices;
 
-using ZalneNex.Db.Xpo;
 
 using ZalneNex;
 using ZalneNex.Db;
-using ZalneNex.GP3;
 
 
 using eldaVex.Data.Model;
-using eldaVex.GP3;
 
 namespace eldaVex.Data
 {

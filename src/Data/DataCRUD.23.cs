@@ -7,7 +7,6 @@ using ZalneNex;
 using System.Data;
 using eldaVex.Data.Model;
 using System.Windows.Forms;
-using eldaVex.UserControls;
 using DevExpress.XtraEditors;
 using eldaVex;
 

@@ -105,7 +105,7 @@ namespace eldaVex.Data
             return dt;
         }
 
-        private static string EscapeSqlText(string strValue)
+        private static string EscapeSqlText_29(string strValue)
         {
             // Doubles single quotes so the value can sit inside a '...' SQL literal. Null passes
             // through unchanged.

@@ -4,7 +4,7 @@ using eldaVex.Data.Model;
 
 namespace eldaVex.Data
 {
-    public class DataCRUD
+    public partial class DataCRUD
     {
         public static int SaveMovementInfo2(MovementInfo info)
         {

@@ -4,7 +4,6 @@ using System.Data.Common;
 
 using ZalneNex.Db;
 using ZalneNex.Utility;
-using ZalneNex.Win;
 using ZalneNex.Dev;
 
 using eldaVex;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ZalneNex;
 using eldaVex.Data.Model;
-using eldaVex.FormShows;
 using System.Runtime.CompilerServices;
 
 

@@ -4,10 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using ZalneNex.Db;
 using ZalneNex;
-using ZalneNex.Cs;
-using ZalneNex.Com;
-using ZalneNex.Serial;
-using ZalneNex.Security;
 using eldaVex.Data.Model;
 namespace eldaVex.Data
 {

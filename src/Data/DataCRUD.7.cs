@@ -4,7 +4,7 @@ using eldaVex.Data.Model;
 
 namespace eldaVex.Data
 {
-    public class DataCRUD
+    public partial class DataCRUD
     {
         /// <summary>
         /// 寤烘寔浣撳璞★紝浼犲叆DataRow

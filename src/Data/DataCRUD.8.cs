@@ -1,11 +1,8 @@
 using System;
-using ZalneNex.Dev.XPO;
 using DevExpress.Xpo;
 using System.Data;
 using eldaVex.Data.Model;
-using ZalneNex.Db.Sqlite;
 using System.Management;
-using System.Windows;
 using System.Security.Cryptography;
 #pragma warning disable
 namespace eldaVex.Data

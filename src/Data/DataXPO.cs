@@ -5,7 +5,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
 using System.Data.SqlClient;
 
-using S = ZalneNex.Db.Type;
 using ZalneNex.Db;
 
 using System.Data;

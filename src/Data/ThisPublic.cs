@@ -18,8 +18,6 @@ using ZalneNex.Dev;
 using ZalneNex.Print;
 using ZalneNex;
 using ZalneNex.Utility;
-using ZalneNex.Forms;
-using ZalneNex.Db.Base;
 using ZalneNex.Dev;
 
 

@@ -1,4 +1,3 @@
-using eldaVex.Data.Core;
 using System.Data.OleDb;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using System.Data;
 using System;
-using eldaVex.Utils;
 
 namespace eldaVex.Data.Model
 {

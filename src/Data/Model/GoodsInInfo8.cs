@@ -1,4 +1,3 @@
-using eldaVex.DLExt;
 using System;
 namespace eldaVex.Data.Model
 {
