@@ -41,12 +41,12 @@ namespace eldaVex
             // ReceiptPrinter; the keys, not the field names, must stay stable.
             ConfigClass.WriteConfig(("CardReceiptPrinter_DefaultFontSize"), m_ReceiptPrinter_DefaultFontSize.ToString());
             ConfigClass.WriteConfig(("PrintLenCharCount"), m_nPrintLenCharCount);
-            ConfigClass.WriteConfig(("PrintFont_Default_Name"), m_strPrintFont_Default_Name);
-            ConfigClass.WriteConfig(("CardReceiptPrinter_CustomFont_Title_Name"), m_ReceiptPrinter_CustomFont_Title_Name);
+            ConfigClass.WriteConfig(("PrintFont_Default_Name"), Instance.m_strPrintFont_Default_Name);
+            ConfigClass.WriteConfig(("CardReceiptPrinter_CustomFont_Title_Name"), Instance.m_ReceiptPrinter_CustomFont_Title_Name);
             // Font sizes are stored with the "0.0" format, keeping one decimal place, so 10.25 is
             // saved as "10.3" and 9 as "9.0". The separator follows the current culture.
-            ConfigClass.WriteConfig(("CardReceiptPrinter_CustomFont_Title_Size"), m_ReceiptPrinter_CustomFont_Title_Size.ToString("0.0"));
-            ConfigClass.WriteConfig(("CardReceiptPrinter_CustomFont_Title_Bold"), m_ReceiptPrinter_CustomFont_Title_Bold ? 1 : 0);
+            ConfigClass.WriteConfig(("CardReceiptPrinter_CustomFont_Title_Size"), Instance.m_ReceiptPrinter_CustomFont_Title_Size.ToString("0.0"));
+            ConfigClass.WriteConfig(("CardReceiptPrinter_CustomFont_Title_Bold"), Instance.m_ReceiptPrinter_CustomFont_Title_Bold ? 1 : 0);
             ConfigClass.WriteConfig(("CardReceiptPrinter_CustomFont_Info_Name"), m_ReceiptPrinter_CustomFont_Info_Name);
             ConfigClass.WriteConfig(("CardReceiptPrinter_CustomFont_Info_Size"), m_ReceiptPrinter_CustomFont_Info_Size.ToString("0.0"));
             ConfigClass.WriteConfig(("CardReceiptPrinter_CustomFont_Info_Bold"), m_ReceiptPrinter_CustomFont_Info_Bold ? 1 : 0);
@@ -131,13 +131,6 @@ namespace eldaVex
             ConfigClass.WriteConfig(("MemberCodeTag"), m_strMemberCodeTag);
             ConfigClass.WriteConfig(("PosCloseHide"), m_bPosCloseHide ? 1 : 0);
             ConfigClass.WriteConfig(("PosLock"), m_bPosLock ? 1 : 0);
-
-            // The client style and payment cases are written last, after all keys above, through
-            // separate calls. An exception in either leaves the keys above already written.
-            SaveClientStyle();
-            // Payment cases come from the shared GlobalUtils.objCaseList, so whatever that list
-            // holds at call time is what gets saved.
-            LocalClientModel.GetInstance().SavePosCaseConfig(GlobalUtils.objCaseList);
         }
     }
 }

@@ -7,7 +7,6 @@ using ZalneNex.Utility;
 using ZalneNex.Reg;
 
 using eldaVex.Data;
-using eldaVex.Device;
 
 namespace eldaVex
 {

@@ -1,11 +1,7 @@
-using DevExpress.XtraSplashScreen;
 using ZalneNex;
-using ZalneNex.IO;
 using ZalneNex.Reg;
 using eldaVex.Data;
-using eldaVex.Editor;
 using eldaVex.Utils;
-using NPOI.HSSF.UserModel;
 using System;
 
 namespace eldaVex

@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using ZalneNex.Cfg;
 using ZalneNex.Reg;
-using DevExpress.Xpo;
 using eldaVex.Data;
 
 namespace eldaVex
@@ -345,7 +344,9 @@ namespace eldaVex
             m_ReceiptPrinter_Name = "";
             m_ReportPrinter_Name = "";
             // Load runs after the receipt and report printer names are set to empty strings, so
-            // any value it reads replaces these defaults.
+            // any value it reads replaces these defaults; it reads them through Instance, which
+            // is this object from here on.
+            m_instance = this;
             Load();
 
 

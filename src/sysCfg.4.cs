@@ -24,10 +24,10 @@ namespace eldaVex
                 // This is an exact string comparison, unlike the Convert.ToInt32 flags. " 1" or
                 // "2" gives false here, while a non-numeric value cannot throw.
                 m_bPrintDefaultFont = (ZalneNex.Dev.AppCfg.Read("PrintDefaultFont", "1") == "1");
-                // Convert.ToSingle and float.ToString both use the current culture, so the default
+                // Convert.ToDecimal and decimal.ToString both use the current culture, so the default
                 // round-trips on this machine. A value written under a culture with another
                 // decimal separator may throw or parse to the wrong number.
-                m_ReceiptPrinter_DefaultFontSize = Convert.ToSingle(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_DefaultFontSize", m_ReceiptPrinter_DefaultFontSize.ToString()));
+                m_ReceiptPrinter_DefaultFontSize = Convert.ToDecimal(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_DefaultFontSize", m_ReceiptPrinter_DefaultFontSize.ToString()));
                 // Convert.ToInt32 throws FormatException on text like "1.0" or "yes". That aborts
                 // the rest of the outer block.
                 m_bClearWhenGoodsIn = 1 == Convert.ToInt32(ZalneNex.Dev.AppCfg.Read("ClearWhenGoodsIn", m_bClearWhenGoodsIn ? "1" : "0"));
@@ -46,17 +46,17 @@ namespace eldaVex
                 m_bPrintAssistantName = 1 == Convert.ToInt32(ZalneNex.Dev.AppCfg.Read("PrintAssistantName", m_bPrintAssistantName ? "1" : "0"));
                 m_bPrintSalerName = (1 == Convert.ToInt32(ZalneNex.Dev.AppCfg.Read("PrintSalerName", m_bPrintSalerName ? "1" : "0")));
 
-                m_ReceiptPrinter_CustomFont_Info_Size = Convert.ToSingle(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Info_Size", m_ReceiptPrinter_CustomFont_Info_Size.ToString()));
+                m_ReceiptPrinter_CustomFont_Info_Size = Convert.ToDecimal(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Info_Size", m_ReceiptPrinter_CustomFont_Info_Size.ToString()));
                 // A missing key always clears bold, whatever was set before.
                 m_ReceiptPrinter_CustomFont_Info_Bold = 1 == Convert.ToInt32(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Info_Bold", "0"));
                 m_ReceiptPrinter_CustomFont_Info_Name = ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Info_Name", m_ReceiptPrinter_CustomFont_Info_Name);
 
                 Instance.m_strPrintFont_Default_Name = ZalneNex.Dev.AppCfg.Read("PrintFont_Default_Name", Instance.m_strPrintFont_Default_Name);
-                Instance.m_ReceiptPrinter_CustomFont_Title_Size = Convert.ToSingle(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Title_Size", Instance.m_ReceiptPrinter_CustomFont_Title_Size.ToString()));
+                Instance.m_ReceiptPrinter_CustomFont_Title_Size = Convert.ToDecimal(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Title_Size", Instance.m_ReceiptPrinter_CustomFont_Title_Size.ToString()));
                 Instance.m_ReceiptPrinter_CustomFont_Title_Bold = 1 == Convert.ToInt32(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Title_Bold", "0"));
                 Instance.m_ReceiptPrinter_CustomFont_Title_Name = ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Title_Name", Instance.m_ReceiptPrinter_CustomFont_Title_Name);
 
-                m_ReceiptPrinter_CustomFont_Footer_Size = Convert.ToSingle(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Footer_Size", m_ReceiptPrinter_CustomFont_Footer_Size.ToString()));
+                m_ReceiptPrinter_CustomFont_Footer_Size = Convert.ToDecimal(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Footer_Size", m_ReceiptPrinter_CustomFont_Footer_Size.ToString()));
                 m_ReceiptPrinter_CustomFont_Footer_Bold = 1 == Convert.ToInt32(ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Footer_Bold", "0"));
                 m_ReceiptPrinter_CustomFont_Footer_Name = ZalneNex.Dev.AppCfg.Read("CardReceiptPrinter_CustomFont_Footer_Name", m_ReceiptPrinter_CustomFont_Footer_Name);
 
@@ -139,7 +139,7 @@ namespace eldaVex
                 }
                 catch (Exception ex)
                 {
-                    ZalneNex.Dev.Log.Log(ex.Message, "清单称参数配置", ZalneNex.Dev.MsgIcon.Error);
+                    ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), "清单称参数配置");
                 }
 
                 m_nBirthdayDaysAlarm = Convert.ToInt32(ZalneNex.Dev.AppCfg.Read("BirthdayDaysAlarm", m_nBirthdayDaysAlarm.ToString()));
@@ -165,7 +165,7 @@ namespace eldaVex
                 }
                 catch (Exception ex)
                 {
-                    ZalneNex.Dev.Log.Log(ex.Message, "仓库参数设置", ZalneNex.Dev.MsgIcon.Error);
+                    ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), "仓库参数设置");
                 }
 
                 m_bUseScannerSound = Convert.ToInt32(ZalneNex.Dev.AppCfg.Read("UseScannerSound", m_bUseScannerSound ? "1" : "0")) > 0;
@@ -213,7 +213,7 @@ namespace eldaVex
                 }
                 catch (Exception ex)
                 {
-                    ZalneNex.Dev.Log.Log(ex.Message, "仓库参数设置", ZalneNex.Dev.MsgIcon.Error);
+                    ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), "仓库参数设置");
                 }
 
                 //supermarket accountname configuration
@@ -232,7 +232,7 @@ namespace eldaVex
                 }
                 catch (Exception ex)
                 {
-                    ZalneNex.Dev.Log.Log(ex.Message, "基础参数设置", ZalneNex.Dev.MsgIcon.Error);
+                    ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), "基础参数设置");
                 }
 
                 //标签打印设置
@@ -245,7 +245,7 @@ namespace eldaVex
             {
                 // Only the message is logged. The outer failure is swallowed, and the caller
                 // cannot tell which settings were skipped.
-                ZalneNex.Dev.Log.Log(ex1.Message, "仓库参数配置CFG", ZalneNex.Dev.MsgIcon.Error);
+                ZalneNex.PublicFunc.ShowLog(ex1, System.Reflection.MethodBase.GetCurrentMethod(), "仓库参数配置CFG");
             }
 
             //上传下载参数配置

@@ -3,11 +3,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using ZalneNex.Db;
 using eldaVex.Data;
-using eldaVex.SysManage.Backup;
-using eldaVex.SysManage.Upgrade.VersionDifference;
 using ZalneNex.Dev.Utility;
 using System.Data.SqlClient;
-using eldaVex.SysManage.Upgrade.UpgradeInstall;
 
 namespace eldaVex.SysManage.Upgrade
 {
