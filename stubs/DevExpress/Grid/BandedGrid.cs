@@ -169,7 +169,21 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         internal override void WireView(DataGridView g, bool on)
         {
             base.WireView(g, on);
-            if (on) g.Paint += OnGridPaint; else g.Paint -= OnGridPaint;
+            if (on) { g.Paint += OnGridPaint; g.CellPainting += OnHeaderPainting; }
+            else { g.Paint -= OnGridPaint; g.CellPainting -= OnHeaderPainting; }
+        }
+
+        // Column captions go in the lower half of the header, under their band.
+        private void OnHeaderPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex != -1 || e.ColumnIndex < 0 || Bands.Count == 0 || !OptionsView.ShowBands) return;
+            DataGridView g = (DataGridView)sender;
+            e.PaintBackground(e.CellBounds, false);
+            int h = e.CellBounds.Height / 2;
+            Rectangle r = new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y + h, e.CellBounds.Width - 4, e.CellBounds.Height - h);
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(e.Value), e.CellStyle.Font ?? g.Font, r, e.CellStyle.ForeColor.IsEmpty ? SystemColors.ControlText : e.CellStyle.ForeColor,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
         }
 
         // Draws each band's caption across the top half of its columns' headers.

@@ -721,6 +721,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (now == m_prevFocused) return;
             int prev = m_prevFocused;
             m_prevFocused = now;
+            if (m_wired != null) m_wired.Invalidate();
             if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, now));
         }
 

@@ -380,6 +380,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         // Row and cell styles come from the RowStyle/RowCellStyle handlers, as the grid asks them for each cell.
         internal override void FormatCell(int rowHandle, GridColumn column, object value, DataGridViewCellStyle style)
         {
+            // An editable grid selects single cells; its focused row still shows as focused.
+            DataGridView g = Grid;
+            if (g != null && g.SelectionMode == DataGridViewSelectionMode.CellSelect && rowHandle == FocusedRowHandle && OptionsSelection.EnableAppearanceFocusedRow)
+            {
+                style.BackColor = Appearance.FocusedRow.Options.UseBackColor ? Appearance.FocusedRow.BackColor : SystemColors.GradientInactiveCaption;
+                if (Appearance.FocusedRow.Options.UseForeColor) style.ForeColor = Appearance.FocusedRow.ForeColor;
+            }
             if (RowStyle == null && RowCellStyle == null) return;
             AppearanceObject a = new AppearanceObject();
             if (RowStyle != null) RowStyle(this, new RowStyleEventArgs(rowHandle, a));
