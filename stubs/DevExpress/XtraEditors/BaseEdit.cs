@@ -149,6 +149,8 @@ namespace DevExpress.XtraEditors
         {
             m_inner = inner;
             inner.Dock = DockStyle.Fill;
+            // Enter moving to the next control is the editor's own key, ahead of the form's accept button.
+            inner.PreviewKeyDown += delegate (object s, PreviewKeyDownEventArgs e) { if (e.KeyCode == Keys.Enter && MovesOnEnter) e.IsInputKey = true; };
             inner.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
             inner.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
             inner.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
@@ -164,12 +166,14 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             m_properties.RaiseKeyDown(this, e);
-            if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter && Parent != null)
+            if (!e.Handled && MovesOnEnter && e.KeyCode == Keys.Enter && Parent != null)
             {
                 (TopLevelControl ?? Parent).SelectNextControl(m_inner ?? this, true, true, true, true);
                 e.Handled = e.SuppressKeyPress = true;
             }
         }
+
+        private bool MovesOnEnter { get { return EnterMoveNextControl && !(m_inner is TextBox && ((TextBox)m_inner).Multiline); } }
 
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); m_properties.RaiseKeyPress(this, e); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); m_properties.RaiseKeyUp(this, e); }
