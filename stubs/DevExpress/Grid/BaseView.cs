@@ -902,7 +902,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.CellParsing += OnCellParsing; g.DataError += OnDataError; g.CurrentCellDirtyStateChanged += OnDirtyStateChanged;
                 g.Scroll += OnScroll; g.EditingControlShowing += OnEditingControlShowing; g.ColumnWidthChanged += OnColumnWidthChanged;
                 g.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
-                g.CellDoubleClick += OnCellDoubleClick;
+                g.CellDoubleClick += OnCellDoubleClick; g.CellMouseUp += OnCellMouseUp;
             }
             else
             {
@@ -911,7 +911,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.CellParsing -= OnCellParsing; g.DataError -= OnDataError; g.CurrentCellDirtyStateChanged -= OnDirtyStateChanged;
                 g.Scroll -= OnScroll; g.EditingControlShowing -= OnEditingControlShowing; g.ColumnWidthChanged -= OnColumnWidthChanged;
                 g.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
-                g.CellDoubleClick -= OnCellDoubleClick;
+                g.CellDoubleClick -= OnCellDoubleClick; g.CellMouseUp -= OnCellMouseUp;
             }
             WireView(g, on);
         }
@@ -987,6 +987,13 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void OnRowCellClick(int rowHandle, GridColumn column) { }
 
         // Items shown without an in-place editor (check, picture) still hear the clicks on their cells.
+        private void OnCellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (e.RowIndex >= 0 && c != null && (c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemPictureEdit))
+                c.ColumnEdit.RaiseMouseUp(this, new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
+        }
+
         private void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             GridColumn c = ColumnAt(e.ColumnIndex);
