@@ -1,15 +1,22 @@
 // Stand-in for DevExpress: super tooltips (DevExpress.Utils), shown as the plain text of their items.
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 
 namespace DevExpress.Utils
 {
-    public abstract class BaseToolTipItem { }
+    public abstract class BaseToolTipItem
+    {
+        internal SuperToolTip Owner { get; set; }
+    }
 
     public class ToolTipItem : BaseToolTipItem
     {
-        public string Text { get; set; }
+        private string m_text;
+
+        // A new text is shown by the controls that use the owning tooltip.
+        public string Text { get { return m_text; } set { m_text = value; if (Owner != null) Owner.OnChanged(); } }
         public Image Image { get; set; }
         public int LeftIndent { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -20,15 +27,24 @@ namespace DevExpress.Utils
 
     public class ToolTipItemCollection : List<BaseToolTipItem>
     {
-        public new int Add(BaseToolTipItem item) { base.Add(item); return Count - 1; }
-        public ToolTipItem Add(string text) { ToolTipItem i = new ToolTipItem { Text = text }; base.Add(i); return i; }
+        private readonly SuperToolTip m_owner;
+
+        internal ToolTipItemCollection(SuperToolTip owner) { m_owner = owner; }
+
+        public new int Add(BaseToolTipItem item) { item.Owner = m_owner; base.Add(item); m_owner.OnChanged(); return Count - 1; }
+        public ToolTipItem Add(string text) { ToolTipItem i = new ToolTipItem { Text = text }; Add(i); return i; }
     }
 
     public class SuperToolTip
     {
-        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
+        public SuperToolTip() { Items = new ToolTipItemCollection(this); }
+
+        public ToolTipItemCollection Items { get; private set; }
         public DefaultBoolean AllowHtmlText { get; set; }
         public int MaxWidth { get; set; }
+
+        internal event EventHandler Changed;
+        internal void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
 
         // The text a plain WinForms tooltip shows for this super tooltip.
         public override string ToString()

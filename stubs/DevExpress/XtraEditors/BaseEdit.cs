@@ -16,9 +16,32 @@ namespace DevExpress.XtraEditors
         private string m_toolTip;
         private ToolTipController m_controller;
 
-        public SuperToolTip SuperTip { get { return m_superTip; } set { m_superTip = value; ShowToolTip(); } }
+        public SuperToolTip SuperTip
+        {
+            get { return m_superTip; }
+            set
+            {
+                if (m_superTip != null) m_superTip.Changed -= OnSuperTipChanged;
+                m_superTip = value;
+                if (value != null) value.Changed += OnSuperTipChanged;
+                ShowToolTip();
+            }
+        }
+
+        private void OnSuperTipChanged(object sender, EventArgs e) { ShowToolTip(); }
         public string ToolTip { get { return m_toolTip; } set { m_toolTip = value; ShowToolTip(); } }
-        public ToolTipController ToolTipController { get { return m_controller; } set { m_controller = value; ShowToolTip(); } }
+        public ToolTipController ToolTipController
+        {
+            get { return m_controller; }
+            set
+            {
+                ToolTip old = m_controller != null ? m_controller.Tip : s_toolTip;
+                old.SetToolTip(this, null);
+                foreach (Control c in Controls) old.SetToolTip(c, null);
+                m_controller = value;
+                ShowToolTip();
+            }
+        }
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
 
         // Shows the tooltip (plain or the text of the super tooltip) on this control and its parts.
