@@ -18,6 +18,7 @@ namespace DevExpress.XtraTreeList.Nodes
         internal object[] m_values = new object[0];
         internal DataRow m_row;
         internal bool m_expanded;
+        internal string m_link;
 
         internal TreeListNode(TreeList owner, int id)
         {

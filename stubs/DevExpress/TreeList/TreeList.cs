@@ -110,6 +110,7 @@ namespace DevExpress.XtraTreeList
             set
             {
                 if (m_table != null) Unhook(m_table);
+                m_table = null;
                 m_dataSource = value;
                 DataView dv = value as DataView;
                 m_table = dv != null ? dv.Table : value as DataTable;
@@ -272,25 +273,30 @@ namespace DevExpress.XtraTreeList
 
         // ---- bound mode ---------------------------------------------------------------------------------------
 
-        private void Hook(DataTable t)
+        private DataView HookedView { get { return m_dataSource as DataView ?? (m_table == null ? null : m_table.DefaultView); } }
+
+        private void Hook(DataTable t) { HookedView.ListChanged += OnListChanged; }
+        private void Unhook(DataTable t) { HookedView.ListChanged -= OnListChanged; }
+
+        // A changed row keeps its node unless its key or parent link changed; other changes relink the tree.
+        private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            t.RowChanged += OnRowChanged; t.RowDeleted += OnRowDeleted; t.ColumnChanged += OnColumnChanged; t.TableCleared += OnTableCleared;
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < HookedView.Count)
+            {
+                DataRow r = HookedView[e.NewIndex].Row;
+                TreeListNode n;
+                if (m_byRow.TryGetValue(r, out n) && n.m_link == LinkOf(r)) { n.UpdateText(); return; }
+            }
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorChanged
+                || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted) return;
+            Rebuild();
         }
 
-        private void Unhook(DataTable t)
+        private string LinkOf(DataRow r)
         {
-            t.RowChanged -= OnRowChanged; t.RowDeleted -= OnRowDeleted; t.ColumnChanged -= OnColumnChanged; t.TableCleared -= OnTableCleared;
-        }
-
-        private void OnRowChanged(object sender, DataRowChangeEventArgs e) { if (e.Action == DataRowAction.Add || e.Action == DataRowAction.Rollback) Rebuild(); }
-        private void OnRowDeleted(object sender, DataRowChangeEventArgs e) { Rebuild(); }
-        private void OnTableCleared(object sender, DataTableClearEventArgs e) { Rebuild(); }
-
-        private void OnColumnChanged(object sender, DataColumnChangeEventArgs e)
-        {
-            if (e.Column.ColumnName == KeyFieldName || e.Column.ColumnName == ParentFieldName) { Rebuild(); return; }
-            TreeListNode n;
-            if (m_byRow.TryGetValue(e.Row, out n)) n.UpdateText();
+            if (r.RowState == DataRowState.Deleted || r.RowState == DataRowState.Detached) return null;
+            return (m_table.Columns.Contains(KeyFieldName) ? Convert.ToString(r[KeyFieldName]) : "") + "\n"
+                + (m_table.Columns.Contains(ParentFieldName) ? Convert.ToString(r[ParentFieldName]) : "");
         }
 
         // Links the table's rows into nodes (reusing a row's node object), keeping focus and expanded nodes.
@@ -316,6 +322,7 @@ namespace DevExpress.XtraTreeList
                 {
                     TreeListNode n;
                     if (!keep.TryGetValue(r, out n)) n = new TreeListNode(this, m_nextId++) { m_row = r };
+                    n.m_link = LinkOf(r);
                     n.TreeNode.Remove();
                     n.TreeNode.Nodes.Clear();
                     n.Nodes.ClearSilent();
