@@ -1044,6 +1044,8 @@ namespace DevExpress.XtraGrid.Views.Base
             base.OnGridKeyDown(s, e);
             if (e.Handled) return;
             if (e.KeyCode == Keys.Delete && e.Control && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True) { DeleteSelectedRows(); e.Handled = true; }
+            // Enter opens the focused cell's editor instead of moving to the next row.
+            else if (e.KeyCode == Keys.Enter && e.Modifiers == Keys.None) { e.Handled = true; if (!m_wired.ReadOnly) ShowEditor(); }
         }
 
         internal void BestFitColumn(GridColumn c)
