@@ -280,6 +280,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView g = m_wired;
             if (g == null || m_update > 0 || !m_attached) return;
             HideEditor();
+            if (g.IsCurrentCellInEditMode) g.EndEdit();
             bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
             g.ReadOnly = !editable;
             g.MultiSelect = OptionsSelectionCore.MultiSelect;
