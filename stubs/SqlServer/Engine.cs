@@ -27,7 +27,7 @@ namespace SqlServerStandIn
         long m_tranId;
         bool m_noCount, m_fmtOnly;
         Dictionary<string, Dictionary<string, string>> m_cols;
-        Dictionary<string, string[]> m_funcs;
+        Dictionary<string, string[]> m_funcs, m_views;
         static long s_tranSeq;
         static readonly object s_lock = new object();
 
@@ -63,7 +63,7 @@ namespace SqlServerStandIn
             m_conn = Connect(file);
             Database = Path.GetFileNameWithoutExtension(file);
             m_cols = null;
-            m_funcs = null;
+            m_funcs = m_views = null;
         }
 
         // A new database gets the schema of db/schema.sql, batch by batch, in one transaction.
@@ -166,7 +166,7 @@ namespace SqlServerStandIn
                     if (Convert.ToInt32(Eval(args[1], sc)) >= 11) throw new TsqlException(50000, Convert.ToString(Eval(args[0], sc)));
                     return;
                 case "EXEC": case "EXECUTE": ExecStmt(t, sc); return;
-                case "CREATE": case "ALTER": case "DROP": Ddl(t, sc); m_cols = null; m_funcs = null; return;
+                case "CREATE": case "ALTER": case "DROP": Ddl(t, sc); m_cols = null; m_funcs = m_views = null; return;
                 case "BACKUP": case "RESTORE": case "DBCC": Admin(t, sc); return;
                 case "WHILE": throw new TsqlException(40000, "WHILE is not supported by the SQL Server stand-in.");
             }
@@ -176,6 +176,7 @@ namespace SqlServerStandIn
         void Query(List<Tok> t, Scope sc)
         {
             var h = t[0].U;
+            if (h == "INSERT" || h == "UPDATE" || h == "DELETE") t = ThroughViews(t);
             if (m_fmtOnly && h != "SELECT") return;
             var items = h == "SELECT" ? TSql.SelectItems(t) : null;
             List<string> assign = null;
@@ -430,6 +431,54 @@ namespace SqlServerStandIn
             Out.Add(new EnvInfo { Type = 10, Descriptor = m_tranId });
         }
 
+        // A simple view (one table, no grouping) takes INSERT/UPDATE/DELETE as SQL Server allows:
+        // the statement is pointed at its table, the view's column names at the table's.
+        List<Tok> ThroughViews(List<Tok> t)
+        {
+            if (m_views == null)
+            {
+                m_views = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
+                if (HasTable("_tsql_view"))
+                    using (var c = new SQLiteCommand("SELECT name, base, map FROM _tsql_view", m_conn))
+                    using (var r = c.ExecuteReader()) while (r.Read()) m_views[r.GetString(0)] = new[] { r.GetString(1), r.GetString(2) };
+            }
+            for (int n = 0; n < 5; n++)
+            {
+                var at = t.Count > 2 && (t[1].Is("INTO", "FROM") || t[0].Is("DELETE") && t[1].Is("TOP")) ? 2 : 1;
+                if (t.Count > at + 2 && t[at].U == "DBO" && t[at + 1].Is(".")) at += 2;
+                if (at >= t.Count || !m_views.TryGetValue(t[at].S, out var v)) return t;
+                var map = v[1].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split('=')).ToDictionary(x => x[0], x => x[1], StringComparer.OrdinalIgnoreCase);
+                t = t.Select((x, i) => i == at ? new Tok { K = K.QWord, S = v[0] }
+                    : (x.K == K.Word || x.K == K.QWord) && map.TryGetValue(x.S, out var col) && !(i + 1 < t.Count && t[i + 1].Is("(")) ? new Tok { K = x.K, S = col } : x).ToList();
+            }
+            return t;
+        }
+
+        void SaveView(string name, List<Tok> sel)
+        {
+            NonQuery("CREATE TABLE IF NOT EXISTS _tsql_view(name TEXT PRIMARY KEY COLLATE NOCASE, base TEXT, map TEXT)");
+            NonQuery("DELETE FROM _tsql_view WHERE name = @n", name);
+            var items = TSql.SelectItems(sel) ?? TSql.SelectItems(sel.Where((x, i) => !(x.Is("*") || x.Is(".") && i + 1 < sel.Count && sel[i + 1].Is("*"))).ToList());
+            var from = sel.FindIndex(x => x.Is("FROM"));
+            if (sel.Count == 0 || !sel[0].Is("SELECT") || from < 0 || sel[1].Is("DISTINCT", "TOP") ||
+                sel.Skip(from).Any(x => x.Is("JOIN", "UNION", "GROUP", "(", ","))) return;
+            var table = sel[from + 1].U == "DBO" ? sel[from + 3].S : sel[from + 1].S;
+            var map = new List<string>();
+            foreach (var it in items.Where(x => x.Count > 0))
+            {
+                var e = TSql.StripAlias(it, out var alias);
+                var col = e[e.Count - 1].S;
+                if (alias != null && !alias.Equals(col, StringComparison.OrdinalIgnoreCase) && (e.Count == 1 || e.Count == 3 && e[1].Is("."))) map.Add(alias + "=" + col);
+            }
+            using (var c = new SQLiteCommand("INSERT INTO _tsql_view VALUES(@n, @b, @m)", m_conn))
+            {
+                c.Parameters.Add(new SQLiteParameter("@n", name));
+                c.Parameters.Add(new SQLiteParameter("@b", table));
+                c.Parameters.Add(new SQLiteParameter("@m", string.Join(";", map)));
+                c.ExecuteNonQuery();
+            }
+        }
+
         // ---- procedures ----
         void ExecStmt(List<Tok> t, Scope sc)
         {
@@ -552,6 +601,7 @@ namespace SqlServerStandIn
                     var a = FindAs(t, k);
                     if (h == "ALTER") NonQuery("DROP VIEW IF EXISTS " + Q(name));
                     NonQuery("CREATE VIEW " + Q(name) + " " + TSql.Rw(t.GetRange(k, a - k), cx) + " AS " + TSql.Rw(t.GetRange(a + 1, t.Count - a - 1), cx));
+                    SaveView(name, t.GetRange(a + 1, t.Count - a - 1));
                     return;
                 case "CREATE PROCEDURE": case "ALTER PROCEDURE":
                     name = ObjName(t, i + 1, out k);
@@ -622,6 +672,7 @@ namespace SqlServerStandIn
                             NonQuery("DELETE FROM _tsql_proc WHERE name = @n COLLATE NOCASE", nm);
                         }
                         else NonQuery("DROP " + what + (ifExists ? " IF EXISTS " : " ") + Q(nm));
+                        if (what == "VIEW" && HasTable("_tsql_view")) NonQuery("DELETE FROM _tsql_view WHERE name = @n COLLATE NOCASE", nm);
                     }
                     return;
                 case "ALTER TABLE":

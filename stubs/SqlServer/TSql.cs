@@ -112,6 +112,7 @@ namespace SqlServerStandIn
 
         static Stmt ParseStmt(List<Tok> t, ref int p)
         {
+            if (p >= t.Count) throw new TsqlException(102, "Incorrect syntax near the end of the input.", 15);
             if (t[p].Is(";")) { p++; return null; }
             if (t[p].Is("BEGIN") && !(p + 1 < t.Count && t[p + 1].Is("TRAN", "TRANSACTION", "DISTRIBUTED")))
             {
