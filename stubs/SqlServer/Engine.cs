@@ -218,7 +218,7 @@ namespace SqlServerStandIn
                 var id = 1;
                 foreach (var n in DatabaseNames()) NonQuery("INSERT INTO temp.sysdatabases VALUES(@n, " + id++ + ")", n);
             }
-            var sql = TSql.Rw(t, Ctx(t));
+            var sql = TSql.Rw(t, Ctx(t, sc));
             var cmd = new SQLiteCommand(sql, m_conn);
             foreach (var v in t.Where(x => x.K == K.Var && !x.S.StartsWith("@@")).Select(x => x.S).Distinct())
             {
@@ -367,7 +367,7 @@ namespace SqlServerStandIn
             }
         }
 
-        TSql.Ctx Ctx(List<Tok> t) => new TSql.Ctx { Db = Database, TranCount = m_tran, ColType = ColTypeFor(t), Udf = Udf };
+        TSql.Ctx Ctx(List<Tok> t, Scope sc = null) => new TSql.Ctx { Db = Database, TranCount = m_tran, ColType = ColTypeFor(t), Udf = Udf, VarType = v => sc == null ? null : VarType(sc, v) };
 
         // A user function kept by CREATE FUNCTION: { params, return type, body }.
         string[] Udf(string name)

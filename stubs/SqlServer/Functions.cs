@@ -158,7 +158,7 @@ namespace SqlServerStandIn
                 case "int": case "bigint": case "smallint": case "tinyint":
                     return v is string s ? (long)decimal.Parse(s.Trim(), Inv) : (long)Convert.ToDouble(v, Inv);
                 case "bit": return Convert.ToDouble(v, Inv) != 0 ? 1L : 0L;
-                case "decimal": return (double)Math.Round(Convert.ToDecimal(v, Inv), c.Scale);
+                case "decimal": return (double)Math.Round(Convert.ToDecimal(v, Inv), c.Scale, MidpointRounding.AwayFromZero);
                 case "float": case "real": return Convert.ToDouble(v, Inv);
                 case "datetime": return t.StartsWith("date") && !t.StartsWith("datetime") ? ToDate(v).ToString("yyyy-MM-dd", Inv) : DateText(ToDate(v));
                 case "varbinary": return v;

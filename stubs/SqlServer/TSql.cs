@@ -37,7 +37,7 @@ namespace SqlServerStandIn
                 if (c == '/' && i + 1 < n && s[i + 1] == '*') { var e = s.IndexOf("*/", i + 2); i = e < 0 ? n : e + 2; continue; }
                 int st = i;
                 if ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\'') { i++; c = '\''; }
-                if (c == '\'' || c == '[' || c == '"')
+                if (c == '\'' || c == '[' || c == '"' || c == '`')
                 {
                     char close = c == '[' ? ']' : c;
                     var sb = new StringBuilder();
@@ -192,7 +192,8 @@ namespace SqlServerStandIn
             public string Db;
             public int TranCount;
             public Func<string, string> ColType;   // column name -> declared type, or null
-            public Func<string, string[]> Udf;     // function name -> { params, body }, or null
+            public Func<string, string[]> Udf;
+            public Func<string, string> VarType;     // function name -> { params, body }, or null
         }
 
         // Moves TOP n to LIMIT n at the end of its SELECT.
@@ -206,7 +207,7 @@ namespace SqlServerStandIn
                 List<Tok> n;
                 if (t[i + 1].Is("(")) { int d = 1; while (d > 0) { if (t[e].Is("(")) d++; else if (t[e].Is(")")) d--; e++; } n = t.GetRange(i + 2, e - i - 3); }
                 else n = new List<Tok> { t[i + 1] };
-                if (e < t.Count && t[e].Is("PERCENT")) e++;
+                if (e < t.Count && t[e].Is("PERCENT")) { t.RemoveRange(i, e + 1 - i); continue; }
                 int end = e, depth = 0;
                 for (; end < t.Count; end++)
                 {
@@ -329,7 +330,7 @@ namespace SqlServerStandIn
                     if (Fn.TryGetValue(u, out var f)) { W(f); continue; }
                 }
                 if (Hints.Contains(u)) continue;
-                if (u == "INSERT" && next != null && !next.Is("INTO")) { W("INSERT INTO"); continue; }
+                if (u == "INSERT" && next != null && !next.Is("INTO", "OR")) { W("INSERT INTO"); continue; }
                 if (u == "DELETE" && next != null && !next.Is("FROM")) { W("DELETE FROM"); continue; }
                 if (u == "TRUNCATE" && next != null && next.Is("TABLE")) { W("DELETE FROM"); i++; continue; }
                 W(x.S);
@@ -368,6 +369,7 @@ namespace SqlServerStandIn
             if (i < 0 || i >= t.Count) return false;
             var x = t[i];
             if (x.K == K.Str) return true;
+            if (x.K == K.Var) { var vt = cx.VarType?.Invoke(x.S); return vt != null && Column.FromDecl("", vt)?.Type == "nvarchar"; }
             if (!right && x.Is(")"))
             {
                 int d = 0, j = i;

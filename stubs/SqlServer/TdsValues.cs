@@ -57,7 +57,7 @@ namespace SqlServerStandIn
                     case "smallint": return System.Convert.ToInt16(Num(v), ci);
                     case "tinyint": return System.Convert.ToByte(Num(v), ci);
                     case "bit": return System.Convert.ToDouble(Num(v), ci) != 0;
-                    case "decimal": return Math.Round(System.Convert.ToDecimal(Num(v), ci), Scale);
+                    case "decimal": return Math.Round(System.Convert.ToDecimal(Num(v), ci), Scale, MidpointRounding.AwayFromZero);
                     case "float": return System.Convert.ToDouble(v, ci);
                     case "real": return System.Convert.ToSingle(v, ci);
                     case "datetime": return v is DateTime d ? d : Functions.ToDate(v);
