@@ -451,6 +451,7 @@ namespace SqlServerStandIn
             }
             if (e.Count == 3 && e[1].Is(".") && e[2].K != K.Op) return colType(e[2].S);
             if (e[0].Is("(") && Close(e, 0) == e.Count - 1) return InferType(e.GetRange(1, e.Count - 2), colType, varType);
+            if (e[0].Is("SELECT")) { var items = SelectItems(e); return items == null ? null : InferType(StripAlias(items[0], out _), colType, varType); }
             if (e[0].Is("CASE"))
             {
                 int th = e.FindIndex(x => x.Is("THEN")), d = 0, j = th + 1;
