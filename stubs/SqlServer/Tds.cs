@@ -265,7 +265,7 @@ namespace SqlServerStandIn
             w.Write((byte)0x81); w.Write((ushort)rs.Columns.Count);
             foreach (var c in rs.Columns)
             {
-                w.Write(0); w.Write((ushort)0x0001);
+                w.Write(0); w.Write((ushort)(c.Identity ? 0x0011 : 0x0001));
                 TdsValues.WriteTypeInfo(w, c, Collation);
                 BVarChar(w, c.Name);
             }

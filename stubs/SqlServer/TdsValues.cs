@@ -12,12 +12,12 @@ namespace SqlServerStandIn
     {
         public string Name, Type = "nvarchar";   // int bigint smallint tinyint bit decimal float real datetime nvarchar varbinary uniqueidentifier
         public byte Precision = 38, Scale = 6;
-        public bool Max;
+        public bool Max, Identity;
 
         // From a declared T-SQL type text such as "nvarchar(50)", "decimal(18,4)", "INTEGER".
         public static Column FromDecl(string name, string decl)
         {
-            var c = new Column { Name = name };
+            var c = new Column { Name = name, Identity = decl == "INTEGER" };   // an IDENTITY column (see Engine.ColumnDef)
             var t = (decl ?? "").Trim().ToLowerInvariant();
             var args = "";
             var p = t.IndexOf('(');
