@@ -100,10 +100,14 @@ namespace SqlServerStandIn
             m_conn = null;
         }
 
-        public void Reset()
+        // A pooled connection taken again: as at login.
+        public void Reset(string loginDb)
         {
             if (m_tran > 0) { NonQuery("ROLLBACK"); m_tran = 0; }
             m_noCount = m_fmtOnly = false;
+            if (Database.Equals(loginDb, StringComparison.OrdinalIgnoreCase)) return;
+            Open(loginDb);
+            Out.Add(new EnvInfo { Type = 1, Database = Database });
         }
 
         // A SQLite error in SQL Server's words.
@@ -214,9 +218,9 @@ namespace SqlServerStandIn
         {
             if (t.Any(x => x.U == "SYSDATABASES" || x.U == "DATABASES"))
             {
-                NonQuery("CREATE TEMP TABLE IF NOT EXISTS sysdatabases(name nvarchar(128) COLLATE NOCASE, dbid int); DELETE FROM temp.sysdatabases");
+                NonQuery("CREATE TEMP TABLE IF NOT EXISTS sysdatabases(name nvarchar(128) COLLATE NOCASE, dbid int, database_id int); DELETE FROM temp.sysdatabases");
                 var id = 1;
-                foreach (var n in DatabaseNames()) NonQuery("INSERT INTO temp.sysdatabases VALUES(@n, " + id++ + ")", n);
+                foreach (var n in DatabaseNames()) { NonQuery("INSERT INTO temp.sysdatabases VALUES(@n, " + id + ", " + id + ")", n); id++; }
             }
             var sql = TSql.Rw(t, Ctx(t, sc));
             var cmd = new SQLiteCommand(sql, m_conn);
@@ -411,7 +415,7 @@ namespace SqlServerStandIn
         {
             if (m_tran++ > 0) return;
             NonQuery("BEGIN");
-            m_tranId = ++s_tranSeq;
+            m_tranId = System.Threading.Interlocked.Increment(ref s_tranSeq);
             Out.Add(new EnvInfo { Type = 8, Descriptor = m_tranId });
         }
 

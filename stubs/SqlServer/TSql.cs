@@ -162,6 +162,7 @@ namespace SqlServerStandIn
                 var prev = t[p - 1];
                 var u = x.U;
                 if (u == "END" && cases > 0) { cases--; continue; }
+                if (u == "ELSE" && cases > 0) continue;
                 if (u == "WITH") continue;
                 if (u == "SELECT" && (prev.Is("UNION", "ALL", "EXCEPT", "INTERSECT") || (head == "INSERT" && !sawValues) || head == "WITH")) continue;
                 if (u == "SET" && head == "UPDATE" && !sawSet) { sawSet = true; continue; }

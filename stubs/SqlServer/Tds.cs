@@ -14,6 +14,7 @@ namespace SqlServerStandIn
         readonly Stream m_net;
         int m_packetSize = 4096;
         Engine m_db;
+        string m_loginDb;
         static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };   // SQL_Latin1_General_CP1_CI_AS
 
         public TdsSession(TcpClient c) { m_client = c; m_net = c.GetStream(); }
@@ -26,7 +27,7 @@ namespace SqlServerStandIn
                 {
                     var msg = ReadMessage(out var type, out var status);
                     if (msg == null) break;
-                    if ((status & 0x18) != 0 && m_db != null) m_db.Reset();   // pooled connection reused
+                    if ((status & 0x18) != 0 && m_db != null) m_db.Reset(m_loginDb);   // pooled connection reused
                     var r = new BinaryReader(new MemoryStream(msg, 0, msg.Length, false, true), Encoding.Unicode);
                     if (type == 0x12) PreLogin();
                     else if (type == 0x10) { if (!Login(r)) break; }
@@ -132,7 +133,7 @@ namespace SqlServerStandIn
                 Send(w => { Error(w, 18456, 14, "Login failed for user '" + user + "'."); Done(w, 0xFD, 0x02, 0, -1); });
                 return false;
             }
-            try { m_db = new Engine(string.IsNullOrEmpty(database) ? "master" : database); }
+            try { m_db = new Engine(string.IsNullOrEmpty(database) ? "master" : database); m_loginDb = m_db.Database; }
             catch (TsqlException e)
             {
                 Send(w => { Error(w, e.Number, 14, e.Message); Done(w, 0xFD, 0x02, 0, -1); });
@@ -202,7 +203,6 @@ namespace SqlServerStandIn
         void Respond(bool rpc, Action work)
         {
             TsqlException err = null;
-            m_db.Out.Clear();
             try { work(); }
             catch (TsqlException e) { err = e; }
             catch (Exception e) { err = Engine.Map(e); }
