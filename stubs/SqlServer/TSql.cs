@@ -147,7 +147,7 @@ namespace SqlServerStandIn
             var head = t[p].U;
             var whole = head == "CREATE" || head == "ALTER";
             if (whole && p + 1 < t.Count && t[p + 1].Is("TABLE", "INDEX", "UNIQUE", "CLUSTERED", "NONCLUSTERED", "DATABASE")) whole = false;
-            bool sawSet = false, sawValues = false;
+            bool sawSet = false, sawValues = false, sawSelect = false;
             p++;
             for (; p < t.Count; p++)
             {
@@ -164,7 +164,8 @@ namespace SqlServerStandIn
                 if (u == "END" && cases > 0) { cases--; continue; }
                 if (u == "ELSE" && cases > 0) continue;
                 if (u == "WITH") continue;
-                if (u == "SELECT" && (prev.Is("UNION", "ALL", "EXCEPT", "INTERSECT") || (head == "INSERT" && !sawValues) || head == "WITH")) continue;
+                if (u == "SELECT" && (prev.Is("UNION", "ALL", "EXCEPT", "INTERSECT") || head == "WITH")) continue;
+                if (u == "SELECT" && head == "INSERT" && !sawValues && !sawSelect) { sawSelect = true; continue; }
                 if (u == "SET" && head == "UPDATE" && !sawSet) { sawSet = true; continue; }
                 if ((u == "DELETE" || u == "UPDATE") && prev.Is("ON")) continue;
                 if (u == "IF" && prev.Is("TABLE", "VIEW", "PROC", "PROCEDURE", "INDEX", "DATABASE")) continue;
