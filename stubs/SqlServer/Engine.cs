@@ -778,7 +778,8 @@ namespace SqlServerStandIn
             }
             if (seed != null) return Q(d[0].S) + " INTEGER PRIMARY KEY AUTOINCREMENT " + string.Join(" ", rest);
             var isText = type.Contains("char") || type.Contains("text") || type == "sysname";
-            return Q(d[0].S) + " " + type + (isText ? " COLLATE NOCASE " : " ") + string.Join(" ", rest);
+            var isDate = type.StartsWith("date") || type == "smalldatetime";
+            return Q(d[0].S) + " " + type + (isText ? " COLLATE NOCASE " : isDate ? " COLLATE TSQLDATE " : " ") + string.Join(" ", rest);
         }
 
         // ---- BACKUP / RESTORE / DBCC ----

@@ -60,8 +60,18 @@ namespace SqlServerStandIn
             All["tsql_convert"] = a => Convert_(a[0].ToString(), a[1], a.Length > 2 ? a[2] : null);
         }
 
+        // datetime columns compare as dates, whatever text form a value was written in.
+        static string DateKey(string s)
+        {
+            if (s.Length >= 10 && s[4] == '-' && s[7] == '-' && char.IsDigit(s[0]))
+                return s.Length >= 23 ? s.Replace('T', ' ') : s.Replace('T', ' ') + "0000-00-00 00:00:00.000".Substring(s.Length);
+            try { return DateText(ToDate(s)); } catch (FormatException) { return s; }
+        }
+
         public static void Bind(SQLiteConnection c)
         {
+            c.BindFunction(new SQLiteFunctionAttribute("TSQLDATE", 0, FunctionType.Collation),
+                new SQLiteCompareDelegate((n, a, b) => string.CompareOrdinal(DateKey(a), DateKey(b))), null);
             foreach (var f in All)
             {
                 var fn = f.Value;
