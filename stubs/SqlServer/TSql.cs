@@ -332,6 +332,7 @@ namespace SqlServerStandIn
                     if (Fn.TryGetValue(u, out var f)) { W(f); continue; }
                 }
                 if (Hints.Contains(u)) continue;
+                if (u == "COLLATE" && next != null && !next.Is("NOCASE", "BINARY", "RTRIM")) { i++; continue; }
                 if (u == "INSERT" && next != null && !next.Is("INTO", "OR")) { W("INSERT INTO"); continue; }
                 if (u == "DELETE" && next != null && !next.Is("FROM")) { W("DELETE FROM"); continue; }
                 if (u == "TRUNCATE" && next != null && next.Is("TABLE")) { W("DELETE FROM"); i++; continue; }
