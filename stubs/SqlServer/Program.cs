@@ -33,14 +33,15 @@ namespace SqlServerStandIn
             }
         }
 
-        // db/schema.sql of the repository, found upwards from the program's own folder.
+        // db/schema.sql of the repository, found upwards from the program's own folder (or the current one).
         static string FindSchema()
         {
-            for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                var f = Path.Combine(dir.FullName, "db", "schema.sql");
-                if (File.Exists(f)) return f;
-            }
+            foreach (var start in new[] { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory })
+                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+                {
+                    var f = Path.Combine(dir.FullName, "db", "schema.sql");
+                    if (File.Exists(f)) return f;
+                }
             return null;
         }
     }
