@@ -124,6 +124,7 @@ namespace SqlServerStandIn
                 var tc = Arg(":").Split('.');
                 return new TsqlException(515, "Cannot insert the value NULL into column '" + tc.Last() + "', table '" + tc[0] + "'; column does not allow nulls.");
             }
+            if (m.StartsWith("database is locked")) return new TsqlException(1222, "Lock request time out period exceeded.");
             if (m == "incomplete input") return new TsqlException(102, "Incorrect syntax near the end of the input.", 15);
             if (m.Contains("syntax error")) return new TsqlException(102, "Incorrect syntax near '" + (m.Contains("\"") ? m.Split('"')[1] : m) + "'.", 15);
             return new TsqlException(50000, m);
