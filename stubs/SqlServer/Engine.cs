@@ -415,7 +415,7 @@ namespace SqlServerStandIn
         void Begin()
         {
             if (m_tran++ > 0) return;
-            NonQuery("BEGIN");
+            NonQuery("BEGIN IMMEDIATE");   // the write lock up front: no stale-snapshot failure on a later write
             m_tranId = System.Threading.Interlocked.Increment(ref s_tranSeq);
             Out.Add(new EnvInfo { Type = 8, Descriptor = m_tranId });
         }
