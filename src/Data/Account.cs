@@ -83,7 +83,16 @@ namespace eldaVex.Data
         Others_Print = 601,
         Others_Export = 602,
         Others_Copy = 603,
-        Others_ConfigureColumn = 604
+        Others_ConfigureColumn = 604,
+        RegisterStockMovementsReturn,
+        RegisterStockMovementsSales,
+        RegisterLending,
+        Pos_LabelListTitle,
+        查询进销存信息,
+        FoodQuery,
+        会员流水浏览,
+        Report_type_1,
+        PurchWarehouse
     }
     #endregion
 
@@ -127,7 +136,11 @@ namespace eldaVex.Data
         Export,
         Copy,
         BrowseReport,
-        Others
+        Others,
+        SaleProcess,
+        CRM_Customer,
+        POS_VOID,
+        SYSTEM_SETTING
     }
     #endregion
 
@@ -207,7 +220,19 @@ namespace eldaVex.Data
         dqtGoodsID,
         dqtGoodsType,
         dqtPosID,
-        dqtStrValue
+        dqtStrValue,
+        ByStock,
+        SaleCrTime,
+        FromSaleBatch,
+        RechargeDetail,
+        Sales,
+        会员编号卡号电话,
+        PerVipId,
+        GoodsID,
+        Salesman,
+        Inputer,
+        供应商,
+        Detail
     }
 
     public enum DiscountType
@@ -235,7 +260,8 @@ namespace eldaVex.Data
         gcd_0,
         gcd_1,
         gcd_2,
-        gcd_3
+        gcd_3,
+        gcd_4
     }
 
     public enum GoodsDrawStatus
@@ -243,7 +269,8 @@ namespace eldaVex.Data
         新增 = 0,
         修改,
         保存,
-        审核
+        审核,
+        草稿
     }
 
     public enum GoodsPartInfo
@@ -309,7 +336,11 @@ namespace eldaVex.Data
         Card,
         Other,
         Free,
-        Debt
+        Debt,
+        Signing,
+        PayType_Null,
+        退款,
+        挂单
     }
 
     public enum PaymentType
@@ -333,7 +364,13 @@ namespace eldaVex.Data
     public enum SaleType
     {
         Sale = 0,
-        Refund
+        Refund,
+        Single,
+        MoreThanOne,
+        CASH,
+        CREDIT,
+        Earning,
+        Lotto
     }
 
     public enum StockQueryType
@@ -342,7 +379,9 @@ namespace eldaVex.Data
         Reference,
         Name,
         InnerCode,
-        Other
+        Other,
+        EQ_BarCode,
+        EQ_ProductID
     }
 
     public enum StocktakingStatus
@@ -350,7 +389,8 @@ namespace eldaVex.Data
         待盘 = 0,
         开始盘点,
         暂停盘点,
-        查看盘点
+        查看盘点,
+        开盘
     }
 
     public enum TaxSetupType
@@ -364,7 +404,9 @@ namespace eldaVex.Data
     {
         免税 = 0,
         价内税,
-        价外税
+        价外税,
+        价内,
+        价外
     }
 
     public enum UnboxType

@@ -100,7 +100,7 @@ namespace eldaVex.Data
             }
             // Each id was checked above to parse as an int, so only comma-separated integers reach
             // this text inside IN (...).
-            string str = string.Format("SELECT GoodsID, OutCount FROM GoodsOut WHERE ID IN ({0})", strIDs);
+            string str = string.Format("SELECT GoodsID, WarehouseID FROM GoodsOut WHERE ID IN ({0})", strIDs);
             // The rows are read before the delete, because afterwards the goods id and count of
             // the removed records can no longer be looked up.
             DataTable table = IDBHelper.ExecuteDataTable(str);
@@ -113,11 +113,11 @@ namespace eldaVex.Data
                 foreach (DataRow row in table.Rows)
                 {
                     int nGoodsID = (int) row["GoodsID"];
-                    int nCount = (int) row["OutCount"];
-                    // Each removed record's count is passed on to UpdateGoodsStock for its goods
-                    // id; the loop stops at the first failure, and records already updated stay
+                    int nCount = (int) row["WarehouseID"];
+                    // Each removed record's goods id and warehouse get their stock recalculated;
+                    // the loop stops at the first failure, and records already updated stay
                     // updated.
-                    num = UpdateGoodsStock(nGoodsID, nCount) ? 1 : 0;
+                    num = RecalcGoodsAccount(nGoodsID, nCount) ? 1 : 0;
                     if (num == 0)
                     {
                         break;

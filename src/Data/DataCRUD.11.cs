@@ -29,9 +29,9 @@ namespace eldaVex.Data
 
             // A FlowNo already present in DataPosInfo is replaced before the insert, and the new
             // number is written back into info so the caller sees the number actually stored.
-            if (DbFunc.Db.RecordCount("DataPosInfo", "FlowNo", info.FlowNo, 0) > 0)
+            if (DbFunc.Db.IsExist("DataPosInfo", "FlowNo", info.FlowNo, 0) > 0)
             {
-                info.FlowNo = NewFlowNo();
+                info.FlowNo = GetNewFlowNo();
             }
 
             // The parameter list is shared state: it must be reset before each statement, or
@@ -76,10 +76,10 @@ namespace eldaVex.Data
             // parameters added since the last init; upd is not used by these inserts.
             DbFunc.SqlParameterSql(ref where, ref mod, ref upd);
 
-            sql = string.Format("Insert Into DataPosInfo ({0}) Values ({1})", where, mod);
+            sql = string.Format("Insert Into DataPosInfo ({0}) Values ({1}) select cast(scope_identity() as int)", where, mod);
             // The cast assumes the scalar returned by the insert is a boxed int; a null or
             // different type throws instead of reaching the check below.
-            id = (int)DbFunc.Db.SqlScalar(sql, DbFunc.Parameters);
+            id = (int)DbFunc.Db.ExecuteScale(sql, DbFunc.Parameters);
 
             if (id <= 0)
             {
@@ -147,7 +147,7 @@ namespace eldaVex.Data
 
                     sql = string.Format("Insert Into DataPosDetail ({0}) Values ({1})", where, mod);
 
-                    rt = DbFunc.Db.SqlExec(sql, DbFunc.Parameters);
+                    rt = DbFunc.Db.ExecuteNonQuery(sql, DbFunc.Parameters);
                     if (rt <= 0)
                     {
                         return 0;
@@ -155,7 +155,7 @@ namespace eldaVex.Data
 
                     // The row's GoodsID must unbox to int. Stock is updated per goods and
                     // warehouse after each insert.
-                    if (!UpdateStock((int)r["GoodsID"], info.WarehouseID))
+                    if (!RecalcGoodsAccount((int)r["GoodsID"], info.WarehouseID))
                     {
                         return 0;
                     }
@@ -186,7 +186,7 @@ namespace eldaVex.Data
                 // off the card balance, all in one statement so the three stay in step.
                 sql = string.Format("Update DataMember Set Point=Point+@Point,Receivables=Receivables+@Receivables,CardMoney=CardMoney-@CardMoney Where ID=@MemberID");
 
-                rt = DbFunc.Db.SqlExec(sql, DbFunc.Parameters);
+                rt = DbFunc.Db.ExecuteNonQuery(sql, DbFunc.Parameters);
                 if (rt <= 0)
                 {
                     return 0;

@@ -361,7 +361,7 @@ namespace eldaVex.Data
             // A null list is sent as an empty string, never as DBNull.
             spList.Add(new SqlParameter("@IDs", (object)(strIDs ?? "")));
 
-            string sqlQuery = "Call RecalcGoodsAccount(@IDs,@WarehouseID,@SettleType)";
+            string sqlQuery = "exec RecalcGoodsAccount @IDs,@WarehouseID,@SettleType";
             // Success means the call reported at least one affected row. A call that changes
             // nothing returns false.
             return SqlHelper.ExecuteNonQuery(MyGlobal.WorkingSqlConnString, sqlQuery, spList.ToArray()) > 0;

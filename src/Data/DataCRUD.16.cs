@@ -268,7 +268,7 @@ namespace eldaVex.Data
             if (tabelData.Rows.Count == 0)
                 return null;
 
-            UserInfo info = (UserInfo)InfoParser.PaserUser(tabelData.Rows[0]);
+            UserInfo info = GetUserInfo(tabelData.Rows[0]);
             return info;
         }
 

@@ -50,7 +50,7 @@ namespace eldaVex.Data
             // SCOPE_IDENTITY then returns that value in the same batch.
             DbFunc.SqlParameterSql(ref sql1, ref sql2, ref sql3, new string[] { "ID" });
             string sql = string.Format("insert into " + TN.STOCKTAKING + " ({0}) values ({1})" + ";Select SCOPE_IDENTITY()", sql1, sql2, sql3);
-            object obj = DL.DbFunc.SqlExecuteScalar(sql, DbFunc.SqlParameterGet());
+            object obj = DbFunc.SqlExecuteScalar(sql, DbFunc.SqlParameterGet());
 
             if (obj is int)
             {
@@ -64,12 +64,12 @@ namespace eldaVex.Data
             // This removes any item lines already stored under the new master ID before the lines
             // are inserted.
             sql = string.Format("delete from STOCKTAKING_DETAIL where MID={0}", mid);
-            DL.DbFunc.SqlExecuteNonQuery(sql);
+            DbFunc.SqlExecuteNonQuery(sql);
 
-            SqlCommand cmd = DL.DbFunc.Connection.CreateCommand();
+            SqlCommand cmd = DbFunc.Connection.CreateCommand();
             // The command joins the DbFunc transaction so the item lines are committed or rolled
             // back together with the other statements.
-            cmd.Transaction = DL.DbFunc.Transaction;
+            cmd.Transaction = DbFunc.Transaction;
             cmd.CommandText = string.Format("insert into STOCKTAKING_DETAIL (MID,WHID,WHNAME,COUNT,BARCODE,INC_TOTAL,GCOUNT,STAT_DATE,UPLOAD_ID,SPEC,UNIT,PNAME,CATEGORY,BRAND,GLPRICE,BCOUNT,NPRICE,NCOUNT,PID,TPRICE,GLMONEY,INFO,EXT1,EXT2,EXT3,EXT4)"
                 + " values ({0},@WHID,@WHNAME,@COUNT,@BARCODE,@INC_TOTAL,@GCOUNT,@STAT_DATE,@UPLOAD_ID,@SPEC,@UNIT,@PNAME,@CATEGORY,@BRAND,@GLPRICE,@BCOUNT,@NPRICE,@NCOUNT,@PID,@TPRICE,@GLMONEY,@INFO,@EXT1,@EXT2,@EXT3,@EXT4)", mid);
 
@@ -154,7 +154,7 @@ namespace eldaVex.Data
         {
             string sql = string.Format("select Max(id) from " + TN.STOCKTAKING);
 
-            object obj = DL.DbFunc.SqlExecuteScalar(sql);
+            object obj = DbFunc.SqlExecuteScalar(sql);
            if (obj is int)
                 return (int)obj;
 

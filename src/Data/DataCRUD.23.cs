@@ -176,9 +176,9 @@ namespace eldaVex.Data
             GoodsDrawInfo info = new GoodsDrawInfo();
             info.ID = nID;
             info.FlowNo = dr["FlowNo"].ToString();
-            info.WarehouseID1 = (int)ZalneNex.Class.CConvert.IsNull(dr["WarehouseID1"], 0);
+            info.WarehouseID1 = (int)PublicFunc.IsNull(dr["WarehouseID1"], 0);
             info.WarehouseName1 = dr["WarehouseName1"].ToString();
-            info.WarehouseID2 = (int)ZalneNex.Class.CConvert.IsNull(dr["WarehouseID2"], 0);
+            info.WarehouseID2 = (int)PublicFunc.IsNull(dr["WarehouseID2"], 0);
             info.WarehouseName2 = dr["WarehouseName2"].ToString();
             info.Operator = dr["Operator"].ToString();
             // Read with a direct cast, so a NULL OperateDate or AuditDate throws instead of
@@ -186,10 +186,10 @@ namespace eldaVex.Data
             info.OperateDate = (DateTime)dr["OperateDate"];
             info.Audit = dr["Audit"].ToString();
             info.AuditDate = (DateTime)dr["AuditDate"];
-            info.DrawCount = (decimal)ZalneNex.Class.CConvert.IsNull(dr["DrawCount"], 0m);
-            info.DrawCostMoney = (decimal)ZalneNex.Class.CConvert.IsNull(dr["DrawCostMoney"], 0m);
-            info.DrawRetailMoney = (decimal)ZalneNex.Class.CConvert.IsNull(dr["DrawRetailMoney"], 0m);
-            info.Status = (int)ZalneNex.Class.CConvert.IsNull(dr["Status"], 0);
+            info.DrawCount = (decimal)PublicFunc.IsNull(dr["DrawCount"], 0m);
+            info.DrawCostMoney = (decimal)PublicFunc.IsNull(dr["DrawCostMoney"], 0m);
+            info.DrawRetailMoney = (decimal)PublicFunc.IsNull(dr["DrawRetailMoney"], 0m);
+            info.Status = (int)PublicFunc.IsNull(dr["Status"], 0);
             info.Memo = dr["Memo"].ToString();
             info.TermNo = dr["TermNo"].ToString();
 

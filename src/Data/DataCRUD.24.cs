@@ -30,12 +30,12 @@ namespace eldaVex.Data
             info.Phone = dr[Tb_SupplierInfo.Phone].ToString();
             info.IDNumber = dr[Tb_SupplierInfo.IDNumber].ToString();
             // An ID or Status that cannot be converted becomes 0 rather than throwing.
-            info.ID = ZalneNex.Convert.ToInt32(dr[Tb_SupplierInfo.ID], 0);
+            info.ID = DataConvert.ToInt(dr[Tb_SupplierInfo.ID], 0);
             info.QQ = dr[Tb_SupplierInfo.QQ].ToString();
             info.Address = dr[Tb_SupplierInfo.Address].ToString();
             info.JP = dr[Tb_SupplierInfo.JP].ToString();
             info.Name = dr[Tb_SupplierInfo.Name].ToString();
-            info.Status = ZalneNex.Convert.ToInt32(dr[Tb_SupplierInfo.Status], 0);
+            info.Status = DataConvert.ToInt(dr[Tb_SupplierInfo.Status], 0);
             info.AccountNo = dr[Tb_SupplierInfo.AccountNo].ToString();
             info.UserName = dr[Tb_SupplierInfo.UserName].ToString();
             info.Contact = dr[Tb_SupplierInfo.Contact].ToString();
@@ -165,7 +165,7 @@ namespace eldaVex.Data
                 sql = "";
                 foreach (DataRow dr in dt.Rows)
                 {
-                    WHID = ZalneNex.Convert.ParseToString((int)dr[Tb_Warehouse.ID]);
+                    WHID = Convert.ToString((int)dr[Tb_Warehouse.ID]);
                     sql += " OR " + Tb_WHStockInfo.WHID + "=" + WHID;
                 }
                 sql = "DELETE FROM " + Tb_Warehouse.TableName + " WHERE " + Tb_Warehouse.ID + " IN (" + IDs + ")";
@@ -191,7 +191,7 @@ namespace eldaVex.Data
             info.Memo = DbFunc.GetCommonField(oRow, Tb_Warehouse.Memo) as string;
             // Status falls back to 1 when the stored value cannot be converted. Supplier status
             // falls back to 0.
-            info.Status = ZalneNex.Convert.ToInt32(DbFunc.GetCommonField(oRow, Tb_Warehouse.Status), 1);
+            info.Status = DataConvert.ToInt(DbFunc.GetCommonField(oRow, Tb_Warehouse.Status), 1);
             info.PersonInCharge = DbFunc.GetCommonField(oRow, Tb_Warehouse.PersonInCharge) as string;
             info.Location = DbFunc.GetCommonField(oRow, Tb_Warehouse.Location) as string;
             info.Contact = DbFunc.GetCommonField(oRow, Tb_Warehouse.Contact) as string;

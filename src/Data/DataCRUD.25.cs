@@ -85,8 +85,8 @@ namespace eldaVex.Data
                     SysData.g_strCurrWarehouseName = SysData.g_nWarehouseID == 0 ? SysData.cpCloudWarehouseName : SysUtils.sqlWarehouseName(SysData.g_nWarehouseID);
                     SysCfg.m_strCurrWarehouseName = SysData.g_strCurrWarehouseName;
 
-                    DataSetCfg.SettleType = ZalneNex.Data.DbFunc.DataReadFromDb_int("SELECT val FROM sys_config WHERE [suitecode] = 'CostSettleType' and warehouseid = 0");
-                    DataSetCfg.DisabledPrintAtPos = ZalneNex.Data.DbFunc.DataReadFromDb_int("SELECT val FROM sys_config WHERE [suitecode] = 'DisabledPrintAtPos' and warehouseid = 0");
+                    DataSetCfg.SettleType = DbFunc.DataReadFromDb_int("SELECT val FROM sys_config WHERE [suitecode] = 'CostSettleType' and warehouseid = 0");
+                    DataSetCfg.DisabledPrintAtPos = DbFunc.DataReadFromDb_int("SELECT val FROM sys_config WHERE [suitecode] = 'DisabledPrintAtPos' and warehouseid = 0");
                 }
 
                 return nRetCnt;
@@ -101,9 +101,9 @@ namespace eldaVex.Data
         /// </summary>
         public static void SaveLog(LogType logType, string strDesc)
         {
-            if (ZalneNex.Str.strLen(strDesc) > 2000)
+            if ((strDesc ?? "").Length > 2000)
             {
-                strDesc = ZalneNex.Str.strLeft(strDesc, 2000);
+                strDesc = strDesc.Substring(0, 2000);
             }
 
             LogInfo info = new LogInfo();
@@ -113,7 +113,7 @@ namespace eldaVex.Data
                 info.IP = DataUser.CurrentUser.IP;
                 info.OperateType = logType;
                 info.TermName = SysCfg.m_strTerminalName;
-                info.OperateDate = ZalneNex.Data.DbFunc.DataGetLocalDate();
+                info.OperateDate = DbFunc.DataGetLocalDate();
                 info.Platform = SysCfg.m_bIsPos == true ? 1 : 0;
                 info.WarehouseName = SysCfg.m_strCurrWarehouseName;
                 info.Memo = strDesc;
@@ -140,7 +140,7 @@ namespace eldaVex.Data
             DbFunc.SqlParameterValue("WAREHOUSENAME", info.WarehouseName);
 
             DbFunc.SqlParameterSql(ref sbFieldName, ref sbParmName, ref sbValuName);
-            string strSql = foundation.Utils.DbUtils.InsertSql(mTouchPosLogClass.t_sys_log_TABLE_NAME, sbFieldName, sbParmName, sbValuName);
+            string strSql = DbFunc.SqlStringInsert(mTouchPosLogClass.t_sys_log_TABLE_NAME, sbFieldName, sbParmName);
      
             SqlParameter[] parms = DbFunc.SqlConvertToDbParameter();
             int nRowCnt = DbFunc.ExecteNonQuery(SysCfg.DefDb, strSql.ToString(), parms);
@@ -183,14 +183,14 @@ namespace eldaVex.Data
         {
             string strSql = "SELECT IFNULL(SUM(GB.productcount),0) FROM Sys_Goodsbalance GB LEFT JOIN   productbar PB ON GB.productbarid = PB.id   WHERE ";
             strSql += strNo;
-            double dRet = Convert.ToDouble(ZalneNex.Data.DbFunc.DataReadFromDb_ValAsString(strSql));
+            double dRet = Convert.ToDouble(DbFunc.DataReadFromDb_ValAsString(strSql));
             return dRet;
         }
 
         public static double GetRemainent(int nGoodsID, int nWarehouseID)
         {
             string strSql = "SELECT IFNULL(SUM(GB.productcount),0) FROM Sys_Goodsbalance GB  WHERE GB.goodsid =" + nGoodsID + " AND GB.warehouseid = " + nWarehouseID;
-            double dRet = Convert.ToDouble(ZalneNex.Data.DbFunc.DataReadFromDb_ValAsString(strSql));
+            double dRet = Convert.ToDouble(DbFunc.DataReadFromDb_ValAsString(strSql));
             return dRet;
         }
 
@@ -241,7 +241,7 @@ namespace eldaVex.Data
                     return bRet;
 
                 SqlCommand cmd = (SqlCommand)SysCfg.DefDb.Connection.CreateCommand();
-                cmd.Transaction = (SqlTransaction)SysCfg.DefDb.Transaction;
+                cmd.Transaction = (SqlTransaction)SysCfg.DefDb.Trans;
                 cmd.CommandText = string.Format(mTouchPosLogClass.t_replenish_INSERT_VALUES);
 
                 string defaultparamValue ="";
@@ -276,7 +276,7 @@ namespace eldaVex.Data
             }
             catch (System.Exception err)
             {
-                ZalneNex.Err.HandleErr(err, MethodBase.GetCurrentMethod());
+                PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod());
                 bRet = false;
             }
 
@@ -305,19 +305,19 @@ namespace eldaVex.Data
 
                 if (ret == true)
                 {
-                    SysCfg.DefDb.CommitTrans();
+                    SysCfg.DefDb.Commit();
                 }
                 else
                 {
-                    SysCfg.DefDb.RollbackTrans();
+                    SysCfg.DefDb.Rollback();
                 }
             }
             catch (System.Exception err)
             {
-                SysCfg.DefDb.RollbackTrans();
+                SysCfg.DefDb.Rollback();
 
-                ZalneNex.Err.HandleErr(err, MethodBase.GetCurrentMethod());
-                ZalneNex.Err.ShowErrMsgBox();
+                PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod());
+                PublicFunc.MsgError(err.Message);
 
                 return false;
             }
@@ -345,8 +345,8 @@ namespace eldaVex.Data
             }
             catch (System.Exception err)
             {
-                ZalneNex.Err.HandleErr(err, MethodBase.GetCurrentMethod());
-                ZalneNex.Err.ShowErrMsgBox("修正失败");
+                PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod());
+                PublicFunc.MsgError("修正失败");
 
                 return false;
             }

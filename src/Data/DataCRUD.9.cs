@@ -237,7 +237,7 @@ namespace eldaVex.Data
                     // The loop stops at the first failed stock refresh, so later rows are not
                     // refreshed and the method returns false even though the delete has already
                     // happened.
-                    nCount = UpdateGoodsStock(nGoodsID, nWarehouseID) ? 1 : 0;
+                    nCount = RecalcGoodsAccount(nGoodsID, nWarehouseID) ? 1 : 0;
                     if (nCount == 0)
                     {
                         break;
@@ -333,7 +333,7 @@ namespace eldaVex.Data
 
             // Returns 1 only when the insert and the stock refresh both succeed, so the caller
             // gets a status, not the new ID.
-            return UpdateGoodsStock(info.GoodsID, info.WarehouseID) ? 1 : 0;
+            return RecalcGoodsAccount(info.GoodsID, info.WarehouseID) ? 1 : 0;
         }
         #endregion
 

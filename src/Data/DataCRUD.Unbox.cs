@@ -39,7 +39,7 @@ namespace eldaVex.Data
                 strIds += "," + dr["BarCode"];
             }
             strIds = strIds.Remove(0, 1);
-            return UpdateGoodsStock(strIds, 0);
+            return RecalcGoodsAccount(strIds, 0);
         }
 
         public static void ClearUnbox()

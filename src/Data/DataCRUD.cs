@@ -31,7 +31,7 @@ namespace eldaVex.Data
             int nID = 0;
             // The goods must be saved before the stock and receipt rows; any step that returns 0
             // stops the save and the method returns 0.
-            int nGoodsID = SaveGoods(info);
+            int nGoodsID = SaveGoodsInfo(info, info.GoodsNo);
             if (nGoodsID == 0) return 0;
             // GoodsID is filled in only when the caller left it at 0, so an ID the caller already
             // set is kept.
@@ -42,25 +42,25 @@ namespace eldaVex.Data
             // is built, and the add order decides the column order.
             ZalneNex.Db.DbFunc.SqlParameterInit();
             ZalneNex.Db.DbFunc.SqlParameterAdd("ID", info.ID);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.OperateDate);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsID);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Barcode);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsPrice);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsInCount);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsInMoney);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.RetailPrice);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ProfitRate);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.UseShelfLife);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ProductionDate);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ShelfLife);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ExpirationDate);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Productionbatch);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.SupplierID);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.SupplierName);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.WarehouseID);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Operator);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Memo);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("", info.TermNo);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("OperateDate", info.OperateDate);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsID", info.GoodsID);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("Barcode", info.Barcode);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsPrice", info.GoodsPrice);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsInCount", info.GoodsInCount);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsInMoney", info.GoodsInMoney);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("RetailPrice", info.RetailPrice);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("ProfitRate", info.ProfitRate);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("UseShelfLife", info.UseShelfLife);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("ProductionDate", info.ProductionDate);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("ShelfLife", info.ShelfLife);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("ExpirationDate", info.ExpirationDate);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("Productionbatch", info.Productionbatch);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("SupplierID", info.SupplierID);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("SupplierName", info.SupplierName);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("WarehouseID", info.WarehouseID);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("Operator", info.Operator);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("Memo", info.Memo);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("TermNo", info.TermNo);
 
             string title = "", values = "", where = "";
             // The ID parameter is passed as the key column when the column, value and key clauses
@@ -68,7 +68,7 @@ namespace eldaVex.Data
             ZalneNex.Db.DbFunc.SqlParameterSql(ref title
                 , ref values, ref where
                 , new string[] { "ID" });
-            sql = string.Format("", title, values, where);
+            sql = string.Format("if @ID > 0 begin update goodsin set {2} where ID=@ID select @ID end else begin insert into goodsin({0}) values({1}) select cast(scope_identity() as int) end", title, values, where);
             // The scalar counts only when it comes back boxed as an int; any other type or null
             // leaves nID at 0, which is treated as a failure.
             object id = DBSql.DbSdb.ExecScalar(sql, ZalneNex.Db.DbFunc.GetSqlParameters());
@@ -82,7 +82,7 @@ namespace eldaVex.Data
             // 57), and with it this returns 1 when the recalculation succeeds and 0 when it fails.
             if (!bRecalc) return nID;
             if (nID <= 0) return nID;
-            nID = RecalcGoodsStock(info.GoodsID, info.WarehouseID) ? 1 : 0;
+            nID = RecalcGoodsAccount(info.GoodsID, info.WarehouseID) ? 1 : 0;
             return nID;
         }
         #endregion
@@ -104,59 +104,59 @@ namespace eldaVex.Data
             {
                 string title = "", values = "", where = "";
                 ZalneNex.Db.DbFunc.SqlParameterInit();
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.OperateDate);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.WarehouseID);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsID);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Barcode);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsPrice);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsInCount);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsInMoney);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.RetailPrice);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ProfitRate);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.UseShelfLife);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ProductionDate);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ShelfLife);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ExpirationDate);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Productionbatch);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.SupplierID);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.SupplierName);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Operator);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Memo);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.BillTypeID);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.TermNo);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("OperateDate", info.OperateDate);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("WarehouseID", info.WarehouseID);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsID", info.GoodsID);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("Barcode", info.Barcode);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsPrice", info.GoodsPrice);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsInCount", info.GoodsInCount);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsInMoney", info.GoodsInMoney);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("RetailPrice", info.RetailPrice);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("ProfitRate", info.ProfitRate);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("UseShelfLife", info.UseShelfLife);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("ProductionDate", info.ProductionDate);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("ShelfLife", info.ShelfLife);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("ExpirationDate", info.ExpirationDate);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("Productionbatch", info.Productionbatch);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("SupplierID", info.SupplierID);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("SupplierName", info.SupplierName);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("Operator", info.Operator);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("Memo", info.Memo);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("BillTypeID", info.BillTypeID);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("TermNo", info.TermNo);
                 ZalneNex.Db.DbFunc.SqlParameterSql(ref title
                     , ref values, ref where
                     , new string[] { });
-                sql = string.Format("", title, values, where);
+                sql = string.Format("insert into goodsin({0}) values({1}) select cast(scope_identity() as int)", title, values, where);
             }
             else
             {
                 string title = "", values = "", where = "";
                 ZalneNex.Db.DbFunc.SqlParameterInit();
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.OperateDate);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.WarehouseID);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsID);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Barcode);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsOutCount);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsPrice);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.GoodsOutMoney);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.RetailPrice);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ProfitRate);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.UseShelfLife);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ProductionDate);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ShelfLife);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.ExpirationDate);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Productionbatch);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.SupplierID);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.SupplierName);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Operator);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.Memo);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.BillTypeID);
-                ZalneNex.Db.DbFunc.SqlParameterAdd("", info.TermNo);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("OperateDate", info.OperateDate);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("WarehouseID", info.WarehouseID);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsID", info.GoodsID);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("Barcode", info.Barcode);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsOutCount", info.GoodsOutCount);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsPrice", info.GoodsPrice);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsOutMoney", info.GoodsOutMoney);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("RetailPrice", info.RetailPrice);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("ProfitRate", info.ProfitRate);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("UseShelfLife", info.UseShelfLife);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("ProductionDate", info.ProductionDate);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("ShelfLife", info.ShelfLife);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("ExpirationDate", info.ExpirationDate);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("Productionbatch", info.Productionbatch);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("SupplierID", info.SupplierID);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("SupplierName", info.SupplierName);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("Operator", info.Operator);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("Memo", info.Memo);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("BillTypeID", info.BillTypeID);
+                ZalneNex.Db.DbFunc.SqlParameterAdd("TermNo", info.TermNo);
                 ZalneNex.Db.DbFunc.SqlParameterSql(ref title
                     , ref values, ref where
                     , new string[] { });
-                sql = string.Format("", title, values, where);
+                sql = string.Format("insert into goodsout({0}) values({1}) select cast(scope_identity() as int)", title, values, where);
             }
             // Both branches leave their parameters in the shared list, and that list is read here
             // together with the SQL text the branch built.
@@ -167,7 +167,7 @@ namespace eldaVex.Data
             if (nID <= 0) return false;
             // When no recalculation is asked for, a saved row is enough for success.
             if (!bNeedRecalc) return true;
-            return RecalcGoodsStock(info.GoodsID, info.WarehouseID);
+            return RecalcGoodsAccount(info.GoodsID, info.WarehouseID);
         }
         #endregion
 
@@ -176,7 +176,7 @@ namespace eldaVex.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetGoodsInSql()
         {
-            string sql = DBSql.SqlSelect("");
+            string sql = DBSql.SqlSelect("goodsin");
             return sql;
         }
     
@@ -187,11 +187,11 @@ namespace eldaVex.Data
             DataTable dt;
             // The record key is formatted into a clause that is appended to the base select
             // returned by GetGoodsInSql.
-            sql = GetGoodsInSql() + string.Format("", nID);
+            sql = GetGoodsInSql() + string.Format(" where ID={0}", nID);
             dt = DBSql.DbSdb.Exec(sql);
             // Returns null when no row matches; if several rows come back, only the first is used.
             if (dt.Rows.Count <= 0) return null;
-            return new GoodsInfo(dt.Rows[0]);
+            return (GoodsInfo)DataConvert.ToInfo(dt.Rows[0]);
         }
         #endregion
     }

@@ -141,6 +141,9 @@ namespace ZalneNex.Db
         public static string GetIDs(int[] nIDs) { return CombineIntArray(nIDs); }
         public static bool IsValidID(int nID) { return nID > 0; }
         public static DateTime GetSystemDateTimeNow() { return DateTime.Now; }
+        public static DateTime DataGetLocalDate() { return DateTime.Now; }
+        public static int DataReadFromDb_int(string strSql) { return Convert.ToInt32(IsNull(Conn.ExecuteScale(strSql), 0)); }
+        public static string DataReadFromDb_ValAsString(string strSql) { return Convert.ToString(IsNull(Conn.ExecuteScale(strSql), "")); }
         public static string SqlStringIUS(string strTable, string strFields, string strValues, string strSets)
         {
             return string.Format("if @ID > 0 begin update {0} set {3} where ID=@ID select @ID end else begin insert into {0}({1}) values({2}) select cast(scope_identity() as int) end",

@@ -129,3 +129,29 @@ namespace ZalneNex.Lib
         public static string ArrayToString<T>(T[] items, string strSep) { return string.Join(strSep, items); }
     }
 }
+
+namespace eldaVex.Data
+{
+    public static class TypeDefine
+    {
+        public const string UtcTimeFmt = "yyyy-MM-dd HH:mm:ss";
+        public static bool SupportPinYin = true;
+    }
+
+    /// <summary>表名</summary>
+    public static class TN
+    {
+        public const string STOCKTAKING = "STOCKTAKING";
+    }
+
+    public static class CRUDFunc
+    {
+        /// <summary>单据流水号：前缀 + 时间</summary>
+        public static string GetFlowNo(string strPrefix) { return strPrefix + DateTime.Now.ToString("yyMMddHHmmssfff"); }
+    }
+
+    public static class StringExtension
+    {
+        public static string FormatEx(this string strFormat, params object[] args) { return string.Format(strFormat, args); }
+    }
+}

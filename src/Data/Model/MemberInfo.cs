@@ -48,5 +48,11 @@ namespace eldaVex.Data.Model
 			get { return (BirthdayInformType)BirthdayAlarm; }
 			set { BirthdayAlarm = (int)value; }
 		}
+
+		/// <summary>由会员表的一行生成会员资料（按列名填同名字段）</summary>
+		public static object GetItem(System.Data.DataRow dr)
+		{
+			return DataConvert.ConvertTo(dr, typeof(MemberInfo));
+		}
 	}
 }

@@ -26,6 +26,16 @@ namespace eldaVex.Data.Model
         public string CardNo, MemberName;
         public decimal CardBalance;
 
+        /// <summary>由销售单表头的一行生成（按列名填同名字段）；bDetail 时同时读出明细</summary>
+        public static PosInfo FromDataRow(DataRow dr, bool bDetail)
+        {
+            PosInfo info = (PosInfo)DataConvert.ConvertTo(dr, typeof(PosInfo));
+            if (bDetail)
+                info.DataPosDetail = DataMgrSql.Instance.ExecuteForTable("select * from DataPosDetail where BillID=@ID",
+                    new[] { new System.Data.SqlClient.SqlParameter("@ID", info.ID) });
+            return info;
+        }
+
         /// <summary>
         /// Casts Type both ways with no range check, so an int with no SaleType member passes
         /// through unchanged.
