@@ -188,7 +188,7 @@ where
             // A null result from SqlExecuteTable or an empty table both give null to the caller.
             if ((dt != null) && (dt.Rows.Count > 0))
             {
-                return (eldaVex.Data.Model.PosInfo)TransformDataTableToPosInfo(dt.Rows[0], true);
+                return eldaVex.Data.Model.PosInfo.FromDataRow(dt.Rows[0], true);
             }
 
             return null;

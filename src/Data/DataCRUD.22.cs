@@ -27,7 +27,7 @@ global::eldaVex.Data.Model.StocktakingInfo info = null;
 
 string id = string.Empty;
 
-sql = Strings.Get(356716) + nID;
+sql = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(356716) + nID;
 
 dt = ((SqliteDb)ConnectionHelper.Connection).GetDataTable(sql);
 
@@ -55,29 +55,29 @@ info = new global::eldaVex.Data.Model.StocktakingInfo();
 info.ID = nID;
 
 // Missing warehouse, count, money and type fall back to zero; the times have no default.
-info.WarehouseID = (int)DataRowEx.Value(dr, Strings.Get(125436), 0);
+info.WarehouseID = (int)DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(125436), 0);
 
-info.WarehouseName = DataRowEx.Value(dr, Strings.Get(11938)).ToString();
+info.WarehouseName = DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(11938)).ToString();
 
-info.FlowNo = DataRowEx.Value(dr, Strings.Get(10058)).ToString();
+info.FlowNo = DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10058)).ToString();
 
-info.Operator = DataRowEx.Value(dr, Strings.Get(12162)).ToString();
+info.Operator = DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162)).ToString();
 
-info.StartTime = (DateTime)DataRowEx.Value(dr, Strings.Get(60544));
+info.StartTime = (DateTime)DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60544));
 
-info.EndTime = (DateTime)DataRowEx.Value(dr, Strings.Get(60226));
+info.EndTime = (DateTime)DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60226));
 
-info.GLCount = (decimal)DataRowEx.Value(dr, Strings.Get(60256), 0M);
+info.GLCount = (decimal)DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60256), 0M);
 
-info.GLMoney = (decimal)DataRowEx.Value(dr, Strings.Get(60592), 0M);
+info.GLMoney = (decimal)DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60592), 0M);
 
-info.Memo = DataRowEx.Value(dr, Strings.Get(19464)).ToString();
+info.Memo = DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464)).ToString();
 
-info.Type = (int)DataRowEx.Value(dr, Strings.Get(21868), 0);
+info.Type = (int)DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868), 0);
 
 id = nID.ToString();
 
-sql = Strings.Get(356960) + id;
+sql = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(356960) + id;
 
 dt = ((SqliteDb)ConnectionHelper.Connection).GetDataTable(sql);
 
@@ -112,7 +112,7 @@ return true;
 
 }
 
-sql2 = Strings.Get(357000) + sql;
+sql2 = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(357000) + sql;
 
 // Appends one detail statement per ID to the same batch, so headers and detail rows go in a single
 // ExecuteNonQuery call.
@@ -120,7 +120,7 @@ foreach (int nID in nIDs!=null?nIDs:new int[0])
 
 {
 
-sql2 += Strings.Get(357084) + nID.ToString();
+sql2 += TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(357084) + nID.ToString();
 
 }
 
@@ -140,20 +140,20 @@ DataTable dt = null;
 
 int nID = 0;
 
-Sql = string.Format(Strings.Get(357126), new object[0]);
+Sql = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(357126), new object[0]);
 
 dt = ((SqliteDb)ConnectionHelper.Connection).GetDataTable(Sql);
 
-Sql = Strings.Get(357180);
+Sql = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(357180);
 
 // Each selected ID adds its own statement to the batch; with no rows selected, only the fixed
 // statement runs.
 foreach (DataRow dr in dt.Rows)
 {
 
-nID = (int)DataRowEx.Value(dr, Strings.Get(9980));
+nID = (int)DataRowEx.Value(dr, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
 
-Sql += Strings.Get(357084) + nID.ToString();
+Sql += TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(357084) + nID.ToString();
 
 }
 

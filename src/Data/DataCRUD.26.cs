@@ -293,7 +293,7 @@ namespace eldaVex.Data
             // The image is saved against the row id, so the id has to be written back into info
             // before SaveProductImage runs; a new product has no id until this point.
             info.ID = nID;
-            nID = SaveProductImage(info);
+            nID = SaveProductImageData(info);
 
             // The method returns the id only when both the row save and the image save succeed,
             // and returns 0 otherwise.

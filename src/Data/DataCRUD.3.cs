@@ -101,7 +101,7 @@ namespace eldaVex.Data
             // differs unless it equals the new number.
             if (strOldNo != info.GoodsNo)
             {
-                UpdateGoodsNo(info.GoodsID, info.GoodsNo);
+                RenameGoodsNo(info.GoodsID, info.GoodsNo);
             }
 
             // Extra codes are replaced, not merged: all rows for the product are deleted first, so

@@ -55,7 +55,7 @@ namespace eldaVex.Data
                 + " BEGIN INSERT INTO TCustomerInfo ({0}) VALUES ({1}); SELECT CAST(SCOPE_IDENTITY() AS int); END",
                 sqlFields, sqlParams, sqlUpdate);
 
-            lastId = DbHelperSQL.ExecuteScalar(sql, DbFunc.SqlParameterArray);
+            lastId = DbHelperSQL.ExecuteScalar(sql, DbFunc.SqlParameterArray());
 
             // ExecuteScalar yields @ID when updating or the new identity when inserting; a null,
             // DBNull or non-int result leaves nID at 0, which callers read as failure.

@@ -207,7 +207,7 @@ END
                 return 0;
 
             if (strOldNo != info.GoodsNo)
-                nResult = UpdateGoodsNo(info.GoodsID, info.GoodsNo) ? 1 : 0;
+                nResult = RenameGoodsNo(info.GoodsID, info.GoodsNo) ? 1 : 0;
 
             #region 更新多编码表
             // Existing alternate codes are always deleted first and then rewritten in the same

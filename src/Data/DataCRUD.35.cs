@@ -20,7 +20,7 @@ namespace eldaVex.Data
             // Only a new movement gets a ticket; an existing one keeps the ticket it already has.
             if (info.ID == 0)
             {
-                info.Ticket = GetNewTicket("MV");
+                info.Ticket = GetNewTicketNo("Movement");
             }
 
             detail = new DataTable();
@@ -35,7 +35,7 @@ namespace eldaVex.Data
 
             // The new lines are passed with true. For an existing movement the stored rows follow
             // with false, so the table holds changes from both.
-            AddStockChanges(detail, info.ProductDetail, (MovementType)info.Type, info.LocationID1, info.LocationID2, true);
+            UpdateStock(detail, info.ProductDetail, (MovementType)info.Type, info.LocationID1, info.LocationID2, true);
 
             if (info.ID > 0)
             {
@@ -43,7 +43,7 @@ namespace eldaVex.Data
                 DataTable dt = (DataTable)DbHelper.ExecuteQuery(DbCli, cmdText);
                 DataRow last = dt.Rows[dt.Rows.Count - 1];
                 dt.Rows.Remove(last);
-                AddStockChanges(detail, dt, (MovementType)info.Type, info.LocationID1, info.LocationID2, false);
+                UpdateStock(detail, dt, (MovementType)info.Type, info.LocationID1, info.LocationID2, false);
             }
 
             DbFunc.SqlParameterInit();
@@ -124,7 +124,7 @@ namespace eldaVex.Data
             }
             cmdText = cmdText.Replace("#Stock#", vaL);
 
-            object o = DbHelper.ExecuteScalar(DbCli, cmdText, DbFunc.SqlParameters);
+            object o = DbHelper.ExecuteScalar(DbCli, cmdText, DbFunc.SqlParameters());
             // Only an int result is accepted. Otherwise ret stays 0 and info.ID is left as it was.
             if (o is int)
             {

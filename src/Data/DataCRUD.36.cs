@@ -73,7 +73,7 @@ namespace eldaVex.Data {
                 if (Type != MovementType.Crossing)
                     continue;
 
-                row = (DataRow)FindRow(((DataTable)oList).Rows, new int[] { nProd, nLocation2 });
+                row = ((DataTable)oList).Rows.Find(new object[] { nProd, nLocation2 });
                 if (row == null)
                 {
                     row = ((DataTable)oList).NewRow();

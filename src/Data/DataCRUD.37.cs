@@ -19,7 +19,7 @@ namespace eldaVex.Data
             // that the INSERT stores it and the closing SELECT can find the row by it. An existing
             // record keeps the SerialNo it already carries.
             if (info.ID == 0)
-                info.SerialNo = GetSerialNo("CashierInfo");
+                info.SerialNo = GetNewSerialNo("CashierInfo");
 
             // The parameter list is reset first so values from an earlier call are not bound into
             // this statement.
@@ -93,7 +93,7 @@ UPDATE t_sys_cashierinfo SET {0} WHERE ID=@ID;
 INSERT INTO t_sys_cashierinfo ({1}) SELECT {2} WHERE changes()=0;
 SELECT ID FROM t_sys_cashierinfo WHERE SerialNo=@SerialNo", sql, sqlColumn, sqlValue);
             int nID;
-            object obj = DDLWrapper4SQLite.ExecuteScalarSQL(sDBConnection, strSql, DbFunc.SqlParameter);
+            object obj = DDLWrapper4SQLite.ExecuteScalarSQL(sDBConnection, strSql, DbFunc.SqlParameter());
             // Only an int result is taken as the ID. Any other result, including null when no row
             // matches, gives 0.
             if (obj is int)

@@ -48,11 +48,13 @@ namespace eldaVex.Data
                 new[] { new SqlParameter("@GoodsID", nGoodsID) });
         }
 
-        /// <summary>销售单保存后：记操作日志</summary>
+        /// <summary>销售单保存后：会员的消费次数与消费金额</summary>
         private static bool AfterSavePosInfo(PosInfo info)
         {
-            SaveLog(LogType.SaleProcess, info.FlowNo);
-            return true;
+            if (info.MemberID <= 0)
+                return true;
+            return DataMgrSql.Instance.ExecuteNonQuery("update T_Member set ConsumeTimes=IsNull(ConsumeTimes,0)+1, ConsumeMoney=IsNull(ConsumeMoney,0)+@Money where ID=@ID",
+                new[] { new SqlParameter("@Money", info.Receivables), new SqlParameter("@ID", info.MemberID) }) > 0;
         }
 
         /// <summary>按会员剩余的销售单重算积分与应收</summary>
@@ -76,6 +78,50 @@ namespace eldaVex.Data
                 + "Balance=IsNull(InitBalance,0)+IsNull((select sum(RechargeMoney) from MemberRechargeInfo where MemberID=@ID),0) where ID=@ID",
                 new[] { new SqlParameter("@ID", nMemberID) }) > 0;
         }
+
+        /// <summary>把货品资料（hdGoods）的主要列同步到它在各仓库的行</summary>
+        private static bool SyncGoodsData(int nGoodsID, int nWarehouseID)
+        {
+            string strSql = "update GWarehouseGoods set ";
+            foreach (string strField in new[] { "GoodsNo", "Barcode", "Name", "JP", "Spec", "Item", "Unit", "Brand", "GoodsType", "MultiCode", "MultiCodeStr" })
+                strSql += string.Format("{0}=(select h.{0} from hdGoods h where h.GoodsID=GWarehouseGoods.GoodsID),", strField);
+            strSql = strSql.TrimEnd(',') + " where GoodsID=@GoodsID and (@WarehouseID=0 or WarehouseID=@WarehouseID)";
+            return DataMgrSql.Instance.ExecuteNonQuery(strSql, new[] { new SqlParameter("@GoodsID", nGoodsID), new SqlParameter("@WarehouseID", nWarehouseID) }) >= 0;
+        }
+
+        /// <summary>删除货品资料及其多条码</summary>
+        private static bool DeleteGoodsBaseInfo(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from hdGoodsMultiCode where GoodsID in ({0}) delete from hdGoods where GoodsID in ({0})", strIDs)) > 0;
+        }
+
+        /// <summary>删除货品在各仓库的行</summary>
+        private static bool DeleteGoodsRelatedInfo(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from GWarehouseGoods where GoodsID in ({0})", strIDs)) >= 0;
+        }
+
+        private static bool DeleteCustomersByIdList(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from TCustomerInfo where ID in ({0})", strIDs)) > 0;
+        }
+
+        /// <summary>按各库位的库存重算产品库存</summary>
+        private static bool RefreshProductStock(string strIDs, int nLocationID)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format(
+                "update Product set Inventory=IsNull((select sum(s.PosRetailCount) from ProductStock s where s.ProductID=Product.id),0) where id in ({0})", strIDs)) >= 0;
+        }
+
+        private static bool RevertSaleItem(int nProductID) { return RefreshProductStock(nProductID.ToString(), 0); }
+        private static bool RevertSaleItem(string strIDs, int nLocationID) { return RefreshProductStock(strIDs, nLocationID); }
+
+        /// <summary>数量、金额写进 SQL 文本时用的格式（不受区域设置影响）</summary>
+        private static string ShowIntFactor(decimal dcValue) { return dcValue.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+
+        private static CDbConn Db { get { return CDbConn.ConnObj; } }
+
+        private static void SqlParameterizeAdd(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
 
         public static object IsNull(object obj, object objDefault) { return DbFunc.IsNull(obj, objDefault); }
 

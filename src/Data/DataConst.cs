@@ -56,5 +56,20 @@ namespace eldaVex.Data
 
         public static string IpCheckAddr { get { return INT.S6; } }
         public static string IpCheckPatten { get { return INT.S7; } }
+
+        // 备份文件：前缀 + 类型 + 时间 + 扩展名
+        public static string DB_BACKUP_FILE_PREFIX = APP_DB_TAG + "_";
+        public static string DB_BACKUP_FILE_TYPE = "*";
+        public static string DB_BACKUP_FILE_AT_STOCKTAKING = DB_BACKUP_FILE_PREFIX + "{0}_{1}" + DB_BACKUP_FILE_EXT;
+        public static string DB_BACKUP_FILE_BEFORE_UPDATE = "升级前";
+        public static string DB_BACKUP_FILE_BEFORE_IMPORT = "数据导入前";
+        public static string DB_BACKUP_FILE_BEFORE_STOCKTAKING = "盘点前";
+        public static string DB_BACKUP_FILE_BEFORE_RESPLENISH = "补货前";
+        public static string DB_BACKUP_FILE_BEFORE_INIT = "数据初始化前";
+        public static string DB_BACKUP_FILE_BEFORE_RESTORE = "还原备份前";
+
+        // 本地库表名前缀
+        public static string DB_T = "T_";
+        public static string DB_T_BASE_GOODS = "T_Base_";
     }
 }

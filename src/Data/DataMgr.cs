@@ -27,7 +27,7 @@ namespace eldaVex.Data {
 		public virtual bool OpenDb() {
 			string sDbFilePath = DataConst.DbFilePath;
 
-			return false;
+			return InitDb(sDbFilePath);
 		}
 		
 		public string GetBackupPath()	{

@@ -142,6 +142,15 @@ namespace ZalneNex.Db
         public static bool IsValidID(int nID) { return nID > 0; }
         public static DateTime GetSystemDateTimeNow() { return DateTime.Now; }
         public static DateTime DataGetLocalDate() { return DateTime.Now; }
+        /// <summary>按名字取的查询</summary>
+        public static string SqlNameToString(string strName)
+        {
+            switch (strName)
+            {
+                case "GetMemberInfo": return "select * from T_Member order by ID";
+                default: throw new ArgumentException("Unknown SQL name", "strName");
+            }
+        }
         public static int DataReadFromDb_int(string strSql) { return Convert.ToInt32(IsNull(Conn.ExecuteScale(strSql), 0)); }
         public static string DataReadFromDb_ValAsString(string strSql) { return Convert.ToString(IsNull(Conn.ExecuteScale(strSql), "")); }
         public static string SqlStringIUS(string strTable, string strFields, string strValues, string strSets)

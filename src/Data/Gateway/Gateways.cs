@@ -114,6 +114,7 @@ namespace eldaVex.Data
         public SqlTransaction Transaction { get { return DataMgrSql.Instance.Trans; } }
         public object ExecuteScalar(string strSql, SqlParameter[] pars) { return DataMgrSql.Instance.ExecuteScale(strSql, pars); }
         public DataTable ExecuteDataTable(string strSql) { return DataMgrSql.Instance.ExecuteForTable(strSql); }
+        public DataRow ExecuteDataRow(string strSql) { return DbFunc.ExecuteForFirstRow(DataMgrSql.Instance, strSql); }
         public int ExecuteNonQuery(string strSql, SqlParameter[] pars) { return DataMgrSql.Instance.ExecuteNonQuery(strSql, pars); }
     }
 
@@ -231,7 +232,7 @@ namespace eldaVex.Data
         private static string _connStr { get { return DbFunc.ConnectionString; } }
         private static string DbCli { get { return DbFunc.ConnectionString; } }
         private static SqlConn sDBConnection { get { return DataMgrSql.Instance; } }
-        private static SqlConn GetDb() { return DataMgrSql.Instance; }
+        private static CDbConn GetDb() { return CDbConn.ConnObj; }
     }
 }
 

@@ -155,3 +155,52 @@ namespace eldaVex.Data
         public static string FormatEx(this string strFormat, params object[] args) { return string.Format(strFormat, args); }
     }
 }
+
+namespace eldaVex.Data
+{
+    /// <summary>隐藏的字符串常量（备份扩展名、取外网 IP 的地址与匹配式）：按编号取隐藏串</summary>
+    public static class INT
+    {
+        public static string S5 { get { return TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(5); } }
+        public static string S6 { get { return TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(6); } }
+        public static string S7 { get { return TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(7); } }
+    }
+}
+
+namespace eldaVex.Data
+{
+    public static class DataQuery
+    {
+        public enum QueryType { Fuzzy, Exact }
+    }
+
+    public static class TicketUtil
+    {
+        public enum TicketType { Draft }
+    }
+
+    public static class Constant
+    {
+        /// <summary>移动单号序列的键</summary>
+        public const string SEQKeyMovement = "SEQ_Movement";
+        /// <summary>命令超时（秒）</summary>
+        public const int DefaultTimeout = 30;
+    }
+
+    public static class CodeLib
+    {
+        /// <summary>序列号：设置表中按键保存的计数加 1</summary>
+        public static int GetSeqID(string strKey)
+        {
+            ZalneNex.Db.DbFunc.LineifyConnString("", "");
+            int nID = ZalneNex.Db.Ini.IniDbReadInt(strKey, 0) + 1;
+            ZalneNex.Db.Ini.IniDbWriteInt(strKey, nID);
+            return nID;
+        }
+    }
+
+    public static class IntArrayExtension
+    {
+        public static string Int32ArrayToSqlCollection(this int[] nIDs) { return string.Join(",", nIDs); }
+    }
+}

@@ -24,7 +24,7 @@ namespace eldaVex.Data.Model {
             // Defaults to local clock time, not UTC.
             this.OperateDate = System.DateTime.Now;
             this.Memo = "";
-            mProduceDetail();
+            ProductDetail = new DataTable();
         }
     }
 }
