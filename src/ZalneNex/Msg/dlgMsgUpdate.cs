@@ -1,10 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ZalneNex.Db.Cfg;
-using ZalneNex.Db.Net;
-using ZalneNex.Db.Def;
-using ZalneNex.Db.Act;
-using ZalneNex.Db.Act.Flow;
 using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.Drawing;

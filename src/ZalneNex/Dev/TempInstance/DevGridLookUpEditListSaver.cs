@@ -41,7 +41,7 @@ namespace ZalneNex.Dev.TempInstance
             }
             supplierInfo = new SupplierInfo();
             supplierInfo.Name = name;
-            supplierInfo.JP = PublicFunc.Get拼音简码(name);
+            supplierInfo.JP = ZalneNex.PublicFunc.Get拼音简码(name);
             id = DataCRUD.SaveSupplierInfo(supplierInfo);                         //保存到本地数据库
             // A non-positive id means the insert failed; the editor keeps its typed text.
             if (id > 0)
