@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTab;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraBars;
@@ -12,9 +11,7 @@ using DevExpress.XtraBars.Ribbon;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Utility;
 using ZalneNex;
-using NetConnect.Network;
 using NetConnect.Net;
-using eldaVex.Class;
 using eldaVex.SysManage;
 
 namespace eldaVex
@@ -38,16 +35,16 @@ namespace eldaVex
             {
                 // On a drop the user is logged out first, then the client is stopped, closed and
                 // disposed in that order before the reconnect dialog opens.
-                UserInfo.Logout();
+                eldaVex.Data.DataCRUD.SaveLog(eldaVex.Data.LogType.Logoff, "");
                 string sText = "连接已经断开...";
                 WsZWRe8vu5P.ShowBalloonTip(100, SysCfg.AppCaption, sText, ToolTipIcon.Error);
                 ((DevExpress.Utils.ToolTipItem)Xj9WnjNkvYQ.SuperTip.Items[0]).Text = "服务器连接已断开";
-                ZalneNex.Log.logFile.Insert(Application.StartupPath, "trans_log.txt", "客户端连接已经断开...");
+                ZalneNex.PublicFunc.ShowLog(new string[] { "客户端连接已经断开..." });
                 m_netClient.Stop();
                 m_netClient.Close();
                 m_netClient.Dispose();
                 NetClient.Close();
-                ZalneNex.Log.logFile.Insert(Application.StartupPath, "trans_log.txt", "服务器通讯器关闭...");
+                ZalneNex.PublicFunc.ShowLog(new string[] { "服务器通讯器关闭..." });
                 // This is modal, so the caller of SetConnect(false) stays blocked until the dialog
                 // is closed.
                 ShowReconnect();
@@ -63,7 +60,7 @@ namespace eldaVex
                 return;
             }
 
-            ZalneNex.Log.logFile.Insert(Application.StartupPath, "trans_log.txt", "客户端正在重新连接服务器...");
+            ZalneNex.PublicFunc.ShowLog(new string[] { "客户端正在重新连接服务器..." });
 
             dlgReconnect dlg = new dlgReconnect();
             if (dlg.ShowDialog() == DialogResult.OK)
@@ -83,8 +80,8 @@ namespace eldaVex
             // tooltip; the login follows after the link is marked as connected.
             SetConnect(true);
 
-            ZalneNex.Log.logFile.Insert(Application.StartupPath, "trans_log.txt", "客户端已经连接成功...");
-            UserInfo.Login();
+            ZalneNex.PublicFunc.ShowLog(new string[] { "客户端已经连接成功..." });
+            eldaVex.Data.DataCRUD.SaveLog(eldaVex.Data.LogType.Login, "");
 
             string sText = "已经重新连接服务器成功...";
             WsZWRe8vu5P.ShowBalloonTip(100, SysCfg.AppCaption, sText, ToolTipIcon.Info);

@@ -114,7 +114,7 @@ namespace eldaVex
 		{
 			// Open forms are refreshed only when the stock check reports a change, so a cancelled
 			// check leaves their data untouched.
-			if (mtouchpos.CheckOutStockList(0))
+			if (Register.dlgStockMovement.Show(0))
 			{
 				RefreshAllForm();
 			}
@@ -122,7 +122,7 @@ namespace eldaVex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnCheckOutStockAlter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if (mtouchpos.CheckOutStockAlter())
+			if (Basic.dlgAdjustInventory3.Show(0))
 			{
 				RefreshAllForm();
 			}
@@ -267,12 +267,12 @@ namespace eldaVex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnAction1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			this.pKwWNbusBlO();
+			this.ShowMdiChild(typeof(Register.dlgRefundList));
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnAction2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			this.ucsWNLXScdK();
+			this.ShowMdiChild(typeof(Register.dlgStockMovementDetail));
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnExit_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

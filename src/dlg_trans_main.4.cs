@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Management;
-using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
 using ZalneNex;
 using DevExpress.Xpo;
 using eldaVex.Data;
-using eldaVex.Members.DB;
 
 
 namespace eldaVex
@@ -98,14 +96,14 @@ namespace eldaVex
         }
         public void 留言反馈()
         {
-            SysConfig.gotoWeb("http://shop.example/index.php?m=guestbook");
+            ZalneNex.PublicFunc.ExecWeb("http://shop.example/index.php?m=guestbook");
         }
         /// <summary>
         /// 官方网站
         /// </summary>
         public void 官方网站()
         {
-            SysConfig.gotoWeb("http://shop.example");
+            ZalneNex.PublicFunc.ExecWeb("http://shop.example");
         }
         /// <summary>
         /// 客户服务
@@ -128,8 +126,7 @@ namespace eldaVex
         /// </summary>
         public void 修改密码()
         {
-            eldaVex.SysManage.dlgPassword form = new SysManage.dlgPassword();
-            showDialog(form);
+            SysManage.User.dlgUser.Show(DataUser.CurrentUser.ID);
         }
         /// <summary>
         /// 应用程序退出
@@ -143,7 +140,7 @@ namespace eldaVex
         /// </summary>
         public void 关于()
         {
-            AboutBox form = new AboutBox();
+            eldaVex.SysManage.dlgReg form = new SysManage.dlgReg();
             showDialog(form);
         }
         /// <summary>
@@ -151,40 +148,40 @@ namespace eldaVex
         /// </summary>
         public void 帮助()
         {
-            ZalneNex.Tool.ExeHelp(ZalneNex.Utility.getExePath(), this, ZalneNex.Utility.HelpType.欢迎使用);
+            ZalneNex.Utility.HelpManager.Instance.ShowHelp(this, ZalneNex.Utility.HelpType.欢迎使用);
         }
         /// <summary>
         /// 导出窗口中的数据
         /// </summary>
         private void 导出数据()
         {
-            Form form = GetCurrActiveMdiForm();
+            Form form = this.ActiveMdiChild;
             // Export runs only when an MDI child is active and it implements IExport; otherwise
             // the command does nothing.
             if (form == null) return;
             ZalneNex.Interface.IExport imp = form as ZalneNex.Interface.IExport;
             if (imp == null) return;
-            Export(imp);
+            imp.Export();
         }
         /// <summary>
         /// 打印窗口中的数据
         /// </summary>
         private void 打印数据()
         {
-            Form form = GetCurrActiveMdiForm();
+            Form form = this.ActiveMdiChild;
             // Print runs only when the active MDI child implements IPrint; otherwise the command
             // does nothing.
             if (form == null) return;
             ZalneNex.Interface.IPrint imp = form as ZalneNex.Interface.IPrint;
             if (imp == null) return;
-            Print(imp, true);
+            imp.Print(true);
         }
         /// <summary>
         /// 帮助教程
         /// </summary>
         public void 帮助教程()
         {
-            ShowMdiChild(typeof(SysManage.dlgHelpTutorial));
+            ZalneNex.Utility.HelpManager.Instance.ShowHelp(this, ZalneNex.Utility.HelpType.欢迎使用);
         }
         /// <summary>
         /// 检查更新
@@ -199,7 +196,7 @@ namespace eldaVex
         /// </summary>
         public void Welcome()
         {
-            ShowMdiChild(typeof(SysManage.dlgWelcome));
+            ShowMdiChild(typeof(dlgWelcome));
         }
         /// <summary>
         /// 商品列表
@@ -211,10 +208,10 @@ namespace eldaVex
             // caller passes the flag.
             if (bMsg.Length > 0 && !bMsg[0])
             {
-                if (!SysCfg.HasPower(PowerType.Pruducts_List)) return;
+                if (!DataUser.HasPower(PowerType.Pruducts_List)) return;
             }
-            else if (!SysCfg.CheckPower(PowerType.Pruducts_List)) return;
-            ShowMdiChild(typeof(Products.dlgProductsNav));
+            else if (!DataUser.HasPowerWithMsg(PowerType.Pruducts_List)) return;
+            ShowMdiChild(typeof(Report.dlgProductList));
         }
         /// <summary>
         /// 增加商品
@@ -223,11 +220,11 @@ namespace eldaVex
         {
             // Adding a product is gated by the Sales_Add right; without it the editor never opens
             // and false is returned.
-            if (!SysCfg.CheckPower(PowerType.Sales_Add))
+            if (!DataUser.HasPowerWithMsg(PowerType.Sales_Add))
                 return false;
             // An ID of 0 asks the editor for a new product, and nCopyID names a product to copy
             // from.
-            return 商品编辑(0, 0, nCopyID);
+            return Basic.dlgGoods.Show(0, 0, nCopyID);
         }
         /// <summary>
         /// 修改商品
@@ -235,38 +232,38 @@ namespace eldaVex
         public bool 商品修改(int nID)
         {
             // Editing is gated by the Sales_Edit right; without it false is returned.
-            if (!SysCfg.CheckPower(PowerType.Sales_Edit))
+            if (!DataUser.HasPowerWithMsg(PowerType.Sales_Edit))
                 return false;
             // The ID goes in the second argument, the edit slot, with the copy argument left at 0.
-            return 商品编辑(0, nID, 0);
+            return Basic.dlgGoods.Show(0, nID, 0);
         }
         /// <summary>
         /// 商品入库
         /// </summary>
         public void 商品入库(int nInitID, int nEditID)
         {
-            DbProductsGoods4.商品入库(nInitID, nEditID);
+            Basic.dlgGoodsIn.Show(nInitID, nEditID);
         }
         /// <summary>
         /// 商品调拔
         /// </summary>
         public void 商品调拔()
         {
-            商品调拔编辑(0);
+            Report.dlgGoodsDraw.Show(0);
         }
         /// <summary>
         /// 调拔统计
         /// </summary>
         public void 调拔统计()
         {
-            ShowMdiChild(typeof(Statistic.dlgAllotStatic));
+            ShowMdiChild(typeof(Report.dlgGoodsDrawList));
         }
         /// <summary>
         /// 收银台
         /// </summary>
         public void 收银台()
         {
-            DlSalesSimple.收银台();
+            POS.dlgPos.Show();
             // Every open form is refreshed after the cash register returns, so lists show the new
             // sales.
             RefreshAllForm();
@@ -276,7 +273,7 @@ namespace eldaVex
         /// </summary>
         public void 退货(string strFlowNo)
         {
-            DlSalesSimple.销售退货(false, strFlowNo);
+            POS.dlgPosReturn.Show(false, strFlowNo);
             // Every open form is refreshed after the return, so lists reflect the changed sales.
             RefreshAllForm();
         }
@@ -285,49 +282,49 @@ namespace eldaVex
         /// </summary>
         public void 销售统计()
         {
-            ShowMdiChild(typeof(Statistic.dlgSalesStatic));
+            ShowMdiChild(typeof(Report.dlgPosList));
         }
         /// <summary>
         /// 销售明细
         /// </summary>
         public void 销售明细()
         {
-            ShowMdiChild(typeof(Statistic.dlgSalesRecordList));
+            ShowMdiChild(typeof(Report.dlgPosDetail));
         }
         /// <summary>
         /// 销售分析
         /// </summary>
         public void 销售分析()
         {
-            ShowMdiChild(typeof(Statistic.dlgSalesAnalyse));
+            ShowMdiChild(typeof(Report.dlgReportSalesProduct));
         }
         /// <summary>
         /// 销售分类统计
         /// </summary>
         public void 销售分类统计()
         {
-            ShowMdiChild(typeof(Statistic.dlgSalesClass));
+            ShowMdiChild(typeof(Report.dlgPosCategoryList), this);
         }
         /// <summary>
         /// 日月统计
         /// </summary>
         public void 销售日月统计()
         {
-            ShowMdiChild(typeof(Statistic.dlgSalesDayMonthStaticList));
+            ShowMdiChild(typeof(Report.dlgPosAnalyse_Date));
         }
         /// <summary>
         /// 交易统计
         /// </summary>
         public void 导购销售统计()
         {
-            ShowMdiChild(typeof(Statistic.dlgJysj));
+            ShowMdiChild(typeof(Report.dlgPosAnalyse_Seller));
         }
         /// <summary>
         /// 交易统计
         /// </summary>
         public void 商品销售统计()
         {
-            ShowMdiChild(typeof(Statistic.dlgInsj));
+            ShowMdiChild(typeof(Report.dlgPosAnalyse_Goods));
         }
 
         /// <summary>
@@ -335,7 +332,7 @@ namespace eldaVex
         /// </summary>
         public void 入库统计()
         {
-            ShowMdiChild(typeof(Statistic.dlgProductsRuStaticList));
+            ShowMdiChild(typeof(Report.dlgGoodsInDetail));
         }
         /// <summary>
         /// 商品出库
@@ -344,34 +341,35 @@ namespace eldaVex
         {
             // The ID goes in the first argument; 修改出库 passes it in the second, so the position
             // selects between a new and an edited record.
-            商品出库(nID, 0);
+            Basic.dlgGoodsOut.Show(nID, 0);
         }
         /// <summary>
         /// 修改出库
         /// </summary>
         public bool 修改出库(int nID)
         {
-            return 商品出库(0, nID);
+            return Basic.dlgGoodsOut.Show(0, nID);
         }
         /// <summary>
         /// 出库统计
         /// </summary>
         public void 出库统计()
         {
-            ShowMdiChild(typeof(Statistic.dlgProductsChuStaticList));
+            ShowMdiChild(typeof(Report.dlgGoodsOutDetail));
         }
         /// <summary>
         /// 供应商管理
         /// </summary>
         public void 供应商管理()
         {
+            ShowMdiChild(typeof(Report.dlgCustomerList4));
         }
         /// <summary>
         /// 商品类型管理
         /// </summary>
         public void 商品类型管理()
         {
-            商品类型编辑();
+            Administraton.dlgCategories88.Show();
         }
         /// <summary>
         /// 导购员管理
@@ -385,7 +383,7 @@ namespace eldaVex
         /// </summary>
         public void 商品税率设置()
         {
-            ShowMdiChild(typeof(SysManage.dlgProductsRate));
+            ShowMdiChild(typeof(Report.dlgGoodsTaxFreeSetup));
         }
         /// <summary>
         /// 商品补货
@@ -396,17 +394,17 @@ namespace eldaVex
             // none bound, and the list is not opened.
             if (SysCfg.m_nCurrLocationID <= 0)
             {
-                DlMessage.ShowWarn("请先激活配置仓库为绑定当前机器为销售机器!");
+                ZalneNex.Dev.PublicFunc.MsgError("请先激活配置仓库为绑定当前机器为销售机器!");
                 return;
             }
-            ShowMdiChild(typeof(Warehouse.dlgSupplyList));
+            ShowMdiChild(typeof(Report.dlgReplenish));
         }
         /// <summary>
         /// 会员浏览
         /// </summary>
         public void Customers()
         {
-            ShowMdiChild(typeof(Members.dlgMemberTransInfoList));
+            ShowMdiChild(typeof(Member.dlgMemberList));
         }
         /// <summary>
         /// 增加会员
@@ -421,14 +419,14 @@ namespace eldaVex
         /// </summary>
         public void 积分历史()
         {
-            ShowMdiChild(typeof(Members.dlgInscomeList));
+            ShowMdiChild(typeof(Member.dlgMemberHistory));
         }
         /// <summary>
         /// 消费明细
         /// </summary>
         public void 消费明细()
         {
-            ShowMdiChild(typeof(Members.dlgRechargeTransInfoList));
+            ShowMdiChild(typeof(Member.dlgMemberConsumeDetail));
         }
         /// <summary>
         /// 会员充值
@@ -454,7 +452,7 @@ namespace eldaVex
             // warns and returns before any state check.
             if (nID <= 0)
             {
-                DlMessage.ShowWarn("");
+                ZalneNex.Dev.PublicFunc.MsgError("");
                 return;
             }
             // The member state is checked before the list form's handler runs, so a member that
@@ -469,7 +467,7 @@ namespace eldaVex
         /// </summary>
         public void 充值统计()
         {
-            ShowMdiChild(typeof(Statistic.dlgRechargeList));
+            ShowMdiChild(typeof(Member.dlgMemberRechargeList));
         }
         /// <summary>
         /// 收支明细
@@ -490,7 +488,7 @@ namespace eldaVex
             }
             // The member ID is passed to the child window, so the detail list opens for the
             // selected member.
-            ShowMdiChild(typeof(Statistic.dlgMemAccountDetailList),nID);
+            ShowMdiChild(typeof(Member.dlgMemberBalanceSheet),nID);
         }
         /// <summary>
         /// 会员配置
@@ -508,14 +506,14 @@ namespace eldaVex
             bool bShow = true;
 
             // A manual call always shows the reminder; an automatic call shows it only when
-            // Tool.HasBirthWarn reports something to show.
+            // the birthday alarm is switched on.
             if (bAutoRun)
             {
-                bShow = Tool.HasBirthWarn();
+                bShow = SysCfg.m_bUseBirthdayAlarm;
             }
             if (bShow)
             {
-                ShowMdiChild(typeof(SysManage.dlgBirthWarnning));
+                ShowMdiChild(typeof(Member.dlgMemberList));
             }
             // The return value tells the caller whether the reminder window was opened.
             return bShow;
@@ -525,21 +523,21 @@ namespace eldaVex
         /// </summary>
         public void 折扣设置()
         {
-            ShowMdiChild(typeof(SysManage.dlgSalesDiscount));
+            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
         }
         /// <summary>
         /// 店铺配置
         /// </summary>
         public void 店铺配置()
         {
-            店铺配置编辑();
+            POS.dlgPosSetup.Show();
         }
         /// <summary>
         /// 系统配置
         /// </summary>
         public void 系统配置()
         {
-            系统配置编辑();
+            SysManage.dlgIPConfig.Show();
         }
         /// <summary>
         /// 销售员管理
@@ -547,15 +545,15 @@ namespace eldaVex
         public void Users()
         {
             // Only an administrator can open the user list; others get no window.
-            if (!SysCfg.IsAdmin()) return;
-            ShowMdiChild(typeof(SysManage.dlgUserList));
+            if (!DataUser.IsAdmin()) return;
+            SysManage.User.dlgUser.Show(0);
         }
         /// <summary>
         /// 购买软件
         /// </summary>
         public void 购买软件()
         {
-            eldaVex.SysManage.dlgBuy form = new SysManage.dlgBuy();
+            eldaVex.SysManage.dlgReg form = new SysManage.dlgReg();
             showDialog(form);
         }
     }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Utility;
-using ZalneNex.Db.SQLITE;
 using ZalneNex.Utility;
 using Dv = eldaVex.Data;
 using DevExpress.XtraBars.Ribbon;
@@ -55,7 +54,7 @@ namespace eldaVex
             dlgBackWorker1.m_strMsgFailed = "数据检查失败";
             // The worker dialog calls dlg_eProgressFunc to do the check, and its boolean result
             // decides success or failure.
-            dlgBackWorker1.KeyBackgroundWorker1 += new ZalneNex.Dev.Utility.dlgBackWorker.ProgressFuncDelegate(dlg_eProgressFunc);
+            dlgBackWorker1.eProgressFunc += new ZalneNex.Dev.Utility.dlgBackWorker.ProgressFuncDelegate(dlg_eProgressFunc);
             dlgBackWorker1.labelControlElapseTime.Text = "00:00:00";
             dlgBackWorker1.simpleButton执行.Text = "执行";
             // A successful check closes all child windows and forces a new login, so no form keeps
@@ -71,7 +70,7 @@ namespace eldaVex
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected bool dlg_eProgressFunc()
         {
-            return DataSets.CheckData();
+            return eldaVex.SysManage.Upgrade.UpgradeVersion.ValidateDb();
         }
         #endregion
         #endregion  end of 系统菜单 --------------------------------------------------------
@@ -82,7 +81,7 @@ namespace eldaVex
         public void 导入商品信息()
         {
             // 检查用户权限
-            if (DataSets.CheckPower(Dv.PowerType.Sales_Add) == false)
+            if (Dv.DataUser.HasPowerWithMsg(Dv.PowerType.Sales_Add) == false)
             {
                 return;
             }
@@ -108,44 +107,44 @@ namespace eldaVex
         #region 交班统计
         public void 交班结算()
         {
-            // Shift settlement goes through the input control with argument 0 instead of opening
-            // an MDI child window.
-            ds_input1.ShowInput(0);
+            // Shift settlement opens the settlement dialog for a new record (ID 0) instead of
+            // opening an MDI child window.
+            Basic.dlgSettlement.Show(0);
         }
 
         public void 交班统计()
         {
-            ShowMdiChild(typeof(frmShiftStatistics), new object[] { });
+            ShowMdiChild(typeof(Report.dlgSettlementList), new object[] { });
         }
         #endregion
         #region 盘点统计
         public void 库存盘点()
         {
-            ShowMdiChild(typeof(frmStockCheck), new object[] { });
+            ShowMdiChild(typeof(Report.dlgStocktaking), new object[] { });
         }
 
         public void 盘点统计()
         {
-            ShowMdiChild(typeof(frmStockCheckStatistics), new object[] { });
+            ShowMdiChild(typeof(Report.dlgReportInventoryDifference), new object[] { });
         }
         #endregion
         #region 商品积分设置
         public void 商品积分设置()
         {
-            ShowMdiChild(typeof(frmGoodsPointSetting), new object[] { });
+            ShowMdiChild(typeof(Report.dlgPointSetup), new object[] { });
         }
         #endregion
 
         #region 商品折扣设置
         public void 商品折扣设置()
         {
-            ShowMdiChild(typeof(frmGoodsDiscountSetting), new object[] { });
+            ShowMdiChild(typeof(Report.dlgGoodsDiscountSetup), new object[] { });
         }
         #endregion
         #region 条码打印
         public void 条码打印()
         {
-            ShowMdiChild(typeof(frmBarcodePrint), new object[] { });
+            ShowMdiChild(typeof(Basic.dlgBarcodePrint), new object[] { });
         }
         #endregion
 
@@ -154,7 +153,7 @@ namespace eldaVex
         /// </summary>
         public void 备份还原()
         {
-            ShowMdiChild(typeof(frmBackupRestore), new object[] { });
+            ShowMdiChild(typeof(dlgBackup), new object[] { });
         }
 
         /// <summary>
@@ -171,16 +170,16 @@ namespace eldaVex
         {
             bool bRet = true;
 
-            // When started automatically, the reminder window opens only if CheckProductExpire
+            // When started automatically, the reminder window opens only if NeedToShow
             // returns true. A manual call always opens it and returns true.
             if (bAutoRun)
             {
-                bRet = frmProductExpireShow.CheckProductExpire();
+                bRet = Report.dlgGoodsExpiration.NeedToShow();
             }
 
             if (bRet)
             {
-                ShowMdiChild(typeof(frmProductExpireShow), new object[] { });
+                ShowMdiChild(typeof(Report.dlgGoodsExpiration), new object[] { });
             }
 
             return bRet;
@@ -201,7 +200,7 @@ namespace eldaVex
         /// </summary>
         public void 仓库管理()
         {
-            ShowMdiChild(typeof(frmWarehouseManage), new object[] { });
+            Administraton.dlgLocationAdd.Show(0);
         }
 
         //仓库管理
@@ -238,25 +237,20 @@ namespace eldaVex
         public void RefreshListWarehoust()
         {
             // The list is cleared first so repeated refreshes do not add duplicate entries.
-            aW1WnGRQXE7.ListItems.Clear();
-            DataTable dt = SysCfg.g_DB.SqlQuery(ZalneNex.Db.SQLITE.Auth.g_Location.m_Table);
+            aW1WnGRQXE7.Strings.Clear();
+            DataTable dt = Dv.DataCRUD.GetLocations();
             // A failed query leaves the list empty and the caption unchanged.
             if (dt == null)
                 return;
             int i = 0;
             foreach (DataRow r in dt.Rows)
             {
-                // Rows whose state is 0 are left out, and the counter i is not advanced for them,
-                // so i stays equal to the position in the displayed list rather than the row
-                // position in the table.
-                if ((int)r[ZalneNex.Db.SQLITE.Auth.g_Location.m_State] == 0)
-                    continue;
-                string strName = r[ZalneNex.Db.SQLITE.Auth.g_Location.m_Name] as string;
-                aW1WnGRQXE7.ListItems.Add(strName);
+                string strName = r["Name"] as string;
+                aW1WnGRQXE7.Strings.Add(strName);
                 // When the current location ID matches a listed row, its name and list index are
                 // saved for restoring the selection after a refused switch. If no row matches, the
                 // values from earlier are kept.
-                if ((int)r[ZalneNex.Db.SQLITE.Auth.g_Location.m_ID] == SysCfg.m_nCurrLocationID)
+                if ((int)r["ID"] == SysCfg.m_nCurrLocationID)
                 {
                     SysCfg.m_strCurrWarehouseName = strName;
                     SysCfg.m_nCurrWarehouseIndex = i;
@@ -275,8 +269,8 @@ namespace eldaVex
             Dv.Model.LocationInfo locationInfo = null;
             if (aW1WnGRQXE7.ItemIndex != -1)
             {
-                strName = (string)aW1WnGRQXE7.ListItems[aW1WnGRQXE7.ItemIndex];
-                locationInfo = DataSets.GetLocation(strName);
+                strName = (string)aW1WnGRQXE7.Strings[aW1WnGRQXE7.ItemIndex];
+                locationInfo = Dv.DataCRUD.GetLocationInfo(strName);
                 if (locationInfo != null)
                 {
                     nID = locationInfo.ID;
@@ -286,7 +280,7 @@ namespace eldaVex
             // Only a location the current user is allowed into may become current; an empty
             // selection or an unknown name leaves nID at 0, which is passed to the permission
             // check as it stands.
-            if (Dv.DataUser.CurrentUser.CheckLocationPower(nID))
+            if (Dv.DataUser.CurrentUser.CanUseWarehouse(nID))
             {
                 // The ID and name change together so later queries and the caption agree; the
                 // stored index is not updated here and is reset on the next list refresh.
@@ -302,7 +296,7 @@ namespace eldaVex
             // successful refresh, so the display keeps matching the location still in use.
             aW1WnGRQXE7.ItemIndex = SysCfg.m_nCurrWarehouseIndex;
             aW1WnGRQXE7.Caption = "当前仓库：" + SysCfg.m_strCurrWarehouseName;
-            XtraMessageBoxSlider.ShowInformation("权限不足——仓库切换！");
+            ZalneNex.Dev.PublicFunc.MsgInformation("权限不足——仓库切换！");
         }
 
         #endregion --------------以上完成---------------
@@ -398,7 +392,7 @@ namespace eldaVex
                     break;
 
                 case 1:
-                    dlg_EditInfo.ShowEditInfo();
+                    SysManage.User.dlgUser.Show(Dv.DataUser.CurrentUser.ID);
                     break;
 
             }

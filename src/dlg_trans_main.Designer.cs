@@ -26,9 +26,9 @@ namespace eldaVex
 
 		private void GoodsTransferList_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
 		{
-			if (Brr0d3EwAk0vr8HiTUfF(e) == 0) {
+			if (e.Index == 0) {
 				商品调拔();
-			} else if (Brr0d3EwAk0vr8HiTUfF(e) == 1) {
+			} else if (e.Index == 1) {
 				调拔统计();
 			}
 		}
@@ -40,7 +40,7 @@ namespace eldaVex
 
 		public void TaxList()
 		{
-			ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554464)), new object[0]);
+			ShowMdiChild(typeof(Report.dlgGoodsView), new object[0]);
 		}
 
 		private void Categories_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -50,7 +50,7 @@ namespace eldaVex
 
 		public void Categories()
 		{
-			FywbEJEwGsRWavhQDRnC();
+			Administraton.dlgCategories88.Show();
 		}
 
 		private void GoodsBrowse_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -62,17 +62,17 @@ namespace eldaVex
 
 		private void Exit_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			kWOTQ7EwPPGjvtHD3wN2(this);
+			退出();
 		}
 
 		private void OpenChildForm1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554762)), new object[0]);
+			ShowMdiChild(typeof(Report.dlgReportInventory), new object[0]);
 		}
 
 		private void OpenChildForm2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554575)), new object[0]);
+			ShowMdiChild(typeof(Report.dlgReportInventoryCurrent), new object[0]);
 		}
 
 		private void EmptyItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -81,128 +81,128 @@ namespace eldaVex
 
 		private void RunCommandA_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			OZFxgyE6qGCTUyXOLg6k(0);
+			Basic.dlgSupplier.Show(0);
 		}
 
 		private void RunCommandB_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			Y7G7FME6FXOL0S5b1D1d(0);
+			Administraton.dlgCustomerAdd.Show(0);
 		}
 
 		private void OpenChildForm3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554512)), new object[0]);
+			ShowMdiChild(typeof(Report.dlgReportProducts), new object[0]);
 		}
 
 		private void OpenChildForm4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554638)), new object[0]);
+			ShowMdiChild(typeof(Administraton.dlgCustomerList), new object[0]);
 		}
 
 		private void RunCommandC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			m7fTTmE6Ni6CAb59WhRq(0);
+			Administraton.dlgProductAdd.Show(0, 0);
 		}
 
 		private void OpenChildForm5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554694)), new object[0]);
+			ShowMdiChild(typeof(Administraton.dlgSaleList), new object[0]);
 		}
 
 		private void RunCommandD_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			C8idyoE6kReyJTgJE7k5(0);
+			Administraton.dlgTaxAdd.Show(0);
 		}
 
 		private void ConfigList_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
 		{
-			switch (Brr0d3EwAk0vr8HiTUfF(e)) {
+			switch (e.Index) {
 				case 0:
-					C8idyoE6kReyJTgJE7k5(0);
+					Administraton.dlgTaxAdd.Show(0);
 					break;
 				case 1:
-					yFs6SmE6HZEMUq5d1Ob1(0);
+					Register.dlgCustomerPayments.Show(0);
 					break;
 				default:
-					ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554535)), new object[0]);
+					ShowMdiChild(typeof(Administraton.dlgSalePayments), new object[0]);
 					break;
 			}
 		}
 
 		private void OpenChildForm6_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554490)), new object[0]);
+			ShowMdiChild(typeof(Register.dlgStockMovementList), new object[0]);
 		}
 
 		private void OpenChildForm7_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554508)), new object[0]);
+			ShowMdiChild(typeof(Register.dlgPaymentList), new object[0]);
 		}
 
 		private void SetupPrinter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			global::eldaVex.Setup.dlgSetupPrinter dialog = new global::eldaVex.Setup.dlgSetupPrinter();
-			K5YQCbEMrdAo99Nti2Jr(dialog);
+			showDialog(dialog);
 		}
 
 		private void FormList1_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
 		{
-			switch (Brr0d3EwAk0vr8HiTUfF(e)) {
+			switch (e.Index) {
 				case 0:
-					ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554459)), new object[0]);
+					ShowMdiChild(typeof(Report.dlgGoodsView_Query), new object[0]);
 					break;
 				case 1:
-					ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554734)), new object[0]);
+					ShowMdiChild(typeof(Report.dlgReportSalesProduct_Report), new object[0]);
 					break;
 				case 2:
-					ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554538)), new object[0]);
+					ShowMdiChild(typeof(Administraton.dlgSaleDetail), new object[0]);
 					break;
 			}
 		}
 
 		private void FormList2_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
 		{
-			switch (Brr0d3EwAk0vr8HiTUfF(e)) {
+			switch (e.Index) {
 				case 0:
-					ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554483)), new object[0]);
+					ShowMdiChild(typeof(Register.dlgPayments), new object[0]);
 					break;
 				case 1:
-					ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554734)), new object[0]);
+					ShowMdiChild(typeof(Report.dlgReportSalesProduct_Report), new object[0]);
 					break;
 				case 2:
-					ShowMdiChild(GetTypeFromHandle(ResolveTypeHandle(33554538)), new object[0]);
+					ShowMdiChild(typeof(Administraton.dlgSaleDetail), new object[0]);
 					break;
 			}
 		}
 
 		private void SetupReceipt_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			gTcXYME6ZZ6YTLsZGQvP(new global::eldaVex.Setup.dlgSetupReceipt());
+			showDialog(new global::eldaVex.Setup.dlgSetupReceipt());
 		}
 
 		private void SetupCashDrawer_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			gTcXYME6ZZ6YTLsZGQvP(new global::eldaVex.Setup.dlgSetupCashDrawer());
+			showDialog(new global::eldaVex.Setup.dlgSetupCashDrawer());
 		}
 
 		private void ConfigDatabase_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			gTcXYME6ZZ6YTLsZGQvP(new global::eldaVex.SysManage.dlgConfigDatabase());
+			showDialog(new global::eldaVex.SysManage.dlgConfigDatabase());
 		}
 
 		private void SetupDisplay_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			gTcXYME6ZZ6YTLsZGQvP(new global::eldaVex.Setup.dlgSetupDisplay());
+			SysManage.dlgDisplayTest.Show();
 		}
 
 		private void SetupGeneral_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			gTcXYME6ZZ6YTLsZGQvP(new global::eldaVex.Setup.dlgGeneral());
+			Report.dlgMaLingConfig.Show();
 		}
 
 		private void DataProcess_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
 		{
-			switch (Brr0d3EwAk0vr8HiTUfF(e)) {
+			switch (e.Index) {
 				case 0:
 					DataCheck();
 					break;
@@ -218,45 +218,45 @@ namespace eldaVex
 				return;
 			}
 
-			PpmG9NE60u9miwAJAnr9(GetListItemStrings(qNbWnBQQrV2));
-			tmoyJ7EwktYcXkecm1Zk(GetListItemStrings(qNbWnBQQrV2), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(271688));
+			qNbWnBQQrV2.Strings.Clear();
+			qNbWnBQQrV2.Strings.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(271688));
 			int index = 0;
-			foreach (ZalneNex.Utility.KeyValuePairEx<string, string> file in ((global::eldaVex.Translate.TranslateBase)paAMf8ESYjevjvMeIeeg()).TranslateFiles) {
-				tmoyJ7EwktYcXkecm1Zk(GetListItemStrings(qNbWnBQQrV2), file.Value);
+			foreach (ZalneNex.Utility.KeyValuePairEx<string, string> file in global::eldaVex.Translate.TranslateBase.Instance.TranslateFiles) {
+				qNbWnBQQrV2.Strings.Add(file.Value);
 				index++;
-				if (YsMOVjEwDkwaMy0xC7mk(file.Key, UCkio3E6arp1gKaYspqt(paAMf8ESYjevjvMeIeeg()))) {
-					G0ZKy3Ew7RF1fPXvuqND(qNbWnBQQrV2, index);
+				if (file.Key == global::eldaVex.Translate.TranslateBase.Instance.DefaultLanguageFile) {
+					qNbWnBQQrV2.ItemIndex = index;
 				}
 			}
 
-			tmoyJ7EwktYcXkecm1Zk(GetListItemStrings(qNbWnBQQrV2), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(271724));
-			if (FdJIFSE6xihXabOIISc9(qNbWnBQQrV2) < 0) {
-				G0ZKy3Ew7RF1fPXvuqND(qNbWnBQQrV2, 0);
+			qNbWnBQQrV2.Strings.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(271724));
+			if (qNbWnBQQrV2.ItemIndex < 0) {
+				qNbWnBQQrV2.ItemIndex = 0;
 			}
 
-			GfLWn3dEUwe = FdJIFSE6xihXabOIISc9(qNbWnBQQrV2);
+			GfLWn3dEUwe = qNbWnBQQrV2.ItemIndex;
 		}
 
 		private void LanguageList_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
 		{
 			DevExpress.XtraBars.BarListItem listItem = sender as global::DevExpress.XtraBars.BarListItem;
-			if (aJVkhhEwanpuOnmXw0Ms(GetListItemStrings(listItem)) <= 2) {
-				G0ZKy3Ew7RF1fPXvuqND(listItem, 0);
+			if (listItem.Strings.Count <= 2) {
+				listItem.ItemIndex = 0;
 			}
 
-			if (FdJIFSE6xihXabOIISc9(listItem) == -1) {
-				G0ZKy3Ew7RF1fPXvuqND(listItem, 0);
+			if (listItem.ItemIndex == -1) {
+				listItem.ItemIndex = 0;
 			}
 
-			if (Brr0d3EwAk0vr8HiTUfF(e) == aJVkhhEwanpuOnmXw0Ms(GetListItemStrings(listItem)) - 1) {
-				G0ZKy3Ew7RF1fPXvuqND(listItem, GfLWn3dEUwe);
-				gTcXYME6ZZ6YTLsZGQvP(new global::eldaVex.Translate.dlg_trans_translate());
+			if (e.Index == listItem.Strings.Count - 1) {
+				listItem.ItemIndex = GfLWn3dEUwe;
+				showDialog(new global::eldaVex.Translate.dlg_trans_translate());
 			}
 		}
 
 		private void Translate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			gTcXYME6ZZ6YTLsZGQvP(new global::eldaVex.Translate.dlg_trans_translate());
+			showDialog(new global::eldaVex.Translate.dlg_trans_translate());
 		}
 
 		internal static void DisposeObject(object target)
@@ -277,11 +277,6 @@ namespace eldaVex
 		internal static bool AlwaysFalse()
 		{
 			return false;
-		}
-
-		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-		{
-			return i8I4HXUTk4kJhifvnp.IPBXDAYF5i2FDmTbrE.adOytOLG4tl2e(token);
 		}
 
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)

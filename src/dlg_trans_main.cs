@@ -10,27 +10,19 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using eldaVex.OrderDlg;
 using eldaVex.SysManage;
 using eldaVex.Data;
-using eldaVex.Report;
 using eldaVex.Translate;
-using ManageSystem;
 using ZalneNex;
 using ZalneNex.Msg;
 using ZalneNex.Utility;
-using ZalneNex.DB;
-using ZalneNex.Server.ServerMsg;
 
 using System.Drawing;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraTreeList;
 using DevExpress.Utils.Menu;
 
-using eldaVex.SysExchange;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Utility;
-using NPOI.HSSF.UserModel;
 
 namespace eldaVex
 {
@@ -64,7 +56,7 @@ namespace eldaVex
             Instance = this;
             InitMainMenu();
             InitTabbedMdiManager();
-            TranslateHelper.Instance.TranslateForm(this);
+            TranslateBase.Instance.TranslateForm(this);
         }
 
         private void dlg_trans_main_Load(object sender, EventArgs e)
@@ -76,7 +68,6 @@ namespace eldaVex
             ((DevExpress.Utils.ToolTipItem)Xj9WnjNkvYQ.SuperTip.Items[0]).Text = string.Format("{0} / {1}", SysCfg.m_SQLInstance, SysCfg.m_SQLDbName);
             this.Text = Application.ProductName;
             WsZWRe8vu5P.Icon = this.Icon;
-            Messager.Init();
             InitRibbon();
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 
@@ -91,13 +82,13 @@ namespace eldaVex
 
             string defaultText = "Operator";
             dLGWRV84uTx.Caption = string.Format("{0}：{1}",
-                TranslateHelper.Instance.Translate(this, TranslateVariable.str_trans_operator, defaultText),
+                TranslateBase.Instance.TranslateText(this, TranslateVariable.str_trans_operator, defaultText),
                 eldaVex.Data.DataUser.CurrentUser.Name);
 
             SetTabCloseMode();
             ShowTrayIcon();
             RefreshListWarehoust();
-            StartTimer();
+            StartClock();
 
             if (SysCfg.m_bUpdateInform)
             {
@@ -141,7 +132,7 @@ namespace eldaVex
                 if (SysCfg.m_bExitBackup && SysCfg.m_bExitBackupAlarm)
                 {
                     // Cancel on the backup alarm aborts the close and leaves the window open.
-                    if (BtnDlgB.ShowBackupAlarm() == DialogResult.Cancel)
+                    if (dlgBackupConfirm.DoBackup() == DialogResult.Cancel)
                     {
                         e.Cancel = true;
                         return;
@@ -149,24 +140,23 @@ namespace eldaVex
                 }
                 else
                 {
-                    if (!Messager.Confirm(string.Format("Exit {0}?", Application.ProductName)))
+                    if (!ZalneNex.Dev.PublicFunc.MsgQuestion(string.Format("Exit {0}?", Application.ProductName)))
                     {
                         e.Cancel = true;
                         return;
                     }
                     if (SysCfg.m_bExitBackup)
                     {
-                        Backup(BackupType.Exit);
+                        dlgBackup.BackupDb(BackupType.Exit);
                     }
                 }
             }
 
-            Backup(BackupType.Exit);
-            RegOperation.RegLogType(LogType.Logoff, "");
+            DataCRUD.SaveLog(LogType.Logoff, "");
             // Unhook the handler before closing the connection, so the Close below does not raise
             // StateChange and mark the link as lost during shutdown.
             CmnSql.Connection.StateChange -= new StateChangeEventHandler(Connection_StateChange);
-            ReleaseResources();
+            StopClock();
             CloseAllChild();
             CmnSql.Connection.Close();
         }
@@ -238,14 +228,14 @@ namespace eldaVex
 
         public void m_client_ConnectEventHandler(NetConnect.Net.ConnectEventType cetType, params object[] args)
         {
-            ZalneNex.DevLog.log.Debug("WEB服务器连接状态改变事件，改为:", cetType.ToString());
+            ZalneNex.PublicFunc.ShowLog(new string[] { "WEB服务器连接状态改变事件，改为:", cetType.ToString() });
             if (cetType == NetConnect.Net.ConnectEventType.cetDisconnected)
             {
                 // The handler is attached on first use so that Invoke always has a delegate to
                 // call.
                 if (IxBWnHPYegP == null)
                 {
-                    IxBWnHPYegP += new DelegateSetConnectState(SetConnectState);
+                    IxBWnHPYegP += new DelegateSetConnectState(SetConnect);
                 }
                 this.Invoke(IxBWnHPYegP, new object[] { false });
             }
@@ -265,7 +255,7 @@ namespace eldaVex
 
         public void Connection_StateChange(object sender, StateChangeEventArgs e)
         {
-            ZalneNex.DevLog.log.Debug("SQL服务器状态变化改变", "，改为:" + e.CurrentState);
+            ZalneNex.PublicFunc.ShowLog(new string[] { "SQL服务器状态变化改变", "，改为:" + e.CurrentState });
             if (e.CurrentState == ConnectionState.Open)
             {
                 // Only an Open state clears the lost flag. Other states set it only while the
@@ -274,7 +264,7 @@ namespace eldaVex
             }
             else if (SysCfg.m_bConnected)
             {
-                ZalneNex.DevLog.log.Debug("SQL服务器状态变化改变", "，改为:" + e.CurrentState);
+                ZalneNex.PublicFunc.ShowLog(new string[] { "SQL服务器状态变化改变", "，改为:" + e.CurrentState });
                 njoWnyB2TP6 = true;
             }
         }
@@ -295,10 +285,10 @@ namespace eldaVex
                     // again at once.
                     if (i > 30)
                     {
-                        ZalneNex.DevLog.log.Debug("WEB服务器连接状态检测线程超时", "，启动错误恢复!");
+                        ZalneNex.PublicFunc.ShowLog(new string[] { "WEB服务器连接状态检测线程超时", "，启动错误恢复!" });
                         if (IxBWnHPYegP == null)
                         {
-                            IxBWnHPYegP += new DelegateSetConnectState(SetConnectState);
+                            IxBWnHPYegP += new DelegateSetConnectState(SetConnect);
                         }
                         // Invoke runs SetConnectState on the UI thread, because this loop runs on
                         // a background thread.

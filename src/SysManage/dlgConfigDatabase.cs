@@ -175,7 +175,7 @@ namespace eldaVex.SysManage
             SysCfg.m_SQLUser = m_User;
             SysCfg.m_SQLPswd = m_Pswd;
 
-            Ini l_ini = new Ini();
+            ZalneNex.Utility.Ini l_ini = new ZalneNex.Utility.Ini();
             l_ini.IniWriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30552), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30568), SysCfg.m_SQLConnType);
             l_ini.IniWriteValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30552), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30594), SysCfg.m_SQLInstance);
             l_ini.IniWriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30552), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(30620), SysCfg.m_SQLPort);
@@ -253,7 +253,7 @@ namespace eldaVex.SysManage
             catch (Exception ex)
             {
                 e.ErrorText = ex.Message;
-                PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[0]);
+                ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[0]);
                 e.Valid = false;
             }
             this.Cursor = Cursors.Default;
@@ -296,7 +296,7 @@ namespace eldaVex.SysManage
             }
             catch (Exception ex)
             {
-                PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[0]);
+                ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[0]);
             }
         }
 
@@ -338,7 +338,7 @@ namespace eldaVex.SysManage
             catch (Exception ex)
             {
                 e.ErrorText = ex.Message;
-                PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[0]);
+                ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[0]);
             }
         }
 
