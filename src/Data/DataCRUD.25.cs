@@ -276,7 +276,7 @@ namespace eldaVex.Data
             }
             catch (System.Exception err)
             {
-                PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod());
+                ZalneNex.PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod());
                 bRet = false;
             }
 
@@ -288,7 +288,7 @@ namespace eldaVex.Data
         /// </summary>
         public static bool RecalcDataInfo()
         {
-            bool ret = eldaVex.SysManage.DataBackup.Backup(eldaVex.SysManage.BackupType.Check);
+            bool ret = RunBackup(eldaVex.SysManage.BackupType.Check);
 
             SysCfg.DefDb.BeginTrans();
 
@@ -300,7 +300,7 @@ namespace eldaVex.Data
                     ret = DataLargessDAO.AddDataLargess("", 0);
 
                     if (ret == true)
-                        ret = RecalcGoodsInfo("");
+                        ret = RecalcGoodsAccount("", 0);
                 }
 
                 if (ret == true)
@@ -316,8 +316,8 @@ namespace eldaVex.Data
             {
                 SysCfg.DefDb.Rollback();
 
-                PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod());
-                PublicFunc.MsgError(err.Message);
+                ZalneNex.PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod());
+                ZalneNex.PublicFunc.MsgError(err.Message);
 
                 return false;
             }
@@ -345,8 +345,8 @@ namespace eldaVex.Data
             }
             catch (System.Exception err)
             {
-                PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod());
-                PublicFunc.MsgError("修正失败");
+                ZalneNex.PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod());
+                ZalneNex.PublicFunc.MsgError("修正失败");
 
                 return false;
             }

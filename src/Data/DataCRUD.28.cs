@@ -66,7 +66,7 @@ namespace eldaVex.Data
             if( nResult > 0 && strDelItems.Length > 0 )
             {
                 strDelItems = strDelItems.Remove( 0, 1 );
-                nResult = DeleteProducts( strDelItems ) ? 1 : 0;
+                nResult = DeleteProducts( strDelItems, 0 ) ? 1 : 0;
             }
             //
             if( nResult <= 0 )
@@ -132,7 +132,7 @@ namespace eldaVex.Data
             //
             if( dt.Rows.Count == 1 )//단일 개체 인경우
             {
-                pInfo = ToProductInfo( dt.Rows[ 0 ] );
+                pInfo = GetProductInfo( dt.Rows[ 0 ] );
             }
             //
             pInfo.ReturnCount = dt.Rows.Count;
@@ -220,7 +220,7 @@ namespace eldaVex.Data
             }
         }
 
-        public static WarehouseInfo GetTaxInfo(string strName)
+        public static TaxInfo GetTaxInfo(string strName)
         {
             string strSql = $"SELECT VAT_NO ID, VAT_NM Name, VAT_RATE Rate, VAT_CLASS Memo FROM VAT_INFO WHERE Name = '{SqlText( strName )}'";
             //
@@ -232,7 +232,7 @@ namespace eldaVex.Data
             }
             else
             {
-                return ToWarehouseInfo( dr );
+                return ToTaxInfo( dr );
             }
         }
         //

@@ -121,6 +121,19 @@ namespace eldaVex.Data
 
         private static CDbConn Db { get { return CDbConn.ConnObj; } }
 
+        private static string NumItemValueCat(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
+
+        /// <summary>删除套餐/组合中的子产品：从所属的上级产品的链接中去掉</summary>
+        private static bool DeleteChildProducts(string strIDs, int nKind)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from ProductLink where ID in ({0}) delete from Product where ID in ({0})", strIDs)) > 0;
+        }
+
+        private static bool DeleteProductLinks(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from ProductLink where Node in ({0}) or ID in ({0})", strIDs)) >= 0;
+        }
+
         private static void SqlParameterizeAdd(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
 
         public static object IsNull(object obj, object objDefault) { return DbFunc.IsNull(obj, objDefault); }

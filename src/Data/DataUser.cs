@@ -15,6 +15,12 @@ namespace eldaVex.Data
         /// </summary>
         protected static PowerManage m_powerManage;
 
+        /// <summary>读一行数据；strName 为这次查询的说明</summary>
+        public static System.Data.DataRow ReadDataRow(string strName, string strSql, string strOrder)
+        {
+            return ZalneNex.Db.DbFunc.ExecuteForFirstRow(DataMgrSql.Instance, strSql + (strOrder == "" ? "" : " order by " + strOrder));
+        }
+
         public static void SetCurrentUser(UserInfo info)
         {
             CurrentUser = info;

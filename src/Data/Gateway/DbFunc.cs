@@ -136,7 +136,7 @@ namespace ZalneNex.Db
         #region 辅助
         public static object IsNull(object obj, object objDefault) { return obj == null || obj == DBNull.Value ? objDefault : obj; }
         public static object FromDBNull(object obj, object objDefault) { return IsNull(obj, objDefault); }
-        public static object GetCommonField(DataRow row, string strColumn) { return IsNull(row[strColumn], null); }
+        public static object GetCommonField(object row, string strColumn) { return IsNull(((DataRow)row)[strColumn], null); }
         public static string CombineIntArray(int[] nIDs) { return string.Join(",", nIDs); }
         public static string GetIDs(int[] nIDs) { return CombineIntArray(nIDs); }
         public static bool IsValidID(int nID) { return nID > 0; }

@@ -1,0 +1,90 @@
+using System.Data;
+using System.Data.SqlClient;
+using ZalneNex.Db;
+
+// 表名与列名常量（供应商、仓库、库存、营业员、日志、补货），以及按表名读写的查询对象
+namespace eldaVex.Data
+{
+    public static class Tb_SupplierInfo
+    {
+        public const string TableName = "Supplier";
+        public const string ID = "ID", Type = "Type", Name = "Name", JP = "JP", Contact = "Contact", Tel = "Tel", Phone = "Phone", Email = "Email",
+            QQ = "QQ", IDNumber = "IDNumber", Address = "Address", Bank = "Bank", UserName = "UserName", AccountNo = "AccountNo", CardNo = "CardNo",
+            Status = "Status", Memo = "Memo";
+    }
+
+    public static class Tb_Warehouse
+    {
+        public const string TableName = "Warehouse";
+        public const string ID = "ID", Name = "Name", JP = "JP", Memo = "Memo", Status = "Status", PersonInCharge = "PersonInCharge",
+            Location = "Location", Contact = "Contact";
+    }
+
+    /// <summary>各仓库的库存表</summary>
+    public static class Tb_WHStockInfo
+    {
+        public const string TableName = "GWarehouseGoods";
+        public const string WHID = "WarehouseID";
+    }
+
+    public static class Tb_Seller
+    {
+        public const string TableName = "Seller";
+        public const string Name = "Name";
+    }
+
+    /// <summary>按表名或语句的读写</summary>
+    public class DbQuery
+    {
+        public DataTable Get(string strSql) { return DataMgrSql.Instance.ExecuteForTable(strSql); }
+        public DataTable Get(string strTable, string strField, string strWhere, string strOrder)
+        {
+            return DataMgrSql.Instance.ExecuteForTable(string.Format("select * from {0} {1} {2}", strTable, strWhere == "" ? "" : "where " + strWhere, strOrder));
+        }
+        public object Select(string strSql) { return DbFunc.ExecuteForFirstRow(DataMgrSql.Instance, strSql); }
+        public object Select(string strTable, string strWhere, string strOrder) { return DB.SelectOne("", strTable, strWhere, strOrder); }
+        public int Run(string strSql, params SqlParameter[] pars) { return DataMgrSql.Instance.ExecuteNonQuery(strSql, pars); }
+    }
+
+    public static class FormMain
+    {
+        /// <summary>DbFunc 参数表中准备好的参数</summary>
+        public static SqlParameter[] PrepareParameters() { return DbFunc.SqlParameterGet(); }
+    }
+
+    public partial class DataCRUD
+    {
+        private static readonly DbQuery _Query = new DbQuery();
+        private static readonly DbQuery _LocalQuery = new DbQuery();
+
+        /// <summary>删除已不存在的仓库的库存行</summary>
+        private static bool DeleteInvalidWarehouseStock()
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from {0} where {1} not in (select {2} from {3})",
+                Tb_WHStockInfo.TableName, Tb_WHStockInfo.WHID, Tb_Warehouse.ID, Tb_Warehouse.TableName)) >= 0;
+        }
+    }
+}
+
+namespace eldaVex.Data
+{
+    /// <summary>按名字取的产品（Product）语句；{0}{1} 由调用方 string.Format 填入</summary>
+    public static class SQLCMD
+    {
+        public static string GetCmd(string strName)
+        {
+            switch (strName)
+            {
+                case "SaveProductImageData": return "update Product set buttonImageData=@ImageData where ID=@ID";
+                case "GatProduct4ID": return "select *, IncludeCategory as IncludeCagegory from Product where ID={0}";
+                case "GatProduct4Barcode": return "select *, IncludeCategory as IncludeCagegory from Product where Barcode='{0}'";
+                case "GetProductByInCodition": return "select p.ID, b.id as barcode from Product p left join productbar b on b.goodsid=p.GoodsID where p.ID in ({0})";
+                case "DeleteProduct": return "delete from Product where ID in ({0})";
+                case "DeleteProductByLocation": return "delete from ProductStock where ProductID in ({0}) and Location={1}";
+                case "DeleteProduct4IDs": return "delete from ProductLink where ID in ({0}) or Node in ({0})";
+                case "DeleteBarcode4IDs": return "delete from productbar where id in ({0})";
+                default: throw new System.ArgumentException("Unknown SQL name", "strName");
+            }
+        }
+    }
+}
