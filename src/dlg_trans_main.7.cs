@@ -75,7 +75,7 @@ namespace eldaVex
             AddButton(group, "钱箱设置", SetupCashDrawer_ItemClick);
             AddButton(group, "顾客显示屏", SetupDisplay_ItemClick);
             AddButton(group, "常规设置", SetupGeneral_ItemClick);
-            AddList(group, "系统配置", new string[] { "参数设置", "功能设置", "其他设置" }, ConfigList_ItemClick);
+            AddList(group, "其他设置", new string[] { "新增税率", "客户收款", "销售划卡统计" }, ConfigList_ItemClick);
             AddList(group, "日期格式", new string[] { "yyyy-MM-dd", "yyyy-M-d", "yyyy/MM/dd" }, ItemClick10);
             group = AddGroup(page, "界面");
             this.IxuWRXvwBgL = AddList(group, "皮肤", new string[0], null);
@@ -90,7 +90,7 @@ namespace eldaVex
             AddButton(group, "商品列表", GoodsBrowse_ItemClick);
             AddButton(group, "商品分类", Categories_ItemClick);
             AddButton(group, "商品类型管理", btnGoodsTypeManage_ItemClick);
-            AddButton(group, "税率列表", TaxList_ItemClick);
+            AddButton(group, "商品查看", TaxList_ItemClick);
             group = AddGroup(page, "基础资料");
             AddButton(group, "品牌设置", btnBrandSetting_ItemClick);
             AddButton(group, "单位设置", btnUnitSetting_ItemClick);
@@ -126,8 +126,8 @@ namespace eldaVex
             group = AddGroup(page, "盘点");
             AddButton(group, "库存盘点", btnStocktaking_ItemClick);
             AddButton(group, "盘点统计", btnStocktakingStats_ItemClick);
-            AddButton(group, "出库盘点", btnCheckOutStockList_ItemClick);
-            AddButton(group, "盘点调整", btnCheckOutStockAlter_ItemClick);
+            AddButton(group, "库存变动单", btnCheckOutStockList_ItemClick);
+            AddButton(group, "库存调整", btnCheckOutStockAlter_ItemClick);
 
             // 销售
             page = AddPage("销售");
@@ -138,21 +138,21 @@ namespace eldaVex
             AddList(group, "销售报表", new string[] { "销售分析", "销售分类统计", "销售日月统计", "导购销售统计", "商品销售统计" }, lstSaleReports_ListItemClick);
             AddButton(group, "交班统计", btnShiftStats_ItemClick);
             group = AddGroup(page, "报表");
-            AddList(group, "报表一", new string[] { "报表1", "报表2", "报表3" }, FormList1_ItemClick);
-            AddList(group, "报表二", new string[] { "报表1", "报表2", "报表3" }, FormList2_ItemClick);
-            AddButton(group, "窗口1", OpenChildForm1_ItemClick);
-            AddButton(group, "窗口2", OpenChildForm2_ItemClick);
-            AddButton(group, "窗口3", OpenChildForm3_ItemClick);
-            AddButton(group, "窗口4", OpenChildForm4_ItemClick);
-            AddButton(group, "窗口5", OpenChildForm5_ItemClick);
-            AddButton(group, "窗口6", OpenChildForm6_ItemClick);
-            AddButton(group, "窗口7", OpenChildForm7_ItemClick);
-            AddButton(group, "命令A", RunCommandA_ItemClick);
-            AddButton(group, "命令B", RunCommandB_ItemClick);
-            AddButton(group, "命令C", RunCommandC_ItemClick);
-            AddButton(group, "命令D", RunCommandD_ItemClick);
-            AddButton(group, "操作1", btnAction1_ItemClick);
-            AddButton(group, "操作2", btnAction2_ItemClick);
+            AddList(group, "商品与销售", new string[] { "商品查询", "商品销售报表", "销售明细单" }, FormList1_ItemClick);
+            AddList(group, "收款与销售", new string[] { "收款", "商品销售报表", "销售明细单" }, FormList2_ItemClick);
+            AddButton(group, "库存报表", OpenChildForm1_ItemClick);
+            AddButton(group, "当前库存", OpenChildForm2_ItemClick);
+            AddButton(group, "商品报表", OpenChildForm3_ItemClick);
+            AddButton(group, "客户列表", OpenChildForm4_ItemClick);
+            AddButton(group, "销售单", OpenChildForm5_ItemClick);
+            AddButton(group, "库存变动", OpenChildForm6_ItemClick);
+            AddButton(group, "收款列表", OpenChildForm7_ItemClick);
+            AddButton(group, "新增供应商", RunCommandA_ItemClick);
+            AddButton(group, "新增客户", RunCommandB_ItemClick);
+            AddButton(group, "新增产品", RunCommandC_ItemClick);
+            AddButton(group, "新增税率", RunCommandD_ItemClick);
+            AddButton(group, "退款列表", btnAction1_ItemClick);
+            AddButton(group, "库存变动明细", btnAction2_ItemClick);
 
             // 会员
             page = AddPage("会员");
@@ -174,6 +174,7 @@ namespace eldaVex
             // 帮助
             page = AddPage("帮助");
             group = AddGroup(page, "帮助");
+            AddButton(group, "欢迎使用", delegate { Welcome(); });
             AddButton(group, "帮助", ItemClick1);
             AddButton(group, "关于", ItemClick20);
             AddButton(group, "版本信息", ItemClick22);

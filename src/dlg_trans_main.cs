@@ -93,7 +93,7 @@ namespace eldaVex
             if (SysCfg.m_bUpdateInform)
             {
                 ZalneNex.Msg.NewVersionChecker pp = new ZalneNex.Msg.NewVersionChecker(this, null);
-                pp.Start();
+                pp.Init();
             }
 
             if (SysCfg.m_bImeInform)
