@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using ZalneNex.Utility;
@@ -7,27 +8,21 @@ namespace eldaVex.Tests
 {
     public class ConfigIniTests
     {
-        // SysCfg.SaveConfig writes with WriteValue, SysCfg.LoadConfig reads back with a fresh Ini,
-        // passing the field's current value as the default.
+        // SysCfg keeps the last off-duty time in the ini file beside the program; a second save
+        // replaces the first rather than adding another line.
         [Fact]
-        public void SettingSavedIsReadBackFromTheIniFileBesideTheProgram()
+        public void SettingSavedBySysCfgIsReadBackFromTheIniFile()
         {
             string strFile = Ini.IniAppPath() + "Config.ini";
             File.Delete(strFile);
 
-            Ini oIni = new Ini();
-            oIni.WriteValue("Printer", "OnlyAdditionalLines", 3);
-            oIni.WriteValue("Display", "PosName", "前台一号");
-            oIni.WriteValue("Printer", "OnlyAdditionalLines", 5);
+            SysCfg.LastOffDutyTime = new DateTime(2026, 3, 14, 9, 0, 0);
+            DateTime dt = new DateTime(2026, 3, 15, 18, 30, 5);
+            SysCfg.LastOffDutyTime = dt;
 
-            Assert.True(File.Exists(strFile));
-            Ini ini = new Ini();
-            Assert.Equal(5, ini.ReadInteger("Printer", "OnlyAdditionalLines", 0));
-            Assert.Equal("前台一号", ini.ReadString("Display", "PosName", ""));
-            // An absent key keeps the default, i.e. the field's current value.
-            Assert.Equal(7, ini.ReadInteger("Printer", "UsePrinter", 7));
-            // Saving again replaces the key rather than adding a second one.
-            Assert.Single(Regex.Matches(File.ReadAllText(strFile), "OnlyAdditionalLines"));
+            Assert.Equal(dt, SysCfg.LastOffDutyTime);
+            Assert.Equal(dt.ToString(), new Ini().IniReadValue("SYSTEM", "LastOffDutyTime"));
+            Assert.Single(Regex.Matches(File.ReadAllText(strFile), "LastOffDutyTime"));
         }
     }
 }
