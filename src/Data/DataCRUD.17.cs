@@ -112,7 +112,7 @@ namespace eldaVex.Data
                 string strFldVal = "";
                 string strCondition = "";
                 DbFunc.SqlParameterSql(ref strFldName, ref strFldVal, ref strCondition, "ID");
-                string strSql = string.Format("UPDATE T_Member SET {1} WHERE {2}", strFldName, strFldVal, strCondition);
+                string strSql = string.Format("if @ID > 0 begin UPDATE T_Member SET {2} WHERE ID=@ID select @ID end else begin INSERT INTO T_Member({0}) VALUES({1}) select cast(scope_identity() as int) end", strFldName, strFldVal, strCondition);
                 object obj = DB.ExecScalar(CommonFunc.GetConnString(), strSql, CommonFunc.GetCommandType());
 
                 if (obj is int)

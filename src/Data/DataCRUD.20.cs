@@ -73,7 +73,7 @@ namespace eldaVex.Data
 
 			// strSets is passed but the format string has only {0} and {1}, so it never reaches
 			// the SQL; only fields and values are used for the insert.
-			strSql = string.Format("INSERT INTO TabSettlementInfo ({0}) VALUES ({1}) ", strFields, strValues, strSets);
+			strSql = string.Format("INSERT INTO TabSettlementInfo ({0}) VALUES ({1}) select cast(scope_identity() as int)", strFields, strValues, strSets);
 			
 			// 保存
 			ojb = DbFunc.ExecScalar( AccessDB.GetConnDb(), strSql );

@@ -72,7 +72,7 @@ namespace eldaVex.Data
             // One batch either updates the row when GoodsID is positive or inserts it, and both
             // branches select the id; insert returns the new identity cast to int so the caller
             // can test it with "is int".
-            strSql = string.Format("if @GoodsID > 0 begin update hdGoods set {0} where GoodsID=@GoodsID select @GoodsID end else begin insert into hdGoods({1}) values({2}) select cast(scope_identity() as int) end", strUpdateSql, strUpdateExt, strValue);
+            strSql = string.Format("if @GoodsID > 0 begin update hdGoods set {0} where GoodsID=@GoodsID select @GoodsID end else begin insert into hdGoods({1}) values({2}) select cast(scope_identity() as int) end", strValue, strUpdateSql, strUpdateExt);
 
             object objID = DbFunc.ExecuteScalar(DbFunc.ConnectionString, strSql, DbFunc.GetSqlParameterValue());
             // Any non-int scalar, such as null or DBNull, leaves nResult at 0 and the save is

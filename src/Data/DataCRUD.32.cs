@@ -139,7 +139,7 @@ namespace eldaVex.Data
             // One batch either inserts or updates depending on @ID, and both branches select a
             // single int so the caller reads the row key the same way. Example: a new sale with ID
             // 0 returns the identity value, an existing sale with ID 42 returns 42.
-            strSql = string.Format(@"if @ID = 0 begin insert into tSale({1}) values({2}); select cast(scope_identity() as int) end else begin update tSale set {0} where ID = @ID; select @ID end", strCmnd, strField, strValue);
+            strSql = string.Format(@"if @ID = 0 begin insert into tSale({1}) values({2}); select cast(scope_identity() as int) end else begin update tSale set {0} where ID = @ID; select @ID end", strValue, strCmnd, strField);
 
             obj = ZalneNex.Db.DbFunc.ExecuteScalar(DcDataBase.Getconn(), strSql, ZalneNex.Db.DbFunc.SqlParameters());
             // Anything other than an int, such as null or DBNull, leaves nID at 0 and the save is

@@ -187,7 +187,7 @@ namespace eldaVex.Data
             DbFunc.SqlParameterSql(ref cols, ref vals, ref sets, "ID");
 
             //动态SQL
-            sql = String.Format("insert into [PaymentInfo] ({0}) values({1}) select @@IDENTITY", cols, vals, sets);
+            sql = String.Format("insert into [PaymentInfo] ({0}) values({1}) select cast(@@IDENTITY as int)", cols, vals, sets);
 
             //执行
             object obj = DbHelper.ExecuteScalar(_connStr, sql, DbFunc.SqlParameterGet());

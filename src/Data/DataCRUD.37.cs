@@ -84,14 +84,14 @@ namespace eldaVex.Data
             // for the statement below are built from the parameters bound above.
             DbFunc.SqlParameterSql(ref sql, ref sqlColumn, ref sqlValue, new string[] { "ID" });
 
-            // The UPDATE runs first, and the INSERT fires only when changes() shows it touched no
+            // The UPDATE runs first, and the INSERT fires only when @@ROWCOUNT shows it touched no
             // row, so one call either updates the record whose ID matches or adds a new one. The
             // closing SELECT looks the row up by SerialNo rather than ID, because a new row's ID
             // is only known after the insert.
             string strSql = string.Format(@"
 UPDATE t_sys_cashierinfo SET {0} WHERE ID=@ID;
-INSERT INTO t_sys_cashierinfo ({1}) SELECT {2} WHERE changes()=0;
-SELECT ID FROM t_sys_cashierinfo WHERE SerialNo=@SerialNo", sql, sqlColumn, sqlValue);
+IF @@ROWCOUNT=0 INSERT INTO t_sys_cashierinfo ({1}) VALUES ({2});
+SELECT ID FROM t_sys_cashierinfo WHERE SerialNo=@SerialNo", sqlValue, sql, sqlColumn);
             int nID;
             object obj = DDLWrapper4SQLite.ExecuteScalarSQL(sDBConnection, strSql, DbFunc.SqlParameter());
             // Only an int result is taken as the ID. Any other result, including null when no row

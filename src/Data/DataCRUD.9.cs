@@ -310,7 +310,7 @@ namespace eldaVex.Data
 
             // The same batch returns the new identity value, read back as the first value of the
             // result.
-            strInsert = string.Format("insert into goodsout({0}) values({1});select @@identity", strNames, strParams, strUpdate);
+            strInsert = string.Format("insert into goodsout({0}) values({1});select cast(@@identity as int)", strNames, strParams, strUpdate);
             id = DbFunc.SqlGetFirstValue(DbCentre.GetRoot(), strInsert, DbFunc.SqlParameter());
             // Only an int result is used; any other type leaves the ID at 0 and the method reports
             // failure.

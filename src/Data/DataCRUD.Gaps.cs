@@ -121,6 +121,15 @@ namespace eldaVex.Data
 
         private static CDbConn Db { get { return CDbConn.ConnObj; } }
 
+        private static DateTime dtNow { get { return DateTime.Now; } }
+
+        /// <summary>出入库一笔：数量为正记入库，否则记出库（SaveGoodsInOut）</summary>
+        private static bool LibManage(GoodsInfo info, InOutType billType, bool bNeedRecalc)
+        {
+            info.BillType = billType;
+            return SaveGoodsInOut(info, bNeedRecalc);
+        }
+
         private static string NumItemValueCat(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
 
         /// <summary>删除套餐/组合中的子产品：从所属的上级产品的链接中去掉</summary>

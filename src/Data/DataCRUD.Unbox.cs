@@ -172,7 +172,7 @@ namespace eldaVex.Data
                 return dbDataBase.DAQCreate(SqlDataAccess.GetSqlKey("Data.Supplier.Table"), SqlDataAccess.GetSqlKey("Generic.Name"), strName);
             sInfo.Name = strName;
             // JP holds the value GetCHSpell gives for the name.
-            sInfo.JP = GetCHSpell(strName);
+            sInfo.JP = ZalneNex.PublicFunc.Get拼音简码(strName);
             return SaveSupplierInfo(sInfo);
         }
 

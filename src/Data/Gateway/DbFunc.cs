@@ -85,7 +85,8 @@ namespace ZalneNex.Db
         public static DataTable Execute(string strConn, string strSql) { return Conn.ExecuteForTable(strSql); }
         public static DataTable ExecuteDataTable(string strConn, string strSql) { return Conn.ExecuteForTable(strSql); }
         public static DataRow ExecuteDataRow(string strConn, string strSql) { return FirstRow(Conn.ExecuteForTable(strSql)); }
-        public static object ExecScalar(string strConn, string strSql) { return Conn.ExecuteScale(strSql); }
+        /// <summary>用参数表中准备好的参数执行</summary>
+        public static object ExecScalar(string strConn, string strSql) { return Conn.ExecuteScale(strSql, SqlParameterGet()); }
         public static DataTable ExecDataTable(string strConn, string strSql) { return Conn.ExecuteForTable(strSql); }
         public static int ExecSql(string strConn, string strSql, System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteNonQuery(strSql, pars); }
         public static int ExecteNonQuery(SqlConn db, string strSql, params System.Data.SqlClient.SqlParameter[] pars) { return db.ExecuteNonQuery(strSql, pars); }

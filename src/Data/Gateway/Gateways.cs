@@ -73,7 +73,7 @@ namespace eldaVex.Data
     {
         public static bool Delete(string strConn, string strTable, long nID) { return DbFunc.DeleteTableRecord(strTable, nID); }
         public static int ExecSql(string strConn, string strSql) { return DataMgrSql.Instance.ExecuteNonQuery(strSql); }
-        public static object ExecScalar(string strConn, string strSql, CommandType ct) { return DataMgrSql.Instance.ExecuteScale(strSql); }
+        public static object ExecScalar(string strConn, string strSql, CommandType ct) { return DataMgrSql.Instance.ExecuteScale(strSql, DbFunc.SqlParameterGet()); }
         public static object Select(string strConn, string strSql) { return DataMgrSql.Instance.ExecuteForTable(strSql); }
         public static object SelectDistinct(string strConn, string strTable, string strField, string strWhere, string strOrder)
         {
@@ -156,10 +156,11 @@ namespace eldaVex.Data
         public static int DAQExec(string strSql, params SqlParameter[] pars) { return DataMgrSql.Instance.ExecuteNonQuery(strSql, pars); }
         public static object DAQScale(string strSql, SqlParameter[] pars) { return DataMgrSql.Instance.ExecuteScale(strSql, pars); }
         public static bool DAQExist(string strTable, string strField, string strValue) { return DbFunc.SqlExecuteValueInt("", strTable, strField, strValue) > 0; }
-        /// <summary>新增一条只有名称的记录，返回其 ID</summary>
+        /// <summary>按名称取记录 ID，没有时新增一条只有名称的记录</summary>
         public static int DAQCreate(string strTable, string strField, string strValue)
         {
-            object obj = DataMgrSql.Instance.ExecuteScale(string.Format("insert into {0}({1}) values(@Value) select cast(scope_identity() as int)", strTable, strField),
+            object obj = DataMgrSql.Instance.ExecuteScale(string.Format("if not exists(select * from {0} where {1}=@Value) insert into {0}({1}) values(@Value) "
+                + "select top 1 ID from {0} where {1}=@Value", strTable, strField),
                 new[] { new SqlParameter("@Value", strValue) });
             return obj is int ? (int)obj : 0;
         }
@@ -247,6 +248,13 @@ namespace eldaVex.BLL
 
 namespace eldaVex.Data.Properties
 {
+    /// <summary>数据层的 SQL 片段</summary>
+    public static class Resources
+    {
+        /// <summary>拆箱对照的一行：箱装货品 {0}、单品 {1}、单价 {2}</summary>
+        public static string TPT_barcode__0___ = "insert into GoodsUnbox(BID, GoodsID, Price) values({0}, {1}, {2}) ";
+    }
+
     /// <summary>数据层连接设置：CONN_DB 即程序的 SQL Server 库</summary>
     public class Settings
     {

@@ -88,3 +88,42 @@ namespace eldaVex.Data
         }
     }
 }
+
+namespace eldaVex.Data
+{
+    /// <summary>按键取的语句（拆箱、报损单审核、供应商）；{0}{1}… 由调用方 string.Format 填入</summary>
+    public static class SqlDataAccess
+    {
+        public static string GetSqlKey(string strKey)
+        {
+            switch (strKey)
+            {
+                case "Audit.Boxing.LossReceiveStatus":
+                    return "select d.ProdSysID as BarCode from t_db_goodsdrawdetail d join t_db_goodsdraw g on g.ID = d.DrawID where g.Status = {0} and g.ID in ({1})";
+                case "Audit.Unbox.StockBillData2": return "update t_db_goodsdraw set Status = 1, Audit = '{1}', AuditDate = '{2}' where ID in ({0})";
+                case "Audit.Unbox.StockBillData1": return "update t_db_goodsdraw set Status = 0, Audit = '{1}', AuditDate = '{2}' where ID in ({0})";
+                case "Data.Unbox.ClearAll": return "delete from GoodsUnbox";
+                case "Data.Unbox.Insert": return "delete from GoodsUnbox ";
+                case "Data.Unbox.GetUnboxData": return "select StockQuantity from GWarehouseGoods where WarehouseID = {0} and GoodsID = {1}";
+                case "Data.Pos_Unboxed.GetUnboxData":
+                    return "select d.GoodsID, d.Barcode, d.Count, u.BID, IsNull(b.StockQuantity, 0) as BStock, "
+                        + "cast(IsNull(case when u.Price > 0 then b.RetailPrice / u.Price else 1 end, 1) as decimal(18,3)) as Rate "
+                        + "from DataPosDetail d join GoodsUnbox u on u.GoodsID = d.GoodsID "
+                        + "left join GWarehouseGoods b on b.GoodsID = u.BID and b.WarehouseID = {1} where d.BillID = {0}";
+                case "Data.Supplier.Get": return "select * from Supplier order by ID";
+                case "Data.Supplier.Table": return "Supplier";
+                case "Generic.Name": return "Name";
+                case "Data.Supplier.Insert":
+                    return "if @ID > 0 begin update Supplier set {2} where ID=@ID select @ID end else begin insert into Supplier({0}) values({1}) select cast(scope_identity() as int) end";
+                default: throw new System.ArgumentException("Unknown SQL key", "strKey");
+            }
+        }
+    }
+
+    public class GoodsDataManagement
+    {
+        private static readonly GoodsDataManagement s_Instance = new GoodsDataManagement();
+        public static GoodsDataManagement GetInstance() { return s_Instance; }
+        public Model.GoodsInfo GetGoodsInfoFromID(int nGoodsID, int nWarehouseID) { return DataCRUD.GetGoodsInfo(nGoodsID, nWarehouseID); }
+    }
+}
