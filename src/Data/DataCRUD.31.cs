@@ -203,7 +203,7 @@ END
             info.GoodsID = nResult;
             #endregion
 
-            if (SaveGoodsStockInfo(info) <= 0)
+            if (SaveGoodsStock(info) <= 0)
                 return 0;
 
             if (strOldNo != info.GoodsNo)
@@ -231,7 +231,7 @@ END
             // Zero counts as success here because deleting no old codes with nothing to insert
             // affects no rows.
             if (nResult >= 0)
-                nResult = UpdateGoodsRelations(info.GoodsID, 0) ? 1 : 0;
+                nResult = SyncGoodsData(info.GoodsID, 0) ? 1 : 0;
             if (nResult <= 0)
                 return 0;
             return info.GoodsID;

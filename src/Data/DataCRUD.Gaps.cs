@@ -123,6 +123,40 @@ namespace eldaVex.Data
 
         private static DateTime dtNow { get { return DateTime.Now; } }
 
+        /// <summary>顾客的单据（T_CTM_CustomerBills，F_Type 非 0）</summary>
+        private static bool DeleteCustomerBills(string strIDs, int nWarehouseID)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from T_CTM_CustomerBills where ID in ({0}){1}", strIDs,
+                nWarehouseID > 0 ? " and WarehouseID=" + nWarehouseID : "")) > 0;
+        }
+
+        /// <summary>顾客的条目（T_CTM_CustomerBills，F_Type 为 0）</summary>
+        private static bool DeleteCustomerItems(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from T_CTM_CustomerBills where ID in ({0})", strIDs)) > 0;
+        }
+
+        /// <summary>顾客在各仓库的记录</summary>
+        private static bool DeleteCustomerWarehouseRecords(string strCustomerIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from T_CTM_CustomerBills where F_Customer in ({0})", strCustomerIDs)) >= 0;
+        }
+
+        /// <summary>前台查货的基本查询：A 为仓库货品（MULTI_BARCODE 为条码，多条码时每个编码一行），B.CODE 货号，C.SCOPE 排序</summary>
+        private static string Sql_WareID_Goods(int nWarehouseID, bool bMulticode)
+        {
+            string strGoods = "SELECT g.*, g.Barcode AS MULTI_BARCODE FROM GWarehouseGoods g";
+            if (bMulticode)
+                strGoods += " UNION ALL SELECT g.*, m.GoodsNo AS MULTI_BARCODE FROM GWarehouseGoods g JOIN hdGoodsMultiCode m ON m.GoodsID = g.GoodsID";
+            return "SELECT A.*, B.CODE, C.SCOPE FROM (" + strGoods + ") A"
+                + " JOIN (SELECT ID, GoodsNo AS CODE FROM GWarehouseGoods) B ON B.ID = A.ID"
+                + " JOIN (SELECT ID, GoodsNo AS CODE, 0 AS SCOPE FROM GWarehouseGoods) C ON C.ID = A.ID"
+                + " WHERE A.WarehouseID = " + nWarehouseID;
+        }
+
+        private static string Sql_WareID_Goods(int nWarehouseID) { return Sql_WareID_Goods(nWarehouseID, true); }
+        private static string Sql_WareID_Goods() { return Sql_WareID_Goods(SysCfg.m_nLoginLocationID, true); }
+
         /// <summary>出入库一笔：数量为正记入库，否则记出库（SaveGoodsInOut）</summary>
         private static bool LibManage(GoodsInfo info, InOutType billType, bool bNeedRecalc)
         {

@@ -204,3 +204,12 @@ namespace eldaVex.Data
         public static string Int32ArrayToSqlCollection(this int[] nIDs) { return string.Join(",", nIDs); }
     }
 }
+
+namespace COMMON
+{
+    public static class CommonCls
+    {
+        /// <summary>当前门店（仓库）ID</summary>
+        public static int g_nSCWareID { get { return eldaVex.SysCfg.m_nLoginLocationID; } }
+    }
+}
