@@ -3,11 +3,20 @@ using System.Drawing;
 namespace eldaVex.Properties
 {
     /// <summary>
-    /// 程序的图片资源。原图不在源码里，这里每个都是一张空白占位图（16x16，透明）。
+    /// 程序的资源：提示文字，以及图片。原图不在源码里，这里每个都是一张空白占位图（16x16，透明）。
     /// 名字是乱码的是混淆后的取图函数，调用处按原样保留。
     /// </summary>
     public static class Resources
     {
+        public static string Btn_Add { get { return "添加"; } }
+        public static string Msg_Confirm_Delete { get { return "确定要删除选中的记录吗？"; } }
+        public static string Msg_DataDelete_OK { get { return "删除成功"; } }
+        public static string Msg_EditFailed { get { return "保存失败"; } }
+        public static string Msg_EditTo { get { return " 改为 "; } }
+        public static string Msg_NameIsExist { get { return "名称已存在"; } }
+        public static string Msg_NameNotEmpty { get { return "名称不能为空"; } }
+        public static string Msg_ResourceNoExists { get { return "记录不存在"; } }
+
         private static Bitmap Blank()
         {
             return new Bitmap(16, 16);
