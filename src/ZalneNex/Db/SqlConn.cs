@@ -74,9 +74,10 @@ namespace ZalneNex.Db
             CloseDb();
             try
             {
-                SqlConnection conn = new SqlConnection(GetConnString(strServer, strDb, strUser, strPswd, bTrusted));
-                conn.Open();
-                m_Conn = conn;
+                // The connection is kept even when it fails to open, so callers can still report
+                // its DataSource and Database.
+                m_Conn = new SqlConnection(GetConnString(strServer, strDb, strUser, strPswd, bTrusted));
+                m_Conn.Open();
                 return true;
             }
             catch (Exception ex)
