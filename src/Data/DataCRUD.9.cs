@@ -237,7 +237,7 @@ namespace eldaVex.Data
                     // The loop stops at the first failed stock refresh, so later rows are not
                     // refreshed and the method returns false even though the delete has already
                     // happened.
-                    nCount = UpdateGoodsStock(nGoodsID, nWarehouseID) ? 1 : 0;
+                    nCount = RecalcGoodsAccount(nGoodsID, nWarehouseID) ? 1 : 0;
                     if (nCount == 0)
                     {
                         break;
@@ -310,7 +310,7 @@ namespace eldaVex.Data
 
             // The same batch returns the new identity value, read back as the first value of the
             // result.
-            strInsert = string.Format("insert into goodsout({0}) values({1});select @@identity", strNames, strParams, strUpdate);
+            strInsert = string.Format("insert into goodsout({0}) values({1});select cast(@@identity as int)", strNames, strParams, strUpdate);
             id = DbFunc.SqlGetFirstValue(DbCentre.GetRoot(), strInsert, DbFunc.SqlParameter());
             // Only an int result is used; any other type leaves the ID at 0 and the method reports
             // failure.
@@ -333,7 +333,7 @@ namespace eldaVex.Data
 
             // Returns 1 only when the insert and the stock refresh both succeed, so the caller
             // gets a status, not the new ID.
-            return UpdateGoodsStock(info.GoodsID, info.WarehouseID) ? 1 : 0;
+            return RecalcGoodsAccount(info.GoodsID, info.WarehouseID) ? 1 : 0;
         }
         #endregion
 
