@@ -3,30 +3,35 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text.RegularExpressions;
-using ZalneNex.Db;
+using eldaVex.Data;
 using Xunit;
 
 namespace eldaVex.Tests
 {
-    /// <summary>The program's SQL Server gateway (SqlConn) against the SQL Server stand-in.</summary>
-    public class SqlConnTests : IClassFixture<SqlServerFixture>
+    /// <summary>The program's SQL Server gateway (DataMgrSql : SqlConn) against the SQL Server stand-in.</summary>
+    public class DataMgrSqlTests : IClassFixture<SqlServerFixture>
     {
         private readonly SqlServerFixture m_server;
 
-        public SqlConnTests(SqlServerFixture server) { m_server = server; }
+        public DataMgrSqlTests(SqlServerFixture server) { m_server = server; }
 
-        // As the connection wizard sets it up: "server,port" with a SQL login.
-        private SqlConn Open(string strDb)
+        // The settings the connection wizard writes for a remote server: address, port and SQL login.
+        private DataMgrSql Open(string strDb)
         {
-            SqlConn conn = new SqlConn();
-            Assert.True(conn.InitDb("127.0.0.1," + m_server.Port, strDb, SqlServerFixture.User, SqlServerFixture.Password, false));
-            return conn;
+            SysCfg.m_SQLConnType = 1;
+            SysCfg.m_SQLInstance = "127.0.0.1";
+            SysCfg.m_SQLPort = m_server.Port;
+            SysCfg.m_SQLDbName = strDb;
+            SysCfg.m_SQLUser = SqlServerFixture.User;
+            SysCfg.m_SQLPswd = SqlServerFixture.Password;
+            Assert.True(DataMgrSql.Instance.OpenDb());
+            return DataMgrSql.Instance;
         }
 
         [Fact]
         public void SchemaLoadsWholeIntoNewDatabase()
         {
-            SqlConn db = Open("SchemaCheck");
+            DataMgrSql db = Open("SchemaCheck");
             MatchCollection names = Regex.Matches(File.ReadAllText(m_server.SchemaFile), @"CREATE\s+(?:TABLE|VIEW)\s+(?:dbo\.)?\[?(\w+)", RegexOptions.IgnoreCase);
             Assert.NotEmpty(names);
             foreach (Match m in names)
@@ -36,20 +41,20 @@ namespace eldaVex.Tests
         [Fact]
         public void InsertedRowReadsBack()
         {
-            SqlConn db = Open("Shop");
+            DataMgrSql db = Open("Shop");
             Assert.Equal(1, db.ExecuteNonQuery("Insert Into Location (Name, Memo) Values (@Name, @Memo)",
                 new[] { new SqlParameter("@Name", "分店"), new SqlParameter("@Memo", DBNull.Value) }));
-            DataTable dt = db.ExecuteForTable("Select Top 1 ID, Name, IsNull(Memo, N'无') AS Memo, GetDate() AS Now From Location Order By ID Desc");
+            int nID = db.GetRecordID("Location", "Name", "分店");
+            DataTable dt = db.ExecuteForTable("Select Top 1 Name, IsNull(Memo, N'无') AS Memo, GetDate() AS Now From Location Where ID = " + nID);
             Assert.Equal("分店", dt.Rows[0]["Name"]);
             Assert.Equal("无", dt.Rows[0]["Memo"]);
             Assert.InRange((DateTime)dt.Rows[0]["Now"], DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
-            Assert.Equal(1, db.IsExist("Location", "Name", "分店", 0));
         }
 
         [Fact]
         public void BadStatementGivesSqlException()
         {
-            SqlConn db = Open("Shop");
+            DataMgrSql db = Open("Shop");
             SqlException e = Assert.Throws<SqlException>(() => db.ExecuteNonQuery("Update NoSuchTable Set Name = 'x'"));
             Assert.Contains("NoSuchTable", e.Message);
         }
@@ -57,11 +62,11 @@ namespace eldaVex.Tests
         [Fact]
         public void RolledBackInsertLeavesNoRow()
         {
-            SqlConn db = Open("Shop");
+            DataMgrSql db = Open("Shop");
             db.BeginTrans();
             db.ExecuteNonQuery("Insert Into Location (Name) Values (@Name)", new[] { new SqlParameter("@Name", "临时") });
             db.Rollback();
-            Assert.Equal(0, db.IsExist("Location", "Name", "临时", 0));
+            Assert.Equal(0, db.GetRecordID("Location", "Name", "临时"));
         }
     }
 }
