@@ -217,7 +217,7 @@ namespace SqlServerStandIn
         // Rewrites the statement and binds the variables it names.
         SQLiteCommand Command(List<Tok> t, Scope sc)
         {
-            if (t.Any(x => x.U == "SYSDATABASES" || x.U == "DATABASES"))
+            if (t.Any(x => x.U == "SYSDATABASES" || x.U == "DATABASES" || x.U == "HAS_DBACCESS"))
             {
                 NonQuery("CREATE TEMP TABLE IF NOT EXISTS sysdatabases(name nvarchar(128) COLLATE NOCASE, dbid int, database_id int); DELETE FROM temp.sysdatabases");
                 var id = 1;

@@ -322,6 +322,7 @@ namespace SqlServerStandIn
                         i = close; continue;
                     }
                     if (u == "DB_NAME") { W("'" + cx.Db + "'"); i = close; continue; }
+                    if (u == "HAS_DBACCESS") { W("(SELECT 1 FROM sysdatabases WHERE name = "); o.Append(Rw(t.GetRange(i + 2, close - i - 2), cx)); W(")"); i = close; continue; }
                     if (u == "OBJECT_ID" || u == "IDENT_CURRENT")
                     {
                         var name = t[i + 2].S.Split('.').Last().Trim('[', ']');
@@ -493,7 +494,7 @@ namespace SqlServerStandIn
                     case "SUM": case "AVG": case "MAX": case "MIN": case "ABS": case "ISNULL": case "COALESCE": case "ROUND": case "CEILING": case "FLOOR":
                         var ft = InferType(first, colType, varType);
                         return ft == "bit" || ft == "tinyint" || ft == "smallint" ? (e[0].U == "MAX" || e[0].U == "MIN" || e[0].U == "ISNULL" ? ft : "int") : ft;
-                    case "LEN": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "DATALENGTH": case "PATINDEX": case "ISNUMERIC": return "int";
+                    case "LEN": case "CHARINDEX": case "HAS_DBACCESS": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "DATALENGTH": case "PATINDEX": case "ISNUMERIC": return "int";
                     case "GETDATE": case "GETUTCDATE": case "DATEADD": return "datetime";
                     case "SCOPE_IDENTITY": case "IDENT_CURRENT": return "decimal(38,0)";
                     case "NEWID": return "uniqueidentifier";
