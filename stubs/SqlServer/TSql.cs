@@ -364,7 +364,7 @@ namespace SqlServerStandIn
                 if (t[i].Is("(")) d++;
                 else if (t[i].Is(")") && --d == 0) return i;
             }
-            return t.Count - 1;
+            throw new TsqlException(102, "Incorrect syntax near '('.", 15);
         }
 
         // Whether the operand next to '+' at i is a string: a literal, a string function, or a text column.
