@@ -15,19 +15,11 @@ namespace DevExpress.LookAndFeel
 
         public static UserLookAndFeel Default { get { return s_default; } }
 
-        public string SkinName { get { return m_skinName; } set { m_skinName = value ?? ""; OnStyleChanged(); } }
+        public string SkinName { get { return m_skinName; } set { m_skinName = value ?? ""; } }
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
-
-        // The skin in force: this one's own, or the default's when it follows the default.
-        public string ActiveSkinName { get { return UseDefaultLookAndFeel && this != s_default ? s_default.ActiveSkinName : m_skinName; } }
-
-        public event EventHandler StyleChanged;
 
         public void SetSkinStyle(string skinName) { Style = LookAndFeelStyle.Skin; UseDefaultLookAndFeel = false; SkinName = skinName; }
-
-        private void OnStyleChanged() { if (StyleChanged != null) StyleChanged(this, EventArgs.Empty); }
     }
 
     public class DefaultLookAndFeel : Component
@@ -48,7 +40,7 @@ namespace DevExpress.Skins
 
     public class SkinContainerCollection : List<SkinContainer> { }
 
-    // The skins registered with this stand-in (none ship with it; RegisterSkin adds one by name).
+    // The skins registered with this stand-in: none ship with it.
     public class SkinManager
     {
         private static readonly SkinManager s_default = new SkinManager();
@@ -57,11 +49,6 @@ namespace DevExpress.Skins
         public SkinContainerCollection Skins { get; } = new SkinContainerCollection();
         public static bool AllowFormSkins { get; private set; }
         public static bool AllowMdiFormSkins { get; private set; }
-
-        public void RegisterSkin(string skinName)
-        {
-            if (!Skins.Exists(s => s.SkinName == skinName)) Skins.Add(new SkinContainer(skinName));
-        }
 
         public static void EnableFormSkins() { AllowFormSkins = true; }
         public static void EnableMdiFormSkins() { AllowMdiFormSkins = true; }

@@ -54,8 +54,6 @@ namespace DevExpress.XtraTab
             set { SelectedTab = value; }
         }
 
-        public int SelectedTabPageIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
-
         public DefaultBoolean HeaderAutoFill { get; set; }
         public TabButtons HeaderButtons { get; set; }
         public TabOrientation HeaderOrientation { get; set; }

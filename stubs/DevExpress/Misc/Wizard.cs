@@ -64,12 +64,7 @@ namespace DevExpress.XtraWizard
         protected override string BodyText { get { return m_intro; } }
     }
 
-    public class CompletionWizardPage : BaseWizardPage
-    {
-        private string m_finish;
-        public string FinishText { get { return m_finish; } set { m_finish = value; Invalidate(); } }
-        protected override string BodyText { get { return m_finish; } }
-    }
+    public class CompletionWizardPage : BaseWizardPage { }
 
     public class WizardPageCollection : System.Collections.ObjectModel.Collection<BaseWizardPage>
     {
@@ -118,7 +113,6 @@ namespace DevExpress.XtraWizard
         public event WizardCommandButtonClickEventHandler PrevClick;
         public event CancelEventHandler FinishClick;
         public event CancelEventHandler CancelClick;
-        public event EventHandler SelectedPageChanged;
 
         public BaseWizardPage SelectedPage
         {
@@ -129,7 +123,6 @@ namespace DevExpress.XtraWizard
                 foreach (Control c in Controls)
                     if (c is BaseWizardPage) c.Visible = c == value;
                 UpdateHeader();
-                if (SelectedPageChanged != null) SelectedPageChanged(this, EventArgs.Empty);
             }
         }
 

@@ -10,14 +10,12 @@ namespace DevExpress.Utils
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
 
     public class AppearanceOptions
     {
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseImage { get; set; }
     }
@@ -27,7 +25,6 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
-        public Trimming Trimming { get; set; }
 
         // The WinForms alignment this text option stands for (Near/Default is left/top).
         public ContentAlignment ToContentAlignment()
@@ -76,7 +73,6 @@ namespace DevExpress.Utils
         public Color ForeColor { get { return m_foreColor; } set { m_foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); } }
         public Color BackColor { get { return m_backColor; } set { m_backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); } }
         public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
         public LinearGradientMode GradientMode { get; set; }
         public Image Image { get { return m_image; } set { m_image = value; Options.UseImage = value != null; OnChanged(); } }
         public ContentAlignment ImageAlign { get; set; }
@@ -91,7 +87,7 @@ namespace DevExpress.Utils
         public virtual void Assign(AppearanceObject source)
         {
             m_font = source.m_font; m_foreColor = source.m_foreColor; m_backColor = source.m_backColor; m_image = source.m_image;
-            BackColor2 = source.BackColor2; BorderColor = source.BorderColor; GradientMode = source.GradientMode;
+            BackColor2 = source.BackColor2; GradientMode = source.GradientMode;
             Options.UseFont = source.Options.UseFont; Options.UseForeColor = source.Options.UseForeColor;
             Options.UseBackColor = source.Options.UseBackColor; Options.UseTextOptions = source.Options.UseTextOptions;
             Options.UseImage = source.Options.UseImage;

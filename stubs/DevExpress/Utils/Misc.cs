@@ -15,7 +15,6 @@ namespace DevExpress.Utils
         public bool Rounded { get { return Tip.IsBalloon; } set { Tip.IsBalloon = value; } }
         public bool ShowBeak { get; set; }
         public int AutoPopDelay { get { return Tip.AutoPopDelay; } set { Tip.AutoPopDelay = value; } }
-        public int InitialDelay { get { return Tip.InitialDelay; } set { Tip.InitialDelay = value; } }
     }
 
     // A wait message form.

@@ -64,7 +64,6 @@ namespace DevExpress.XtraEditors
     {
         private readonly RepositoryItem m_properties;
         private object m_editValue;
-        private object m_oldEditValue;
         private string m_errorText;
         private static ErrorProvider s_errors;
         // The WinForms control that takes the input (null for editors that draw themselves).
@@ -93,9 +92,7 @@ namespace DevExpress.XtraEditors
             set { SetEditValue(value, true); }
         }
 
-        public object OldEditValue { get { return m_oldEditValue; } }
         public bool IsModified { get; set; }
-        public virtual bool ReadOnly { get { return m_properties.ReadOnly; } set { m_properties.ReadOnly = value; } }
         public bool EnterMoveNextControl { get; set; }
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         // True while the editor has the input focus.
@@ -134,7 +131,6 @@ namespace DevExpress.XtraEditors
                 ShowValue();
                 return false;
             }
-            m_oldEditValue = m_editValue;
             m_editValue = e.NewValue;
             if (!show) IsModified = true;
             if (show || !Equals(e.NewValue, value)) ShowValue();
@@ -177,6 +173,7 @@ namespace DevExpress.XtraEditors
             inner.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
             inner.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
             inner.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
+            inner.TextChanged += delegate { OnTextChanged(EventArgs.Empty); };
             inner.Click += delegate (object s, EventArgs e) { OnClick(e); };
             inner.DoubleClick += delegate (object s, EventArgs e) { OnDoubleClick(e); };
             inner.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
@@ -235,18 +232,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
 
-        // Runs the Validating handlers now; false when one of them cancels.
-        public bool DoValidate()
-        {
-            CancelEventArgs e = new CancelEventArgs();
-            OnValidating(e);
-            if (!e.Cancel) OnValidated(EventArgs.Empty);
-            return !e.Cancel;
-        }
-
         public virtual void SelectAll() { }
-
-        public virtual void Reset() { EditValue = null; }
 
         // The text the editor shows for its value.
         public virtual string GetDisplayText() { return m_properties.GetDisplayText(m_editValue); }

@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler CheckedChanged { add { Properties.CheckedChanged += value; } remove { Properties.CheckedChanged -= value; } }
 
-        private int RadioGroupIndex { get { return Properties.CheckStyle == CheckStyles.Radio ? Math.Max(0, Properties.RadioGroupIndex) : Properties.RadioGroupIndex; } }
+        private int RadioGroupIndex { get { return Properties.RadioGroupIndex; } }
 
         public bool Checked
         {
@@ -38,15 +38,7 @@ namespace DevExpress.XtraEditors
             set { EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
         }
 
-        public CheckState CheckState
-        {
-            get { return Checked ? CheckState.Checked : (Equals(EditValue, Properties.ValueUnchecked) || !Properties.AllowGrayed ? CheckState.Unchecked : CheckState.Indeterminate); }
-            set { if (value == CheckState.Indeterminate) EditValue = Properties.ValueGrayed; else Checked = value == CheckState.Checked; }
-        }
-
         public override string Text { get { return Properties.Caption ?? ""; } set { Properties.Caption = value; } }
-
-        public override bool ReadOnly { get { return base.ReadOnly; } set { base.ReadOnly = value; } }
 
         protected override void OnEditValueChanged()
         {
@@ -64,7 +56,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             m_showing = true;
-            m_check.CheckState = CheckState;
+            m_check.Checked = Checked;
             m_showing = false;
         }
 
@@ -74,7 +66,6 @@ namespace DevExpress.XtraEditors
             m_check.BackColor = Properties.Appearance.Options.UseBackColor ? Properties.Appearance.BackColor : Color.Transparent;
             m_check.Text = Properties.Caption;
             m_check.AutoCheck = !Properties.ReadOnly;
-            m_check.ThreeState = Properties.AllowGrayed;
             if (Properties.Appearance.Options.UseTextOptions) m_check.TextAlign = Properties.Appearance.TextOptions.ToContentAlignment();
         }
     }

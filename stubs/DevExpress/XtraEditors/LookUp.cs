@@ -55,7 +55,6 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource { get { return m_dataSource; } set { m_dataSource = value; OnPropertiesChanged(); } }
         public string DisplayMember { get { return m_displayMember; } set { m_displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get { return m_valueMember; } set { m_valueMember = value ?? ""; OnPropertiesChanged(); } }
-        public bool HideSelection { get; set; }
 
         public event ProcessNewValueEventHandler ProcessNewValue;
 
@@ -124,8 +123,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
-        public bool ShowHeader { get; set; } = true;
-        public bool ShowFooter { get; set; } = true;
+        public bool HideSelection { get; set; }
         public int DropDownRows { get; set; } = 7;
 
         protected override BaseEdit CreateEditorCore() { return new LookUpEdit(); }
@@ -158,13 +156,6 @@ namespace DevExpress.XtraEditors
         {
             get { return EditValue == null || EditValue is DBNull ? "" : Properties.GetDisplayText(EditValue); }
             set { EditValue = ParseText(value ?? ""); }
-        }
-
-        public object GetSelectedDataRow() { return Properties.GetRowByKeyValue(EditValue); }
-
-        public object GetColumnValue(string fieldName)
-        {
-            return RepositoryItemLookUpEditBase.MemberOf(GetSelectedDataRow(), fieldName);
         }
 
         private void TakeNewValue()

@@ -86,7 +86,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
-        public char SeparatorChar { get; set; } = ',';
+        private const char SeparatorChar = ',';
 
         // The values of the checked items, joined by SeparatorChar and a space.
         public object GetCheckedItems()
@@ -163,15 +163,7 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
     }
 
-    public class OpenLinkEventArgs : EventArgs
-    {
-        public OpenLinkEventArgs(object editValue) { EditValue = editValue; }
-        public object EditValue { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
-
-    // Shows Caption (or the value) as a link; a click opens the value, unless an OpenLink handler took it.
+    // Shows Caption (or the value) as a link; a click opens the value.
     public class HyperLinkEdit : ButtonEdit
     {
         public HyperLinkEdit()
@@ -184,8 +176,6 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemHyperLinkEdit(); }
         public new RepositoryItemHyperLinkEdit Properties { get { return (RepositoryItemHyperLinkEdit)base.Properties; } }
-
-        public event OpenLinkEventHandler OpenLink;
 
         protected override bool HideText { get { return true; } }
 
@@ -211,14 +201,10 @@ namespace DevExpress.XtraEditors
 
         protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); RefreshProperties(); }
 
-        public void ShowBrowser() { DoOpenLink(); }
-
         private void DoOpenLink()
         {
-            OpenLinkEventArgs e = new OpenLinkEventArgs(EditValue);
-            if (OpenLink != null) OpenLink(this, e);
-            string link = Convert.ToString(e.EditValue);
-            if (e.Handled || string.IsNullOrEmpty(link)) return;
+            string link = Convert.ToString(EditValue);
+            if (string.IsNullOrEmpty(link)) return;
             try { Process.Start(link); }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
         }

@@ -51,8 +51,6 @@ namespace DevExpress.XtraEditors
             if (m_popup != null) m_popup.Close();
         }
 
-        public void CancelPopup() { ClosePopup(); }
-
         public override void PerformClick(EditorButton button)
         {
             if (button != null && (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) && Enabled)
@@ -155,13 +153,6 @@ namespace DevExpress.XtraEditors
             if (e.Handled || Properties.ReadOnly || e.Modifiers != Keys.None || Properties.Items.Count == 0) return;
             if (e.KeyCode == Keys.Down) { SelectedIndex = Math.Min(SelectedIndex + 1, Properties.Items.Count - 1); e.Handled = true; }
             else if (e.KeyCode == Keys.Up) { SelectedIndex = Math.Max(SelectedIndex - 1, 0); e.Handled = true; }
-        }
-
-        protected override void OnDoubleClick(EventArgs e)
-        {
-            base.OnDoubleClick(e);
-            if (Properties.CycleOnDblClick && HideText && !Properties.ReadOnly && Properties.Items.Count > 0)
-                SelectedIndex = (SelectedIndex + 1) % Properties.Items.Count;
         }
     }
 

@@ -29,10 +29,8 @@ namespace DevExpress.XtraEditors
         public int SelectionLength { get { return m_textBox.SelectionLength; } set { m_textBox.SelectionLength = value; } }
         public string SelectedText { get { return m_textBox.SelectedText; } set { m_textBox.SelectedText = value; } }
         public override void SelectAll() { m_textBox.SelectAll(); }
-        public void DeselectAll() { m_textBox.SelectionLength = 0; }
         public void Select(int start, int length) { m_textBox.Select(start, length); }
         public void Copy() { m_textBox.Copy(); }
-        public void Paste() { m_textBox.Paste(); }
         public void Cut() { m_textBox.Cut(); }
         public void Undo() { m_textBox.Undo(); }
 
@@ -101,8 +99,6 @@ namespace DevExpress.XtraEditors
             m_textBox.ReadOnly = p.ReadOnly || HideText;
             m_textBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             m_textBox.PasswordChar = p.PasswordChar;
-            m_textBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
-            m_textBox.CharacterCasing = p.CharacterCasing;
             if (p.Appearance.Options.UseTextOptions) m_textBox.TextAlign = p.Appearance.TextOptions.ToHorizontalAlignment();
             m_textBox.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             base.RefreshProperties();
@@ -134,11 +130,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (!e.Handled && e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey) DoValidate();
-        }
     }
 
     public class ButtonEdit : TextEdit
@@ -238,8 +229,6 @@ namespace DevExpress.XtraEditors
         {
             m_textBox.WordWrap = Properties.WordWrap;
             m_textBox.ScrollBars = Properties.ScrollBars;
-            m_textBox.AcceptsReturn = Properties.AcceptsReturn;
-            m_textBox.AcceptsTab = Properties.AcceptsTab;
             base.RefreshProperties();
         }
     }

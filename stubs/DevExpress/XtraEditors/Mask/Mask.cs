@@ -13,7 +13,5 @@ namespace DevExpress.XtraEditors.Mask
 
         public event System.EventHandler Changed;
         private void OnChanged() { if (Changed != null) Changed(this, System.EventArgs.Empty); }
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
     }
 }

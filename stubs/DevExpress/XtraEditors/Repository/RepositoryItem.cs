@@ -18,8 +18,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             Appearance = new AppearanceObject();
             AppearanceReadOnly = new AppearanceObject();
-            AppearanceDisabled = new AppearanceObject();
-            AppearanceFocused = new AppearanceObject();
             AppearanceDropDown = new AppearanceObject();
             DisplayFormat = new FormatInfo();
             EditFormat = new FormatInfo();
@@ -34,17 +32,13 @@ namespace DevExpress.XtraEditors.Repository
         public object Tag { get; set; }
         public AppearanceObject Appearance { get; private set; }
         public AppearanceObject AppearanceReadOnly { get; private set; }
-        public AppearanceObject AppearanceDisabled { get; private set; }
-        public AppearanceObject AppearanceFocused { get; private set; }
         public AppearanceObject AppearanceDropDown { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
         public FormatInfo EditFormat { get; private set; }
         public bool ReadOnly { get { return m_readOnly; } set { m_readOnly = value; OnPropertiesChanged(); } }
         public bool AutoHeight { get; set; }
-        public bool AllowFocused { get; set; } = true;
         public string NullText { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
 
         // The editor this item belongs to (null for items that live in a grid's repository).
@@ -140,11 +134,7 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get { return m_maxLength; } set { m_maxLength = value; OnPropertiesChanged(); } }
         public char PasswordChar { get { return m_passwordChar; } set { m_passwordChar = value; OnPropertiesChanged(); } }
-        public CharacterCasing CharacterCasing { get; set; }
         public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
-        public bool ValidateOnEnterKey { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
 
         public override void Assign(RepositoryItem item)
@@ -152,7 +142,7 @@ namespace DevExpress.XtraEditors.Repository
             base.Assign(item);
             RepositoryItemTextEdit t = item as RepositoryItemTextEdit;
             if (t == null) return;
-            m_maxLength = t.m_maxLength; m_passwordChar = t.m_passwordChar; CharacterCasing = t.CharacterCasing;
+            m_maxLength = t.m_maxLength; m_passwordChar = t.m_passwordChar;
             Mask.MaskType = t.Mask.MaskType; Mask.EditMask = t.Mask.EditMask;
         }
 
@@ -198,12 +188,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
-        public bool ShowPopupCloseButton { get; set; }
-        public bool PopupSizeable { get; set; }
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool CloseOnLostFocus { get; set; } = true;
-        public bool ImmediatePopup { get; set; }
 
         public event EventHandler Popup;
         public event CancelEventHandler QueryPopUp;
@@ -237,9 +222,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public ComboBoxItemCollection Items { get; private set; }
         public int DropDownRows { get; set; }
-        public bool Sorted { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
-        public bool UseCtrlScroll { get; set; }
 
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
@@ -308,8 +290,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public object NullDate { get; set; }
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
 
@@ -322,9 +302,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public bool WordWrap { get; set; } = true;
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
 
         protected override BaseEdit CreateEditorCore() { return new MemoEdit(); }
     }
@@ -334,12 +311,9 @@ namespace DevExpress.XtraEditors.Repository
         private string m_caption;
 
         public string Caption { get { return m_caption; } set { m_caption = value; OnPropertiesChanged(); } }
-        public CheckStyles CheckStyle { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public bool AutoWidth { get; set; }
 
