@@ -185,7 +185,6 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            m_properties.RaiseKeyDown(this, e);
             if (!e.Handled && MovesOnEnter && e.KeyCode == Keys.Enter && Parent != null)
             {
                 (TopLevelControl ?? Parent).SelectNextControl(m_inner ?? this, true, true, true, true);
@@ -195,14 +194,9 @@ namespace DevExpress.XtraEditors
 
         private bool MovesOnEnter { get { return EnterMoveNextControl && !(m_inner is TextBox && ((TextBox)m_inner).Multiline); } }
 
-        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); m_properties.RaiseKeyPress(this, e); }
-        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); m_properties.RaiseKeyUp(this, e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); m_properties.RaiseClick(this, e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); m_properties.RaiseMouseUp(this, e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); m_properties.RaiseDoubleClick(this, e); }
-        protected override void OnEnter(EventArgs e) { base.OnEnter(e); m_properties.RaiseEnter(this, e); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); m_properties.RaiseLeave(this, e); }
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); m_properties.RaiseValidating(this, e); }
 
         protected override void OnGotFocus(EventArgs e)
         {

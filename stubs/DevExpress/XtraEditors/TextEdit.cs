@@ -217,6 +217,7 @@ namespace DevExpress.XtraEditors
         {
             m_textBox.Multiline = true;
             m_textBox.AcceptsReturn = true;
+            m_textBox.ScrollBars = ScrollBars.Vertical;
             Size = new Size(100, 96);
         }
 
@@ -228,7 +229,6 @@ namespace DevExpress.XtraEditors
         protected internal override void RefreshProperties()
         {
             m_textBox.WordWrap = Properties.WordWrap;
-            m_textBox.ScrollBars = Properties.ScrollBars;
             base.RefreshProperties();
         }
     }

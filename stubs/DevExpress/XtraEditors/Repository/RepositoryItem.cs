@@ -50,12 +50,6 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event MouseEventHandler MouseUp;
-        public event KeyEventHandler KeyDown;
-        public event KeyPressEventHandler KeyPress;
-        public event KeyEventHandler KeyUp;
-        public event EventHandler Enter;
-        public event EventHandler Leave;
-        public event CancelEventHandler Validating;
 
         internal event EventHandler PropertiesChanged;
 
@@ -79,8 +73,7 @@ namespace DevExpress.XtraEditors.Repository
             m_readOnly = item.m_readOnly; NullText = item.NullText; BorderStyle = item.BorderStyle; Tag = item.Tag;
             EditValueChanged = item.EditValueChanged; EditValueChanging = item.EditValueChanging;
             CustomDisplayText = item.CustomDisplayText; Click = item.Click; DoubleClick = item.DoubleClick;
-            MouseUp = item.MouseUp; KeyDown = item.KeyDown; KeyPress = item.KeyPress; KeyUp = item.KeyUp; Enter = item.Enter; Leave = item.Leave;
-            Validating = item.Validating;
+            MouseUp = item.MouseUp;
         }
 
         // A new editor of this item's kind carrying a copy of its settings and handlers.
@@ -113,12 +106,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseClick(object sender, EventArgs e) { if (Click != null) Click(sender, e); }
         internal void RaiseDoubleClick(object sender, EventArgs e) { if (DoubleClick != null) DoubleClick(sender, e); }
         internal void RaiseMouseUp(object sender, MouseEventArgs e) { if (MouseUp != null) MouseUp(sender, e); }
-        internal void RaiseKeyDown(object sender, KeyEventArgs e) { if (KeyDown != null) KeyDown(sender, e); }
-        internal void RaiseKeyPress(object sender, KeyPressEventArgs e) { if (KeyPress != null) KeyPress(sender, e); }
-        internal void RaiseKeyUp(object sender, KeyEventArgs e) { if (KeyUp != null) KeyUp(sender, e); }
-        internal void RaiseEnter(object sender, EventArgs e) { if (Enter != null) Enter(sender, e); }
-        internal void RaiseLeave(object sender, EventArgs e) { if (Leave != null) Leave(sender, e); }
-        internal void RaiseValidating(object sender, CancelEventArgs e) { if (Validating != null) Validating(sender, e); }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -301,7 +288,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         public bool WordWrap { get; set; } = true;
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
 
         protected override BaseEdit CreateEditorCore() { return new MemoEdit(); }
     }
