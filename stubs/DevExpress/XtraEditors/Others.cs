@@ -391,6 +391,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
 
         protected override bool HideText { get { return true; } }
+        protected override bool FocusPopup { get { return true; } }
 
         protected override Control CreatePopupControl()
         {

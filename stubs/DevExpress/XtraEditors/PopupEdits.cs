@@ -29,6 +29,9 @@ namespace DevExpress.XtraEditors
         // The control shown in the drop-down (null: the editor has none).
         protected virtual Control CreatePopupControl() { return null; }
 
+        // True when the drop-down takes the keyboard; otherwise the focus stays in the editor (which keeps its Leave for when the user really leaves).
+        protected virtual bool FocusPopup { get { return false; } }
+
         public virtual void ShowPopup()
         {
             if (IsPopupOpen || !Properties.RaiseQueryPopUp(this)) return;
@@ -42,7 +45,7 @@ namespace DevExpress.XtraEditors
             m_popup.Items.Add(host);
             m_popup.Closed += delegate { m_popup = null; Properties.RaiseClosed(this); };
             m_popup.Show(this, new Point(0, Height));
-            content.Focus();
+            if (FocusPopup) content.Focus();
             Properties.RaisePopup(this);
         }
 
@@ -65,17 +68,16 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (!e.Handled && !Properties.ReadOnly && (e.KeyCode == Keys.F4 || e.KeyData == (Keys.Alt | Keys.Down)))
-            {
-                ShowPopup();
-                e.Handled = true;
-            }
+            if (e.Handled) return;
+            if (IsPopupOpen && e.KeyCode == Keys.Escape) { ClosePopup(); e.Handled = true; }
+            else if (!Properties.ReadOnly && (e.KeyCode == Keys.F4 || e.KeyData == (Keys.Alt | Keys.Down))) { ShowPopup(); e.Handled = true; }
         }
     }
 
     public class ComboBoxEdit : PopupBaseEdit
     {
         private int m_lastIndex = -1;
+        private ListBox m_list;
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
@@ -109,6 +111,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             int i = SelectedIndex;
+            if (IsPopupOpen && m_list != null && i < m_list.Items.Count) m_list.SelectedIndex = i;
             if (i == m_lastIndex) return;
             m_lastIndex = i;
             Properties.RaiseSelectedIndexChanged(this);
@@ -122,7 +125,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
-            ListBox list = new ListBox();
+            ListBox list = m_list = new ListBox();
             list.IntegralHeight = false;
             list.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             list.Font = m_textBox.Font;
@@ -151,6 +154,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             if (e.Handled || Properties.ReadOnly || e.Modifiers != Keys.None || Properties.Items.Count == 0) return;
+            if (IsPopupOpen && e.KeyCode == Keys.Enter) { ClosePopup(); e.Handled = true; return; }
             if (e.KeyCode == Keys.Down) { SelectedIndex = Math.Min(SelectedIndex + 1, Properties.Items.Count - 1); e.Handled = true; }
             else if (e.KeyCode == Keys.Up) { SelectedIndex = Math.Max(SelectedIndex - 1, 0); e.Handled = true; }
         }
