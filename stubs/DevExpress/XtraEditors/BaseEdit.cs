@@ -228,12 +228,9 @@ namespace DevExpress.XtraEditors
 
         public virtual void SelectAll() { }
 
-        // The text the editor shows for its value.
-        public virtual string GetDisplayText() { return m_properties.GetDisplayText(m_editValue); }
-
         public override string Text
         {
-            get { return (m_inner != null ? m_inner.Text : GetDisplayText()) ?? ""; }
+            get { return m_inner != null ? m_inner.Text : ""; }
             set { EditValue = value; }
         }
     }

@@ -91,8 +91,6 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public override string GetDisplayText() { return GetCustomText(FormatValue(EditValue, false)); }
-
         protected internal override void RefreshProperties()
         {
             RepositoryItemTextEdit p = Properties;
@@ -129,7 +127,6 @@ namespace DevExpress.XtraEditors
                 if (!ok) e.Handled = true;
             }
         }
-
     }
 
     public class ButtonEdit : TextEdit
