@@ -203,6 +203,61 @@ namespace DevExpress.XtraEditors
             string dec = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             if (!(e.KeyChar.ToString() == dec && Properties.Precision > 0) && e.KeyChar != '-') e.Handled = true;
         }
+        // The drop-down calculator: digits build a number, an operator applies the pending one, = puts the result in the editor.
+        protected override Control CreatePopupControl()
+        {
+            TableLayoutPanel pad = new TableLayoutPanel();
+            pad.ColumnCount = 4; pad.RowCount = 6;
+            for (int c = 0; c < 4; c++) pad.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
+            pad.RowStyles.Add(new RowStyle(SizeType.Absolute, 24));
+            for (int r = 0; r < 5; r++) pad.RowStyles.Add(new RowStyle(SizeType.Percent, 20));
+            pad.Size = new Size(Math.Max(Width, 150), 150);
+            Label display = new Label();
+            display.Dock = DockStyle.Fill; display.TextAlign = ContentAlignment.MiddleRight; display.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            display.Text = Value.ToString(CultureInfo.CurrentCulture);
+            pad.Controls.Add(display, 0, 0);
+            pad.SetColumnSpan(display, 4);
+            decimal acc = Value;
+            char op = '=';
+            bool fresh = true;
+            string dec = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            string[] keys = { "7", "8", "9", "/", "4", "5", "6", "*", "1", "2", "3", "-", "0", dec, "=", "+", "C" };
+            for (int i = 0; i < keys.Length; i++)
+            {
+                string k = keys[i];
+                Button b = new Button();
+                b.Text = k; b.Dock = DockStyle.Fill; b.Margin = new Padding(1); b.TabStop = false;
+                b.Click += delegate
+                {
+                    decimal cur;
+                    decimal.TryParse(display.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out cur);
+                    if (k == "C") { acc = 0; op = '='; display.Text = "0"; fresh = true; return; }
+                    if (char.IsDigit(k[0]) || k == dec)
+                    {
+                        display.Text = fresh ? (k == dec ? "0" + dec : k) : (k == dec && display.Text.Contains(dec) ? display.Text : display.Text + k);
+                        fresh = false;
+                        return;
+                    }
+                    switch (op)
+                    {
+                        case '+': acc += cur; break;
+                        case '-': acc -= cur; break;
+                        case '*': acc *= cur; break;
+                        case '/': if (cur != 0) acc /= cur; break;
+                        default: acc = cur; break;
+                    }
+                    op = k[0];
+                    display.Text = acc.ToString(CultureInfo.CurrentCulture);
+                    fresh = true;
+                    if (op != '=') return;
+                    ClosePopup();
+                    if (!Properties.ReadOnly) Value = Math.Round(acc, Properties.Precision);
+                    m_textBox.Focus();
+                };
+                pad.Controls.Add(b, i % 4, 1 + i / 4);
+            }
+            return pad;
+        }
     }
 
     public class SpinEdit : ButtonEdit
