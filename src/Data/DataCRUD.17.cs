@@ -53,7 +53,7 @@ namespace eldaVex.Data
         public static bool SaveUserPower(UserInfo info)
         {
             string strSql = string.Format(
-                "UPDATE T_Users SET UserPermission='{0}',Warehouse={1} WHERE ID = {2}", (info.Permission ?? "").Replace("'", "''"),
+                "UPDATE T_Users SET UserPermission='{0}',Warehouse='{1}' WHERE ID = {2}", (info.Permission ?? "").Replace("'", "''"),
                 info.Warehouse, info.ID);
 
             return DB.ExecSql(CommonFunc.GetConnString(), strSql) > 0;

@@ -26,7 +26,7 @@ namespace eldaVex.Data {
         }
 
         internal static bool RecalcProductAccountOf(object e, int nLocationID) {
-            return RecalcProductAccount((string)e, nLocationID);
+            return RefreshProductStock((string)e, nLocationID);
         }
 
         internal static void CommitTransaction(object e) {
@@ -50,23 +50,23 @@ namespace eldaVex.Data {
         /// call it before any of the Ini wrappers below.
         /// </summary>
         internal static void InitIni(object e, object f) {
-            Ini.Init((DbConnection)e, (DbTransaction)f);
+            ZalneNex.Db.Ini.Init((DbConnection)e, (DbTransaction)f);
         }
 
         internal static bool WriteIniInt(object e, int f) {
-            return Ini.IniDbWriteInt((string)e, f);
+            return ZalneNex.Db.Ini.IniDbWriteInt((string)e, f);
         }
 
         internal static int ReadIniInt(object e, int f) {
-            return Ini.IniDbReadInt((string)e, f);
+            return ZalneNex.Db.Ini.IniDbReadInt((string)e, f);
         }
 
         internal static object ReadIniString(object e, object f) {
-            return Ini.IniDbReadString((string)e, (string)f);
+            return ZalneNex.Db.Ini.IniDbReadString((string)e, (string)f);
         }
 
         internal static bool WriteIniString(object e, object f) {
-            return Ini.IniDbWriteString((string)e, (string)f);
+            return ZalneNex.Db.Ini.IniDbWriteString((string)e, (string)f);
         }
 
         internal static int SaveProductImage(object e) {
@@ -169,7 +169,7 @@ namespace eldaVex.Data {
         }
 
         internal static void WriteMovementRecordOf(object e, object f, MovementType m, int o, int ar, bool @as) {
-            WriteMovementRecord(e, f, m, o, ar, @as);
+            UpdateStock(e, f, m, o, ar, @as);
         }
 
         /// <summary>
