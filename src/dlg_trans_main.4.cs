@@ -263,7 +263,7 @@ namespace eldaVex
         /// </summary>
         public void 收银台()
         {
-            POS.dlgPos.Show();
+            showDialog(new POS.dlgPos());
             // Every open form is refreshed after the cash register returns, so lists show the new
             // sales.
             RefreshAllForm();
