@@ -25,7 +25,7 @@ namespace eldaVex.Data
             strSql = "SELECT A.ID,A.GoodsNo,A.ImageName,A.[MultiCode],A.Name,A.Status,A.GoodsType,A.GoodsPrice,A.StockQuantity,A.[RetailPrice],A.RetailCount,A.RetailMoney," +
                      "A.[TagPrice],A.SaleCost,A.AvgCost,A.LatestCost, A.OperateDate,A.Memo,A.ExpirationDate,A.Productionbatch,A.[UseShelfLife],A.[ShelfLife],A.[ShelfLifeAlarm],A.[UseStockAlarm], " +
                     "A.[StockAlarm],A.UseDiscountAuto,A.UseDiscountManual,A.UnBox,A.ProductionDate,A.JP,A.GoodsInCount,A.GoodsInMoney,A.GoodsOutCount,A.GoodsOutMoney,A.MemberPrice,A.[RetailProfit],A.Item,A.Barcode,A.Operator,A.Brand,A.Spec,A.Unit," +
-                    "A.[CustomField1],A.[CustomField2],A.[CustomField3],A.[CustomField4],A.TaxRate,A.[SupplierID],C.Name AS SupplierName,A.TaxType,A.[UseIntegral],A.[IntegralPrice],A.[ProfitRate],A.[BillTypeID]" +
+                    "A.[CustomField1],A.[CustomField2],A.[CustomField3],A.[CustomField4],A.TaxRate,A.[SupplierID],C.Name AS SupplierName,A.TaxType,A.[UseIntegral],A.[IntegralPrice],A.[ProfitRate],A.[BillTypeID],A.GoodsID,A.StockMoney,A.UseShelfLifeAlarm,A.WarehouseID" +
                     " FROM GoodsInfo AS A " +
                     "LEFT JOIN SupplierInfo AS C ON A.SupplierID=C.ID";
             // Both values are ints formatted straight into the SQL, so they need no quoting. A row

@@ -27,7 +27,7 @@ namespace eldaVex.Data
             if (nRechargeID <= 0)
             {
                 strSql = string.Format(
-                    "select count(1) from MemberRemain where MemberID = {0})",
+                    "select count(1) from MemberRemain where MemberID = {0}",
                     nMemberID);
             }
             else

@@ -95,7 +95,8 @@ namespace ZalneNex.Db
         public static int SqlExecuteNonQuery(SqlConn db, string strSql, params object[] args) { return db.ExecuteNonQuery(strSql, ArgsToPara(args)); }
         public static int SqlExecuteNonQuery(string strSql) { return Conn.ExecuteNonQuery(strSql); }
         public static object SqlExecuteScalar(string strConn, string strSql, System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteScale(strSql, pars); }
-        public static object SqlExecuteScalar(SqlConn db, string strSql, params object[] args) { return db.ExecuteScale(strSql, ArgsToPara(args)); }
+        /// <summary>库对象形式：整数结果以 long 返回</summary>
+        public static object SqlExecuteScalar(SqlConn db, string strSql, params object[] args) { object obj = db.ExecuteScale(strSql, ArgsToPara(args)); return obj is int ? (object)(long)(int)obj : obj; }
         public static object SqlExecuteScalar(string strSql, params System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteScale(strSql, pars); }
         public static DataTable SqlExecuteToDataTable(string strConn, string strSql, System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteForTable(strSql, pars); }
         public static object SqlGetScalar(string strConn, string strSql, System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteScale(strSql, pars); }

@@ -185,7 +185,8 @@ namespace eldaVex.Data
     {
         public static SqlConn DbConnection { get { return DataMgrSql.Instance; } }
         public static DataTable GetDataTable(SqlConn db, string strSql) { return db.ExecuteForTable(strSql); }
-        public static object ExecuteScalar(SqlConn db, string strSql) { return db.ExecuteScale(strSql); }
+        /// <summary>整数结果按 SQLite 的习惯以 long 返回</summary>
+        public static object ExecuteScalar(SqlConn db, string strSql) { object obj = db.ExecuteScale(strSql); return obj is int ? (object)(long)(int)obj : obj; }
     }
 
     public static class SQLiteHelpers
