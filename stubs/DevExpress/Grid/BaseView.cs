@@ -17,16 +17,19 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public abstract class BaseView : Component, ISupportInitialize
+    public abstract partial class BaseView : Component, ISupportInitialize
     {
         protected int m_update;
 
         public string Name { get; set; }
         public object Tag { get; set; }
-        public GridControl GridControl { get; internal set; }
+        public GridControl GridControl { get; set; }
         public string ViewCaption { get; set; }
         public bool IsEditing { get { return ActiveEditor != null || (Grid != null && Grid.IsCurrentCellInEditMode); } }
         public virtual BaseEdit ActiveEditor { get { return null; } }
+        public virtual int RowCount { get { return 0; } }
+        public virtual object GetRow(int rowHandle) { return null; }
+        public virtual bool UpdateCurrentRow() { return true; }
         public bool IsFocusedView { get { return GridControl != null && GridControl.ContainsFocus; } }
 
         internal DataGridView Grid { get { return GridControl == null || GridControl.MainView != this ? null : GridControl.Grid; } }
@@ -162,6 +165,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private int m_editRow;
         private string m_activeFilter = "";
         private bool m_attached;
+        private IEditableObject m_newItem;
 
         protected ColumnView()
         {
@@ -276,6 +280,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView g = m_wired;
             if (g == null || m_update > 0 || !m_attached) return;
             HideEditor();
+            if (g.IsCurrentCellInEditMode) g.EndEdit();
             bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
             g.ReadOnly = !editable;
             g.MultiSelect = OptionsSelectionCore.MultiSelect;
@@ -303,6 +308,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 DataGridViewImageColumn ic = new DataGridViewImageColumn();
                 ic.ImageLayout = DataGridViewImageCellLayout.Zoom;
+                ic.DefaultCellStyle.NullValue = null;
                 dc = ic;
             }
             else dc = new DataGridViewTextBoxColumn();
@@ -315,7 +321,7 @@ namespace DevExpress.XtraGrid.Views.Base
             dc.Frozen = c.Fixed == FixedStyle.Left;
             dc.ReadOnly = !editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
             dc.Resizable = c.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
-            dc.SortMode = c.OptionsColumn.AllowSort && CanSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            dc.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False && CanSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
             dc.ToolTipText = c.ToolTip;
             ApplyAppearance(c.AppearanceCell, dc.DefaultCellStyle);
             ApplyAppearance(c.AppearanceHeader, dc.HeaderCell.Style);
@@ -337,7 +343,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        internal List<GridColumn> VisibleColumnsList()
+        internal virtual List<GridColumn> VisibleColumnsList()
         {
             List<GridColumn> l = Columns.Cast<GridColumn>().Where(c => c.Visible).ToList();
             return l.Select((c, i) => new { c, i }).OrderBy(x => x.c.VisibleIndex < 0 ? int.MaxValue : x.c.VisibleIndex).ThenBy(x => x.i).Select(x => x.c).ToList();
@@ -388,7 +394,10 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (GridColumn c in Columns) c.FilterInfoSilent();
             m_activeFilter = "";
             ApplySortAndFilter();
+            if (m_wired != null) OnFiltersCleared(m_wired);
         }
+
+        internal virtual void OnFiltersCleared(DataGridView g) { }
 
         public void ApplyColumnsFilter() { ApplySortAndFilter(); }
 
@@ -414,9 +423,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (m_bs.SupportsSorting)
             {
-                string s = string.Join(",", Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None && !c.IsUnbound)
+                string s = string.Join(",", Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None && !c.IsUnbound && Property(c.FieldName) != null)
                     .OrderBy(c => c.SortIndex < 0 ? int.MaxValue : c.SortIndex)
-                    .Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")).ToArray());
+                    .Select(c => Property(c.FieldName).Name + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")).ToArray());
                 if (s != "" && s != m_bs.Sort) m_bs.Sort = s;
             }
             if (ColumnFilterChanged != null) ColumnFilterChanged(this, EventArgs.Empty);
@@ -424,14 +433,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- rows --------------------------------------------------------------------------------------------
 
-        public int RowCount { get { return m_bs.DataSource == null ? 0 : m_bs.Count; } }
+        public override int RowCount { get { return m_bs.DataSource == null ? 0 : m_bs.Count; } }
         public int DataRowCount { get { return RowCount; } }
 
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
 
-        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? m_bs[rowHandle] : null; }
+        public override object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? m_bs[rowHandle] : null; }
 
         public DataRow GetDataRow(int rowHandle)
         {
@@ -493,7 +502,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 column.UnboundValues.TryGetValue(RowKey(item), out val);
                 if (CustomUnboundColumnData != null)
                 {
-                    CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, ListIndex(item), item, val, true);
+                    CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, ListIndex(item), item, val, true) { RowHandle = rowHandle };
                     CustomUnboundColumnData(this, e);
                     val = e.Value;
                 }
@@ -555,7 +564,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             object item = GetRow(rowHandle);
             if (item == null || column == null) return;
-            SetCell(item, column, value);
+            SetCell(item, column, value, rowHandle);
             RaiseCellValueChanged(rowHandle, column, value);
             RefreshRow(rowHandle);
         }
@@ -574,13 +583,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetFocusedValue(object value) { SetRowCellValue(FocusedRowHandle, FocusedColumn, value); }
         public object FocusedValue { get { return GetRowCellValue(FocusedRowHandle, FocusedColumn); } }
 
-        private void SetCell(object item, GridColumn column, object value)
+        private void SetCell(object item, GridColumn column, object value, int rowHandle)
         {
             if (column.IsUnbound)
             {
                 column.UnboundValues[RowKey(item)] = value;
                 if (CustomUnboundColumnData != null)
-                    CustomUnboundColumnData(this, new CustomColumnDataEventArgs(column, ListIndex(item), item, value, false));
+                    CustomUnboundColumnData(this, new CustomColumnDataEventArgs(column, ListIndex(item), item, value, false) { RowHandle = rowHandle });
                 return;
             }
             PropertyDescriptor pd = Property(column.FieldName);
@@ -607,16 +616,19 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (m_bs.DataSource == null) return;
             CloseEditor();
-            m_bs.AddNew();
-            int h = m_bs.Position;
+            object item = m_bs.AddNew();
+            m_newItem = item as IEditableObject;
+            int h = m_bs.IndexOf(item);
+            if (h >= 0 && m_bs.Position != h) m_bs.Position = h;
             if (InitNewRow != null) InitNewRow(this, new InitNewRowEventArgs(h));
             if (m_wired != null) m_wired.Invalidate();
         }
 
-        public bool UpdateCurrentRow()
+        public override bool UpdateCurrentRow()
         {
             CloseEditor();
             if (!RaiseValidateRow(FocusedRowHandle)) return false;
+            if (m_newItem != null) { m_newItem.EndEdit(); m_newItem = null; }
             m_bs.EndEdit();
             return true;
         }
@@ -625,6 +637,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             HideEditor();
             if (m_wired != null) m_wired.CancelEdit();
+            if (m_newItem != null) { m_newItem.CancelEdit(); m_newItem = null; }
             m_bs.CancelEdit();
         }
 
@@ -709,6 +722,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (now == m_prevFocused) return;
             int prev = m_prevFocused;
             m_prevFocused = now;
+            if (m_wired != null) m_wired.Invalidate();
             if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, now));
         }
 
@@ -889,6 +903,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.CellParsing += OnCellParsing; g.DataError += OnDataError; g.CurrentCellDirtyStateChanged += OnDirtyStateChanged;
                 g.Scroll += OnScroll; g.EditingControlShowing += OnEditingControlShowing; g.ColumnWidthChanged += OnColumnWidthChanged;
                 g.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
+                g.CellDoubleClick += OnCellDoubleClick; g.CellMouseUp += OnCellMouseUp;
             }
             else
             {
@@ -897,6 +912,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.CellParsing -= OnCellParsing; g.DataError -= OnDataError; g.CurrentCellDirtyStateChanged -= OnDirtyStateChanged;
                 g.Scroll -= OnScroll; g.EditingControlShowing -= OnEditingControlShowing; g.ColumnWidthChanged -= OnColumnWidthChanged;
                 g.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
+                g.CellDoubleClick -= OnCellDoubleClick; g.CellMouseUp -= OnCellMouseUp;
             }
             WireView(g, on);
         }
@@ -916,7 +932,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridViewColumn dc = m_wired.Columns[e.ColumnIndex];
             if (dc is DataGridViewTextBoxColumn)
             {
-                e.Value = DisplayText(e.RowIndex, c, value);
+                e.Value = value is Image ? "" : DisplayText(e.RowIndex, c, value);
                 e.FormattingApplied = true;
             }
             else if (c.IsUnbound) e.Value = value;
@@ -953,7 +969,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c == null || e.RowIndex < 0 || e.RowIndex >= RowCount) return;
             object v = m_wired.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-            if (c.IsUnbound) SetCell(GetRow(e.RowIndex), c, v);
+            if (c.IsUnbound) SetCell(GetRow(e.RowIndex), c, v, e.RowIndex);
             if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs(e.RowIndex, c, v));
             RaiseCellValueChanged(e.RowIndex, c, v);
             OnDataRefreshed();
@@ -964,11 +980,27 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.RowIndex < 0) return;
             OnRowCellClick(e.RowIndex, ColumnAt(e.ColumnIndex));
             GridColumn c = ColumnAt(e.ColumnIndex);
+            if (c != null && (c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemPictureEdit)) c.ColumnEdit.RaiseClick(this, EventArgs.Empty);
             if (c != null && c.ColumnEdit != null && !m_wired.ReadOnly && !m_wired.Columns[e.ColumnIndex].ReadOnly && !(c.ColumnEdit is RepositoryItemCheckEdit))
                 m_wired.BeginEdit(true);
         }
 
         internal virtual void OnRowCellClick(int rowHandle, GridColumn column) { }
+
+        // Items shown without an in-place editor (check, picture) still hear the clicks on their cells.
+        private void OnCellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (e.RowIndex >= 0 && c != null && (c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemPictureEdit))
+                c.ColumnEdit.RaiseMouseUp(this, new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
+        }
+
+        private void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (e.RowIndex >= 0 && c != null && (c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemPictureEdit))
+                c.ColumnEdit.RaiseDoubleClick(this, EventArgs.Empty);
+        }
 
         private void OnCurrentCellChanged(object sender, EventArgs e)
         {
@@ -1013,6 +1045,8 @@ namespace DevExpress.XtraGrid.Views.Base
             base.OnGridKeyDown(s, e);
             if (e.Handled) return;
             if (e.KeyCode == Keys.Delete && e.Control && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True) { DeleteSelectedRows(); e.Handled = true; }
+            // Enter opens the focused cell's editor instead of moving to the next row.
+            else if (e.KeyCode == Keys.Enter && e.Modifiers == Keys.None) { e.Handled = true; if (!m_wired.ReadOnly) ShowEditor(); }
         }
 
         internal void BestFitColumn(GridColumn c)

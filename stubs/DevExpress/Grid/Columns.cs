@@ -21,6 +21,7 @@ namespace DevExpress.XtraGrid.Columns
         private ColumnSortOrder m_sortOrder;
         private ColumnFilterInfo m_filterInfo = ColumnFilterInfo.Empty;
         private RepositoryItem m_columnEdit;
+        internal string AutoFilterText;
         internal readonly Dictionary<object, object> UnboundValues = new Dictionary<object, object>();
 
         public GridColumn()
@@ -106,7 +107,7 @@ namespace DevExpress.XtraGrid.Columns
             set { m_filterInfo = value ?? ColumnFilterInfo.Empty; if (View != null) View.ApplySortAndFilter(); }
         }
 
-        internal void FilterInfoSilent() { m_filterInfo = ColumnFilterInfo.Empty; }
+        internal void FilterInfoSilent() { m_filterInfo = ColumnFilterInfo.Empty; AutoFilterText = null; }
         internal void SetWidthSilent(int width) { m_width = width; }
         internal void SetSortSilent(ColumnSortOrder order) { m_sortOrder = order; }
 
@@ -126,8 +127,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public DefaultBoolean AllowSortCore { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
@@ -135,8 +135,9 @@ namespace DevExpress.XtraGrid.Columns
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
-        public bool AllowMerge { get; set; }
+        public DefaultBoolean AllowMerge { get; set; }
         public bool TabStop { get; set; } = true;
+        public bool AllowTabStop { get; set; } = true;
     }
 
     public class OptionsColumnFilter
@@ -219,6 +220,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public int Add(GridColumn column) { return List.Add(column); }
+        public GridColumn Add() { GridColumn c = m_view.CreateColumn(); Add(c); return c; }
 
         public GridColumn AddField(string fieldName)
         {

@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Repository;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : Control, ISupportInitialize
+    public partial class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
@@ -20,6 +20,7 @@ namespace DevExpress.XtraGrid
 
         internal readonly DataGridView Grid;
         internal readonly Panel Footer;
+        internal readonly Panel FilterRow;
         private BaseView m_mainView;
         private object m_dataSource;
         private string m_dataMember = "";
@@ -40,8 +41,13 @@ namespace DevExpress.XtraGrid
             Footer.Dock = DockStyle.Bottom;
             Footer.Height = 22;
             Footer.Visible = false;
+            FilterRow = new Panel();
+            FilterRow.Dock = DockStyle.Top;
+            FilterRow.Height = 22;
+            FilterRow.Visible = false;
             Controls.Add(Grid);
             Controls.Add(Footer);
+            Controls.Add(FilterRow);
             Views = new ViewRepositoryCollection(this);
             LevelTree = new GridLevelNode();
             ViewCollection = Views;
@@ -74,6 +80,8 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public GridLevelNode LevelTree { get; private set; }
         public bool UseEmbeddedNavigator { get; set; }
+        public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
+        public bool ServerMode { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
 
         public object DataSource
@@ -119,6 +127,12 @@ namespace DevExpress.XtraGrid
 
         public void ShowPrintPreview() { if (MainView != null) MainView.ShowPrintPreview(); }
         public void Print() { if (MainView != null) MainView.Print(); }
+    }
+
+    // The record navigator's settings (the grid shows none; moving between rows is the DataGridView's own).
+    public class GridControlNavigator
+    {
+        public Padding Margin { get; set; }
     }
 
     // Detail levels of a grid: kept as the designer sets them.

@@ -23,11 +23,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsView : ColumnViewOptionsView
     {
         private bool m_showFooter, m_showIndicator = true, m_showColumnHeaders = true, m_evenRow, m_oddRow, m_autoWidth = true;
-        private bool m_horz = true, m_vert = true, m_rowAutoHeight;
+        private bool m_horz = true, m_vert = true, m_rowAutoHeight, m_autoFilter;
         public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowBands { get; set; } = true;
         public bool ColumnAutoWidth { get { return m_autoWidth; } set { m_autoWidth = value; OnChanged(); } }
         public bool ShowFooter { get { return m_showFooter; } set { m_showFooter = value; OnChanged(); } }
-        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowAutoFilterRow { get { return m_autoFilter; } set { m_autoFilter = value; OnChanged(); } }
         public bool ShowIndicator { get { return m_showIndicator; } set { m_showIndicator = value; OnChanged(); } }
         public bool ShowColumnHeaders { get { return m_showColumnHeaders; } set { m_showColumnHeaders = value; OnChanged(); } }
         public bool ShowHorzLines { get { return m_horz; } set { m_horz = value; OnChanged(); } }
@@ -249,6 +250,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void HideCustomization() { }
+
+        // The selected rows' shown text, tab between cells, a line a row.
+        public void CopyToClipboard()
+        {
+            List<GridColumn> cols = VisibleColumnsList();
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (int r in GetSelectedRows())
+                sb.AppendLine(string.Join("\t", cols.Select(c => GetRowCellDisplayText(r, c)).ToArray()));
+            if (sb.Length > 0) Clipboard.SetText(sb.ToString());
+        }
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void ClearGrouping() { }
@@ -288,6 +299,51 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!OptionsCustomization.AllowSort) foreach (DataGridViewColumn c in g.Columns) c.SortMode = DataGridViewColumnSortMode.NotSortable;
             GridControl.Footer.Visible = o.ShowFooter;
             GridControl.Footer.Invalidate();
+            BuildFilterRow(g);
+        }
+
+        // ---- auto filter row: a text box over each column; typed text filters the column's rows ---------------
+
+        internal override void OnFiltersCleared(DataGridView g) { BuildFilterRow(g); }
+
+        private void BuildFilterRow(DataGridView g)
+        {
+            Panel p = GridControl.FilterRow;
+            p.Visible = OptionsView.ShowAutoFilterRow;
+            p.Controls.Clear();
+            if (!OptionsView.ShowAutoFilterRow) return;
+            foreach (DataGridViewColumn dc in g.Columns)
+            {
+                GridColumn c = dc.Tag as GridColumn;
+                if (c == null) continue;
+                TextBox t = new TextBox { Tag = c, BorderStyle = BorderStyle.FixedSingle };
+                t.Text = c.AutoFilterText ?? "";
+                t.Enabled = !c.IsUnbound && c.OptionsFilter.AllowFilter && c.OptionsFilter.AllowAutoFilter;
+                t.TextChanged += delegate { c.AutoFilterText = t.Text; c.FilterInfo = AutoFilter(c, t.Text); };
+                p.Controls.Add(t);
+            }
+            PlaceFilterRow();
+        }
+
+        private static ColumnFilterInfo AutoFilter(GridColumn c, string text)
+        {
+            if (text == "") return ColumnFilterInfo.Empty;
+            string t = text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            return new ColumnFilterInfo("CONVERT([" + c.FieldName + "], 'System.String') LIKE '" + t + "%'");
+        }
+
+        private void PlaceFilterRow()
+        {
+            DataGridView g = Grid;
+            if (g == null || !GridControl.FilterRow.Visible) return;
+            int x0 = g.RowHeadersVisible ? g.RowHeadersWidth : 0;
+            foreach (Control t in GridControl.FilterRow.Controls)
+            {
+                DataGridViewColumn dc = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(d => d.Tag == t.Tag);
+                Rectangle r = dc == null ? Rectangle.Empty : g.GetColumnDisplayRectangle(dc.Index, false);
+                t.Visible = r.Width > 0;
+                if (t.Visible) t.Bounds = new Rectangle(Math.Max(r.X, x0), 0, r.Width, GridControl.FilterRow.Height);
+            }
         }
 
         internal override void WireView(DataGridView g, bool on)
@@ -297,16 +353,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 g.CellPainting += OnCellPainting; g.RowPostPaint += OnRowPostPaint; g.CellMouseClick += OnCellMouseClick;
                 g.Scroll += OnGridScroll; g.MouseUp += OnGridMouseUpMenu; f.Paint += OnFooterPaint;
+                g.ColumnWidthChanged += OnFilterRowPlace; g.Resize += OnFilterRowPlace;
             }
             else
             {
                 g.CellPainting -= OnCellPainting; g.RowPostPaint -= OnRowPostPaint; g.CellMouseClick -= OnCellMouseClick;
                 g.Scroll -= OnGridScroll; g.MouseUp -= OnGridMouseUpMenu; f.Paint -= OnFooterPaint;
+                g.ColumnWidthChanged -= OnFilterRowPlace; g.Resize -= OnFilterRowPlace;
             }
         }
 
+        private void OnFilterRowPlace(object sender, EventArgs e) { PlaceFilterRow(); }
+
         private void OnGridScroll(object sender, ScrollEventArgs e)
         {
+            PlaceFilterRow();
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll && TopRowChanged != null) TopRowChanged(this, EventArgs.Empty);
         }
 
@@ -319,6 +380,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         // Row and cell styles come from the RowStyle/RowCellStyle handlers, as the grid asks them for each cell.
         internal override void FormatCell(int rowHandle, GridColumn column, object value, DataGridViewCellStyle style)
         {
+            // An editable grid selects single cells; its focused row still shows as focused.
+            DataGridView g = Grid;
+            if (g != null && g.SelectionMode == DataGridViewSelectionMode.CellSelect && rowHandle == FocusedRowHandle && OptionsSelection.EnableAppearanceFocusedRow)
+            {
+                style.BackColor = Appearance.FocusedRow.Options.UseBackColor ? Appearance.FocusedRow.BackColor : SystemColors.GradientInactiveCaption;
+                if (Appearance.FocusedRow.Options.UseForeColor) style.ForeColor = Appearance.FocusedRow.ForeColor;
+            }
             if (RowStyle == null && RowCellStyle == null) return;
             AppearanceObject a = new AppearanceObject();
             if (RowStyle != null) RowStyle(this, new RowStyleEventArgs(rowHandle, a));
@@ -330,12 +398,29 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            if (CustomDrawCell == null) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= RowCount) return;
             GridColumn c = ColumnAt(e.ColumnIndex);
-            if (c == null || e.RowIndex >= RowCount) return;
-            AppearanceObject a = new AppearanceObject();
+            if (c == null) return;
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            if (CustomDrawCell != null && PaintCustom(e, c, selected)) return;
+            // An unbound column handing out images shows them in place of text.
+            if (c.UnboundType == UnboundColumnType.Object && e.FormattedValue is string && (string)e.FormattedValue == "")
+            {
+                Image img = GetRowCellValue(e.RowIndex, c) as Image;
+                if (img == null) return;
+                e.PaintBackground(e.CellBounds, selected);
+                Rectangle r = Rectangle.Inflate(e.CellBounds, -1, -1);
+                float k = Math.Min(1f, Math.Min((float)r.Width / img.Width, (float)r.Height / img.Height));
+                int w = (int)(img.Width * k), h = (int)(img.Height * k);
+                e.Graphics.DrawImage(img, r.X + (r.Width - w) / 2, r.Y + (r.Height - h) / 2, w, h);
+                e.Handled = true;
+            }
+        }
+
+        // CustomDrawCell: the handler may draw the cell itself, or change its colours, font or text.
+        private bool PaintCustom(DataGridViewCellPaintingEventArgs e, GridColumn c, bool selected)
+        {
+            AppearanceObject a = new AppearanceObject();
             a.BackColor = selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor;
             a.ForeColor = selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
             a.Font = e.CellStyle.Font;
@@ -343,9 +428,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             string text = Convert.ToString(e.FormattedValue);
             RowCellCustomDrawEventArgs ce = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, a, e.RowIndex, c, GetRowCellValue(e.RowIndex, c), text);
             CustomDrawCell(this, ce);
-            if (ce.Handled) { e.Handled = true; return; }
-            if (!a.Options.UseBackColor && !a.Options.UseForeColor && !a.Options.UseFont && ce.DisplayText == text) return;
-            if (!(e.FormattedValue is string)) { if (a.Options.UseBackColor) { e.CellStyle.BackColor = a.BackColor; e.CellStyle.SelectionBackColor = a.BackColor; } return; }
+            if (ce.Handled) { e.Handled = true; return true; }
+            if (!a.Options.UseBackColor && !a.Options.UseForeColor && !a.Options.UseFont && ce.DisplayText == text) return false;
+            if (!(e.FormattedValue is string)) { if (a.Options.UseBackColor) { e.CellStyle.BackColor = a.BackColor; e.CellStyle.SelectionBackColor = a.BackColor; } return false; }
             e.PaintBackground(e.CellBounds, selected && !a.Options.UseBackColor);
             if (a.Options.UseBackColor)
                 using (Brush b = new SolidBrush(a.BackColor)) e.Graphics.FillRectangle(b, Rectangle.Inflate(e.CellBounds, -1, -1));
@@ -357,6 +442,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Color fore = a.Options.UseForeColor ? a.ForeColor : (selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor);
             TextRenderer.DrawText(e.Graphics, ce.DisplayText ?? "", a.Options.UseFont ? a.Font : e.CellStyle.Font, r, fore, flags);
             e.Handled = true;
+            return true;
         }
 
         private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)

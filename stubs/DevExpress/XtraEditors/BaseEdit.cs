@@ -16,9 +16,32 @@ namespace DevExpress.XtraEditors
         private string m_toolTip;
         private ToolTipController m_controller;
 
-        public SuperToolTip SuperTip { get { return m_superTip; } set { m_superTip = value; ShowToolTip(); } }
+        public SuperToolTip SuperTip
+        {
+            get { return m_superTip; }
+            set
+            {
+                if (m_superTip != null) m_superTip.Changed -= OnSuperTipChanged;
+                m_superTip = value;
+                if (value != null) value.Changed += OnSuperTipChanged;
+                ShowToolTip();
+            }
+        }
+
+        private void OnSuperTipChanged(object sender, EventArgs e) { ShowToolTip(); }
         public string ToolTip { get { return m_toolTip; } set { m_toolTip = value; ShowToolTip(); } }
-        public ToolTipController ToolTipController { get { return m_controller; } set { m_controller = value; ShowToolTip(); } }
+        public ToolTipController ToolTipController
+        {
+            get { return m_controller; }
+            set
+            {
+                ToolTip old = m_controller != null ? m_controller.Tip : s_toolTip;
+                old.SetToolTip(this, null);
+                foreach (Control c in Controls) old.SetToolTip(c, null);
+                m_controller = value;
+                ShowToolTip();
+            }
+        }
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
 
         // Shows the tooltip (plain or the text of the super tooltip) on this control and its parts.
@@ -54,6 +77,8 @@ namespace DevExpress.XtraEditors
             m_properties = CreateRepositoryItem();
             m_properties.OwnerEdit = this;
             m_properties.PropertiesChanged += delegate { RefreshProperties(); };
+            // The input control takes the focus and the tab stops; the editor itself is not selectable.
+            SetStyle(ControlStyles.Selectable, false);
             Size = new Size(100, 20);
         }
 
@@ -97,7 +122,7 @@ namespace DevExpress.XtraEditors
         // show=false when the value came from m_inner, which already shows it.
         protected bool SetEditValue(object value, bool show)
         {
-            if (Equals(value, m_editValue) && !(value == null && m_editValue != null))
+            if (Equals(value, m_editValue))
             {
                 if (show) ShowValue();
                 return true;
@@ -135,7 +160,10 @@ namespace DevExpress.XtraEditors
             AppearanceObject app = m_properties.ReadOnly && m_properties.AppearanceReadOnly.Options.UseBackColor ? m_properties.AppearanceReadOnly : null;
             m_inner.Font = m_properties.Appearance.Options.UseFont ? m_properties.Appearance.Font : Font;
             m_inner.ForeColor = m_properties.Appearance.Options.UseForeColor ? m_properties.Appearance.ForeColor : ForeColor;
-            m_inner.BackColor = app != null ? app.BackColor : m_properties.Appearance.Options.UseBackColor ? m_properties.Appearance.BackColor : SystemColors.Window;
+            Color back = app != null ? app.BackColor : m_properties.Appearance.Options.UseBackColor ? m_properties.Appearance.BackColor : SystemColors.Window;
+            // Input controls cannot be see-through: a transparent colour shows the first opaque one behind.
+            for (Control p = Parent; back.A < 255; p = p == null ? null : p.Parent) back = p == null ? SystemColors.Control : p.BackColor;
+            m_inner.BackColor = back;
             ShowValue();
         }
 
@@ -144,6 +172,8 @@ namespace DevExpress.XtraEditors
         {
             m_inner = inner;
             inner.Dock = DockStyle.Fill;
+            // Enter moving to the next control is the editor's own key, ahead of the form's accept button.
+            inner.PreviewKeyDown += delegate (object s, PreviewKeyDownEventArgs e) { if (e.KeyCode == Keys.Enter && MovesOnEnter) e.IsInputKey = true; };
             inner.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
             inner.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
             inner.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
@@ -159,16 +189,19 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             m_properties.RaiseKeyDown(this, e);
-            if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter && Parent != null)
+            if (!e.Handled && MovesOnEnter && e.KeyCode == Keys.Enter && Parent != null)
             {
-                Parent.SelectNextControl(this, true, true, true, true);
+                (TopLevelControl ?? Parent).SelectNextControl(m_inner ?? this, true, true, true, true);
                 e.Handled = e.SuppressKeyPress = true;
             }
         }
 
+        private bool MovesOnEnter { get { return EnterMoveNextControl && !(m_inner is TextBox && ((TextBox)m_inner).Multiline); } }
+
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); m_properties.RaiseKeyPress(this, e); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); m_properties.RaiseKeyUp(this, e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); m_properties.RaiseClick(this, e); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); m_properties.RaiseMouseUp(this, e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); m_properties.RaiseDoubleClick(this, e); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); m_properties.RaiseEnter(this, e); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); m_properties.RaiseLeave(this, e); }
@@ -179,6 +212,24 @@ namespace DevExpress.XtraEditors
             base.OnGotFocus(e);
             if (m_inner != null && m_inner.CanFocus) m_inner.Focus();
         }
+
+        public new bool Focus() { return m_inner != null ? m_inner.Focus() : base.Focus(); }
+
+        protected override void Select(bool directed, bool forward)
+        {
+            if (m_inner != null) m_inner.Select();
+            else base.Select(directed, forward);
+        }
+
+        public override bool Focused { get { return ContainsFocus; } }
+
+        public new bool TabStop
+        {
+            get { return m_inner != null ? m_inner.TabStop : base.TabStop; }
+            set { base.TabStop = value; if (m_inner != null) m_inner.TabStop = value; }
+        }
+
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); RefreshProperties(); }
 
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); RefreshProperties(); }
 
@@ -202,7 +253,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get { return m_inner != null ? m_inner.Text : GetDisplayText(); }
+            get { return (m_inner != null ? m_inner.Text : GetDisplayText()) ?? ""; }
             set { EditValue = value; }
         }
     }

@@ -19,31 +19,41 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.Selectable, false);
             BackColor = Color.Transparent;
             TabStop = false;
-            Appearance = new AppearanceObject();
             Appearance.Changed += delegate { FitSize(); Invalidate(); };
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ImageAlignToText ImageAlignToText { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public bool AllowHtmlString { get; set; }
+        private bool m_html;
+        public bool AllowHtmlString { get { return m_html; } set { m_html = value; FitSize(); Invalidate(); } }
         public LabelAutoSizeMode AutoSizeMode { get { return m_autoSizeMode; } set { m_autoSizeMode = value; FitSize(); } }
 
         private Font TextFont { get { return Appearance.Options.UseFont ? Appearance.Font : Font; } }
 
+        // With AllowHtmlString the text's tags are dropped and its entities decoded (formatting tags are not drawn).
+        private string ShownText
+        {
+            get
+            {
+                string t = Text ?? "";
+                return AllowHtmlString ? System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(t, "<[^>]*>", "")) : t;
+            }
+        }
+
         // Default and Horizontal grow the label to its text; Vertical keeps the width and wraps.
         private void FitSize()
         {
-            if (m_autoSizeMode == LabelAutoSizeMode.None || IsDisposed) return;
+            if (m_autoSizeMode == LabelAutoSizeMode.None || Dock != DockStyle.None || IsDisposed) return;
             Size img = Appearance.Image != null ? Appearance.Image.Size : Size.Empty;
             if (m_autoSizeMode == LabelAutoSizeMode.Vertical)
             {
-                Size t = TextRenderer.MeasureText(Text ?? "", TextFont, new Size(Math.Max(1, Width - img.Width), int.MaxValue), TextFormatFlags.WordBreak);
+                Size t = TextRenderer.MeasureText(ShownText, TextFont, new Size(Math.Max(1, Width - img.Width), int.MaxValue), TextFormatFlags.WordBreak);
                 Height = Math.Max(t.Height, img.Height);
             }
             else
             {
-                Size t = TextRenderer.MeasureText(Text ?? "", TextFont);
+                Size t = TextRenderer.MeasureText(ShownText, TextFont);
                 Size = new Size(t.Width + img.Width, Math.Max(t.Height, img.Height));
             }
         }
@@ -60,7 +70,7 @@ namespace DevExpress.XtraEditors
             Image img = Appearance.Image;
             if (img != null)
             {
-                bool right = ImageAlignToText >= ImageAlignToText.RightTop && ImageAlignToText <= ImageAlignToText.RightCenter + 1;
+                bool right = ImageAlignToText >= ImageAlignToText.RightTop && ImageAlignToText <= ImageAlignToText.RightBottom;
                 int y = ImageAlignToText == ImageAlignToText.LeftTop || ImageAlignToText == ImageAlignToText.RightTop ? 0 : (r.Height - img.Height) / 2;
                 if (ImageAlignToText == ImageAlignToText.None)
                     e.Graphics.DrawImage(img, (r.Width - img.Width) / 2, (r.Height - img.Height) / 2, img.Width, img.Height);
@@ -76,7 +86,7 @@ namespace DevExpress.XtraEditors
             {
                 if (m_autoSizeMode == LabelAutoSizeMode.Vertical) sf.FormatFlags &= ~StringFormatFlags.NoWrap;
                 if (Appearance.TextOptions.VAlignment == VertAlignment.Default) sf.LineAlignment = StringAlignment.Near;
-                e.Graphics.DrawString(Text, TextFont, b, r, sf);
+                e.Graphics.DrawString(ShownText, TextFont, b, r, sf);
             }
             if (BorderStyle != BorderStyles.Default && BorderStyle != BorderStyles.NoBorder)
                 ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
@@ -87,11 +97,10 @@ namespace DevExpress.XtraEditors
     {
         public BaseStyleControl()
         {
-            Appearance = new AppearanceObject();
             Appearance.Changed += delegate { Invalidate(); };
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class BaseButton : BaseStyleControl, IButtonControl
@@ -114,7 +123,7 @@ namespace DevExpress.XtraEditors
 
         public void PerformClick()
         {
-            if (CanSelect || (Visible && Enabled)) OnClick(EventArgs.Empty);
+            if (Enabled) OnClick(EventArgs.Empty);
         }
 
         protected override void OnClick(EventArgs e)
@@ -204,7 +213,7 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
     }
 
-    public class PanelControl : BaseControl
+    public class PanelControl : BaseControl, ISupportInitialize
     {
         public PanelControl()
         {
@@ -212,14 +221,16 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.Selectable, false);
             SetStyle(ControlStyles.ContainerControl, true);
             TabStop = false;
-            Appearance = new AppearanceObject();
             Appearance.Changed += delegate { if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor; Invalidate(); };
             BorderStyle = BorderStyles.Default;
             Size = new Size(200, 100);
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         protected bool HasBorder { get { return BorderStyle != BorderStyles.NoBorder; } }
 
@@ -246,11 +257,10 @@ namespace DevExpress.XtraEditors
 
         public GroupControl()
         {
-            AppearanceCaption = new AppearanceObject();
             AppearanceCaption.Changed += delegate { PerformLayout(); Invalidate(); };
         }
 
-        public AppearanceObject AppearanceCaption { get; private set; }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get { return m_showCaption; } set { m_showCaption = value; PerformLayout(); Invalidate(); } }
 
         private Font CaptionFont { get { return AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font; } }
@@ -288,7 +298,7 @@ namespace DevExpress.XtraEditors
 
     public enum SplitFixedPanel { None, Panel1, Panel2 }
 
-    public class SplitContainerControl : BaseControl
+    public class SplitContainerControl : BaseControl, ISupportInitialize
     {
         private readonly SplitContainer m_split = new SplitContainer();
 
@@ -306,6 +316,9 @@ namespace DevExpress.XtraEditors
 
         public SplitGroupPanel Panel1 { get; private set; }
         public SplitGroupPanel Panel2 { get; private set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public int SplitterPosition
         {
@@ -332,10 +345,9 @@ namespace DevExpress.XtraEditors
         public XtraScrollableControl()
         {
             AutoScroll = true;
-            Appearance = new AppearanceObject();
             Appearance.Changed += delegate { Appearance.ApplyTo(this); };
         }
 
-        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 }
