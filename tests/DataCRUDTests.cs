@@ -1,0 +1,127 @@
+using System;
+using System.Data;
+using System.Linq;
+using eldaVex.Data;
+using eldaVex.Data.Model;
+using Xunit;
+
+namespace eldaVex.Tests
+{
+    /// <summary>The data jobs as the dialogs call them, through DataCRUD and DataMgrSql, against the SQL Server stand-in.</summary>
+    public class DataCRUDTests : IClassFixture<SqlServerFixture>
+    {
+        public DataCRUDTests(SqlServerFixture server)
+        {
+            // As the connection wizard sets it up (type 1: "server,port" with a SQL login); a new database per test.
+            SysCfg.m_SQLInstance = "127.0.0.1";
+            SysCfg.m_SQLPort = server.Port;
+            SysCfg.m_SQLConnType = 1;
+            SysCfg.m_SQLUser = SqlServerFixture.User;
+            SysCfg.m_SQLPswd = SqlServerFixture.Password;
+            SysCfg.m_SQLDbName = "Data" + Guid.NewGuid().ToString("N");
+            SysCfg.m_bConnected = true;
+            Assert.True(DataMgrSql.Instance.OpenDb());
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+        }
+
+        private static decimal Stock(int nGoodsID, int nWarehouseID)
+        {
+            return (decimal)DataMgrSql.Instance.ExecuteScale(string.Format("select StockQuantity from GWarehouseGoods where GoodsID={0} and WarehouseID={1}", nGoodsID, nWarehouseID));
+        }
+
+        [Fact]
+        public void LoginListsUsersAndLocations()
+        {
+            Assert.Contains(DataCRUD.GetUser().Rows.Cast<DataRow>(), r => (string)r["Name"] == "admin");
+            Assert.True(DataCRUD.GetLocations().Rows.Count > 0);
+            Assert.Equal(1, DataUser.CurrentUser.ID);
+        }
+
+        [Fact]
+        public void UserSavedThenPasswordChanged()
+        {
+            UserInfo u = new UserInfo { Name = "clerk", Pswd = "old", Type = "收银员", Memo = "" };
+            Assert.True(DataCRUD.SaveUser(u) > 0);
+            u.Pswd = "new";
+            Assert.True(DataCRUD.EditUserPswd(u));
+            Assert.Equal("new", DataCRUD.GetUserInfo(0, "clerk").Pswd);
+        }
+
+        [Fact]
+        public void SavedPermissionsDecideWhatTheUserMay()
+        {
+            UserInfo u = new UserInfo { Name = "seller", Pswd = "p", Type = "", Memo = "" };
+            DataCRUD.SaveUser(u);
+            u.Permission = ((int)PowerType.Sales_Add).ToString();
+            u.Warehouse = "1";
+            Assert.True(DataCRUD.SaveUserPower(u));
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(u.ID, ""));
+            Assert.True(DataUser.HasPower(PowerType.Sales_Add));
+            Assert.False(DataUser.HasPower(PowerType.Pruducts_List));
+        }
+
+        [Fact]
+        public void GoodsInAndOutChangeTheStock()
+        {
+            GoodsInfo g = new GoodsInfo { GoodsNo = "G1", Barcode = "6900001", Name = "茶", WarehouseID = 1, GoodsInCount = 5, GoodsPrice = 2, GoodsInMoney = 10, RetailPrice = 3 };
+            Assert.Equal(1, DataCRUD.SaveGoodsIn(g));
+            Assert.Equal(5m, DataCRUD.GetGoodsInInfo(g.ID).GoodsInCount);
+            GoodsInfo o = new GoodsInfo { GoodsID = g.GoodsID, WarehouseID = 1, Barcode = g.Barcode, GoodsOutCount = 2, GoodsPrice = 2, GoodsOutMoney = 4 };
+            Assert.Equal(1, DataCRUD.SaveGoodsOut(o));
+            Assert.Equal(3m, Stock(g.GoodsID, 1));
+        }
+
+        [Fact]
+        public void SaleSavedReadsBackAndTakesStock()
+        {
+            GoodsInfo g = new GoodsInfo { GoodsNo = "S1", Barcode = "6900002", Name = "水", WarehouseID = 1, GoodsInCount = 10, GoodsPrice = 1, GoodsInMoney = 10, RetailPrice = 2 };
+            DataCRUD.SaveGoodsIn(g);
+            DataTable d = new DataTable();
+            foreach (string c in new[] { "DetailNo", "BatchNo", "Unit", "UnitRate", "BillCount", "FrontCount", "tbmCode", "Cost", "RetailMoney", "Discount", "Profit", "DetailMoney",
+                "Vat", "VatRate", "DetailProfit", "Content", "ArriveDate", "UnitName", "VatPricePre", "VatPrice", "Spec", "Barcode", "Tax", "WithTax", "RetailPrice", "DetailPrice", "RetailDiscount", "MemberPrice", "Memo" })
+                d.Columns.Add(c);
+            d.Columns.Add("GoodsID", typeof(int));
+            d.Columns.Add("Count", typeof(decimal));
+            d.Columns.Add("Price", typeof(decimal));
+            d.Columns.Add("Money", typeof(decimal));
+            d.Rows.Add(d.NewRow());
+            d.Rows[0]["GoodsID"] = g.GoodsID; d.Rows[0]["Count"] = 4m; d.Rows[0]["Price"] = 2m; d.Rows[0]["Money"] = 800m;
+            PosInfo p = new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1,
+                RetailCount = 4, RetailMoney = 8, Receivables = 8, DataPosDetail = d, TermNo = "T1", Guide = "", Memo = "" };
+            int nID = DataCRUD.SavePosInfo(p);
+            Assert.True(nID > 0);
+            Assert.Equal(p.FlowNo, DataCRUD.GetPosInfo(nID).FlowNo);
+            Assert.Equal(6m, Stock(g.GoodsID, 1));
+        }
+
+        [Fact]
+        public void MemberRechargeRaisesBalance()
+        {
+            MemberInfo m = new MemberInfo { CardNo = "M001", Name = "李", InitBalance = 10 };
+            int nID = DataCRUD.SaveMemberInfo(m);
+            Assert.True(nID > 0);
+            Assert.Equal("李", DataCRUD.GetMemberInfo(0, "M001").Name);
+            MemberRechargeInfo r = new MemberRechargeInfo { MemberID = nID, FlowNo = DataCRUD.GetNewFlowNo("MemberRechargeInfo"), RechargeMoney = 50, PayMoney = 50, PayType = "现金" };
+            Assert.True(DataCRUD.SaveMemberRechargeInfo(r) > 0);
+            Assert.Equal(60m, DataCRUD.GetMemberInfo(nID).Balance);
+        }
+
+        [Fact]
+        public void SupplierSavedAndFoundByName()
+        {
+            int nID = DataCRUD.SaveSupplierInfo(new SupplierInfo { Name = "东方批发", Tel = "123" });
+            Assert.True(nID > 0);
+            Assert.Equal(nID, DataCRUD.SaveSupplierInfo("东方批发"));
+            Assert.Equal("123", DataCRUD.GetSupplierInfo(nID).Tel);
+        }
+
+        [Fact]
+        public void SettlementSavedReadsBack()
+        {
+            SettlementInfo s = new SettlementInfo { WarehouseID = 1, FlowNo = "B1", Operator = "admin", OperateDate = DateTime.Now, OnTime = DateTime.Now.AddHours(-8), OffTime = DateTime.Now, SaleCash = 120, Memo = "" };
+            int nID = DataCRUD.SaveSettlement(s);
+            Assert.True(nID > 0);
+            Assert.Equal(120m, DataCRUD.GetSettlementInfo(nID).SaleCash);
+        }
+    }
+}
