@@ -63,7 +63,8 @@ namespace eldaVex.Data
         }
 
         static public void RefreshGoodsView(GridControl grid)
-        {                  
+        {
+            RefreshData(grid);
         }
 
         static public void InitPos(GridControl grid, int nWarehouseID)
