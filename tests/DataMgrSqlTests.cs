@@ -4,7 +4,12 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Text.RegularExpressions;
 using eldaVex.Data;
+using ZalneNex.Utility;
 using Xunit;
+
+// DataMgrSql is one shared connection, which each database test class points at its own stand-in:
+// test classes must not run at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace eldaVex.Tests
 {
@@ -67,6 +72,18 @@ namespace eldaVex.Tests
             db.ExecuteNonQuery("Insert Into Location (Name) Values (@Name)", new[] { new SqlParameter("@Name", "临时") });
             db.Rollback();
             Assert.Equal(0, db.GetRecordID("Location", "Name", "临时"));
+        }
+
+        // The login hashes what was typed (trimmed) and compares it with the user's stored Pswd.
+        [Fact]
+        public void AdministratorPasswordIsCheckedTheWayTheLoginChecksIt()
+        {
+            Open("Shop");
+            DataRow dr = DataCRUD.GetUser().Select("Name = 'admin'")[0];
+            string strPswd = DataCRUD.GetUserInfo(dr).Pswd;
+
+            Assert.Equal(strPswd, MD5Hashing.HashString(" admin ".Trim()));
+            Assert.NotEqual(strPswd, MD5Hashing.HashString("Admin"));
         }
     }
 }

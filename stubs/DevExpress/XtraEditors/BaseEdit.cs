@@ -64,7 +64,6 @@ namespace DevExpress.XtraEditors
     {
         private readonly RepositoryItem m_properties;
         private object m_editValue;
-        private object m_oldEditValue;
         private string m_errorText;
         private static ErrorProvider s_errors;
         // The WinForms control that takes the input (null for editors that draw themselves).
@@ -93,9 +92,7 @@ namespace DevExpress.XtraEditors
             set { SetEditValue(value, true); }
         }
 
-        public object OldEditValue { get { return m_oldEditValue; } }
         public bool IsModified { get; set; }
-        public virtual bool ReadOnly { get { return m_properties.ReadOnly; } set { m_properties.ReadOnly = value; } }
         public bool EnterMoveNextControl { get; set; }
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         // True while the editor has the input focus.
@@ -134,7 +131,6 @@ namespace DevExpress.XtraEditors
                 ShowValue();
                 return false;
             }
-            m_oldEditValue = m_editValue;
             m_editValue = e.NewValue;
             if (!show) IsModified = true;
             if (show || !Equals(e.NewValue, value)) ShowValue();
@@ -177,6 +173,7 @@ namespace DevExpress.XtraEditors
             inner.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
             inner.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
             inner.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
+            inner.TextChanged += delegate { OnTextChanged(EventArgs.Empty); };
             inner.Click += delegate (object s, EventArgs e) { OnClick(e); };
             inner.DoubleClick += delegate (object s, EventArgs e) { OnDoubleClick(e); };
             inner.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
@@ -188,7 +185,6 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            m_properties.RaiseKeyDown(this, e);
             if (!e.Handled && MovesOnEnter && e.KeyCode == Keys.Enter && Parent != null)
             {
                 (TopLevelControl ?? Parent).SelectNextControl(m_inner ?? this, true, true, true, true);
@@ -198,14 +194,9 @@ namespace DevExpress.XtraEditors
 
         private bool MovesOnEnter { get { return EnterMoveNextControl && !(m_inner is TextBox && ((TextBox)m_inner).Multiline); } }
 
-        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); m_properties.RaiseKeyPress(this, e); }
-        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); m_properties.RaiseKeyUp(this, e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); m_properties.RaiseClick(this, e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); m_properties.RaiseMouseUp(this, e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); m_properties.RaiseDoubleClick(this, e); }
-        protected override void OnEnter(EventArgs e) { base.OnEnter(e); m_properties.RaiseEnter(this, e); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); m_properties.RaiseLeave(this, e); }
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); m_properties.RaiseValidating(this, e); }
 
         protected override void OnGotFocus(EventArgs e)
         {
@@ -235,25 +226,11 @@ namespace DevExpress.XtraEditors
 
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
 
-        // Runs the Validating handlers now; false when one of them cancels.
-        public bool DoValidate()
-        {
-            CancelEventArgs e = new CancelEventArgs();
-            OnValidating(e);
-            if (!e.Cancel) OnValidated(EventArgs.Empty);
-            return !e.Cancel;
-        }
-
         public virtual void SelectAll() { }
-
-        public virtual void Reset() { EditValue = null; }
-
-        // The text the editor shows for its value.
-        public virtual string GetDisplayText() { return m_properties.GetDisplayText(m_editValue); }
 
         public override string Text
         {
-            get { return (m_inner != null ? m_inner.Text : GetDisplayText()) ?? ""; }
+            get { return m_inner != null ? m_inner.Text : ""; }
             set { EditValue = value; }
         }
     }

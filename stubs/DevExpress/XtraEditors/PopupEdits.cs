@@ -29,6 +29,9 @@ namespace DevExpress.XtraEditors
         // The control shown in the drop-down (null: the editor has none).
         protected virtual Control CreatePopupControl() { return null; }
 
+        // True when the drop-down takes the keyboard; otherwise the focus stays in the editor (which keeps its Leave for when the user really leaves).
+        protected virtual bool FocusPopup { get { return false; } }
+
         public virtual void ShowPopup()
         {
             if (IsPopupOpen || !Properties.RaiseQueryPopUp(this)) return;
@@ -42,7 +45,7 @@ namespace DevExpress.XtraEditors
             m_popup.Items.Add(host);
             m_popup.Closed += delegate { m_popup = null; Properties.RaiseClosed(this); };
             m_popup.Show(this, new Point(0, Height));
-            content.Focus();
+            if (FocusPopup) content.Focus();
             Properties.RaisePopup(this);
         }
 
@@ -50,8 +53,6 @@ namespace DevExpress.XtraEditors
         {
             if (m_popup != null) m_popup.Close();
         }
-
-        public void CancelPopup() { ClosePopup(); }
 
         public override void PerformClick(EditorButton button)
         {
@@ -67,17 +68,16 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (!e.Handled && !Properties.ReadOnly && (e.KeyCode == Keys.F4 || e.KeyData == (Keys.Alt | Keys.Down)))
-            {
-                ShowPopup();
-                e.Handled = true;
-            }
+            if (e.Handled) return;
+            if (IsPopupOpen && e.KeyCode == Keys.Escape) { ClosePopup(); e.Handled = true; }
+            else if (!Properties.ReadOnly && (e.KeyCode == Keys.F4 || e.KeyData == (Keys.Alt | Keys.Down))) { ShowPopup(); e.Handled = true; }
         }
     }
 
     public class ComboBoxEdit : PopupBaseEdit
     {
         private int m_lastIndex = -1;
+        private ListBox m_list;
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
@@ -111,6 +111,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             int i = SelectedIndex;
+            if (IsPopupOpen && m_list != null && i < m_list.Items.Count) m_list.SelectedIndex = i;
             if (i == m_lastIndex) return;
             m_lastIndex = i;
             Properties.RaiseSelectedIndexChanged(this);
@@ -124,7 +125,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
-            ListBox list = new ListBox();
+            ListBox list = m_list = new ListBox();
             list.IntegralHeight = false;
             list.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             list.Font = m_textBox.Font;
@@ -153,15 +154,9 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             if (e.Handled || Properties.ReadOnly || e.Modifiers != Keys.None || Properties.Items.Count == 0) return;
+            if (IsPopupOpen && e.KeyCode == Keys.Enter) { ClosePopup(); e.Handled = true; return; }
             if (e.KeyCode == Keys.Down) { SelectedIndex = Math.Min(SelectedIndex + 1, Properties.Items.Count - 1); e.Handled = true; }
             else if (e.KeyCode == Keys.Up) { SelectedIndex = Math.Max(SelectedIndex - 1, 0); e.Handled = true; }
-        }
-
-        protected override void OnDoubleClick(EventArgs e)
-        {
-            base.OnDoubleClick(e);
-            if (Properties.CycleOnDblClick && HideText && !Properties.ReadOnly && Properties.Items.Count > 0)
-                SelectedIndex = (SelectedIndex + 1) % Properties.Items.Count;
         }
     }
 
@@ -207,6 +202,61 @@ namespace DevExpress.XtraEditors
             if (e.Handled || char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)) return;
             string dec = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             if (!(e.KeyChar.ToString() == dec && Properties.Precision > 0) && e.KeyChar != '-') e.Handled = true;
+        }
+        // The drop-down calculator: digits build a number, an operator applies the pending one, = puts the result in the editor.
+        protected override Control CreatePopupControl()
+        {
+            TableLayoutPanel pad = new TableLayoutPanel();
+            pad.ColumnCount = 4; pad.RowCount = 6;
+            for (int c = 0; c < 4; c++) pad.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25));
+            pad.RowStyles.Add(new RowStyle(SizeType.Absolute, 24));
+            for (int r = 0; r < 5; r++) pad.RowStyles.Add(new RowStyle(SizeType.Percent, 20));
+            pad.Size = new Size(Math.Max(Width, 150), 150);
+            Label display = new Label();
+            display.Dock = DockStyle.Fill; display.TextAlign = ContentAlignment.MiddleRight; display.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            display.Text = Value.ToString(CultureInfo.CurrentCulture);
+            pad.Controls.Add(display, 0, 0);
+            pad.SetColumnSpan(display, 4);
+            decimal acc = Value;
+            char op = '=';
+            bool fresh = true;
+            string dec = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            string[] keys = { "7", "8", "9", "/", "4", "5", "6", "*", "1", "2", "3", "-", "0", dec, "=", "+", "C" };
+            for (int i = 0; i < keys.Length; i++)
+            {
+                string k = keys[i];
+                Button b = new Button();
+                b.Text = k; b.Dock = DockStyle.Fill; b.Margin = new Padding(1); b.TabStop = false;
+                b.Click += delegate
+                {
+                    decimal cur;
+                    decimal.TryParse(display.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out cur);
+                    if (k == "C") { acc = 0; op = '='; display.Text = "0"; fresh = true; return; }
+                    if (char.IsDigit(k[0]) || k == dec)
+                    {
+                        display.Text = fresh ? (k == dec ? "0" + dec : k) : (k == dec && display.Text.Contains(dec) ? display.Text : display.Text + k);
+                        fresh = false;
+                        return;
+                    }
+                    switch (op)
+                    {
+                        case '+': acc += cur; break;
+                        case '-': acc -= cur; break;
+                        case '*': acc *= cur; break;
+                        case '/': if (cur != 0) acc /= cur; break;
+                        default: acc = cur; break;
+                    }
+                    op = k[0];
+                    display.Text = acc.ToString(CultureInfo.CurrentCulture);
+                    fresh = true;
+                    if (op != '=') return;
+                    ClosePopup();
+                    if (!Properties.ReadOnly) Value = Math.Round(acc, Properties.Precision);
+                    m_textBox.Focus();
+                };
+                pad.Controls.Add(b, i % 4, 1 + i / 4);
+            }
+            return pad;
         }
     }
 

@@ -29,10 +29,8 @@ namespace DevExpress.XtraEditors
         public int SelectionLength { get { return m_textBox.SelectionLength; } set { m_textBox.SelectionLength = value; } }
         public string SelectedText { get { return m_textBox.SelectedText; } set { m_textBox.SelectedText = value; } }
         public override void SelectAll() { m_textBox.SelectAll(); }
-        public void DeselectAll() { m_textBox.SelectionLength = 0; }
         public void Select(int start, int length) { m_textBox.Select(start, length); }
         public void Copy() { m_textBox.Copy(); }
-        public void Paste() { m_textBox.Paste(); }
         public void Cut() { m_textBox.Cut(); }
         public void Undo() { m_textBox.Undo(); }
 
@@ -93,16 +91,12 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public override string GetDisplayText() { return GetCustomText(FormatValue(EditValue, false)); }
-
         protected internal override void RefreshProperties()
         {
             RepositoryItemTextEdit p = Properties;
             m_textBox.ReadOnly = p.ReadOnly || HideText;
             m_textBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             m_textBox.PasswordChar = p.PasswordChar;
-            m_textBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
-            m_textBox.CharacterCasing = p.CharacterCasing;
             if (p.Appearance.Options.UseTextOptions) m_textBox.TextAlign = p.Appearance.TextOptions.ToHorizontalAlignment();
             m_textBox.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             base.RefreshProperties();
@@ -132,12 +126,6 @@ namespace DevExpress.XtraEditors
                 bool ok = (e.KeyChar.ToString() == dec && !m_textBox.Text.Contains(dec)) || (e.KeyChar == '-' && m_textBox.SelectionStart == 0);
                 if (!ok) e.Handled = true;
             }
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (!e.Handled && e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey) DoValidate();
         }
     }
 
@@ -226,6 +214,7 @@ namespace DevExpress.XtraEditors
         {
             m_textBox.Multiline = true;
             m_textBox.AcceptsReturn = true;
+            m_textBox.ScrollBars = ScrollBars.Vertical;
             Size = new Size(100, 96);
         }
 
@@ -237,9 +226,6 @@ namespace DevExpress.XtraEditors
         protected internal override void RefreshProperties()
         {
             m_textBox.WordWrap = Properties.WordWrap;
-            m_textBox.ScrollBars = Properties.ScrollBars;
-            m_textBox.AcceptsReturn = Properties.AcceptsReturn;
-            m_textBox.AcceptsTab = Properties.AcceptsTab;
             base.RefreshProperties();
         }
     }
