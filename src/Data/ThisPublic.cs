@@ -23,7 +23,7 @@ using ZalneNex.Dev;
 
 namespace eldaVex.Data
 {
-    public class ThisPublic
+    public partial class ThisPublic
     {
 
 
