@@ -69,11 +69,12 @@ namespace ZalneNex
             return (method.DeclaringType == null ? "" : method.DeclaringType.FullName + ".") + method.Name;
         }
 
-        /// <summary>记录异常，连同出错的方法和附加信息（如出错的 SQL）</summary>
-        public static void ShowLog(Exception ex, MethodBase method, params string[] args)
+        /// <summary>记录异常，连同出错的方法和附加信息（如出错的 SQL）；返回 false，出错处可以直接 return</summary>
+        public static bool ShowLog(Exception ex, MethodBase method, params string[] args)
         {
             WriteLog(string.Format("[{0}] {1}{2}{3}", MethodName(method), string.Join(" | ", args ?? new string[0]),
                 Environment.NewLine, ex));
+            return false;
         }
 
         /// <summary>记录一条信息</summary>
