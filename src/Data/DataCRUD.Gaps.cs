@@ -181,6 +181,41 @@ namespace eldaVex.Data
 
         public static object IsNull(object obj, object objDefault) { return DbFunc.IsNull(obj, objDefault); }
 
+        /// <summary>XPO 的默认会话（事务：BeginTransaction/CommitTransaction/RollbackTransaction）</summary>
+        public static DevExpress.Xpo.Session Session { get { return DevExpress.Xpo.XpoDefault.Session; } }
+
+        /// <summary>程序的库（事务：BeginTransaction/Commit/Rollback）</summary>
+        public static CDbConn Database { get { return CDbConn.ConnObj; } }
+
+        /// <summary>把货品资料同步到它在各仓库的行</summary>
+        public static bool SyncGoods(int nGoodsID) { return SyncGoodsData(nGoodsID, 0); }
+
+        /// <summary>按卡号、电话或姓名找会员：bAccurate 时完全相同，否则包含</summary>
+        public static DataTable QueryMemberInfo(string strKey, bool bAccurate)
+        {
+            string strCond = bAccurate ? "CardNo=@Key or Tel=@Key or Name=@Key" : "CardNo like @Like or Tel like @Like or Name like @Like";
+            return DataMgrSql.Instance.ExecuteForTable("select * from T_Member where " + strCond, new[] {
+                new SqlParameter("@Key", strKey ?? ""), new SqlParameter("@Like", "%" + (strKey ?? "") + "%") });
+        }
+
+        /// <summary>查询结果中卡号与输入相同的那一行</summary>
+        public static DataRow FindMemberRow(string strKey, DataTable dt)
+        {
+            return dt.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToString(r["CardNo"]) == strKey);
+        }
+
+        /// <summary>一张销售单的付款明细</summary>
+        public static DataTable GetSalePays(int nSaleID)
+        {
+            return DataMgrSql.Instance.ExecuteForTable("select * from tSalePay where SaleID=@ID", new[] { new SqlParameter("@ID", nSaleID) });
+        }
+
+        /// <summary>顾客欠款清零</summary>
+        public static bool ClearCustomerBalance(int nCustomerID)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery("update TCustomerInfo set CurrentDebt=0 where ID=@ID", new[] { new SqlParameter("@ID", nCustomerID) }) > 0;
+        }
+
         private static void Apd(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
         private static void SqlParameterCreate(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
         private static void SetCommonField(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }

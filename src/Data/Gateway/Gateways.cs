@@ -116,6 +116,9 @@ namespace eldaVex.Data
         public DataTable ExecuteDataTable(string strSql) { return DataMgrSql.Instance.ExecuteForTable(strSql); }
         public DataRow ExecuteDataRow(string strSql) { return DbFunc.ExecuteForFirstRow(DataMgrSql.Instance, strSql); }
         public int ExecuteNonQuery(string strSql, SqlParameter[] pars) { return DataMgrSql.Instance.ExecuteNonQuery(strSql, pars); }
+        public void BeginTransaction() { DataMgrSql.Instance.BeginTrans(); }
+        public void Commit() { DataMgrSql.Instance.Commit(); }
+        public void Rollback() { DataMgrSql.Instance.Rollback(); }
     }
 
     public static class SqlLogMgr
