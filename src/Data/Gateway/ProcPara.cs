@@ -44,7 +44,7 @@ namespace eldaVex.BusinessLogic
         public const string Basic_Temp_Update = "update {0} set Name='{1}' where ID={2}";
 
         // 货品类型：ID 不是自增列，取最大值加 1
-        public const string GoodsType_Update = "insert into GoodsType(ID,{0}) select IsNull(max(ID),0)+1,{1} from GoodsType select cast(max(ID) as int) from GoodsType";
+        public const string GoodsType_Update = "insert into GoodsType(ID,{0}) select IsNull(max(ID),0)+1,{1} from GoodsType; select cast(max(ID) as int) from GoodsType";
         public const string Goods_Type = "update hdGoods set Item='{1}' where Item='{0}' update GWarehouseGoods set Item='{1}' where Item='{0}'";
 
         // 货品账目
