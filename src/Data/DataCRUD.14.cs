@@ -133,7 +133,7 @@ namespace eldaVex.Data
         {
             // An empty table yields 0, so a caller using MAX+1 gets 1 for the first category. This
             // keeps 0 free for "no category".
-            string sqlQuery = "SELECT IFNULL(MAX(ID),0) FROM dbo.pos_goods_type ";
+            string sqlQuery = "SELECT ISNULL(MAX(ID),0) FROM dbo.pos_goods_type ";
 
             return Conv.A2I(SqlHelper.ExecuteScalar(MyGlobal.WorkingSqlConnString, sqlQuery));
         }

@@ -181,7 +181,7 @@ namespace eldaVex.Data
         /// </summary>
         public static  double GetRemainent(string strNo)
         {
-            string strSql = "SELECT IFNULL(SUM(GB.productcount),0) FROM Sys_Goodsbalance GB LEFT JOIN   productbar PB ON GB.productbarid = PB.id   WHERE ";
+            string strSql = "SELECT ISNULL(SUM(GB.productcount),0) FROM Sys_Goodsbalance GB LEFT JOIN   productbar PB ON GB.productbarid = PB.id   WHERE ";
             strSql += strNo;
             double dRet = Convert.ToDouble(DbFunc.DataReadFromDb_ValAsString(strSql));
             return dRet;
@@ -189,7 +189,7 @@ namespace eldaVex.Data
 
         public static double GetRemainent(int nGoodsID, int nWarehouseID)
         {
-            string strSql = "SELECT IFNULL(SUM(GB.productcount),0) FROM Sys_Goodsbalance GB  WHERE GB.goodsid =" + nGoodsID + " AND GB.warehouseid = " + nWarehouseID;
+            string strSql = "SELECT ISNULL(SUM(GB.productcount),0) FROM Sys_Goodsbalance GB  WHERE GB.goodsid =" + nGoodsID + " AND GB.warehouseid = " + nWarehouseID;
             double dRet = Convert.ToDouble(DbFunc.DataReadFromDb_ValAsString(strSql));
             return dRet;
         }
