@@ -142,6 +142,8 @@ namespace ZalneNex.Db
         public static string CombineIntArray(int[] nIDs) { return string.Join(",", nIDs); }
         public static string GetIDs(int[] nIDs) { return CombineIntArray(nIDs); }
         public static bool IsValidID(int nID) { return nID > 0; }
+        /// <summary>条件后面接 " and"（同 DataXPO.StrcatWhere）</summary>
+        public static string StrcatWhere(string strSql) { return DataXPO.StrcatWhere(strSql); }
         public static DateTime GetSystemDateTimeNow() { return DateTime.Now; }
         public static DateTime DataGetLocalDate() { return DateTime.Now; }
         /// <summary>按名字取的查询</summary>

@@ -143,8 +143,16 @@ namespace eldaVex.Data
         public static object ExecSqlScalar(string strSql, params SqlParameter[] pars) { return DataMgrSql.Instance.ExecuteScale(strSql, pars); }
     }
 
-    public static class DbHelper
+    public class DbHelper
     {
+        public static readonly DbHelper Instance = new DbHelper();
+        public static DbHelper Db { get { return Instance; } }
+        public static SqlConnection GetConnection() { return DataMgrSql.Instance.Connection; }
+        public void BeginTransaction() { DataMgrSql.Instance.BeginTrans(); }
+        public void Commit() { DataMgrSql.Instance.Commit(); }
+        public void Rollback() { DataMgrSql.Instance.Rollback(); }
+        public void CommitTransaction() { Commit(); }
+        public void RollbackTransaction() { Rollback(); }
         public static DataTable ExecuteSql(string strConn, string strSql) { return DataMgrSql.Instance.ExecuteForTable(strSql); }
         public static int ExecuteNonQuery(string strConn, string strSql, params SqlParameter[] pars) { return DataMgrSql.Instance.ExecuteNonQuery(strSql, pars); }
         public static object ExecuteScalar(string strConn, string strSql, SqlParameter[] pars) { return DataMgrSql.Instance.ExecuteScale(strSql, pars); }
