@@ -103,5 +103,11 @@ namespace eldaVex.Data.Model
         }
 
         #endregion
+
+        /// <summary>按 ID 读出产品</summary>
+        public static ProductInfo Get(int nID)
+        {
+            return DataCRUD.GetProductInfo(nID);
+        }
     }
 }
