@@ -114,13 +114,13 @@ namespace eldaVex.Data
             return nID == 1;
         }
 
+        /// <summary>当前用户是否管理员</summary>
+        public static bool IsAdministrator { get { return IsAdmin(); } }
+
         /// <summary>
         /// 当前用户是否是管理员
         /// </summary>
         /// <returns>管理员返回true, 否则返回false</returns>
-        /// <summary>当前用户是否管理员</summary>
-        public static bool IsAdministrator { get { return IsAdmin(); } }
-
         public static bool IsAdmin()
         {
             return DataUser.IsAdmin(DataUser.CurrentUser.ID);
