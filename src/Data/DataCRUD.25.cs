@@ -288,7 +288,7 @@ namespace eldaVex.Data
         /// </summary>
         public static bool RecalcDataInfo()
         {
-            bool ret = RunBackup(eldaVex.SysManage.BackupType.Check);
+            bool ret = eldaVex.SysManage.dlgBackup.BackupDb(eldaVex.SysManage.BackupType.Check);
 
             SysCfg.DefDb.BeginTrans();
 
