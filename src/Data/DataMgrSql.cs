@@ -76,6 +76,18 @@ namespace eldaVex.Data
 
 
 
+        /// <summary>各对话框对本连接的叫法：Conn、POS、WDSqlConn 都是这个库</summary>
+        public SqlConn Conn { get { return this; } }
+        public SqlConn POS { get { return this; } }
+        public SqlConn WDSqlConn { get { return this; } }
+
+        /// <summary>重新连接数据库（用保存的设置），返回本连接</summary>
+        public SqlConn ReConnectLocalDb()
+        {
+            OpenDb();
+            return this;
+        }
+
         /// <summary>初始化备份路径</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitBackupPath()
