@@ -56,6 +56,9 @@ namespace eldaVex.Data
         /// <summary>前台所在仓库的资料</summary>
         public static object GetPOSLocation(int nWarehouseID) { return DataCRUD.GetWarehouseInfo(nWarehouseID); }
 
+        /// <summary>退出前的备份提醒</summary>
+        public static DialogResult ShowBackupAlarm() { return dlgBackupConfirm.DoBackup(); }
+
         /// <summary>按类型备份数据库</summary>
         public static bool AutoBackup(BackupType btType) { return dlgBackup.BackupDb(btType); }
     }
