@@ -27,7 +27,7 @@ namespace SqlServerStandIn
         long m_tranId;
         bool m_noCount, m_fmtOnly;
         Dictionary<string, Dictionary<string, string>> m_cols;
-        Dictionary<string, string[]> m_funcs;
+        Dictionary<string, string[]> m_funcs, m_views;
         static long s_tranSeq;
         static readonly object s_lock = new object();
 
@@ -63,7 +63,7 @@ namespace SqlServerStandIn
             m_conn = Connect(file);
             Database = Path.GetFileNameWithoutExtension(file);
             m_cols = null;
-            m_funcs = null;
+            m_funcs = m_views = null;
         }
 
         // A new database gets the schema of db/schema.sql, batch by batch, in one transaction.
@@ -100,10 +100,14 @@ namespace SqlServerStandIn
             m_conn = null;
         }
 
-        public void Reset()
+        // A pooled connection taken again: as at login.
+        public void Reset(string loginDb)
         {
             if (m_tran > 0) { NonQuery("ROLLBACK"); m_tran = 0; }
             m_noCount = m_fmtOnly = false;
+            if (Database.Equals(loginDb, StringComparison.OrdinalIgnoreCase)) return;
+            Open(loginDb);
+            Out.Add(new EnvInfo { Type = 1, Database = Database });
         }
 
         // A SQLite error in SQL Server's words.
@@ -120,6 +124,7 @@ namespace SqlServerStandIn
                 var tc = Arg(":").Split('.');
                 return new TsqlException(515, "Cannot insert the value NULL into column '" + tc.Last() + "', table '" + tc[0] + "'; column does not allow nulls.");
             }
+            if (m.StartsWith("database is locked")) return new TsqlException(1222, "Lock request time out period exceeded.");
             if (m == "incomplete input") return new TsqlException(102, "Incorrect syntax near the end of the input.", 15);
             if (m.Contains("syntax error")) return new TsqlException(102, "Incorrect syntax near '" + (m.Contains("\"") ? m.Split('"')[1] : m) + "'.", 15);
             return new TsqlException(50000, m);
@@ -166,7 +171,7 @@ namespace SqlServerStandIn
                     if (Convert.ToInt32(Eval(args[1], sc)) >= 11) throw new TsqlException(50000, Convert.ToString(Eval(args[0], sc)));
                     return;
                 case "EXEC": case "EXECUTE": ExecStmt(t, sc); return;
-                case "CREATE": case "ALTER": case "DROP": Ddl(t, sc); m_cols = null; m_funcs = null; return;
+                case "CREATE": case "ALTER": case "DROP": Ddl(t, sc); m_cols = null; m_funcs = m_views = null; return;
                 case "BACKUP": case "RESTORE": case "DBCC": Admin(t, sc); return;
                 case "WHILE": throw new TsqlException(40000, "WHILE is not supported by the SQL Server stand-in.");
             }
@@ -176,6 +181,7 @@ namespace SqlServerStandIn
         void Query(List<Tok> t, Scope sc)
         {
             var h = t[0].U;
+            if (h == "INSERT" || h == "UPDATE" || h == "DELETE") t = ThroughViews(t);
             if (m_fmtOnly && h != "SELECT") return;
             var items = h == "SELECT" ? TSql.SelectItems(t) : null;
             List<string> assign = null;
@@ -213,11 +219,11 @@ namespace SqlServerStandIn
         {
             if (t.Any(x => x.U == "SYSDATABASES" || x.U == "DATABASES"))
             {
-                NonQuery("CREATE TEMP TABLE IF NOT EXISTS sysdatabases(name nvarchar(128) COLLATE NOCASE, dbid int); DELETE FROM temp.sysdatabases");
+                NonQuery("CREATE TEMP TABLE IF NOT EXISTS sysdatabases(name nvarchar(128) COLLATE NOCASE, dbid int, database_id int); DELETE FROM temp.sysdatabases");
                 var id = 1;
-                foreach (var n in DatabaseNames()) NonQuery("INSERT INTO temp.sysdatabases VALUES(@n, " + id++ + ")", n);
+                foreach (var n in DatabaseNames()) { NonQuery("INSERT INTO temp.sysdatabases VALUES(@n, " + id + ", " + id + ")", n); id++; }
             }
-            var sql = TSql.Rw(t, Ctx(t));
+            var sql = TSql.Rw(t, Ctx(t, sc));
             var cmd = new SQLiteCommand(sql, m_conn);
             foreach (var v in t.Where(x => x.K == K.Var && !x.S.StartsWith("@@")).Select(x => x.S).Distinct())
             {
@@ -366,7 +372,7 @@ namespace SqlServerStandIn
             }
         }
 
-        TSql.Ctx Ctx(List<Tok> t) => new TSql.Ctx { Db = Database, TranCount = m_tran, ColType = ColTypeFor(t), Udf = Udf };
+        TSql.Ctx Ctx(List<Tok> t, Scope sc = null) => new TSql.Ctx { Db = Database, TranCount = m_tran, ColType = ColTypeFor(t), Udf = Udf, VarType = v => sc == null ? null : VarType(sc, v) };
 
         // A user function kept by CREATE FUNCTION: { params, return type, body }.
         string[] Udf(string name)
@@ -409,8 +415,8 @@ namespace SqlServerStandIn
         void Begin()
         {
             if (m_tran++ > 0) return;
-            NonQuery("BEGIN");
-            m_tranId = ++s_tranSeq;
+            NonQuery("BEGIN IMMEDIATE");   // the write lock up front: no stale-snapshot failure on a later write
+            m_tranId = System.Threading.Interlocked.Increment(ref s_tranSeq);
             Out.Add(new EnvInfo { Type = 8, Descriptor = m_tranId });
         }
 
@@ -428,6 +434,54 @@ namespace SqlServerStandIn
             m_tran = 0;
             NonQuery("ROLLBACK");
             Out.Add(new EnvInfo { Type = 10, Descriptor = m_tranId });
+        }
+
+        // A simple view (one table, no grouping) takes INSERT/UPDATE/DELETE as SQL Server allows:
+        // the statement is pointed at its table, the view's column names at the table's.
+        List<Tok> ThroughViews(List<Tok> t)
+        {
+            if (m_views == null)
+            {
+                m_views = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
+                if (HasTable("_tsql_view"))
+                    using (var c = new SQLiteCommand("SELECT name, base, map FROM _tsql_view", m_conn))
+                    using (var r = c.ExecuteReader()) while (r.Read()) m_views[r.GetString(0)] = new[] { r.GetString(1), r.GetString(2) };
+            }
+            for (int n = 0; n < 5; n++)
+            {
+                var at = t.Count > 2 && (t[1].Is("INTO", "FROM") || t[0].Is("DELETE") && t[1].Is("TOP")) ? 2 : 1;
+                if (t.Count > at + 2 && t[at].U == "DBO" && t[at + 1].Is(".")) at += 2;
+                if (at >= t.Count || !m_views.TryGetValue(t[at].S, out var v)) return t;
+                var map = v[1].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split('=')).ToDictionary(x => x[0], x => x[1], StringComparer.OrdinalIgnoreCase);
+                t = t.Select((x, i) => i == at ? new Tok { K = K.QWord, S = v[0] }
+                    : (x.K == K.Word || x.K == K.QWord) && map.TryGetValue(x.S, out var col) && !(i + 1 < t.Count && t[i + 1].Is("(")) ? new Tok { K = x.K, S = col } : x).ToList();
+            }
+            return t;
+        }
+
+        void SaveView(string name, List<Tok> sel)
+        {
+            NonQuery("CREATE TABLE IF NOT EXISTS _tsql_view(name TEXT PRIMARY KEY COLLATE NOCASE, base TEXT, map TEXT)");
+            NonQuery("DELETE FROM _tsql_view WHERE name = @n", name);
+            var items = TSql.SelectItems(sel) ?? TSql.SelectItems(sel.Where((x, i) => !(x.Is("*") || x.Is(".") && i + 1 < sel.Count && sel[i + 1].Is("*"))).ToList());
+            var from = sel.FindIndex(x => x.Is("FROM"));
+            if (sel.Count == 0 || !sel[0].Is("SELECT") || from < 0 || sel[1].Is("DISTINCT", "TOP") ||
+                sel.Skip(from).Any(x => x.Is("JOIN", "UNION", "GROUP", "(", ","))) return;
+            var table = sel[from + 1].U == "DBO" ? sel[from + 3].S : sel[from + 1].S;
+            var map = new List<string>();
+            foreach (var it in items.Where(x => x.Count > 0))
+            {
+                var e = TSql.StripAlias(it, out var alias);
+                var col = e[e.Count - 1].S;
+                if (alias != null && !alias.Equals(col, StringComparison.OrdinalIgnoreCase) && (e.Count == 1 || e.Count == 3 && e[1].Is("."))) map.Add(alias + "=" + col);
+            }
+            using (var c = new SQLiteCommand("INSERT INTO _tsql_view VALUES(@n, @b, @m)", m_conn))
+            {
+                c.Parameters.Add(new SQLiteParameter("@n", name));
+                c.Parameters.Add(new SQLiteParameter("@b", table));
+                c.Parameters.Add(new SQLiteParameter("@m", string.Join(";", map)));
+                c.ExecuteNonQuery();
+            }
         }
 
         // ---- procedures ----
@@ -552,6 +606,7 @@ namespace SqlServerStandIn
                     var a = FindAs(t, k);
                     if (h == "ALTER") NonQuery("DROP VIEW IF EXISTS " + Q(name));
                     NonQuery("CREATE VIEW " + Q(name) + " " + TSql.Rw(t.GetRange(k, a - k), cx) + " AS " + TSql.Rw(t.GetRange(a + 1, t.Count - a - 1), cx));
+                    SaveView(name, t.GetRange(a + 1, t.Count - a - 1));
                     return;
                 case "CREATE PROCEDURE": case "ALTER PROCEDURE":
                     name = ObjName(t, i + 1, out k);
@@ -622,6 +677,7 @@ namespace SqlServerStandIn
                             NonQuery("DELETE FROM _tsql_proc WHERE name = @n COLLATE NOCASE", nm);
                         }
                         else NonQuery("DROP " + what + (ifExists ? " IF EXISTS " : " ") + Q(nm));
+                        if (what == "VIEW" && HasTable("_tsql_view")) NonQuery("DELETE FROM _tsql_view WHERE name = @n COLLATE NOCASE", nm);
                     }
                     return;
                 case "ALTER TABLE":
@@ -723,7 +779,8 @@ namespace SqlServerStandIn
             }
             if (seed != null) return Q(d[0].S) + " INTEGER PRIMARY KEY AUTOINCREMENT " + string.Join(" ", rest);
             var isText = type.Contains("char") || type.Contains("text") || type == "sysname";
-            return Q(d[0].S) + " " + type + (isText ? " COLLATE NOCASE " : " ") + string.Join(" ", rest);
+            var isDate = type.StartsWith("date") || type == "smalldatetime";
+            return Q(d[0].S) + " " + type + (isText ? " COLLATE NOCASE " : isDate ? " COLLATE TSQLDATE " : " ") + string.Join(" ", rest);
         }
 
         // ---- BACKUP / RESTORE / DBCC ----

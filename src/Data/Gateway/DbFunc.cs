@@ -85,7 +85,8 @@ namespace ZalneNex.Db
         public static DataTable Execute(string strConn, string strSql) { return Conn.ExecuteForTable(strSql); }
         public static DataTable ExecuteDataTable(string strConn, string strSql) { return Conn.ExecuteForTable(strSql); }
         public static DataRow ExecuteDataRow(string strConn, string strSql) { return FirstRow(Conn.ExecuteForTable(strSql)); }
-        public static object ExecScalar(string strConn, string strSql) { return Conn.ExecuteScale(strSql); }
+        /// <summary>用参数表中准备好的参数执行</summary>
+        public static object ExecScalar(string strConn, string strSql) { return Conn.ExecuteScale(strSql, SqlParameterGet()); }
         public static DataTable ExecDataTable(string strConn, string strSql) { return Conn.ExecuteForTable(strSql); }
         public static int ExecSql(string strConn, string strSql, System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteNonQuery(strSql, pars); }
         public static int ExecteNonQuery(SqlConn db, string strSql, params System.Data.SqlClient.SqlParameter[] pars) { return db.ExecuteNonQuery(strSql, pars); }
@@ -136,11 +137,23 @@ namespace ZalneNex.Db
         #region 辅助
         public static object IsNull(object obj, object objDefault) { return obj == null || obj == DBNull.Value ? objDefault : obj; }
         public static object FromDBNull(object obj, object objDefault) { return IsNull(obj, objDefault); }
-        public static object GetCommonField(DataRow row, string strColumn) { return IsNull(row[strColumn], null); }
+        public static object GetCommonField(object row, string strColumn) { return IsNull(((DataRow)row)[strColumn], null); }
         public static string CombineIntArray(int[] nIDs) { return string.Join(",", nIDs); }
         public static string GetIDs(int[] nIDs) { return CombineIntArray(nIDs); }
         public static bool IsValidID(int nID) { return nID > 0; }
         public static DateTime GetSystemDateTimeNow() { return DateTime.Now; }
+        public static DateTime DataGetLocalDate() { return DateTime.Now; }
+        /// <summary>按名字取的查询</summary>
+        public static string SqlNameToString(string strName)
+        {
+            switch (strName)
+            {
+                case "GetMemberInfo": return "select * from T_Member order by ID";
+                default: throw new ArgumentException("Unknown SQL name", "strName");
+            }
+        }
+        public static int DataReadFromDb_int(string strSql) { return Convert.ToInt32(IsNull(Conn.ExecuteScale(strSql), 0)); }
+        public static string DataReadFromDb_ValAsString(string strSql) { return Convert.ToString(IsNull(Conn.ExecuteScale(strSql), "")); }
         public static string SqlStringIUS(string strTable, string strFields, string strValues, string strSets)
         {
             return string.Format("if @ID > 0 begin update {0} set {3} where ID=@ID select @ID end else begin insert into {0}({1}) values({2}) select cast(scope_identity() as int) end",

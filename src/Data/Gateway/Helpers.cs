@@ -129,3 +129,87 @@ namespace ZalneNex.Lib
         public static string ArrayToString<T>(T[] items, string strSep) { return string.Join(strSep, items); }
     }
 }
+
+namespace eldaVex.Data
+{
+    public static class TypeDefine
+    {
+        public const string UtcTimeFmt = "yyyy-MM-dd HH:mm:ss";
+        public static bool SupportPinYin = true;
+    }
+
+    /// <summary>表名</summary>
+    public static class TN
+    {
+        public const string STOCKTAKING = "STOCKTAKING";
+    }
+
+    public static class CRUDFunc
+    {
+        /// <summary>单据流水号：前缀 + 时间</summary>
+        public static string GetFlowNo(string strPrefix) { return strPrefix + DateTime.Now.ToString("yyMMddHHmmssfff"); }
+    }
+
+    public static class StringExtension
+    {
+        public static string FormatEx(this string strFormat, params object[] args) { return string.Format(strFormat, args); }
+    }
+}
+
+namespace eldaVex.Data
+{
+    /// <summary>隐藏的字符串常量（备份扩展名、取外网 IP 的地址与匹配式）：按编号取隐藏串</summary>
+    public static class INT
+    {
+        public static string S5 { get { return TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(5); } }
+        public static string S6 { get { return TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(6); } }
+        public static string S7 { get { return TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(7); } }
+    }
+}
+
+namespace eldaVex.Data
+{
+    public static class DataQuery
+    {
+        public enum QueryType { Fuzzy, Exact }
+    }
+
+    public static class TicketUtil
+    {
+        public enum TicketType { Draft }
+    }
+
+    public static class Constant
+    {
+        /// <summary>移动单号序列的键</summary>
+        public const string SEQKeyMovement = "SEQ_Movement";
+        /// <summary>命令超时（秒）</summary>
+        public const int DefaultTimeout = 30;
+    }
+
+    public static class CodeLib
+    {
+        /// <summary>序列号：设置表中按键保存的计数加 1</summary>
+        public static int GetSeqID(string strKey)
+        {
+            ZalneNex.Db.DbFunc.LineifyConnString("", "");
+            int nID = ZalneNex.Db.Ini.IniDbReadInt(strKey, 0) + 1;
+            ZalneNex.Db.Ini.IniDbWriteInt(strKey, nID);
+            return nID;
+        }
+    }
+
+    public static class IntArrayExtension
+    {
+        public static string Int32ArrayToSqlCollection(this int[] nIDs) { return string.Join(",", nIDs); }
+    }
+}
+
+namespace COMMON
+{
+    public static class CommonCls
+    {
+        /// <summary>当前门店（仓库）ID</summary>
+        public static int g_nSCWareID { get { return eldaVex.SysCfg.m_nLoginLocationID; } }
+    }
+}

@@ -1,0 +1,195 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using eldaVex.Data.Model;
+using ZalneNex.Db;
+
+namespace eldaVex.Data
+{
+    /// <summary>
+    /// DataCRUD 各片段调用而没有定义的成员
+    /// </summary>
+    public partial class DataCRUD
+    {
+        private const string strT_Users = "T_Users";
+        private const string strT_Member = "T_Member";
+
+        /// <summary>仓库货品表 GWarehouseGoods 中由货品资料带过来的列</summary>
+        private static readonly string[] s_GoodsStockFields = {
+            "GoodsID", "WarehouseID", "Item", "GoodsNo", "Barcode", "MultiCode", "MultiCodeStr", "Name", "Spec", "JP", "Brand", "Unit",
+            "TagPrice", "LatestCost", "SaleCost", "AvgCost", "SupplierID", "SupplierName", "ProfitRate", "GoodsType", "TaxType", "TaxRate",
+            "RetailPrice", "MemberPrice", "UseDiscountAuto", "UseDiscountManual", "UseShelfLife", "UseStockAlarm", "UseShelfLifeAlarm",
+            "UseIntegral", "ShelfLife", "StockAlarm", "ShelfLifeAlarm", "IntegralPrice", "ImageName", "Status", "Memo",
+            "CustomField1", "CustomField2", "CustomField3", "CustomField4", "ProductionDate", "ExpirationDate", "Productionbatch", "UnBox" };
+
+        /// <summary>保存货品在仓库中的资料（GWarehouseGoods：有则修改，无则新增），返回该行 ID，失败为 0</summary>
+        public static int SaveGoodsStock(GoodsInfo info)
+        {
+            DbFunc.SqlParameterInit();
+            foreach (string strField in s_GoodsStockFields)
+            {
+                DbFunc.SqlParameterAdd(strField, typeof(GoodsInfo).GetField(strField).GetValue(info));
+            }
+            string strFields = "", strValues = "", strSets = "";
+            DbFunc.SqlParameterSql(ref strFields, ref strValues, ref strSets, "GoodsID", "WarehouseID");
+            string strSql = string.Format("if exists(select * from GWarehouseGoods where GoodsID=@GoodsID and WarehouseID=@WarehouseID) "
+                + "update GWarehouseGoods set {2} where GoodsID=@GoodsID and WarehouseID=@WarehouseID "
+                + "else insert into GWarehouseGoods(GoodsID,WarehouseID,{0}) values(@GoodsID,@WarehouseID,{1}) "
+                + "select ID from GWarehouseGoods where GoodsID=@GoodsID and WarehouseID=@WarehouseID", strFields, strValues, strSets);
+            object obj = DataMgrSql.Instance.ExecuteScale(strSql, DbFunc.SqlParameterGet());
+            return obj is int ? (int)obj : 0;
+        }
+
+        /// <summary>货品的多条码（hdGoodsMultiCode），列 GoodsNo</summary>
+        public static DataTable GetGoodsMultiCodeData(int nGoodsID)
+        {
+            return DataMgrSql.Instance.ExecuteForTable("select GoodsNo from hdGoodsMultiCode where GoodsID=@GoodsID",
+                new[] { new SqlParameter("@GoodsID", nGoodsID) });
+        }
+
+        /// <summary>销售单保存后：会员的消费次数与消费金额</summary>
+        private static bool AfterSavePosInfo(PosInfo info)
+        {
+            if (info.MemberID <= 0)
+                return true;
+            return DataMgrSql.Instance.ExecuteNonQuery("update T_Member set ConsumeTimes=IsNull(ConsumeTimes,0)+1, ConsumeMoney=IsNull(ConsumeMoney,0)+@Money where ID=@ID",
+                new[] { new SqlParameter("@Money", info.Receivables), new SqlParameter("@ID", info.MemberID) }) > 0;
+        }
+
+        /// <summary>按会员剩余的销售单重算积分与应收</summary>
+        private static bool RestoreMember(int nMemberID)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery("update T_Member set "
+                + "Point=IsNull(InitPoint,0)+IsNull((select sum(Point) from DataPosInfo where MemberID=@ID),0), "
+                + "Receivables=IsNull((select sum(Receivables) from DataPosInfo where MemberID=@ID),0) where ID=@ID",
+                new[] { new SqlParameter("@ID", nMemberID) }) > 0;
+        }
+
+        private static bool RestoreMember(int nMemberID, int nWarehouseID)
+        {
+            return RestoreMember(nMemberID);
+        }
+
+        /// <summary>按充值记录重算会员余额：期初余额 + 充值合计</summary>
+        private static bool UpdateMemberBalance(int nMemberID)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery("update T_Member set "
+                + "Balance=IsNull(InitBalance,0)+IsNull((select sum(RechargeMoney) from MemberRechargeInfo where MemberID=@ID),0) where ID=@ID",
+                new[] { new SqlParameter("@ID", nMemberID) }) > 0;
+        }
+
+        /// <summary>把货品资料（hdGoods）的主要列同步到它在各仓库的行</summary>
+        private static bool SyncGoodsData(int nGoodsID, int nWarehouseID)
+        {
+            string strSql = "update GWarehouseGoods set ";
+            foreach (string strField in new[] { "GoodsNo", "Barcode", "Name", "JP", "Spec", "Item", "Unit", "Brand", "GoodsType", "MultiCode", "MultiCodeStr" })
+                strSql += string.Format("{0}=(select h.{0} from hdGoods h where h.GoodsID=GWarehouseGoods.GoodsID),", strField);
+            strSql = strSql.TrimEnd(',') + " where GoodsID=@GoodsID and (@WarehouseID=0 or WarehouseID=@WarehouseID)";
+            return DataMgrSql.Instance.ExecuteNonQuery(strSql, new[] { new SqlParameter("@GoodsID", nGoodsID), new SqlParameter("@WarehouseID", nWarehouseID) }) >= 0;
+        }
+
+        /// <summary>删除货品资料及其多条码</summary>
+        private static bool DeleteGoodsBaseInfo(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from hdGoodsMultiCode where GoodsID in ({0}) delete from hdGoods where GoodsID in ({0})", strIDs)) > 0;
+        }
+
+        /// <summary>删除货品在各仓库的行</summary>
+        private static bool DeleteGoodsRelatedInfo(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from GWarehouseGoods where GoodsID in ({0})", strIDs)) >= 0;
+        }
+
+        private static bool DeleteCustomersByIdList(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from TCustomerInfo where ID in ({0})", strIDs)) > 0;
+        }
+
+        /// <summary>按各库位的库存重算产品库存</summary>
+        private static bool RefreshProductStock(string strIDs, int nLocationID)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format(
+                "update Product set Inventory=IsNull((select sum(s.PosRetailCount) from ProductStock s where s.ProductID=Product.id),0) where id in ({0})", strIDs)) >= 0;
+        }
+
+        private static bool RevertSaleItem(int nProductID) { return RefreshProductStock(nProductID.ToString(), 0); }
+        private static bool RevertSaleItem(string strIDs, int nLocationID) { return RefreshProductStock(strIDs, nLocationID); }
+
+        /// <summary>数量、金额写进 SQL 文本时用的格式（不受区域设置影响）</summary>
+        private static string ShowIntFactor(decimal dcValue) { return dcValue.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+
+        private static CDbConn Db { get { return CDbConn.ConnObj; } }
+
+        private static DateTime dtNow { get { return DateTime.Now; } }
+
+        /// <summary>顾客的单据（T_CTM_CustomerBills，F_Type 非 0）</summary>
+        private static bool DeleteCustomerBills(string strIDs, int nWarehouseID)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from T_CTM_CustomerBills where ID in ({0}){1}", strIDs,
+                nWarehouseID > 0 ? " and WarehouseID=" + nWarehouseID : "")) > 0;
+        }
+
+        /// <summary>顾客的条目（T_CTM_CustomerBills，F_Type 为 0）</summary>
+        private static bool DeleteCustomerItems(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from T_CTM_CustomerBills where ID in ({0})", strIDs)) > 0;
+        }
+
+        /// <summary>顾客在各仓库的记录</summary>
+        private static bool DeleteCustomerWarehouseRecords(string strCustomerIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from T_CTM_CustomerBills where F_Customer in ({0})", strCustomerIDs)) >= 0;
+        }
+
+        /// <summary>前台查货的基本查询：A 为仓库货品（MULTI_BARCODE 为条码，多条码时每个编码一行），B.CODE 货号，C.SCOPE 排序</summary>
+        private static string Sql_WareID_Goods(int nWarehouseID, bool bMulticode)
+        {
+            string strGoods = "SELECT g.*, g.Barcode AS MULTI_BARCODE FROM GWarehouseGoods g";
+            if (bMulticode)
+                strGoods += " UNION ALL SELECT g.*, m.GoodsNo AS MULTI_BARCODE FROM GWarehouseGoods g JOIN hdGoodsMultiCode m ON m.GoodsID = g.GoodsID";
+            return "SELECT A.*, B.CODE, C.SCOPE FROM (" + strGoods + ") A"
+                + " JOIN (SELECT ID, GoodsNo AS CODE FROM GWarehouseGoods) B ON B.ID = A.ID"
+                + " JOIN (SELECT ID, GoodsNo AS CODE, 0 AS SCOPE FROM GWarehouseGoods) C ON C.ID = A.ID"
+                + " WHERE A.WarehouseID = " + nWarehouseID;
+        }
+
+        private static string Sql_WareID_Goods(int nWarehouseID) { return Sql_WareID_Goods(nWarehouseID, true); }
+        private static string Sql_WareID_Goods() { return Sql_WareID_Goods(SysCfg.m_nLoginLocationID, true); }
+
+        /// <summary>出入库一笔：数量为正记入库，否则记出库（SaveGoodsInOut）</summary>
+        private static bool LibManage(GoodsInfo info, InOutType billType, bool bNeedRecalc)
+        {
+            info.BillType = billType;
+            return SaveGoodsInOut(info, bNeedRecalc);
+        }
+
+        private static string NumItemValueCat(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
+
+        /// <summary>删除套餐/组合中的子产品：从所属的上级产品的链接中去掉</summary>
+        private static bool DeleteChildProducts(string strIDs, int nKind)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from ProductLink where ID in ({0}) delete from Product where ID in ({0})", strIDs)) > 0;
+        }
+
+        private static bool DeleteProductLinks(string strIDs)
+        {
+            return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from ProductLink where Node in ({0}) or ID in ({0})", strIDs)) >= 0;
+        }
+
+        private static void SqlParameterizeAdd(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
+
+        public static object IsNull(object obj, object objDefault) { return DbFunc.IsNull(obj, objDefault); }
+
+        private static void Apd(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
+        private static void SqlParameterCreate(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
+        private static void SetCommonField(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
+        private static SqlParameter[] SqlParams { get { return DbFunc.SqlParameterGet(); } }
+
+        private static object GetFieldValue(object obj, string strField) { return DbFunc.IsNull(((DataRow)obj)[strField], null); }
+        private static string GetIDList(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
+        private static string StringFormt(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
+        private static string IntArrayToString(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
+        private static decimal DecimalToSql(decimal dcValue) { return Math.Round(dcValue, 4); }
+    }
+}
