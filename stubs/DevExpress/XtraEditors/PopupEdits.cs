@@ -267,12 +267,23 @@ namespace DevExpress.XtraEditors
 
         public SpinEdit()
         {
-            EditorButton up = new EditorButton(ButtonPredefines.SpinUp), down = new EditorButton(ButtonPredefines.SpinDown);
             Panel spin = new Panel();
             spin.Dock = DockStyle.Right; spin.Width = 16;
             Button bu = new Button(), bd = new Button();
-            bu.Text = up.DisplayText; bd.Text = down.DisplayText;
-            foreach (Button b in new[] { bd, bu }) { b.Dock = DockStyle.Top; b.Height = 10; b.TabStop = false; b.FlatStyle = FlatStyle.Flat; spin.Controls.Add(b); }
+            foreach (Button b in new[] { bd, bu })
+            {
+                b.Dock = DockStyle.Top; b.Height = 10; b.TabStop = false; b.FlatStyle = FlatStyle.Flat; b.Text = "";
+                bool upward = b == bu;
+                // The arrow is drawn: a glyph does not fit a half-height button.
+                b.Paint += delegate (object s, PaintEventArgs e)
+                {
+                    int cx = b.Width / 2, cy = b.Height / 2;
+                    Point[] tri = upward ? new[] { new Point(cx - 3, cy + 2), new Point(cx + 3, cy + 2), new Point(cx, cy - 2) }
+                        : new[] { new Point(cx - 3, cy - 2), new Point(cx + 3, cy - 2), new Point(cx, cy + 2) };
+                    e.Graphics.FillPolygon(b.Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText, tri);
+                };
+                spin.Controls.Add(b);
+            }
             bu.Click += delegate { Spin(1); };
             bd.Click += delegate { Spin(-1); };
             Controls.Add(spin);

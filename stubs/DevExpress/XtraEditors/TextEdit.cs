@@ -175,6 +175,8 @@ namespace DevExpress.XtraEditors
                 btn.Enabled = b.Enabled;
                 btn.TabStop = false;
                 btn.FlatStyle = FlatStyle.Flat;
+                btn.Padding = Padding.Empty;
+                btn.Font = new Font(FontFamily.GenericSansSerif, 7f);
                 btn.Width = b.Width > 0 ? b.Width : 18;
                 btn.Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right;
                 btn.Click += delegate { PerformClick(b); };
