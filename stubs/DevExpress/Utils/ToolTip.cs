@@ -1,7 +1,6 @@
 // Stand-in for DevExpress: super tooltips (DevExpress.Utils), shown as the plain text of their items.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Text;
 
 namespace DevExpress.Utils
@@ -17,9 +16,7 @@ namespace DevExpress.Utils
 
         // A new text is shown by the controls that use the owning tooltip.
         public string Text { get { return m_text; } set { m_text = value; if (Owner != null) Owner.OnChanged(); } }
-        public Image Image { get; set; }
         public int LeftIndent { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class ToolTipTitleItem : ToolTipItem { }
@@ -31,7 +28,6 @@ namespace DevExpress.Utils
         internal ToolTipItemCollection(SuperToolTip owner) { m_owner = owner; }
 
         public new int Add(BaseToolTipItem item) { item.Owner = m_owner; base.Add(item); m_owner.OnChanged(); return Count - 1; }
-        public ToolTipItem Add(string text) { ToolTipItem i = new ToolTipItem { Text = text }; Add(i); return i; }
     }
 
     public class SuperToolTip
