@@ -1,21 +1,4 @@
-// Stand-in for DevExpress: namespaces of the bars, ribbon, docking and tabbed-MDI part that eldaVex names
-// in using directives without using a type from them.
-namespace DevExpress.XtraBars.Helpers { internal static class NamespaceAnchor { } }
+// Stand-in for DevExpress: namespaces that eldaVex names in using directives without using a type from them.
 namespace DevExpress.XtraBars.Alerter { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraBars.Docking.Helpers { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraBars.Ribbon { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraBars.Docking { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraBars { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraTabbedMdi { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraNavBar { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraPrinting { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraPrinting.Preview { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraPrinting.Control { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraPrintingLinks { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraReports { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraReports.UI { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraReports.Parameters { internal static class NamespaceAnchor { } }
-namespace DevExpress.XtraReports.UserDesigner { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraReports.Service { internal static class NamespaceAnchor { } }
-namespace DevExpress.Xpo { internal static class NamespaceAnchor { } }
-namespace DevExpress.Xpo.Metadata { internal static class NamespaceAnchor { } }

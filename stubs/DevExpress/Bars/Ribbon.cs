@@ -127,6 +127,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         public BarManager Manager { get; }
         public BarItems Items { get; }
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public RibbonPageCollection Pages { get; }
         public int MaxItemId { get; set; }
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();

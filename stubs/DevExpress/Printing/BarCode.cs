@@ -18,7 +18,8 @@ namespace DevExpress.XtraPrinting.BarCode
             foreach (int w in widths) total += w;
             if (total == 0) return;
             float m = module > 0 ? module : r.Width / total;
-            float textH = showText ? font.GetHeight(g) : 0;
+            font = Brick.UnitFont(font);
+            float textH = showText ? font.GetHeight() : 0;
             float x = r.X + Math.Max(0, (r.Width - total * m) / 2);
             using (var b = new SolidBrush(color))
             {

@@ -5,24 +5,34 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 
 namespace DevExpress.XtraPrinting.Control
 {
-    public class PrintControl : System.Windows.Forms.Control
+    /// <summary>Shows the pages of a printing system, one under the other, drawn at the zoom factor.</summary>
+    public class PrintControl : ScrollableControl
     {
-        readonly PrintPreviewControl m_preview = new PrintPreviewControl { Dock = DockStyle.Fill, UseAntiAlias = true, AutoZoom = true };
         PrintingSystemBase m_ps;
+        float m_zoom = 1f;
+        bool m_autoZoom = true;
+        int m_page;
+        const int Gap = 10;
 
         public event EventHandler DocumentChanged;
         public event EventHandler ZoomChanged;
 
-        public PrintControl() { Controls.Add(m_preview); m_preview.StartPageChanged += (s, e) => DocumentChanged?.Invoke(this, EventArgs.Empty); }
+        public PrintControl()
+        {
+            DoubleBuffered = true;
+            AutoScroll = true;
+            BackColor = SystemColors.AppWorkspace;
+        }
 
         public Font TooltipFont { get; set; }
-        public bool ShowPageMargins { get; set; } = true;
         public bool IsMetric { get; set; }
+        public bool ShowPageMargins { get; set; } = true;
         public PrintingSystemBase PrintingSystem
         {
             get => m_ps;
@@ -36,19 +46,74 @@ namespace DevExpress.XtraPrinting.Control
             }
         }
 
-        public int SelectedPageIndex { get => m_preview.StartPage; set => m_preview.StartPage = value; }
         public int PageCount => m_ps == null ? 0 : m_ps.PageCount;
+
+        public int SelectedPageIndex
+        {
+            get => m_page;
+            set
+            {
+                m_page = Math.Max(0, Math.Min(PageCount - 1, value));
+                AutoScrollPosition = new Point(0, (int)(m_page * (PageSizeOnScreen().Height + Gap)));
+                Invalidate();
+                DocumentChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
 
         public float Zoom
         {
-            get => (float)m_preview.Zoom;
-            set { m_preview.AutoZoom = false; m_preview.Zoom = Math.Max(0.1, Math.Min(5, value)); ZoomChanged?.Invoke(this, EventArgs.Empty); }
+            get => m_zoom;
+            set { m_autoZoom = false; m_zoom = Math.Max(0.1f, Math.Min(5f, value)); UpdateScroll(); ZoomChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        Size PaperSize() => m_ps == null ? new Size(850, 1100) : m_ps.PaperSizeHundredths();
+
+        // Screen pixels for hundredths of an inch at the current zoom.
+        float Scale { get { using (Graphics g = CreateGraphics()) return g.DpiX / 100f * m_zoom; } }
+
+        SizeF PageSizeOnScreen() { Size p = PaperSize(); float k = Scale; return new SizeF(p.Width * k, p.Height * k); }
+
+        void UpdateScroll()
+        {
+            if (m_autoZoom && m_ps != null)
+            {
+                Size p = PaperSize();
+                using (Graphics g = CreateGraphics())
+                    m_zoom = Math.Max(0.1f, (ClientSize.Width - 2 * Gap - SystemInformation.VerticalScrollBarWidth) / (p.Width * g.DpiX / 100f));
+            }
+            SizeF ps = PageSizeOnScreen();
+            AutoScrollMinSize = new Size((int)ps.Width + 2 * Gap, (int)((ps.Height + Gap) * PageCount) + Gap);
+            Invalidate();
+        }
+
+        protected override void OnResize(EventArgs e) { base.OnResize(e); if (m_autoZoom) UpdateScroll(); }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (m_ps == null) return;
+            SizeF ps = PageSizeOnScreen();
+            float k = Scale;
+            for (int i = 0; i < PageCount; i++)
+            {
+                float x = AutoScrollPosition.X + Math.Max(Gap, (ClientSize.Width - ps.Width) / 2);
+                float y = AutoScrollPosition.Y + Gap + i * (ps.Height + Gap);
+                var r = new RectangleF(x, y, ps.Width, ps.Height);
+                if (!r.IntersectsWith(e.ClipRectangle)) continue;
+                e.Graphics.FillRectangle(Brushes.White, r);
+                e.Graphics.DrawRectangle(Pens.Gray, r.X, r.Y, r.Width, r.Height);
+                GraphicsState state = e.Graphics.Save();
+                e.Graphics.TranslateTransform(x, y);
+                Brick.UseHundredths(e.Graphics, m_zoom);
+                foreach (Brick b in m_ps.Pages[i].Bricks) b.Draw(e.Graphics, i, PageCount);
+                e.Graphics.Restore(state);
+            }
         }
 
         void OnDocumentChanged(object sender, EventArgs e)
         {
-            m_preview.Document = m_ps == null || m_ps.PageCount == 0 ? null : m_ps.CreatePrintDocument();
-            m_preview.InvalidatePreview();
+            m_page = Math.Min(m_page, Math.Max(0, PageCount - 1));
+            UpdateScroll();
             DocumentChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -65,12 +130,11 @@ namespace DevExpress.XtraPrinting.Control
                 case PrintingSystemCommand.ZoomOut: Zoom = Zoom / 1.25f; break;
                 case PrintingSystemCommand.Zoom100: Zoom = 1f; break;
                 case PrintingSystemCommand.ViewWholePage:
-                case PrintingSystemCommand.ZoomToWholePage: m_preview.AutoZoom = true; ZoomChanged?.Invoke(this, EventArgs.Empty); break;
+                case PrintingSystemCommand.ZoomToWholePage: m_autoZoom = true; UpdateScroll(); ZoomChanged?.Invoke(this, EventArgs.Empty); break;
                 case PrintingSystemCommand.ShowFirstPage: SelectedPageIndex = 0; break;
                 case PrintingSystemCommand.ShowPrevPage: SelectedPageIndex = Math.Max(0, SelectedPageIndex - 1); break;
                 case PrintingSystemCommand.ShowNextPage: SelectedPageIndex = Math.Min(PageCount - 1, SelectedPageIndex + 1); break;
                 case PrintingSystemCommand.ShowLastPage: SelectedPageIndex = Math.Max(0, PageCount - 1); break;
-                case PrintingSystemCommand.MultiplePages: m_preview.Columns = m_preview.Columns == 1 ? 2 : 1; break;
                 case PrintingSystemCommand.ExportXls: case PrintingSystemCommand.SendXls:
                 case PrintingSystemCommand.ExportXlsx: case PrintingSystemCommand.SendXlsx: Export("Excel (*.xls)|*.xls", m_ps.ExportToXls); break;
                 case PrintingSystemCommand.ExportCsv: case PrintingSystemCommand.SendCsv: Export("CSV (*.csv)|*.csv", m_ps.ExportToCsv); break;
@@ -88,7 +152,7 @@ namespace DevExpress.XtraPrinting.Control
                 case PrintingSystemCommand.ZoomIn: case PrintingSystemCommand.ZoomOut: case PrintingSystemCommand.Zoom100:
                 case PrintingSystemCommand.ViewWholePage: case PrintingSystemCommand.ZoomToWholePage:
                 case PrintingSystemCommand.ShowFirstPage: case PrintingSystemCommand.ShowPrevPage: case PrintingSystemCommand.ShowNextPage:
-                case PrintingSystemCommand.ShowLastPage: case PrintingSystemCommand.MultiplePages:
+                case PrintingSystemCommand.ShowLastPage:
                 case PrintingSystemCommand.ExportXls: case PrintingSystemCommand.SendXls: case PrintingSystemCommand.ExportXlsx: case PrintingSystemCommand.SendXlsx:
                 case PrintingSystemCommand.ExportCsv: case PrintingSystemCommand.SendCsv: case PrintingSystemCommand.ExportTxt: case PrintingSystemCommand.SendTxt:
                 case PrintingSystemCommand.ExportGraphic: case PrintingSystemCommand.SendGraphic: case PrintingSystemCommand.ClosePreview: case PrintingSystemCommand.Exit:
@@ -163,7 +227,7 @@ namespace DevExpress.XtraPrinting.Preview
         public PrintBarManager(IContainer container) : base(container) { }
 
         public PreviewBar PreviewBar { get; set; }
-        public RepositoryItemList RepositoryItems { get; } = new RepositoryItemList();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public DevExpress.Utils.ImageCollectionStreamer ImageStream { get; set; }
         public object ImageCollection { get; set; }
 
@@ -200,10 +264,6 @@ namespace DevExpress.XtraPrinting.Preview
         }
     }
 
-    public class RepositoryItemList : System.Collections.Generic.List<DevExpress.XtraEditors.Repository.RepositoryItem>
-    {
-        public new void AddRange(System.Collections.Generic.IEnumerable<DevExpress.XtraEditors.Repository.RepositoryItem> items) => base.AddRange(items);
-    }
 }
 
 namespace DevExpress.XtraPrinting

@@ -278,9 +278,12 @@ namespace DevExpress.XtraReports.UI
             using (var bmp = new Bitmap(1, 1))
             using (Graphics g = Graphics.FromImage(bmp))
             {
-                g.PageUnit = GraphicsUnit.Display;
+                // A pixel font sized in hundredths of an inch measures in those units.
+                g.PageUnit = GraphicsUnit.Pixel;
                 RectangleF tr = b.TextRect(b.Bounds);
-                SizeF sz = g.MeasureString(Text, Font, new SizeF(tr.Width, 10000), TextBrick.Format(TextAlignment, b.WordWrap));
+                SizeF sz;
+                using (Font f = Brick.UnitFont(Font))
+                    sz = g.MeasureString(Text, f, new SizeF(tr.Width, 10000), TextBrick.Format(TextAlignment, b.WordWrap));
                 float pad = b.Bounds.Height - tr.Height;
                 return Math.Max(Height, sz.Height + pad);
             }

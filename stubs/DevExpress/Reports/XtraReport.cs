@@ -214,14 +214,7 @@ namespace DevExpress.XtraReports.UI
 
         Size PaperSize()
         {
-            Size s = new Size(PageWidth, PageHeight);
-            if (PaperKind != PaperKind.Custom)
-                foreach (PaperSize ps in PrinterSettings.PaperSizes)
-                    if (ps.Kind == PaperKind) { s = new Size(ps.Width, ps.Height); break; }
-            if (PaperKind == PaperKind.A4) s = new Size(827, 1169);
-            else if (PaperKind == PaperKind.Letter) s = new Size(850, 1100);
-            else if (PaperKind == PaperKind.A5) s = new Size(583, 827);
-            else if (PaperKind == PaperKind.A3) s = new Size(1169, 1654);
+            Size s = XtraPageSettings.SizeOf(PaperKind, PrinterSettings) ?? new Size(PageWidth, PageHeight);
             return Landscape ? new Size(s.Height, s.Width) : s;
         }
 
