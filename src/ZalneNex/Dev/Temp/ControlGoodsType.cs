@@ -288,7 +288,7 @@ namespace ZalneNex.Dev.Temp
             }
 
             // The tree is reloaded only when the dialog reports a change.
-            if (eldaVex.Administraton.dlgCategories.Show())
+            if (eldaVex.Administraton.dlgCategories88.Show())
             {
                 InitTreeListData();
                 if (nID > 0)
