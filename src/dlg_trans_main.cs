@@ -119,7 +119,7 @@ namespace eldaVex
             // manager.
             if ((ZalneNex.Dev.Session.Session.GetKey<Image>(Jg6WRtedIcu) != null))
             {
-                Jg6WRtedIcu.KVPageBackColorItem = ZalneNex.Dev.Session.Session.GetKey<Image>(Jg6WRtedIcu);
+                Jg6WRtedIcu.BackImage = ZalneNex.Dev.Session.Session.GetKey<Image>(Jg6WRtedIcu);
             }
         }
 
