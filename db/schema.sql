@@ -15,8 +15,10 @@ GO
 CREATE TABLE Location (
  ID int IDENTITY(1,1) PRIMARY KEY,
  Name nvarchar(100) NOT NULL, Name_Site2 nvarchar(200) NULL, Country nvarchar(100) NULL, Memo nvarchar(500) NULL,
- JP nvarchar(100) NULL, PersonInCharge nvarchar(50) NULL, Contact nvarchar(100) NULL, Status int NOT NULL DEFAULT 1
+ JP nvarchar(100) NULL, PersonInCharge nvarchar(50) NULL, Contact nvarchar(100) NULL, Status int NOT NULL DEFAULT 1, Code nvarchar(50) NULL
 )
+GO
+CREATE VIEW SC_LOCATION AS SELECT ID, Code AS CODE FROM Location
 GO
 CREATE VIEW warehouse AS SELECT ID AS warehouseid, Name AS name FROM Location
 GO
@@ -93,7 +95,7 @@ CREATE FUNCTION dbo.GetWarehouseGoodsMulticodeLayer(@Table nvarchar(50), @Wareho
 GO
 CREATE TABLE GoodsType (
  ID int NOT NULL PRIMARY KEY, ParentID int NOT NULL DEFAULT 0, Name nvarchar(100) NULL, Code nvarchar(50) NULL,
- ParentName nvarchar(500) NULL, FullName nvarchar(1000) NULL, Sequence int NULL DEFAULT 0
+ ParentName nvarchar(500) NULL, FullName nvarchar(1000) NULL, Sequence int NULL DEFAULT 0, JP nvarchar(100) NULL
 )
 GO
 CREATE VIEW pos_goods_type AS SELECT ID, Name, ParentID, Sequence FROM GoodsType
@@ -129,7 +131,7 @@ CREATE TABLE goodsout (
  GoodsPrice decimal(18,2) NULL DEFAULT 0, GoodsOutCount decimal(18,3) NULL DEFAULT 0, GoodsOutMoney decimal(18,2) NULL DEFAULT 0,
  RetailPrice decimal(18,2) NULL DEFAULT 0, ProfitRate decimal(18,2) NULL DEFAULT 0, UseShelfLife int NULL DEFAULT 0, ProductionDate datetime NULL,
  ShelfLife int NULL DEFAULT 0, ExpirationDate datetime NULL, Productionbatch nvarchar(50) NULL, SupplierID int NULL DEFAULT 0,
- SupplierName nvarchar(100) NULL, Operator nvarchar(50) NULL, Memo nvarchar(500) NULL, TermNo nvarchar(50) NULL
+ SupplierName nvarchar(100) NULL, Operator nvarchar(50) NULL, Memo nvarchar(500) NULL, TermNo nvarchar(50) NULL, BillTypeID int NULL DEFAULT 0
 )
 GO
 
@@ -429,7 +431,7 @@ CREATE VIEW GoodsInfo AS SELECT g.ID, g.GoodsID, g.WarehouseID, g.GoodsNo, g.Ima
  g.StockQuantity, g.RetailPrice, g.TagPrice, g.SaleCost, g.AvgCost, g.LatestCost, g.Memo, g.ExpirationDate, g.ProductionBatch AS Productionbatch, g.UseShelfLife,
  g.ShelfLife, g.ShelfLifeAlarm, g.UseStockAlarm, g.StockAlarm, g.UseDiscountAuto, g.UseDiscountManual, g.UnBox, g.ProductionDate, g.JP, g.MemberPrice, g.Item,
  g.Barcode, g.Brand, g.Spec, g.Unit, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, g.TaxRate, g.SupplierID, g.SupplierName, g.TaxType,
- g.UseIntegral, g.IntegralPrice, g.ProfitRate, g.UseShelfLifeAlarm, g.MultiCodeStr,
+ g.UseIntegral, g.IntegralPrice, g.ProfitRate, g.UseShelfLifeAlarm, g.MultiCodeStr, g.StockMoney,
  IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInCount,
  IsNull((SELECT SUM(i.GoodsInMoney) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInMoney,
  IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS GoodsOutCount,
@@ -450,6 +452,23 @@ CREATE PROCEDURE RecalcGoodsAccount @IDs nvarchar(4000), @WarehouseID int, @Sett
   - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
  WHERE (@WarehouseID = 0 OR WarehouseID = @WarehouseID) AND CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
+GO
+-- The whole stock recalculated (RecalcGoodsAccount for every goods); the cost type is taken as RecalcGoodsAccount takes its settle type
+CREATE PROCEDURE proc_Recal_GoodsInfoClass @nCOST_per_type int = 0 AS
+ UPDATE GWarehouseGoods SET StockQuantity =
+  IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = GWarehouseGoods.GoodsID AND i.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+GO
+-- Boxes (BID) and the goods they open into, with the goods' price
+CREATE TABLE GoodsUnbox (
+ BID int NOT NULL, GoodsID int NOT NULL, Price decimal(18,2) NULL DEFAULT 0
+)
+GO
+CREATE TABLE t_replenish (
+ ID int IDENTITY(1,1) PRIMARY KEY, WarehouseID int NOT NULL DEFAULT 0, PLU int NULL DEFAULT 0, GoodsInfo nvarchar(200) NULL, categoryName nvarchar(100) NULL,
+ amount decimal(18,3) NULL DEFAULT 0, operatorID int NULL DEFAULT 0, remark nvarchar(500) NULL, OperateDate datetime NULL DEFAULT GetDate()
+)
 GO
 
 -- Barcodes, discounts and balances of the product pieces

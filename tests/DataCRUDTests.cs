@@ -123,5 +123,38 @@ namespace eldaVex.Tests
             Assert.True(nID > 0);
             Assert.Equal(120m, DataCRUD.GetSettlementInfo(nID).SaleCash);
         }
+        [Fact]
+        public void TillFindsGoodsByPartOfTheName()
+        {
+            DataCRUD.SaveGoodsIn(new GoodsInfo { GoodsNo = "F1", Barcode = "6900003", Name = "绿茶饮料", WarehouseID = 1, GoodsInCount = 1, GoodsPrice = 1, GoodsInMoney = 1 });
+            Assert.Equal("F1", DataCRUD.GetGoodsInfo(1, (int)DataQuery.QueryType.Fuzzy, "茶饮").GoodsNo);
+            Assert.Null(DataCRUD.GetGoodsInfo(2, (int)DataQuery.QueryType.Fuzzy, "茶饮"));
+        }
+
+        [Fact]
+        public void MovementReadsBackWhatWasWritten()
+        {
+            int nID = (int)DataMgrSql.Instance.ExecuteScale("insert into Movement(Ticket,Operator,Count,Total,LocationID1,LocationID2,Memo) values(7,'admin',3,12.5,1,2,'') select cast(scope_identity() as int)");
+            MovementInfo m = DataCRUD.GetMovementInfo(nID);
+            Assert.Equal(2, m.LocationID2);
+            Assert.Equal(12.5m, m.Total);
+            Assert.Equal("admin", m.Operator);
+        }
+
+        [Fact]
+        public void ExportedSalesAreTagged()
+        {
+            int nID = (int)DataMgrSql.Instance.ExecuteScale("insert into DataPosInfo(FlowNo,WarehouseID) values('T1',1) select cast(scope_identity() as int)");
+            Assert.True(DataCRUD.SaveRecordTag(nID.ToString()));
+            Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select Tag from DataPosInfo where ID=" + nID)));
+        }
+
+        [Fact]
+        public void CashierInSavedReadsBack()
+        {
+            CashierInfo c = new CashierInfo { Operator = "admin", LocationID = 1, CashIn_Amount = 300, CashIn_100 = 3, Memo = "" };
+            Assert.True(DataCRUD.SaveCashierInfo(c) > 0);
+            Assert.Equal(300m, DataCRUD.GetCashierInfo(1, "admin").CashIn_Amount);
+        }
     }
 }

@@ -109,15 +109,13 @@ namespace eldaVex.Data {
             loI.ID = (int)DataCRUD.IsNull(dr["ID"], 0);
             loI.Type = (int)DataCRUD.IsNull(dr["Type"], 0);
             loI.SubType = (int)DataCRUD.IsNull(dr["SubType"], 0);
-            loI.LocationID1 = (int)DataCRUD.IsNull(dr["CompanyID_1"], 0);
-            loI.LocationID2 = (int)DataCRUD.IsNull(dr["CompanyID_2"], 0);
+            loI.LocationID1 = (int)DataCRUD.IsNull(dr["LocationID1"], 0);
+            loI.LocationID2 = (int)DataCRUD.IsNull(dr["LocationID2"], 0);
             loI.Ticket = (int)dr["Ticket"];
-            loI.Operator = dr["OperMan"] as string;
-            loI.OperateDate = (DateTime)dr["OperDate"];
-            loI.Count = (decimal)DataCRUD.IsNull(dr["Qty"], new decimal());
-            // This literal 0 is a boxed int, so the decimal cast throws when AMT is null; Qty
-            // above passes a decimal default instead.
-            loI.Total = (decimal)DataCRUD.IsNull(dr["AMT"], 0);
+            loI.Operator = dr["Operator"] as string;
+            loI.OperateDate = (DateTime)dr["OperateDate"];
+            loI.Count = (decimal)DataCRUD.IsNull(dr["Count"], new decimal());
+            loI.Total = (decimal)DataCRUD.IsNull(dr["Total"], new decimal());
             loI.Memo = dr["Memo"] as string;
             string sql = string.Format("SELECT*FROM[MovementInfo]WHERE[ID]={0}", loI.ID);
             loI.ProductDetail = Db.ExecuteDataTable(sql);

@@ -176,10 +176,12 @@ namespace eldaVex.Data
             string strSqlText;
             string strTrimText;
             DataTable dtItem;
+            // GetWarehouseGoods is the goods view: the fuzzy search filters it by code, barcode, name and mnemonic
+            const string strFuzzySql = "select * from GetWarehouseGoods where WarehouseID = @WarehouseID and (GoodsNo like @Text or Barcode like @Text or Name like @Text or JP like @Text)";
             switch (nQueryType)
             {
                 case (int)DataQuery.QueryType.Fuzzy://模糊查询
-                    strSqlText = "select * from dbo.GetWarehouseGoods(" + nWarehouseID + ",'" + (strQueryText ?? "").Replace("'", "''") + "')";
+                    strSqlText = strFuzzySql;
                     break;
                 case (int)DataQuery.QueryType.Exact://精确查询
                     // Unlike the fuzzy branches, a null query text throws here.
@@ -191,10 +193,10 @@ namespace eldaVex.Data
                     break;
                 // Any type other than the two known ones falls back to the fuzzy search.
                 default:
-                    strSqlText = "select * from dbo.GetWarehouseGoods(" + nWarehouseID + ",'" + (strQueryText ?? "").Replace("'", "''") + "')";
+                    strSqlText = strFuzzySql;
                     break;
             }
-            dtItem = DbFunc.Execute(SysCfg.DB.Instance.CnnStr, strSqlText);
+            dtItem = DataMgrSql.Instance.ExecuteForTable(strSqlText, new[] { new SqlParameter("@WarehouseID", nWarehouseID), new SqlParameter("@Text", "%" + strQueryText + "%") });
             // The result has three states. One row gives a full record. Several rows give an empty
             // record whose ReturnCount is the row count, which is a positive number and not -1. No
             // rows gives null.
@@ -214,8 +216,8 @@ namespace eldaVex.Data
         /// <returns></returns>
         public static string GetWarehouseGoodsSql2()
         {
-            // Unlike the other builders, this returns a full SELECT on the function name with no
-            // arguments.
+            // Unlike the other builders, this returns a full SELECT on the goods view with no
+            // filter.
             string strSqlText = "select * from dbo.GetWarehouseGoods";
             return strSqlText;
         }

@@ -221,7 +221,7 @@ namespace eldaVex.Data
 
             // The rows are read before the delete, since stock for each goods and warehouse must
             // be recomputed after the records are gone.
-            strSQL = string.Format("select goodsid,warehouseid,goodscount from goodsin where id in ({0})", strIDs);
+            strSQL = string.Format("select goodsid,warehouseid,GoodsInCount from goodsin where id in ({0})", strIDs);
             dtbl = DbFunc.SqlGetTable(DbCentre.GetRoot(), strSQL);
 
             strSQL = string.Format("delete from goodsin where id in ({0})", strIDs);

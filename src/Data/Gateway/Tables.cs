@@ -15,9 +15,9 @@ namespace eldaVex.Data
 
     public static class Tb_Warehouse
     {
-        public const string TableName = "Warehouse";
+        public const string TableName = "Location";
         public const string ID = "ID", Name = "Name", JP = "JP", Memo = "Memo", Status = "Status", PersonInCharge = "PersonInCharge",
-            Location = "Location", Contact = "Contact";
+            Location = "Name_Site2", Contact = "Contact";
     }
 
     /// <summary>各仓库的库存表</summary>
@@ -76,8 +76,8 @@ namespace eldaVex.Data
             switch (strName)
             {
                 case "SaveProductImageData": return "update Product set buttonImageData=@ImageData where ID=@ID";
-                case "GatProduct4ID": return "select *, IncludeCategory as IncludeCagegory from Product where ID={0}";
-                case "GatProduct4Barcode": return "select *, IncludeCategory as IncludeCagegory from Product where Barcode='{0}'";
+                case "GatProduct4ID": return "select * from Product where ID={0}";
+                case "GatProduct4Barcode": return "select * from Product where Barcode='{0}'";
                 case "GetProductByInCodition": return "select p.ID, b.id as barcode from Product p left join productbar b on b.goodsid=p.GoodsID where p.ID in ({0})";
                 case "DeleteProduct": return "delete from Product where ID in ({0})";
                 case "DeleteProductByLocation": return "delete from ProductStock where ProductID in ({0}) and Location={1}";
