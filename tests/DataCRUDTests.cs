@@ -142,10 +142,17 @@ namespace eldaVex.Tests
         }
 
         [Fact]
-        public void ExportedSalesAreTagged()
+        public void ExportedSalesAreTaggedInTheSessionTransaction()
         {
+            // as the sale lists do: the tag is saved inside XpoDefault.Session's transaction on the program's connection
             int nID = (int)DataMgrSql.Instance.ExecuteScale("insert into DataPosInfo(FlowNo,WarehouseID) values('T1',1) select cast(scope_identity() as int)");
+            DevExpress.Xpo.XpoDefault.Session.BeginTransaction();
             Assert.True(DataCRUD.SaveRecordTag(nID.ToString()));
+            DevExpress.Xpo.XpoDefault.Session.RollbackTransaction();
+            Assert.Equal(0, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select Tag from DataPosInfo where ID=" + nID)));
+            DevExpress.Xpo.XpoDefault.Session.BeginTransaction();
+            Assert.True(DataCRUD.SaveRecordTag(nID.ToString()));
+            DevExpress.Xpo.XpoDefault.Session.CommitTransaction();
             Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select Tag from DataPosInfo where ID=" + nID)));
         }
 

@@ -63,7 +63,11 @@ namespace eldaVex.Data
             SqlConn.ConnectionTimeout = 5;
 
             // The last argument is true only when the connection type is 0.
-            return InitDb(strServer, SysCfg.m_SQLDbName, SysCfg.m_SQLUser, SysCfg.m_SQLPswd, SysCfg.m_SQLConnType == 0);
+            if (!InitDb(strServer, SysCfg.m_SQLDbName, SysCfg.m_SQLUser, SysCfg.m_SQLPswd, SysCfg.m_SQLConnType == 0))
+                return false;
+            // XpoDefault.Session (the dialogs' transactions and grid sources) works on this connection
+            DataXPO.Init();
+            return true;
         }
 
         /// <summary>重连数据库</summary>
@@ -71,7 +75,10 @@ namespace eldaVex.Data
         {
             // This overload takes server, user and password from the caller but keeps the
             // configured database name and connection type.
-            return InitDb(server, SysCfg.m_SQLDbName, user, password, SysCfg.m_SQLConnType == 0);
+            if (!InitDb(server, SysCfg.m_SQLDbName, user, password, SysCfg.m_SQLConnType == 0))
+                return false;
+            DataXPO.Init();
+            return true;
         }
 
 
@@ -86,6 +93,12 @@ namespace eldaVex.Data
         {
             OpenDb();
             return this;
+        }
+
+        /// <summary>当前事务：本连接自己开的，或对话框用 XpoDefault.Session 在本连接上开的（语句都要带上它）</summary>
+        public override SqlTransaction Trans
+        {
+            get { return base.Trans ?? (DevExpress.Xpo.XpoDefault.Session.Connection == Connection ? DevExpress.Xpo.XpoDefault.Session.Transaction as SqlTransaction : null); }
         }
 
         /// <summary>初始化备份路径</summary>

@@ -36,7 +36,7 @@ namespace ZalneNex.Db
             get { return m_Conn; }
         }
 
-        public SqlTransaction Trans
+        public virtual SqlTransaction Trans
         {
             get { return m_Trans; }
         }
@@ -201,18 +201,18 @@ namespace ZalneNex.Db
 
         public int ExecuteNonQuery(string strSql)
         {
-            return ExecuteNonQuery(m_Conn, m_Trans, strSql, null);
+            return ExecuteNonQuery(m_Conn, Trans, strSql, null);
         }
 
         public int ExecuteNonQuery(string strSql, SqlParameter[] pars)
         {
-            return ExecuteNonQuery(m_Conn, m_Trans, strSql, pars);
+            return ExecuteNonQuery(m_Conn, Trans, strSql, pars);
         }
 
         /// <summary>执行较长的维护语句，不受命令超时限制</summary>
         public int ExecuteNonQueryEx(string strSql)
         {
-            return RunLong(m_Conn, m_Trans, strSql);
+            return RunLong(m_Conn, Trans, strSql);
         }
 
         private static int RunLong(SqlConnection conn, SqlTransaction trans, string strSql, params SqlParameter[] pars)
@@ -226,22 +226,22 @@ namespace ZalneNex.Db
 
         public object ExecuteScale(string strSql)
         {
-            return ExecuteScale(m_Conn, m_Trans, strSql, true);
+            return ExecuteScale(m_Conn, Trans, strSql, true);
         }
 
         public object ExecuteScale(string strSql, SqlParameter[] pars)
         {
-            return ExecuteScale(m_Conn, m_Trans, strSql, true, pars);
+            return ExecuteScale(m_Conn, Trans, strSql, true, pars);
         }
 
         public DataTable ExecuteForTable(string strSql)
         {
-            return ExecuteForTable(m_Conn, m_Trans, strSql, true);
+            return ExecuteForTable(m_Conn, Trans, strSql, true);
         }
 
         public DataTable ExecuteForTable(string strSql, SqlParameter[] pars)
         {
-            return ExecuteForTable(m_Conn, m_Trans, strSql, true, pars);
+            return ExecuteForTable(m_Conn, Trans, strSql, true, pars);
         }
 
         /// <summary>
