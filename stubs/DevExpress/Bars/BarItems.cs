@@ -62,7 +62,6 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut { get; set; }
         public string ShortcutKeyDisplayString { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public virtual int Width { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
@@ -146,31 +145,13 @@ namespace DevExpress.XtraBars
     {
         bool m_down;
         public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
         public BarButtonStyle ButtonStyle { get; set; }
-        public bool AllowAllUp { get; set; }
-        public bool ActAsDropDown { get; set; }
-        public PopupControl DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
         public bool Down { get => m_down; set { m_down = value; Refresh(); } }
-
-        internal override ToolStripItem CreateStripItemCore(BarItemLink link, bool inMenu, bool inStatusBar)
-        {
-            if (!inMenu && DropDownControl is PopupMenu pm && (ButtonStyle == BarButtonStyle.DropDown || ActAsDropDown))
-            {
-                var sb = new ToolStripSplitButton();
-                sb.ButtonClick += (s, e) => OnClick(link);
-                sb.DropDownOpening += (s, e) => pm.FillDropDown(sb.DropDownItems);
-                sb.DropDownItems.Add(new ToolStripSeparator());
-                return sb;
-            }
-            return base.CreateStripItemCore(link, inMenu, inStatusBar);
-        }
 
         protected internal override void OnClick(BarItemLink link)
         {
             if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
-                Down = AllowAllUp || GroupIndex == 0 ? !Down : true;
+                Down = GroupIndex == 0 ? !Down : true;
             base.OnClick(link);
         }
 
@@ -189,7 +170,6 @@ namespace DevExpress.XtraBars
         bool m_checked;
         public event ItemClickEventHandler CheckedChanged;
         public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool check) { Manager = manager; m_checked = check; manager?.Items.Add(this); }
         public bool Checked
         {
             get => m_checked;
@@ -277,7 +257,6 @@ namespace DevExpress.XtraBars
     public class BarSubItem : BarCustomContainerItem
     {
         public BarSubItem() { }
-        public BarSubItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
     }
 
     /// <summary>A list of strings; a click on one raises ListItemClick with its index.</summary>
@@ -287,9 +266,7 @@ namespace DevExpress.XtraBars
         public BarListItem() { Strings.Changed += (s, e) => Refresh(); }
         public Strings Strings { get; } = new Strings();
         public bool ShowChecks { get; set; }
-        public bool ShowNumbers { get; set; }
         public int ItemIndex { get; set; } = -1;
-        public int DataIndex { get => ItemIndex; set => ItemIndex = value; }
 
         internal override void FillDropDown(ToolStripItemCollection items)
         {
@@ -297,7 +274,7 @@ namespace DevExpress.XtraBars
             for (int i = 0; i < Strings.Count; i++)
             {
                 int index = i;
-                var mi = new ToolStripMenuItem(ShowNumbers ? (i + 1) + " " + Strings[i] : Strings[i]);
+                var mi = new ToolStripMenuItem(Strings[i]);
                 mi.Checked = ShowChecks && i == ItemIndex;
                 mi.Click += (s, e) => OnListItemClick(index);
                 items.Add(mi);

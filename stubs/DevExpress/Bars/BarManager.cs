@@ -70,14 +70,9 @@ namespace DevExpress.XtraBars
     {
         public LinkPersistInfo(BarItem item) : this(item, false) { }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, Image glyph, BarItemPaintStyle paintStyle)
-            : this(item, beginGroup) { }
         public BarItem Item { get; }
         public bool BeginGroup { get; }
     }
-
-    [Flags]
-    public enum BarLinkUserDefines { None = 0, Caption = 1, PaintStyle = 2, Width = 4, Glyph = 8 }
 
     /// <summary>The persisted links of a bar or sub item; adding them adds links to the owner.</summary>
     public class LinksInfo : List<LinkPersistInfo>
@@ -94,11 +89,6 @@ namespace DevExpress.XtraBars
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
         public bool MultiLine { get; set; }
-        public bool DrawSizeGrip { get; set; }
-        public bool AllowCollapse { get; set; }
-        public bool DisableClose { get; set; }
-        public bool DisableCustomization { get; set; }
-        public bool RotateWhenVertical { get; set; } = true;
     }
 
     /// <summary>A tool bar, main menu or status bar of a BarManager; shown as a ToolStrip.</summary>
@@ -118,8 +108,6 @@ namespace DevExpress.XtraBars
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
         public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
-        public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
         public int Offset { get; set; }
         public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
@@ -214,8 +202,6 @@ namespace DevExpress.XtraBars
 
     public class StandaloneBarDockControl : BarDockControl
     {
-        public bool AutoSizeInLayoutControl { get; set; }
-        public bool IsVertical { get; set; }
     }
 
 
@@ -236,13 +222,7 @@ namespace DevExpress.XtraBars
         public BarDockControls DockControls { get; } = new BarDockControls();
         public int MaxItemId { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
-        public bool AllowMoveBarOnToolbar { get; set; } = true;
-        public bool ShowFullMenus { get; set; }
-        public bool ShowCloseButton { get; set; }
         public Control Form { get => m_form; set { m_form = value; LayoutBars(); } }
         public Bar MainMenu { get => m_mainMenu; set { m_mainMenu = value; LayoutBars(); } }
         public Bar StatusBar { get => m_statusBar; set { m_statusBar = value; LayoutBars(); } }
@@ -252,7 +232,6 @@ namespace DevExpress.XtraBars
 
         internal void RaiseItemClick(BarItem item, BarItemLink link) { ItemClick?.Invoke(this, new ItemClickEventArgs(item, link)); }
 
-        public int GetNewItemId() => MaxItemId++;
 
         /// <summary>Puts each bar's strip into the dock control of its side (made on the form when the designer has none).</summary>
         internal void LayoutBars()
@@ -308,74 +287,26 @@ namespace DevExpress.XtraBars
     {
         public BarManager Manager { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
-        protected void OnPopup() { Popup?.Invoke(this, EventArgs.Empty); }
-        protected void OnCloseUp() { CloseUp?.Invoke(this, EventArgs.Empty); }
     }
 
-    /// <summary>A pop-up menu of item links, shown as a ContextMenuStrip.</summary>
+    /// <summary>A pop-up menu of item links.</summary>
     public class PopupMenu : PopupControl
     {
-        ContextMenuStrip m_menu;
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
-        public PopupMenu(BarManager manager) { Manager = manager; }
         public string Name { get; set; }
         public MenuDrawMode MenuDrawMode { get; set; }
-        public string MenuCaption { get; set; }
-        public bool ShowCaption { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo => m_persist ?? (m_persist = new LinksInfo(ItemLinks));
         LinksInfo m_persist;
-        public bool Visible => m_menu != null && m_menu.Visible;
-
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (BarItem i in items) ItemLinks.Add(i); }
-        public void ClearLinks() { ItemLinks.Clear(); }
-
-        internal void FillDropDown(ToolStripItemCollection items) { BarItemLinkCollection.Fill(items, ItemLinks, true, false); }
-
-        public void ShowPopup(Point screenPoint)
-        {
-            if (m_menu == null)
-            {
-                m_menu = new ContextMenuStrip();
-                m_menu.Closed += (s, e) => OnCloseUp();
-            }
-            FillDropDown(m_menu.Items);
-            OnPopup();
-            m_menu.Show(screenPoint);
-        }
-
-        public void ShowPopup(BarManager manager, Point screenPoint) { Manager = manager; ShowPopup(screenPoint); }
-        public void HidePopup() { m_menu?.Close(); }
-        protected override void Dispose(bool disposing) { if (disposing) m_menu?.Dispose(); base.Dispose(disposing); }
     }
 
     /// <summary>A panel of controls that drops down from an item.</summary>
     public class PopupControlContainer : Panel
     {
-        ToolStripDropDown m_drop;
         public PopupControlContainer() { Visible = false; }
         public BarManager Manager { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-
-        public void ShowPopup(Point screenPoint)
-        {
-            if (m_drop == null)
-            {
-                m_drop = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = CloseOnOuterMouseClick };
-                Visible = true;
-                m_drop.Items.Add(new ToolStripControlHost(this) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = Size });
-            }
-            m_drop.Show(screenPoint);
-        }
-
-        public void HidePopup() { m_drop?.Close(); }
     }
 
     /// <summary>An item that shows an editor of a repository item.</summary>
@@ -386,7 +317,6 @@ namespace DevExpress.XtraBars
         public BarEditItem() { }
         public BarEditItem(BarManager manager, DevExpress.XtraEditors.Repository.RepositoryItem edit) { Manager = manager; Edit = edit; manager?.Items.Add(this); }
         public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
-        public int EditWidth { get => Width; set => Width = value; }
         public int EditHeight { get; set; }
         public object EditValue
         {

@@ -36,7 +36,6 @@ namespace DevExpress.XtraBars.Docking
 
     public class DockPanelOptions : BaseDockOptions
     {
-        public bool ShowAutoHideButton { get; set; } = true;
         public bool AllowDockBottom { get; set; } = true;
         public bool AllowDockTop { get; set; } = true;
         public bool AllowDockLeft { get; set; } = true;
@@ -55,8 +54,6 @@ namespace DevExpress.XtraBars.Docking
         DockingStyle m_dock = DockingStyle.Left;
         DockVisibility m_visibility = DockVisibility.Visible;
 
-        public event EventHandler ClosingPanel;
-        public event EventHandler ClosedPanel;
 
         public DockPanel()
         {
@@ -70,12 +67,6 @@ namespace DevExpress.XtraBars.Docking
         public Guid ID { get; set; } = Guid.NewGuid();
         public Size OriginalSize { get; set; }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
-        public bool FloatVertical { get; set; }
-        public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
-        public DockingStyle SavedDock { get; set; }
-        public int SavedIndex { get; set; }
-        public object Image { get; set; }
 
         public new DockingStyle Dock
         {
@@ -105,12 +96,7 @@ namespace DevExpress.XtraBars.Docking
         public new void Show() { Visibility = DockVisibility.Visible; }
         public new void Hide() { Visibility = DockVisibility.Hidden; }
 
-        public void Close()
-        {
-            ClosingPanel?.Invoke(this, EventArgs.Empty);
-            Hide();
-            ClosedPanel?.Invoke(this, EventArgs.Empty);
-        }
+        public void Close() { Hide(); }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -161,14 +147,6 @@ namespace DevExpress.XtraBars.Docking
         public DockMode DockMode { get; set; }
         public object Images { get; set; }
         public ContainerControl Form { get => m_form; set { m_form = value; foreach (DockPanel p in RootPanels) Place(p); } }
-        public DockPanel ActivePanel { get; set; }
-
-        public DockPanel AddPanel(DockingStyle dock)
-        {
-            var p = new DockPanel { Dock = dock };
-            RootPanels.Add(p);
-            return p;
-        }
 
         public void BeginInit() { m_init++; }
         public void EndInit() { if (m_init > 0) m_init--; foreach (DockPanel p in RootPanels) Place(p); }

@@ -26,9 +26,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroup(string text) : this() { m_text = text; }
         public string Name { get; set; } = "";
         public string Text { get => m_text; set { m_text = value ?? ""; Page?.Rebuild(); } }
-        public bool ShowCaptionButton { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public Image Glyph { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public RibbonPage Page { get; internal set; }
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
@@ -98,10 +96,8 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonQuickAccessToolbar
     {
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public bool ShowCustomizeItem { get; set; } = true;
     }
 
-    public class RibbonPageChangedEventArgs : EventArgs { }
 
     /// <summary>The ribbon: pages of grouped items, shown as tabs at the top of the form.</summary>
     public class RibbonControl : Control, ISupportInitialize
@@ -111,7 +107,6 @@ namespace DevExpress.XtraBars.Ribbon
         RibbonStatusBar m_statusBar;
 
         public event ItemClickEventHandler ItemClick;
-        public event EventHandler SelectedPageChanged;
 
         public RibbonControl()
         {
@@ -120,7 +115,6 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Top;
             Height = 110;
             Controls.Add(m_tabs);
-            m_tabs.SelectedIndexChanged += (s, e) => SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             Manager = new BarManager();
             Manager.ItemClick += (s, e) => ItemClick?.Invoke(this, e);
         }
@@ -134,12 +128,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection();
         public PopupControl ApplicationButtonDropDownControl { get; set; }
         public Image ApplicationIcon { get; set; }
-        public string ApplicationButtonText { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public bool ShowToolbarCustomizeItem { get; set; }
-        public bool ShowPageHeadersMode { get; set; }
-        public bool Minimized { get; set; }
         public RibbonStatusBar StatusBar { get => m_statusBar; set { m_statusBar = value; if (value != null) value.Ribbon = this; } }
 
         public RibbonPage SelectedPage
@@ -204,7 +193,5 @@ namespace DevExpress.XtraBars.Ribbon
         public ApplicationMenu(IContainer container) : base(container) { }
         public PopupControlContainer BottomPaneControlContainer { get; set; }
         public PopupControlContainer RightPaneControlContainer { get; set; }
-        public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; }
     }
 }

@@ -16,7 +16,6 @@ namespace DevExpress.XtraTabbedMdi
         public Form MdiChild { get; }
         internal TabPage Tab => m_tab;
         public string Text { get => m_tab.Text; set => m_tab.Text = value; }
-        public string Tooltip { get => m_tab.ToolTipText; set => m_tab.ToolTipText = value; }
         public Image Image
         {
             get => m_image;
@@ -38,13 +37,6 @@ namespace DevExpress.XtraTabbedMdi
         public XtraMdiTabPage this[Form child] { get { foreach (XtraMdiTabPage p in this) if (p.MdiChild == child) return p; return null; } }
     }
 
-    public class MdiTabPageEventArgs : EventArgs
-    {
-        public MdiTabPageEventArgs(XtraMdiTabPage page) { Page = page; }
-        public XtraMdiTabPage Page { get; }
-    }
-    public delegate void MdiTabPageEventHandler(object sender, MdiTabPageEventArgs e);
-
     public class XtraTabbedMdiManager : Component
     {
         readonly TabControl m_tabs = new TabControl { Dock = DockStyle.Top, Height = 24, ShowToolTips = true, Visible = false };
@@ -52,15 +44,11 @@ namespace DevExpress.XtraTabbedMdi
         MdiClient m_client;
         bool m_selecting;
 
-        public event EventHandler SelectedPageChanged;
-        public event MdiTabPageEventHandler PageAdded;
-        public event MdiTabPageEventHandler PageRemoved;
 
         public XtraTabbedMdiManager() { m_tabs.SelectedIndexChanged += OnTabSelected; }
         public XtraTabbedMdiManager(IContainer container) : this() { container?.Add(this); }
 
         public XtraMdiTabPageCollection Pages { get; } = new XtraMdiTabPageCollection();
-        public bool HeaderButtonsShowMode { get; set; }
 
         public XtraMdiTabPage SelectedPage
         {
@@ -119,7 +107,6 @@ namespace DevExpress.XtraTabbedMdi
             m_tabs.SelectedTab = tab;
             m_selecting = false;
             m_tabs.Visible = true;
-            PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
         }
 
         void OnChildRemoved(object sender, ControlEventArgs e)
@@ -132,7 +119,6 @@ namespace DevExpress.XtraTabbedMdi
             m_tabs.TabPages.Remove(page.Tab);
             m_selecting = false;
             m_tabs.Visible = Pages.Count > 0;
-            PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
         }
 
         void OnChildActivate(object sender, EventArgs e)
@@ -143,7 +129,6 @@ namespace DevExpress.XtraTabbedMdi
             m_selecting = true;
             m_tabs.SelectedTab = page.Tab;
             m_selecting = false;
-            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         void OnTabSelected(object sender, EventArgs e)
@@ -151,7 +136,6 @@ namespace DevExpress.XtraTabbedMdi
             if (m_selecting) return;
             XtraMdiTabPage page = SelectedPage;
             if (page != null) page.MdiChild.Activate();
-            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing) { if (disposing) { Detach(); m_tabs.Dispose(); } base.Dispose(disposing); }

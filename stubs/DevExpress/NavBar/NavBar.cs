@@ -31,8 +31,6 @@ namespace DevExpress.XtraNavBar
         public string Caption { get => m_caption; set { m_caption = value ?? ""; NavBar?.Rebuild(); } }
         public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }
-        public int SmallImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
         public string Hint { get; set; }
         public bool Visible { get => m_visible; set { m_visible = value; NavBar?.Rebuild(); } }
         public NavBarControl NavBar { get; internal set; }
@@ -42,7 +40,6 @@ namespace DevExpress.XtraNavBar
     {
         bool m_enabled = true;
         public event NavBarLinkEventHandler LinkClicked;
-        public event NavBarLinkEventHandler LinkPressed;
         public NavBarItem() { }
         public NavBarItem(string caption) { Caption = caption; }
         public bool Enabled { get => m_enabled; set { m_enabled = value; NavBar?.Rebuild(); } }
@@ -50,7 +47,6 @@ namespace DevExpress.XtraNavBar
         internal void RaiseLinkClicked(NavBarItemLink link)
         {
             var e = new NavBarLinkEventArgs(link);
-            LinkPressed?.Invoke(this, e);
             LinkClicked?.Invoke(this, e);
             NavBar?.RaiseLinkClicked(e);
         }
@@ -114,8 +110,6 @@ namespace DevExpress.XtraNavBar
     public class OptionsNavPane
     {
         public int ExpandedWidth { get; set; }
-        public bool ShowExpandButton { get; set; } = true;
-        public bool ShowOverflowPanel { get; set; } = true;
     }
 
     public class NavBarControl : Panel, ISupportInitialize
@@ -124,7 +118,6 @@ namespace DevExpress.XtraNavBar
         NavBarGroup m_active;
 
         public event NavBarLinkEventHandler LinkClicked;
-        public event EventHandler ActiveGroupChanged;
 
         public NavBarControl()
         {
@@ -137,12 +130,10 @@ namespace DevExpress.XtraNavBar
         public NavItemCollection Items { get; }
         public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
         public object ContentButtonHint { get; set; }
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
         public NavBarGroup ActiveGroup
         {
             get => m_active ?? (Groups.Count > 0 ? Groups[0] : null);
-            set { m_active = value; ActiveGroupChanged?.Invoke(this, EventArgs.Empty); }
+            set => m_active = value;
         }
 
         public void BeginInit() { m_init++; }

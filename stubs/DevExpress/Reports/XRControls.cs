@@ -14,8 +14,6 @@ namespace DevExpress.XtraReports.UI
     public enum SummaryRunning { None, Group, Report, Page }
     public enum SummaryFunc { Sum, Avg, Count, Min, Max, RecordNumber, DCount, Median, Percentage, RunningSum }
     public enum XRColumnSortOrder { None, Ascending, Descending }
-    public enum LineDirection { Horizontal, Vertical, Slant, BackSlant }
-    public enum ImageSizeMode { Normal, StretchImage, AutoSize, ZoomImage, CenterImage, Squeeze }
     public enum FieldType { None, String, DateTime, TimeSpan, Byte, Int16, Int32, Float, Double, Decimal, Boolean, Guid, Int, Object }
 
     public class StylePriority
@@ -64,7 +62,6 @@ namespace DevExpress.XtraReports.UI
         public SummaryRunning Running { get; set; }
         public SummaryFunc Func { get; set; }
         public string FormatString { get; set; } = "";
-        public bool IgnoreNullValues { get; set; }
     }
 
     public class XRControlCollection : System.Collections.ObjectModel.Collection<XRControl>
@@ -96,7 +93,6 @@ namespace DevExpress.XtraReports.UI
         PaddingInfo? m_padding;
 
         public event PrintEventHandler BeforePrint;
-        public event EventHandler AfterPrint;
 
         public XRControl() { Controls = new XRControlCollection(this); }
 
@@ -105,12 +101,7 @@ namespace DevExpress.XtraReports.UI
         public object Tag { get; set; }
         public bool Visible { get; set; } = true;
         public bool CanGrow { get; set; } = true;
-        public bool CanShrink { get; set; }
         public bool WordWrap { get; set; } = true;
-        public bool KeepTogether { get; set; }
-        public string NavigateUrl { get; set; }
-        public string Bookmark { get; set; }
-        public string StyleName { get; set; }
         public float Dpi { get; set; } = 100f;
         public XRControl Parent { get; internal set; }
         public XRControlCollection Controls { get; }
@@ -119,16 +110,11 @@ namespace DevExpress.XtraReports.UI
 
         public virtual Point Location { get; set; }
         public virtual Size Size { get; set; }
-        public PointF LocationF { get => Location; set => Location = Point.Round(value); }
-        public SizeF SizeF { get => Size; set => Size = System.Drawing.Size.Round(value); }
         public Rectangle Bounds { get => new Rectangle(Location, Size); set { Location = value.Location; Size = value.Size; } }
-        public RectangleF BoundsF { get => Bounds; set => Bounds = Rectangle.Round(value); }
         public int Left { get => Location.X; set => Location = new Point(value, Location.Y); }
         public int Top { get => Location.Y; set => Location = new Point(Location.X, value); }
         public virtual int Width { get => Size.Width; set => Size = new Size(value, Size.Height); }
         public virtual int Height { get => Size.Height; set => Size = new Size(Size.Width, value); }
-        public float WidthF { get => Width; set => Width = (int)Math.Round(value); }
-        public float HeightF { get => Height; set => Height = (int)Math.Round(value); }
         public int Right => Location.X + Size.Width;
         public int Bottom => Location.Y + Size.Height;
 
@@ -141,7 +127,6 @@ namespace DevExpress.XtraReports.UI
         public float BorderWidth { get => m_borderWidth ?? Parent?.BorderWidth ?? 1f; set => m_borderWidth = value; }
         public TextAlignment TextAlignment { get => m_align ?? Parent?.TextAlignment ?? TextAlignment.TopLeft; set => m_align = value; }
         public PaddingInfo Padding { get => m_padding ?? (Parent is Band || Parent == null ? new PaddingInfo(0) : Parent.Padding); set => m_padding = value; }
-        public DevExpress.XtraPrinting.BorderDashStyle BorderDashStyle { get; set; }
 
         public virtual XtraReport RootReport { get { XRControl c = this; while (c.Parent != null) c = c.Parent; return c as XtraReport; } }
         public Band Band { get { XRControl c = Parent; while (c != null && !(c is Band)) c = c.Parent; return c as Band; } }
@@ -161,7 +146,6 @@ namespace DevExpress.XtraReports.UI
         }
 
         protected internal virtual void OnBeforePrint(PrintEventArgs e) { BeforePrint?.Invoke(this, e); }
-        protected internal virtual void OnAfterPrint(EventArgs e) { AfterPrint?.Invoke(this, e); }
 
         /// <summary>Sets the bound properties from the row, raises BeforePrint; false: not printed.</summary>
         internal bool Prepare(RenderContext ctx)
@@ -204,24 +188,12 @@ namespace DevExpress.XtraReports.UI
         internal RectangleF PlaceOf(RenderContext ctx, float height) => new RectangleF(ctx.OffsetX + Left, ctx.OffsetY + Top, Width, height);
     }
 
-    public class XRPanel : XRControl
-    {
-        internal override void Render(RenderContext ctx, float height)
-        {
-            if (BackColor.A > 0 || Borders != BorderSide.None)
-                ctx.Bricks.Add(new TextBrick { Bounds = PlaceOf(ctx, height), BackColor = BackColor, Borders = Borders, BorderColor = BorderColor, BorderWidth = BorderWidth });
-            base.Render(ctx, height);
-        }
-    }
-
     /// <summary>A text box; with a Summary it shows an aggregate of its bound field.</summary>
     public class XRLabel : XRControl
     {
         public XRSummary Summary { get; set; } = new XRSummary();
-        public bool Multiline { get; set; }
         public bool AutoWidth { get; set; }
         public string FormatString { get; set; }
-        public SummaryFunc SummaryFunc { get => Summary.Func; set => Summary.Func = value; }
 
         internal override void ApplyBinding(XRBinding b, RenderContext ctx)
         {
@@ -268,7 +240,7 @@ namespace DevExpress.XtraReports.UI
         internal TextBrick MakeBrick(RectangleF r) => new TextBrick
         {
             Bounds = r, Text = Text, Font = Font, ForeColor = ForeColor, BackColor = BackColor, Borders = Borders, BorderColor = BorderColor,
-            BorderWidth = BorderWidth, Alignment = TextAlignment, Padding = Padding, WordWrap = WordWrap || Multiline,
+            BorderWidth = BorderWidth, Alignment = TextAlignment, Padding = Padding, WordWrap = WordWrap,
         };
 
         internal override float MeasureHeight(RenderContext ctx)
@@ -299,14 +271,13 @@ namespace DevExpress.XtraReports.UI
     {
         public PageInfo PageInfo { get; set; } = PageInfo.NumberOfTotal;
         public string Format { get; set; }
-        public int StartPageNumber { get; set; } = 1;
 
         internal override void Render(RenderContext ctx, float height)
         {
             TextBrick b = MakeBrick(PlaceOf(ctx, height));
             PageInfo kind = PageInfo;
             string fmt = Format;
-            int start = StartPageNumber;
+            const int start = 1;
             DateTime now = DateTime.Now;
             b.TextOfPage = (page, count) =>
             {
@@ -415,21 +386,14 @@ namespace DevExpress.XtraReports.UI
 
     public class XRLine : XRControl
     {
-        public LineDirection LineDirection { get; set; }
         public int LineWidth { get; set; } = 1;
-        public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
 
         internal override void Render(RenderContext ctx, float height)
         {
             RectangleF r = PlaceOf(ctx, height);
-            var b = new LineBrick { Bounds = r, Color = ForeColor, Width = LineWidth, Style = LineStyle };
-            switch (LineDirection)
-            {
-                case LineDirection.Vertical: b.From = new PointF(r.X + r.Width / 2, r.Top); b.To = new PointF(r.X + r.Width / 2, r.Bottom); break;
-                case LineDirection.Slant: b.From = new PointF(r.Left, r.Bottom); b.To = new PointF(r.Right, r.Top); break;
-                case LineDirection.BackSlant: b.From = new PointF(r.Left, r.Top); b.To = new PointF(r.Right, r.Bottom); break;
-                default: b.From = new PointF(r.Left, r.Y + r.Height / 2); b.To = new PointF(r.Right, r.Y + r.Height / 2); break;
-            }
+            var b = new LineBrick { Bounds = r, Color = ForeColor, Width = LineWidth };
+            if (r.Height > r.Width) { b.From = new PointF(r.X + r.Width / 2, r.Top); b.To = new PointF(r.X + r.Width / 2, r.Bottom); }
+            else { b.From = new PointF(r.Left, r.Y + r.Height / 2); b.To = new PointF(r.Right, r.Y + r.Height / 2); }
             ctx.Bricks.Add(b);
         }
     }
@@ -437,8 +401,6 @@ namespace DevExpress.XtraReports.UI
     public class XRPictureBox : XRControl
     {
         public Image Image { get; set; }
-        public string ImageUrl { get; set; }
-        public ImageSizeMode Sizing { get; set; }
 
         internal override void ApplyBinding(XRBinding b, RenderContext ctx)
         {
@@ -449,16 +411,12 @@ namespace DevExpress.XtraReports.UI
                 else if (v is byte[] bytes && bytes.Length > 0) Image = Image.FromStream(new System.IO.MemoryStream(bytes));
                 else Image = null;
             }
-            else if (b.PropertyName == "ImageUrl") ImageUrl = Convert.ToString(v);
             else base.ApplyBinding(b, ctx);
         }
 
         internal override void Render(RenderContext ctx, float height)
         {
-            Image img = Image;
-            if (img == null && !string.IsNullOrEmpty(ImageUrl) && System.IO.File.Exists(ImageUrl)) img = Image.FromFile(ImageUrl);
-            ctx.Bricks.Add(new ImageBrick { Bounds = PlaceOf(ctx, height), Image = img, Stretch = Sizing == ImageSizeMode.StretchImage,
-                Zoom = Sizing == ImageSizeMode.ZoomImage || Sizing == ImageSizeMode.Squeeze, Borders = Borders, BorderColor = BorderColor });
+            ctx.Bricks.Add(new ImageBrick { Bounds = PlaceOf(ctx, height), Image = Image, Zoom = true, Borders = Borders, BorderColor = BorderColor });
         }
     }
 
@@ -466,42 +424,15 @@ namespace DevExpress.XtraReports.UI
     public class XRBarCode : XRControl
     {
         public DevExpress.XtraPrinting.BarCode.BarCodeGeneratorBase Symbology { get; set; } = new DevExpress.XtraPrinting.BarCode.Code128Generator();
-        public bool ShowText { get; set; } = true;
-        public float Module { get; set; } = 2;
-        public bool AutoModule { get; set; } = true;
 
         internal override void Render(RenderContext ctx, float height)
         {
             string text = Text;
-            bool show = ShowText;
             Font font = Font;
             Color fore = ForeColor;
             DevExpress.XtraPrinting.BarCode.BarCodeGeneratorBase sym = Symbology ?? new DevExpress.XtraPrinting.BarCode.Code128Generator();
-            float module = Module;
-            bool auto = AutoModule;
-            ctx.Bricks.Add(new DrawBrick { Bounds = PlaceOf(ctx, height), Text = text, Paint = (g, r) => sym.Draw(g, r, text, show, font, fore, auto ? 0 : module) });
+            ctx.Bricks.Add(new DrawBrick { Bounds = PlaceOf(ctx, height), Text = text, Paint = (g, r) => sym.Draw(g, r, text, true, font, fore, 0) });
         }
     }
 
-    public class XRCheckBox : XRLabel
-    {
-        public bool Checked { get; set; }
-        internal override void ApplyBinding(XRBinding b, RenderContext ctx)
-        {
-            if (b.PropertyName == "Checked") { object v = ctx.Row.Get(b.DataMember, ctx.Report); Checked = v is bool bb ? bb : v != null && !(v is DBNull) && Convert.ToInt32(v) != 0; }
-            else base.ApplyBinding(b, ctx);
-        }
-        internal override void Render(RenderContext ctx, float height)
-        {
-            string saved = Text;
-            Text = (Checked ? "\u2612 " : "\u2610 ") + saved;
-            base.Render(ctx, height);
-            Text = saved;
-        }
-    }
-}
-
-namespace DevExpress.XtraPrinting
-{
-    public enum BorderDashStyle { Solid, Dash, Dot, DashDot, DashDotDot, Double }
 }

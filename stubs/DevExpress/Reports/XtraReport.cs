@@ -22,7 +22,6 @@ namespace DevExpress.XtraReports.Parameters
         public object Value { get; set; }
         public Type Type { get; set; } = typeof(string);
         public bool Visible { get; set; } = true;
-        public bool MultiValue { get; set; }
     }
 
     public class ParameterCollection : System.Collections.ObjectModel.Collection<Parameter>
@@ -34,7 +33,6 @@ namespace DevExpress.XtraReports.Parameters
 
 namespace DevExpress.XtraReports.UI
 {
-    public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
 
     public class GroupField
     {
@@ -73,8 +71,6 @@ namespace DevExpress.XtraReports.UI
         int m_height = 100;
         public override int Height { get => m_height; set => m_height = value; }
         public override Size Size { get => new Size(RootReport?.ContentWidth ?? 650, m_height); set => m_height = value.Height; }
-        public bool PageBreak { get; set; }
-        public bool RepeatEveryPage { get; set; }
         public int Level { get; set; }
 
         /// <summary>Binds the controls to the row and returns the band's height with grown controls.</summary>
@@ -182,26 +178,20 @@ namespace DevExpress.XtraReports.UI
     {
         PrintingSystemBase m_ps;
 
-        public event EventHandler ParametersRequestSubmit;
 
         public ParameterCollection Parameters { get; } = new ParameterCollection();
         public CalculatedFieldCollection CalculatedFields { get; } = new CalculatedFieldCollection();
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public PaperKind PaperKind { get; set; } = PaperKind.Letter;
-        public string PaperName { get; set; }
         public bool Landscape { get; set; }
         public int PageWidth { get; set; } = 850;
         public int PageHeight { get; set; } = 1100;
         public string PrinterName { get; set; } = "";
         public bool RequestParameters { get; set; } = true;
-        public bool ShowPrintMarginsWarning { get; set; } = true;
-        public bool ShowPrintStatusDialog { get; set; } = true;
         public string DataSourceSchema { get; set; }
         public string Version { get; set; }
         public string XmlDataPath { get; set; }
         public string DisplayName { get; set; }
-        public ReportUnit ReportUnit { get; set; }
-        public object StyleSheet { get; set; }
         public override string Text { get => DisplayName ?? Name; set => DisplayName = value; }
 
         public PrinterSettings PrinterSettings { get; set; } = new PrinterSettings();
@@ -307,7 +297,7 @@ namespace DevExpress.XtraReports.UI
                 var placed = new List<KeyValuePair<XRControl, float>>();
                 float h = band.Measure(ctx, placed);
                 if (!band.Visible) return;
-                if (mayBreak && (band.PageBreak || m_y + h > m_bottom - m_footerHeight) && m_y > m_report.Margins.Top + 0.5f)
+                if (mayBreak && m_y + h > m_bottom - m_footerHeight && m_y > m_report.Margins.Top + 0.5f)
                 {
                     EndPage();
                     NewPage();

@@ -16,7 +16,6 @@ namespace DevExpress.Xpo.Metadata
         internal XPMemberInfo(DataColumn column) { Column = column; }
         internal DataColumn Column { get; }
         public string Name => Column.ColumnName;
-        public Type MemberType => Column.DataType;
         public bool IsKey { get; internal set; }
     }
 
@@ -126,7 +125,6 @@ namespace DevExpress.Xpo
         public IDbConnection Connection { get => m_connection; set => m_connection = value; }
         public bool IsConnected => m_connection != null && m_connection.State == ConnectionState.Open;
         public IDbTransaction Transaction { get; private set; }
-        public bool InTransaction => Transaction != null;
 
         public void Connect() { if (m_connection != null && m_connection.State != ConnectionState.Open) m_connection.Open(); }
         public void BeginTransaction() { Connect(); Transaction = m_connection.BeginTransaction(); }
@@ -166,10 +164,6 @@ namespace DevExpress.Xpo
         public Session Session { get; }
         public XPClassInfo ObjectClassInfo { get; }
         public bool AllowEdit { get; set; }
-        public bool AllowNew { get; set; }
-        public bool AllowRemove { get; set; }
-        public string DisplayableProperties { get; set; }
-        public string DefaultSorting { get; set; }
         public string FixedFilterString { get => m_filter; set { m_filter = value ?? ""; if (m_loaded) Reload(); } }
 
         public void Reload()
@@ -188,7 +182,7 @@ namespace DevExpress.Xpo
             using (IDbCommand cmd = Session.CreateCommand())
             {
                 cmd.CommandText = "SELECT * FROM " + ObjectClassInfo.TableName + (m_filter.Trim().Length > 0 ? " WHERE " + m_filter : "")
-                    + (!string.IsNullOrEmpty(DefaultSorting) ? " ORDER BY " + DefaultSorting : "");
+;
                 using (IDataReader r = cmd.ExecuteReader())
                     while (r.Read())
                     {
@@ -222,7 +216,7 @@ namespace DevExpress.Xpo
             public MemberDescriptor(XPMemberInfo m) : base(m.Name, null) { m_member = m; }
             public override Type ComponentType => typeof(XPDataTableObject);
             public override bool IsReadOnly => false;
-            public override Type PropertyType => m_member.MemberType;
+            public override Type PropertyType => m_member.Column.DataType;
             public override bool CanResetValue(object component) => false;
             public override object GetValue(object component) => ((XPDataTableObject)component).GetMemberValue(m_member.Name);
             public override void SetValue(object component, object value) { ((XPDataTableObject)component).SetMemberValue(m_member.Name, value); OnValueChanged(component, EventArgs.Empty); }
