@@ -145,7 +145,7 @@ namespace DevExpress.XtraBars
         internal void Rebuild()
         {
             if (m_strip == null) return;
-            BarItemLinkCollection.Fill(m_strip.Items, ItemLinks, false, IsStatusBar);
+            BarItemLinkCollection.Fill(m_strip.Items, ItemLinks, IsMainMenu, IsStatusBar);
         }
 
         public void Dispose() { m_strip?.Dispose(); }

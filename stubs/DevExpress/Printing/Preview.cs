@@ -140,6 +140,16 @@ namespace DevExpress.XtraPrinting.Control
                 case PrintingSystemCommand.ExportCsv: case PrintingSystemCommand.SendCsv: Export("CSV (*.csv)|*.csv", m_ps.ExportToCsv); break;
                 case PrintingSystemCommand.ExportTxt: case PrintingSystemCommand.SendTxt: Export("Text (*.txt)|*.txt", m_ps.ExportToText); break;
                 case PrintingSystemCommand.ExportGraphic: case PrintingSystemCommand.SendGraphic: Export("PNG (*.png)|*.png", m_ps.ExportToImage); break;
+                case PrintingSystemCommand.ExportFile: case PrintingSystemCommand.SendFile:
+                    Export("Excel (*.xls)|*.xls|CSV (*.csv)|*.csv|Text (*.txt)|*.txt|PNG (*.png)|*.png", path =>
+                    {
+                        string ext = System.IO.Path.GetExtension(path).ToLowerInvariant();
+                        if (ext == ".csv") m_ps.ExportToCsv(path);
+                        else if (ext == ".txt") m_ps.ExportToText(path);
+                        else if (ext == ".png") m_ps.ExportToImage(path);
+                        else m_ps.ExportToXls(path);
+                    });
+                    break;
                 case PrintingSystemCommand.ClosePreview: case PrintingSystemCommand.Exit: FindForm()?.Close(); break;
             }
         }
