@@ -114,6 +114,9 @@ namespace eldaVex.Data
             return nID == 1;
         }
 
+        /// <summary>当前用户是否管理员</summary>
+        public static bool IsAdministrator { get { return IsAdmin(); } }
+
         /// <summary>
         /// 当前用户是否是管理员
         /// </summary>

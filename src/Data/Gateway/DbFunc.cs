@@ -95,7 +95,8 @@ namespace ZalneNex.Db
         public static int SqlExecuteNonQuery(SqlConn db, string strSql, params object[] args) { return db.ExecuteNonQuery(strSql, ArgsToPara(args)); }
         public static int SqlExecuteNonQuery(string strSql) { return Conn.ExecuteNonQuery(strSql); }
         public static object SqlExecuteScalar(string strConn, string strSql, System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteScale(strSql, pars); }
-        public static object SqlExecuteScalar(SqlConn db, string strSql, params object[] args) { return db.ExecuteScale(strSql, ArgsToPara(args)); }
+        /// <summary>库对象形式：整数结果以 long 返回</summary>
+        public static object SqlExecuteScalar(SqlConn db, string strSql, params object[] args) { object obj = db.ExecuteScale(strSql, ArgsToPara(args)); return obj is int ? (object)(long)(int)obj : obj; }
         public static object SqlExecuteScalar(string strSql, params System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteScale(strSql, pars); }
         public static DataTable SqlExecuteToDataTable(string strConn, string strSql, System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteForTable(strSql, pars); }
         public static object SqlGetScalar(string strConn, string strSql, System.Data.SqlClient.SqlParameter[] pars) { return Conn.ExecuteScale(strSql, pars); }
@@ -141,6 +142,8 @@ namespace ZalneNex.Db
         public static string CombineIntArray(int[] nIDs) { return string.Join(",", nIDs); }
         public static string GetIDs(int[] nIDs) { return CombineIntArray(nIDs); }
         public static bool IsValidID(int nID) { return nID > 0; }
+        /// <summary>条件后面接 " and"（同 DataXPO.StrcatWhere）</summary>
+        public static string StrcatWhere(string strSql) { return DataXPO.StrcatWhere(strSql); }
         public static DateTime GetSystemDateTimeNow() { return DateTime.Now; }
         public static DateTime DataGetLocalDate() { return DateTime.Now; }
         /// <summary>按名字取的查询</summary>
