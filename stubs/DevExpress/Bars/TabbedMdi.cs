@@ -49,6 +49,7 @@ namespace DevExpress.XtraTabbedMdi
         public XtraTabbedMdiManager(IContainer container) : this() { container?.Add(this); }
 
         public XtraMdiTabPageCollection Pages { get; } = new XtraMdiTabPageCollection();
+        public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
 
         public XtraMdiTabPage SelectedPage
         {

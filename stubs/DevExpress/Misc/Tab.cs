@@ -9,6 +9,7 @@ namespace DevExpress.XtraTab
     [Flags]
     public enum TabButtons { None = 0, Prev = 1, Next = 2, Close = 4, Default = 8 }
     public enum TabOrientation { Default, Horizontal, Vertical }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageAndTabControlHeader }
 
     public class XtraTabPage : TabPage
     {
