@@ -67,13 +67,15 @@ namespace eldaVex.Report
             { HelpManager.Instance.AddClick(menuHelp, HelpType.供应商管理); }
         }
 
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             // Guards against reloads while editors are set up or cleared in bulk, and before Load
             // has finished.
             if (!bRefreshTheData) return;
 
-            string sql = Resources.SupplierQuery;
+            string sql = Properties.Resources.SupplierQuery;
             DataTable dt = DataMgrSql.Instance.ExecuteForTable(sql);
             {
                 gridControl_Supplier.DataSource = dt;
@@ -221,7 +223,7 @@ namespace eldaVex.Report
             if (!dlg_trans_main.Instance.CanUse())
                 return;
 
-            string sRow = Resources.Msg_Confirm_Delete;
+            string sRow = Properties.Resources.Msg_Confirm_Delete;
             if (!PublicFunc.MsgQuestion(sRow))
                 return;
 
@@ -257,7 +259,7 @@ namespace eldaVex.Report
             dlg_trans_main.Instance.RefreshAllForm();
 
             DevGrid.EndRefresh(gridView_Supplier, focusedRowHandle, topRowIndex);
-            PublicFunc.MsgSuccess(Resources.Msg_DataDelete_OK);
+            PublicFunc.MsgSuccess(Properties.Resources.Msg_DataDelete_OK);
         }
         #endregion Delete_Click
 

@@ -31,7 +31,6 @@ using DevExpress.XtraGrid.Views.Layout;
 
 using eldaVex.Data;
 using ZalneNex.Dev;
-using ZalneNex.Dev.Interface;
 using ZalneNex.Interface;  
 using ZalneNex.Utility;
 using ZalneNex;
@@ -182,6 +181,8 @@ namespace eldaVex.Report
         /// <summary>
         /// 刷新报表数据
         /// </summary>
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             // Events raised during designer setup and Load can call this before the controls are

@@ -75,6 +75,8 @@ namespace eldaVex.Report
             InitControls();
         }
 
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, System.EventArgs e)
         {
             if (!m_bLoaded)

@@ -187,6 +187,8 @@ namespace eldaVex.Report
             return szValue == null ? "" : szValue.Replace("'", "''");
         }
 
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             string szSql;
