@@ -59,7 +59,7 @@ namespace eldaVex.Report
 
             string sql = string.Format(
                 @"SELECT COUNT(*) FROM GoodsBatchs 
-                    WHERE LocationID = {0}
+                    WHERE LocationID = {1}
                         AND Quantity > 0 AND ExpirationDate < GETDATE()
                         AND Quantity > 0
                         AND ExpirationDate < DATEADD(DAY, 
@@ -202,7 +202,7 @@ namespace eldaVex.Report
                         ExpirationDate,                        
                         LevelTypeName  
                     FROM [view_GoodsBatchs]
-                        WHERE LocationID = {0}
+                        WHERE LocationID = {1}
                             AND Quantity > 0
                             AND ExpirationDate < GETDATE()
                             ",
@@ -260,19 +260,19 @@ namespace eldaVex.Report
             {
                 if (chkExpired.Checked)
                 {
-                    strFilter += " AND QuantityOrder > 0 ";
+                    strFilter += " AND Quantity > 0 ";
                 }
                 if (chkNearExpiry.Checked)
                 {
                     // The day count is cut to an integer, so a value of 5.7 filters on 5 days.
                     strFilter += string.Format(
-                        " AND ExpirationDate <= GETDATE() + {0} ",
-                        (int)(calcDays.Value));
+                        " AND ExpirationDate <= #{0:MM/dd/yyyy}# ",
+                        DateTime.Today.AddDays((int)(calcDays.Value)));
                 }
             }
             else
             {
-                strFilter += " AND QuantityOrder > 0 ";
+                strFilter += " AND Quantity > 0 ";
             }
 
             // An empty filter is left as is; an empty RowFilter shows all loaded rows.
