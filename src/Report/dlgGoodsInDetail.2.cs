@@ -34,14 +34,14 @@ namespace eldaVex.Report
             // there.
             form.SetQueryParams(dt1, dt2, dqtType, args);
 
-            lDo7gO0WzrbxlTb8FnZD(sUdMhb0WOO92gNha8Bln(), form);
+            dlg_trans_main.Instance.ShowMdiChild(form);
 
         }
 
         public dlgGoodsInDetail()
         {
-            quFyPP009jaxE6Cnj9Tt(this, new string[0]);
-            this.oy0CARO3Lm0();
+            ZalneNex.Dev.DevFunc.WaitDialogShow(this, new string[0]);
+            this.InitializeComponent();
             this.InitDateControls();
         }
 
@@ -50,13 +50,13 @@ namespace eldaVex.Report
         {
             base.OnLoad(e);
 
-            TVQdGq00WrTsLcaLmf8e(this);
+            ZalneNex.Dev.DevFunc.WaitDialogClose(this);
             
         }
 
         private void dlgGoodsInDetail_Load(object sender, System.EventArgs e)
         {
-            rK4Hq40005HpHdC3WYEx(this.GyYCvqMMwhs, 
+            ZalneNex.Dev.DevFunc.InitGrid(this.GyYCvqMMwhs, 
                                      true, 
                                      true, 
                                      true);
@@ -65,10 +65,10 @@ namespace eldaVex.Report
 
             KyeEEZ00vgKCdYSrHIZ2(this.aLjCvVqGIdC, "");
 
-            ousffh00ns2nJLjbA8w7(this.tgVCvMWg3md, 0, "");
+            ThisPublic.InitComboSupplier(this.tgVCvMWg3md, 0, "");
 
-            RusNDn002ya516MaPxsh(this.pJOCdPTgAv0);
-            C2aOAk0WFqg8XXlPdCP3(this.qs6CdOCKM9m,0);
+            ThisPublic.InitOperatorComboInfo(this.pJOCdPTgAv0);
+            this.qs6CdOCKM9m.EditID = 0;
 
             InOutType[] types = (InOutType[])Enum.GetValues(typeof(InOutType));
 
@@ -82,7 +82,7 @@ namespace eldaVex.Report
                                             true);
             }
 
-            I6k1NW00qPREafIR9mdf(new BaseEdit[] 
+            ZalneNex.Dev.DevBaseEdit.DobleClickClear(new BaseEdit[] 
                 {
                     this.DoLCvTDi5QK,
                     this.aLjCvVqGIdC,
@@ -98,12 +98,12 @@ namespace eldaVex.Report
 
             this.InitHelp();
 
-            wKwOqP00HYXDaD4DVhTa(Ys0Uou00FQx7Y94i7ESv(),
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(
                 GyYCvqMMwhs, 
                 vWUCvNGYdQZ,
-                fwRZtk00N4V1W1w0kMqS(this),
-                k5PUhc00kWatp44B0i4r(PowerType.Others_ConfigureColumn),
-                k5PUhc00kWatp44B0i4r(PowerType.Others_ConfigureColumn));
+                this.Name,
+                DataUser.HasPower(PowerType.Others_ConfigureColumn),
+                DataUser.HasPower(PowerType.Others_ConfigureColumn));
             
             this.A7fCdeZmdQy = true;
 
@@ -112,13 +112,13 @@ namespace eldaVex.Report
 
         private void InitHelp()
         {
-            altHBG00a2LfyaQefeZZ(mQ9Cnu00ZQNLi9CwQoCN(), this, HelpType.入库统计);
+            HelpManager.Instance.Add(this, HelpType.入库统计);
 
-            I9giCq004EpqNhTnYnD2(mQ9Cnu00ZQNLi9CwQoCN(), xBNCv7KWVpS, HelpType.入库统计);
+            HelpManager.Instance.AddClick(xBNCv7KWVpS, HelpType.入库统计);
 
-            I9giCq004EpqNhTnYnD2(mQ9Cnu00ZQNLi9CwQoCN(), RJPCvrxej0v, HelpType.入库统计);
+            HelpManager.Instance.AddClick(RJPCvrxej0v, HelpType.入库统计);
 
-            Ba3yZu007q4gLnxNn9pd(WeGCv3kAiY5);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(WeGCv3kAiY5);
         }
 
         private void InitGridPower()
@@ -167,12 +167,14 @@ namespace eldaVex.Report
 
         #region IRefresh Members
 
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, System.EventArgs e)
         {
             if (!this.A7fCdeZmdQy)
                 return;
 
-            kkmYht00eYwg5oXQGJyc(GyYCvqMMwhs);
+            ZalneNex.Dev.DevGrid.BeginRefresh(GyYCvqMMwhs);
 
             // The server-side source, the descending sort and the binding are set up only on the
             // first refresh, so later refreshes do not add the sort again.
@@ -180,11 +182,11 @@ namespace eldaVex.Report
             {
                 GyYCvqMMwhs.SortInfo.Add(new GridColumnSortInfo(x2GCvK5KBj7, ColumnSortOrder.Descending));
 
-                iNvA6o00bPqkD5phNKyX();
+                DataXPO.Init();
 
                 XPServerCollectionSource xpcs = (XPServerCollectionSource)ThisPublic.CreateXPServerCollectionSource("System.Object");
 
-                UuloYP00U0UEMT9hPyNy(j7WCvcxKHwY, true);
+                j7WCvcxKHwY.ServerMode = true;
 
                 j7WCvcxKHwY.DataSource = xpcs;
 
@@ -203,17 +205,17 @@ namespace eldaVex.Report
 
             // The date-range condition is added only when a period is chosen in the combo.
             if (WeGCv3kAiY5.Text != "")
-                filter = (string)GfbYla00XflKwtLHtKF2(Mpg2Cc00gWRqA78rAGv9(filter),
-                    string.Format("", ucXGXv00rJbTPxYgQAN8(DdmCvzYRvGU, 0), ucXGXv00rJbTPxYgQAN8(IEOCvY5QfNM, 0)));
+                filter = ThisPublic.AddCriteria(filter,
+                    string.Format("", DdmCvzYRvGU.DateTime, IEOCvY5QfNM.DateTime));
 
             DetailQueryType queryType = this.qiGCdVxy8TD;
 
             // Only the goods and string-value query types add a condition on the first query
             // argument; other types use location and dates alone.
             if (queryType == DetailQueryType.dqtGoodsID)
-                filter = (string)GfbYla00XflKwtLHtKF2(Mpg2Cc00gWRqA78rAGv9(filter), string.Format("", QO3CdjbGtu6[0]));
+                filter = ThisPublic.AddCriteria(filter, string.Format("", QO3CdjbGtu6[0]));
             else if (queryType == DetailQueryType.dqtStrValue)
-                filter = (string)GfbYla00XflKwtLHtKF2(Mpg2Cc00gWRqA78rAGv9(filter), string.Format("", QO3CdjbGtu6[0]));
+                filter = ThisPublic.AddCriteria(filter, string.Format("", QO3CdjbGtu6[0]));
 
             // The fixed filter is replaced in full on each refresh, not added to the previous one.
             source.FixedFilterString = filter;
@@ -222,15 +224,15 @@ namespace eldaVex.Report
             {
                 this.L13CdJLlPbp = false;
 
-                TpQOTd00y7soBVL2W8FA();
+                ZalneNex.Dev.DevGrid.EndRefresh();
                 return;
             }
 
-            BUTCUq00TTOGjJRSZElY(sBLktG003p9D3no9EjcM(source));
+            source.Session.DropIdentityMap();
 
-            qiJIWd00hOGJArAYLg7u(source);
+            source.Reload();
 
-            TpQOTd00y7soBVL2W8FA();
+            ZalneNex.Dev.DevGrid.EndRefresh();
         }
         #endregion
 
@@ -242,12 +244,12 @@ namespace eldaVex.Report
 
         private void InitDateControls()
         {
-            pgUkWN00BhWSohxT0o8O(DdmCvzYRvGU, v6hdbj00GtgFnjlx3P1i());
-            pgUkWN00BhWSohxT0o8O(IEOCvY5QfNM, v6hdbj00GtgFnjlx3P1i());
+            ZalneNex.Dev.DevDateEdit.InitDateTime(DdmCvzYRvGU, DateTime.Now);
+            ZalneNex.Dev.DevDateEdit.InitDateTime(IEOCvY5QfNM, DateTime.Now);
 
             // Any change to either date edit reloads the grid, but only once loading has finished.
-            Jk9tAL0WnAFi4uUnfouY(DdmCvzYRvGU, new System.EventHandler(RefreshTheData));
-            Jk9tAL0WnAFi4uUnfouY(IEOCvY5QfNM, new System.EventHandler(RefreshTheData));
+            DdmCvzYRvGU.EditValueChanged += new System.EventHandler(RefreshTheData);
+            IEOCvY5QfNM.EditValueChanged += new System.EventHandler(RefreshTheData);
 
             WeGCv3kAiY5.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
 
@@ -259,7 +261,7 @@ namespace eldaVex.Report
             WeGCv3kAiY5.Properties.Items.Add("");
             WeGCv3kAiY5.Properties.Items.Add("");
 
-            Y727tS00ShTWVWbRId08(WeGCv3kAiY5, new System.EventHandler(sjsCABniapT));
+            WeGCv3kAiY5.SelectedIndexChanged += new System.EventHandler(OnDateRangeChanged);
 
             // Default period until SetQueryParams picks another.
             WeGCv3kAiY5.SelectedIndex = 1;

@@ -105,7 +105,7 @@ namespace eldaVex.Report
             A7fCdeZmdQy = false;
 
             // 产品类别清除内容
-            C2aOAk0WFqg8XXlPdCP3(qs6CdOCKM9m, 0);
+            qs6CdOCKM9m.EditID = 0;
 
             aLjCvVqGIdC.Text = "";
             tgVCvMWg3md.Text = "";
@@ -113,9 +113,9 @@ namespace eldaVex.Report
             yHkCvJCtVZD.Text = "";
             gW6CveXKVQY.EditValue = null;
 
-            fp4dQr0vlqdl1Nms7MgI(WeGCv3kAiY5, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+            WeGCv3kAiY5.Text = (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
 
-            IUMV2A0v9SeWtdW6a1hv(GyYCvqMMwhs);
+            ZalneNex.Dev.DevGrid.ClearAllFilter(GyYCvqMMwhs);
 
             // Unlike OnDateRangeChanged, this sets the flag back to true unconditionally.
             A7fCdeZmdQy = true;
@@ -142,7 +142,7 @@ namespace eldaVex.Report
 
             // The direct cast throws if the key cell is DBNull or not an int.
             int pk = (int)row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174)];
-            vWBZDU0v2f1dOkY4rQEc(sUdMhb0WOO92gNha8Bln(), pk, 0);
+            dlg_trans_main.Instance.商品入库(pk, 0);
         }
 
         void ViewFocusedObject(object sender, EventArgs e)
@@ -151,12 +151,12 @@ namespace eldaVex.Report
             if (dataSource == null)
                 return;
 
-            if (!zciNeX0vjA2QpXb33cL4(sUdMhb0WOO92gNha8Bln()))
+            if (!dlg_trans_main.Instance.CanUse())
                 return;
 
             // The key is read from the row object here, not from a DataRow as in ViewFocusedRow.
-            int pk = (int)a28H4O0v0uk25dtGHOAO(dataSource, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
-            OmjoWf0vx6e5dpJ5SD44(0, pk);
+            int pk = (int)dataSource.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+            dlg_trans_main.Instance.商品入库(0, pk);
         }
 
         #endregion
@@ -166,7 +166,7 @@ namespace eldaVex.Report
         // 打印
         public void Print(bool bPreview)
         {
-            noqIuN0v5QFyYGBv9R4B(j7WCvcxKHwY, this.Text);
+            ThisPublic.Print(j7WCvcxKHwY, this.Text);
         }
 
         #endregion
@@ -176,7 +176,7 @@ namespace eldaVex.Report
         // 导出excel
         public void Export()
         {
-            QLB27i0vD4nD2xWcu4mF(j7WCvcxKHwY, this.Text);
+            ThisPublic.Export(j7WCvcxKHwY, this.Text);
         }
 
         #endregion
@@ -195,29 +195,29 @@ namespace eldaVex.Report
 
         void ViewCommandClick(object sender, EventArgs e)
         {
-            n9G8tR0vLcW7YdHiDhvE(GyYCvqMMwhs);
+            ThisPublic.Copy(GyYCvqMMwhs);
         }
 
         void InvokeButton(object sender, EventArgs e)
         {
-            MBNdy90viS2mS8pL3cHZ(NvrCvBJNgAy);
+            NvrCvBJNgAy.PerformClick();
         }
 
         void DeleteSelected(object sender, EventArgs e)
         {
             // 为空时返回
-            if (PDMycJ0voHg0ukEwY8Wv(GyYCvqMMwhs) == 0)
+            if (GyYCvqMMwhs.SelectedRowsCount == 0)
             {
                 // Nothing is selected, so the user sees a message and nothing is deleted.
-                DxJVSi0vRHqqRrU99Edh(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(479386));
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(479386));
                 return;
             }
 
-            if (!zciNeX0vjA2QpXb33cL4(sUdMhb0WOO92gNha8Bln()))
+            if (!dlg_trans_main.Instance.CanUse())
                 return;
 
             // 删除确认
-            if (!N1Y5mB0vqdXpIq1JQiLA(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(479420)))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(479420)))
                 return;
 
             // 获取选中行
@@ -237,29 +237,29 @@ namespace eldaVex.Report
 
             // Called before the delete. Which call follows depends on whether DeleteGoodsIn
             // succeeds.
-            Sm3kow0vZtjxosahc0jy(mORWXQ0vHJnLRn8GBkaD());
+            DataMgrSql.Instance.BeginTrans();
 
             // 批量删除
             if (DataCRUD.DeleteGoodsIn(idList.ToArray()))
             {
                 // The success path runs two further calls and shows a message.
-                YUhpER0v4s3hTpYO4krP(mORWXQ0vHJnLRn8GBkaD());
-                zgKiW30v77HUAfDuuOFo(sUdMhb0WOO92gNha8Bln());
-                sQoMrb0vAKd3inYGb1O2(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10082));
+                DataMgrSql.Instance.Commit();
+                dlg_trans_main.Instance.RefreshAllForm();
+                ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10082));
             }
             else
             {
                 // The failure path runs a different call before showing the error.
-                MBRmWF0vI5mniAI86Qhf(mORWXQ0vHJnLRn8GBkaD());
+                DataMgrSql.Instance.Rollback();
                 // 删除错误提示
-                DxJVSi0vRHqqRrU99Edh(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10096));
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10096));
             }
         }
 
         void RefreshClick(object sender, EventArgs e)  // 刷新
         {
             // 刷新
-            zvHO2R0vJhP6TIyBc4VW(sUdMhb0WOO92gNha8Bln());
+            dlg_trans_main.Instance.RefreshActiveForm();
         }
 
         #region Grid右键菜单
@@ -286,7 +286,7 @@ namespace eldaVex.Report
             if (!A7fCdeZmdQy)
                 return;
 
-            JfF6T70veQY6wIlRT7hB(GyYCvqMMwhs, DoLCvTDi5QK, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998),
+            ZalneNex.Dev.DevGrid.SetFilterInfo(GyYCvqMMwhs, DoLCvTDi5QK, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998),
                 new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998) });
         }
 
@@ -298,8 +298,8 @@ namespace eldaVex.Report
             GridColumn column = GyYCvqMMwhs.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)];
             // A value of 0 means no goods type is chosen, so the column filter is cleared instead
             // of set.
-            if (RgGO150vfIsGfDtvVl3g(qs6CdOCKM9m) != 0)
-                column.FilterInfo = new ColumnFilterInfo(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(220744), jQFPsZ0vbYO4w5YpE5tw(qs6CdOCKM9m)));
+            if (qs6CdOCKM9m.ID != 0)
+                column.FilterInfo = new ColumnFilterInfo(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(220744), qs6CdOCKM9m.GetChildIDs()));
             else
                 column.ClearFilter();
         }

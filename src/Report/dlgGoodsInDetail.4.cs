@@ -56,7 +56,7 @@ namespace eldaVex.Report
         {
             // Each of these handlers returns without merging while A7fCdeZmdQy is false.
             if (!this.A7fCdeZmdQy) return;
-            MergeView(this.GyYCvqMMwhs, this.aLjCvVqGIdC, "InOutTypeId", new string[] { "InOutTypeId" });
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.aLjCvVqGIdC, "InOutTypeId", new string[] { "InOutTypeId" });
         }
 
         /// <summary>部门记录条件改变。</summary>
@@ -65,7 +65,7 @@ namespace eldaVex.Report
         private void wLueCustomer_EditValueChanged(object e, EventArgs f)
         {
             if (!this.A7fCdeZmdQy) return;
-            MergeView(this.GyYCvqMMwhs, this.tgVCvMWg3md, "OrgId", new string[] { "OrgId" });
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.tgVCvMWg3md, "OrgId", new string[] { "OrgId" });
         }
 
         /// <summary>商品名称记录条件改变。</summary>
@@ -74,7 +74,7 @@ namespace eldaVex.Report
         private void wTeGoodsName_EditValueChanged(object e, EventArgs f)
         {
             if (!this.A7fCdeZmdQy) return;
-            MergeView(this.GyYCvqMMwhs, this.jQxCdh1iGEN, "GoodsName", new string[] { "GoodsName" });
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.jQxCdh1iGEN, "GoodsName", new string[] { "GoodsName" });
         }
 
         /// <summary>商品编码记录条件改变。</summary>
@@ -83,7 +83,7 @@ namespace eldaVex.Report
         private void wTeLatitude_EditValueChanged(object e, EventArgs f)
         {
             if (!this.A7fCdeZmdQy) return;
-            MergeView(this.GyYCvqMMwhs, this.ULlCvF1Ctkr, "GoodsCode", new string[] { "GoodsCode" });
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.ULlCvF1Ctkr, "GoodsCode", new string[] { "GoodsCode" });
         }
 
         /// <summary>商品全名记录条件改变。</summary>
@@ -93,7 +93,7 @@ namespace eldaVex.Report
         {
             if (!this.A7fCdeZmdQy) return;
             // Unlike the other handlers, this one passes two columns, GoodsFullName and UserName.
-            MergeView(this.GyYCvqMMwhs, this.gW6CveXKVQY, "GoodsFullName", new string[] { "GoodsFullName", "UserName" });
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.gW6CveXKVQY, "GoodsFullName", new string[] { "GoodsFullName", "UserName" });
         }
 
         /// <summary>价格记录条件改变。</summary>
@@ -102,7 +102,7 @@ namespace eldaVex.Report
         private void wTePrice_EditValueChanged(object e, EventArgs f)
         {
             if (!this.A7fCdeZmdQy) return;
-            MergeView(this.GyYCvqMMwhs, this.yHkCvJCtVZD, "Price", new string[] { "Price" });
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.yHkCvJCtVZD, "Price", new string[] { "Price" });
         }
 
         /// <summary>商品类别记录条件改变。</summary>
@@ -111,7 +111,7 @@ namespace eldaVex.Report
         private void CmbLevel2_EditValueChanged(object e, EventArgs f)
         {
             if (!this.A7fCdeZmdQy) return;
-            MergeView(this.GyYCvqMMwhs, this.pJOCdPTgAv0, "GoodsClass", new string[] { "GoodsClass" });
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.pJOCdPTgAv0, "GoodsClass", new string[] { "GoodsClass" });
         }
     }
 }
