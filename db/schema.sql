@@ -492,6 +492,12 @@ CREATE VIEW view_GoodsBatchs AS SELECT i.ID, i.GoodsID, i.WarehouseID AS Locatio
  t.Name AS SPCateName, g.Name AS GoodsName, i.SupplierID, i.SupplierName, g.Unit AS UnitName, g.Spec AS LevelTypeName
  FROM goodsin i LEFT JOIN hdGoods g ON g.GoodsID = i.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
 GO
+-- 入库统计（Report.dlgGoodsInDetail）：入库单明细，列名即窗口过滤和显示所用的名字
+CREATE VIEW GoodsInDetail AS SELECT i.ID, i.OperateDate, i.GoodsID, i.Barcode, g.GoodsNo AS GoodsCode, g.Name AS GoodsName, g.Name AS GoodsFullName,
+ t.Name AS GoodsClass, g.Unit, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, i.GoodsPrice AS Price, i.GoodsInCount, i.GoodsInMoney,
+ i.RetailPrice, i.ProfitRate, i.SupplierID, i.SupplierName AS OrgId, i.Operator AS UserName, i.BillTypeID AS InOutTypeId, i.WarehouseID, i.Memo
+ FROM goodsin i LEFT JOIN hdGoods g ON g.GoodsID = i.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
+GO
 CREATE TABLE SCSysConfigs (
  ID int IDENTITY(1,1) PRIMARY KEY, ExpirationDaysAlarm int NOT NULL DEFAULT 0
 )

@@ -26,6 +26,14 @@ namespace eldaVex.Report
 {
     public partial class dlgGoodsInDetail : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
     {
+        // 窗口加载完成（为 false 时过滤和刷新不执行）
+        private bool A7fCdeZmdQy;
+        // 数据源刚绑定（第一次刷新不再重新取数）
+        private bool L13CdJLlPbp;
+        // 查询类型及其参数（ShowDetail 传入）
+        private DetailQueryType qiGCdVxy8TD;
+        private object[] QO3CdjbGtu6;
+
         public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args)
         {
             dlgGoodsInDetail form = new dlgGoodsInDetail();
@@ -63,7 +71,7 @@ namespace eldaVex.Report
 
             this.InitGridPower();
 
-            KyeEEZ00vgKCdYSrHIZ2(this.aLjCvVqGIdC, "");
+            this.aLjCvVqGIdC.Text = "";
 
             ThisPublic.InitComboSupplier(this.tgVCvMWg3md, 0, "");
 
@@ -184,7 +192,7 @@ namespace eldaVex.Report
 
                 DataXPO.Init();
 
-                XPServerCollectionSource xpcs = (XPServerCollectionSource)ThisPublic.CreateXPServerCollectionSource("System.Object");
+                XPServerCollectionSource xpcs = DataXPO.GetDataSource("GoodsInDetail");
 
                 j7WCvcxKHwY.ServerMode = true;
 
@@ -201,21 +209,21 @@ namespace eldaVex.Report
 
             // The location condition is added only when a current location ID above zero is set.
             if (SysCfg.m_nCurrLocationID > 0)
-                filter = string.Format("", SysCfg.m_nCurrLocationID);
+                filter = string.Format("WarehouseID = {0}", SysCfg.m_nCurrLocationID);
 
             // The date-range condition is added only when a period is chosen in the combo.
             if (WeGCv3kAiY5.Text != "")
                 filter = ThisPublic.AddCriteria(filter,
-                    string.Format("", DdmCvzYRvGU.DateTime, IEOCvY5QfNM.DateTime));
+                    string.Format("OperateDate >= '{0:yyyy-MM-dd HH:mm:ss}' and OperateDate <= '{1:yyyy-MM-dd HH:mm:ss}'", DdmCvzYRvGU.DateTime, IEOCvY5QfNM.DateTime));
 
             DetailQueryType queryType = this.qiGCdVxy8TD;
 
-            // Only the goods and string-value query types add a condition on the first query
+            // Only the goods and supplier query types add a condition on the first query
             // argument; other types use location and dates alone.
             if (queryType == DetailQueryType.dqtGoodsID)
-                filter = ThisPublic.AddCriteria(filter, string.Format("", QO3CdjbGtu6[0]));
-            else if (queryType == DetailQueryType.dqtStrValue)
-                filter = ThisPublic.AddCriteria(filter, string.Format("", QO3CdjbGtu6[0]));
+                filter = ThisPublic.AddCriteria(filter, string.Format("GoodsID = {0}", QO3CdjbGtu6[0]));
+            else if (queryType == DetailQueryType.供应商)
+                filter = ThisPublic.AddCriteria(filter, string.Format("OrgId = '{0}'", QO3CdjbGtu6[0].ToString().Replace("'", "''")));
 
             // The fixed filter is replaced in full on each refresh, not added to the previous one.
             source.FixedFilterString = filter;

@@ -23,7 +23,7 @@ namespace eldaVex.Report
         {
             // This is the total number of movement types, used below to tell whether all of them
             // are checked.
-            int cCount = eldaVex.Data.TempData.InOutType.Values.Count;
+            int cCount = Enum.GetValues(typeof(InOutType)).Length;
             // If nothing is checked, or the edit value is not a string, the type filter is removed
             // and every row shows.
             string s = this.cRhCdkPGQG4.EditValue as string;

@@ -52,6 +52,7 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(CheckedListBoxItem[] items) { foreach (CheckedListBoxItem i in items) Add(i); }
         public CheckedListBoxItem Add(object value, string description) { CheckedListBoxItem i = new CheckedListBoxItem(value, description); Add(i); return i; }
         public CheckedListBoxItem Add(object value, bool isChecked) { CheckedListBoxItem i = new CheckedListBoxItem(value, isChecked); Add(i); return i; }
+        public CheckedListBoxItem Add(object value, string description, CheckState checkState, bool enabled) { CheckedListBoxItem i = new CheckedListBoxItem(value, description, checkState, enabled); Add(i); return i; }
     }
 }
 
