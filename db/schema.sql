@@ -498,6 +498,12 @@ CREATE VIEW GoodsInDetail AS SELECT i.ID, i.OperateDate, i.GoodsID, i.Barcode, g
  i.RetailPrice, i.ProfitRate, i.SupplierID, i.SupplierName AS OrgId, i.Operator AS UserName, i.BillTypeID AS InOutTypeId, i.WarehouseID, i.Memo
  FROM goodsin i LEFT JOIN hdGoods g ON g.GoodsID = i.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
 GO
+-- 出库统计（Report.dlgGoodsOutDetail）：出库单明细，条件里用的 locationid、indate、goodsid 即这里的列
+CREATE VIEW GoodsOutDetail AS SELECT o.ID, o.OperateDate AS InDate, o.WarehouseID AS LocationID, o.GoodsID, o.Barcode, g.GoodsNo, g.Name AS GoodsName,
+ t.Name AS GoodsClass, g.Unit, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, o.GoodsPrice, o.GoodsOutCount, o.GoodsOutMoney,
+ o.RetailPrice, o.ProfitRate, o.Operator, o.Memo
+ FROM goodsout o LEFT JOIN hdGoods g ON g.GoodsID = o.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
+GO
 CREATE TABLE SCSysConfigs (
  ID int IDENTITY(1,1) PRIMARY KEY, ExpirationDaysAlarm int NOT NULL DEFAULT 0
 )

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Xpo;
 
-using ZalneNex.Controls;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Temp;
 using ZalneNex.Interface;
@@ -20,12 +19,22 @@ namespace eldaVex.Report
 {
     public partial class dlgGoodsOutDetail : XtraForm, IRefresh, IPrint, IExport
     {
+        // 窗口加载完成（为 false 时过滤和刷新不执行）
+        private bool P5ZWgslqXHR;
+        // 数据源刚绑定（第一次刷新不再重新取数）
+        private bool dNBWghvcDRl;
+        // 查询类型及其参数（ShowDetail 传入）
+        private DetailQueryType tnQWg6FA3U2;
+        private Object[] e2QWgO3Tju7;
+        // 勾选列的值，按数据源行号
+        private System.Collections.Generic.Dictionary<int, bool> h4qWgPGAngg = new System.Collections.Generic.Dictionary<int, bool>();
+
         #region 成员方法
         public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params Object[] args)
         {
             dlgGoodsOutDetail dlg = new dlgGoodsOutDetail();
             dlg.ShowInfo(dt1, dt2, dqtType, args);
-            GlobalControl.ShowForm(SysCfg.MainForm, dlg);
+            dlg_trans_main.Instance.ShowMdiChild(dlg);
         }
 
         /// <summary>
@@ -33,7 +42,7 @@ namespace eldaVex.Report
         /// </summary>
         public dlgGoodsOutDetail()
         {
-            GlobalControl.InitForm(this);
+            DevFunc.WaitDialogShow(this);
             InitializeComponent();
             InitDateControls();
         }
@@ -44,7 +53,7 @@ namespace eldaVex.Report
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            GlobalControl.FormLoaded(this);
+            DevFunc.WaitDialogClose(this);
         }
 
         /// <summary>
@@ -52,7 +61,7 @@ namespace eldaVex.Report
         /// </summary>
         private void Init_Event(object sender, EventArgs e)
         {
-            ThisPublic.InitGridView(MrAWTY3BN8h, true, true, true, new DevExpress.XtraGrid.Columns.GridColumn[]
+            DevFunc.InitGrid(MrAWTY3BN8h, true, true, true, new DevExpress.XtraGrid.Columns.GridColumn[]
             {
                 sNDWpXYAfRR
             });
@@ -62,9 +71,9 @@ namespace eldaVex.Report
             });
             RefreshShowField();
             OpoWpWI7p05.Text = "";
-            ThisPublic.InitComboBox(GAeWTzLlwIb, 0, "");
-            ThisPublic.InitComboBoxItems(uH4Wp8wtuPy);
-            GYIWpS9YatD.SetGoodsType(0);
+            ThisPublic.InitComboSupplier(GAeWTzLlwIb, 0, "");
+            ThisPublic.InitOperatorComboInfo(uH4Wp8wtuPy);
+            GYIWpS9YatD.EditID = 0;
             foreach (InOutType type in (InOutType[])Enum.GetValues(typeof(InOutType)))
             {
                 yQjWp4Cdcsg.Properties.Items.Add((int)type, type.ToString(), CheckState.Checked, true);
@@ -78,10 +87,10 @@ namespace eldaVex.Report
             mc[5] = mvgWpOnXfen;
             mc[6] = uH4Wp8wtuPy;
             mc[7] = EY9WppgZBhj;
-            GlobalControl.SetEnterMoveNext(mc);
+            foreach (DevExpress.XtraEditors.BaseEdit edit in mc) edit.EnterMoveNextControl = true;
             InitPopMenu();
             InitHelpType();
-            ucGridPowerControl.ShowID(SQLComm.GetComControlList(), MrAWTY3BN8h, kAxWpKb7UIH, InitDetailToolTips(), ThisPublic.Get_Role_PowerFlag(PowerType.Others_ConfigureColumn), ThisPublic.Get_Role_PowerFlag(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(MrAWTY3BN8h, kAxWpKb7UIH, Name, ThisPublic.Get_Role_PowerFlag(PowerType.Others_ConfigureColumn), ThisPublic.Get_Role_PowerFlag(PowerType.Others_ConfigureColumn));
             P5ZWgslqXHR = true;
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -91,9 +100,9 @@ namespace eldaVex.Report
         /// </summary>
         private void InitHelpType()
         {
-            HelpControl.Instance.SetFormHelp(this, HelpType.出库统计);
-            HelpControl.Instance.SetHelp(J76Wp0YmR8N, HelpType.出库统计);
-            HelpControl.Instance.SetHelp(o4gWpeGXfKn, HelpType.出库统计);
+            HelpManager.Instance.Add(this, HelpType.出库统计);
+            HelpManager.Instance.AddClick(J76Wp0YmR8N, HelpType.出库统计);
+            HelpManager.Instance.AddClick(o4gWpeGXfKn, HelpType.出库统计);
             PxFWpwQtSVr.Focus();
         }
 
@@ -120,6 +129,8 @@ namespace eldaVex.Report
         /// <summary>
         /// 查询
         /// </summary>
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             if (!P5ZWgslqXHR)
@@ -130,8 +141,8 @@ namespace eldaVex.Report
             if (this.PklWT3cG6No.DataSource == null)
             {
                 this.MrAWTY3BN8h.SortInfo.Add(new GridColumnSortInfo(rn9WTxm2E0M, DevExpress.Data.ColumnSortOrder.Descending));
-                Misc.InitConnection();
-                dgsCollect = (DevExpress.Xpo.XPServerCollectionSource)Misc.CreateXPServerCollection("");
+                DataXPO.Init();
+                dgsCollect = DataXPO.GetDataSource("GoodsOutDetail");
                 dgsCollect.AllowEdit = true;
                 this.PklWT3cG6No.Visible = true;
                 this.PklWT3cG6No.DataSource = dgsCollect;
@@ -146,11 +157,11 @@ namespace eldaVex.Report
 
             if (PxFWpwQtSVr.Text != "")
                 sWhere += String.Format(" and indate>={0} and indate<={1}",
-                    Misc.MakeSqlStr(this.dPwWpoRuIVc, 0), Misc.MakeSqlStr(this.FZiWpu4Dovt, 0));
+                    string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", this.dPwWpoRuIVc.DateTime), string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", this.FZiWpu4Dovt.DateTime));
 
             DetailQueryType dqtType = this.tnQWg6FA3U2;
             if (dqtType == DetailQueryType.dqtGoodsID)
-                sWhere += "" + e2QWgO3Tju7[0];
+                sWhere += " and goodsid=" + e2QWgO3Tju7[0];
 
             dgsCollect.FixedFilterString = sWhere;
             if (dNBWghvcDRl)
@@ -160,7 +171,7 @@ namespace eldaVex.Report
             }
             dgsCollect.Session.DropIdentityMap();
             dgsCollect.Reload();
-            SysCfg.RefreshStatus();
+            ThisPublic.RefreshStatus();
         }
 
         #region unboundCol
@@ -192,11 +203,6 @@ namespace eldaVex.Report
                 h4qWgPGAngg.Add(e.ListSourceRowIndex, (bool)e.Value);
         }
 
-        private String InitDetailToolTips()
-        {
-            String vToolTipsString = SQLComm.GetCaption("com_ts");
-            return vToolTipsString;
-        }
         #endregion
 
         /// <summary>
@@ -216,7 +222,7 @@ namespace eldaVex.Report
             PxFWpwQtSVr.Properties.Items.Add("");
             PxFWpwQtSVr.Properties.Items.Add("");
             PxFWpwQtSVr.Properties.Items.Add("");
-            PxFWpwQtSVr.SelectedIndexChanged += new EventHandler(xpSWTZNpQ8e);
+            PxFWpwQtSVr.SelectedIndexChanged += new EventHandler(FilterItem_SelectedIndexChanged);
             PxFWpwQtSVr.SelectedIndex = 1;
         }
 

@@ -90,7 +90,7 @@ namespace eldaVex.Report
             // even if it was off before.
             this.P5ZWgslqXHR = false;
 
-            GYIWpS9YatD.GoodsTypeId = 0;
+            GYIWpS9YatD.EditID = 0;
             OpoWpWI7p05.Text = "";
             GAeWTzLlwIb.Text = "";
             l4bWpPPcEAS.Text = "";
@@ -119,7 +119,7 @@ namespace eldaVex.Report
                 iId = (int)oRow.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
             }
 
-            Program.MainForm.ViewGoodsOut(iId);
+            dlg_trans_main.Instance.商品出库(iId);
         }
 
         private void menuEdit_Click(object sender, EventArgs e)
@@ -135,16 +135,16 @@ namespace eldaVex.Report
 
             // Editing needs both a focused row and the right. Otherwise the method does nothing,
             // with no message.
-            if (Program.MainForm.HasRight)
+            if (dlg_trans_main.Instance.CanUse())
             {
                 iId = (int)oRow.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
-                Program.MainForm.EditGoodsOut(iId);
+                dlg_trans_main.Instance.修改出库(iId);
             }
         }
 
         private void menuNew_Click(object sender, EventArgs e)
         {
-            Program.MainForm.NewGoodsOut();
+            dlg_trans_main.Instance.商品出库(0);
         }
 
         private void menuDelete_Click(object sender, EventArgs e)
@@ -159,12 +159,12 @@ namespace eldaVex.Report
                 return;
             }
 
-            if (!Program.MainForm.HasRight)
+            if (!dlg_trans_main.Instance.CanUse())
             {
                 return;
             }
 
-            if (!MsgBox.Confirm(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(243410)))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(243410)))
             {
                 return;
             }
@@ -182,30 +182,30 @@ namespace eldaVex.Report
                 }
             }
 
-            Program.WaitForm.ShowWait();
+            ZalneNex.Dev.DevFunc.WaitDialogShow(this);
             // The wait form is hidden on both the failure and the success path before any message
             // box is shown.
             if (!eldaVex.Data.DataCRUD.DeleteGoodsOut(oIds.ToArray()))
             {
-                Program.WaitForm.HideWait();
+                ZalneNex.Dev.DevFunc.WaitDialogClose(this);
                 XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10096));
                 return;
             }
 
-            Program.WaitForm.HideWait();
+            ZalneNex.Dev.DevFunc.WaitDialogClose(this);
             // The list is refreshed only after a successful delete.
-            Program.MainForm.RefreshGoodsOut();
+            dlg_trans_main.Instance.RefreshAllForm();
             XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10082));
         }
 
         public void Print(bool bPreview)
         {
-            GridPrinter.Print(PklWT3cG6No, this.Text);
+            eldaVex.Data.ThisPublic.Print(PklWT3cG6No, this.Text);
         }
 
         public void Export()
         {
-            GridPrinter.Export(PklWT3cG6No, this.Text);
+            eldaVex.Data.ThisPublic.Export(PklWT3cG6No, this.Text);
         }
 
         private void menuPrint_Click(object sender, EventArgs e)
@@ -238,7 +238,7 @@ namespace eldaVex.Report
         {
             string sIds;
 
-            if (!Program.MainForm.HasRight)
+            if (!dlg_trans_main.Instance.CanUse())
             {
                 return;
             }
@@ -262,7 +262,7 @@ namespace eldaVex.Report
             // This drops the first character, which the format places before every id, so the
             // joined list does not start with a separator.
             sIds = sIds.Substring(1);
-            ReportPrinter.PrintGoodsOut(sIds);
+            eldaVex.Data.ThisPublic.Print(PklWT3cG6No, this.Text);
         }
 
         private void TriggerQuery(object sender, EventArgs e)

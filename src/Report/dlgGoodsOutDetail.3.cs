@@ -27,8 +27,8 @@ namespace eldaVex.Report
 				return;
 			// A goods type ID of zero clears the column filter. Any other ID sets a filter built
 			// from the prefix string and GetGoodsTypeFilter.
-			if (GetGoodsTypeID(GYIWpS9YatD) != 0)
-				MrAWTY3BN8h.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)].FilterInfo = new ColumnFilterInfo(string.Concat(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(220744), GetGoodsTypeFilter(GYIWpS9YatD)));
+			if (GYIWpS9YatD.ID != 0)
+				MrAWTY3BN8h.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)].FilterInfo = new ColumnFilterInfo(string.Concat(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(220744), GYIWpS9YatD.GetChildIDs()));
 			else
 				MrAWTY3BN8h.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)].ClearFilter();
 		}
@@ -38,7 +38,7 @@ namespace eldaVex.Report
 			if (!P5ZWgslqXHR)
 				return;
 			string field = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998);
-			SetGridViewFilterCriteria(MrAWTY3BN8h, l4bWpPPcEAS, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998) });
+			DevGrid.SetFilterInfo(MrAWTY3BN8h, l4bWpPPcEAS, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998) });
 		}
 
 		private void OnFilterByGoodsName(object sender, EventArgs e)
@@ -46,7 +46,7 @@ namespace eldaVex.Report
 			if (!P5ZWgslqXHR)
 				return;
 			string field = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378);
-			SetGridViewFilterCriteria(MrAWTY3BN8h, OpoWpWI7p05, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378) });
+			DevGrid.SetFilterInfo(MrAWTY3BN8h, OpoWpWI7p05, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378) });
 		}
 
 		private void OnFilterByUnitName(object sender, EventArgs e)
@@ -54,7 +54,7 @@ namespace eldaVex.Report
 			if (!P5ZWgslqXHR)
 				return;
 			string field = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(57424);
-			SetGridViewFilterCriteria(MrAWTY3BN8h, GAeWTzLlwIb, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(57424) });
+			DevGrid.SetFilterInfo(MrAWTY3BN8h, GAeWTzLlwIb, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(57424) });
 		}
 
 		private void OnFilterByType(object sender, EventArgs e)
@@ -85,7 +85,7 @@ namespace eldaVex.Report
 			if (!P5ZWgslqXHR)
 				return;
 			string field = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(27016);
-			SetGridViewFilterCriteria(MrAWTY3BN8h, gcmWpnJyXxt, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(27016) });
+			DevGrid.SetFilterInfo(MrAWTY3BN8h, gcmWpnJyXxt, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(27016) });
 		}
 
 		private void OnFilterByDescribe(object sender, EventArgs e)
@@ -95,7 +95,7 @@ namespace eldaVex.Report
 			string field = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18240);
 			// Two field names are passed here, while every other handler passes only its own
 			// field.
-			SetGridViewFilterCriteria(MrAWTY3BN8h, TcKWp6EXGnD, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18240), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(168912) });
+			DevGrid.SetFilterInfo(MrAWTY3BN8h, TcKWp6EXGnD, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18240), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(168912) });
 		}
 
 		private void OnFilterByPrice(object sender, EventArgs e)
@@ -103,7 +103,7 @@ namespace eldaVex.Report
 			if (!P5ZWgslqXHR)
 				return;
 			string field = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26284);
-			SetGridViewFilterCriteria(MrAWTY3BN8h, mvgWpOnXfen, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26284) });
+			DevGrid.SetFilterInfo(MrAWTY3BN8h, mvgWpOnXfen, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26284) });
 		}
 
 		private void OnFilterByEnable(object sender, EventArgs e)
@@ -111,7 +111,7 @@ namespace eldaVex.Report
 			if (!P5ZWgslqXHR)
 				return;
 			string field = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464);
-			SetGridViewFilterCriteria(MrAWTY3BN8h, EY9WppgZBhj, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464) });
+			DevGrid.SetFilterInfo(MrAWTY3BN8h, EY9WppgZBhj, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464) });
 		}
 
 		private void OnFilterByUsedID(object sender, EventArgs e)
@@ -119,7 +119,7 @@ namespace eldaVex.Report
 			if (!P5ZWgslqXHR)
 				return;
 			string field = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162);
-			SetGridViewFilterCriteria(MrAWTY3BN8h, uH4Wp8wtuPy, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) });
+			DevGrid.SetFilterInfo(MrAWTY3BN8h, uH4Wp8wtuPy, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) });
 		}
 
     }
