@@ -202,7 +202,7 @@ namespace eldaVex.Report
                 return;
 
             szSql = "";
-            szWhere = string.Format("", ZalneNex.Dev.DevDateEdit.FormatBetweenDate3(dteStart, dteEnd));
+            szWhere = string.Format("", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dteStart, dteEnd));
             if (cboCounterGroup.Text.Trim() != "")
                 szWhere += string.Format("", SqlText(cboCounterGroup.Text.Trim()));
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using DevExpress.XtraPrinting;
-using eldaVex.Report.PrintClasses;
 
 namespace eldaVex.Report
 {

@@ -196,6 +196,8 @@ namespace eldaVex.Report
 			eldaVex.Data.ThisPublic.InitComboBox(this.cmbType);
 		}
 		
+		void ZalneNex.Interface.IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
+
 		public void RefreshTheData(object sender, System.EventArgs e)
 		{
 			if (!this.isLoaded)

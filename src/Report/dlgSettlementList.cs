@@ -12,15 +12,11 @@ using ZalneNex.Dev;
 using DevExpress.XtraGrid.Columns;
 using ZalneNex.Interface;
 using eldaVex.Data;
-using ZalneNex.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using eldaVex.svc;
-using eldaVex.Entity;
 using DevExpress.Data.Filtering;
-using ZalneNex.Report;
 
 namespace eldaVex.Report
 {

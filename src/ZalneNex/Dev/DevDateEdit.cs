@@ -88,6 +88,12 @@ namespace ZalneNex.Dev
             InitDateTime(edit, DateTime.Now);
         }
 
+        /// <summary>SQL 的 BETWEEN 两端，只到日："'起' AND '止'"</summary>
+        public static string FormatBetweenDate(DateTime dtFrom, DateTime dtTo)
+        {
+            return string.Format("'{0:yyyy-MM-dd}' AND '{1:yyyy-MM-dd}'", dtFrom, dtTo);
+        }
+
         /// <summary>SQL 的 BETWEEN 两端："'起' AND '止'"</summary>
         public static string FormatBetweenDateTime(DateEdit dtFrom, DateEdit dtTo)
         {
