@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using eldaVex.Database;
 using eldaVex.Basic;
 using eldaVex.Data;
 using ZalneNex.Interface;
 using ZalneNex.Utility;
 using ZalneNex.Dev;
-using eldaVex.DataAdapter;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Xpo;
 using ZalneNex.Dev.Temp;
@@ -30,6 +28,14 @@ namespace eldaVex.Report
 {
     public partial class dlgPosDetail : XtraForm, IRefresh, IPrint, IExport
     {
+        // 窗口加载完成（为 false 时过滤和刷新不执行）
+        private bool itwWGi8IvQ9;
+        // 数据源刚绑定（第一次刷新不再重新取数）
+        private bool akbWGH6lRpb;
+        // 查询类型及其参数（ShowDetail 传入）
+        private eldaVex.Data.DetailQueryType INuWGEfpdw6;
+        private object[] OjHWG9GOkR6;
+
         /// <summary>
         /// Opens the form as a child of the main form with the query conditions already set.
         /// </summary>
@@ -39,26 +45,26 @@ namespace eldaVex.Report
             f = new dlgPosDetail();
 
             //传递查询条件
-            f.SetCondition(dt1, dt2, dqtType, args);
-            ThisPublic.ShowChildForm(SysCfg.MainForm, f);
+            f.SetQuery(dt1, dt2, dqtType, args);
+            dlg_trans_main.Instance.ShowMdiChild(f);
         }
 
         public dlgPosDetail()
         {
             // Form parameters are loaded before the controls are created.
-            ThisPublic.LoadFormParams(this);
+            DevFunc.WaitDialogShow(this);
             //装入窗体类型参数结束
 
             InitializeComponent();
 
             //启动事件监控
-            InitEvents();
+            InitQueryPeriod();
         }
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
             //加载界面元素
-            ThisPublic.LoadTheUi(this);
+            DevFunc.WaitDialogClose(this);
         }
         private void dlgPosDetail_Load(object sender, EventArgs e)
         {
@@ -67,27 +73,27 @@ namespace eldaVex.Report
             InitPopMenu();
 
             //设置查询商品类型列表显示方式
-            ThisPublic.InitGoodsTypeCombo(jQGWtn1Q109);
+            ThisPublic.InitComboBasicData(jQGWtn1Q109, "GoodsType");
 
             //绑定类型名称下拉列表
-            ThisPublic.BindTypeNameList(yRfWG1XtU06, 0, "");
+            ThisPublic.InitComboSupplier(yRfWG1XtU06, 0, "");
 
             vfbWGgDXuPD.Text = "";
-            UJ6WGwW1PYw.SelectedTypeID = 0;
+            UJ6WGwW1PYw.EditID = 0;
 
             DevExpress.XtraEditors.BaseEdit[] queryEdits = new DevExpress.XtraEditors.BaseEdit[] { jQGWtn1Q109, mx2WtDeOhST, wDLWGhkfZnb, yRfWG1XtU06, LsEWGOJCqyA, v1yWGKU5USs, RO9WGJ5ejuJ, vfbWGgDXuPD };
 
             //设置查询界面控件为禁用不能修改属性
-            ThisPublic.SetEditsReadOnly(queryEdits);
+            foreach (DevExpress.XtraEditors.BaseEdit edit in queryEdits) edit.EnterMoveNextControl = true;
 
             // Columns are set up after the grid view is prepared and the draw handler is attached,
             // and before the column menu is loaded, since that menu works from these columns.
-            ThisPublic.InitGridView(WiyWtUfOMpd, true, true, true, new DevExpress.XtraGrid.Columns.GridColumn[0]);
+            DevFunc.InitGrid(WiyWtUfOMpd, true, true, true, new DevExpress.XtraGrid.Columns.GridColumn[0]);
             WiyWtUfOMpd.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
             InitGridColumns();
 
             //装入表格右键菜单列显示
-            ThisPublic.LoadGridColumnMenu(SysCfg.GetUserID(), WiyWtUfOMpd, NK7WtFUjPHl, this.Name, SysCfg.HasPower(PowerType.Others_ConfigureColumn), SysCfg.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(WiyWtUfOMpd, NK7WtFUjPHl, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             //装入表格右键菜单列显示结束
 
             itwWGi8IvQ9 = true;
@@ -177,11 +183,13 @@ namespace eldaVex.Report
         {
             HelpType helpType = HelpType.销售明细;
             Form owner = this;
-            DlgQueryCondition.SetFormHelp(DlgQueryCondition.GetHelpProvider(), owner, helpType);
+            HelpManager.Instance.Add(owner, helpType);
 
             ComboBoxEdit comb = HaRWGtkW5Gg;
-            DlgQueryCondition.InitDateRangeCombo(comb);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(comb);
         }
+
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
 
         public void RefreshTheData(object _o, EventArgs _e)
         {
@@ -189,15 +197,15 @@ namespace eldaVex.Report
             if (!itwWGi8IvQ9)
                 return;
 
-            ThisPublic.PrepareGridView(WiyWtUfOMpd);
+            DevGrid.BeginRefresh(WiyWtUfOMpd);
             // Building the source, its default sort and the XPO session happens only once, when
             // the grid has no data source yet. Later refreshes reuse the same source and only
             // replace its filter.
             if (T7EWtgd7Vns.DataSource == null)
             {
                 WiyWtUfOMpd.SortInfo.Add(new DevExpress.XtraGrid.Columns.GridColumnSortInfo(LsjWt5LdPeo, DevExpress.Data.ColumnSortOrder.Descending));
-                ThisPublic.InitXpoSession();
-                XPServerCollectionSource newSource = (XPServerCollectionSource)ThisPublic.CreateServerSource("");
+                DataXPO.Init();
+                XPServerCollectionSource newSource = DataXPO.GetDataSource("SaleDetail");
                 T7EWtgd7Vns.UseEmbeddedNavigator = true;
                 T7EWtgd7Vns.DataSource = newSource;
                 akbWGH6lRpb = true;
@@ -216,18 +224,20 @@ namespace eldaVex.Report
             // range leaves dates unfiltered.
             if (HaRWGtkW5Gg.Text != "")
             {
-                criteria = ThisPublic.AddCriteria(criteria, String.Format("(sys_bsound={0} and BsNoData ={1})", ThisPublic.GetDateValue(gBiWGVVsJKd, 0), ThisPublic.GetDateValue(pyaWGGrQAwo, 0)));
+                criteria = ThisPublic.AddCriteria(criteria, String.Format("(OperateDate >= '{0:yyyy-MM-dd HH:mm:ss}' and OperateDate <= '{1:yyyy-MM-dd HH:mm:ss}')", gBiWGVVsJKd.DateTime, pyaWGGrQAwo.DateTime));
             }
             switch (INuWGEfpdw6)
             {
                 case eldaVex.Data.DetailQueryType.dqtPosID:
-                    criteria = ThisPublic.AddCriteria(criteria, string.Format("POSID like '%POSID%'", OjHWG9GOkR6[0]));
+                case eldaVex.Data.DetailQueryType.Sales:
+                case eldaVex.Data.DetailQueryType.Detail:
+                    criteria = ThisPublic.AddCriteria(criteria, string.Format("POSID = {0}", OjHWG9GOkR6[0]));
                     break;
                 case eldaVex.Data.DetailQueryType.dqtGoodsID:
-                    criteria = ThisPublic.AddCriteria(criteria, string.Format("Goods_SYSID like '%Goods_SYSID%'", OjHWG9GOkR6[0]));
+                    criteria = ThisPublic.AddCriteria(criteria, string.Format("GoodsID = {0}", OjHWG9GOkR6[0]));
                     break;
                 case eldaVex.Data.DetailQueryType.dqtGoodsType:
-                    criteria = ThisPublic.AddCriteria(criteria, string.Format("GoodsTypeID like '%GoodsTypeID%'", OjHWG9GOkR6[0]));
+                    criteria = ThisPublic.AddCriteria(criteria, string.Format("GoodsTypeID = {0}", OjHWG9GOkR6[0]));
                     break;
             }
 
@@ -248,7 +258,7 @@ namespace eldaVex.Report
             // rather than from objects the session already holds.
             datasource.Session.DropIdentityMap();
             datasource.Reload();
-            ThisPublic.EndRefresh();
+            DevGrid.EndRefresh();
         }
         private string GetTimeTitle()
         {

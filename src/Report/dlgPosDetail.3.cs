@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Xpo.Metadata;
 using ZalneNex.Interface;
-using ZalneNex.Model;
 using ZalneNex.Utility;
 using eldaVex.Data;
 
@@ -168,7 +167,7 @@ namespace eldaVex.Report
                 WiyWtUfOMpd.GetRow(WiyWtUfOMpd.FocusedRowHandle) as XPDataTableObject;
             if (row == null) return;
 
-            PosModuleBase.Func.Clipboard(text);
+            ThisPublic.Copy(WiyWtUfOMpd);
         }
 
         private void OnMenuExportClick(object sender, EventArgs e)
@@ -193,7 +192,7 @@ namespace eldaVex.Report
 
         private void OnHelpClick(object sender, EventArgs e)
         {
-            UtilityClass.OpenHelpForm(PosModuleBase.Func.GetDBHelper(), this, HelpType.销售明细);
+            HelpManager.Instance.ShowHelp(this, HelpType.销售明细);
         }
 
         private void OnCustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -243,17 +242,17 @@ namespace eldaVex.Report
 
             string fieldName = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162);
             string[] fieldNames = new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) };
-            Field.FilterColumn(WiyWtUfOMpd, jQGWtn1Q109, fieldName, fieldNames);
+            ZalneNex.Dev.DevGrid.SetFilterInfo(WiyWtUfOMpd, jQGWtn1Q109, fieldName, fieldNames);
         }
 
         public void Export()
         {
-            XtraExportFile.ExportFile(this.T7EWtgd7Vns, this.Text);
+            ThisPublic.Export(this.T7EWtgd7Vns, this.Text);
         }
 
         public void Print(bool bPreview)
         {
-            XtraExportFile.NewPrintFile(this.T7EWtgd7Vns, this.Text);
+            ThisPublic.Print(this.T7EWtgd7Vns, this.Text);
         }
 
         #endregion
