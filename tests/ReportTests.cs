@@ -1,0 +1,163 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using eldaVex.Data;
+using eldaVex.Data.Model;
+using eldaVex.Report;
+using Xunit;
+
+namespace eldaVex.Tests
+{
+    /// <summary>The Report dialogs, opened as the main window opens them, over documents made here, against the SQL Server stand-in.</summary>
+    public class ReportTests : IClassFixture<SqlServerFixture>
+    {
+        public ReportTests(SqlServerFixture server)
+        {
+            SysCfg.m_SQLInstance = "127.0.0.1";
+            SysCfg.m_SQLPort = server.Port;
+            SysCfg.m_SQLConnType = 1;
+            SysCfg.m_SQLUser = SqlServerFixture.User;
+            SysCfg.m_SQLPswd = SqlServerFixture.Password;
+            SysCfg.m_SQLDbName = "Report" + Guid.NewGuid().ToString("N");
+            SysCfg.m_bConnected = true;
+            Assert.True(DataMgrSql.Instance.OpenDb());
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            SysCfg.m_nLoginLocationID = 1;
+        }
+
+        private static T Ctl<T>(Form form, string strName)
+        {
+            return (T)form.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        // The rows the grid shows after its filter.
+        private static DataRow[] Shown(Form form, string strGrid)
+        {
+            return ((DataTable)Ctl<GridControl>(form, strGrid).DataSource).DefaultView.Cast<DataRowView>().Select(v => v.Row).ToArray();
+        }
+
+        private static GoodsInfo GoodsIn(string strName, decimal dcCount, DateTime dtExpire, string strSupplier = "")
+        {
+            GoodsInfo g = new GoodsInfo { GoodsNo = strName, Barcode = strName, Name = strName, WarehouseID = 1, GoodsInCount = dcCount, GoodsPrice = 2, GoodsInMoney = 2 * dcCount, RetailPrice = 3, ExpirationDate = dtExpire, SupplierName = strSupplier };
+            Assert.Equal(1, DataCRUD.SaveGoodsIn(g));
+            return g;
+        }
+
+        // A sale of the given goods, as the till saves it (one detail line per goods).
+        private static int Sale(params Tuple<GoodsInfo, decimal, decimal>[] lines)
+        {
+            DataTable d = new DataTable();
+            foreach (string c in new[] { "DetailNo", "BatchNo", "Unit", "UnitRate", "BillCount", "FrontCount", "tbmCode", "Cost", "RetailMoney", "Discount", "Profit", "DetailMoney",
+                "Vat", "VatRate", "DetailProfit", "Content", "ArriveDate", "UnitName", "VatPricePre", "VatPrice", "Spec", "Barcode", "Tax", "WithTax", "RetailPrice", "DetailPrice", "RetailDiscount", "MemberPrice", "Memo" })
+                d.Columns.Add(c);
+            d.Columns.Add("GoodsID", typeof(int));
+            d.Columns.Add("Count", typeof(decimal));
+            d.Columns.Add("Price", typeof(decimal));
+            d.Columns.Add("Money", typeof(decimal));
+            decimal dcCount = 0, dcMoney = 0;
+            foreach (var l in lines)
+            {
+                DataRow r = d.NewRow();
+                r["GoodsID"] = l.Item1.GoodsID; r["Count"] = l.Item2; r["Price"] = l.Item3; r["Money"] = l.Item2 * l.Item3;
+                d.Rows.Add(r);
+                dcCount += l.Item2; dcMoney += l.Item2 * l.Item3;
+            }
+            PosInfo p = new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1,
+                RetailCount = dcCount, RetailMoney = dcMoney, Receivables = dcMoney, DataPosDetail = d, TermNo = "T1", Guide = "", Memo = "" };
+            int nID = DataCRUD.SavePosInfo(p);
+            Assert.True(nID > 0);
+            return nID;
+        }
+
+        [Fact]
+        public void ExpiryReminderListsExpiredBatches()
+        {
+            GoodsIn("奶", 3, DateTime.Today.AddDays(-2));
+            GoodsIn("面包", 4, DateTime.Today.AddDays(-1));
+            GoodsIn("米", 5, DateTime.Today.AddDays(30));
+            SysCfg.m_bUseExpirationAlarm = true;
+            Assert.True(dlgGoodsExpiration.NeedToShow());
+            using (dlgGoodsExpiration dlg = Open(new dlgGoodsExpiration()))
+            {
+                Assert.Equal(7, Shown(dlg, "gridControl").Sum(r => Convert.ToInt32(r["Quantity"])));
+                Ctl<TextEdit>(dlg, "txtGoodsName").Text = "nothing";
+                Assert.Empty(Shown(dlg, "gridControl"));
+            }
+        }
+        [Fact]
+        public void SupplierListAndItsGoodsInDetail()
+        {
+            DataCRUD.SaveSupplierInfo(new SupplierInfo { Name = "甲商行", Type = "批发", Contact = "王", Status = 1 });
+            DataCRUD.SaveSupplierInfo(new SupplierInfo { Name = "乙工厂", Type = "厂家", Contact = "李", Status = 0 });
+            using (dlgCustomerList4 dlg = Open(new dlgCustomerList4()))
+            {
+                Assert.Equal(2, Shown(dlg, "gridControl_Supplier").Length);
+                Ctl<TextEdit>(dlg, "txtSupplierName").Text = "甲";
+                Assert.Equal("甲商行", Shown(dlg, "gridControl_Supplier").Single()["SupplierName"]);
+                Ctl<TextEdit>(dlg, "txtSupplierName").Text = "nothing";
+                Assert.Empty(Shown(dlg, "gridControl_Supplier"));
+            }
+
+            // 入库统计 for one supplier, as the list's "goods-in detail" opens it
+            GoodsIn("茶", 5, DateTime.Today.AddDays(90), "甲商行");
+            GoodsIn("糖", 2, DateTime.Today.AddDays(90), "甲商行");
+            GoodsIn("盐", 9, DateTime.Today.AddDays(90), "乙工厂");
+            foreach (var c in new[] { Tuple.Create("甲商行", 2, 7m), Tuple.Create("丙", 0, 0m) })
+                using (dlgGoodsInDetail dlg = new dlgGoodsInDetail())
+                {
+                    typeof(dlgGoodsInDetail).GetMethod("SetQueryParams", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.供应商, new object[] { c.Item1 } });
+                    Open(dlg);
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "GyYCvqMMwhs");
+                    Assert.Equal(c.Item2, view.RowCount);
+                    Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "kkaCvkhcgr0"))));
+                }
+        }
+
+        [Fact]
+        public void GoodsOutStatisticsTotalsTheGoodsOut()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            GoodsInfo g = GoodsIn("酒", 10, DateTime.Today.AddDays(90));
+            foreach (decimal n in new[] { 2m, 3m })
+                Assert.Equal(1, DataCRUD.SaveGoodsOut(new GoodsInfo { GoodsID = g.GoodsID, WarehouseID = 1, Barcode = g.Barcode, GoodsOutCount = n, GoodsPrice = 2, GoodsOutMoney = 2 * n }));
+            foreach (var c in new[] { Tuple.Create(g.GoodsID, 2, 5m), Tuple.Create(g.GoodsID + 100, 0, 0m) })
+                using (dlgGoodsOutDetail dlg = new dlgGoodsOutDetail())
+                {
+                    typeof(dlgGoodsOutDetail).GetMethod("ShowInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtGoodsID, new object[] { c.Item1 } });
+                    Open(dlg);
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "MrAWTY3BN8h");
+                    Assert.Equal(c.Item2, view.RowCount);
+                    Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "GKPWTENAVHT"))));
+                }
+        }
+
+        [Fact]
+        public void SalesDetailOfOneSale()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            GoodsInfo a = GoodsIn("笔", 10, DateTime.Today.AddDays(90)), b = GoodsIn("纸", 10, DateTime.Today.AddDays(90));
+            int nSale = Sale(Tuple.Create(a, 2m, 3m), Tuple.Create(b, 1m, 5m));
+            Sale(Tuple.Create(a, 1m, 3m));
+            foreach (var c in new[] { Tuple.Create(nSale, 2, 11m), Tuple.Create(nSale + 100, 0, 0m) })
+                using (dlgPosDetail dlg = new dlgPosDetail())
+                {
+                    typeof(dlgPosDetail).GetMethod("SetQuery", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.Sales, new object[] { c.Item1 } });
+                    Open(dlg);
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "WiyWtUfOMpd");
+                    Assert.Equal(c.Item2, view.RowCount);
+                    Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "rYqWtNLLw6I"))));
+                }
+        }
+    }
+}
