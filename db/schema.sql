@@ -511,6 +511,24 @@ CREATE VIEW view_GoodsBatchs AS SELECT i.ID, i.GoodsID, i.WarehouseID AS Locatio
  t.Name AS SPCateName, g.Name AS GoodsName, i.SupplierID, i.SupplierName, g.Unit AS UnitName, g.Spec AS LevelTypeName
  FROM goodsin i LEFT JOIN hdGoods g ON g.GoodsID = i.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
 GO
+-- 入库统计（Report.dlgGoodsInDetail）：入库单明细，列名即窗口过滤和显示所用的名字
+CREATE VIEW GoodsInDetail AS SELECT i.ID, i.OperateDate, i.GoodsID, i.Barcode, g.GoodsNo AS GoodsCode, g.Name AS GoodsName, g.Name AS GoodsFullName,
+ t.Name AS GoodsClass, g.Unit, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, i.GoodsPrice AS Price, i.GoodsInCount, i.GoodsInMoney,
+ i.RetailPrice, i.ProfitRate, i.SupplierID, i.SupplierName AS OrgId, i.Operator AS UserName, i.BillTypeID AS InOutTypeId, i.WarehouseID, i.Memo
+ FROM goodsin i LEFT JOIN hdGoods g ON g.GoodsID = i.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
+GO
+-- 出库统计（Report.dlgGoodsOutDetail）：出库单明细，条件里用的 locationid、indate、goodsid 即这里的列
+CREATE VIEW GoodsOutDetail AS SELECT o.ID, o.OperateDate AS InDate, o.WarehouseID AS LocationID, o.GoodsID, o.Barcode, g.GoodsNo, g.Name AS GoodsName,
+ t.Name AS GoodsClass, g.Unit, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, o.GoodsPrice, o.GoodsOutCount, o.GoodsOutMoney,
+ o.RetailPrice, o.ProfitRate, o.Operator, o.Memo
+ FROM goodsout o LEFT JOIN hdGoods g ON g.GoodsID = o.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
+GO
+-- 销售明细（Report.dlgPosDetail）：销售单明细带单头，条件里用的 Location_ID、OperateDate、POSID、GoodsID、GoodsTypeID 即这里的列
+CREATE VIEW SaleDetail AS SELECT d.ID, d.BillID AS POSID, h.FlowNo, h.OperateDate, h.WarehouseID AS Location_ID, h.Operator, h.Guide, h.MemberID,
+ d.GoodsID, g.GoodsNo, g.Name AS GoodsName, g.GoodsType AS GoodsTypeID, t.Name AS GoodsClass, d.Barcode, d.Unit, d.Count, d.Price, d.Money, d.Cost,
+ d.Profit, d.DetailProfit, d.VatRate, d.Tax, d.WithTax, d.VatPrice, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, d.State
+ FROM DataPosDetail d JOIN DataPosInfo h ON h.ID = d.BillID LEFT JOIN hdGoods g ON g.GoodsID = d.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
+GO
 CREATE TABLE SCSysConfigs (
  ID int IDENTITY(1,1) PRIMARY KEY, ExpirationDaysAlarm int NOT NULL DEFAULT 0
 )

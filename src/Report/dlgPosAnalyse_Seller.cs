@@ -187,6 +187,8 @@ namespace eldaVex.Report
             return szValue == null ? "" : szValue.Replace("'", "''");
         }
 
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             string szSql;
@@ -200,7 +202,7 @@ namespace eldaVex.Report
                 return;
 
             szSql = "";
-            szWhere = string.Format("", ZalneNex.Dev.DevDateEdit.FormatBetweenDate3(dteStart, dteEnd));
+            szWhere = string.Format("", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dteStart, dteEnd));
             if (cboCounterGroup.Text.Trim() != "")
                 szWhere += string.Format("", SqlText(cboCounterGroup.Text.Trim()));
 
