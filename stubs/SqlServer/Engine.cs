@@ -780,7 +780,8 @@ namespace SqlServerStandIn
             if (seed != null) return Q(d[0].S) + " INTEGER PRIMARY KEY AUTOINCREMENT " + string.Join(" ", rest);
             var isText = type.Contains("char") || type.Contains("text") || type == "sysname";
             var isDate = type.StartsWith("date") || type == "smalldatetime";
-            return Q(d[0].S) + " " + type + (isText ? " COLLATE NOCASE " : isDate ? " COLLATE TSQLDATE " : " ") + string.Join(" ", rest);
+            // A date column keeps text affinity ("datetime text"), so '20261213' stays the text the client wrote.
+            return Q(d[0].S) + " " + type + (isText ? " COLLATE NOCASE " : isDate ? " text COLLATE TSQLDATE " : " ") + string.Join(" ", rest);
         }
 
         // ---- BACKUP / RESTORE / DBCC ----
