@@ -163,5 +163,14 @@ namespace eldaVex.Tests
             Assert.True(DataCRUD.SaveCashierInfo(c) > 0);
             Assert.Equal(300m, DataCRUD.GetCashierInfo(1, "admin").CashIn_Amount);
         }
+        [Fact]
+        public void SalePaymentsChanged()
+        {
+            DataMgrSql.Instance.ExecuteNonQuery("insert into tSalePay(SaleID,PayType,Amount,Given,Change,Memo) values(5,1,10,20,10,'')");
+            DataTable pays = DataCRUD.GetSalePays(5);
+            pays.Rows[0]["Amount"] = 8m;
+            Assert.True(DataCRUD.ChangeSalePays(pays, 5));
+            Assert.Equal(8m, (decimal)DataCRUD.GetSalePays(5).Rows.Cast<DataRow>().Single()["Amount"]);
+        }
     }
 }

@@ -216,6 +216,54 @@ namespace eldaVex.Data
             return DataMgrSql.Instance.ExecuteNonQuery("update TCustomerInfo set CurrentDebt=0 where ID=@ID", new[] { new SqlParameter("@ID", nCustomerID) }) > 0;
         }
 
+        /// <summary>标记一张销售单（pos_info，同 SaveRecordTag）；nSaleID 为 0 时清除所有销售单的标记</summary>
+        public static bool SetTag(int nSaleID)
+        {
+            if (nSaleID == 0)
+                return DataMgrSql.Instance.ExecuteNonQuery("update pos_info set Tag=0 where Tag<>0", new SqlParameter[0]) > 0;
+            return DataMgrSql.Instance.ExecuteNonQuery("update pos_info set Tag=1 where ID=@ID", new[] { new SqlParameter("@ID", nSaleID) }) > 0;
+        }
+
+        /// <summary>以 pays（GetSalePays 的行：PayType、Amount、Given、Change、Memo）替换销售单的付款明细</summary>
+        public static bool ChangeSalePays(DataTable pays, int nSaleID)
+        {
+            string strSql = "delete from tSalePay where SaleID=@SaleID;";
+            var pars = new System.Collections.Generic.List<SqlParameter> { new SqlParameter("@SaleID", nSaleID) };
+            for (int i = 0; i < pays.Rows.Count; i++)
+            {
+                DataRow dr = pays.Rows[i];
+                strSql += string.Format("insert into tSalePay(SaleID,PayType,Amount,Given,Change,Memo) values(@SaleID,@PayType{0},@Amount{0},@Given{0},@Change{0},@Memo{0});", i);
+                pars.Add(new SqlParameter("@PayType" + i, dr["PayType"]));
+                pars.Add(new SqlParameter("@Amount" + i, dr["Amount"]));
+                pars.Add(new SqlParameter("@Given" + i, dr["Given"]));
+                pars.Add(new SqlParameter("@Change" + i, dr["Change"]));
+                pars.Add(new SqlParameter("@Memo" + i, dr["Memo"]));
+            }
+            return DataMgrSql.Instance.ExecuteNonQuery(strSql, pars.ToArray()) > 0;
+        }
+
+        /// <summary>仓库货品（GetWarehouseGoods）中编码、条码与 strText 相同（Exact）或编码、条码、名称、助记码含 strText 的行；strText 为空时全部</summary>
+        public static DataRow[] QueryGoodsInfoEx(int nWarehouseID, int nQueryType, string strText)
+        {
+            string strSql = "select * from GetWarehouseGoods where WarehouseID=@WarehouseID";
+            if (!string.IsNullOrEmpty(strText))
+                strSql += nQueryType == (int)DataQuery.QueryType.Exact ? " and (GoodsNo=@Text or Barcode=@Text)"
+                    : " and (GoodsNo like @Like or Barcode like @Like or Name like @Like or JP like @Like)";
+            return DataMgrSql.Instance.ExecuteForTable(strSql, new[] { new SqlParameter("@WarehouseID", nWarehouseID),
+                new SqlParameter("@Text", strText ?? ""), new SqlParameter("@Like", "%" + strText + "%") }).Select();
+        }
+
+        /// <summary>
+        /// 盘点扫描的货品：按编码或条码精确查找；nType 为 1（盘入）时找不到再按称重条码的货号找。找不到或不止一个时为 null
+        /// </summary>
+        public static object GetGoodsInfoByStocktackID(int nWarehouseID, int nType, string strGoodsNo)
+        {
+            GoodsInfo info = GetGoodsInfo(nWarehouseID, (int)DataQuery.QueryType.Exact, strGoodsNo);
+            if (info == null && nType == 1 && GetScaleBarNo(strGoodsNo) != "")
+                info = GetGoodsInfo(nWarehouseID, (int)DataQuery.QueryType.Exact, GetScaleBarNo(strGoodsNo));
+            return info != null && info.ReturnCount == 0 ? info : null;
+        }
+
         private static void Apd(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
         private static void SqlParameterCreate(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
         private static void SetCommonField(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
