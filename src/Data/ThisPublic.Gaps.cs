@@ -1,5 +1,11 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using ZalneNex.Dev;
 using eldaVex.SysManage;
 
 namespace eldaVex.Data
@@ -61,5 +67,47 @@ namespace eldaVex.Data
 
         /// <summary>按类型备份数据库</summary>
         public static bool AutoBackup(BackupType btType) { return dlgBackup.BackupDb(btType); }
+
+        /// <summary>列表的外观：隔行颜色、分组栏、自动筛选行；colMoney 中的列按收银金额的小数位显示</summary>
+        public static void InitGridView(GridView view, bool bEvenRow, bool bGroupPanel, bool bAutoFilter, params GridColumn[] colMoney)
+        {
+            view.OptionsView.EnableAppearanceEvenRow = bEvenRow;
+            view.OptionsView.ShowGroupPanel = bGroupPanel;
+            view.OptionsView.ShowAutoFilterRow = bAutoFilter;
+            foreach (GridColumn col in colMoney)
+            {
+                col.DisplayFormat.FormatString = "n" + (int)SysCfg.m_PosDecimalCount;
+                col.SummaryItem.DisplayFormat = "{0:n" + (int)SysCfg.m_PosDecimalCount + "}";
+            }
+        }
+
+        public static void InitGridView(GridView view, params GridColumn[] colMoney) { InitGridView(view, true, false, false, colMoney); }
+
+        /// <summary>列表重新取数后恢复当前行（DevGrid.BeginRefresh 记下的位置）</summary>
+        public static void RefreshStatus() { DevGrid.EndRefresh(); }
+
+        /// <summary>列表的列显示设置（右键菜单“显示列”，按窗体名保存）</summary>
+        public static DevColumnConfig GetLayoutConfig() { return DevColumnConfig.Instance; }
+
+        public static void InitGridLayout(DevColumnConfig config, GridView view, GridControl grid, string strKey, bool bConfigure, bool bSave)
+        {
+            config.InitGridColumnConfig(view, grid.ContextMenuStrip, strKey, bConfigure, bSave);
+        }
+
+        /// <summary>收银员（用户）下拉列表</summary>
+        public static void InitCashierList(ComboBoxEdit combo) { InitOperatorComboInfo(combo); }
+
+        /// <summary>只能从列表中选择、不能输入的下拉框</summary>
+        public static void InitComboBox(ComboBoxEdit combo) { combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor; }
+
+        /// <summary>在这些编辑框中按回车跳到下一个</summary>
+        public static void InitEnterKeyMove(params BaseEdit[] edits)
+        {
+            foreach (BaseEdit edit in edits)
+                edit.EnterMoveNextControl = true;
+        }
+
+        /// <summary>两个日期框之间的时间段（SQL 的 BETWEEN 两端）</summary>
+        public static string GetDateCondition(DateEdit dtFrom, DateEdit dtTo) { return DevDateEdit.FormatBetweenDateTime(dtFrom, dtTo); }
     }
 }
