@@ -1,3 +1,8 @@
+using System;
+using System.Net;
+using System.Text;
+using System.Threading;
+
 namespace eldaVex
 {
     /// <summary>
@@ -16,19 +21,31 @@ namespace eldaVex
         }
 
         /// <summary>
-        /// nDelay 毫秒后用浏览器打开公告页
+        /// nDelay 毫秒后在后台取公告页，取到内容就用消息窗口显示
         /// </summary>
         public static void ShowWebNotice(int nDelay, string strUrl)
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = nDelay;
-            timer.Tick += delegate
+            SynchronizationContext ui = SynchronizationContext.Current;
+            Thread thr = new Thread(delegate ()
             {
-                timer.Stop();
-                timer.Dispose();
-                ZalneNex.PublicFunc.ExecWeb(strUrl);
-            };
-            timer.Start();
+                Thread.Sleep(nDelay);
+                if (!ZalneNex.Utility.DlWeb.IsConnectNetwork())
+                    return;
+                try
+                {
+                    WebClient web = new WebClient();
+                    web.Encoding = Encoding.UTF8;
+                    string strText = web.DownloadString(strUrl).Trim();
+                    if (strText != "")
+                        ui.Post(delegate { ZalneNex.Msg.dlgMsg.Show("公告", strText, null); }, null);
+                }
+                catch (Exception ex)
+                {
+                    ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), strUrl);
+                }
+            });
+            thr.IsBackground = true;
+            thr.Start();
         }
     }
 }
