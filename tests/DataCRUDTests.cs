@@ -172,5 +172,31 @@ namespace eldaVex.Tests
             Assert.True(DataCRUD.ChangeSalePays(pays, 5));
             Assert.Equal(8m, (decimal)DataCRUD.GetSalePays(5).Rows.Cast<DataRow>().Single()["Amount"]);
         }
+        [Fact]
+        public void RegisterSaleSavedReadsBack()
+        {
+            DataTable lines = new DataTable(), pays = new DataTable();
+            foreach (string c in new[] { "Quantity", "Price", "Discount", "SubTotal", "TaxRate", "TaxAmount", "Cost" }) lines.Columns.Add(c, typeof(decimal));
+            foreach (string c in new[] { "ID", "GoodsName", "Unit", "TaxType" }) lines.Columns.Add(c);
+            foreach (string c in new[] { "Amount", "Given", "Change" }) pays.Columns.Add(c, typeof(decimal));
+            pays.Columns.Add("PayType"); pays.Columns.Add("Memo");
+            pays.Rows.Add(15m, 20m, 5m, 1, "");
+            SaleInfo s = new SaleInfo { Operator = "admin", LocationID = 1, Total = 15, ProductDetail = lines, PayDetail = pays };
+            int nID = DataCRUD.SaveSaleInfo(s);
+            Assert.True(nID > 0);
+            Assert.Equal(15m, DataCRUD.GetSaleInfo(nID).Total);
+        }
+
+        [Fact]
+        public void CategoryAndProductSavedReadBack()
+        {
+            int nCat = DataCRUD.SaveCategory(new CategoryInfo { Name = "饮料", ParentName = "", FullName = "饮料" });
+            Assert.Equal("饮料", DataCRUD.GetCategoryInfo(nCat).Name);
+            ProductInfo p = new ProductInfo { Name = "可乐", Barcode = "6900009", Memo = "冰", CategoryID = nCat, SellPrice = 3, IncludeCagegory = 1, ImageModified = true };
+            Assert.True(DataCRUD.SaveProductInfo(p) > 0);
+            ProductInfo r = DataCRUD.GetProductInfo(p.ID);
+            Assert.Equal("冰", r.Memo);
+            Assert.Equal(1, r.IncludeCagegory);
+        }
     }
 }

@@ -227,13 +227,11 @@ namespace eldaVex.Data
         #endregion
 
         #region 新增商品
-        public static int SaveProductInfo(Model.ProductInfo info)
+        /// <summary>产品保存时写入的值：放进 DbFunc 的参数表，并返回这些参数</summary>
+        private static object PrepareProductValue(object oInfo)
         {
-            string strSql = "";
-            int nID = 0;
-
+            Model.ProductInfo info = (Model.ProductInfo)oInfo;
             ZalneNex.Db.DbFunc.SqlParameterInit();
-
             ZalneNex.Db.DbFunc.SqlParameterAdd("@ID", info.ID);
             ZalneNex.Db.DbFunc.SqlParameterAdd("@name", info.Name);
             ZalneNex.Db.DbFunc.SqlParameterAdd("@reference", info.Reference);
@@ -258,6 +256,15 @@ namespace eldaVex.Data
             ZalneNex.Db.DbFunc.SqlParameterAdd("@maximum", info.Maximum);
             ZalneNex.Db.DbFunc.SqlParameterAdd("@onsale", info.OnSale);
             ZalneNex.Db.DbFunc.SqlParameterAdd("@serviceItem", info.ServiceItem);
+            return ZalneNex.Db.DbFunc.SqlParameterArray();
+        }
+
+        public static int SaveProductInfo(Model.ProductInfo info)
+        {
+            string strSql = "";
+            int nID = 0;
+
+            PrepareProductValue(info);
 
             string strFields = "";
             string strValues = "";

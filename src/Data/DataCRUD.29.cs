@@ -113,13 +113,10 @@ namespace eldaVex.Data
         }
 
         #region [ Category ]
-        public static int SaveCategory(CategoryInfo info)
+        /// <summary>类别保存时写入的值：放进 DbFunc 的参数表，并返回这些参数</summary>
+        private static object PrepareCategoryValue(object oInfo)
         {
-            int nRet = 0;
-            string strSql = "";
-            string strFieldList = "";
-            string strValueList = "";
-            string strSetList = "";
+            CategoryInfo info = (CategoryInfo)oInfo;
             DbFunc.SqlParameterInit();
             Apd("Name", info.Name);
             Apd("ParentID", info.ParentID);
@@ -128,6 +125,17 @@ namespace eldaVex.Data
             Apd("InCatalogue", info.InCatalogue);
             Apd("FullName", info.FullName);
             Apd("ID", info.ID);
+            return DbFunc.GetSqlParameters();
+        }
+
+        public static int SaveCategory(CategoryInfo info)
+        {
+            int nRet = 0;
+            string strSql = "";
+            string strFieldList = "";
+            string strValueList = "";
+            string strSetList = "";
+            PrepareCategoryValue(info);
             DbFunc.SqlParameterSql(ref strFieldList, ref strValueList, ref strSetList, new string[] { "ID" });
             strSql = string.Format(
                 "if @ID=0 begin insert into Category({0}) values({1}); select cast(SCOPE_IDENTITY() as int) end" +

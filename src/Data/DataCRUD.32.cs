@@ -88,6 +88,30 @@ namespace eldaVex.Data
             return nRet + 1;
         }
 
+        /// <summary>销售单保存时写入的单头值：放进 DbFunc 的参数表，并返回这些参数</summary>
+        private static object PrepareSaleValue(object oInfo)
+        {
+            SaleInfo info = (SaleInfo)oInfo;
+            ZalneNex.Db.DbFunc.SqlParameterInit();
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("ID", info.ID);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("Ticket", info.Ticket);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("SerialNo", info.SerialNo);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("OperateDate", info.OperateDate);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("Operator", info.Operator);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("SaleCount", info.SaleCount);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("SubTotal", info.SubTotal);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("Taxes", info.Taxes);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("Total", info.Total);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("LocationID", info.LocationID);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("Given", info.Given);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("Debt", info.Debt);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("CustomerID", info.CustomerID);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("Type", info.Type);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("TerminalNo", info.TerminalNo);
+            ZalneNex.Db.DbFunc.SqlParameterSetValue("TerminalName", info.TerminalName);
+            return ZalneNex.Db.DbFunc.SqlParameterArray();
+        }
+
         /// <summary>
         /// 保存销售单数据
         /// </summary>
@@ -111,23 +135,7 @@ namespace eldaVex.Data
 
             // The shared parameter list is reset first so values from an earlier call are not sent
             // with this one.
-            ZalneNex.Db.DbFunc.SqlParameterInit();
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("ID", info.ID);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("Ticket", info.Ticket);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("SerialNo", info.SerialNo);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("OperateDate", info.OperateDate);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("Operator", info.Operator);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("SaleCount", info.SaleCount);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("SubTotal", info.SubTotal);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("Taxes", info.Taxes);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("Total", info.Total);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("LocationID", info.LocationID);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("Given", info.Given);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("Debt", info.Debt);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("CustomerID", info.CustomerID);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("Type", info.Type);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("TerminalNo", info.TerminalNo);
-            ZalneNex.Db.DbFunc.SqlParameterSetValue("TerminalName", info.TerminalName);
+            PrepareSaleValue(info);
 
             strCmnd = "";
             strField = "";
