@@ -1,0 +1,232 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using eldaVex.Data;
+using eldaVex.SysManage;
+using SplashWindow;
+using ZalneNex.Db;
+using Xunit;
+
+namespace eldaVex.Tests
+{
+    /// <summary>
+    /// The program's start: splash with the database connection, connection wizard, login.
+    /// Each test drives the modal dialogs the way a user would, from a timer on the UI thread.
+    /// </summary>
+    public class StartTests : IClassFixture<SqlServerFixture>
+    {
+        private readonly SqlServerFixture m_server;
+
+        public StartTests(SqlServerFixture server) { m_server = server; }
+
+        private static T Field<T>(object o, string strName)
+        {
+            return (T)o.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        // Runs step on each tick of a timer until it returns true (or the time runs out).
+        private static void Drive(Func<bool> step)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            DateTime until = DateTime.Now.AddSeconds(60);
+            timer.Tick += delegate
+            {
+                if (step() || DateTime.Now > until)
+                    timer.Stop();
+            };
+            timer.Start();
+        }
+
+        // A start in this process opens a new login with a new splash (the splash is kept once per process).
+        private static dlg_trans_login NewLogin()
+        {
+            typeof(SplashDlg).GetField("splashDlg", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            return new dlg_trans_login();
+        }
+
+        // The connection wizard, as a user fills it in: a SQL login for 127.0.0.1 with a port, then the shop database.
+        private void SaveSqlLogin()
+        {
+            SqlConn shop = new SqlConn();
+            Assert.True(shop.InitDb("127.0.0.1," + m_server.Port, "MSCF", SqlServerFixture.User, SqlServerFixture.Password, false));
+            shop.CloseDb();
+
+            using (dlgConfigDatabase wizard = new dlgConfigDatabase())
+            {
+                DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");
+                Button next = Field<Button>(pages, "m_next");
+                Drive(delegate
+                {
+                    string strPage = pages.SelectedPage.Name;
+                    if (strPage == "pageServer")
+                    {
+                        Field<CheckEdit>(wizard, "chkRemote").Checked = true;
+                        Field<TextEdit>(wizard, "txtServer").Text = "127.0.0.1";
+                        Field<CalcEdit>(wizard, "calcPort").Value = m_server.Port;
+                        Field<TextEdit>(wizard, "txtUser").Text = SqlServerFixture.User;
+                        Field<TextEdit>(wizard, "txtPassword").Text = SqlServerFixture.Password;
+                    }
+                    else if (strPage == "pageDatabase")
+                    {
+                        Field<ComboBoxEdit>(wizard, "cboDatabase").SelectedItem = "MSCF";
+                    }
+                    next.PerformClick();
+                    return !wizard.Visible;
+                });
+                Assert.Equal(DialogResult.OK, wizard.ShowDialog());
+            }
+        }
+
+        [Fact]
+        public void FirstStartWithoutSettingsShowsTheSplashConnectionError()
+        {
+            File.Delete(ZalneNex.Utility.Ini.IniAppPath() + "Config.ini");
+            // what a first start has: the local SQL Express instance with Windows login
+            SysCfg.m_SQLConnType = 0;
+            SysCfg.m_SQLInstance = ".\\SQLEXPRESS";
+            bool bErrorShown = false;
+
+            dlg_trans_login login = NewLogin();
+            Drive(delegate
+            {
+                SplashDlg splash = Application.OpenForms.OfType<SplashDlg>().FirstOrDefault();
+                if (splash == null || !Field<Button>(splash, "m_btnConfig").Visible)
+                    return false;
+                bErrorShown = true;
+                Field<Button>(splash, "m_bntCancel").PerformClick();
+                return true;
+            });
+
+            Assert.Equal(DialogResult.Cancel, login.ShowDialog());
+            Assert.True(bErrorShown);
+            Assert.False(DataMgrSql.Instance.IsOpened);
+        }
+
+        [Fact]
+        public void WizardSavesASqlLoginFor127001WithPort()
+        {
+            File.Delete(ZalneNex.Utility.Ini.IniAppPath() + "Config.ini");
+            SaveSqlLogin();
+
+            SysCfg.m_SQLInstance = "";
+            SysCfg.LoadConfig();
+            Assert.Equal(1, SysCfg.m_SQLConnType);
+            Assert.Equal("127.0.0.1", SysCfg.m_SQLInstance);
+            Assert.Equal(m_server.Port, SysCfg.m_SQLPort);
+            Assert.Equal("MSCF", SysCfg.m_SQLDbName);
+            Assert.Equal(SqlServerFixture.User, SysCfg.m_SQLUser);
+            Assert.Equal(SqlServerFixture.Password, SysCfg.m_SQLPswd);
+        }
+
+        [Fact]
+        public void NextStartListsUsersAndLocationsAndChecksThePassword()
+        {
+            SaveSqlLogin();
+            string strUsers = null, strLocations = null;
+            DialogResult drWrong = DialogResult.OK, drEmpty = DialogResult.OK;
+
+            dlg_trans_login login = NewLogin();
+            Drive(delegate
+            {
+                if (!login.Visible || Application.OpenForms.OfType<SplashDlg>().Any(f => f.Visible))
+                    return false;
+                strUsers = string.Join(",", Field<ComboBoxEdit>(login, "cboUser").Properties.Items.Cast<object>());
+                strLocations = string.Join(",", Field<ComboBoxEdit>(login, "cboLocation").Properties.Items.Cast<object>());
+                TextEdit password = Field<TextEdit>(login, "m_teUserPassword");
+                SimpleButton ok = Field<SimpleButton>(login, "btnOk");
+                password.Text = "wrong";
+                ok.PerformClick();
+                drWrong = login.DialogResult;
+                password.Text = "";
+                ok.PerformClick();
+                drEmpty = login.DialogResult;
+                password.Text = "admin";
+                ok.PerformClick();
+                return true;
+            });
+
+            Assert.Equal(DialogResult.OK, login.ShowDialog());
+            Assert.Equal("admin", strUsers);
+            Assert.Equal("总店", strLocations);
+            Assert.Equal(DialogResult.None, drWrong);
+            Assert.Equal(DialogResult.None, drEmpty);
+            Assert.Equal("admin", DataUser.CurrentUser.Name);
+            Assert.Equal("总店", SysCfg.m_strLoginLocationName);
+        }
+
+        // Program.Main as the program is started (args: the till switch or none), with the login filled in
+        // and the first window that opens after it handed to check; the program then ends.
+        private static void RunProgram(string[] args, Func<Form> opened, Action<Form> check)
+        {
+            bool bChecked = false;
+            Drive(delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    // the welcome help: no help viewer here
+                    box.BeginInvoke(new Action(box.Close));
+                    return false;
+                }
+                dlg_trans_login login = Application.OpenForms.OfType<dlg_trans_login>().FirstOrDefault();
+                if (login != null && login.Visible && !Application.OpenForms.OfType<SplashDlg>().Any(f => f.Visible))
+                {
+                    Field<TextEdit>(login, "m_teUserPassword").Text = "admin";
+                    Field<SimpleButton>(login, "btnOk").PerformClick();
+                    return false;
+                }
+                dlgBackupConfirm backup = Application.OpenForms.OfType<dlgBackupConfirm>().FirstOrDefault();
+                if (backup != null)
+                {
+                    backup.DialogResult = DialogResult.Ignore;
+                    return false;
+                }
+                Form form = opened();
+                if (bChecked)
+                    return form == null || !form.Visible;
+                if (form == null || !form.Visible)
+                    return false;
+                bChecked = true;
+                check(form);
+                form.BeginInvoke(new Action(form.Close));
+                return false;
+            });
+            MethodInfo main = typeof(SysCfg).Assembly.GetType("eldaVex.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            main.Invoke(null, new object[] { args });
+            Assert.True(bChecked);
+        }
+
+        [Fact]
+        public void RightPasswordOpensTheMainWindow()
+        {
+            SaveSqlLogin();
+            typeof(SplashDlg).GetField("splashDlg", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            string strPages = null, strOperator = null;
+
+            RunProgram(new string[0], () => dlg_trans_main.Instance, delegate (Form main)
+            {
+                strPages = string.Join(",", Field<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().Select(p => p.Text));
+                strOperator = Field<DevExpress.XtraBars.BarStaticItem>(main, "dLGWRV84uTx").Caption;
+            });
+
+            Assert.Equal("系统,商品,库存,销售,会员,帮助", strPages);
+            Assert.EndsWith("admin", strOperator);
+        }
+
+        [Fact]
+        public void TillModeOpensTheTill()
+        {
+            SaveSqlLogin();
+            typeof(SplashDlg).GetField("splashDlg", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            // the till switch on the command line
+            string strTill = (string)typeof(SysCfg).Assembly.GetType("TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh").GetMethod("DxGCM4awJtG").Invoke(null, new object[] { 205042 });
+
+            RunProgram(new[] { strTill }, () => Application.OpenForms.OfType<eldaVex.POS.dlgPos>().FirstOrDefault(), delegate (Form till) { });
+
+            Assert.True(SysCfg.m_bIsPos);
+        }
+    }
+}
