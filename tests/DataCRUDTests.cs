@@ -86,12 +86,14 @@ namespace eldaVex.Tests
             d.Columns.Add("Money", typeof(decimal));
             d.Rows.Add(d.NewRow());
             d.Rows[0]["GoodsID"] = g.GoodsID; d.Rows[0]["Count"] = 4m; d.Rows[0]["Price"] = 2m; d.Rows[0]["Money"] = 800m;
+            int nMember = DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "M002", Name = "王" });
             PosInfo p = new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1,
-                RetailCount = 4, RetailMoney = 8, Receivables = 8, DataPosDetail = d, TermNo = "T1", Guide = "", Memo = "" };
+                RetailCount = 4, RetailMoney = 8, Receivables = 8, DataPosDetail = d, TermNo = "T1", Guide = "", Memo = "", MemberID = nMember, Point = 8 };
             int nID = DataCRUD.SavePosInfo(p);
             Assert.True(nID > 0);
             Assert.Equal(p.FlowNo, DataCRUD.GetPosInfo(nID).FlowNo);
             Assert.Equal(6m, Stock(g.GoodsID, 1));
+            Assert.Equal(8m, DataCRUD.GetMemberInfo(nMember).Point);
         }
 
         [Fact]
