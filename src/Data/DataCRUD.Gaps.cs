@@ -242,17 +242,6 @@ namespace eldaVex.Data
             return DataMgrSql.Instance.ExecuteNonQuery(strSql, pars.ToArray()) > 0;
         }
 
-        /// <summary>仓库货品（GetWarehouseGoods）中编码、条码与 strText 相同（Exact）或编码、条码、名称、助记码含 strText 的行；strText 为空时全部</summary>
-        public static DataRow[] QueryGoodsInfoEx(int nWarehouseID, int nQueryType, string strText)
-        {
-            string strSql = "select * from GetWarehouseGoods where WarehouseID=@WarehouseID";
-            if (!string.IsNullOrEmpty(strText))
-                strSql += nQueryType == (int)DataQuery.QueryType.Exact ? " and (GoodsNo=@Text or Barcode=@Text)"
-                    : " and (GoodsNo like @Like or Barcode like @Like or Name like @Like or JP like @Like)";
-            return DataMgrSql.Instance.ExecuteForTable(strSql, new[] { new SqlParameter("@WarehouseID", nWarehouseID),
-                new SqlParameter("@Text", strText ?? ""), new SqlParameter("@Like", "%" + strText + "%") }).Select();
-        }
-
         /// <summary>
         /// 盘点扫描的货品：按编码或条码精确查找；nType 为 1（盘入）时找不到再按称重条码的货号找。找不到或不止一个时为 null
         /// </summary>
