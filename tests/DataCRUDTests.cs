@@ -200,5 +200,12 @@ namespace eldaVex.Tests
             Assert.Equal("冰", r.Memo);
             Assert.Equal(1, r.IncludeCagegory);
         }
+        [Fact]
+        public void GoodsTypeSavedAndNamed()
+        {
+            int nID = DataCRUD.SaveGoodsType(new GoodsTypeInfo { Name = "日用", JP = "ry", FullName = "日用" });
+            Assert.True(nID > 0);
+            Assert.Equal("日用", DataCRUD.GetGoodsTypeName(nID));
+        }
     }
 }

@@ -150,7 +150,7 @@ namespace eldaVex.Data
             if (nID <= 0)
                 return "";
 
-            string sqlQuery = string.Format("SELECT GetTpName_by_ID ({0}) ", nID);
+            string sqlQuery = string.Format("SELECT dbo.GetTpName_by_ID ({0}) ", nID);
             object oRetVal = SqlHelper.ExecuteScalar(MyGlobal.WorkingSqlConnString, sqlQuery);
             string strRetVal = oRetVal as string;
             if (strRetVal == null)
@@ -164,7 +164,7 @@ namespace eldaVex.Data
         /// </summary>
         public static string GetGoodsTypeIDs(int nID)
         {
-            string sqlQuery = string.Format("Select GetTpIDs_by_ID({0}) ", nID);
+            string sqlQuery = string.Format("Select dbo.GetTpIDs_by_ID({0}) ", nID);
             return SqlHelper.ExecuteScalar(MyGlobal.WorkingSqlConnString, sqlQuery) as string;
         }
         #endregion ××××××××××××××××××××××××  商品类别接口  ××××××××××××××××××××××××
