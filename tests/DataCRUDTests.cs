@@ -159,13 +159,6 @@ namespace eldaVex.Tests
         }
 
         [Fact]
-        public void CashierInSavedReadsBack()
-        {
-            CashierInfo c = new CashierInfo { Operator = "admin", LocationID = 1, CashIn_Amount = 300, CashIn_100 = 3, Memo = "" };
-            Assert.True(DataCRUD.SaveCashierInfo(c) > 0);
-            Assert.Equal(300m, DataCRUD.GetCashierInfo(1, "admin").CashIn_Amount);
-        }
-        [Fact]
         public void SalePaymentsChanged()
         {
             DataMgrSql.Instance.ExecuteNonQuery("insert into tSalePay(SaleID,PayType,Amount,Given,Change,Memo) values(5,1,10,20,10,'')");

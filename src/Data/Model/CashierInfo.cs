@@ -9,7 +9,7 @@ namespace eldaVex.Data.Model
     {
         public int ID;
         public int Type;
-        public DateTime OperateDate = DateTime.Now;
+        public DateTime OperateDate;
         public string Operator = "";
         public int LocationID;
         public string SerialNo = "";
@@ -27,7 +27,7 @@ namespace eldaVex.Data.Model
         public int CashIn_050;
         public int CashIn_001;
         public decimal CashIn_Other;
-        public DateTime CashOut_OperateDate = DateTime.Now;
+        public DateTime CashOut_OperateDate;
         public decimal CashOut_Amount;
         public int CashOut_1;
         public int CashOut_2;
