@@ -376,7 +376,7 @@ namespace eldaVex
         /// </summary>
         public void 导购员管理()
         {
-            导购员编辑();
+            DataSets.ShowDictSetting("导购员管理", "导购员", ZalneNex.Utility.HelpType.导购员管理);
         }
         /// <summary>
         /// 商品税率设置
