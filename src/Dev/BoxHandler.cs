@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ZalneNex.Dev;
+using eldaVex.POS.Print;
 
 namespace eldaVex.Dev
 {
@@ -104,6 +105,29 @@ namespace eldaVex.Dev
 
 
         //关闭钱箱
+        /// <summary>
+        /// 送开钱箱指令 ESC p 0 25 250：串口直接写，并口写 LPT1，驱动作为原始数据送给小票打印机
+        /// </summary>
+        public bool WriteData()
+        {
+            byte[] byCode = new byte[] { 0x1B, 0x70, 0x00, 0x19, 0xFA };
+            switch (m_commType)
+            {
+                case CommType.串口:
+                    return m_serialControl.Write(byCode);
+                case CommType.并口:
+                    {
+                        LPTControl lpt = LPTControl.Instance("LPT1");
+                        bool bOk = lpt.Write(byCode);
+                        lpt.Close();
+                        return bOk;
+                    }
+                case CommType.驱动:
+                    return ZalneNex.Print.RawPrinterHelper.SendDataToPrinter(ZalneNex.Print.PublicFunc.GetPrinterEx(SysCfg.m_strPrinterPort), byCode);
+            }
+            return false;
+        }
+
         public void Close()
         {
 

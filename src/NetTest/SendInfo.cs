@@ -3,7 +3,6 @@ using ZalneNex;
 using System.Net.Sockets;
 using NetConnect;
 using eldaVex;
-using eldaVex.BizComponents.Temp;
 using System.Runtime.CompilerServices;
 namespace NetTest
 {

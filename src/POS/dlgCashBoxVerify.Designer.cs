@@ -107,12 +107,12 @@ namespace eldaVex.POS
             }
             if (SysCfg.m_bUseBoxVerify)
             {
-                PublicFunc.PlayOKSound();
+                ZalneNex.PublicFunc.PlayOKSound();
                 dlgCashBoxVerify verify = new dlgCashBoxVerify();
                 return (verify.ShowDialog() == DialogResult.OK);
             }
-            PublicFunc.PlayOKSound();
-            Print.BoxHandler.OpenBox();
+            ZalneNex.PublicFunc.PlayOKSound();
+            eldaVex.Dev.BoxHandler.OpenBox();
             return true;
         }
 
@@ -138,7 +138,7 @@ namespace eldaVex.POS
             }
             else
             {
-                Print.BoxHandler.OpenBox();
+                eldaVex.Dev.BoxHandler.OpenBox();
                 base.DialogResult = DialogResult.OK;
             }
         }

@@ -14,6 +14,10 @@ namespace NetConnect.Net
     /// </summary>
     public class FrameHandler
     {
+        // 收发开关（NetClient.EnableSendANDReceive 设置）
+        public static bool m_bEnableReceive = true;
+        public static bool m_bEnableSend = true;
+
         #region 公共方法
 
         /// <summary>
@@ -212,6 +216,8 @@ namespace NetConnect.Net
                 case CmdType.ctConnectLimit://通知工作台: 未通过限制验证W10,5
                 //nLimit == 2，3（未知TL类型）, 未通过限制验证TL,操作员
                 case CmdType.ctConnectLogin://通知客户端:无此操作员W7
+                case CmdType.ctConnectIP:
+                case CmdType.ctConnectDbInfo:
                     nf.m_strData = args[0] as string;
                     break;
                 default:

@@ -2,20 +2,6 @@ using System;
 
 namespace NetConnect.Net
 {
-        public enum CmdType
-        {
-            RESULT = 0,
-            VOICE = 1,
-            PIC = 2,
-            VIDEO = 3,
-            TEXT = 4,
-            METHOD = 5,
-            HEARTBEAT = 6,
-            USER = 7,
-            FILE = 8,
-            SYSTEM = 9,
-            UNKNOWN = 10
-        }
 
         public class NetFrame
         {

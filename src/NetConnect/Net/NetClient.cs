@@ -337,13 +337,13 @@ namespace NetConnect.Net
                             // rather than an exception.
                             int.TryParse(frame.m_strData, out nCode);
                             if (m_ConnectEventHandler != null)
-                                m_ConnectEventHandler(ConnectEventType.cetConnectCode, nCode);
+                                m_ConnectEventHandler(ConnectEventType.cetConnectLimit, nCode);
                             break;
                         case CmdType.ctConnectString:
                             ZalneNex.PublicFunc.ShowLog(System.Reflection.MethodBase.GetCurrentMethod(), "ReceiveThread",
                                 "ctConnectString####" + frame.m_strData);
                             if (m_ConnectEventHandler != null)
-                                m_ConnectEventHandler(ConnectEventType.cetConnectString, frame.m_strData);
+                                m_ConnectEventHandler(ConnectEventType.cetConnectDbString, frame.m_strData);
                             break;
                         case CmdType.ctConnectClose:
                             ZalneNex.PublicFunc.ShowLog(System.Reflection.MethodBase.GetCurrentMethod(), "ctConnectClose####");
@@ -366,7 +366,7 @@ namespace NetConnect.Net
                             // passing null is accepted.
                             SendFrame(null, CmdType.ctConnectIP, m_tcpInfo.m_strIP);
                             if (m_ConnectEventHandler != null)
-                                m_ConnectEventHandler(ConnectEventType.cetConnectString, frame.m_strData);
+                                m_ConnectEventHandler(ConnectEventType.cetConnectDbString, frame.m_strData);
                             break;
                         case CmdType.ctHeartbeat:
                             ///仅仅更新心跳包即可

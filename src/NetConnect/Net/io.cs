@@ -37,7 +37,9 @@ namespace NetConnect.Net
         /// <summary>
         /// 准入命令
         /// </summary>
-        ctConnectPermit = 8
+        ctConnectPermit = 8,
+        ctConnectIP = 9,
+        ctConnectDbInfo = 10
     }
     /// <summary>
     /// Explicit values 1 to 4; default(StateTag), which is 0, matches no member.

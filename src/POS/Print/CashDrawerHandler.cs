@@ -28,29 +28,38 @@ namespace eldaVex.POS.Print
 
         protected virtual void Close() { }
 
+        /// <summary>
+        /// 钱箱指令：设了自定义指令（Cash_Drawer/CustomCode）就用它，否则是 ESC p 0 25 250 脉冲
+        /// </summary>
+        protected byte[] GetCode()
+        {
+            if (SysCfg.m_CashDrawer_CustomCodeData != null && SysCfg.m_CashDrawer_CustomCodeData.Length > 0)
+                return SysCfg.m_CashDrawer_CustomCodeData;
+            return new byte[] { 0x1B, 0x70, 0x00, 0x19, 0xFA };
+        }
+
         static object m_lockObject = new object();
 
         static bool Method(object agrs, params object[] args)
         {
             CashDrawerHandler handler = null;
-            // On this port type, COM and LPT names never match since the port equals the literal,
-            // so any configured receipt printer ends in the driver handler.
+            // On this port type the drawer hangs on the receipt printer: its port or its driver.
             if (SysCfg.m_CashDrawer_Port == "PORT_TYPE_1")
             {
                 // Without a receipt printer there is nothing to drive, and this counts as success.
                 if (SysCfg.Instance.m_ReceiptPrinter_Name == DataConst.NOT_DEFINED)
                     return true;
-                if (Regex.IsMatch(SysCfg.m_CashDrawer_Port, @"^COM\d$", RegexOptions.IgnoreCase))
+                if (Regex.IsMatch(SysCfg.Instance.m_ReceiptPrinter_Name, @"^COM\d$", RegexOptions.IgnoreCase))
                 {
-                    handler = new CashDrawerHandler_Serial(SysCfg.m_CashDrawer_Port, SysCfg.m_CashDrawer_BaudRate);
+                    handler = new CashDrawerHandler_Serial(SysCfg.Instance.m_ReceiptPrinter_Name, SysCfg.m_CashDrawer_BaudRate);
                 }
-                else if (Regex.IsMatch(SysCfg.m_CashDrawer_Port, @"^LPT\d$", RegexOptions.IgnoreCase))
+                else if (Regex.IsMatch(SysCfg.Instance.m_ReceiptPrinter_Name, @"^LPT\d$", RegexOptions.IgnoreCase))
                 {
-                    handler = new CashDrawerHandler_LPT(SysCfg.m_CashDrawer_Port);
+                    handler = new CashDrawerHandler_LPT(SysCfg.Instance.m_ReceiptPrinter_Name);
                 }
                 else
                 {
-                    handler = new CashDrawerHandler_Driver(SysCfg.m_CashDrawer_Port);
+                    handler = new CashDrawerHandler_Driver(SysCfg.Instance.m_ReceiptPrinter_Name);
                 }
             }
             else if (Regex.IsMatch(SysCfg.m_CashDrawer_Port, @"^COM\d$", RegexOptions.IgnoreCase))
@@ -105,6 +114,8 @@ namespace eldaVex.POS.Print
     {
         public SerialControl m_serialControl;
 
+        public CashDrawerHandler_Serial(string strPort, int nBaudRate) : base(strPort, nBaudRate) { }
+
         protected override bool Open()
         {
             m_serialControl = SerialControl.Instance(m_strPortName);
@@ -134,6 +145,20 @@ namespace eldaVex.POS.Print
         protected override void Close()
         {
             m_serialControl.Close();
+        }
+    }
+
+    /// <summary>
+    /// 钱箱接在驱动打印机上：指令作为原始数据送给打印机
+    /// </summary>
+    public class CashDrawerHandler_Driver : CashDrawerHandler
+    {
+        public CashDrawerHandler_Driver(string strPrinter) : base(strPrinter) { }
+
+        public override bool WriteData()
+        {
+            base.WriteData();
+            return ZalneNex.Print.RawPrinterHelper.SendDataToPrinter(ZalneNex.Print.PublicFunc.GetPrinterEx(m_strPortName), GetCode());
         }
     }
 }

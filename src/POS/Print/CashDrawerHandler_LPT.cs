@@ -2,6 +2,8 @@ namespace eldaVex.POS.Print
 {
     public class CashDrawerHandler_LPT:CashDrawerHandler
     {
+        public CashDrawerHandler_LPT(string strPort) : base(strPort) { }
+
         //运行打开钱箱指令
         public override bool WriteData()
         {

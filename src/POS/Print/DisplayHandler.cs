@@ -12,7 +12,6 @@ using System.Text;
 using ZalneNex;
 using ZalneNex.Dev;
 using System.IO.Ports;
-using ZalneNex.PosPeripheral;
 using eldaVex.Data;
 
 namespace eldaVex.POS.Print

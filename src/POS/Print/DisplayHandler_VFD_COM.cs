@@ -12,6 +12,17 @@ namespace eldaVex.POS.Print
         private byte[] suffix;
 
         /// <summary>
+        /// 20 列两行：ESC Q A 第一行，CR ESC Q B 第二行
+        /// </summary>
+        public DisplayHandler_VFD_COM(CommType ctType)
+            : base(ctType)
+        {
+            m_nTotalColumn = 20;
+            prefix = new byte[] { 0x1B, 0x51, 0x41 };
+            suffix = new byte[] { 0x0D, 0x1B, 0x51, 0x42 };
+        }
+
+        /// <summary>
         /// 发送数据
         /// </summary>
         /// <param name="args">要显示的金额，0：第一行金额，1：第二行金额</param>

@@ -119,6 +119,11 @@ namespace eldaVex.POS.Print
 
             // Opens the port for generic write only, with no sharing, as an existing device
             // (OPEN_EXISTING); a return of -1 is the invalid handle value.
+            if (eldaVex.Devices.DevicePorts.Enabled)
+            {
+                m_iHandle = 0;
+                return true;
+            }
             m_iHandle = CreateFile(m_sLpt, 0x40000000, 0, 0, 0x3, 0, 0);
 
             if (m_iHandle == -1)
@@ -177,6 +182,8 @@ namespace eldaVex.POS.Print
                 return false;
             }
             outsize = 0;
+            if (eldaVex.Devices.DevicePorts.Enabled)
+                return eldaVex.Devices.DevicePorts.Write(m_sLpt, mybyte);
 
             // The result of WriteFile and the bytes written count are ignored, so this returns
             // true whenever the handle was open and the buffer non-null.
@@ -193,6 +200,8 @@ namespace eldaVex.POS.Print
             // The port name is removed first, so a later Instance call opens a fresh handle even
             // if closing this one fails.
             m_dictControl.Remove(m_sLpt);
+            if (eldaVex.Devices.DevicePorts.Enabled)
+                return true;
             return CloseHandle(m_iHandle);
         }
     }

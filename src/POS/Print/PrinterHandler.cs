@@ -1,6 +1,5 @@
 using System;
 using eldaVex.Data;
-using eldaVex.Data0;
 using ZalneNex.Print;
 using System.Runtime.CompilerServices;
 
@@ -71,6 +70,17 @@ namespace eldaVex.POS.Print
             byCutPaper[1] = 105;
 
             return byCutPaper;
+        }
+
+        /// <summary>
+        /// 小票后走纸的空行（Printer/OnlyAdditionalLines 行）
+        /// </summary>
+        string GetAdditionalLines()
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            for (int i = 0; i < SysCfg.m_nPrintAdditionalLines; i++)
+                sb.Append("\r\n");
+            return sb.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -28,12 +28,13 @@ namespace eldaVex.POS.Print
         private SerialPort m_Port;//串口对象
         private int m_nBaudrate;//波特率
         private string m_strEncode = "";//编码
+        private bool m_bStandIn;//端口由 eldaVex.Devices.DevicePorts 代替
 
         public bool IsOpened
         {
             get
             {
-                return m_Port.IsOpen;
+                return m_Port.IsOpen || m_bStandIn;
             }
         }
 
@@ -108,6 +109,11 @@ namespace eldaVex.POS.Print
             if (!m_Port.IsOpen)
             {
                 LoadConfig();
+                if (eldaVex.Devices.DevicePorts.Enabled)
+                {
+                    m_bStandIn = true;
+                    return true;
+                }
                 try
                 {
                     m_Port.Open();
@@ -199,6 +205,8 @@ namespace eldaVex.POS.Print
             // A null buffer writes nothing and reports false.
             if (data != null)
             {
+                if (m_bStandIn)
+                    return eldaVex.Devices.DevicePorts.Write(m_strCOMName, data);
                 m_Port.Write(data, 0, data.Length);
                 return true;
             }
@@ -216,6 +224,8 @@ namespace eldaVex.POS.Print
                 return false;
 
             // Text is converted to bytes with the port's current encoding.
+            if (m_bStandIn)
+                return eldaVex.Devices.DevicePorts.Write(m_strCOMName, m_Port.Encoding.GetBytes(strData));
             m_Port.Write(strData);
             return true;
         }

@@ -18,9 +18,10 @@ namespace eldaVex.POS.Print
         private System.IO.Ports.SerialPort m_SerialPort = null;//串口
         public bool IsOpened
         {
-            get { return this.m_SerialPort.IsOpen; }//串口打开返回
+            get { return this.m_SerialPort.IsOpen || m_standIn != null; }//串口打开返回
         }
         private bool m_Start;
+        private System.Threading.Timer m_standIn;//端口由 eldaVex.Devices.DevicePorts 代替：秤每半秒发一次
         /// <summary>
         /// 起动
         /// </summary>
@@ -59,6 +60,11 @@ namespace eldaVex.POS.Print
                 // A threshold of 1 raises DataReceived for even a single byte, so frames arrive
                 // split and must be reassembled.
                 this.m_SerialPort.ReceivedBytesThreshold = 1;//接收到1个字节即触发DataReceived事件
+                if (eldaVex.Devices.DevicePorts.Enabled)
+                {
+                    if (m_standIn == null) m_standIn = new System.Threading.Timer(delegate { IPOSWeight_DataReceived(null, null); }, null, 0, 500);
+                    return true;
+                }
                 this.m_SerialPort.Open();
                 ZalneNex.PublicFunc.ShowLog(System.Reflection.MethodInfo.GetCurrentMethod(), new string[] { "测试电子秤,打开串口：" + SysCfg.m_WeidhtScale_Port });
             }
@@ -80,7 +86,7 @@ namespace eldaVex.POS.Print
         {
             // Data arriving while Start is false is discarded, not buffered.
             if (!m_Start) return;
-            string strData = m_SerialPort.ReadExisting();//读取缓冲区的数据 
+            string strData = m_standIn != null ? eldaVex.Devices.DevicePorts.Received(SysCfg.m_WeidhtScale_Port) : m_SerialPort.ReadExisting();//读取缓冲区的数据 
 
             if (strData.Length <= 0) return;//没有接收到数据
             //如果有委托,则执行
@@ -199,6 +205,7 @@ namespace eldaVex.POS.Print
         /// <returns></returns>
         public bool Close()
         {
+            if (m_standIn != null) { m_standIn.Dispose(); m_standIn = null; }
             m_SerialPort.Close();
             ZalneNex.PublicFunc.ShowLog(System.Reflection.MethodInfo.GetCurrentMethod(), new string[] { "测试电子秤,关闭串口：" + SysCfg.m_WeidhtScale_Port });
             return true;

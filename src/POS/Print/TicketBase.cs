@@ -30,6 +30,22 @@ namespace eldaVex.POS.Print
             m_strTicket = "";
         }
 
+        public const string FullDateTimeFormat = "yyyy-MM-dd HH:mm:ss";
+
+        /// <summary>
+        /// Empty header/footer lists, '-' and '=' rules, four equal columns over the configured
+        /// receipt width (SysCfg.m_nPrintLenCharCount).
+        /// </summary>
+        public TicketBase()
+        {
+            m_listTitle = new List<string>();
+            m_listFooter = new List<string>();
+            m_signFatLine = '-';
+            m_signThinLine = '=';
+            m_dcCollWidth = new decimal[] { 0.25M, 0.25M, 0.25M, 0.25M };
+            TicketWidth = SysCfg.m_nPrintLenCharCount;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string AddBlankChar(string arg, int ticketwidth, decimal colPer, bool alignRight)
         {

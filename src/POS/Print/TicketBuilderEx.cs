@@ -15,6 +15,12 @@ namespace eldaVex.POS.Print
         {
         }
 
+        public TicketBuilderEx(SaleInfo info)
+            : this()
+        {
+            m_info = info;
+        }
+
         public override void InitLanguage()
         {
         }

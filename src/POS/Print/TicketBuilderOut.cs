@@ -12,6 +12,11 @@ namespace eldaVex.POS.Print
     {
         private string m_strSaleId;
 
+        public TicketBuilderOut(string strSaleId)
+        {
+            m_strSaleId = strSaleId;
+        }
+
         private string CreateTables(DataTable dtItem)
         {
             StringBuilder strBud = new StringBuilder();

@@ -15,6 +15,12 @@ namespace eldaVex.POS.Print
         {
         }
 
+        public TicketBuilderPOS(Data.Model.PosInfo info)
+            : this()
+        {
+            m_info = info;
+        }
+
         public override void InitLanguage()
         {
         }
@@ -299,7 +305,7 @@ namespace eldaVex.POS.Print
 
             // The default tax style means no unified tax, and then the tax line and its separator
             // rule are left out.
-            if (SysCfg.m_tssUnifiedTaxType == default(TAX_STYLE_SIMPLE))
+            if (SysCfg.m_tssUnifiedTaxType == default(TaxSetupType))
             {
                 return "";
             }

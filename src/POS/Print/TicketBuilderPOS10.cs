@@ -8,6 +8,12 @@ namespace eldaVex.POS.Print
     /// </summary>
     public class TicketBuilderPOS10 : TicketBuilderPOS
     {
+        public TicketBuilderPOS10(eldaVex.Data.Model.PosInfo info)
+            : this()
+        {
+            m_info = info;
+        }
+
         public TicketBuilderPOS10()
         {
         }

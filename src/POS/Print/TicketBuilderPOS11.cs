@@ -4,6 +4,12 @@ namespace eldaVex.POS.Print
 {
     public class TicketBuilderPOS11: TicketBuilderPOS
     {
+        public TicketBuilderPOS11(eldaVex.Data.Model.PosInfo info)
+            : this()
+        {
+            m_info = info;
+        }
+
         public TicketBuilderPOS11()
         {
             // Column widths in characters: 16, 12 and 11 are used for the three headers below.

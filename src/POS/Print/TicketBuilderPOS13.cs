@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using eldaVex.Data.Model;
-using ZalneNex.Database;
 using System.Drawing.Printing;
 
 namespace eldaVex.POS.Print
@@ -12,6 +11,14 @@ namespace eldaVex.POS.Print
     /// </summary>
     public class TicketBuilderPOS13 : TicketBuilderPOS
     {
+        string m_infoFormat;
+
+        public TicketBuilderPOS13(eldaVex.Data.Model.PosInfo info)
+            : this()
+        {
+            m_info = info;
+        }
+
         public TicketBuilderPOS13()
         {
             m_infoFormat =
@@ -37,11 +44,11 @@ namespace eldaVex.POS.Print
             sb.Append(CreateLineLight());
             for (i = 0; i < m_info.DataPosDetail.Rows.Count; i++)
             {
-                strTmp = AddBlankChar(m_info.DataPosDetail.Rows[i][POS.Data.fld_tblTran_POS1_Detail.sItemName].ToString(), m_nColCharWidth[0], false);
+                strTmp = AddBlankChar(m_info.DataPosDetail.Rows[i][fld_tblTran_POS1_Detail.sItemName].ToString(), m_nColCharWidth[0], false);
                 // Count and total are cast straight to decimal, so a null cell throws; "#0" prints
                 // whole numbers only.
-                strTmp = strTmp + AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i][POS.Data.fld_tblTran_POS1_Detail.count]).ToString("#0"), m_nColCharWidth[1], false);
-                strTmp = strTmp + AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i][POS.Data.fld_tblTran_POS1_Detail.total]).ToString("#0"), m_nColCharWidth[2], true);
+                strTmp = strTmp + AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i][fld_tblTran_POS1_Detail.count]).ToString("#0"), m_nColCharWidth[1], false);
+                strTmp = strTmp + AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i][fld_tblTran_POS1_Detail.total]).ToString("#0"), m_nColCharWidth[2], true);
                 // The joined row is passed through SplitOneLine before it is appended.
                 strTmp = SplitOneLine(strTmp);
                 sb.Append(strTmp);

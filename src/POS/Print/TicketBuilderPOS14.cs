@@ -1,20 +1,24 @@
 using System.Text;
-using TaldeVik.POS.BL.POS;
-using TaldeVik.POS.DAO.POS;
 using System.Data;
-using TaldeVik.POS.DAO.Constant;
-using TaldeVik.POS.EL.Constant;
-using TaldeVik.POS.EL.POS;
-using TaldeVik.POS.EL.Employee;
-using TaldeVik.POS.EL.Customer;
 
 namespace eldaVex.POS.Print
 {
     public class TicketBuilderPOS14 : TicketBuilderPOS
     {
+        public TicketBuilderPOS14(eldaVex.Data.Model.PosInfo info)
+            : this()
+        {
+            m_info = info;
+        }
+
         public TicketBuilderPOS14()
         {
             
+        }
+
+        string CreateLineFeed()
+        {
+            return "\r\n";
         }
 
         /// <summary>

@@ -9,6 +9,12 @@ namespace eldaVex.POS.Print
     /// </summary>
     public class TicketBuilderPOS15 : TicketBuilderPOS
     {
+        public TicketBuilderPOS15(eldaVex.Data.Model.PosInfo info)
+            : this()
+        {
+            m_info = info;
+        }
+
         public TicketBuilderPOS15()
             : base()
         {

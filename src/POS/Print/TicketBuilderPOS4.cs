@@ -1,10 +1,15 @@
 using System.Text;
-using eldaVex.POS.UI.Set;
 
 namespace eldaVex.POS.Print
 {
     public partial class TicketBuilderPOS4 : TicketBuilderPOS
     {
+        public TicketBuilderPOS4(eldaVex.Data.Model.PosInfo info)
+            : this()
+        {
+            m_info = info;
+        }
+
         public TicketBuilderPOS4() : base()
         {
         }

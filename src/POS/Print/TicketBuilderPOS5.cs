@@ -1,5 +1,3 @@
-using eldaVex.POS.UI.Set;
-using eldaVex.POS.UI;
 
 namespace eldaVex.POS.Print
 {

@@ -1,13 +1,18 @@
 using System.Data;
 using System.Text;
 using System.Runtime.CompilerServices;
-using eldaVex.BizComponents.Temp;
 
 namespace eldaVex.POS.Print
 {
 	public class TicketBuilderPOS6 : TicketBuilderPOS
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public TicketBuilderPOS6(eldaVex.Data.Model.PosInfo info)
+		    : this()
+		{
+		    m_info = info;
+		}
+
 		public TicketBuilderPOS6()
 		{
 		}

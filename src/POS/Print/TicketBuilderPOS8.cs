@@ -1,4 +1,3 @@
-using eldaVex.DLExt;
 using System;
 using System.Text;
 
@@ -10,6 +9,11 @@ namespace eldaVex.POS.Print
 	/// </summary>
 	public class TicketBuilderPOS8 : TicketBuilderPOS
 	{
+		public TicketBuilderPOS8(eldaVex.Data.Model.PosInfo info)
+			: base(info)
+		{
+		}
+
 		protected override string GetContent()
 		{
 			StringBuilder stringBuilder = new StringBuilder();

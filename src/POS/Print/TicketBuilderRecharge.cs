@@ -11,10 +11,13 @@ namespace eldaVex.POS.Print
     {
         private int ID;
 
+        public TicketBuilderRecharge(int nID)
+        {
+            ID = nID;
+        }
+
         protected override string GetContent()
         {
-            // ID is never assigned in this class, so the lookup uses its default value 0 unless
-            // set elsewhere in the class.
             MemberRechargeInfo info = DataCRUD.GetMemberRechargeInfo(ID);
             MemberInfo memInfo = DataCRUD.GetMemberInfo(info.MemberID, new string[0]);
             
@@ -33,10 +36,10 @@ namespace eldaVex.POS.Print
             // subtracting it: 150.00 after a 100.00 top-up prints 50.00.
             decimal balance = memInfo.Balance - info.RechargeMoney;//卡里剩余现金
 
-            args.Add(string.Format("卡里剩余现金：{0}", balance.ToString(NumberFormatPool.TowDecimal)));
-            args.Add(string.Format("充值现金：{0}", info.PayMoney.ToString(NumberFormatPool.TowDecimal)));
-            args.Add(string.Format("充值金额：{0}", info.RechargeMoney.ToString(NumberFormatPool.TowDecimal)));
-            args.Add(string.Format("消费者卡余额：{0}", memInfo.Balance.ToString(NumberFormatPool.TowDecimal)));
+            args.Add(string.Format("卡里剩余现金：{0}", balance.ToString("0.00")));
+            args.Add(string.Format("充值现金：{0}", info.PayMoney.ToString("0.00")));
+            args.Add(string.Format("充值金额：{0}", info.RechargeMoney.ToString("0.00")));
+            args.Add(string.Format("消费者卡余额：{0}", memInfo.Balance.ToString("0.00")));
             args.Add(string.Format("付款方式：{0}", info.PayType));
             args.Add(CreateLineWeight().Trim(new char[] { '\r', '\n' }));
             args.Add(string.Format("操作员：{0}", info.Operator));

@@ -10,6 +10,11 @@ namespace eldaVex.POS.Print
     {
         int m_nID;
 
+        public TicketBuilderSettlement(int nID)
+        {
+            m_nID = nID;
+        }
+
          /// <summary>
  /// 生成结算兑账票内容
  /// </summary>

@@ -100,7 +100,7 @@ namespace DevExpress.XtraEditors.Controls
         public event EventHandler CollectionChanged;
         private int m_lock;
 
-        public void AddRange(object[] items)
+        public void AddRange(System.Collections.ICollection items)
         {
             BeginUpdate();
             foreach (object o in items) Add(o);
