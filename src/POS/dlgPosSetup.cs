@@ -80,8 +80,8 @@ namespace eldaVex.POS
 
         private void SetHelp()
         {
-            ZalneNex.SqlClass.SetFormHelp(SysCfg.g_DBHelper, this, ZalneNex.Utility.HelpType.前台设置);
-            ZalneNex.SqlClass.SetButtonHelp(SysCfg.g_DBHelper, btnHelp, ZalneNex.Utility.HelpType.前台设置);
+            ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.前台设置);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(btnHelp, ZalneNex.Utility.HelpType.前台设置);
         }
 
         /** Saves the sales place settings.
@@ -93,10 +93,10 @@ namespace eldaVex.POS
             // shows the port name and returns before any value is validated or stored.
             if (chkWeightScaleUse.Checked)
             {
-                eldaVex.POS.Print.SerialControl slctr = (eldaVex.POS.Print.SerialControl)SysCfg.GetSerialControl(cmbWeightScalePort.EditValue);
+                eldaVex.POS.Print.SerialControl slctr = eldaVex.POS.Print.SerialControl.Instance((string)cmbWeightScalePort.EditValue);
                 if (!slctr.Open())
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(StringTable.Get(166190) + cmbWeightScalePort.EditValue);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166190) + cmbWeightScalePort.EditValue);
                     return;
                 }
                 slctr.Close();
@@ -106,7 +106,7 @@ namespace eldaVex.POS
             // values, before any hex parsing.
             if (object.Equals(cmbDataFirst.EditValue, cmbDataLast.EditValue))
             {
-                cmbDataLast.ErrorText = StringTable.Get(166234);
+                cmbDataLast.ErrorText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166234);
                 return;
             }
             // Each position is checked only against those accepted before it, in the order 1, 2,
@@ -116,37 +116,37 @@ namespace eldaVex.POS
             check.Add(System.Convert.ToInt32(cmbIndex1.EditValue));
             if (check.Contains(System.Convert.ToInt32(cmbIndex2.EditValue)))
             {
-                cmbIndex2.ErrorText = StringTable.Get(166266);
+                cmbIndex2.ErrorText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166266);
                 return;
             }
             check.Add(System.Convert.ToInt32(cmbIndex2.EditValue));
             if (check.Contains(System.Convert.ToInt32(cmbIndex3.EditValue)))
             {
-                cmbIndex3.ErrorText = StringTable.Get(166294);
+                cmbIndex3.ErrorText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166294);
                 return;
             }
             check.Add(System.Convert.ToInt32(cmbIndex3.EditValue));
             if (check.Contains(System.Convert.ToInt32(cmbIndex4.EditValue)))
             {
-                cmbIndex4.ErrorText = StringTable.Get(166322);
+                cmbIndex4.ErrorText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166322);
                 return;
             }
             check.Add(System.Convert.ToInt32(cmbIndex4.EditValue));
             if (check.Contains(System.Convert.ToInt32(cmbIndex5.EditValue)))
             {
-                cmbIndex5.ErrorText = StringTable.Get(166352);
+                cmbIndex5.ErrorText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166352);
                 return;
             }
             check.Add(System.Convert.ToInt32(cmbIndex5.EditValue));
             if (check.Contains(System.Convert.ToInt32(cmbIndex6.EditValue)))
             {
-                cmbIndex6.ErrorText = StringTable.Get(166382);
+                cmbIndex6.ErrorText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166382);
                 return;
             }
             check.Add(System.Convert.ToInt32(cmbIndex6.EditValue));
             if (check.Contains(System.Convert.ToInt32(cmbIndexLast.EditValue)))
             {
-                cmbIndexLast.ErrorText = StringTable.Get(166412);
+                cmbIndexLast.ErrorText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166412);
                 return;
             }
             check.Add(System.Convert.ToInt32(cmbIndexLast.EditValue));
@@ -163,7 +163,7 @@ namespace eldaVex.POS
             // strictly greater than every other position.
             if (max != System.Convert.ToInt32(cmbIndexLast.EditValue))
             {
-                cmbIndexLast.ErrorText = StringTable.Get(166440);
+                cmbIndexLast.ErrorText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166440);
                 return;
             }
             // The use flag is written to the ini file even when off. The port, speed, frame bytes
@@ -171,7 +171,7 @@ namespace eldaVex.POS
             // last saved values in both SysCfg and the file.
             SysCfg.m_WeidhtScale_Use = chkWeightScaleUse.Checked;
             ZalneNex.Utility.Ini ini = new ZalneNex.Utility.Ini();
-            ini.WriteInt(StringTable.Get(166470), StringTable.Get(160132), SysCfg.m_WeidhtScale_Use ? 1 : 0);
+            ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(160132), SysCfg.m_WeidhtScale_Use ? 1 : 0);
             if (SysCfg.m_WeidhtScale_Use)
             {
                 SysCfg.m_WeidhtScale_Port = (string)cmbWeightScalePort.EditValue;
@@ -187,18 +187,18 @@ namespace eldaVex.POS
                 SysCfg.m_WeidhtScale_Index5 = System.Convert.ToInt32(cmbIndex5.EditValue);
                 SysCfg.m_WeidhtScale_Index6 = System.Convert.ToInt32(cmbIndex6.EditValue);
                 SysCfg.m_WeidhtScale_IndexLast = System.Convert.ToInt32(cmbIndexLast.EditValue);
-                SysCfg.m_WeightScale_DataLast = int.Parse((string)cmbDataLast.EditValue, System.Globalization.NumberStyles.HexNumber);
-                ini.WriteString(StringTable.Get(166470), StringTable.Get(54212), SysCfg.m_WeidhtScale_Port);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166496), SysCfg.m_WeightScale_Bounds);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166512), SysCfg.m_WeightScale_DataFirst);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166534), SysCfg.m_WeidhtScale_Index1);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166550), SysCfg.m_WeidhtScale_Index2);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166566), SysCfg.m_WeidhtScale_Index3);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166582), SysCfg.m_WeidhtScale_Index4);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166598), SysCfg.m_WeidhtScale_Index5);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166614), SysCfg.m_WeidhtScale_Index6);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166630), SysCfg.m_WeidhtScale_IndexLast);
-                ini.WriteInt(StringTable.Get(166470), StringTable.Get(166652), SysCfg.m_WeightScale_DataLast);
+                SysCfg.m_WeidhtScale_DataLast = int.Parse((string)cmbDataLast.EditValue, System.Globalization.NumberStyles.HexNumber);
+                ini.WriteString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(54212), SysCfg.m_WeidhtScale_Port);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166496), SysCfg.m_WeightScale_Bounds);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166512), SysCfg.m_WeightScale_DataFirst);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166534), SysCfg.m_WeidhtScale_Index1);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166550), SysCfg.m_WeidhtScale_Index2);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166566), SysCfg.m_WeidhtScale_Index3);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166582), SysCfg.m_WeidhtScale_Index4);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166598), SysCfg.m_WeidhtScale_Index5);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166614), SysCfg.m_WeidhtScale_Index6);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166630), SysCfg.m_WeidhtScale_IndexLast);
+                ini.WriteInt(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166470), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(166652), SysCfg.m_WeidhtScale_DataLast);
             }
             // The general-tab settings are applied only after every scale check has passed. Any
             // failed check above leaves them unsaved as well.
@@ -223,7 +223,7 @@ namespace eldaVex.POS
                 chkPassword.Checked = false;
                 return;
             }
-            eldaVex.SysManage.dlgPassword frm = new eldaVex.SysManage.dlgPassword();
+            eldaVex.SysManage.dlgPasswordReset frm = new eldaVex.SysManage.dlgPasswordReset();
             frm.ShowDialog();
         }
     }

@@ -269,12 +269,12 @@ namespace eldaVex.POS
 		{
 			// All split results go back to zero on each call, so a caller never reads amounts left
 			// over from an earlier choice of method.
-			m_dbCash = 0;//现金
-			m_dbStore = 0;//储值
-			m_dbBank = 0;//银行
-			m_dbCoupon = 0;//优惠券
-			m_dbReturn = 0;//零钱
-			m_dbBalanceLeft = 0;//余额抵现
+			m_dbCash = calcPayment1.Value;//现金
+			m_dbStore = calcBalance.Value;//储值
+			m_dbBank = calcPayment2.Value;//银行
+			m_dbCoupon = calcPayment3.Value;//优惠券
+			m_dbReturn = m_dbCash + m_dbStore + m_dbBank + m_dbCoupon - m_dbShoudPay;//零钱
+			m_dbBalanceLeft = m_dbBalance - m_dbStore;//余额抵现
 
 			// This cast throws when nothing is selected (SelectedItem is null). The OK handler
 			// checks SelectedIndex before it calls this method.
@@ -354,8 +354,7 @@ namespace eldaVex.POS
 				DevFunc.TextEditMsgError(cboPayType, "此卡号无对应会员卡支付方式");
 				return;
 			}
-			// The amounts are zeroed again just before the checks, so the return and balance
-			// checks below test the values ResetAmounts leaves.
+			// The amounts are read again from the editors just before the checks.
 			ResetAmounts();
 
 			if (m_dbReturn < new decimal(0))

@@ -50,6 +50,11 @@ namespace eldaVex.POS.Print
             if (this.m_SerialPort.IsOpen) return true;
             try
             {
+                if (eldaVex.Devices.DevicePorts.Enabled)
+                {
+                    if (m_standIn == null) m_standIn = new System.Threading.Timer(delegate { IPOSWeight_DataReceived(null, null); }, null, 0, 500);
+                    return true;
+                }
                 this.m_SerialPort.PortName = SysCfg.m_WeidhtScale_Port;//串口名称
                 this.m_SerialPort.BaudRate=SysCfg.m_WeightScale_Bounds;//波特率
                 this.m_SerialPort.DataBits = 8;//数据位
@@ -60,11 +65,6 @@ namespace eldaVex.POS.Print
                 // A threshold of 1 raises DataReceived for even a single byte, so frames arrive
                 // split and must be reassembled.
                 this.m_SerialPort.ReceivedBytesThreshold = 1;//接收到1个字节即触发DataReceived事件
-                if (eldaVex.Devices.DevicePorts.Enabled)
-                {
-                    if (m_standIn == null) m_standIn = new System.Threading.Timer(delegate { IPOSWeight_DataReceived(null, null); }, null, 0, 500);
-                    return true;
-                }
                 this.m_SerialPort.Open();
                 ZalneNex.PublicFunc.ShowLog(System.Reflection.MethodInfo.GetCurrentMethod(), new string[] { "测试电子秤,打开串口：" + SysCfg.m_WeidhtScale_Port });
             }
