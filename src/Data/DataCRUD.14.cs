@@ -133,7 +133,7 @@ namespace eldaVex.Data
         {
             // An empty table yields 0, so a caller using MAX+1 gets 1 for the first category. This
             // keeps 0 free for "no category".
-            string sqlQuery = "SELECT IFNULL(MAX(ID),0) FROM dbo.pos_goods_type ";
+            string sqlQuery = "SELECT ISNULL(MAX(ID),0) FROM dbo.pos_goods_type ";
 
             return Conv.A2I(SqlHelper.ExecuteScalar(MyGlobal.WorkingSqlConnString, sqlQuery));
         }
@@ -361,7 +361,7 @@ namespace eldaVex.Data
             // A null list is sent as an empty string, never as DBNull.
             spList.Add(new SqlParameter("@IDs", (object)(strIDs ?? "")));
 
-            string sqlQuery = "Call RecalcGoodsAccount(@IDs,@WarehouseID,@SettleType)";
+            string sqlQuery = "exec RecalcGoodsAccount @IDs,@WarehouseID,@SettleType";
             // Success means the call reported at least one affected row. A call that changes
             // nothing returns false.
             return SqlHelper.ExecuteNonQuery(MyGlobal.WorkingSqlConnString, sqlQuery, spList.ToArray()) > 0;

@@ -39,7 +39,7 @@ namespace eldaVex.Data
                 strIds += "," + dr["BarCode"];
             }
             strIds = strIds.Remove(0, 1);
-            return UpdateGoodsStock(strIds, 0);
+            return RecalcGoodsAccount(strIds, 0);
         }
 
         public static void ClearUnbox()
@@ -172,7 +172,7 @@ namespace eldaVex.Data
                 return dbDataBase.DAQCreate(SqlDataAccess.GetSqlKey("Data.Supplier.Table"), SqlDataAccess.GetSqlKey("Generic.Name"), strName);
             sInfo.Name = strName;
             // JP holds the value GetCHSpell gives for the name.
-            sInfo.JP = GetCHSpell(strName);
+            sInfo.JP = ZalneNex.PublicFunc.Get拼音简码(strName);
             return SaveSupplierInfo(sInfo);
         }
 

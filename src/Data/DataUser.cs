@@ -15,6 +15,12 @@ namespace eldaVex.Data
         /// </summary>
         protected static PowerManage m_powerManage;
 
+        /// <summary>读一行数据；strName 为这次查询的说明</summary>
+        public static System.Data.DataRow ReadDataRow(string strName, string strSql, string strOrder)
+        {
+            return ZalneNex.Db.DbFunc.ExecuteForFirstRow(DataMgrSql.Instance, strSql + (strOrder == "" ? "" : " order by " + strOrder));
+        }
+
         public static void SetCurrentUser(UserInfo info)
         {
             CurrentUser = info;
@@ -107,6 +113,9 @@ namespace eldaVex.Data
             // permissions that user holds.
             return nID == 1;
         }
+
+        /// <summary>当前用户是否管理员</summary>
+        public static bool IsAdministrator { get { return IsAdmin(); } }
 
         /// <summary>
         /// 当前用户是否是管理员

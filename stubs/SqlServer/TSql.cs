@@ -37,7 +37,7 @@ namespace SqlServerStandIn
                 if (c == '/' && i + 1 < n && s[i + 1] == '*') { var e = s.IndexOf("*/", i + 2); i = e < 0 ? n : e + 2; continue; }
                 int st = i;
                 if ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\'') { i++; c = '\''; }
-                if (c == '\'' || c == '[' || c == '"')
+                if (c == '\'' || c == '[' || c == '"' || c == '`')
                 {
                     char close = c == '[' ? ']' : c;
                     var sb = new StringBuilder();
@@ -112,6 +112,7 @@ namespace SqlServerStandIn
 
         static Stmt ParseStmt(List<Tok> t, ref int p)
         {
+            if (p >= t.Count) throw new TsqlException(102, "Incorrect syntax near the end of the input.", 15);
             if (t[p].Is(";")) { p++; return null; }
             if (t[p].Is("BEGIN") && !(p + 1 < t.Count && t[p + 1].Is("TRAN", "TRANSACTION", "DISTRIBUTED")))
             {
@@ -146,7 +147,7 @@ namespace SqlServerStandIn
             var head = t[p].U;
             var whole = head == "CREATE" || head == "ALTER";
             if (whole && p + 1 < t.Count && t[p + 1].Is("TABLE", "INDEX", "UNIQUE", "CLUSTERED", "NONCLUSTERED", "DATABASE")) whole = false;
-            bool sawSet = false, sawValues = false;
+            bool sawSet = false, sawValues = false, sawSelect = false;
             p++;
             for (; p < t.Count; p++)
             {
@@ -161,8 +162,10 @@ namespace SqlServerStandIn
                 var prev = t[p - 1];
                 var u = x.U;
                 if (u == "END" && cases > 0) { cases--; continue; }
+                if (u == "ELSE" && cases > 0) continue;
                 if (u == "WITH") continue;
-                if (u == "SELECT" && (prev.Is("UNION", "ALL", "EXCEPT", "INTERSECT") || (head == "INSERT" && !sawValues) || head == "WITH")) continue;
+                if (u == "SELECT" && (prev.Is("UNION", "ALL", "EXCEPT", "INTERSECT") || head == "WITH")) continue;
+                if (u == "SELECT" && head == "INSERT" && !sawValues && !sawSelect) { sawSelect = true; continue; }
                 if (u == "SET" && head == "UPDATE" && !sawSet) { sawSet = true; continue; }
                 if ((u == "DELETE" || u == "UPDATE") && prev.Is("ON")) continue;
                 if (u == "IF" && prev.Is("TABLE", "VIEW", "PROC", "PROCEDURE", "INDEX", "DATABASE")) continue;
@@ -191,7 +194,8 @@ namespace SqlServerStandIn
             public string Db;
             public int TranCount;
             public Func<string, string> ColType;   // column name -> declared type, or null
-            public Func<string, string[]> Udf;     // function name -> { params, body }, or null
+            public Func<string, string[]> Udf;
+            public Func<string, string> VarType;     // function name -> { params, body }, or null
         }
 
         // Moves TOP n to LIMIT n at the end of its SELECT.
@@ -205,7 +209,7 @@ namespace SqlServerStandIn
                 List<Tok> n;
                 if (t[i + 1].Is("(")) { int d = 1; while (d > 0) { if (t[e].Is("(")) d++; else if (t[e].Is(")")) d--; e++; } n = t.GetRange(i + 2, e - i - 3); }
                 else n = new List<Tok> { t[i + 1] };
-                if (e < t.Count && t[e].Is("PERCENT")) e++;
+                if (e < t.Count && t[e].Is("PERCENT")) { t.RemoveRange(i, e + 1 - i); continue; }
                 int end = e, depth = 0;
                 for (; end < t.Count; end++)
                 {
@@ -318,6 +322,7 @@ namespace SqlServerStandIn
                         i = close; continue;
                     }
                     if (u == "DB_NAME") { W("'" + cx.Db + "'"); i = close; continue; }
+                    if (u == "HAS_DBACCESS") { W("(SELECT 1 FROM sysdatabases WHERE name = "); o.Append(Rw(t.GetRange(i + 2, close - i - 2), cx)); W(")"); i = close; continue; }
                     if (u == "OBJECT_ID" || u == "IDENT_CURRENT")
                     {
                         var name = t[i + 2].S.Split('.').Last().Trim('[', ']');
@@ -328,7 +333,8 @@ namespace SqlServerStandIn
                     if (Fn.TryGetValue(u, out var f)) { W(f); continue; }
                 }
                 if (Hints.Contains(u)) continue;
-                if (u == "INSERT" && next != null && !next.Is("INTO")) { W("INSERT INTO"); continue; }
+                if (u == "COLLATE" && next != null && !next.Is("NOCASE", "BINARY", "RTRIM")) { i++; continue; }
+                if (u == "INSERT" && next != null && !next.Is("INTO", "OR")) { W("INSERT INTO"); continue; }
                 if (u == "DELETE" && next != null && !next.Is("FROM")) { W("DELETE FROM"); continue; }
                 if (u == "TRUNCATE" && next != null && next.Is("TABLE")) { W("DELETE FROM"); i++; continue; }
                 W(x.S);
@@ -358,7 +364,7 @@ namespace SqlServerStandIn
                 if (t[i].Is("(")) d++;
                 else if (t[i].Is(")") && --d == 0) return i;
             }
-            return t.Count - 1;
+            throw new TsqlException(102, "Incorrect syntax near '('.", 15);
         }
 
         // Whether the operand next to '+' at i is a string: a literal, a string function, or a text column.
@@ -367,6 +373,7 @@ namespace SqlServerStandIn
             if (i < 0 || i >= t.Count) return false;
             var x = t[i];
             if (x.K == K.Str) return true;
+            if (x.K == K.Var) { var vt = cx.VarType?.Invoke(x.S); return vt != null && Column.FromDecl("", vt)?.Type == "nvarchar"; }
             if (!right && x.Is(")"))
             {
                 int d = 0, j = i;
@@ -448,6 +455,7 @@ namespace SqlServerStandIn
             }
             if (e.Count == 3 && e[1].Is(".") && e[2].K != K.Op) return colType(e[2].S);
             if (e[0].Is("(") && Close(e, 0) == e.Count - 1) return InferType(e.GetRange(1, e.Count - 2), colType, varType);
+            if (e[0].Is("SELECT")) { var items = SelectItems(e); return items == null ? null : InferType(StripAlias(items[0], out _), colType, varType); }
             if (e[0].Is("CASE"))
             {
                 int th = e.FindIndex(x => x.Is("THEN")), d = 0, j = th + 1;
@@ -486,7 +494,7 @@ namespace SqlServerStandIn
                     case "SUM": case "AVG": case "MAX": case "MIN": case "ABS": case "ISNULL": case "COALESCE": case "ROUND": case "CEILING": case "FLOOR":
                         var ft = InferType(first, colType, varType);
                         return ft == "bit" || ft == "tinyint" || ft == "smallint" ? (e[0].U == "MAX" || e[0].U == "MIN" || e[0].U == "ISNULL" ? ft : "int") : ft;
-                    case "LEN": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "DATALENGTH": case "PATINDEX": case "ISNUMERIC": return "int";
+                    case "LEN": case "CHARINDEX": case "HAS_DBACCESS": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "DATALENGTH": case "PATINDEX": case "ISNUMERIC": return "int";
                     case "GETDATE": case "GETUTCDATE": case "DATEADD": return "datetime";
                     case "SCOPE_IDENTITY": case "IDENT_CURRENT": return "decimal(38,0)";
                     case "NEWID": return "uniqueidentifier";

@@ -12,12 +12,12 @@ namespace SqlServerStandIn
     {
         public string Name, Type = "nvarchar";   // int bigint smallint tinyint bit decimal float real datetime nvarchar varbinary uniqueidentifier
         public byte Precision = 38, Scale = 6;
-        public bool Max;
+        public bool Max, Identity;
 
         // From a declared T-SQL type text such as "nvarchar(50)", "decimal(18,4)", "INTEGER".
         public static Column FromDecl(string name, string decl)
         {
-            var c = new Column { Name = name };
+            var c = new Column { Name = name, Identity = decl == "INTEGER" };   // an IDENTITY column (see Engine.ColumnDef)
             var t = (decl ?? "").Trim().ToLowerInvariant();
             var args = "";
             var p = t.IndexOf('(');
@@ -57,7 +57,7 @@ namespace SqlServerStandIn
                     case "smallint": return System.Convert.ToInt16(Num(v), ci);
                     case "tinyint": return System.Convert.ToByte(Num(v), ci);
                     case "bit": return System.Convert.ToDouble(Num(v), ci) != 0;
-                    case "decimal": return Math.Round(System.Convert.ToDecimal(Num(v), ci), Scale);
+                    case "decimal": return Math.Round(System.Convert.ToDecimal(Num(v), ci), Scale, MidpointRounding.AwayFromZero);
                     case "float": return System.Convert.ToDouble(v, ci);
                     case "real": return System.Convert.ToSingle(v, ci);
                     case "datetime": return v is DateTime d ? d : Functions.ToDate(v);

@@ -62,9 +62,9 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut { get; set; }
         public string ShortcutKeyDisplayString { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public virtual int Width { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
 
         public virtual string Caption { get => m_caption; set { m_caption = value ?? ""; Refresh(); } }
         public bool Enabled { get => m_enabled; set { m_enabled = value; Refresh(); } }
@@ -136,36 +136,22 @@ namespace DevExpress.XtraBars
         internal IEnumerable<ToolStripItem> ShownItems => m_shown;
     }
 
-    public class BarButtonItem : BarItem
+    public class BarBaseButtonItem : BarItem
+    {
+        public int GroupIndex { get; set; }
+    }
+
+    public class BarButtonItem : BarBaseButtonItem
     {
         bool m_down;
         public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
         public BarButtonStyle ButtonStyle { get; set; }
-        public bool AllowAllUp { get; set; }
-        public int GroupIndex { get; set; }
-        public bool ActAsDropDown { get; set; }
-        public PopupControl DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
         public bool Down { get => m_down; set { m_down = value; Refresh(); } }
-
-        internal override ToolStripItem CreateStripItemCore(BarItemLink link, bool inMenu, bool inStatusBar)
-        {
-            if (!inMenu && DropDownControl is PopupMenu pm && (ButtonStyle == BarButtonStyle.DropDown || ActAsDropDown))
-            {
-                var sb = new ToolStripSplitButton();
-                sb.ButtonClick += (s, e) => OnClick(link);
-                sb.DropDownOpening += (s, e) => pm.FillDropDown(sb.DropDownItems);
-                sb.DropDownItems.Add(new ToolStripSeparator());
-                return sb;
-            }
-            return base.CreateStripItemCore(link, inMenu, inStatusBar);
-        }
 
         protected internal override void OnClick(BarItemLink link)
         {
             if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
-                Down = AllowAllUp || GroupIndex == 0 ? !Down : true;
+                Down = GroupIndex == 0 ? !Down : true;
             base.OnClick(link);
         }
 
@@ -179,13 +165,11 @@ namespace DevExpress.XtraBars
 
     public class BarLargeButtonItem : BarButtonItem { }
 
-    public class BarCheckItem : BarItem
+    public class BarCheckItem : BarBaseButtonItem
     {
         bool m_checked;
         public event ItemClickEventHandler CheckedChanged;
         public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool check) { Manager = manager; m_checked = check; manager?.Items.Add(this); }
-        public int GroupIndex { get; set; }
         public bool Checked
         {
             get => m_checked;
@@ -273,7 +257,6 @@ namespace DevExpress.XtraBars
     public class BarSubItem : BarCustomContainerItem
     {
         public BarSubItem() { }
-        public BarSubItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
     }
 
     /// <summary>A list of strings; a click on one raises ListItemClick with its index.</summary>
@@ -281,11 +264,9 @@ namespace DevExpress.XtraBars
     {
         public event ListItemClickEventHandler ListItemClick;
         public BarListItem() { Strings.Changed += (s, e) => Refresh(); }
-        public StringList Strings { get; } = new StringList();
+        public Strings Strings { get; } = new Strings();
         public bool ShowChecks { get; set; }
-        public bool ShowNumbers { get; set; }
         public int ItemIndex { get; set; } = -1;
-        public int DataIndex { get => ItemIndex; set => ItemIndex = value; }
 
         internal override void FillDropDown(ToolStripItemCollection items)
         {
@@ -293,7 +274,7 @@ namespace DevExpress.XtraBars
             for (int i = 0; i < Strings.Count; i++)
             {
                 int index = i;
-                var mi = new ToolStripMenuItem(ShowNumbers ? (i + 1) + " " + Strings[i] : Strings[i]);
+                var mi = new ToolStripMenuItem(Strings[i]);
                 mi.Checked = ShowChecks && i == ItemIndex;
                 mi.Click += (s, e) => OnListItemClick(index);
                 items.Add(mi);
@@ -325,7 +306,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>The strings of a BarListItem.</summary>
-    public class StringList : System.Collections.ObjectModel.Collection<string>
+    public class Strings : System.Collections.ObjectModel.Collection<string>
     {
         public event EventHandler Changed;
         public void AddRange(string[] items) { foreach (string s in items) Items.Add(s); Changed?.Invoke(this, EventArgs.Empty); }

@@ -37,7 +37,7 @@ namespace DevExpress.XtraTab
         public System.Collections.IEnumerator GetEnumerator() { return m_pages.GetEnumerator(); }
     }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
         private DefaultBoolean m_showTabHeader = DefaultBoolean.Default;
 
@@ -45,13 +45,14 @@ namespace DevExpress.XtraTab
 
         public new XtraTabPageCollection TabPages { get; private set; }
 
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
             set { SelectedTab = value; }
         }
-
-        public int SelectedTabPageIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
 
         public DefaultBoolean HeaderAutoFill { get; set; }
         public TabButtons HeaderButtons { get; set; }

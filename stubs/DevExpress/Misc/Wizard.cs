@@ -64,19 +64,14 @@ namespace DevExpress.XtraWizard
         protected override string BodyText { get { return m_intro; } }
     }
 
-    public class CompletionWizardPage : BaseWizardPage
-    {
-        private string m_finish;
-        public string FinishText { get { return m_finish; } set { m_finish = value; Invalidate(); } }
-        protected override string BodyText { get { return m_finish; } }
-    }
+    public class CompletionWizardPage : BaseWizardPage { }
 
     public class WizardPageCollection : System.Collections.ObjectModel.Collection<BaseWizardPage>
     {
         public void AddRange(BaseWizardPage[] pages) { foreach (BaseWizardPage p in pages) Add(p); }
     }
 
-    public class WizardControl : Control
+    public class WizardControl : Control, ISupportInitialize
     {
         private readonly Panel m_header = new Panel(), m_footer = new Panel();
         private readonly Label m_title = new Label(), m_description = new Label();
@@ -108,6 +103,9 @@ namespace DevExpress.XtraWizard
         }
 
         public WizardPageCollection Pages { get; private set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
         public Image HeaderImage { get; set; }
         public Image Image { get; set; }
 
@@ -115,7 +113,6 @@ namespace DevExpress.XtraWizard
         public event WizardCommandButtonClickEventHandler PrevClick;
         public event CancelEventHandler FinishClick;
         public event CancelEventHandler CancelClick;
-        public event EventHandler SelectedPageChanged;
 
         public BaseWizardPage SelectedPage
         {
@@ -126,7 +123,6 @@ namespace DevExpress.XtraWizard
                 foreach (Control c in Controls)
                     if (c is BaseWizardPage) c.Visible = c == value;
                 UpdateHeader();
-                if (SelectedPageChanged != null) SelectedPageChanged(this, EventArgs.Empty);
             }
         }
 

@@ -16,9 +16,32 @@ namespace DevExpress.XtraEditors
         private string m_toolTip;
         private ToolTipController m_controller;
 
-        public SuperToolTip SuperTip { get { return m_superTip; } set { m_superTip = value; ShowToolTip(); } }
+        public SuperToolTip SuperTip
+        {
+            get { return m_superTip; }
+            set
+            {
+                if (m_superTip != null) m_superTip.Changed -= OnSuperTipChanged;
+                m_superTip = value;
+                if (value != null) value.Changed += OnSuperTipChanged;
+                ShowToolTip();
+            }
+        }
+
+        private void OnSuperTipChanged(object sender, EventArgs e) { ShowToolTip(); }
         public string ToolTip { get { return m_toolTip; } set { m_toolTip = value; ShowToolTip(); } }
-        public ToolTipController ToolTipController { get { return m_controller; } set { m_controller = value; ShowToolTip(); } }
+        public ToolTipController ToolTipController
+        {
+            get { return m_controller; }
+            set
+            {
+                ToolTip old = m_controller != null ? m_controller.Tip : s_toolTip;
+                old.SetToolTip(this, null);
+                foreach (Control c in Controls) old.SetToolTip(c, null);
+                m_controller = value;
+                ShowToolTip();
+            }
+        }
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
 
         // Shows the tooltip (plain or the text of the super tooltip) on this control and its parts.
@@ -41,7 +64,6 @@ namespace DevExpress.XtraEditors
     {
         private readonly RepositoryItem m_properties;
         private object m_editValue;
-        private object m_oldEditValue;
         private string m_errorText;
         private static ErrorProvider s_errors;
         // The WinForms control that takes the input (null for editors that draw themselves).
@@ -54,6 +76,8 @@ namespace DevExpress.XtraEditors
             m_properties = CreateRepositoryItem();
             m_properties.OwnerEdit = this;
             m_properties.PropertiesChanged += delegate { RefreshProperties(); };
+            // The input control takes the focus and the tab stops; the editor itself is not selectable.
+            SetStyle(ControlStyles.Selectable, false);
             Size = new Size(100, 20);
         }
 
@@ -68,9 +92,7 @@ namespace DevExpress.XtraEditors
             set { SetEditValue(value, true); }
         }
 
-        public object OldEditValue { get { return m_oldEditValue; } }
         public bool IsModified { get; set; }
-        public virtual bool ReadOnly { get { return m_properties.ReadOnly; } set { m_properties.ReadOnly = value; } }
         public bool EnterMoveNextControl { get; set; }
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         // True while the editor has the input focus.
@@ -97,7 +119,7 @@ namespace DevExpress.XtraEditors
         // show=false when the value came from m_inner, which already shows it.
         protected bool SetEditValue(object value, bool show)
         {
-            if (Equals(value, m_editValue) && !(value == null && m_editValue != null))
+            if (Equals(value, m_editValue))
             {
                 if (show) ShowValue();
                 return true;
@@ -109,7 +131,6 @@ namespace DevExpress.XtraEditors
                 ShowValue();
                 return false;
             }
-            m_oldEditValue = m_editValue;
             m_editValue = e.NewValue;
             if (!show) IsModified = true;
             if (show || !Equals(e.NewValue, value)) ShowValue();
@@ -135,7 +156,10 @@ namespace DevExpress.XtraEditors
             AppearanceObject app = m_properties.ReadOnly && m_properties.AppearanceReadOnly.Options.UseBackColor ? m_properties.AppearanceReadOnly : null;
             m_inner.Font = m_properties.Appearance.Options.UseFont ? m_properties.Appearance.Font : Font;
             m_inner.ForeColor = m_properties.Appearance.Options.UseForeColor ? m_properties.Appearance.ForeColor : ForeColor;
-            m_inner.BackColor = app != null ? app.BackColor : m_properties.Appearance.Options.UseBackColor ? m_properties.Appearance.BackColor : SystemColors.Window;
+            Color back = app != null ? app.BackColor : m_properties.Appearance.Options.UseBackColor ? m_properties.Appearance.BackColor : SystemColors.Window;
+            // Input controls cannot be see-through: a transparent colour shows the first opaque one behind.
+            for (Control p = Parent; back.A < 255; p = p == null ? null : p.Parent) back = p == null ? SystemColors.Control : p.BackColor;
+            m_inner.BackColor = back;
             ShowValue();
         }
 
@@ -144,9 +168,12 @@ namespace DevExpress.XtraEditors
         {
             m_inner = inner;
             inner.Dock = DockStyle.Fill;
+            // Enter moving to the next control is the editor's own key, ahead of the form's accept button.
+            inner.PreviewKeyDown += delegate (object s, PreviewKeyDownEventArgs e) { if (e.KeyCode == Keys.Enter && MovesOnEnter) e.IsInputKey = true; };
             inner.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
             inner.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
             inner.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
+            inner.TextChanged += delegate { OnTextChanged(EventArgs.Empty); };
             inner.Click += delegate (object s, EventArgs e) { OnClick(e); };
             inner.DoubleClick += delegate (object s, EventArgs e) { OnDoubleClick(e); };
             inner.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
@@ -158,21 +185,18 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            m_properties.RaiseKeyDown(this, e);
-            if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter && Parent != null)
+            if (!e.Handled && MovesOnEnter && e.KeyCode == Keys.Enter && Parent != null)
             {
-                Parent.SelectNextControl(this, true, true, true, true);
+                (TopLevelControl ?? Parent).SelectNextControl(m_inner ?? this, true, true, true, true);
                 e.Handled = e.SuppressKeyPress = true;
             }
         }
 
-        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); m_properties.RaiseKeyPress(this, e); }
-        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); m_properties.RaiseKeyUp(this, e); }
+        private bool MovesOnEnter { get { return EnterMoveNextControl && !(m_inner is TextBox && ((TextBox)m_inner).Multiline); } }
+
         protected override void OnClick(EventArgs e) { base.OnClick(e); m_properties.RaiseClick(this, e); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); m_properties.RaiseMouseUp(this, e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); m_properties.RaiseDoubleClick(this, e); }
-        protected override void OnEnter(EventArgs e) { base.OnEnter(e); m_properties.RaiseEnter(this, e); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); m_properties.RaiseLeave(this, e); }
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); m_properties.RaiseValidating(this, e); }
 
         protected override void OnGotFocus(EventArgs e)
         {
@@ -180,29 +204,33 @@ namespace DevExpress.XtraEditors
             if (m_inner != null && m_inner.CanFocus) m_inner.Focus();
         }
 
+        public new bool Focus() { return m_inner != null ? m_inner.Focus() : base.Focus(); }
+
+        protected override void Select(bool directed, bool forward)
+        {
+            if (m_inner != null) m_inner.Select();
+            else base.Select(directed, forward);
+        }
+
+        public override bool Focused { get { return ContainsFocus; } }
+
+        public new bool TabStop
+        {
+            get { return m_inner != null ? m_inner.TabStop : base.TabStop; }
+            set { base.TabStop = value; if (m_inner != null) m_inner.TabStop = value; }
+        }
+
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); RefreshProperties(); }
+
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); RefreshProperties(); }
 
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
 
-        // Runs the Validating handlers now; false when one of them cancels.
-        public bool DoValidate()
-        {
-            CancelEventArgs e = new CancelEventArgs();
-            OnValidating(e);
-            if (!e.Cancel) OnValidated(EventArgs.Empty);
-            return !e.Cancel;
-        }
-
         public virtual void SelectAll() { }
-
-        public virtual void Reset() { EditValue = null; }
-
-        // The text the editor shows for its value.
-        public virtual string GetDisplayText() { return m_properties.GetDisplayText(m_editValue); }
 
         public override string Text
         {
-            get { return m_inner != null ? m_inner.Text : GetDisplayText(); }
+            get { return m_inner != null ? m_inner.Text : ""; }
             set { EditValue = value; }
         }
     }

@@ -29,10 +29,8 @@ namespace DevExpress.XtraEditors
         public int SelectionLength { get { return m_textBox.SelectionLength; } set { m_textBox.SelectionLength = value; } }
         public string SelectedText { get { return m_textBox.SelectedText; } set { m_textBox.SelectedText = value; } }
         public override void SelectAll() { m_textBox.SelectAll(); }
-        public void DeselectAll() { m_textBox.SelectionLength = 0; }
         public void Select(int start, int length) { m_textBox.Select(start, length); }
         public void Copy() { m_textBox.Copy(); }
-        public void Paste() { m_textBox.Paste(); }
         public void Cut() { m_textBox.Cut(); }
         public void Undo() { m_textBox.Undo(); }
 
@@ -47,7 +45,7 @@ namespace DevExpress.XtraEditors
             if (Properties.Mask.MaskType == MaskType.Numeric)
             {
                 decimal d;
-                return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? (object)d : (text.Length == 0 ? null : (object)0m);
+                return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? d : 0m;
             }
             if (Properties.Mask.MaskType == MaskType.DateTime || Properties.Mask.MaskType == MaskType.DateTimeAdvancingCaret)
             {
@@ -77,6 +75,7 @@ namespace DevExpress.XtraEditors
             if (m_textBox.Text == text) return;
             m_showing = true;
             m_textBox.Text = text;
+            if (ContainsFocus) m_textBox.SelectionStart = text.Length;
             m_showing = false;
         }
 
@@ -92,16 +91,12 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public override string GetDisplayText() { return GetCustomText(FormatValue(EditValue, false)); }
-
         protected internal override void RefreshProperties()
         {
             RepositoryItemTextEdit p = Properties;
             m_textBox.ReadOnly = p.ReadOnly || HideText;
             m_textBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             m_textBox.PasswordChar = p.PasswordChar;
-            m_textBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
-            m_textBox.CharacterCasing = p.CharacterCasing;
             if (p.Appearance.Options.UseTextOptions) m_textBox.TextAlign = p.Appearance.TextOptions.ToHorizontalAlignment();
             m_textBox.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             base.RefreshProperties();
@@ -132,12 +127,6 @@ namespace DevExpress.XtraEditors
                 if (!ok) e.Handled = true;
             }
         }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (!e.Handled && e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey) DoValidate();
-        }
     }
 
     public class ButtonEdit : TextEdit
@@ -162,6 +151,8 @@ namespace DevExpress.XtraEditors
 
         protected override bool HideText { get { return Properties.TextEditStyle != TextEditStyles.Standard; } }
 
+        protected virtual bool ShowButtons { get { return true; } }
+
         protected internal override void RefreshProperties()
         {
             base.RefreshProperties();
@@ -176,7 +167,7 @@ namespace DevExpress.XtraEditors
             int wl = 0, wr = 0;
             foreach (EditorButton eb in Properties.Buttons)
             {
-                if (!eb.Visible) continue;
+                if (!eb.Visible || !ShowButtons) continue;
                 EditorButton b = eb;
                 Button btn = new Button();
                 btn.Text = b.DisplayText;
@@ -184,6 +175,8 @@ namespace DevExpress.XtraEditors
                 btn.Enabled = b.Enabled;
                 btn.TabStop = false;
                 btn.FlatStyle = FlatStyle.Flat;
+                btn.Padding = Padding.Empty;
+                btn.Font = new Font(FontFamily.GenericSansSerif, 7f);
                 btn.Width = b.Width > 0 ? b.Width : 18;
                 btn.Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right;
                 btn.Click += delegate { PerformClick(b); };
@@ -223,6 +216,7 @@ namespace DevExpress.XtraEditors
         {
             m_textBox.Multiline = true;
             m_textBox.AcceptsReturn = true;
+            m_textBox.ScrollBars = ScrollBars.Vertical;
             Size = new Size(100, 96);
         }
 
@@ -234,9 +228,6 @@ namespace DevExpress.XtraEditors
         protected internal override void RefreshProperties()
         {
             m_textBox.WordWrap = Properties.WordWrap;
-            m_textBox.ScrollBars = Properties.ScrollBars;
-            m_textBox.AcceptsReturn = Properties.AcceptsReturn;
-            m_textBox.AcceptsTab = Properties.AcceptsTab;
             base.RefreshProperties();
         }
     }
