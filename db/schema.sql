@@ -171,7 +171,9 @@ CREATE TABLE DataPosDetail (
  CategoryID int NULL DEFAULT 0, CategoryName nvarchar(100) NULL
 )
 GO
-CREATE VIEW POSInfoDetail AS SELECT d.*, d.BillID AS POSID, h.MemberID FROM DataPosDetail d LEFT JOIN DataPosInfo h ON h.ID = d.BillID
+-- (the receipt lines also print the goods' name, shelf-life flag, shelf life and production date)
+CREATE VIEW POSInfoDetail AS SELECT d.*, d.BillID AS POSID, h.MemberID, g.Name AS GoodsName, g.UseShelfLife AS IsManualSellStyle, g.ShelfLife AS MFResourceValue, g.ProductionDate
+ FROM DataPosDetail d LEFT JOIN DataPosInfo h ON h.ID = d.BillID LEFT JOIN hdGoods g ON g.GoodsID = d.GoodsID
 GO
 CREATE VIEW PosDetail AS SELECT ID, BillID AS PosID, WarehouseID, GoodsID, Unit, Count AS Qty, RetailPrice, State, Barcode, Name, Spec AS Standard, [Plan], Price, TaxPrice,
  RetailMoney, Discount, Cost, TaxMoney, Money, CostMoney, BarValueID, Profit, BatchNo AS Batch, HasValidDate, ValidDate, Color, Size, Model, SupplyID, BrandID,

@@ -9,13 +9,33 @@ using eldaVex.Data;
 using eldaVex.Data.Model;
 using eldaVex.Devices;
 using eldaVex.POS.Print;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using eldaVex.POS;
 using Xunit;
 
 namespace eldaVex.Tests
 {
     /// <summary>The till's devices and receipts through the device stand-ins (stubs/Devices)</summary>
-    public class PosTests
+    public class PosTests : IClassFixture<SqlServerFixture>
     {
+        public PosTests(SqlServerFixture server)
+        {
+            SysCfg.m_SQLInstance = "127.0.0.1";
+            SysCfg.m_SQLPort = server.Port;
+            SysCfg.m_SQLConnType = 1;
+            SysCfg.m_SQLUser = SqlServerFixture.User;
+            SysCfg.m_SQLPswd = SqlServerFixture.Password;
+            SysCfg.m_SQLDbName = "Pos" + Guid.NewGuid().ToString("N");
+            SysCfg.m_bConnected = true;
+            Assert.True(DataMgrSql.Instance.OpenDb());
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+        }
+
+        static T Find<T>(Form form, string strName) where T : Control
+        {
+            return (T)form.Controls.Find(strName, true)[0];
+        }
         static readonly object m_lock = new object();
 
         static PosTests()
@@ -32,6 +52,80 @@ namespace eldaVex.Tests
         {
             for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(50);
             return done();
+        }
+
+        [Fact]
+        public void SaleOfTwoGoodsIsSavedAndItsReceiptPrinted()
+        {
+            DataTable d = DataMgrSql.Instance.ExecuteForTable("select * from DataPosDetail where 1=0");
+            foreach (object[] line in new[] { new object[] { "苹果", 2M, 3.5M, 0M }, new object[] { "梨", 1M, 10M, 1M } })
+            {
+                GoodsInfo g = new GoodsInfo { GoodsNo = (string)line[0], Name = (string)line[0], WarehouseID = 1, GoodsInCount = 10, GoodsPrice = 1, GoodsInMoney = 10, RetailPrice = (decimal)line[2] };
+                DataCRUD.SaveGoodsIn(g);
+                DataRow dr = d.NewRow();
+                dr["GoodsID"] = g.GoodsID; dr["Name"] = line[0]; dr["Count"] = line[1]; dr["Price"] = line[2];
+                dr["Discount"] = line[3]; dr["Money"] = ((decimal)line[1] * (decimal)line[2] - (decimal)line[3]) * 100;
+                d.Rows.Add(dr);
+            }
+            PosInfo info = new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1, TermNo = "T1",
+                Guide = "", Memo = "", RetailCount = 3, RetailMoney = 17, DetailDiscount = 1, Receivables = 16, Cash = 16, ReceiveMoney = 20, Change = 4, DataPosDetail = d };
+            int nID = DataCRUD.SavePosInfo(info);
+            Assert.True(nID > 0);
+
+            SysCfg.m_bUsePrinter = true;
+            SysCfg.m_nPrintStyle = 12;
+            LPTControl lpt = LPTControl.Instance("LPT2");
+            lpt.Write(TicketBuilderPOS.GetTicketPOS(nID));
+            lpt.Close();
+            string strPrinted = Text("LPT2");
+            Assert.Contains("苹果", strPrinted);
+            Assert.Contains("9.00", strPrinted);
+            Assert.Contains("Change:", strPrinted);
+            Assert.Contains(info.FlowNo, strPrinted);
+        }
+
+        [Fact]
+        public void CardPaymentSplitsTheAmountAndGivesChange()
+        {
+            dlgUnionPay dlg = new dlgUnionPay();
+            dlg.m_dbShoudPay = 16;
+            dlg.m_dbBalance = 5;
+            ((Form)dlg).Show();
+            Find<CalcEdit>(dlg, "calcPayment1").Value = 20;
+            Find<SimpleButton>(dlg, "btnOK").PerformClick();
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal(20M, dlg.m_dbCash);
+            Assert.Equal(5M, dlg.m_dbStore);
+            Assert.Equal(9M, dlg.m_dbReturn);
+            dlg.Close();
+        }
+
+        [Fact]
+        public void DrawerOpensOnlyWithTheAdministratorsPassword()
+        {
+            SysCfg.m_bUseBox = true;
+            SysCfg.m_strBoxPort = "COM9";
+            dlgCashBoxVerify dlg = new dlgCashBoxVerify();
+            ((Form)dlg).Show();
+            Find<TextEdit>(dlg, "labelControl1").Text = "wrong";
+            Find<SimpleButton>(dlg, "groupControl1_OKBtn").PerformClick();
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+            Find<TextEdit>(dlg, "labelControl1").Text = "admin";
+            Find<SimpleButton>(dlg, "groupControl1_OKBtn").PerformClick();
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.True(Wait(() => DevicePorts.Written("COM9").Length == 5));
+            dlg.Close();
+        }
+
+        [Fact]
+        public void PreferentialAmountBalancesTheTotal()
+        {
+            dlgPreferential dlg = new dlgPreferential(100, 80);
+            ((Form)dlg).Show();
+            Assert.Equal(20M, Find<CalcEdit>(dlg, "txtPreferential").Value);
+            Find<CalcEdit>(dlg, "txtPreferential").Value = 30;
+            Assert.Equal(70M, Find<CalcEdit>(dlg, "txtAmount").Value);
+            dlg.Close();
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace eldaVex.POS.Print
 			for (int i = 0; i < m_info.DataPosDetail.Rows.Count; i++)
 			{
 				DataRow row = m_info.DataPosDetail.Rows[i];
-				string line = AddBlankChar(row["Name"].ToString(), m_nColCharWidth[0], false);
+				string line = AddBlankChar(row["GoodsName"].ToString(), m_nColCharWidth[0], false);
 				line = line + AddBlankChar(((decimal)row["Price"]).ToString("0.00"), m_nColCharWidth[1], 0);
 				line = line + AddBlankChar(((decimal)row["Count"]).ToString("0.00"), m_nColCharWidth[2], 0);
 				line = line + AddBlankChar(((decimal)row["Money"]).ToString("0.00"), m_nColCharWidth[3], true);

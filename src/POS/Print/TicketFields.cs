@@ -6,7 +6,7 @@ namespace eldaVex.POS.Print
     /// </summary>
     public static class fld_tblTran_POS1_Detail
     {
-        public const string sItemName = "Name";
+        public const string sItemName = "GoodsName";
         public const string count = "Count";
         public const string total = "Money";
     }
@@ -15,7 +15,7 @@ namespace eldaVex.POS.Print
     {
         public static class PosDetail
         {
-            public const string FROM_DATE = "ValidDate";
+            public const string FROM_DATE = "ProductionDate";
         }
     }
 }
