@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using eldaVex.Data.Model;
-using eldaVex.Class;
 
 namespace eldaVex.POS
 {
@@ -106,7 +105,7 @@ namespace eldaVex.POS
             u3BC6Z9GvyI.Width = IvbCCG401GM.Width / 2;
             GridProvider.InitGridView(DPNC6XmHL4n, new GridColumn[0]);
             DPNC6XmHL4n.DoubleClick += new EventHandler(gridView1_DoubleClick);
-            DPNC6XmHL4n.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dlgPos_KeyDown);
+            DPNC6XmHL4n.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridQuery_KeyDown);
             mCHC6fPBfPF.Click += new EventHandler(toolSet_Click);
             // The same power check decides both column-configuration flags of the saved layout.
             bConfigColumn = FormLib.HasPowerID(PowerType.Others_ConfigureColumn);//弹出列配置
@@ -128,7 +127,7 @@ namespace eldaVex.POS
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void dlgPos_KeyDown(object sender, KeyEventArgs e)
+        private void gridQuery_KeyDown(object sender, KeyEventArgs e)
         {   
             Keys kc = e.KeyCode;
             // Backspace in the list hands input back to the code box with the caret at the end, so

@@ -15,7 +15,6 @@ using eldaVex.Data.Model;
 using ZalneNex.Db;
 using ZalneNex.Utility;
 
-using CashFlowManager.Sys;
 
 namespace eldaVex.POS
 {

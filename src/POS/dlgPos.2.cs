@@ -8,13 +8,11 @@ using DevExpress.XtraGrid;
 using DevExpress.Xpo;
 using ZalneNex;
 using eldaVex.Data.Model;
-using eldaVex.Utility.MyCtrl;
 using NetConnect;
 using NetConnect.Net;
 using eldaVex.Data;
 using ZalneNex.Dev;
 using eldaVex.SysManage;
-using ZalneNex.Dev.PosPrint;
 
 namespace eldaVex.POS
 {

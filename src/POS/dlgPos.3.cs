@@ -11,11 +11,8 @@ using DevExpress.XtraBars;
 
 using System.Data;
 
-using DB = ZalneNex.Db;
-using Net = ZalneNex.Net;
 using DevExpress.LookAndFeel;
 using eldaVex.POS.Print;
-using eldaVex.Dialog;
 
 namespace eldaVex.POS
 {

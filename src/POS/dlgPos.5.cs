@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using eldaVex.Data;
 using eldaVex.Data.Model;
 using eldaVex.Properties;
-using eldaVex.Print;
 using DevExpress.XtraEditors.Controls;
 
 namespace eldaVex.POS

@@ -3,11 +3,8 @@ using System.Data;
 using System.Management;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using eldaVex.Logic;
 using eldaVex.Data;
-using eldaVex.Data.Mapper;
 using eldaVex.Data.Model;
-using ZalneNex.Interface;
 using ZalneNex.Dev;
 
 namespace eldaVex.POS

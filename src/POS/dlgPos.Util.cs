@@ -8,16 +8,10 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using ZalneNex;
 
-using eldaVex.POS.BalanceOp;
-using eldaVex.POS.MemberOp;
 using eldaVex.Data;
 using eldaVex.Data.Model;
-using eldaVex.Data.Model.POS;
-using eldaVex.Data.ViewModel;
 
 using lib = eldaVex.Data.ThisPublic;
-using IF = eldaVex.Data.Interface;
-using eldaVex.Data.ViewModel.POS;
 
 
 namespace eldaVex.POS

@@ -21,23 +21,16 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraNavBar;
 using eldaVex.SysManage;
 using eldaVex.Basic;
-using eldaVex.Print;
 using eldaVex.Data;
 using eldaVex.Data.Model;
 using eldaVex.POS.Print;
-using eldaVex.POS.Base;
-using eldaVex.POS.Controls;
-using eldaVex.POS.Member;
 using NetConnect.Net;
 using ZalneNex.Utility;
-using eldaVex.Basic.Controls;
-using eldaVex.Report;
 
 namespace eldaVex.POS
 {
     public partial class dlgPos : DevExpress.XtraEditors.XtraForm
     {
-        public delegate void DelegateSetConnectState(params object[] nArgs);//状态改变事件
 
         public event DelegateSetConnectState m_eSetConnectState;
 

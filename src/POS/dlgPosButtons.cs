@@ -17,8 +17,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using ZalneNex;
-using ZalneNex.Db;
-using ZalneNex.Imex;
 namespace eldaVex.POS
 {
     public partial class dlgPos : DevExpress.XtraEditors.XtraForm
