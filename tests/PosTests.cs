@@ -54,8 +54,8 @@ namespace eldaVex.Tests
             return done();
         }
 
-        [Fact]
-        public void SaleOfTwoGoodsIsSavedAndItsReceiptPrinted()
+        /// <summary>A sale of two goods (3.50 x 2, 10.00 x 1 less 1.00), paid 20.00 in cash, 4.00 change</summary>
+        static PosInfo SaveSale()
         {
             DataTable d = DataMgrSql.Instance.ExecuteForTable("select * from DataPosDetail where 1=0");
             foreach (object[] line in new[] { new object[] { "苹果", 2M, 3.5M, 0M }, new object[] { "梨", 1M, 10M, 1M } })
@@ -69,8 +69,19 @@ namespace eldaVex.Tests
             }
             PosInfo info = new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1, TermNo = "T1",
                 Guide = "", Memo = "", RetailCount = 3, RetailMoney = 17, DetailDiscount = 1, Receivables = 16, Cash = 16, ReceiveMoney = 20, Change = 4, DataPosDetail = d };
-            int nID = DataCRUD.SavePosInfo(info);
-            Assert.True(nID > 0);
+            Assert.True(DataCRUD.SavePosInfo(info) > 0);
+            return info;
+        }
+
+        [Fact]
+        public void SaleOfTwoGoodsIsSavedAndItsReceiptPrintedInThePrintLanguage()
+        {
+            PosInfo info = SaveSale();
+            int nID = info.ID;
+            LangManage.Instance.m_bUseLang = true;
+            LangManage.Instance.m_dictLang["Change"] = "找零";
+            LangManage.Instance.SaveConfig();
+            LangManage.Instance = null;
 
             SysCfg.m_bUsePrinter = true;
             SysCfg.m_nPrintStyle = 12;
@@ -80,8 +91,22 @@ namespace eldaVex.Tests
             string strPrinted = Text("LPT2");
             Assert.Contains("苹果", strPrinted);
             Assert.Contains("9.00", strPrinted);
-            Assert.Contains("Change:", strPrinted);
+            Assert.Contains("找零:", strPrinted);
             Assert.Contains(info.FlowNo, strPrinted);
+        }
+
+        [Fact]
+        public void BillMemoIsSaved()
+        {
+            PosInfo info = SaveSale();
+            dlgPosMemo dlg = new dlgPosMemo();
+            dlg.m_strCurrNo = info.FlowNo;
+            dlg.m_CurrPosInfo = DataCRUD.GetPosInfo(info.FlowNo);
+            dlg.Show();
+            Find<MemoEdit>(dlg, "txtMemo").Text = "送货上门";
+            Find<SimpleButton>(dlg, "btnOK").PerformClick();
+            Assert.Equal("送货上门", DataCRUD.GetPosInfo(info.FlowNo).Memo);
+            dlg.Close();
         }
 
         [Fact]

@@ -63,12 +63,10 @@ namespace eldaVex.POS.Print
                     continue;
                 }
 
-                // Stored entries look like "<0>key<1>value<2>"; splitting on '<' and '>' gives
-                // exactly five parts with key at [1] and value at [3], e.g. "<0>Total<1>Sum<2>" ->
-                // "", "0>Total"... so any key or value containing '<' or '>' changes the count and
-                // the entry is dropped.
-                ar = strText.Split(new char[] { '<', '>' });
-                if (ar.Length != 5)
+                // Stored entries look like "<0>key<1>value<2>" (as SaveConfig writes them);
+                // splitting on the three markers gives "", key, value, "".
+                ar = strText.Split(new string[] { "<0>", "<1>", "<2>" }, StringSplitOptions.None);
+                if (ar.Length != 4)
                 {
                     continue;
                 }
@@ -76,7 +74,7 @@ namespace eldaVex.POS.Print
                 {
                     continue;
                 }
-                if (ar[3] == "")
+                if (ar[2] == "")
                 {
                     continue;
                 }
@@ -85,7 +83,7 @@ namespace eldaVex.POS.Print
                 {
                     continue;
                 }
-                m_dictLang.Add(ar[1], ar[3]);
+                m_dictLang.Add(ar[1], ar[2]);
             }
         }
 
