@@ -143,6 +143,20 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void SpecialGoodsTakeTheRoundedAmounts()
+        {
+            dlgAddSpecialGoods.m_dbCost = 1; dlgAddSpecialGoods.m_dbMoney = 2; dlgAddSpecialGoods.m_dbPoint = 0;
+            dlgAddSpecialGoods dlg = new dlgAddSpecialGoods();
+            dlg.Show();
+            Assert.Equal(2M, Find<CalcEdit>(dlg, "edtMoney").Value);
+            Find<CalcEdit>(dlg, "edtMoney").Value = 12.345M;
+            Find<SimpleButton>(dlg, "btnOkNoPrint").PerformClick();
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal(12.35M, dlgAddSpecialGoods.m_dbMoney);
+            dlg.Close();
+        }
+
+        [Fact]
         public void PreferentialAmountBalancesTheTotal()
         {
             dlgPreferential dlg = new dlgPreferential(100, 80);
