@@ -223,8 +223,7 @@ namespace eldaVex.POS
                 chkPassword.Checked = false;
                 return;
             }
-            eldaVex.SysManage.dlgPasswordReset frm = new eldaVex.SysManage.dlgPasswordReset();
-            frm.ShowDialog();
+            eldaVex.SysManage.dlgPasswordReset.Show(eldaVex.Data.DataUser.CurrentUser.Name);
         }
     }
 }
