@@ -85,6 +85,7 @@ namespace eldaVex.Tests
 
             SysCfg.m_bUsePrinter = true;
             SysCfg.m_nPrintStyle = 12;
+            SysCfg.m_bPrintPayType = true;
             LPTControl lpt = LPTControl.Instance("LPT2");
             lpt.Write(TicketBuilderPOS.GetTicketPOS(nID));
             lpt.Close();
@@ -93,6 +94,7 @@ namespace eldaVex.Tests
             Assert.Contains("9.00", strPrinted);
             Assert.Contains("找零:", strPrinted);
             Assert.Contains(info.FlowNo, strPrinted);
+            Assert.Contains("PayType:Cash", strPrinted);
         }
 
         [Fact]

@@ -287,7 +287,7 @@ namespace eldaVex.POS.Print
                 return sb.ToString();
             }
 
-            sPayType = LangManage.Instance.FindValue("PayType") + " ADV";
+            sPayType = LangManage.Instance.FindValue("PayType") + ":" + LangManage.Instance.FindValue(m_info.付款方式.ToString());
             sPayType = SplitOneLine(sPayType);
             sb.Append(sPayType);
             sb.Append("\r\n");
