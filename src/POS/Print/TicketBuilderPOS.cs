@@ -15,6 +15,12 @@ namespace eldaVex.POS.Print
         {
         }
 
+        public TicketBuilderPOS(Data.Model.PosInfo info)
+            : this()
+        {
+            m_info = info;
+        }
+
         public override void InitLanguage()
         {
         }
@@ -281,7 +287,7 @@ namespace eldaVex.POS.Print
                 return sb.ToString();
             }
 
-            sPayType = LangManage.Instance.FindValue("PayType") + " ADV";
+            sPayType = LangManage.Instance.FindValue("PayType") + ":" + LangManage.Instance.FindValue(m_info.付款方式.ToString());
             sPayType = SplitOneLine(sPayType);
             sb.Append(sPayType);
             sb.Append("\r\n");
@@ -299,7 +305,7 @@ namespace eldaVex.POS.Print
 
             // The default tax style means no unified tax, and then the tax line and its separator
             // rule are left out.
-            if (SysCfg.m_tssUnifiedTaxType == default(TAX_STYLE_SIMPLE))
+            if (SysCfg.m_tssUnifiedTaxType == default(TaxSetupType))
             {
                 return "";
             }
