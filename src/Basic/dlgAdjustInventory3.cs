@@ -124,7 +124,7 @@ namespace eldaVex.Basic
                     // old and the new level.
                     DataCRUD.SaveLog(LogType.AdjustInventory, msg);
 
-                    PublicFunc.MsgSuccess("调整库存成功！");
+                    ZalneNex.Dev.PublicFunc.MsgSuccess("调整库存成功！");
                     // Setting DialogResult closes the modal dialog, so Show returns true only
                     // after a successful booking.
                     this.DialogResult = DialogResult.OK;
@@ -133,7 +133,7 @@ namespace eldaVex.Basic
                 {
                     // On failure the dialog stays open and nothing is logged, so the user can
                     // retry.
-                    PublicFunc.MsgError("修改失败！");
+                    ZalneNex.Dev.PublicFunc.MsgError("修改失败！");
                     return;
                 }
 

@@ -6,7 +6,6 @@ using ZalneNex.Dev;
 using ZalneNex.Utility;
 using eldaVex.Data.Model;
 using eldaVex.Data;
-using eldaVex.Data.Interface;
 
 namespace eldaVex.Basic
 {

@@ -233,7 +233,7 @@ namespace eldaVex.Member
         {
             if (!SysCfg.m_bUseMemberPwd)
                 return true;
-            PublicFunc.PlayOKSound();
+            ZalneNex.PublicFunc.PlayOKSound();
             dlgMemberPwd dlg = new dlgMemberPwd();
             dlg.m_Member = member;
             return dlg.ShowDialog() == DialogResult.OK;
