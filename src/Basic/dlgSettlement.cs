@@ -755,12 +755,12 @@ namespace eldaVex.Basic
             string name;
             if (!dlg_trans_main.Instance.CanUse())
                 return;
-            name = string.Format("Warehouse.Operator", spInfo.Operator, DateTime.Now.ToString("yyyyMMdd"));
+            name = string.Format("{0}_{1}", spInfo.Operator, DateTime.Now.ToString("yyyyMMdd"));
 
             String text = eldaVex.POS.Print.TicketBuilderSettlement.GetTicketSettlement(spInfo.ID);
             System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             saveFileDialog.FileName = name;
-            saveFileDialog.Filter = string.Format("l9z530TEsb+UNc3v0eu/oOm8x9K3");
+            saveFileDialog.Filter = "RTF(*.rtf)|*.rtf";
 
             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

@@ -191,7 +191,7 @@ namespace eldaVex.Basic
             // Any state other than chkStatus1 checked is saved as 0.
             info.Status = chkStatus1.Checked ? 1 : 0;
             // JP is built from the trimmed name, so it always matches the Name that is saved.
-            info.JP = JianPin2.GetJP(info.Name);
+            info.JP = ZalneNex.PublicFunc.Get拼音简码(info.Name);
             info.Tel = txtTel.Text.Trim();
             info.Phone = txtPhone.Text.Trim();
             info.Email = txtEmail.Text.Trim();

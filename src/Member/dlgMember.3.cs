@@ -4,10 +4,7 @@ namespace eldaVex.Member
     using ZalneNex.Utility;
     using eldaVex;
     using eldaVex.Data;
-    using eldaVex.Data.DataProvider;
     using eldaVex.Data.Model;
-    using eldaVex.Data.ViewModel;
-    using eldaVex.Report;
     using eldaVex.Temp;
     using System;
     using System.Globalization;
@@ -27,7 +24,7 @@ namespace eldaVex.Member
             dlgMember member = new dlgMember();
             if (nEditID > 0)
             {
-                member.m_nEditID = nEditID;
+                member.EditID = nEditID;
             }
             member.ShowDialog(null);
             return member.dXRCkUX4c4x;
@@ -36,10 +33,10 @@ namespace eldaVex.Member
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dlgMember_Load(object sender, EventArgs e)
         {
-            Utils.InitDateEdit(this.vTOCdxX3xHE);
-            Utils.InitDateEdit(this.jZ8CdaF1MBd);
+            ZalneNex.Dev.DevDateEdit.InitAutoSelectDay(this.vTOCdxX3xHE);
+            ZalneNex.Dev.DevDateEdit.InitAutoSelectDay(this.jZ8CdaF1MBd);
             this.InitHelp();
-            DataCRUD.FillMemberType(this.CteCdBE3mAW);
+            ThisPublic.InitMemberTypeInfo(this.CteCdBE3mAW);
             foreach (BirthdayInformType informType in (BirthdayInformType[]) Enum.GetValues(typeof(BirthdayInformType)))
             {
                 this.LAMCk1nFyle.Properties.Items.Add(informType);
@@ -57,7 +54,7 @@ namespace eldaVex.Member
                 this.A6PCd25LZ79.Text = this.E0BCkgJZjcB.Name;
                 this.VlkCdftAYrU.Text = this.E0BCkgJZjcB.Tel;
                 this.vTOCdxX3xHE.EditValue = this.E0BCkgJZjcB.Birthday;
-                this.LAMCk1nFyle.EditValue = this.E0BCkgJZjcB.BirthdayInformType;
+                this.LAMCk1nFyle.EditValue = this.E0BCkgJZjcB.生日提醒2;
                 this.e4nCd3XxFSA.Text = this.E0BCkgJZjcB.IDNumber;
                 this.CteCdBE3mAW.Text = this.E0BCkgJZjcB.Type;
                 this.oDyCkP2yOuJ.Text = this.E0BCkgJZjcB.Address;
@@ -65,8 +62,8 @@ namespace eldaVex.Member
                 this.thkCkWXW1sb.Text = this.E0BCkgJZjcB.QQ;
                 this.QbOCd82yvGg.Text = this.E0BCkgJZjcB.Memo;
                 // A status that is neither value leaves both options unchecked.
-                this.nbfCksK6Rnb.Checked = this.E0BCkgJZjcB.Status == InfoStatus.正常;
-                this.UppCkOL3oIK.Checked = this.E0BCkgJZjcB.Status == InfoStatus.停用;
+                this.nbfCksK6Rnb.Checked = this.E0BCkgJZjcB.StatusType == InfoStatus.正常;
+                this.UppCkOL3oIK.Checked = this.E0BCkgJZjcB.StatusType == InfoStatus.停用;
                 this.DVBCkdiNpMJ.Value = this.E0BCkgJZjcB.InitPoint;
                 this.qwlCkAEi5Ct.Text = this.E0BCkgJZjcB.Point.ToString(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x3198));
                 this.nb8CkeSGj12.Value = this.E0BCkgJZjcB.InitBalance;
@@ -114,9 +111,9 @@ namespace eldaVex.Member
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitHelp()
         {
-            HelpManager.Instance.SetFormHelp(this, HelpType.会员增加);
-            HelpManager.Instance.SetLabelHelp(this.IVICd9VVKyL, HelpType.会员增加);
-            Utils.InitCalcEdit(this.E3dCkLYJlgL);
+            HelpManager.Instance.Add(this, HelpType.会员增加);
+            HelpManager.Instance.AddClick(this.IVICd9VVKyL, HelpType.会员增加);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(this.E3dCkLYJlgL);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,22 +153,22 @@ namespace eldaVex.Member
             MemberInfo info = this.GetInfo();
             // Saving runs inside a transaction that is rolled back when the save does not return a
             // positive ID.
-            DataCRUD.Db.BeginTransaction();
+            DataMgrSql.Instance.BeginTrans();
             this.dXRCkUX4c4x = DataCRUD.SaveMemberInfo(info);
             if (this.dXRCkUX4c4x <= 0)
             {
-                DbManager.Current.Rollback();
-                MsgBox.ShowError(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x2dc20));
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x2dc20));
                 return false;
             }
-            DataCRUD.Db.Commit();
+            DataMgrSql.Instance.Commit();
             // After a successful add the dialog stays open with cleared fields so another member
             // can be entered straight away.
             this.ClearInput();
             // The member cache is refreshed only after the commit, so it never holds rolled-back
             // data.
-            DataCache.Instance.RefreshMembers();
-            MsgBox.ShowInfo(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x1faf4));
+            dlg_trans_main.Instance.RefreshAllForm();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x1faf4));
             this.wpjCdNVk7fV.Focus();
             return true;
         }
@@ -180,19 +177,19 @@ namespace eldaVex.Member
         protected override bool Edit()
         {
             MemberInfo info = this.GetInfo();
-            DataCRUD.Db.BeginTransaction();
+            DataMgrSql.Instance.BeginTrans();
             this.dXRCkUX4c4x = DataCRUD.SaveMemberInfo(info);
             if (this.dXRCkUX4c4x <= 0)
             {
-                DataCRUD.Db.Rollback();
-                MsgBox.ShowError(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x2dc20));
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x2dc20));
                 return false;
             }
-            DataCRUD.Db.Commit();
-            MsgBox.ShowInfo(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x1faf4));
+            DataMgrSql.Instance.Commit();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x1faf4));
             // Unlike adding, a successful edit closes the dialog.
             this.DialogResult = DialogResult.OK;
-            DataCache.Instance.RefreshMembers();
+            dlg_trans_main.Instance.RefreshAllForm();
             return true;
         }
 
@@ -201,17 +198,17 @@ namespace eldaVex.Member
         {
             // Card number and name are required; each check shows its own message and stops at the
             // first failure.
-            if (Utils.CheckEmpty(this.wpjCdNVk7fV, K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x754b8)))
+            if (ZalneNex.Dev.DevFunc.TextEditMsgEmpty(this.wpjCdNVk7fV, K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x754b8)))
             {
                 return false;
             }
-            if (Utils.CheckEmpty(this.A6PCd25LZ79, K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x754cc)))
+            if (ZalneNex.Dev.DevFunc.TextEditMsgEmpty(this.A6PCd25LZ79, K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x754cc)))
             {
                 return false;
             }
             // Counts other records with the same trimmed card number, passing the edited record's
             // ID so that record does not count as its own duplicate.
-            if (DataCRUD.Db.GetRecordCount(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x4325e), K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x470e), this.wpjCdNVk7fV.Text.Trim(), this.m_nEditID) > 0)
+            if (DataMgrSql.Instance.IsExist(K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x4325e), K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x470e), this.wpjCdNVk7fV.Text.Trim(), this.m_nEditID) > 0)
             {
                 this.wpjCdNVk7fV.ErrorText = K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x754e0);
                 return false;
@@ -236,7 +233,7 @@ namespace eldaVex.Member
                 }
                 catch (Exception exception)
                 {
-                    ExceptionLog.WriteLog(exception, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x7551a) });
+                    ZalneNex.PublicFunc.ShowLog(exception, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x7551a) });
                     this.vTOCdxX3xHE.ErrorText = K3X9si4kR4IaEW83gh.DxGCM4awJtG(0x7551a);
                     return false;
                 }

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using eldaVex.Data;
+using ZalneNex.Utility;
 using eldaVex.Data.Model;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -16,21 +17,21 @@ namespace eldaVex.Member
         {
             MemberInfo info = new MemberInfo();
             info.OperateDate = this.jZ8CdaF1MBd.DateTime;
-            info.CardNo = this.wpjCdNVk7fV.Text.GetSafetyString();
-            info.Name = this.A6PCd25LZ79.Text.GetSafetyString();
+            info.CardNo = this.wpjCdNVk7fV.Text.Trim();
+            info.Name = this.A6PCd25LZ79.Text.Trim();
 
-            info.JP = this.A6PCd25LZ79.Text.GetSafetyString().GetShortSpell();
-            info.Tel = this.VlkCdftAYrU.Text.GetSafetyString();
+            info.JP = ZalneNex.PublicFunc.Get拼音简码(this.A6PCd25LZ79.Text.Trim());
+            info.Tel = this.VlkCdftAYrU.Text.Trim();
             info.Birthday = this.vTOCdxX3xHE.DateTime;
-            ProcessAboutDays(info, (BirthdayInformType)this.LAMCk1nFyle.EditValue);
-            info.IDNumber = this.e4nCd3XxFSA.Text.GetSafetyString();
-            info.Type = this.CteCdBE3mAW.Text.GetSafetyString();
-            info.Address = this.oDyCkP2yOuJ.Text.GetSafetyString();
-            info.Email = this.qq9CdzhMNgZ.Text.GetSafetyString();
+            info.生日提醒2 = (BirthdayInformType)this.LAMCk1nFyle.EditValue;
+            info.IDNumber = this.e4nCd3XxFSA.Text.Trim();
+            info.Type = this.CteCdBE3mAW.Text.Trim();
+            info.Address = this.oDyCkP2yOuJ.Text.Trim();
+            info.Email = this.qq9CdzhMNgZ.Text.Trim();
 
-            info.QQ = this.thkCkWXW1sb.Text.GetSafetyString();
+            info.QQ = this.thkCkWXW1sb.Text.Trim();
             info.Status = this.nbfCksK6Rnb.Checked ? 1 : 0;
-            info.Memo = this.QbOCd82yvGg.Text.GetSafetyString().Replace('\'', '＇');
+            info.Memo = this.QbOCd82yvGg.Text.Trim().Replace('\'', '＇');
 
             info.InitPoint = this.DVBCkdiNpMJ.Value;
             // A new member starts with current points equal to the initial points. Editing
@@ -44,14 +45,14 @@ namespace eldaVex.Member
             // the rate is 1, meaning full price.
             info.DiscountRate = info.UseDiscountRate == 1 ? (this.E3dCkLYJlgL.Value / Convert.ToDecimal(100)) : Convert.ToDecimal(1);
 
-            info.Pswd = this.SQ3CkMk9fJy.Text.GetSafetyString();
+            info.Pswd = this.SQ3CkMk9fJy.Text.Trim();
             info.InitBalance = this.nb8CkeSGj12.Value;
 
             info.Balance = info.InitBalance;
 
-            info.Operator = this.Vo0Ckp8RPAW.Text.GetSafetyString();
+            info.Operator = this.Vo0Ckp8RPAW.Text.Trim();
 
-            info.WarehouseName = this.W8tCkTYwEvN.Text.GetSafetyString();
+            info.WarehouseName = this.W8tCkTYwEvN.Text.Trim();
 
             if (this.m_bIsEdit)
             {
@@ -76,7 +77,7 @@ namespace eldaVex.Member
             decimal num = this.DVBCkdiNpMJ.Value;
             // Points are whole numbers. If rounding changed the value, the total is not updated on
             // this pass.
-            num = num.ToInt();
+            num = DlMath.Round(num, 0);
             if (num != this.DVBCkdiNpMJ.Value)
             {
                 this.DVBCkdiNpMJ.Value = num;
@@ -93,7 +94,7 @@ namespace eldaVex.Member
 
         private void calPointDiscountRate_Leave(object sender, EventArgs e)
         {
-            this.E3dCkLYJlgL.Value = this.E3dCkLYJlgL.Value.ToInt();
+            this.E3dCkLYJlgL.Value = DlMath.Round(this.E3dCkLYJlgL.Value, 0);
             // The rate is kept within 0 to 100 as a whole number.
             if (this.E3dCkLYJlgL.Value > Convert.ToDecimal(100))
             {

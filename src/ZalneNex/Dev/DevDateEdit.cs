@@ -82,6 +82,16 @@ namespace ZalneNex.Dev
             edit.DateTime = dtValue;
         }
 
+        /// <summary>日期框只显示和输入到日，值为今天</summary>
+        public static void InitAutoSelectDay(DateEdit edit)
+        {
+            edit.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            edit.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            edit.Properties.EditFormat.FormatType = FormatType.DateTime;
+            edit.Properties.EditFormat.FormatString = "yyyy-MM-dd";
+            edit.DateTime = DateTime.Today;
+        }
+
         /// <summary>日期框显示和输入到秒，值为现在</summary>
         public static void InitDateTime(DateEdit edit)
         {
