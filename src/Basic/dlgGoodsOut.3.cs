@@ -4,9 +4,8 @@ using ZalneNex;
 using ZalneNex.Db;
 using DevExpress.XtraEditors;
 using eldaVex.Data.Model;
-using eldaVex.DevConvert;
+using ZalneNex.Utility;
 using eldaVex.Data;
-using eldaVex.Common;
 using eldaVex.Temp;
 
 namespace eldaVex.Basic
@@ -18,12 +17,12 @@ namespace eldaVex.Basic
     {
         private void InitUI()
         {
-            tbxBarcode.Text = "";
-            tbxMainBarcode.Text = "";
-            tbxItem.Text = "";
-            tbxRepertoryCount.Value = 0;
-            tbxRetailPrice.Value = 0;
-            tbxGoodsCount.Value = 0;
+            txtGoodsNo.Text = "";
+            txtBarcode.Text = "";
+            txtItem.Text = "";
+            txtSaleCost.Value = 0;
+            txtRetailPrice.Value = 0;
+            txtGoodsOutCount.Value = 0;
         }
 
         public void SaveSupplier(DevExpress.XtraEditors.ComboBoxEdit combo)
@@ -35,15 +34,15 @@ namespace eldaVex.Basic
                 return;
             }
 
-            if ((string)HelpUtils.GetProperValue(combo.Text) != "")
+            if (combo.Text.Trim() != "")
             {
                 // The cache is cleared before adding, so the following FillCombo reloads a list
                 // that contains the new supplier.
-                SupplierDao.ClearCache();
-                int iSupplierID = SupplierDao.Add(HelpUtils.GetProperValue(combo.Text));
+                Application.DoEvents();
+                int iSupplierID = DataCRUD.SaveSupplierInfo(combo.Text.Trim());
                 if (iSupplierID > 0)
                 {
-                    SupplierDao.FillCombo(combo, iSupplierID, "");
+                    ThisPublic.InitComboSupplier(combo, iSupplierID, "");
                 }
             }
         }
@@ -52,7 +51,7 @@ namespace eldaVex.Basic
         {
             // Adding a new supplier and saving the record share one transaction, so a failed save
             // also rolls back the supplier insert.
-            DbHelper.Instance.BeginTransaction();
+            DataMgrSql.Instance.BeginTrans();
 
             // Runs before GetInfo so that a newly added supplier is selected in the combo and its
             // ID is picked up into the record.
@@ -61,45 +60,45 @@ namespace eldaVex.Basic
             GoodsInfo info = GetInfo();
 
             //新增
-            if (GoodsOutDao.Save(info) <= 0)
+            if (DataCRUD.SaveGoodsOut(info) <= 0)
             {
-                DbHelper.Instance.RollbackTransaction();
-                HelpUtils.ShowError("添加出库失败，请检查库存是否足够！");
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError("添加出库失败，请检查库存是否足够！");
                 return false;
             }
 
-            DbHelper.Instance.CommitTransaction();
+            DataMgrSql.Instance.Commit();
             InitUI();
-            HelpUtils.ShowInfo("添加出库成功！");
-            DataCache.Instance.Refresh();
+            ZalneNex.Dev.PublicFunc.MsgSuccess("添加出库成功！");
+            dlg_trans_main.Instance.RefreshAllForm();
 
             return true;
         }
 
         protected override bool Edit()
         {
-            DbHelper.Instance.BeginTransaction();
+            DataMgrSql.Instance.BeginTrans();
 
             SaveSupplier(cboSupplier);
 
             GoodsInfo info = GetInfo();
 
-            if (GoodsOutDao.Save(info) <= 0)
+            if (DataCRUD.SaveGoodsOut(info) <= 0)
             {
-                DbHelper.Instance.RollbackTransaction();
-                HelpUtils.ShowError("修改出库失败，请检查库存是否足够！");
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError("修改出库失败，请检查库存是否足够！");
                 return false;
             }
 
             //仓库改变时重新计算原仓库的库存
-            if (info.WarehouseID != m_cLastGoodsOut.WarehouseID)
+            if (info.WarehouseID != m_info.WarehouseID)
             {
-                RepertoryDao.Recount(info.GoodsID, m_cLastGoodsOut.WarehouseID);
+                DataCRUD.RecalcGoodsAccount(info.GoodsID, m_info.WarehouseID);
             }
 
-            DbHelper.Instance.CommitTransaction();
-            HelpUtils.ShowInfo("修改出库成功！");
-            DataCache.Instance.Refresh();
+            DataMgrSql.Instance.Commit();
+            ZalneNex.Dev.PublicFunc.MsgSuccess("修改出库成功！");
+            dlg_trans_main.Instance.RefreshAllForm();
 
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             return true;
@@ -113,16 +112,16 @@ namespace eldaVex.Basic
         {
             if (cboWarehouse.SelectedItem == null)
             {
-                HelpUtils.ShowError(cboWarehouse, "Error_Warehouse_Null");
+                ZalneNex.Dev.DevFunc.TextEditMsgError(cboWarehouse, "Error_Warehouse_Null");
                 return false;
             }
 
-            if (HelpUtils.IsEmpty(tbxBarcode, "Error_Barcode_Null"))
+            if (ZalneNex.Dev.DevFunc.TextEditMsgEmpty(txtGoodsNo, "Error_Barcode_Null"))
             {
                 return false;
             }
 
-            if (HelpUtils.IsEmpty(tbxName, "Error_Supplier_Null"))
+            if (ZalneNex.Dev.DevFunc.TextEditMsgEmpty(txtName, "Error_Supplier_Null"))
             {
                 return false;
             }
@@ -139,51 +138,51 @@ namespace eldaVex.Basic
             GoodsInfo info = new GoodsInfo();
             if (this.m_bIsEdit)
             {
-                info.ID = m_cLastGoodsOut.ID;
+                info.ID = m_info.ID;
             }
             info.WarehouseID = (cboWarehouse.SelectedItem as ItemKeyValue<int, string>).Key;
             // Requires a found item; GetInfo assumes CheckInput passed and that the warehouse, the
             // operate, production and expiry dates are all set.
-            info.GoodsID = (int)tbxName.Tag;
+            info.GoodsID = (int)txtName.Tag;
             info.OperateDate = (DateTime)dateOperate.EditValue;
-            info.GoodsType = HelpUtils.GetSelectedKey(comboBoxItemType);
-            info.GoodsNo = (string)HelpUtils.GetProperValue(tbxBarcode.Text);
-            info.Barcode = (string)HelpUtils.GetProperValue(tbxMainBarcode.Text);
-            info.Name = (string)HelpUtils.GetProperValue(tbxName.Text);
-            info.JP = (string)ConvertorZHS.ConverterZHS(info.Name);
-            info.Unit = (string)HelpUtils.GetProperValue(tbxUnit.Text);
-            info.Item = (string)HelpUtils.GetProperValue(tbxItem.Text);
-            info.Spec = (string)HelpUtils.GetProperValue(tbxSpec.Text);
-            info.LatestCost = HelpUtils.RoundPrice(tbxRepertoryCount.Value);
+            info.GoodsType = ctlGoodsType.ID;
+            info.GoodsNo = txtGoodsNo.Text.Trim();
+            info.Barcode = txtBarcode.Text.Trim();
+            info.Name = txtName.Text.Trim();
+            info.JP = ZalneNex.PublicFunc.Get拼音简码(info.Name);
+            info.Unit = cboUnit.Text.Trim();
+            info.Item = txtItem.Text.Trim();
+            info.Spec = cboSpec.Text.Trim();
+            info.LatestCost = DlMath.Round(txtSaleCost.Value);
             // The sale cost depends on the warehouse stock; the previous record is passed so its
             // own quantity can be taken into account when editing.
-            info.SaleCost = RepertoryDao.GetSaleCost(info.GoodsID, info.WarehouseID, info.LatestCost, m_cLastGoodsOut);
-            info.TagPrice = HelpUtils.RoundPrice(tbxTag.Value);
-            info.RetailPrice = HelpUtils.RoundPrice(tbxRetailPrice.Value);
-            info.ProfitRate = HelpUtils.RoundPrice(tbxProfitRate.Value);
-            info.GoodsPrice = HelpUtils.RoundPrice(tbxGoodsPrice.Value);
-            info.GoodsOutCount = decimal.Round(tbxGoodsCount.Value, 3);
+            info.SaleCost = DataCRUD.GetGoodsSaleCost(info.GoodsID, info.WarehouseID, info.LatestCost, m_info);
+            info.TagPrice = DlMath.Round(txtTagPrice.Value);
+            info.RetailPrice = DlMath.Round(txtRetailPrice.Value);
+            info.ProfitRate = DlMath.Round(tbxProfitRate.Value);
+            info.GoodsPrice = DlMath.Round(txtGoodsPrice.Value);
+            info.GoodsOutCount = decimal.Round(txtGoodsOutCount.Value, 3);
             // Line money is computed from the rounded price and the count rounded to 3 places.
             // Example: 2.50 x 1.234 = 3.085, then rounded with RoundPrice.
-            info.GoodsOutMoney = HelpUtils.RoundPrice(info.GoodsPrice * info.GoodsOutCount);
+            info.GoodsOutMoney = DlMath.Round(info.GoodsPrice * info.GoodsOutCount);
             ItemKeyValue<int, string> item = cboSupplier.SelectedItem as ItemKeyValue<int, string>;
             if (item != null)
             {
                 info.SupplierID = item.Key;
             }
-            info.SupplierName = (string)HelpUtils.GetProperValue(cboSupplier.Text);
-            info.Brand = (string)HelpUtils.GetProperValue(cboBrand.Text);
-            info.ProductionDate = (DateTime)dateStartTime.EditValue;
-            info.UseShelfLife = chkShelfLifeEdit.Checked ? 1 : 0;
-            info.ShelfLife = Convert.ToInt32(tbxShelfLifeDayEdit.Value);
-            info.ExpirationDate = (DateTime)dateExpirationTime.EditValue;
-            info.Productionbatch = (string)HelpUtils.GetProperValue(Productionbatch.Text);
-            info.Memo = (string)HelpUtils.GetProperValue(memoEdit1.Text);
+            info.SupplierName = cboSupplier.Text.Trim();
+            info.Brand = cboBrand.Text.Trim();
+            info.ProductionDate = (DateTime)dateProduction.EditValue;
+            info.UseShelfLife = chkUseShelfLife.Checked ? 1 : 0;
+            info.ShelfLife = Convert.ToInt32(txtShelfLife.Value);
+            info.ExpirationDate = (DateTime)dateExpiration.EditValue;
+            info.Productionbatch = txtProductionBatch.Text.Trim();
+            info.Memo = txtMemo.Text.Trim();
             //自定义字段
-            info.CustomField1 = (string)HelpUtils.GetProperValue(Textbox1.Text);
-            info.CustomField2 = (string)HelpUtils.GetProperValue(memoEdit2.Text);
-            info.CustomField3 = (string)HelpUtils.GetProperValue(Textbox3.Text);
-            info.CustomField4 = (string)HelpUtils.GetProperValue(Textbox4.Text);
+            info.CustomField1 = txtCustomField1.Text.Trim();
+            info.CustomField2 = txtCustomField2.Text.Trim();
+            info.CustomField3 = txtCustomField3.Text.Trim();
+            info.CustomField4 = txtCustomField4.Text.Trim();
 
             return info;
         }
@@ -193,28 +192,28 @@ namespace eldaVex.Basic
 
         }
 
-        private void tbxRetailPrice_EditValueChanged(object sender, EventArgs e)
+        private void txtRetailPrice_MoveNext(object sender, EventArgs e)
         {
             decimal dec;
-            dec = HelpUtils.RoundPrice(tbxRetailPrice.Value);
+            dec = DlMath.Round(txtRetailPrice.Value);
             // Entering an unrounded price sets the rounded value back into the box, which fires
             // this handler again; only that second, already rounded pass copies the price into the
             // goods price.
-            if (dec != tbxRetailPrice.Value)
+            if (dec != txtRetailPrice.Value)
             {
-                tbxRetailPrice.Value = dec;
+                txtRetailPrice.Value = dec;
             }
             else
             {
-                tbxGoodsPrice.Value = dec;
+                txtGoodsPrice.Value = dec;
             }
 
-            tbxProfitRate.Value = HelpUtils.CalcProfitRate(tbxRepertoryCount.Value, tbxRetailPrice.Value);//计算货物出入库时的扣率
+            tbxProfitRate.Value = ThisPublic.CalcProfitPercent(txtSaleCost.Value, txtRetailPrice.Value);//计算货物出入库时的扣率
         }
 
         private void tbxRepertoryCount_EditValueChanged(object sender, EventArgs e)
         {
-            tbxProfitRate.Value = HelpUtils.CalcProfitRate(tbxRepertoryCount.Value, tbxRetailPrice.Value);//计算货物出入库时的扣率
+            tbxProfitRate.Value = ThisPublic.CalcProfitPercent(txtSaleCost.Value, txtRetailPrice.Value);//计算货物出入库时的扣率
         }
 
         private void tbxGoodsCount_EditValueChanged(object sender, EventArgs e)
@@ -225,41 +224,41 @@ namespace eldaVex.Basic
         private void tbxShelfLifeDay_EditValueChanged(object sender, EventArgs e)
         {
             // Shelf life is kept at zero or above.
-            if (tbxShelfLifeDayEdit.Value < 0.0M)
+            if (txtShelfLife.Value < 0.0M)
             {
-                tbxShelfLifeDayEdit.Value = 0.0M;
+                txtShelfLife.Value = 0.0M;
             }
         }
 
-        private void tbxExpirationDays_EditValueChanged(object sender, EventArgs e)
+        private void dateExpiration_Changed(object sender, EventArgs e)
         {
             // This handler is shared by the start date, shelf-life and expiry editors; the sender
             // decides which value is derived from the others.
-            if (!m_bIsDateEditMsg)
+            if (!m_bLoad)
             {
                 return;
             }
 
             // The flag is cleared while one date field is set from the other, so the change event
             // raised by that assignment returns at once instead of recomputing back and forth.
-            m_bIsDateEditMsg = false;
+            m_bLoad = false;
 
-            if (sender == dateStartTime || sender == tbxShelfLifeDayEdit)
+            if (sender == dateProduction || sender == txtShelfLife)
             {
                 // Start date is truncated to midnight before adding the shelf-life days, so a time
                 // of day never carries into the expiry. Example: start 2:30 PM with 30 days gives
                 // midnight thirty days later.
-                dateExpirationTime.EditValue = ((DateTime)dateStartTime.EditValue).Date.AddDays((int)tbxShelfLifeDayEdit.Value);
+                dateExpiration.EditValue = ((DateTime)dateProduction.EditValue).Date.AddDays((int)txtShelfLife.Value);
             }
-            else if (sender == dateExpirationTime)
+            else if (sender == dateExpiration)
             {
                 // Inverse of the line above: shelf life becomes the whole-day gap between the two
                 // dates. An expiry before the start date gives a negative count, which the
                 // shelf-life handler then clamps to 0.
-                tbxShelfLifeDayEdit.Value = (long)((DateTime)dateExpirationTime.EditValue).Date.Subtract(((DateTime)dateStartTime.EditValue).Date).TotalDays;
+                txtShelfLife.Value = (long)((DateTime)dateExpiration.EditValue).Date.Subtract(((DateTime)dateProduction.EditValue).Date).TotalDays;
             }
 
-            m_bIsDateEditMsg = true;
+            m_bLoad = true;
         }
 
         private void tbxExpirationDate_EditValueChanged(object sender, EventArgs e)
@@ -277,11 +276,11 @@ namespace eldaVex.Basic
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void tbxBarcode_Validating(object sender, EventArgs e)
+        private void InitGoods_Changed(object sender, EventArgs e)
         {
             // While a date recalculation is running the flag is false, and barcode lookup is
             // skipped.
-            if (!m_bIsDateEditMsg)
+            if (!m_bLoad)
             {
                 return;
             }
@@ -292,10 +291,10 @@ namespace eldaVex.Basic
                 return;
             }
 
-            string barcode = (string)HelpUtils.GetProperValue(tbxBarcode.Text);
+            string barcode = txtGoodsNo.Text.Trim();
             // The item ID is cleared before the lookup, so a failed or empty search leaves no
             // stale item behind.
-            tbxName.Tag = null;
+            txtName.Tag = null;
 
             if (barcode == "")
             {
@@ -304,7 +303,7 @@ namespace eldaVex.Basic
 
             int iWareHouseID = (cboWarehouse.SelectedItem as ItemKeyValue<int, string>).Key;
 
-            GoodsInfo goodsInfo = (GoodsInfo)GoodsDao.GetRepertoryByGoodsAndWarehouse(iWareHouseID, 0, barcode);
+            GoodsInfo goodsInfo = DataCRUD.GetGoodsInfo(iWareHouseID, 1, barcode);
 
             //查到多个货物时由用户选择
             if (goodsInfo != null && goodsInfo.ReturnCount > 1)
@@ -315,7 +314,7 @@ namespace eldaVex.Basic
 
                 if (barcode != "")
                 {
-                    goodsInfo = (GoodsInfo)GoodsDao.GetGoodsByBarcode(barcode);
+                    goodsInfo = DataCRUD.GetGoodsInfo(barcode);
 
                     //如果选择的条码和查询出来的条码不相等，说明此条码不是主条码，而是从条码
                     if (goodsInfo.Barcode != selectedBarcode)

@@ -8,9 +8,9 @@ namespace eldaVex.Basic
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (DpoWraUeOld != null))
+            if (disposing && (components != null))
             {
-                DpoWraUeOld.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -24,7 +24,7 @@ namespace eldaVex.Basic
             fm.m_nInitID = nInitID;
             // Edit has to run before ShowDialog so that the Load handler sees edit mode and the
             // edit ID. A value of zero or below opens the dialog for adding.
-            if (nEditID > 0) fm.Edit(nEditID);
+            if (nEditID > 0) fm.EditID = nEditID;
 
             // True only when the dialog closes with OK. Cancel or closing the window gives false.
             return (fm.ShowDialog() == DialogResult.OK);
@@ -151,7 +151,7 @@ namespace eldaVex.Basic
             if (m_bIsEdit)
             {
                 NormalizeText(GetEditText(txtGoodsNo), true);
-                m_info = (eldaVex.Data.Model.GoodsInfo)eldaVex.Data.DataBaseAccessLayer.GetGoodsInfo(m_nEditID);
+                m_info = eldaVex.Data.DataCRUD.GetGoodsOutInfo(m_nEditID);
 
                 SetDateValue(dateOperate, m_info.OperateDate);
                 nGoodsType = m_info.GoodsType;
@@ -196,10 +196,10 @@ namespace eldaVex.Basic
                 dlgGoodsImage.m_strImageName = m_info.ImageName;
                 // The image is fetched only when the record has an image name. Otherwise the
                 // picture box and the stored image path stay as they were.
-                if (!zalneNex.IsNull(dlgGoodsImage.m_strImageName))
+                if (!string.IsNullOrEmpty(dlgGoodsImage.m_strImageName))
                 {
                     //base64string - compatible with alpha and beta
-                    string strBase64String = (string)eldaVex.Data.DataBaseAccessLayer.GetGoodsBase64StringExtImageData(m_info.GoodsID, m_info.ImageName, m_info.ImageData);
+                    string strBase64String = Convert.ToBase64String(eldaVex.Data.DataCRUD.GetImageData(m_info.GoodsID) ?? new byte[0]);
                     dlgGoodsImage.m_strImagePath = strBase64String;
                     dlgGoodsImage.m_ImageSave = (Image)ctlProduct.ConvertBase64StringToImage(strBase64String);
                     imgGoods.Image = dlgGoodsImage.m_ImageSave;
@@ -235,7 +235,7 @@ namespace eldaVex.Basic
                 eldaVex.Data.Model.GoodsInfo sourceInfo;
                 // The source item is read for the current location, not for the location of the
                 // edited record.
-                sourceInfo = (eldaVex.Data.Model.GoodsInfo)eldaVex.Data.DataBaseAccessLayer.GetGoodsInfo(m_nInitID, SysCfg.m_nCurrLocationID);
+                sourceInfo = eldaVex.Data.DataCRUD.GetGoodsInfo(m_nInitID, SysCfg.m_nCurrLocationID);
 
                 SetEditText(txtGoodsNo, sourceInfo.GoodsNo);
                 LoadWarehouseList(cboWarehouse, sourceInfo.GoodsID, SysCfg.m_nCurrLocationID);

@@ -1,0 +1,31 @@
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace eldaVex.Basic
+{
+    /// <summary>商品图片：选一张图片文件，图片、名称和路径放在静态字段里，商品窗体显示和保存时取用</summary>
+    public static class dlgGoodsImage
+    {
+        public static string m_strImageName = "";
+        public static string m_strImagePath = "";
+        public static Image m_ImageSave;
+        public static bool m_bModified;
+
+        /// <summary>选图片文件；选了返回 true</summary>
+        public static bool Show(params object[] args)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "图片(*.jpg;*.png;*.bmp;*.gif)|*.jpg;*.png;*.bmp;*.gif";
+                if (dlg.ShowDialog() != DialogResult.OK)
+                    return false;
+                m_strImagePath = dlg.FileName;
+                m_strImageName = Path.GetFileName(dlg.FileName);
+                m_ImageSave = Image.FromFile(dlg.FileName);
+                m_bModified = true;
+                return true;
+            }
+        }
+    }
+}
