@@ -48,6 +48,11 @@ namespace eldaVex.Basic
         private eldaVex.Data.Model.SettlementInfo spInfo;
         private System.Data.DataTable m_dtbDetail;
 
+        public dlgSettlement()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 清理所有正在使用的资源。
         /// </summary>

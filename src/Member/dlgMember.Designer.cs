@@ -21,6 +21,11 @@ namespace eldaVex.Member
         private eldaVex.Data.Model.MemberInfo E0BCkgJZjcB;
         private int dXRCkUX4c4x;
 
+        public dlgMember()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.grpMember = new GroupControl();
