@@ -11,7 +11,7 @@ using Xunit;
 namespace eldaVex.Tests
 {
     /// <summary>The Basic and Member dialogs, opened and driven as the user does, against the SQL Server stand-in.</summary>
-    public class BasicMemberTests : IClassFixture<SqlServerFixture>
+    public partial class BasicMemberTests : IClassFixture<SqlServerFixture>
     {
         public BasicMemberTests(SqlServerFixture server)
         {
