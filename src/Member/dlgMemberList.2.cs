@@ -36,27 +36,27 @@ namespace eldaVex.Member
                     KRssRmaHko.EditValue = DateTime.Now;
                     break;
                 case "最近3个月生日":
-                    a9FsnRbMgC.EditValue = Convert.ToDateTime(DateTime.Now.ToString("MONTH_START_FORMAT"));
+                    a9FsnRbMgC.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01"));
                     // The end is one day before the same day a month after the start. A start on 1
                     // March gives 31 March.
                     KRssRmaHko.EditValue = ((DateTime)a9FsnRbMgC.EditValue).AddMonths(1).AddDays(-1d);
                     break;
                 case "最近6个月生日":
-                    a9FsnRbMgC.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("MONTH_START_FORMAT"));
+                    a9FsnRbMgC.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
                     KRssRmaHko.EditValue = ((DateTime)a9FsnRbMgC.EditValue).AddMonths(1).AddDays(-1d);
                     break;
                 case "最近9个月生日":
                     // This is the first month of the current quarter. May gives (5 - 1) / 3 * 3 +
                     // 1 = 4, and December gives 10.
                     int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
-                    string quarterStart = DateTime.Now.ToString("QUARTER_START_FORMAT").Replace("QUARTER_MONTH_TOKEN", quarterMonth.ToString());
+                    string quarterStart = DateTime.Now.ToString("yyyy-'QUARTER_MONTH_TOKEN'-01").Replace("QUARTER_MONTH_TOKEN", quarterMonth.ToString());
                     a9FsnRbMgC.EditValue = Convert.ToDateTime(quarterStart);
                     // The end is three months after the quarter start, less one day. An April
                     // start gives 30 June.
                     KRssRmaHko.EditValue = ((DateTime)a9FsnRbMgC.EditValue).AddMonths(3).AddDays(-1d);
                     break;
                 case "最近12个月生日":
-                    a9FsnRbMgC.EditValue = Convert.ToDateTime(DateTime.Now.ToString("YEAR_START_FORMAT"));
+                    a9FsnRbMgC.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
                     // The end is one year after the start, less one day.
                     KRssRmaHko.EditValue = ((DateTime)a9FsnRbMgC.EditValue).AddYears(1).AddDays(-1d);
                     break;
