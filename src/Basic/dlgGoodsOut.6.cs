@@ -140,10 +140,17 @@ namespace eldaVex.Basic
 
         private static void HookCalcEditEvent(BaseEdit edit, EventHandler handler) { HookButtonEditEvent(edit, handler); }
 
+        // Enter：按录入顺序选中下一个编辑框的内容（同 dlgGoodsIn_KeyDown）
+        private DevKeyDownParser m_keyDownParser;
+
         private void dlgGoodsOut_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Escape)
-                this.Close();
+            if (e.KeyCode != Keys.Return)
+                return;
+            if (m_keyDownParser == null)
+                m_keyDownParser = new DevKeyDownParser(new BaseEdit[] { txtGoodsNo, txtBarcode, txtName, txtItem, cboSpec, cboUnit,
+                    txtGoodsPrice, txtGoodsOutCount, cboSupplier, txtMemo });
+            m_keyDownParser.ParseKeyDown(e);
         }
 
         // 商品编号的按钮：按编号查找商品
