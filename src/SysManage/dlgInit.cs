@@ -6,7 +6,6 @@ using eldaVex.Data;
 using ZalneNex.Utility;
 using ZalneNex.Dev;
 using eldaVex.SysManage.Upgrade;
-using eldaVex.SysManage.UserManage;
 using System.Data.SqlClient;
 
 namespace eldaVex.SysManage

@@ -17,6 +17,9 @@ namespace ZalneNex
         /// <summary>界面是否为英文</summary>
         public static bool m_bIsEnglish = false;
 
+        /// <summary>两次输入的密码一致/不一致时的标记</summary>
+        public const string PswdMatchOK = "√", PswdMatchError = "×";
+
         /// <summary>是否把日志写入文件</summary>
         public static bool m_bSaveLog = true;
 

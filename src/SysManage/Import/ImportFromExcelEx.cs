@@ -396,33 +396,33 @@ namespace eldaVex.SysManage.Import
 
             switch (cell.CellType)
             {
-                case CellType.BLANK:
+                case CellType.Blank:
                     strResult = "";
                     break;
-                case CellType.BOOLEAN:
+                case CellType.Boolean:
                     bool x = cell.BooleanCellValue;
                     strResult = x.ToString();
                     break;
-                case CellType.ERROR:
+                case CellType.Error:
                     strResult = "";
                     break;
-                case CellType.FORMULA:
+                case CellType.Formula:
                     // For formulas only the cached numeric or string result is used. Boolean or
                     // error results leave "".
                     switch (cell.CachedFormulaResultType)
                     {
-                        case CellType.NUMERIC:
+                        case CellType.Numeric:
                             double y = cell.NumericCellValue;
                             strResult = y.ToString();
                             break;
-                        case CellType.STRING:
+                        case CellType.String:
                             strResult = cell.StringCellValue;
                             break;
                         default:
                             break;
                     }
                     break;
-                case CellType.NUMERIC:
+                case CellType.Numeric:
                     try
                     {
                         // For a date-formatted cell, cell.ToString gives formatted date text
@@ -439,7 +439,7 @@ namespace eldaVex.SysManage.Import
                         // different positions.
                         if (nFirst > 0 && nLast > 0 && nFirst != nLast)
                         {
-                            DateTime dt = cell.DateCellValue;
+                            DateTime dt = cell.DateCellValue.Value;
                             strResult = dt.ToString();
                         }
                         else
@@ -454,7 +454,7 @@ namespace eldaVex.SysManage.Import
                         strResult = cell.ToString();
                     }
                     break;
-                case CellType.STRING:
+                case CellType.String:
                     strResult = cell.StringCellValue;
                     break;
                 default:

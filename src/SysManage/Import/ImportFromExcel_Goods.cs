@@ -177,7 +177,7 @@ namespace eldaVex.SysManage.Import
                         break;
                     case "使用分时收银":
                         // An empty cell counts as enabled, so time-based pricing defaults to on.
-                        info.UseDiscountManual = (s == FrmMainEx.strUse || s == "") ? 1 : 0;
+                        info.UseDiscountManual = (s == "是" || s == "") ? 1 : 0;
                         info.UseDiscountAuto = info.UseDiscountManual;
                         break;
                     case "备注":

@@ -33,7 +33,7 @@ namespace eldaVex.SysManage.Import
                 {
                     dr[strColName] = strValue;
                 }
-                else if (strColName == "******GoodsDraw＿Ｃｏｍｍｉｓｓｉｏｎ＿All＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿")
+                else if (strColName == "******GoodsDraw＿Ｃｏｍｍｉｓｓｉｏｎ＿All＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿")
                 {
                     dr[strColName] = GetDecimalValue(strValue, 3);
                 }

@@ -2,9 +2,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalneNex.Dev;
-using ZalneNex.DLExt;
 using eldaVex.Data;
-using eldaVex.DLExt;
 using System.Data;
 using System.Windows.Forms;
 namespace eldaVex.SysManage.Import

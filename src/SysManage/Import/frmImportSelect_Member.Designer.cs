@@ -37,7 +37,7 @@ namespace eldaVex.SysManage.Import
         private DevExpress.XtraEditors.LabelControl labelControl13;
         private DevExpress.XtraEditors.HyperLinkEdit hyperLinkEdit1;
         private DevExpress.XtraEditors.LabelControl linkLabel1;
-        private ImportFromExcelEx excel;
+        protected ImportFromExcelEx excel;
         private int excelProgressMaximum = 0;
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace eldaVex.SysManage.Import
         private void frmImportSelect_Member_Load(object sender, System.EventArgs e)
         {
             InitHelp();
-            excel = new ImportFromExcel_Member();
+            excel = CreateImport();
             excel.PostMessageHandler += new ImportFromExcelEx.PostMessage(excel_PostMessage);
             labelControl7.Text = "";
             System.Collections.Generic.List<string> columns = excel.ShowColumns(false);
@@ -356,8 +356,8 @@ namespace eldaVex.SysManage.Import
 
         private void InitHelp()
         {
-            ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.导入会员信息);
-            ZalneNex.Utility.HelpManager.Instance.AddClick(linkLabel1, ZalneNex.Utility.HelpType.导入会员信息);
+            ZalneNex.Utility.HelpManager.Instance.Add(this, ImportHelpType);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(linkLabel1, ImportHelpType);
         }
 
         private void excel_PostMessage(ImportFromExcelEx.MsgType type, object value, string msg)
@@ -405,7 +405,7 @@ namespace eldaVex.SysManage.Import
         {
             System.Windows.Forms.OpenFileDialog ofdlg = new System.Windows.Forms.OpenFileDialog();
             ofdlg.FileName = "";
-            ofdlg.Filter = "Excel文档(*.xlsx)|*.xlsx";
+            ofdlg.Filter = "Excel文档(*.xls)|*.xls";
             if (ofdlg.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
                 return;

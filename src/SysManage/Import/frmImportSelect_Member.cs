@@ -20,6 +20,19 @@ namespace eldaVex.SysManage.Import
             // import button is disabled.
             InitializeComponent();
         }
+
+        /// <summary>
+        /// 导入的内容 (会员；子类: 商品、调拨、盘点)
+        /// </summary>
+        protected virtual ImportFromExcelEx CreateImport()
+        {
+            return new ImportFromExcel_Member();
+        }
+
+        protected virtual HelpType ImportHelpType
+        {
+            get { return HelpType.导入会员信息; }
+        }
         #endregion
     }
 }

@@ -9,12 +9,17 @@ using ZalneNex;
 using ZalneNex.Dev;
 using eldaVex.Properties;
 using ZalneNex.Utility;
+using PublicFunc = ZalneNex.PublicFunc;
 
 namespace eldaVex.SysManage.User {
    
    public class dlgUser : dlgBaseAddEdit {
       
       public static UserInfo m_editInfo;
+      
+      public dlgUser() {
+         InitializeComponent();
+      }
       
       public static DialogResult Show(long nEditID) {
          dlgUser dlg = new dlgUser();

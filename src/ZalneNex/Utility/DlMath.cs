@@ -11,6 +11,11 @@ namespace ZalneNex.Utility
             return Math.Round(dcValue, nDigits, MidpointRounding.AwayFromZero);
         }
 
+        public static double Round(double dValue, int nDigits)
+        {
+            return Math.Round(dValue, nDigits, MidpointRounding.AwayFromZero);
+        }
+
         /// <summary>金额四舍五入到分</summary>
         public static decimal Round(decimal dcValue)
         {
