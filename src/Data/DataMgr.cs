@@ -107,15 +107,11 @@ namespace eldaVex.Data {
 				string[] ar = Directory.GetFiles(SysCfg.m_strBackupPath, DataConst.DB_BACKUP_FILE_PREFIX + DataConst.DB_BACKUP_FILE_TYPE + DataConst.DB_BACKUP_FILE_EXT);
 				foreach(string f in ar) {
 					string m = Path.GetFileName(f);
-					// Backup names are split on '-' and '.', so the token before the extension
-					// must be the 14-character timestamp; a name with fewer than three parts or a
-					// token of another length is skipped, never deleted.
-					string[] o = m.Split(new char[] { '-', '.' });
-					if(o.Length < 3)
+					// The 14-character timestamp follows the prefix (GetBackupFile); a shorter
+					// name is skipped, never deleted.
+					if(m.Length < DataConst.DB_BACKUP_FILE_PREFIX.Length + 14)
 						continue;
-					string arr = o[o.Length-2];
-					if(arr.Length != 14)
-						continue;
+					string arr = m.Substring(DataConst.DB_BACKUP_FILE_PREFIX.Length, 14);
 					// Only the date part is kept: "20240315093000" becomes "2024-03-15" for
 					// parsing, so the time of day never affects age.
 					arr = arr.Substring(0, 8);

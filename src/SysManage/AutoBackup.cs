@@ -106,7 +106,7 @@ namespace eldaVex.SysManage
                         // The start time is reset before backing up, so the next interval is
                         // measured from when this backup began, not when it ended.
                         __dStart = DateTime.Now;
-                        DataMgr.Instance.Backup();
+                        DataMgrSql.Instance.BackupDb(DataMgr.Instance.GetBackupPath());
                     }
                     if (SysCfg.m_bAutoCleanBackupFile)
                     {

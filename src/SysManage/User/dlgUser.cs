@@ -32,7 +32,7 @@ namespace eldaVex.SysManage.User {
       private void dlgUser_Load(object sender, EventArgs e) {
          DataTable dt = DataCRUD.GetUserType();
          foreach (DataRow dr in dt.Rows) {
-            cbType.Properties.Items.Add(dr["Name"] as string);
+            cbType.Properties.Items.Add(dr["Type"] as string);
          }
          
          if (m_bIsEdit) {
