@@ -43,7 +43,9 @@ namespace eldaVex.Tests
 
         private static void Click(object o, string handler)
         {
-            o.GetType().GetMethod(handler, All).Invoke(o, new object[] { o, EventArgs.Empty });
+            Type t = o.GetType();
+            while (t.GetMethod(handler, All) == null) t = t.BaseType;
+            t.GetMethod(handler, All).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
         /// <summary>
@@ -54,6 +56,7 @@ namespace eldaVex.Tests
         {
             var seen = new List<string>();
             var done = new HashSet<Form>();
+            Exception error = null;
             using (var t = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 t.Tick += (s, e) =>
@@ -64,12 +67,17 @@ namespace eldaVex.Tests
                             seen.Add(f.GetType().Name + ":" + f.Text);
                             Form form = f;
                             if (handle == null || form.GetType().Name == "MessageBoxForm") form.BeginInvoke((Action)(() => form.DialogResult = reply));
-                            else form.BeginInvoke((Action)(() => handle(form)));
+                            else form.BeginInvoke((Action)(() =>
+                            {
+                                try { handle(form); }
+                                catch (Exception ex) { error = ex; form.DialogResult = DialogResult.Abort; }
+                            }));
                         }
                 };
                 t.Start();
                 act();
             }
+            if (error != null) throw new TargetInvocationException(error);
             return seen;
         }
 
@@ -134,6 +142,91 @@ namespace eldaVex.Tests
             });
             Assert.Equal(ZalneNex.Utility.MD5Hashing.HashString("new"), DataCRUD.GetUserInfo(0, "admin").Pswd);
             Assert.Contains(LogType.ResetPassword.ToString(), Query("select OPERATETYPE from t_sys_log").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+        }
+        [Fact]
+        public void BackupThenRestoreBringsTheDataBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "sysbak" + Guid.NewGuid().ToString("N") + ".bak");
+            Directory.CreateDirectory(ZalneNex.Utility.App.GetAppDBPath());
+            DataMgrSql.Instance.ExecuteNonQuery("insert into Ini(Name, Value) values('marker', 'kept')");
+            // After the restore the program starts itself again with its pid (here: the test runner, which exits at once).
+            var msgs = Modal(() =>
+            {
+                using (var dlg = new SysManage.dlgBackup())
+                {
+                    dlg.Show();
+                    Field<Control>(dlg, "txtBackPath").Text = file;
+                    Click(dlg, "btnBackup_Click");
+                    DataMgrSql.Instance.ExecuteNonQuery("delete from Ini where Name='marker'");
+                    Field<Control>(dlg, "txtFileRestoreSelected").Text = file;
+                    Click(dlg, "btnRestoreDb_Click");
+                }
+            });
+            Assert.Equal(new[] { "数据备份成功", "还原前将自动备份当前数据库，是否继续还原？", "还原数据库成功，系统将重新启动" }.Length, msgs.Count);
+            Assert.False(DataMgrSql.Instance.IsOpened);
+            Assert.True(DataMgrSql.Instance.OpenDb());
+            Assert.Equal("kept", Query("select Value from Ini where Name='marker'").Rows[0][0]);
+        }
+        [Fact]
+        public void TimedAutoBackupWritesABackupAndCleansOldOnes()
+        {
+            SysCfg.m_strBackupPath = Path.Combine(Path.GetTempPath(), "sysauto" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(SysCfg.m_strBackupPath);
+            string old = SysCfg.m_strBackupPath + DataConst.DB_BACKUP_FILE_PREFIX + "20200101000000" + DataConst.DB_BACKUP_FILE_EXT;
+            File.WriteAllText(old, "");
+            SysCfg.m_bUseBackupTiming = true;
+            SysCfg.m_nBackupTimingInterval = 0;
+            SysCfg.m_bAutoCleanBackupFile = true;
+            SysCfg.m_nCleanBackupFileDays = 30;
+            SysManage.AutoBackup.Instance.Start();
+            try
+            {
+                for (var until = DateTime.Now.AddSeconds(10); DateTime.Now < until && (File.Exists(old) || Directory.GetFiles(SysCfg.m_strBackupPath).Length == 0); )
+                    Thread.Sleep(200);
+            }
+            finally { SysManage.AutoBackup.Instance.Stop(); }
+            Assert.False(File.Exists(old));
+            Assert.NotEmpty(Directory.GetFiles(SysCfg.m_strBackupPath, DataConst.DB_BACKUP_FILE_PREFIX + "*"));
+        }
+        private static string Xls(params string[][] rows)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "sysimp" + Guid.NewGuid().ToString("N") + ".xls");
+            var wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var sheet = wb.CreateSheet("Sheet1");
+            for (int i = 0; i < rows.Length; i++)
+            {
+                var row = sheet.CreateRow(i);
+                for (int j = 0; j < rows[i].Length; j++)
+                    row.CreateCell(j).SetCellValue(rows[i][j]);
+            }
+            using (var fs = File.Create(file)) wb.Write(fs);
+            return file;
+        }
+
+        // In an import form: picks the file and presses Import (answering its question), then waits for the background import.
+        private static void Import(Form dlg, string file)
+        {
+            var ok = Field<Control>(dlg, "btnok");
+            var msg = Field<Control>(dlg, "labelControl13");
+            string first = msg.Text;
+            Field<Control>(dlg, "txtFileName").Text = file;
+            Click(dlg, "btnok_Click");
+            for (var until = DateTime.Now.AddSeconds(20); DateTime.Now < until && (msg.Text == first || msg.Text.StartsWith("正在") || !ok.Enabled); )
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void StocktakingCountsImportedFromExcel()
+        {
+            // the worker reports back through the UI thread's context, as under Application.Run
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string file = Xls(new[] { "货号（编码）", "箱数" }, new[] { "G1", "2.5" }, new[] { "G2", "3" });
+            DataTable dt = null;
+            Modal(() => dt = (DataTable)SysManage.Import.frmImportSelect_Stocking.Show(), f => { Import(f, file); f.Close(); });
+            Assert.Equal(new[] { "G1|2.5", "G2|3" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
         }
     }
 }

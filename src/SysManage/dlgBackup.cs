@@ -308,6 +308,8 @@ namespace eldaVex.SysManage
             BackupDb(BackupType.Restore);
 
             bool bRes;
+            // 与当前连接相同的服务器与登录 (DataMgrSql.OpenDb)
+            string strServer = SysCfg.m_SQLConnType == 1 ? SysCfg.m_SQLInstance + "," + SysCfg.m_SQLPort : SysCfg.m_SQLInstance;
             // An .mdf file is attached as the database rather than restored. Attaching needs the
             // current database closed, so an open connection stops the restore here, after the
             // automatic backup has already run.
@@ -318,14 +320,14 @@ namespace eldaVex.SysManage
                     PublicFunc.MsgError("数据库正在使用，不能附加数据库文件");
                     return;
                 }
-                bRes = SqlConn.AttatchDb(strFileNameSelected, SysCfg.m_SQLDbName, SysCfg.m_SQLInstance, "", "", true);
+                bRes = SqlConn.AttatchDb(strFileNameSelected, SysCfg.m_SQLDbName, strServer, SysCfg.m_SQLUser, SysCfg.m_SQLPswd, SysCfg.m_SQLConnType == 0);
             }
             else
             {
                 //实际还原数据操作
-                bRes = SqlConn.RestoreDb(strFileNameSelected, strDbPath, SysCfg.m_SQLDbName, SysCfg.m_SQLDbName, SysCfg.m_SQLInstance,
-                       "", "",
-                       true, false);
+                bRes = SqlConn.RestoreDb(strFileNameSelected, strDbPath, SysCfg.m_SQLDbName, SysCfg.m_SQLDbName, strServer,
+                       SysCfg.m_SQLUser, SysCfg.m_SQLPswd,
+                       SysCfg.m_SQLConnType == 0, false);
             }
 
             if (!bRes)
