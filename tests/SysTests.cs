@@ -228,5 +228,24 @@ namespace eldaVex.Tests
             Modal(() => dt = (DataTable)SysManage.Import.frmImportSelect_Stocking.Show(), f => { Import(f, file); f.Close(); });
             Assert.Equal(new[] { "G1|2.5", "G2|3" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
         }
+        [Fact]
+        public void LicenceInformationAndRefusedUpdateCheck()
+        {
+            using (var reg = new SysManage.dlgReg())
+            {
+                reg.Show();
+                Assert.Equal(SysCfg.UniNo, Field<Control>(reg, "lblUniNo").Text);
+                Assert.Equal(SysCfg.m_nPortCount.ToString(), Field<Control>(reg, "labelControl11").Text);
+            }
+            // the update check goes to this machine (setting UpdateUrl), where nothing answers
+            using (var upd = new SysManage.dlgUpdate())
+            {
+                upd.Show();
+                var title = Field<Control>(upd, "lblTitle");
+                for (var until = DateTime.Now.AddSeconds(20); DateTime.Now < until && title.Text != "系统更新失败！"; Thread.Sleep(50))
+                    Application.DoEvents();
+                Assert.Equal("系统更新失败！", title.Text);
+            }
+        }
     }
 }

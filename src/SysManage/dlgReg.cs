@@ -53,7 +53,7 @@ namespace eldaVex.SysManage
         private void btnOk_Click(object sender, EventArgs e)
         {
             // Opens the vendor's licence lookup site in the browser.
-            ZalneNex.PublicFunc.ExecWeb("http://203.0.113.10:8082");
+            ZalneNex.PublicFunc.ExecWeb(ZalneNex.Dev.AppCfg.Read("RegUrl", "http://203.0.113.10:8082"));
         }
 
         private void CopyCode_Click(object sender, EventArgs e)

@@ -60,8 +60,8 @@ namespace eldaVex.SysManage
         }
 
         /// <summary>
-        /// Status -1 means failure, 4 updated and 5 up to date; any other value shows the unknown
-        /// message with the error sound.
+        /// Status -1 means failure, 5 a new version (NewVersionChecker) and 4 up to date; any other
+        /// value shows the unknown message with the error sound.
         /// </summary>
         private void hLinkVersion_Action(int intStatus)
         {
@@ -75,12 +75,12 @@ namespace eldaVex.SysManage
             {
                 switch (intStatus)
                 {
-                    case 4:
+                    case 5:
                         str = "系统更新成功！";
                         PublicFunc.PlayOKSound();
                         break;
 
-                    case 5:
+                    case 4:
                         // toolObj is read here, and it is only created when the network is up; the
                         // offline path passes -1 and never reaches this case.
                         str = string.Format("目前程序版本已是新的！\n（在线版本：{0}）\n", this.toolObj.m_strNewVersion);

@@ -35,7 +35,7 @@ namespace ZalneNex.Msg
         {
             m_strCurVer = SysCfg.AssemblyVersion;
             m_nMilliCheckInterval = 120000;
-            m_strUrlNewVersion = "http://www.braronia-tech.com/Update/posclientver.aspx";
+            m_strUrlNewVersion = ZalneNex.Dev.AppCfg.Read("UpdateUrl", "http://www.braronia-tech.com/Update/posclientver.aspx");
 			m_strDown1 = "http://www.ralrilioit.net/update/" + "versionErr.aspx";
 			m_strDown2 = "http://www.ralrilioit.net/update/" + "versionErr.aspx";
 			
