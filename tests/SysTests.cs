@@ -247,5 +247,21 @@ namespace eldaVex.Tests
                 Assert.Equal("系统更新失败！", title.Text);
             }
         }
+        [Fact]
+        public void CashInCountedAndSaved()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            Modal(() => SysManage.dlgCashierIn.Show(0), f =>
+            {
+                Field<Control>(f, "txtPassword").Text = "admin";
+                Click(f, "btnVerify_Click");
+                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "calc100")).Value = 2;
+                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "calc050")).Value = 3;
+                Click(f, "btnAdd_Click");
+            });
+            var c = DataCRUD.GetCashierInfo(1, "admin");
+            Assert.Equal(2, c.CashIn_100);
+            Assert.Equal(201.5m, c.CashIn_Amount);
+        }
     }
 }

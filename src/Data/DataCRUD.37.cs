@@ -45,7 +45,8 @@ namespace eldaVex.Data
             DbFunc.SqlParameterSql("CashIn_2", info.CashIn_2);
             DbFunc.SqlParameterSql("CashIn_1", info.CashIn_1);
 
-            DbFunc.SqlParameterSql("CashOut_OperateDate", info.CashOut_OperateDate);
+            // Not yet cashed out (cash in only): no date.
+            DbFunc.SqlParameterSql("CashOut_OperateDate", info.CashOut_OperateDate == DateTime.MinValue ? (object)DBNull.Value : info.CashOut_OperateDate);
             DbFunc.SqlParameterSql("CashOut_Amount", info.CashOut_Amount);
             DbFunc.SqlParameterSql("CashOut_100", info.CashOut_100);
             DbFunc.SqlParameterSql("CashOut_050", info.CashOut_050);

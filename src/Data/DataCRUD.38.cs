@@ -73,7 +73,7 @@ namespace eldaVex.Data
             temp.CashOut_001 = (int)PublicFunc.IsNull(dr["CashOut_001"], 0);
             temp.CashOut_Other = (decimal)PublicFunc.IsNull(dr["CashOut_other"], 0m);
             // Same as OperateDate: a null cash-out date throws rather than being defaulted.
-            temp.CashOut_OperateDate = (DateTime)dr["CashOut_operatedate"];
+            temp.CashOut_OperateDate = (DateTime)PublicFunc.IsNull(dr["CashOut_operatedate"], DateTime.MinValue);
             temp.Summary_Starting = (decimal)PublicFunc.IsNull(dr["Summary_starting"], 0m);
             temp.Summary_Cash = (decimal)PublicFunc.IsNull(dr["Summary_cash"], 0m);
             temp.Summary_Voucher = (decimal)PublicFunc.IsNull(dr["Summary_voucher"], 0m);

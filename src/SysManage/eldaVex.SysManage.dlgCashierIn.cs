@@ -55,6 +55,11 @@ namespace eldaVex.SysManage
         public UserInfo m_user;
         CashierInfo m_cashier = null;
         decimal m_dTotal = 0M;
+
+        public dlgCashierIn()
+        {
+            InitializeComponent();
+        }
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -699,6 +704,7 @@ namespace eldaVex.SysManage
                 m_cashier.Type = 0;
                 m_cashier.Operator = m_user.Name;
                 m_cashier.LocationID = SysCfg.m_nCurrLocationID;
+                m_cashier.OperateDate = DateTime.Now;
             }
             m_cashier.CashIn_100 = (int)calc100.Value;
             m_cashier.CashIn_50 = (int)calc50.Value;
