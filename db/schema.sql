@@ -339,6 +339,15 @@ CREATE VIEW TicketInfo AS SELECT ID, Memo FROM tSale
 GO
 CREATE VIEW vwMinus AS SELECT * FROM tSale WHERE Total < 0
 GO
+-- dlgTicketList (the till's ticket check): the day's tickets of one location and terminal
+CREATE VIEW tic_summary AS SELECT ID AS tic_no, CONVERT(varchar(10), OperateDate, 120) AS dt_oper, LocationID AS shop_cd, TerminalNo AS pos_no, ID AS t_index,
+ Ticket AS tic_first, Total AS amt_tot, SubTotal AS amt_sale, Taxes AS am_tax, Given AS am_cash, 0 AS am_card_recept, 0 AS am_card, 0 AS coupon_point_restore,
+ 0 AS coupon_point_use, 0 AS am_svc, 0 AS svc_type, 0 AS am_deposit, 0 AS amt_dc, 0 AS pay_type, 0 AS new_cu_num FROM tSale
+GO
+CREATE VIEW dly_sale_rate_summary AS SELECT ID AS tic_no FROM tSale
+GO
+CREATE VIEW mov_sum_v AS SELECT tic_no, shop_cd, dt_oper, pos_no FROM tic_summary WHERE tic_no IN (SELECT ID FROM tSale WHERE Type = 1)
+GO
 CREATE TABLE tSaleDetail (
  ID int IDENTITY(1,1) PRIMARY KEY,
  SaleID int NOT NULL, GoodsID int NULL DEFAULT 0, GoodsName nvarchar(200) NULL, Unit nvarchar(20) NULL, Quantity decimal(18,3) NULL DEFAULT 0,

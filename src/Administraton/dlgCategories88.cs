@@ -173,7 +173,7 @@ namespace eldaVex.Administraton
             // labelHelp
             // 
             this.labelHelp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.labelHelp.Appearance.Image = Resources.Help;
+            this.labelHelp.Appearance.Image = Properties.Resources.Help;
             this.labelHelp.Appearance.Options.UseImage = true;
             this.labelHelp.AutoSizeMode = LabelAutoSizeMode.None;
             this.labelHelp.ImageAlignToText = ImageAlignToText.LeftCenter;

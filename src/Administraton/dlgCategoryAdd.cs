@@ -42,6 +42,11 @@ namespace eldaVex.Administraton
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        public dlgCategoryAdd()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 显示增加和编辑界面
         /// </summary>
@@ -300,7 +305,7 @@ namespace eldaVex.Administraton
                 sSql += string.Format(" and ID!={0}", m_nEditID);
             }
 
-            int nRes = DataMgrSql.Instance.ExecuteScale(sSql, new SqlParameter[] { new SqlParameter("@Name", sName) });
+            int nRes = Convert.ToInt32(DataMgrSql.Instance.ExecuteScale(sSql, new SqlParameter[] { new SqlParameter("@Name", sName) }));
 
             if (nRes > 0)
             {

@@ -46,13 +46,13 @@ namespace eldaVex.Administraton
 
             if (m_bIsEdit)
             {
-                btnOK.Text = Resources.Btn_Add;
+                btnOK.Text = Properties.Resources.Btn_Add;
                 // Kept as the pre-edit record so the edit log can show the old name next to the
                 // new one.
                 m_info = (LocationInfo)DataCRUD.GetLocationInfo(m_nEditID);
                 if (m_info == null)
                 {
-                    ZalneNex.Dev.PublicFunc.MsgError(Resources.Msg_ResourceNoExists);
+                    ZalneNex.Dev.PublicFunc.MsgError(Properties.Resources.Msg_ResourceNoExists);
                     // A record that no longer exists closes the dialog before help is wired up,
                     // and it does not return OK.
                     Close();
@@ -93,7 +93,7 @@ namespace eldaVex.Administraton
                     DataCRUD.SaveLog(LogType.AddLocation, info.Name);
                     return true;
                 }
-                ZalneNex.PublicFunc.MsgError(Resources.Msg_EditFailed);
+                ZalneNex.PublicFunc.MsgError(Properties.Resources.Msg_EditFailed);
                 return false;
             }
             return false;
@@ -111,11 +111,11 @@ namespace eldaVex.Administraton
                     ZalneNex.PublicFunc.PlayOKSound();
                     DialogResult = System.Windows.Forms.DialogResult.OK;
                     // Needs m_info from load; edit mode never reaches here without it.
-                    DataCRUD.SaveLog(LogType.EditLocation, m_info.Name + Resources.Msg_EditTo + info.Name);
+                    DataCRUD.SaveLog(LogType.EditLocation, m_info.Name + Properties.Resources.Msg_EditTo + info.Name);
                     return true;
                 }
 
-                ZalneNex.PublicFunc.MsgError(Resources.Msg_EditFailed);
+                ZalneNex.PublicFunc.MsgError(Properties.Resources.Msg_EditFailed);
                 return false;
 
             }
@@ -135,7 +135,7 @@ namespace eldaVex.Administraton
 
         protected bool CheckInput()
         {
-            if (DevFunc.TextEditMsgEmpty(txtName, Resources.Msg_NameNotEmpty))
+            if (DevFunc.TextEditMsgEmpty(txtName, Properties.Resources.Msg_NameNotEmpty))
                 return false;
 
             string strName = txtName.Text.Trim();
@@ -144,7 +144,7 @@ namespace eldaVex.Administraton
             // not count as a duplicate. The name is trimmed first, so "A " and "A" collide.
             if (DataMgrSql.Instance.IsExist("Location", "name", strName, m_nEditID) > 0)
             {
-                DevFunc.TextEditMsgError(txtName, Resources.Msg_NameIsExist);
+                DevFunc.TextEditMsgError(txtName, Properties.Resources.Msg_NameIsExist);
                 return false;
             }
 
@@ -220,7 +220,7 @@ namespace eldaVex.Administraton
             this.groupControl1.TabIndex = 0;
             this.groupControl1.Text = "基本信息";
             this.lblHelp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.lblHelp.Appearance.Image = Resources.helpx16;
+            this.lblHelp.Appearance.Image = Properties.Resources.helpx16;
             this.lblHelp.Appearance.Options.UseImage = true;
             this.lblHelp.AutoSizeMode = LabelAutoSizeMode.None;
             this.lblHelp.ImageAlignToText = ImageAlignToText.LeftCenter;

@@ -28,6 +28,11 @@ namespace eldaVex.Administraton
         private TaxInfo TaxInfo;
         public static int SucceedID;
 
+        public dlgTaxAdd()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)

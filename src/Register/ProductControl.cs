@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using eldaVex.Data;
 using eldaVex.Data.Model;
+using eldaVex.MyResource;
 using eldaVex.Properties;
 using System;
 using System.Collections.Generic;
@@ -101,12 +102,12 @@ namespace eldaVex.Register
             // same depth test as label_Click.
             if (m_levelStack.Count > 1)
             {
-                m_labelShow.Appearance.Image = Resources.Q4TvqaOM0y();
+                m_labelShow.Appearance.Image = Properties.Resources.Q4TvqaOM0y();
                 m_labelShow.Cursor = Cursors.Hand;
             }
             else
             {
-                m_labelShow.Appearance.Image = Resources.gmivtu0Plq();
+                m_labelShow.Appearance.Image = Properties.Resources.gmivtu0Plq();
                 m_labelShow.Cursor = Cursors.Default;
             }
 

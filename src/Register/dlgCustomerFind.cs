@@ -92,7 +92,7 @@ namespace eldaVex.Register
             DataRow dr = dgv.GetFocusedDataRow();
             if (dr == null)
             {
-                PublicFunc.PlayErrorSound();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
 
@@ -118,7 +118,7 @@ namespace eldaVex.Register
             // focus on toward the grid.
             if (((BaseView)dgvCustomer.MainView).RowCount <= 0)
             {
-                PublicFunc.PlayErrorSound();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
             SendKeys.Send("{TAB}");
@@ -232,7 +232,7 @@ namespace eldaVex.Register
             }
             catch (Exception ex)
             {
-                PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), strFilter);
+                ZalneNex.PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), strFilter);
             }
         }
         #endregion
@@ -305,7 +305,7 @@ namespace eldaVex.Register
             this.lblHelp.AllowHtmlTextInToolTip = DevExpress.Utils.DefaultBoolean.True;
             this.lblHelp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lblHelp.Appearance.Font = new System.Drawing.Font("微软雅黑", 14F);
-            this.lblHelp.Appearance.Image = Resources.help;
+            this.lblHelp.Appearance.Image = Properties.Resources.help;
             this.lblHelp.Appearance.Options.UseFont = true;
             this.lblHelp.Appearance.Options.UseImage = true;
             this.lblHelp.ImageAlignToText = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;

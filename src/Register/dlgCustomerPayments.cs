@@ -22,6 +22,11 @@ namespace eldaVex.Register
         PaymentInfo m_PaymentInfo = null;
         int m_onCustomerID = 0;
 
+        public dlgCustomerPayments()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Zero or a negative ID opens the dialog in add mode; returns true only when a payment was
         /// saved.
@@ -103,7 +108,7 @@ namespace eldaVex.Register
             if (DataCRUD.SavePayment(info) <= 0)
             {
                 DataMgrSql.Instance.Rollback();
-                PublicFunc.MsgError("");
+                ZalneNex.PublicFunc.MsgError("");
                 return false;
             }
             else
@@ -114,7 +119,7 @@ namespace eldaVex.Register
             // DialogResult is set only after a successful commit, so the static Show and ShowPay
             // return true only when a payment was actually stored.
             this.DialogResult = DialogResult.OK;
-            PublicFunc.PlayOKSound();
+            ZalneNex.PublicFunc.PlayOKSound();
             // Refreshes the sales screen so the customer's changed balance shows there.
             dlg_trans_main.Instance.RefreshProducts(2);
 
@@ -134,7 +139,7 @@ namespace eldaVex.Register
             if (DataCRUD.SavePayment(info) <= 0)
             {
                 DataMgrSql.Instance.Rollback();
-                PublicFunc.MsgError("");
+                ZalneNex.PublicFunc.MsgError("");
                 return false;
             }
             else
@@ -143,7 +148,7 @@ namespace eldaVex.Register
             }
 
             this.DialogResult = DialogResult.OK;
-            PublicFunc.PlayOKSound();
+            ZalneNex.PublicFunc.PlayOKSound();
             dlg_trans_main.Instance.RefreshProducts(2);
 
             return true;

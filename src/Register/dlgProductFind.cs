@@ -411,7 +411,7 @@ namespace eldaVex.Register
             {
                 // A filter expression the DataView rejects is logged and the previous filter stays
                 // in effect.
-                PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), new string[] { strWhere });
+                ZalneNex.PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), new string[] { strWhere });
                 return;
             }
         }
@@ -475,7 +475,7 @@ namespace eldaVex.Register
             // open and only sounds an error.
             if (dr == null)
             {
-                PublicFunc.PlayErrorSound();
+                ZalneNex.PublicFunc.PlayErrorSound();
             }
             else
             {
@@ -499,7 +499,7 @@ namespace eldaVex.Register
             }
             else
             {
-                PublicFunc.PlayErrorSound();
+                ZalneNex.PublicFunc.PlayErrorSound();
             }
         }
     }

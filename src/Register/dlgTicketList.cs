@@ -64,7 +64,7 @@ namespace eldaVex.Register
         WHERE  v.tic_no IS NULL
           AND v.shop_cd ='{1}'  
           and v.dt_oper ='{0}')                 
-   and  new_cu_num=0 ", new object[0]);
+   and  new_cu_num=0 ", DateTime.Today.ToString("yyyy-MM-dd"), SysCfg.m_nLoginLocationID, SysCfg.m_strTerminalNo);
 
             tics = DataMgrSql.Instance.ExecuteForTable(sql);
             gridTics.DataSource = tics;
