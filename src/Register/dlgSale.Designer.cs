@@ -151,7 +151,7 @@ namespace eldaVex.Register
             superToolTip1.Items.Add(toolTipItem1);
             this.btnCategoriesUp.SuperTip = superToolTip1;
             this.btnCategoriesUp.TabIndex = 0;
-            this.btnCategoriesUp.Click += new System.EventHandler(this.btnCategoriesUp_Click);
+            this.btnCategoriesUp.Click += new System.EventHandler(this.CategoryPrevious_Click);
             // 
             // panelTop
             // 
@@ -205,7 +205,7 @@ namespace eldaVex.Register
             // gridColumn1
             // 
             this.gridColumn1.Caption = "Column1";
-            this.gridColumn1.FieldName = "Column1";
+            this.gridColumn1.FieldName = StringDefine.ProductName;
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 0;
@@ -219,7 +219,7 @@ namespace eldaVex.Register
             this.gridColumn2.Caption = "Column2";
             this.gridColumn2.DisplayFormat.FormatString = "n2";
             this.gridColumn2.DisplayFormat.FormatType = global::DevExpress.Utils.FormatType.Numeric;
-            this.gridColumn2.FieldName = "Column2";
+            this.gridColumn2.FieldName = StringDefine.SellPrice;
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 1;
@@ -231,7 +231,7 @@ namespace eldaVex.Register
             this.gridColumn3.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn3.AppearanceHeader.TextOptions.HAlignment = global::DevExpress.Utils.HorzAlignment.Far;
             this.gridColumn3.Caption = "Column3";
-            this.gridColumn3.FieldName = "Column3";
+            this.gridColumn3.FieldName = StringDefine.Quantity;
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 2;
@@ -245,7 +245,7 @@ namespace eldaVex.Register
             this.gridColumn4.Caption = "Column4";
             this.gridColumn4.DisplayFormat.FormatString = "n3";
             this.gridColumn4.DisplayFormat.FormatType = global::DevExpress.Utils.FormatType.Numeric;
-            this.gridColumn4.FieldName = "Column4Field";
+            this.gridColumn4.FieldName = StringDefine.TaxAmount;
             this.gridColumn4.Name = "iEda6FWjg4shEYCsmvnk";
             this.gridColumn4.Visible = true;
             this.gridColumn4.VisibleIndex = 3;
@@ -259,7 +259,7 @@ namespace eldaVex.Register
             this.gridColumn5.Caption = "Column5";
             this.gridColumn5.DisplayFormat.FormatString = "n2";
             this.gridColumn5.DisplayFormat.FormatType = global::DevExpress.Utils.FormatType.Numeric;
-            this.gridColumn5.FieldName = "Column5";
+            this.gridColumn5.FieldName = StringDefine.TotalAmount;
             this.gridColumn5.Name = "MzRby7WjAfyRL3iNtSLk";
             this.gridColumn5.Visible = true;
             this.gridColumn5.VisibleIndex = 4;
@@ -372,7 +372,7 @@ namespace eldaVex.Register
             superToolTip2.Items.Add(toolTipItem2);
             this.btnItemAction1.SuperTip = superToolTip2;
             this.btnItemAction1.TabIndex = 1;
-            this.btnItemAction1.Click += new System.EventHandler(this.btnItemAction1_Click);
+            this.btnItemAction1.Click += new System.EventHandler(this.EditItem_Click);
             // 
             // btnItemAction3
             // 
@@ -387,7 +387,7 @@ namespace eldaVex.Register
             superToolTip3.Items.Add(toolTipItem3);
             this.btnItemAction3.SuperTip = superToolTip3;
             this.btnItemAction3.TabIndex = 1;
-            this.btnItemAction3.Click += new System.EventHandler(this.btnItemAction3_Click);
+            this.btnItemAction3.Click += new System.EventHandler(this.DeleteItem_Click);
             // 
             // btnItemAction2
             // 
@@ -402,7 +402,7 @@ namespace eldaVex.Register
             superToolTip4.Items.Add(toolTipItem4);
             this.btnItemAction2.SuperTip = superToolTip4;
             this.btnItemAction2.TabIndex = 1;
-            this.btnItemAction2.Click += new System.EventHandler(this.btnItemAction2_Click);
+            this.btnItemAction2.Click += new System.EventHandler(this.PickProduct_Click);
             // 
             // btnItemsDown
             // 
@@ -417,7 +417,7 @@ namespace eldaVex.Register
             superToolTip5.Items.Add(toolTipItem5);
             this.btnItemsDown.SuperTip = superToolTip5;
             this.btnItemsDown.TabIndex = 1;
-            this.btnItemsDown.Click += new System.EventHandler(this.btnItemsDown_Click);
+            this.btnItemsDown.Click += new System.EventHandler(this.GridMoveNext_Click);
             // 
             // btnItemsUp
             // 
@@ -432,7 +432,7 @@ namespace eldaVex.Register
             superToolTip6.Items.Add(toolTipItem6);
             this.btnItemsUp.SuperTip = superToolTip6;
             this.btnItemsUp.TabIndex = 1;
-            this.btnItemsUp.Click += new System.EventHandler(this.btnItemsUp_Click);
+            this.btnItemsUp.Click += new System.EventHandler(this.GridMovePrevious_Click);
             // 
             // panelRight
             // 
@@ -489,7 +489,7 @@ namespace eldaVex.Register
             superToolTip8.Items.Add(toolTipItem8);
             this.btnToolbar7.SuperTip = superToolTip8;
             this.btnToolbar7.TabIndex = 3;
-            this.btnToolbar7.Click += new System.EventHandler(this.btnToolbar7_Click);
+            this.btnToolbar7.Click += new System.EventHandler(this.SelectCustomer_Click);
             // 
             // btnToolbar6
             // 
@@ -505,7 +505,7 @@ namespace eldaVex.Register
             superToolTip9.Items.Add(toolTipItem9);
             this.btnToolbar6.SuperTip = superToolTip9;
             this.btnToolbar6.TabIndex = 3;
-            this.btnToolbar6.Click += new System.EventHandler(this.btnToolbar6_Click);
+            this.btnToolbar6.Click += new System.EventHandler(this.Tools_Click);
             // 
             // btnToolbar5
             // 
@@ -521,7 +521,7 @@ namespace eldaVex.Register
             this.btnToolbar5.SuperTip = superToolTip10;
             this.btnToolbar5.TabIndex = 3;
             this.btnToolbar5.Text = "btnToolbar5";
-            this.btnToolbar5.Click += new System.EventHandler(this.btnToolbar5_Click);
+            this.btnToolbar5.Click += new System.EventHandler(this.ReprintLast_Click);
             // 
             // btnToolbar4
             // 
@@ -536,7 +536,7 @@ namespace eldaVex.Register
             superToolTip11.Items.Add(toolTipItem11);
             this.btnToolbar4.SuperTip = superToolTip11;
             this.btnToolbar4.TabIndex = 3;
-            this.btnToolbar4.Click += new System.EventHandler(this.btnToolbar4_Click);
+            this.btnToolbar4.Click += new System.EventHandler(this.Save_Click);
             // 
             // btnToolbar3
             // 
@@ -551,7 +551,7 @@ namespace eldaVex.Register
             superToolTip12.Items.Add(toolTipItem12);
             this.btnToolbar3.SuperTip = superToolTip12;
             this.btnToolbar3.TabIndex = 3;
-            this.btnToolbar3.Click += new System.EventHandler(this.btnToolbar3_Click);
+            this.btnToolbar3.Click += new System.EventHandler(this.Check_Click);
             // 
             // btnToolbar2
             // 
@@ -566,7 +566,7 @@ namespace eldaVex.Register
             superToolTip13.Items.Add(toolTipItem13);
             this.btnToolbar2.SuperTip = superToolTip13;
             this.btnToolbar2.TabIndex = 3;
-            this.btnToolbar2.Click += new System.EventHandler(this.btnToolbar2_Click);
+            this.btnToolbar2.Click += new System.EventHandler(this.ClearSale_Click);
             // 
             // btnToolbar1
             // 
@@ -581,7 +581,7 @@ namespace eldaVex.Register
             superToolTip14.Items.Add(toolTipItem14);
             this.btnToolbar1.SuperTip = superToolTip14;
             this.btnToolbar1.TabIndex = 2;
-            this.btnToolbar1.Click += new System.EventHandler(this.btnToolbar1_Click);
+            this.btnToolbar1.Click += new System.EventHandler(this.NewSale_Click);
             // 
             // splitter
             // 
@@ -647,7 +647,7 @@ namespace eldaVex.Register
             superToolTip15.Items.Add(toolTipItem15);
             this.btnProductsDown.SuperTip = superToolTip15;
             this.btnProductsDown.TabIndex = 2;
-            this.btnProductsDown.Click += new System.EventHandler(this.btnProductsDown_Click);
+            this.btnProductsDown.Click += new System.EventHandler(this.CategoryLast_Click);
             // 
             // btnProductsUp
             // 
@@ -662,7 +662,7 @@ namespace eldaVex.Register
             superToolTip16.Items.Add(toolTipItem16);
             this.btnProductsUp.SuperTip = superToolTip16;
             this.btnProductsUp.TabIndex = 1;
-            this.btnProductsUp.Click += new System.EventHandler(this.btnProductsUp_Click);
+            this.btnProductsUp.Click += new System.EventHandler(this.CategoryFirst_Click);
             // 
             // panelProductHeader
             // 
@@ -786,7 +786,7 @@ namespace eldaVex.Register
             superToolTip19.Items.Add(toolTipItem19);
             this.btnCategoriesDown.SuperTip = superToolTip19;
             this.btnCategoriesDown.TabIndex = 0;
-            this.btnCategoriesDown.Click += new System.EventHandler(this.btnCategoriesDown_Click);
+            this.btnCategoriesDown.Click += new System.EventHandler(this.CategoryNext_Click);
             // 
             // panelCategoryHeader
             // 
@@ -812,7 +812,7 @@ namespace eldaVex.Register
             superToolTip20.Items.Add(toolTipItem20);
             this.comboCategory.SuperTip = superToolTip20;
             this.comboCategory.TabIndex = 12;
-            this.comboCategory.SelectedIndexChanged += new System.EventHandler(this.comboCategory_SelectedIndexChanged);
+            this.comboCategory.SelectedIndexChanged += new System.EventHandler(this.Tax_SelectedIndexChanged);
             // 
             // labelCategoryRight
             // 
@@ -887,5 +887,88 @@ namespace eldaVex.Register
             this.ResumeLayout(false);
 
         }
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private static System.Drawing.Image GetArrowUpImage() { return Properties.Resources.up32; }
+        private static System.Drawing.Image GetArrowDownImage() { return Properties.Resources.down32; }
+        private static System.Drawing.Image GetActionImage() { return Properties.Resources.btn_view_16; }
+        private static System.Drawing.Image GetItemAction2Image() { return Properties.Resources.select; }
+        private static System.Drawing.Image GetItemAction3Image() { return Properties.Resources.delete16; }
+        private static System.Drawing.Image GetProductHeaderImage() { return Properties.Resources.picture; }
+        private static System.Drawing.Image GetToolbar1Image() { return Properties.Resources.s_new; }
+        private static System.Drawing.Image GetToolbar2Image() { return Properties.Resources.cancel; }
+        private static System.Drawing.Image GetToolbar4Image() { return Properties.Resources.s_ok; }
+        private static System.Drawing.Image GetToolbar5Image() { return Properties.Resources.print1; }
+        private static System.Drawing.Image GetToolbar6Image() { return Properties.Resources.info; }
+        private static System.Drawing.Image GetToolbar7Image() { return Properties.Resources.Customer225; }
+
+        private DevExpress.XtraEditors.SimpleButton btnCategoriesUp;
+        private DevExpress.XtraEditors.PanelControl panelTop;
+        private DevExpress.XtraEditors.PanelControl panelItems;
+        private DevExpress.XtraGrid.GridControl gridItems;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewItems;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
+        private DevExpress.XtraBars.BarManager barManager;
+        private DevExpress.XtraBars.Bar barStatus;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DevExpress.XtraEditors.PanelControl panelTotals;
+        private DevExpress.XtraEditors.LabelControl labelTotalRight;
+        private DevExpress.XtraEditors.LabelControl labelTotalMiddle;
+        private DevExpress.XtraEditors.LabelControl labelTotalLeft;
+        private DevExpress.XtraEditors.PanelControl panelItemButtons;
+        private DevExpress.XtraEditors.SimpleButton btnItemAction1;
+        private DevExpress.XtraEditors.SimpleButton btnItemAction3;
+        private DevExpress.XtraEditors.SimpleButton btnItemAction2;
+        private DevExpress.XtraEditors.SimpleButton btnItemsDown;
+        private DevExpress.XtraEditors.SimpleButton btnItemsUp;
+        private DevExpress.XtraEditors.PanelControl panelRight;
+        private DevExpress.XtraEditors.PanelControl panelToolbar;
+        private DevExpress.XtraEditors.LabelControl labelInfo;
+        private DevExpress.XtraEditors.SimpleButton btnToolbar7;
+        private DevExpress.XtraEditors.SimpleButton btnToolbar6;
+        private DevExpress.XtraEditors.SimpleButton btnToolbar5;
+        private DevExpress.XtraEditors.SimpleButton btnToolbar4;
+        private DevExpress.XtraEditors.SimpleButton btnToolbar3;
+        private DevExpress.XtraEditors.SimpleButton btnToolbar2;
+        private DevExpress.XtraEditors.SimpleButton btnToolbar1;
+        private DevExpress.XtraEditors.SplitterControl splitter;
+        private DevExpress.XtraEditors.PanelControl panelBottom;
+        private DevExpress.XtraEditors.PanelControl panelProducts;
+        private DevExpress.XtraEditors.PanelControl panelProductList;
+        private DevExpress.XtraEditors.PanelControl panelProductButtons;
+        private DevExpress.XtraEditors.SimpleButton btnProductsDown;
+        private DevExpress.XtraEditors.SimpleButton btnProductsUp;
+        private DevExpress.XtraEditors.PanelControl panelProductHeader;
+        private DevExpress.XtraEditors.ButtonEdit buttonEditRight;
+        private DevExpress.XtraEditors.ButtonEdit buttonEditLeft;
+        private DevExpress.XtraEditors.LabelControl labelHeaderRight;
+        private DevExpress.XtraEditors.LabelControl labelHeaderLeft;
+        private DevExpress.XtraEditors.LabelControl labelProductHeader;
+        private DevExpress.XtraEditors.PanelControl panelSide;
+        private DevExpress.XtraEditors.PanelControl panelCategories;
+        private DevExpress.XtraEditors.PanelControl panelCategoryButtons;
+        private DevExpress.XtraEditors.SimpleButton btnCategoriesDown;
+        private DevExpress.XtraEditors.PanelControl panelCategoryHeader;
+        private DevExpress.XtraEditors.ComboBoxEdit comboCategory;
+        private DevExpress.XtraEditors.LabelControl labelCategoryRight;
+        private DevExpress.XtraEditors.LabelControl labelCategoryLeft;
+        private System.Drawing.Size ClientSize;
     }
 }

@@ -8,9 +8,9 @@ namespace eldaVex.Register
 	{
 		private void CalculateRow(DataRow row)
 		{
-			decimal quantity = (decimal)row["Quantity"];
-			decimal price = (decimal)row["SellPrice"];
-			decimal taxRate = (decimal)row["TaxRate"];
+			decimal quantity = (decimal)row[StringDefine.Quantity];
+			decimal price = (decimal)row[StringDefine.SellPrice];
+			decimal taxRate = (decimal)row[StringDefine.TaxRate];
 
 			// Math.Round with no digits rounds to a whole unit using banker's rounding, so 2.5
 			// becomes 2 and 3.5 becomes 4; fractional cents are dropped before tax is applied.
@@ -35,7 +35,7 @@ namespace eldaVex.Register
 
 			// This assumes the grid is bound to a DataTable; any other data source makes the table
 			// null here.
-			DataTable table = this.z01W46lWw6y.DataSource as DataTable;
+			DataTable table = this.gridItems.DataSource as DataTable;
 			foreach (DataRow row in table.Rows)
 			{
 				this.DtYW45Frmit += (decimal)row["Amount"];
@@ -55,7 +55,7 @@ namespace eldaVex.Register
 				quantity = quantity * new decimal(-1);
 			}
 
-			decimal newQuantity = (decimal)row["Quantity"] + quantity;
+			decimal newQuantity = (decimal)row[StringDefine.Quantity] + quantity;
 
 			// A line whose quantity lands exactly on zero is removed instead of kept at zero. A
 			// line can still go past zero to a negative quantity if it skips zero.
@@ -64,7 +64,7 @@ namespace eldaVex.Register
 				this.RemoveRow(row);	
 			}
 			else 			{
-				row["Quantity"] = newQuantity;
+				row[StringDefine.Quantity] = newQuantity;
 				this.CalculateRow(row);
 			}
 		}
@@ -72,16 +72,16 @@ namespace eldaVex.Register
 		private void RemoveRow(DataRow row)
 		{
 			if (row == null) return ;
-			DataTable table = this.z01W46lWw6y.DataSource as DataTable;
+			DataTable table = this.gridItems.DataSource as DataTable;
 			table.Rows.Remove(row);
 			this.CalculateTotals();
 		}
 
 		private void ShowTotals()
 		{
-			this.vk1W4hbtRnS.Text = "strTotalUnit" + this.FDBW4uZkxuP.ToString("N2");
-			this.jB4W4PiMWTL.Text = "strTotalCount" + this.ddMW4wP6nKi.ToString("N2");
-			this.iwvW4A5eqql.Text = "strTotalPrice" + this.DtYW45Frmit.ToString("N2");
+			this.labelTotalRight.Text = "strTotalUnit" + this.FDBW4uZkxuP.ToString("N2");
+			this.labelTotalMiddle.Text = "strTotalCount" + this.ddMW4wP6nKi.ToString("N2");
+			this.labelTotalLeft.Text = "strTotalPrice" + this.DtYW45Frmit.ToString("N2");
 
 		}
 
@@ -97,16 +97,16 @@ namespace eldaVex.Register
 			{
 				case "Refund"://refund item
 				{
-					DataRow row = this.FGZW4OR8KRg.GetFocusedDataRow();
+					DataRow row = this.gridViewItems.GetFocusedDataRow();
 					if (row == null) return ;
 
 					this.ChangeQuantity(row, new decimal(-1));
-					this.g06W4cS2bXj.Text = "";
+					this.buttonEditRight.Text = "";
 					return ;
 				}
 				case "Enter":
 				{
-					string text = this.g06W4cS2bXj.Text.Trim();
+					string text = this.buttonEditRight.Text.Trim();
 					if (text.Length > 0)
 					{
 						// Input of the form "price*qty" adds an open item. Input of the form
@@ -129,20 +129,20 @@ namespace eldaVex.Register
 								if (quantity <= 0) return ;
 
 								this.AddOpenItem(price, quantity);
-								this.g06W4cS2bXj.Text = "";
+								this.buttonEditRight.Text = "";
 							}
 							else 							{
 								decimal quantity = 0;
 								if (!decimal.TryParse(parts[1], out quantity)) return ;
 								if (quantity <= 0) return ;
 
-								DataRow row = this.FGZW4OR8KRg.GetFocusedDataRow();
+								DataRow row = this.gridViewItems.GetFocusedDataRow();
 								if (row != null)
 								{
-									row["Quantity"] = quantity;
+									row[StringDefine.Quantity] = quantity;
 									this.CalculateRow(row);
 								}
-								this.g06W4cS2bXj.Text = "";
+								this.buttonEditRight.Text = "";
 							}
 							return ;
 						}
@@ -150,7 +150,7 @@ namespace eldaVex.Register
 						decimal value = 0;
 						if (!decimal.TryParse(text, out value))
 						{
-							this.g06W4cS2bXj.Text = "";
+							this.buttonEditRight.Text = "";
 							return ;
 						}
 
@@ -160,14 +160,14 @@ namespace eldaVex.Register
 						if (value != 0)
 						{
 							this.AddOpenItem(value, new decimal(1));
-							this.g06W4cS2bXj.Text = "";
+							this.buttonEditRight.Text = "";
 							return ;
 						}
 
-						this.g06W4cS2bXj.Text = "";
+						this.buttonEditRight.Text = "";
 					}
 
-					DataRow focusedRow = this.FGZW4OR8KRg.GetFocusedDataRow();
+					DataRow focusedRow = this.gridViewItems.GetFocusedDataRow();
 					if (focusedRow != null)
 					{
 						this.ChangeQuantity(focusedRow, new decimal(1));
@@ -187,23 +187,23 @@ namespace eldaVex.Register
 				case "9":
 				case ".":
 				{
-					string text = this.g06W4cS2bXj.Text;
+					string text = this.buttonEditRight.Text;
 					// Only one decimal point is allowed per entry.
 					if (text.Contains(".") && key == ".") return ;
 
-					this.g06W4cS2bXj.Text = text + key;
+					this.buttonEditRight.Text = text + key;
 					return ;
 				}
 				case "*":
 				{
-					string text = this.g06W4cS2bXj.Text;
+					string text = this.buttonEditRight.Text;
 					if (text.Contains("*")) return ;
 
-					this.g06W4cS2bXj.Text = text + key;
+					this.buttonEditRight.Text = text + key;
 					return ;
 				}
 				case "C":// clear
-					this.g06W4cS2bXj.Text = "";
+					this.buttonEditRight.Text = "";
 					return ;
 			}
 		}
@@ -211,7 +211,7 @@ namespace eldaVex.Register
 		private void AddOpenItem(decimal price, decimal quantity)
 		{
 			eldaVex.Data.Model.ProductInfo product = new eldaVex.Data.Model.ProductInfo();
-			eldaVex.Data.Model.TaxInfo tax = wFcWavctfCU();
+			eldaVex.Data.Model.TaxInfo tax = GetSelectedTax();
 
 			product.TaxID = tax.ID;
 			product.TaxRate = tax.Rate;
@@ -219,7 +219,7 @@ namespace eldaVex.Register
 			product.SellPrice = price;
 			product.SellTaxPrice = Math.Round(price * Convert.ToDecimal(product.TaxRate));
 
-			NPkWaQwkTt2(product, quantity);
+			AddProduct(product, quantity);
 		}
 	}
 }

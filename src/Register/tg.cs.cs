@@ -12,13 +12,24 @@ using DevExpress.XtraEditors.Controls;
 using eldaVex.Register;
 using eldaVex.Data.Model;
 
-using eldaVex.Report;
 
 
 namespace eldaVex.Register
 {
     public partial class dlgSale : DevExpress.XtraEditors.XtraForm
     {
+        private CategoryControl xIQW4U29dxC;        // 分类/商品按钮
+        private decimal DtYW45Frmit, ddMW4wP6nKi, FDBW4uZkxuP;  // 小计、税额、合计
+        private DataTable m_dtRefund;               // 退货明细
+        private int m_nEditID;
+        private SaleInfo m_info;                    // 编辑的销售单
+        private CustomerInfo aynW4mD5751;           // 客户
+        private int dPHW4o72E6X;                    // 单据号
+        private string K7KW47xvwO1;                 // 流水号
+        private int jrBW4g5rwLo;                    // 最后保存的销售单ID
+        private bool RvpW4NjUIjJ;                   // 保存过
+        private bool ahdW4STW3DQ;                   // 查过单
+        private int gNAW426eTHA;                    // 退货的客户ID
 		//////////////////////////////////////////////////////////////////////////
         public static bool Show(int nEditID)
         {
@@ -50,32 +61,32 @@ namespace eldaVex.Register
         private void dlgSale_Load(object sender, EventArgs e)
         {
             xIQW4U29dxC = new CategoryControl();
-            xIQW4U29dxC.LoadButtonList(FQYWaaum6ZQ, OcIWarcLtUM, V7kWaxlOJHa, new System.EventHandler(CustomButtonClick));
+            InitCategoryControl(xIQW4U29dxC, panelCategories, panelProductList, labelProductHeader, new System.EventHandler(CustomButtonClick));
 
-            g06W4cS2bXj.KeyDown += new KeyEventHandler(PriceEdit_KeyDown);
-            g06W4cS2bXj.ButtonClick += new ButtonPressedEventHandler(PriceEdit_ButtonClick);
-            FunctionButtonList.Instance().LoadFunctionButtons(gbnWazyirfm, new System.EventHandler(FunctionButtonClick));
+            buttonEditRight.KeyDown += new KeyEventHandler(ProductCode_KeyDown);
+            buttonEditRight.ButtonClick += new ButtonPressedEventHandler(ProductCode_ButtonClick);
+            InitKeyboard(GetKeyboard(), panelRight, new System.EventHandler(KeyButton_Click));
 
-            iwvW4A5eqql.BorderStyle = BorderStyles.NoBorder;
-            jB4W4PiMWTL.BorderStyle = BorderStyles.NoBorder;
-            vk1W4hbtRnS.BorderStyle = BorderStyles.NoBorder;
+            labelTotalLeft.BorderStyle = BorderStyles.NoBorder;
+            labelTotalMiddle.BorderStyle = BorderStyles.NoBorder;
+            labelTotalRight.BorderStyle = BorderStyles.NoBorder;
 
-            TableHelper.SetCmbItems(BSPW4MkjCd7, 0, true);
+            InitTaxCombo(comboCategory, 0, true);
 
             initGridStyle();
 
             if (m_nEditID > 0)
             {
-                m_info = (SaleInfo)Sale.GetRecord(m_nEditID);
+                m_info = (SaleInfo)LoadSaleInfo(m_nEditID);
                 if (m_info != null)
                 {
                     dPHW4o72E6X = m_info.Ticket;
                     K7KW47xvwO1 = m_info.SerialNo;
                     aynW4mD5751 = m_info.Customer;
-                    z01W46lWw6y.DataSource = m_info.ProductDetail;
+                    gridItems.DataSource = m_info.ProductDetail;
                     AddCase();
-                    RefreshPrices();
-                    UpdateTotals();
+                    CalculateTotals();
+                    CalculateTotals();
                 }
                 else
                 {
@@ -90,28 +101,28 @@ namespace eldaVex.Register
             // given ID is above zero, and totals are worked out after it is set.
             if (m_dtRefund != null)
             {
-                z01W46lWw6y.DataSource = m_dtRefund;
+                gridItems.DataSource = m_dtRefund;
                 AddCase();
-                RefreshPrices();
+                CalculateTotals();
                 if (gNAW426eTHA > 0)
                 {
-                    aynW4mD5751 = (CustomerInfo)Customer.GetRecord(gNAW426eTHA);
+                    aynW4mD5751 = (CustomerInfo)LoadCustomerInfo(gNAW426eTHA);
                 }
-                UpdateTotals();
+                CalculateTotals();
             }
             else if (m_nEditID == 0)
             {
-                ResetEditItemsDefault();
+                ResetSale();
             }
 
-            UpdateControlState();
+            UpdateCaption();
         }
 
         private void initGridStyle()
         {
-            GridHelper.XGridBar(FGZW4OR8KRg);
-            FGZW4OR8KRg.OptionsBehavior.Editable = false;
-            FGZW4OR8KRg.OptionsView.ShowFooter = true;
+            InitGridColumns(gridViewItems, new GridColumn[0]);
+            gridViewItems.OptionsBehavior.Editable = false;
+            gridViewItems.OptionsView.ShowFooter = true;
 
             // Empty line table for a new sale; the typed columns fix the cell types later rows
             // must match.
@@ -121,6 +132,8 @@ namespace eldaVex.Register
             dt.Columns.Add(new DataColumn(StringDefine.Quantity, System.Type.GetType("System.Decimal")));
             dt.Columns.Add(new DataColumn(StringDefine.TaxRate, System.Type.GetType("System.Decimal")));
             dt.Columns.Add(new DataColumn(StringDefine.Amount, System.Type.GetType("System.Decimal")));
+            dt.Columns.Add(new DataColumn(StringDefine.TaxAmount, System.Type.GetType("System.Decimal")));
+            dt.Columns.Add(new DataColumn(StringDefine.TotalAmount, System.Type.GetType("System.Decimal")));
             dt.Columns.Add(new DataColumn(StringDefine.ProductID, System.Type.GetType("System.Int32")));
             dt.Columns.Add(new DataColumn(StringDefine.Reference, System.Type.GetType("System.String")));
             dt.Columns.Add(new DataColumn(StringDefine.BuyPrice, System.Type.GetType("System.Decimal")));
@@ -129,7 +142,7 @@ namespace eldaVex.Register
             dt.Columns.Add(new DataColumn(StringDefine.Total, System.Type.GetType("System.Decimal")));
             dt.Columns.Add(new DataColumn(StringDefine.Product, typeof(ProductInfo)));
 
-            z01W46lWw6y.DataSource = dt;
+            gridItems.DataSource = dt;
         }
 
         private void CustomButtonClick(object sender, EventArgs e)
@@ -137,11 +150,11 @@ namespace eldaVex.Register
             decimal quantity = new decimal(1);
             decimal price = 0;
             // A failed parse leaves price at 0, so non-numeric input behaves like empty input.
-            decimal.TryParse((string)g06W4cS2bXj.EditValue, out price);
+            decimal.TryParse((string)buttonEditRight.EditValue, out price);
 
             ButtonInfo info = sender as ButtonInfo;
-            VoiceAssistant.Speak(((ProductInfo)info.Tag).Name);
-            ProductInfo prod = (ProductInfo)info.Tag;
+            WriteLog(((ProductInfo)GetButtonProduct(info)).Name);
+            ProductInfo prod = (ProductInfo)GetButtonProduct(info);
 
             // A product with VariablePrice above zero takes the typed number as its tax-inclusive
             // price; any other product takes it as the quantity. With no typed number the
@@ -167,7 +180,7 @@ namespace eldaVex.Register
 
             // The entry is cleared only after a product is accepted; the early return above keeps
             // the text when no price was typed.
-            g06W4cS2bXj.Text = "";
+            buttonEditRight.Text = "";
             AddProduct(prod, quantity);
         }
 
@@ -180,7 +193,7 @@ namespace eldaVex.Register
                 d = d * new decimal(-1);
             }
 
-            DataTable dtChild = z01W46lWw6y.DataSource as DataTable;
+            DataTable dtChild = gridItems.DataSource as DataTable;
             DataRow newRow = dtChild.NewRow();
 
             newRow[StringDefine.ProductID] = prod.ID;
@@ -195,14 +208,14 @@ namespace eldaVex.Register
 
             dtChild.Rows.Add(newRow);
             // The row is added before its amount is calculated.
-            CalcRowAmount(newRow);
+            CalculateRow(newRow);
             // Focuses the last grid row so the line just added is the selected one.
-            FGZW4OR8KRg.FocusedRowHandle = FGZW4OR8KRg.DataRowCount - 1;
+            gridViewItems.FocusedRowHandle = gridViewItems.DataRowCount - 1;
         }
 
         private void AddCase()
         {
-			DataTable dt = z01W46lWw6y.DataSource as DataTable;
+			DataTable dt = gridItems.DataSource as DataTable;
             // Loaded sale and refund tables do not have the Product column that initGridStyle
             // builds, so it is added here. Calling this on a table that already has the column
             // would throw.
@@ -217,7 +230,7 @@ namespace eldaVex.Register
                 // record reads for duplicate lines.
                 if (!dict.ContainsKey(productID))
                 {
-                    ProductInfo pi = (ProductInfo)Product.GetRecord((int)drPro[StringDefine.ProductID]);
+                    ProductInfo pi = (ProductInfo)LoadProductInfo((int)drPro[StringDefine.ProductID]);
                     dict.Add(productID, pi);
                 }
                 drPro[StringDefine.Product] = dict[productID];
