@@ -29,24 +29,29 @@ namespace eldaVex.Tests
         }
 
         // Calls a handler or method of the form by name, as its buttons and events do.
-        private static object Call(object o, string name, params object[] args)
+        internal static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public,
                 null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
         }
 
-        private static T Get<T>(object o, string name)
+        internal static T Get<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        private static void Click(object form, string handler)
+        internal static void Set(object o, string name, object value)
+        {
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+        }
+
+        internal static void Click(object form, string handler)
         {
             Call(form, handler, form, EventArgs.Empty);
         }
 
         // Runs act; every message box it raises is recorded (its caption) and answered with reply.
-        private static List<string> Answer(Action act, DialogResult reply = DialogResult.OK)
+        internal static List<string> Answer(Action act, DialogResult reply = DialogResult.OK)
         {
             var seen = new List<string>();
             var done = new HashSet<Form>();

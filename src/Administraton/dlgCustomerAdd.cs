@@ -3,7 +3,10 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
+using eldaVex.Data;
 using eldaVex.Data.Model;
+using ZalneNex.Dev;
+using ZalneNex.Utility;
 
 namespace eldaVex.Administraton
 {
@@ -12,6 +15,17 @@ namespace eldaVex.Administraton
     /// </summary>
     public partial class dlgCustomerAdd : eldaVex.Temp.dlgBaseAddEdit
     {
+        public static int SucceedID;
+        private CustomerInfo WtRWmf3IVWS;           // 修改前的客户
+        private bool JIYWmD1r6G4;                   // 界面已初始化
+        private string m_strImagePath = "";         // 打开时的图片文件
+        private string m_strNewImagePath = "";      // 新选的图片文件
+
+        public dlgCustomerAdd()
+        {
+            InitializeComponent();
+        }
+
         static public bool Show(int nID)
         {
             dlgCustomerAdd dlg = new dlgCustomerAdd();
@@ -19,7 +33,7 @@ namespace eldaVex.Administraton
             // form for a new customer.
             if (nID > 0)
             {
-                dlg.SetEditID(nID);
+                dlg.EditID = nID;
             }
 
             return dlg.ShowDialog() == DialogResult.OK;
@@ -37,8 +51,8 @@ namespace eldaVex.Administraton
 
             this.v7TWmpsnuhS.Properties.Items.AddRange(new string[] {
             "",
-            eldaVex.Data.Model.PosData.GetString("DefineA"),
-            eldaVex.Data.Model.PosData.GetString("DefineB")});
+            Properties.Resources.Gender_Male,
+            Properties.Resources.Gender_Female});
 
             // Current debt and debt date are shown but cannot be changed in this dialog.
             this.pF4Wmdp6p3w.Properties.ReadOnly = true;
@@ -47,8 +61,8 @@ namespace eldaVex.Administraton
 
             if (m_bIsEdit)
             {
-                this.ONfW7zwGpLW.Text = eldaVex.Data.Model.PosData.GetString("OK");
-                WtRWmf3IVWS = (CustomerInfo)PosData.SelectDataByID(m_nEditID);
+                this.ONfW7zwGpLW.Text = Properties.Resources.Btn_OK;
+                WtRWmf3IVWS = DataCRUD.GetCustomerInfo(m_nEditID);
                 // A missing customer closes the dialog before any field or the tax list is filled.
                 if (WtRWmf3IVWS == null)
                 {
@@ -83,7 +97,7 @@ namespace eldaVex.Administraton
 
                 // The picture is only loaded when the customer has an image name; the file written
                 // is kept as the baseline path for change detection in GetInfo.
-                if (dlgGoodsAdd.MyIsEmpty(WtRWmf3IVWS.ImageName) != true)
+                if (!string.IsNullOrEmpty(WtRWmf3IVWS.ImageName))
                 {
                     strFile = dlgCustomerAdd.GetAttatchFile(WtRWmf3IVWS.ID, WtRWmf3IVWS.ImageName, WtRWmf3IVWS.ImageData);
                     if (strFile != "")
@@ -95,7 +109,7 @@ namespace eldaVex.Administraton
             }
 
             this.sCMWmAotxdS.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            dlgGoodsAdd.InitTaxRate(this.sCMWmAotxdS, nTax, true);
+            ThisPublic.InitComboTaxes(this.sCMWmAotxdS, nTax, true);
             // Gender is stored as the list index: 0 is the blank entry added above, 1 and 2 the
             // two defined entries.
             this.v7TWmpsnuhS.SelectedIndex = nGender;
@@ -112,7 +126,7 @@ namespace eldaVex.Administraton
             // that also yields null, an empty path is returned and no file is written.
             if (oData == null)
             {
-                oData =(Byte[]) eldaVex.Data.Model.PosData.SelectCustomerPicByID(nID);
+                oData = DataCRUD.GetCustomerImageData(nID);
             }
 
             if (oData == null)
@@ -122,7 +136,7 @@ namespace eldaVex.Administraton
 
             // Each call writes a new file named from the current tick count plus the stored image
             // name, so repeated views never overwrite an earlier copy; files are not removed here.
-            string strFolder = eldaVex.Data.GlobalInfo.PictureFolder + DateTime.Now.Ticks.ToString();
+            string strFolder = Path.GetTempPath() + DateTime.Now.Ticks.ToString();
 
             s = strFolder + strFile;
             FileStream fs = new FileStream(s, FileMode.Create, FileAccess.Write);
@@ -142,17 +156,17 @@ namespace eldaVex.Administraton
             {
                 return false;
             }
-            if (dlgGoodsAdd.MyIsEmpty(strImageName))
+            if (string.IsNullOrEmpty(strImageName))
             {                
                 return false;
             }
 
 
             string strFile = (string)dlgCustomerAdd.GetAttatchFile(nGoodsID, strImageName, null);
-            if (dlgGoodsAdd.MyStrEqual(strFile, "") != true)
+            if (strFile != "")
             {
                 Application.DoEvents();
-                dlgGoodsAdd.MyRun(strFile);
+                ZalneNex.PublicFunc.ExecFile(strFile, false, null);
                 return true;
             }
             else
@@ -163,8 +177,8 @@ namespace eldaVex.Administraton
 
         private void InitHelp()
         {
-            ZalneNex.Utility.Instance.SetHelp(this, ZalneNex.Utility.HelpType.仓库增加);
-            ZalneNex.Utility.Instance.SetControlHelp(this.ftDWmnSbhrb, ZalneNex.Utility.HelpType.仓库增加);
+            HelpManager.Instance.SetHelp(this, HelpType.仓库增加);
+            HelpManager.Instance.AddClick(this.ftDWmnSbhrb, HelpType.仓库增加);
         }
 
         protected override bool Add()
@@ -174,7 +188,7 @@ namespace eldaVex.Administraton
                 return false;
             }
             CustomerInfo oCustomer = GetInfo();
-            int nID = PosData.AddCustomer(oCustomer);
+            int nID = DataCRUD.SaveCustomerInfo(oCustomer);
             if (nID > 0)
             {                
                 SucceedID = nID;
@@ -182,14 +196,14 @@ namespace eldaVex.Administraton
                 // Setting DialogResult to OK is what makes Show return true once the dialog
                 // closes.
                 DialogResult = DialogResult.OK;
-                eldaVex.Data.Model.PosData.AddLog(eldaVex.Data.LogType.AddLocation, oCustomer.Name);
+                DataCRUD.SaveLog(LogType.AddLocation, oCustomer.Name);
                 // The shared data is refreshed only after a successful save, so a failed save
                 // leaves cached data unchanged.
-                PosData.Instance.Refresh(2);
+                dlg_trans_main.Instance.RefreshProducts(2);
             }
             else
             {
-                ZalneNex.Utility.MyMsg("添加失败");
+                ZalneNex.PublicFunc.MsgError("添加失败");
                 return false;
             }
             return true;
@@ -204,7 +218,7 @@ namespace eldaVex.Administraton
             CustomerInfo oCustomer = GetInfo();
             // Editing also goes through AddCustomer; the ID set from m_nEditID in GetInfo is what
             // separates an update from a new entry.
-            int nID = PosData.AddCustomer(oCustomer);
+            int nID = DataCRUD.SaveCustomerInfo(oCustomer);
             if (nID > 0)
             {
                 SucceedID = nID;
@@ -212,12 +226,12 @@ namespace eldaVex.Administraton
                 DialogResult = DialogResult.OK;
                 // The log entry keeps the name as loaded and the name as saved, so a rename can be
                 // traced.
-                eldaVex.Data.Model.PosData.AddLog(eldaVex.Data.LogType.EditLocation, this.WtRWmf3IVWS.Name + eldaVex.Data.Model.PosData.GetString("EditTo") + oCustomer.Name);
-                PosData.Instance.Refresh(2);
+                DataCRUD.SaveLog(LogType.EditLocation, this.WtRWmf3IVWS.Name + Properties.Resources.Msg_EditTo + oCustomer.Name);
+                dlg_trans_main.Instance.RefreshProducts(2);
             }
             else
             {
-                ZalneNex.Utility.MyMsg("添加失败");
+                ZalneNex.PublicFunc.MsgError("添加失败");
                 return false;
             }
             return true;
@@ -228,7 +242,7 @@ namespace eldaVex.Administraton
             CustomerInfo oCustomer = new CustomerInfo();
 
             oCustomer.ID = m_nEditID;
-            oCustomer.Card = dlgGoodsAdd.MyPostStr(this.xwPWmh7eCIe.Text);
+            oCustomer.Card = this.xwPWmh7eCIe.Text.Trim();
             oCustomer.LastName = this.OTHWmJabrl5.Text;
             // TaxID is left at its default when no tax item is selected.
             ZalneNex.ItemKeyValue<int, string> oTax = this.sCMWmAotxdS.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
@@ -240,14 +254,14 @@ namespace eldaVex.Administraton
             oCustomer.CreditLimit = this.FrnWmkO3Xgq.Value;
             // Visible is stored as 1 or 0, and load treats any value above zero as checked.
             oCustomer.Visible = this.MopWmtUt96s.Checked ? 1 : 0;
-            oCustomer.Name = dlgGoodsAdd.MyPostStr(this.hG5W7xX0a8D.Text);
+            oCustomer.Name = this.hG5W7xX0a8D.Text.Trim();
 
-            oCustomer.Memo = dlgGoodsAdd.MyPostStr(this.kLCWmQvrngw.Text);
+            oCustomer.Memo = this.kLCWmQvrngw.Text.Trim();
 
             oCustomer.FirstName = this.PpEWmXfE6fQ.Text;
-            oCustomer.InnerCode = dlgGoodsAdd.MyPostStr(this.WYXWmO51E7N.Text);
+            oCustomer.InnerCode = this.WYXWmO51E7N.Text.Trim();
 
-            oCustomer.Reference = dlgGoodsAdd.MyPostStr(this.L2RWmCPfri0.Text);
+            oCustomer.Reference = this.L2RWmCPfri0.Text.Trim();
 
             oCustomer.Address2 = this.tVDWmUC4bLB.Text;
             oCustomer.Address1 = this.wiDWm5hxQkS.Text;
@@ -287,5 +301,29 @@ namespace eldaVex.Administraton
             return oCustomer;
         }
 
+        protected bool CheckInput()
+        {
+            return !DevFunc.TextEditMsgEmpty(this.hG5W7xX0a8D, Properties.Resources.Msg_NameNotEmpty);
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            Exec();
+        }
+
+        // 拖入图片文件作为客户图片
+        private void dlgCustomerAdd_DragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        private void dlgCustomerAdd_DragDrop(object sender, DragEventArgs e)
+        {
+            string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
+            if (files == null || files.Length == 0)
+                return;
+            m_strNewImagePath = files[0];
+            this.wPmWmI0FPP2.Image = System.Drawing.Image.FromFile(m_strNewImagePath);
+        }
     }
 }

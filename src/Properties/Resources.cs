@@ -9,6 +9,9 @@ namespace eldaVex.Properties
     public static class Resources
     {
         public static string Btn_Add { get { return "添加"; } }
+        public static string Btn_OK { get { return "确定"; } }
+        public static string Gender_Male { get { return "男"; } }
+        public static string Gender_Female { get { return "女"; } }
         public static string Msg_Confirm_Delete { get { return "确定要删除选中的记录吗？"; } }
         public static string Msg_DataDelete_OK { get { return "删除成功"; } }
         public static string Msg_EditFailed { get { return "保存失败"; } }
