@@ -50,11 +50,11 @@ namespace eldaVex.Register
                 || txt == StringPool.DxGCM4awJtG(43736)
                 || txt == StringPool.DxGCM4awJtG(43860))
             {
-                TextEdit edit = dZnI6TUWh8();
+                TextEdit edit = GetSDCollectEditTextBoxCtr();
                 string text = edit.Text;
                 // After a payment is added the edit holds the new remaining balance; the first
                 // keypad press starts a fresh entry instead of appending to it.
-                if (Vq8IMJZrTU)
+                if (isCredit)
                 {
                     text = "";
                 }
@@ -74,27 +74,27 @@ namespace eldaVex.Register
                 {
                     text = StringPool.DxGCM4awJtG(43700);
                 }
-                // The edit is cleared with fPVIt3nhjX false and refilled with it true, so handlers
+                // The edit is cleared with sumOk false and refilled with it true, so handlers
                 // gated on that flag react only to the final text.
-                fPVIt3nhjX = false;
+                sumOk = false;
                 edit.Text = "";
-                fPVIt3nhjX = true;
+                sumOk = true;
                 edit.Text = text;
-                Vq8IMJZrTU = false;
+                isCredit = false;
             }
             else if (txt == StringPool.DxGCM4awJtG(43866))
             {
-                dZnI6TUWh8().Text = LfGIK00BKL.ToString();
+                GetSDCollectEditTextBoxCtr().Text = m_total.ToString();
             }
             else if (txt == StringPool.DxGCM4awJtG(43872))
             {
-                dZnI6TUWh8().Text = "";
+                GetSDCollectEditTextBoxCtr().Text = "";
             }
         }
 
         private void AddPayment()
         {
-            TextEdit edit = dZnI6TUWh8();
+            TextEdit edit = GetSDCollectEditTextBoxCtr();
             string text = edit.Text;
             if (string.IsNullOrEmpty(text))
             {
@@ -105,12 +105,12 @@ namespace eldaVex.Register
             decimal amount = Convert.ToDecimal(text);
             // On-account amounts may not exceed the customer's unused credit, e.g. limit 500 and
             // debt 420 leave 80.
-            if (d6LIqtP3Hv == PayType.Debt)
+            if (m_PayType == PayType.Debt)
             {
-                decimal CreditRemain = hOqI0wY3s9.Customer.CreditLimit - hOqI0wY3s9.Customer.CurrentDebt;
+                decimal CreditRemain = m_Info.Customer.CreditLimit - m_Info.Customer.CurrentDebt;
                 if (amount > CreditRemain)
                 {
-                    MsgBox.ShowTip(StringPool.DxGCM4awJtG(43890));
+                    ShowErrorMessage(StringPool.DxGCM4awJtG(43890));
                     return;
                 }
             }
@@ -120,13 +120,13 @@ namespace eldaVex.Register
                 return;
             }
             // The remaining balance can go negative when more is tendered than is owed.
-            LfGIK00BKL -= amount;
-            a6YIoD92Vg.Text = LfGIK00BKL.ToString();
-            edit.Text = a6YIoD92Vg.Text;
-            A1a1BwjtgO(false);
-            dQU192ykeD(d6LIqtP3Hv, amount, amount, 0, OfjIOJSoRP());
-            FFP1lQwDA7(true);
-            Vq8IMJZrTU = true;
+            m_total -= amount;
+            AllMoney1.Text = m_total.ToString();
+            edit.Text = AllMoney1.Text;
+            SetKeypadVisibility(false);
+            FillPayTable(m_PayType, amount, amount, 0, GetSDCollectString());
+            SetCardKeypadVisibility(true);
+            isCredit = true;
         }
 
         /// <summary>
@@ -135,57 +135,57 @@ namespace eldaVex.Register
         /// </summary>
         private void RemoveLastPayment()
         {
-            if (VbAIcG1uew.Rows.Count > 0)
+            if (m_paytable.Rows.Count > 0)
             {
-                DataRow row = VbAIcG1uew.Rows[VbAIcG1uew.Rows.Count - 1];
-                LfGIK00BKL += (decimal)row[StringPool.DxGCM4awJtG(43816)];
-                a6YIoD92Vg.Text = LfGIK00BKL.ToString();
-                TextEdit edit = dZnI6TUWh8();
-                edit.Text = a6YIoD92Vg.Text;
-                VbAIcG1uew.Rows.Remove(row);
+                DataRow row = m_paytable.Rows[m_paytable.Rows.Count - 1];
+                m_total += (decimal)row[StringPool.DxGCM4awJtG(43816)];
+                AllMoney1.Text = m_total.ToString();
+                TextEdit edit = GetSDCollectEditTextBoxCtr();
+                edit.Text = AllMoney1.Text;
+                m_paytable.Rows.Remove(row);
             }
-            // Runs even when no rows remain, so the state passed to FFP1lQwDA7 always matches the
+            // Runs even when no rows remain, so the state passed to SetCardKeypadVisibility always matches the
             // row count.
-            FFP1lQwDA7(VbAIcG1uew.Rows.Count > 0);
+            SetCardKeypadVisibility(m_paytable.Rows.Count > 0);
         }
 
         private void PayButtonClick(object sender, EventArgs e)
         {
-            TextEdit TE = dZnI6TUWh8();
+            TextEdit TE = GetSDCollectEditTextBoxCtr();
             decimal Amt = 0;
             decimal.TryParse(TE.Text, out Amt);
             // The final tender must cover the whole remaining balance; only cash may exceed it.
-            if (Amt < LfGIK00BKL)
+            if (Amt < m_total)
             {
                 TE.ErrorText = StringPool.DxGCM4awJtG(43958);
                 return;
             }
-            if (Amt > LfGIK00BKL && d6LIqtP3Hv != PayType.Cash)
+            if (Amt > m_total && m_PayType != PayType.Cash)
             {
                 TE.ErrorText = StringPool.DxGCM4awJtG(44004);
                 return;
             }
             // The credit check is repeated because this final payment bypasses AddPayment.
-            if (d6LIqtP3Hv == PayType.Debt)
+            if (m_PayType == PayType.Debt)
             {
-                decimal CreditRemain = hOqI0wY3s9.Customer.CreditLimit - hOqI0wY3s9.Customer.CurrentDebt;
+                decimal CreditRemain = m_Info.Customer.CreditLimit - m_Info.Customer.CurrentDebt;
                 if (Amt > CreditRemain)
                 {
-                    MsgBox.ShowTip(StringPool.DxGCM4awJtG(43890));
+                    ShowErrorMessage(StringPool.DxGCM4awJtG(43890));
                     return;
                 }
             }
             // The final payment is recorded with the balance as the amount and the tendered value
             // alongside, unlike AddPayment, which passes the same amount twice.
-            dQU192ykeD(d6LIqtP3Hv, LfGIK00BKL, Amt, vhQIs9qHCr(), OfjIOJSoRP());
+            FillPayTable(m_PayType, m_total, Amt, GSTTemp(), GetSDCollectString());
 
             // Payment rows are merged into one row per type key, summing both amount columns; the
             // primary key on the type column makes Find locate an earlier row of the same type.
-            DataTable dt = VbAIcG1uew.Clone();
+            DataTable dt = m_paytable.Clone();
             dt.Columns[StringPool.DxGCM4awJtG(19210)].Expression = string.Format(StringPool.DxGCM4awJtG(44038), (object)0);
             dt.PrimaryKey = new DataColumn[] { dt.Columns[StringPool.DxGCM4awJtG(43798)] };
             decimal DebtAmt = 0;
-            foreach (DataRow dr in VbAIcG1uew.Rows)
+            foreach (DataRow dr in m_paytable.Rows)
             {
                 DataRow row = dt.Rows.Find(dr[StringPool.DxGCM4awJtG(43798)]);
                 if (row != null)
@@ -209,38 +209,38 @@ namespace eldaVex.Register
                     DebtAmt += (decimal)dr[StringPool.DxGCM4awJtG(43816)];
                 }
             }
-            hOqI0wY3s9.Given = hOqI0wY3s9.Total - DebtAmt;
-            hOqI0wY3s9.Debt = DebtAmt;
-            hOqI0wY3s9.PayDetail = dt;
-            hOqI0wY3s9.TerminalNo = SysCfg.m_strTerminalNo;
-            hOqI0wY3s9.TerminalName = SysCfg.m_strTerminalName;
+            m_Info.Given = m_Info.Total - DebtAmt;
+            m_Info.Debt = DebtAmt;
+            m_Info.PayDetail = dt;
+            m_Info.TerminalNo = SysCfg.m_strTerminalNo;
+            m_Info.TerminalName = SysCfg.m_strTerminalName;
 
             bool saved = false;
             // The sale and the follow-up save share one transaction; if either fails, both are
             // rolled back and the dialog stays open.
-            Session.DefaultSession.BeginTransaction();
-            if (DataHelper.SubmitSale(hOqI0wY3s9) > 0)
+            BeginTransaction(GetDataMgrSql());
+            if (SaveSaleInfo(m_Info) > 0)
             {
-                saved = axa1YkFwoO();
+                saved = SaveData();
             }
             if (!saved)
             {
-                Session.DefaultSession.RollbackTransaction();
-                MsgBox.ShowTip(StringPool.DxGCM4awJtG(37424));
+                RollbackTransaction(GetDataMgrSql());
+                ShowErrorMessage(StringPool.DxGCM4awJtG(37424));
                 return;
             }
-            Session.DefaultSession.CommitTransaction();
+            CommitTransaction(GetDataMgrSql());
 
             // The drawer is opened and the receipt printed only after the commit, so a failed save
             // neither opens the drawer nor prints.
             if (SysCfg.m_CashDrawer_AutoOpen)
             {
-                POS.Print.PrinterHandler.OpenCashDrawer();
+                OpenDrawer();
             }
             if (SysCfg.Instance.m_ReceiptPrinter_Name != DataConst.NOT_DEFINED && SysCfg.m_ReceiptPrinter_AutoOpen)
             {
                 POS.Print.PrinterHandler handler = new POS.Print.PrinterHandler(POS.Print.PrinterHandler.CommType.驱动, SysCfg.Instance.m_ReceiptPrinter_Name);
-                handler.Print(hOqI0wY3s9.ID);
+                PrintReceipt(handler, m_Info.ID);
             }
             DialogResult = DialogResult.OK;
         }

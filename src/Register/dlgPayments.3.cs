@@ -11,16 +11,9 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 
-using eldaVex.Register.postWindow;
 using ZalneNex;
 using ZalneNex.Dev;
 using eldaVex.Data;
-using eldaVex.UIManage;
-using eldaVex.Register.posWindow;
-using eldaVex.Forms;
-using NPOI;
-using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
 namespace eldaVex.Register
 {
 	public partial class dlgPayments : DevExpress.XtraEditors.XtraForm
@@ -51,7 +44,7 @@ namespace eldaVex.Register
 			table.PrimaryKey = new DataColumn[] { table.Columns["PayWayID"] };
 
 			drModify = null;
-			foreach (DataRow rowDetail in hOqI0wY3s9.ProductDetail.Rows)
+			foreach (DataRow rowDetail in m_Info.ProductDetail.Rows)
 			{
 				// Keyed on PayWayID, so repeated keys collapse into one row. For example, two
 				// lines with PayWayNo 2 and 3 sum to 5.
@@ -82,9 +75,9 @@ namespace eldaVex.Register
 				}
 			}
 
-			if (KiJI1c6cuL != null)
+			if (m_editInfo != null)
 			{
-				foreach (DataRow rowDetail in KiJI1c6cuL.ProductDetail.Rows)
+				foreach (DataRow rowDetail in m_editInfo.ProductDetail.Rows)
 				{
 					// Rows from the original order are subtracted, so a key found only here starts
 					// as a negative row instead of being skipped.
@@ -122,33 +115,33 @@ namespace eldaVex.Register
 			rowClient = null;
 			// A customer is only netted when the ID is positive and the debt is above zero. Zero
 			// or negative debt adds no row.
-			if (hOqI0wY3s9.CustomerID > 0 && hOqI0wY3s9.Debt > 0)
+			if (m_Info.CustomerID > 0 && m_Info.Debt > 0)
 			{
 				rowClient = dtClientInfo.NewRow();
-				rowClient["PayWayID"] = hOqI0wY3s9.CustomerID;
-				rowClient["MAN_PAY"] = hOqI0wY3s9.Debt;
-				rowClient["ExpireDate"] = hOqI0wY3s9.OperateDate;
+				rowClient["PayWayID"] = m_Info.CustomerID;
+				rowClient["MAN_PAY"] = m_Info.Debt;
+				rowClient["ExpireDate"] = m_Info.OperateDate;
 				dtClientInfo.Rows.Add(rowClient);
 			}
 
-			if (KiJI1c6cuL != null && KiJI1c6cuL.CustomerID > 0 && KiJI1c6cuL.Debt > 0)
+			if (m_editInfo != null && m_editInfo.CustomerID > 0 && m_editInfo.Debt > 0)
 			{
-				drModify = dtClientInfo.Rows.Find(KiJI1c6cuL.CustomerID);
+				drModify = dtClientInfo.Rows.Find(m_editInfo.CustomerID);
 				if (drModify != null)
 				{
 					// A customer found in both orders keeps the current order's ExpireDate, so
 					// that date decides the card call below.
-					drModify["MAN_PAY"] = (decimal)drModify["MAN_PAY"] - KiJI1c6cuL.Debt;
+					drModify["MAN_PAY"] = (decimal)drModify["MAN_PAY"] - m_editInfo.Debt;
 				}
 				else
 				{
 					rowClient = dtClientInfo.NewRow();
-					rowClient["PayWayID"] = KiJI1c6cuL.CustomerID;
-					rowClient["MAN_PAY"] = -KiJI1c6cuL.Debt;
+					rowClient["PayWayID"] = m_editInfo.CustomerID;
+					rowClient["MAN_PAY"] = -m_editInfo.Debt;
 					// The expiry date is only looked up for a customer that appears solely in the
 					// original order. The invalid-date sentinel leaves ExpireDate as DBNull, which
 					// sends the row to the plain update below.
-					dtExpireDate = clClientMemberCard.Q8kORruxTm78KCnnW6Y(KiJI1c6cuL.CustomerID);
+					dtExpireDate = GetCustomerLatestDebtDate(m_editInfo.CustomerID);
 					if (dtExpireDate != eldaVex.Data.DataConst.INVALID_DATETIME_ARG)
 					{
 						rowClient["ExpireDate"] = dtExpireDate;
@@ -164,11 +157,11 @@ namespace eldaVex.Register
 				strSqlFindDT = strSqlFindDT + String.Format("insert into tPOSCustomerDetail(LoginLocation,ClientID,CusReceivables,ManPay,PaidMAN,Para1,Para2) values({0},{1},{2},{3},{4},{5},{6})", new object[]{
 						SysCfg.m_nLoginLocationID,
 						row["PayWayID"],
-						((decimal)row["PayWayNo"]).ToString2(),
-						((decimal)row["Debt"]).ToString2(),
-						((decimal)row["Fact"]).ToString2(),
-						((decimal)row["Change"]).ToString2(),
-						((decimal)row["Para1"]).ToString2()});
+						AmountToString((decimal)row["PayWayNo"]),
+						AmountToString((decimal)row["Debt"]),
+						AmountToString((decimal)row["Fact"]),
+						AmountToString((decimal)row["Change"]),
+						AmountToString((decimal)row["Para1"])});
 			}
 
 			foreach (DataRow rowPayment in dtClientInfo.Rows)
@@ -177,17 +170,17 @@ namespace eldaVex.Register
 				// yyyyMMdd. Rows without one only adjust ManPay.
 				if (rowPayment["ExpireDate"] is DateTime)
 				{
-					strSqlFindDT = strSqlFindDT + String.Format("exec pos_ExtenClientCard {0},{1},'{2}'", rowPayment["PayWayID"], ((decimal)rowPayment["MAN_PAY"]).ToString2(),
+					strSqlFindDT = strSqlFindDT + String.Format("exec pos_ExtenClientCard {0},{1},'{2}'", rowPayment["PayWayID"], AmountToString((decimal)rowPayment["MAN_PAY"]),
 						((DateTime)rowPayment["ExpireDate"]).ToString("yyyyMMdd"));
 				}
 				else
 				{
-					strSqlFindDT = strSqlFindDT + String.Format("update tPOSCustomer set ManPay = isnull(ManPay,0) + '{1}' where ClientID = '{0}'", rowPayment["PayWayID"], ((decimal)rowPayment["MAN_PAY"]).ToString2());
+					strSqlFindDT = strSqlFindDT + String.Format("update tPOSCustomer set ManPay = isnull(ManPay,0) + '{1}' where ClientID = '{0}'", rowPayment["PayWayID"], AmountToString((decimal)rowPayment["MAN_PAY"]));
 				}
 			}
 
 			// If nothing was added to the batch, an empty string is passed to the call.
-			nInsertCount = dia.Y4PZJqDafXWPfeRC05K().hWlMdSDXZlSCrHIeowe(strSqlFindDT, new SqlParameter[0]);
+			nInsertCount = ExecuteNonQuery(GetDataMgrSql(), strSqlFindDT, new SqlParameter[0]);
 
 			return nInsertCount > 0;
 		}

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraWizard;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Xpo;
-using ZalneNex.Data;
 using eldaVex.Data;
 
 namespace eldaVex.Register
@@ -31,18 +30,18 @@ namespace eldaVex.Register
             int ctrSz = 80;
             int ctrLeft = 5, ctrTop = 90;
             int ctrHeight = 60;
-            WF8IGsQr2n = ctrl;
+            m_activeControl = ctrl;
             ////INI Moneys
-            _ = InitButtons(WF8IGsQr2n, ctrLeft, ctrTop, ctrSz, ctrHeight, Rsx.Reserved7);//"Reserved7"
-            _ = InitButtons(WF8IGsQr2n, ctrLeft + ctrSz, ctrTop, ctrSz, ctrHeight, Rsx.Reserved8);//"Reserved8"
-            _ = InitButtons(WF8IGsQr2n, ctrLeft + (ctrSz * 2), ctrTop, ctrSz, ctrHeight, Rsx.Reserved9);//"Reserved9"
-            _ = InitButtons(WF8IGsQr2n, ctrLeft, ctrTop + ctrHeight, ctrSz, ctrHeight, Rsx.Reserved4);//"Reserved4"
-            _ = InitButtons(WF8IGsQr2n, ctrLeft + ctrSz, ctrTop + ctrHeight, ctrSz, ctrHeight, Rsx.Reserved5);//"Reserved5"
-            _ = InitButtons(WF8IGsQr2n, ctrLeft + (ctrSz * 2), ctrTop + ctrHeight, ctrSz, ctrHeight, Rsx.Reserved6);//"Reserved6"
-            _ = InitButtons(WF8IGsQr2n, ctrLeft, ctrTop + (ctrHeight * 2), ctrSz, ctrHeight, Rsx.Reserved1);//"Reserved1"
-            _ = InitButtons(WF8IGsQr2n, ctrLeft + ctrSz, ctrTop + (ctrHeight * 2), ctrSz, ctrHeight, Rsx.Reserved2);//"Reserved2"
-            _ = InitButtons(WF8IGsQr2n, ctrLeft + (ctrSz * 2), ctrTop + (ctrHeight * 2), ctrSz, ctrHeight, Rsx.Reserved3);//"Reserved3"
-            _ = InitButtons(WF8IGsQr2n, ctrLeft, ctrTop + (ctrHeight * 3), ctrSz * 3, ctrHeight, Rsx.Finish);//"Finish"
+            _ = InitButtons(m_activeControl, ctrLeft, ctrTop, ctrSz, ctrHeight, Rsx.Reserved7);//"Reserved7"
+            _ = InitButtons(m_activeControl, ctrLeft + ctrSz, ctrTop, ctrSz, ctrHeight, Rsx.Reserved8);//"Reserved8"
+            _ = InitButtons(m_activeControl, ctrLeft + (ctrSz * 2), ctrTop, ctrSz, ctrHeight, Rsx.Reserved9);//"Reserved9"
+            _ = InitButtons(m_activeControl, ctrLeft, ctrTop + ctrHeight, ctrSz, ctrHeight, Rsx.Reserved4);//"Reserved4"
+            _ = InitButtons(m_activeControl, ctrLeft + ctrSz, ctrTop + ctrHeight, ctrSz, ctrHeight, Rsx.Reserved5);//"Reserved5"
+            _ = InitButtons(m_activeControl, ctrLeft + (ctrSz * 2), ctrTop + ctrHeight, ctrSz, ctrHeight, Rsx.Reserved6);//"Reserved6"
+            _ = InitButtons(m_activeControl, ctrLeft, ctrTop + (ctrHeight * 2), ctrSz, ctrHeight, Rsx.Reserved1);//"Reserved1"
+            _ = InitButtons(m_activeControl, ctrLeft + ctrSz, ctrTop + (ctrHeight * 2), ctrSz, ctrHeight, Rsx.Reserved2);//"Reserved2"
+            _ = InitButtons(m_activeControl, ctrLeft + (ctrSz * 2), ctrTop + (ctrHeight * 2), ctrSz, ctrHeight, Rsx.Reserved3);//"Reserved3"
+            _ = InitButtons(m_activeControl, ctrLeft, ctrTop + (ctrHeight * 3), ctrSz * 3, ctrHeight, Rsx.Finish);//"Finish"
             ////END INI Moneys
         }
         /// <summary>
@@ -67,7 +66,7 @@ namespace eldaVex.Register
             // The flag is set each time a payment method is picked, so the first amount button
             // after a method switch replaces the prefilled total with the button's value instead
             // of adding to it; later presses accumulate. An unparsable entry counts as zero.
-            if (!Vq8IMJZrTU)
+            if (!isCredit)
             {
                 decimal.TryParse(ctrTmp.Text, out dcTmp);
             }
@@ -82,51 +81,51 @@ namespace eldaVex.Register
             else
             {
                 // Finish always writes the full due total, whatever was entered before.
-                ctrTmp.Text = LfGIK00BKL.ToString();
+                ctrTmp.Text = m_total.ToString();
             }
             // Cleared after any press so later presses add to the field rather than replace it.
-            Vq8IMJZrTU = false;
+            isCredit = false;
         }
         private void evenBtnCash(SimpleButton currIsPayType)
         {
-            FkZI7eC9Cc.Text = Rsx.Cash;
-            KN6ISYsADZ.Text = Rsx.Cheque;
-            ccQI25r2bu.Text = Rsx.Voucher;
-            hqiImDunPE.Text = Rsx.Card;
-            f9tInKLNb6.Text = Rsx.Other;
-            plxIRgiLqi.Text = Rsx.Free;
-            f58INH748b.Text = Rsx.Credit;
+            btnPayType1.Text = Rsx.Cash;
+            btnPayType2.Text = Rsx.Cheque;
+            btnPayType3.Text = Rsx.Voucher;
+            btnPayType4.Text = Rsx.Card;
+            btnPayType6.Text = Rsx.Other;
+            btnPayType7.Text = Rsx.Free;
+            btnPayType5.Text = Rsx.Credit;
             // All captions are reset above before the arrow is appended, so only the chosen method
             // shows the marker and repeat clicks never stack arrows.
             currIsPayType.Text = currIsPayType.Text + "⇩";
             // The sender must be one of these seven buttons; any other control leaves the current
             // pay type unchanged.
-            if (currIsPayType == FkZI7eC9Cc)
-                d6LIqtP3Hv = eldaVex.Data.PayType.Cash;
-            else if (currIsPayType == KN6ISYsADZ)
-                d6LIqtP3Hv = eldaVex.Data.PayType.Cheque;
-            else if (currIsPayType == ccQI25r2bu)
-                d6LIqtP3Hv = eldaVex.Data.PayType.Voucher;
-            else if (currIsPayType == hqiImDunPE)
-                d6LIqtP3Hv = eldaVex.Data.PayType.Card;
-            else if (currIsPayType == f9tInKLNb6)
-                d6LIqtP3Hv = eldaVex.Data.PayType.Other;
-            else if (currIsPayType == plxIRgiLqi)
-                d6LIqtP3Hv = eldaVex.Data.PayType.Free;
-            else if (currIsPayType == f58INH748b)
-                d6LIqtP3Hv = eldaVex.Data.PayType.Debt;
+            if (currIsPayType == btnPayType1)
+                m_PayType = eldaVex.Data.PayType.Cash;
+            else if (currIsPayType == btnPayType2)
+                m_PayType = eldaVex.Data.PayType.Cheque;
+            else if (currIsPayType == btnPayType3)
+                m_PayType = eldaVex.Data.PayType.Voucher;
+            else if (currIsPayType == btnPayType4)
+                m_PayType = eldaVex.Data.PayType.Card;
+            else if (currIsPayType == btnPayType6)
+                m_PayType = eldaVex.Data.PayType.Other;
+            else if (currIsPayType == btnPayType7)
+                m_PayType = eldaVex.Data.PayType.Free;
+            else if (currIsPayType == btnPayType5)
+                m_PayType = eldaVex.Data.PayType.Debt;
             // Every amount field is prefilled with the due total, so switching methods discards
             // amounts typed under the previous one; the field read by GSTTemp is emptied instead.
-            oARI8Q6ZFp.Text = LfGIK00BKL.ToString();
-            uJjIfBLb8E.Text = "";
-            OuMKCCC6So.Text = LfGIK00BKL.ToString();
-            djYKKNw2uc.Text = LfGIK00BKL.ToString();
-            tZ4KAmwvJr.Text = LfGIK00BKL.ToString();
-            HmGIBsX4cm.Text = LfGIK00BKL.ToString();
-            iW3KbwAIL0.Text = LfGIK00BKL.ToString();
-            UFuIHjuD2N.Text = LfGIK00BKL.ToString();
+            EnterMoney.Text = m_total.ToString();
+            txtCashNote.Text = "";
+            txtMoney2.Text = m_total.ToString();
+            txtMoney3.Text = m_total.ToString();
+            txtMoney5.Text = m_total.ToString();
+            txtMoney6.Text = m_total.ToString();
+            txtMoney7.Text = m_total.ToString();
+            txtCustomerMoney.Text = m_total.ToString();
             // Arms replace-on-first-press for the amount buttons.
-            Vq8IMJZrTU = true;
+            isCredit = true;
         }
         /// <summary>
         /// Returns the amount field for the current pay type, falling back to the cash field for
@@ -134,29 +133,29 @@ namespace eldaVex.Register
         /// </summary>
         DevExpress.XtraEditors.TextEdit GetSDCollectEditTextBoxCtr()
         {
-            DevExpress.XtraEditors.TextEdit ctrTmp = oARI8Q6ZFp;
-            switch (d6LIqtP3Hv)
+            DevExpress.XtraEditors.TextEdit ctrTmp = EnterMoney;
+            switch (m_PayType)
             {
                 case eldaVex.Data.PayType.Cheque:
-                    ctrTmp = OuMKCCC6So;
+                    ctrTmp = txtMoney2;
                     break;
                 case eldaVex.Data.PayType.Voucher:
-                    ctrTmp = djYKKNw2uc;
+                    ctrTmp = txtMoney3;
                     break;
                 case eldaVex.Data.PayType.Card:
-                    ctrTmp = tZ4KAmwvJr;
+                    ctrTmp = txtMoney5;
                     break;
                 case eldaVex.Data.PayType.Cash:
-                    ctrTmp = oARI8Q6ZFp;
+                    ctrTmp = EnterMoney;
                     break;
                 case eldaVex.Data.PayType.Other:
-                    ctrTmp = HmGIBsX4cm;
+                    ctrTmp = txtMoney6;
                     break;
                 case eldaVex.Data.PayType.Free:
-                    ctrTmp = iW3KbwAIL0;
+                    ctrTmp = txtMoney7;
                     break;
                 case eldaVex.Data.PayType.Debt:
-                    ctrTmp = UFuIHjuD2N;
+                    ctrTmp = txtCustomerMoney;
                     break;
                 default:
                     break;
@@ -170,19 +169,19 @@ namespace eldaVex.Register
         string GetSDCollectString()
         {
             DevExpress.XtraEditors.TextEdit ctrTmp = null;
-            switch (d6LIqtP3Hv)
+            switch (m_PayType)
             {
                 case eldaVex.Data.PayType.Card:
-                    ctrTmp = i3rKhoouuu;
+                    ctrTmp = txtReference5;
                     break;
                 case eldaVex.Data.PayType.Voucher:
-                    ctrTmp = BuUK1lmPPg;
+                    ctrTmp = txtReference3;
                     break;
                 case eldaVex.Data.PayType.Other:
-                    ctrTmp = P9ZI4sNyDE;
+                    ctrTmp = txtReference6;
                     break;
                 case eldaVex.Data.PayType.Free:
-                    ctrTmp = pWFKkurFv0;
+                    ctrTmp = txtReference7;
                     break;
                 case eldaVex.Data.PayType.Cheque:
                     ctrTmp = XBOKQL5Hpq;
@@ -202,10 +201,10 @@ namespace eldaVex.Register
         {
             DevExpress.XtraEditors.TextEdit ctrTmp;
             decimal ret = 0;
-            switch (d6LIqtP3Hv)
+            switch (m_PayType)
             {
                 case eldaVex.Data.PayType.Cash:
-                    ctrTmp = uJjIfBLb8E;
+                    ctrTmp = txtCashNote;
                     break;
                 default:
                     return 0;
@@ -222,56 +221,56 @@ namespace eldaVex.Register
         /// </summary>
         void EvenClickBtnPayType(object sender, EventArgs e)
         {
-            uuCIZhtOHV.SelectedTabPage = xa8IX45Wnk;
+            tabPayTypes.SelectedTabPage = pageCash;
             evenBtnCash(sender as SimpleButton);
         }
         #endregion
 
         private void EvenResetBtnPayType(object sender, EventArgs e)
         {
-            uuCIZhtOHV.SelectedTabPage = hKXKOV0RhQ;
+            tabPayTypes.SelectedTabPage = pageInput;
             evenBtnCash(sender as SimpleButton);
         }
 
         void EvenResetTotalBtnPayType(object sender, EventArgs e)
         {
-            uuCIZhtOHV.SelectedTabPage = h5bIzFlRiV;
+            tabPayTypes.SelectedTabPage = pagePayType6;
             // Clears this tab's text field before the prefill so nothing typed earlier carries
             // over.
-            P9ZI4sNyDE.Text = "";
+            txtReference6.Text = "";
             evenBtnCash(sender as SimpleButton);
         }
 
         void EvenReceiveTotalBtnPayType(object sender, EventArgs e)
         {
-            uuCIZhtOHV.SelectedTabPage = o84Kswgx88;
+            tabPayTypes.SelectedTabPage = pagePayType3;
             evenBtnCash(sender as SimpleButton);
         }
 
         void EvenPayTransfer(object sender, EventArgs e)
         {
-            uuCIZhtOHV.SelectedTabPage = BjvITOSrBQ;
+            tabPayTypes.SelectedTabPage = pagePayType4;
             evenBtnCash(sender as SimpleButton);
         }
 
         void EvenGetCreditCard(object sender, EventArgs e)
         {
-            uuCIZhtOHV.SelectedTabPage = h45KdbIGfY;
+            tabPayTypes.SelectedTabPage = pagePayType5;
             evenBtnCash(sender as SimpleButton);
         }
 
         void EvenGetCurrency(object sender, EventArgs e)
         {
-            uuCIZhtOHV.SelectedTabPage = mO5IEhd87x;
+            tabPayTypes.SelectedTabPage = pageCustomer;
             evenBtnCash(sender as SimpleButton);
         }
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                if (rLVIVDjt6L != null)
+                if (components != null)
                 {
-                    rLVIVDjt6L.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);

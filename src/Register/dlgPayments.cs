@@ -94,8 +94,8 @@ namespace eldaVex.Register
         #region Events
         private void dlgPayments_Load(object sender, EventArgs e)
         {      
-            AppMain.Keyboard.Attach(panelKeyboard, new EventHandler(Keyboard_Click));
-            ((prilaZaKeyboard)AppMain.Keyboard).DictButtons[StringTable.Get(43774)].Visible = false;
+            InitKeyboard(GetKeyboardInstance(), panelKeyboard, new EventHandler(HandleBtn));
+            ((mTouchKeyboard)GetKeyboardInstance()).DictButtons[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43774)].Visible = false;
             InitMoney(pageCash);
             SALE_TOTAL.Properties.ReadOnly = true;
             AllMoney1.Properties.ReadOnly = true;
@@ -106,12 +106,12 @@ namespace eldaVex.Register
             m_initTotal = m_total;                      
             // The total is formatted once here and copied to AllMoney1, so both fields show the
             // same text.
-            SALE_TOTAL.EditValue = m_total.ToString(StringTable.Get(43780));
+            SALE_TOTAL.EditValue = m_total.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43780));
             AllMoney1.EditValue = SALE_TOTAL.EditValue;
             AllMoney1.ButtonClick += new ButtonPressedEventHandler(AllMoney1_ButtonClick);
             // The dialog opens on the first pay type with both button sets hidden until a valid
             // amount is entered.
-            SelectPayButton(btnPayType1);
+            evenBtnCash(btnPayType1);
             SetKeypadVisibility(false);
             SetCardKeypadVisibility(false);
             sumOk = true;
@@ -189,7 +189,7 @@ namespace eldaVex.Register
             if (!sumOk)
                 return;
 
-            DevExpress.XtraEditors.TextEdit edit = GetLastLine();
+            DevExpress.XtraEditors.TextEdit edit = GetSDCollectEditTextBoxCtr();
             string num = (string)edit.EditValue;
             decimal val = 0;
             if (decimal.TryParse(num, out val) && val > 0 && val <= m_initTotal)
@@ -211,17 +211,17 @@ namespace eldaVex.Register
         private void SetKeypadVisibility(bool visible)
         {
             // Button 0 of AllMoney1 and the matching keyboard button are shown or hidden together.
-            // AllMoney1_ButtonClick sends index 0 to OnKeypadButton.
+            // AllMoney1_ButtonClick sends index 0 to AddPayment.
             AllMoney1.Properties.Buttons[0].Visible = visible;
-            ((prilaZaKeyboard)AppMain.Keyboard).DictButtons[StringTable.Get(43792)].Visible = visible;          
+            ((mTouchKeyboard)GetKeyboardInstance()).DictButtons[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43792)].Visible = visible;          
         }
 
         private void SetCardKeypadVisibility(bool visible)
         {
             // Button 1 is the card counterpart. Every index other than 0 goes to
-            // OnCardKeypadButton.
+            // RemoveLastPayment.
             AllMoney1.Properties.Buttons[1].Visible = visible;
-            ((prilaZaKeyboard)AppMain.Keyboard).DictButtons[StringTable.Get(29380)].Visible = visible;
+            ((mTouchKeyboard)GetKeyboardInstance()).DictButtons[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(29380)].Visible = visible;
         }
 
         // Новая таблица для записи платежей
@@ -230,11 +230,11 @@ namespace eldaVex.Register
             // FillPayTable writes rows by these same column names, so the string ids here and
             // there must stay in step.
             m_paytable = new System.Data.DataTable();
-            m_paytable.Columns.Add(StringTable.Get(43798), typeof(int));
-            m_paytable.Columns.Add(StringTable.Get(43816), typeof(decimal));
-            m_paytable.Columns.Add(StringTable.Get(43826), typeof(decimal));
-            m_paytable.Columns.Add(StringTable.Get(19210), typeof(decimal));
-            m_paytable.Columns.Add(StringTable.Get(43840), typeof(string));
+            m_paytable.Columns.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43798), typeof(int));
+            m_paytable.Columns.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43816), typeof(decimal));
+            m_paytable.Columns.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43826), typeof(decimal));
+            m_paytable.Columns.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19210), typeof(decimal));
+            m_paytable.Columns.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43840), typeof(string));
         }
 
         /// <summary>
@@ -244,11 +244,11 @@ namespace eldaVex.Register
         private void FillPayTable(PayType payType, decimal money, decimal entry, decimal number, string refno)
         {
             System.Data.DataRow row = m_paytable.NewRow();
-            row[StringTable.Get(43798)] = (int)payType;
-            row[StringTable.Get(43816)] = money;
-            row[StringTable.Get(43826)] = entry;
-            row[StringTable.Get(19210)] = number;
-            row[StringTable.Get(43840)] = refno;
+            row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43798)] = (int)payType;
+            row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43816)] = money;
+            row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43826)] = entry;
+            row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19210)] = number;
+            row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43840)] = refno;
             m_paytable.Rows.Add(row);
         }
 
@@ -261,9 +261,9 @@ namespace eldaVex.Register
         {
             // Only index 0 takes the keypad path. Any other button is treated as the card button.
             if (e.Button.Index == 0)
-                OnKeypadButton();
+                AddPayment();
             else
-                OnCardKeypadButton();
+                RemoveLastPayment();
         }
 
         #endregion

@@ -16,5 +16,11 @@ namespace ZalneNex.Utility
         {
             return Round(dcValue, 2);
         }
+
+        /// <summary>金额写成 SQL 里的数字文字（不受区域设置影响）</summary>
+        public static string DigitToString(decimal dcValue)
+        {
+            return dcValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }
