@@ -72,6 +72,31 @@ namespace eldaVex.Tests
             return seen;
         }
 
+        // Runs act; the first modal dialog it opens (other than a message box) is handed to handle, message boxes get reply.
+        // Under Mono the first ShowDialogs after a form was shown can return at once, before any message is pumped;
+        // act is then run again (a few times at most).
+        internal static void Drive(Action act, Action<Form> handle, DialogResult reply = DialogResult.Yes, int tries = 5)
+        {
+            var done = new HashSet<Form>();
+            bool handled = false;
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.Modal && done.Add(f))
+                        {
+                            Form form = f;
+                            if (form.GetType().Name == "MessageBoxForm") form.BeginInvoke((Action)(() => form.DialogResult = reply));
+                            else form.BeginInvoke((Action)(() => { handled = true; handle(form); }));
+                        }
+                };
+                t.Start();
+                act();
+            }
+            if (!handled && done.Count == 0 && tries > 1) Drive(act, handle, reply, tries - 1);
+        }
+
         private static DataTable Query(string sql)
         {
             return DataMgrSql.Instance.ExecuteForTable(sql);
