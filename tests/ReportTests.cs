@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -69,7 +69,7 @@ namespace eldaVex.Tests
             foreach (var l in lines)
             {
                 DataRow r = d.NewRow();
-                r["GoodsID"] = l.Item1.GoodsID; r["Count"] = l.Item2; r["Price"] = l.Item3; r["Money"] = l.Item2 * l.Item3;
+                r["GoodsID"] = l.Item1.GoodsID; r["Count"] = l.Item2; r["Price"] = l.Item3; r["Money"] = l.Item2 * l.Item3 * 100; // the till row holds Money in hundredths
                 d.Rows.Add(r);
                 dcCount += l.Item2; dcMoney += l.Item2 * l.Item3;
             }
