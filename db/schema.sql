@@ -526,7 +526,7 @@ GO
 -- 销售明细（Report.dlgPosDetail）：销售单明细带单头，条件里用的 Location_ID、OperateDate、POSID、GoodsID、GoodsTypeID 即这里的列
 CREATE VIEW SaleDetail AS SELECT d.ID, d.BillID AS POSID, h.FlowNo, h.OperateDate, h.WarehouseID AS Location_ID, h.Operator, h.Guide, h.MemberID,
  d.GoodsID, g.GoodsNo, g.Name AS GoodsName, g.GoodsType AS GoodsTypeID, t.Name AS GoodsClass, d.Barcode, d.Unit, d.Count, d.Price, d.Money, d.Cost,
- d.Profit, d.DetailProfit, d.VatRate, d.Tax, d.WithTax, d.VatPrice, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, d.State
+ d.Profit, d.DetailProfit, d.VatRate, d.Tax, d.WithTax, d.VatPrice, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, g.SupplierName, d.State
  FROM DataPosDetail d JOIN DataPosInfo h ON h.ID = d.BillID LEFT JOIN hdGoods g ON g.GoodsID = d.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
 GO
 CREATE TABLE SCSysConfigs (

@@ -55,7 +55,7 @@ namespace eldaVex.Tests
         }
 
         // A sale of the given goods, as the till saves it (one detail line per goods).
-        private static int Sale(params Tuple<GoodsInfo, decimal, decimal>[] lines)
+        private static int Sale(string strGuide, params Tuple<GoodsInfo, decimal, decimal>[] lines)
         {
             DataTable d = new DataTable();
             foreach (string c in new[] { "DetailNo", "BatchNo", "Unit", "UnitRate", "BillCount", "FrontCount", "tbmCode", "Cost", "RetailMoney", "Discount", "Profit", "DetailMoney",
@@ -74,7 +74,7 @@ namespace eldaVex.Tests
                 dcCount += l.Item2; dcMoney += l.Item2 * l.Item3;
             }
             PosInfo p = new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1,
-                RetailCount = dcCount, RetailMoney = dcMoney, Receivables = dcMoney, DataPosDetail = d, TermNo = "T1", Guide = "", Memo = "" };
+                RetailCount = dcCount, RetailMoney = dcMoney, Receivables = dcMoney, DataPosDetail = d, TermNo = "T1", Guide = strGuide, Memo = "" };
             int nID = DataCRUD.SavePosInfo(p);
             Assert.True(nID > 0);
             return nID;
@@ -147,8 +147,8 @@ namespace eldaVex.Tests
         {
             SysCfg.m_nCurrLocationID = 1;
             GoodsInfo a = GoodsIn("笔", 10, DateTime.Today.AddDays(90)), b = GoodsIn("纸", 10, DateTime.Today.AddDays(90));
-            int nSale = Sale(Tuple.Create(a, 2m, 3m), Tuple.Create(b, 1m, 5m));
-            Sale(Tuple.Create(a, 1m, 3m));
+            int nSale = Sale("", Tuple.Create(a, 2m, 3m), Tuple.Create(b, 1m, 5m));
+            Sale("", Tuple.Create(a, 1m, 3m));
             foreach (var c in new[] { Tuple.Create(nSale, 2, 11m), Tuple.Create(nSale + 100, 0, 0m) })
                 using (dlgPosDetail dlg = new dlgPosDetail())
                 {
@@ -158,6 +158,23 @@ namespace eldaVex.Tests
                     Assert.Equal(c.Item2, view.RowCount);
                     Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "rYqWtNLLw6I"))));
                 }
+        }
+
+        [Fact]
+        public void SellerStatisticsTotalsEachSeller()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            GoodsInfo a = GoodsIn("伞", 10, DateTime.Today.AddDays(90));
+            Sale("张", Tuple.Create(a, 2m, 3m));
+            Sale("张", Tuple.Create(a, 1m, 3m));
+            Sale("李", Tuple.Create(a, 4m, 3m));
+            using (dlgPosAnalyse_Seller dlg = Open(new dlgPosAnalyse_Seller()))
+            {
+                DataRow r = Shown(dlg, "gridData").Single(x => (string)x["名称"] == "张");
+                Assert.Equal(new object[] { 3m, 9m, 2L }, new object[] { Convert.ToDecimal(r["销量"]), Convert.ToDecimal(r["金额"]), Convert.ToInt64(r["单数"]) });
+                Ctl<TextEdit>(dlg, "txtGoods").Text = "nothing";
+                Assert.Empty(Shown(dlg, "gridData"));
+            }
         }
     }
 }

@@ -38,7 +38,7 @@ namespace eldaVex.Report
             viewData.OptionsView.ShowAutoFilterRow = true;
             eldaVex.Data.ThisPublic.InitGridPower_Count(new GridColumn[] { colSales });
             eldaVex.Data.ThisPublic.InitComboSupplier(cboCounter, 0, "");
-            eldaVex.Data.ThisPublic.InitComboBasicData(cboCounterGroup, "");
+            eldaVex.Data.ThisPublic.InitComboBasicData(cboCounterGroup, "GoodsType");
             ctlGoodsType.EditID = 0;
             ZalneNex.Dev.DevBaseEdit.DobleClickClear(new DevExpress.XtraEditors.BaseEdit[] { txtCategory, txtGoods, cboCounter, cboCounterGroup });
             InitPopMenu();
@@ -202,34 +202,34 @@ namespace eldaVex.Report
                 return;
 
             szSql = "";
-            szWhere = string.Format("", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dteStart, dteEnd));
+            szWhere = string.Format("OperateDate BETWEEN {0}", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dteStart, dteEnd));
             if (cboCounterGroup.Text.Trim() != "")
-                szWhere += string.Format("", SqlText(cboCounterGroup.Text.Trim()));
+                szWhere += string.Format(" AND GoodsClass = '{0}'", SqlText(cboCounterGroup.Text.Trim()));
 
-            szTable = "";
+            szTable = "SaleDetail";
             // Zero or less means no current location, so the query then leaves out the location
             // restriction.
             if (SysCfg.m_nCurrLocationID > 0)
             {
-                szTable = "";
-                szWhere += string.Format("", SysCfg.m_nCurrLocationID);
+                szTable = "SaleDetail";
+                szWhere += string.Format(" AND Location_ID = {0}", SysCfg.m_nCurrLocationID);
             }
 
             szFilter = "";
             // ID 0 means no goods type was chosen. Otherwise the chosen type and all its child
             // types are included.
             if (ctlGoodsType.ID > 0)
-                szWhere += string.Format("", ctlGoodsType.GetChildIDs());
+                szWhere += string.Format(" AND GoodsTypeID IN ({0})", ctlGoodsType.GetChildIDs());
             if (txtCategory.EditValue != null && txtCategory.Text.Trim() != "")
-                szFilter += string.Format("", SqlText(txtCategory.Text.Trim()));
+                szFilter += string.Format(" AND GoodsClass LIKE '%{0}%'", SqlText(txtCategory.Text.Trim()));
             if (txtGoods.EditValue != null && txtGoods.Text.Trim() != "")
-                szFilter += string.Format("", SqlText(txtGoods.Text.Trim()));
+                szFilter += string.Format(" AND (GoodsName LIKE '%{0}%' OR GoodsNo LIKE '%{0}%')", SqlText(txtGoods.Text.Trim()));
             if (cboCounter.Text.Trim() != "")
-                szFilter += string.Format("", SqlText(cboCounter.Text.Trim()));
+                szFilter += string.Format(" AND SupplierName = '{0}'", SqlText(cboCounter.Text.Trim()));
             // The text filters are appended after the date, group, location and type conditions.
             szWhere += szFilter;
 
-            szSql = string.Format("", szTable, szWhere);
+            szSql = string.Format("SELECT Guide AS 名称, SUM(Count) AS 销量, SUM(Money) AS 金额, COUNT(DISTINCT POSID) AS 单数, COUNT(DISTINCT GoodsID) AS 数量 FROM {0} WHERE {1} GROUP BY Guide", szTable, szWhere);
             System.Data.DataTable dtData = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(szSql);
             // Rebinding replaces the previous result table each time.
             gridData.DataSource = dtData;
