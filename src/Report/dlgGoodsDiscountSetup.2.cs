@@ -16,7 +16,6 @@ namespace eldaVex.Report
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraEditors.Controls;
-    using eldaVex.Data.Cfg;
 
     #endregion
 

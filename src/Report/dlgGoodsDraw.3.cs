@@ -12,19 +12,15 @@ using ZalneNex.Interface;
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using ZalneNex.Db.Xpo;
 using eldaVex.Data.Model;
 using DevExpress.XtraGrid.Localization;
-using eldaVex.Data.Model.Interface;
 using ZalneNex.Dev;
-using eldaVex.Refs;
 using eldaVex.POS;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.Service;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
-using eldaVex.SqlHelper;
 
 
 namespace eldaVex.Report

@@ -10,7 +10,6 @@ using eldaVex.Data;
 using eldaVex.Data.Model;
 using ZalneNex.Db;
 
-using eldaVex.bc;
 #pragma warning disable 436
 using ZalneNex.Dev;
 #pragma warning restore 436

@@ -6,8 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
 using ZalneNex;
-using ZalneNex.SQLite;
-using ZalneNex.DB;
 using ZalneNex.Dev;
 
 using eldaVex.Data;

@@ -11,9 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using eldaVex.Data;
 using ZalneNex.Utility;
 using ZalneNex.Dev;
-using eldaVex.Dev;
 using ZalneNex.Interface;
-using eldaVex.Data.PosPublicInterface;
 using DevExpress.XtraPrinting;
 namespace eldaVex.Report
 {

@@ -5,7 +5,6 @@ using ZalneNex;
 
 using eldaVex.BLL;
 using eldaVex.Data;
-using eldaVex.Forms;
 using eldaVex.Report;
 namespace eldaVex.Report
 {

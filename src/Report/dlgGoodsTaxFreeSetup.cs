@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalneNex;
-using ZalneNex.Sql;
 
 namespace eldaVex.Report
 {

@@ -9,7 +9,6 @@ using DevExpress.Xpo.Metadata;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTreeList.Nodes;
-using ZalneNex.Cmm;
 using ZalneNex.Interface;
 using ZalneNex.Utility;
 using eldaVex.Data;
@@ -27,6 +26,8 @@ namespace eldaVex.Report
         /// <summary>
         /// 刷新
         /// </summary>
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             if (wl0w4ouLiL)

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DevExpress.UserSkins;
 using DevExpress.XtraEditors;
 using eldaVex.Report;
-using eldaVex.InterData;
 
 namespace eldaVex.Report
 {

@@ -9,8 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using eldaVex.Data;
 using eldaVex.Basic;
-using eldaVex.Control;
-using eldaVex.Interface;
 using DevExpress.XtraEditors.Repository;
 using ZalneNex.Interface;
 using ZalneNex;

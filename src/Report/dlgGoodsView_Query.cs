@@ -15,7 +15,6 @@ using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.Data.Utils;
-using Pc;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraCharts;
 

@@ -9,7 +9,6 @@ using eldaVex.Data;
 using ZalneNex;
 using ZalneNex.Utility;
 using DevExpress.Utils;
-using eldaVex.Business;
 
 namespace eldaVex.Report
 {
@@ -47,6 +46,8 @@ namespace eldaVex.Report
             HintToolbar(xTuFfbAMve);
 
         }
+
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
 
         public void RefreshTheData(object sender, EventArgs e)
         {

@@ -1,10 +1,4 @@
 using System;
-using eldaVex.Service.Pos;
-using SalesMan.Report;
-using ZalneNex.Dbc;
-using eldaVex.Pos.Db;
-using ZalneNex.Table;
-using ZalneNex.Classes;
 using ZalneNex;
 using ZalneNex.Interface;
 using DevExpress.XtraEditors;

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
-using ZalneNex.Dev.Function;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalneNex.Db;
-using ZalneNex.Dev.Data;
-using ZalneNex.Dev.Figure;
 using ZalneNex.Utility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -63,6 +60,8 @@ namespace eldaVex.Report
             HelpManager.Instance.SetHelp(this, HelpType.销售分类统计);
             TextBoxManager.ResetDefaultStyle(this.BPWtMNMd14);
         }
+
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
 
         public void RefreshTheData(object sender, EventArgs e)
         {

@@ -7,7 +7,6 @@ using DevExpress.Xpo;
 using DevExpress.XtraGrid.Columns;
 
 using ZalneNex;
-using ZalneNex.Data;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Temp;
 

@@ -8,11 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using ZalneNex.Dev.Forms;
-using ZalneNex.Dev.Component;
-using ZalneNex.Devex;
 using ZalneNex.Dev.Temp;
-using ZalneNex.Dev.Wizard;
 using ZalneNex;
 namespace eldaVex.Report
 {	

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Printing;
 using ZalneNex.Dev;
 using ZalneNex.Interface;
-using eldaVex.Bak;
 using eldaVex.Data;
 using System;
 using System.Collections.Generic;

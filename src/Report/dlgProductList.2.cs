@@ -21,13 +21,9 @@ using DevExpress.Xpo.Metadata;
 
 using ZalneNex.Interface;
 using ZalneNex.Utility;
-using ZalneNex.Device;
 
 using eldaVex.Data;
-using eldaVex.Dlgs.POSMng;
-using eldaVex.Data.Utility;
 
-using eldaVex.Report.Dlgs;
 
 namespace eldaVex.Report
 {
@@ -237,6 +233,8 @@ namespace eldaVex.Report
             DateTime tEndTime = DataConst.INVALID_DATETIME_ARG;
             ReportQueryArg.PageViewParam.SetMemberByParam(inputOperator, tBeginTime, tEndTime);
         }
+
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
 
         public void RefreshTheData(object sender, EventArgs e)
         {

@@ -14,22 +14,15 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.Data.Filtering;
 
-using ZalneNex.Sql;
 using ZalneNex;
-using ZalneNex.Xml;
-using ZalneNex.Sqlite;
 using DevExpress.XtraTreeList.Nodes;
-using ZalneNex.Drawing;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using ZalneNex.Interface;
 using DevExpress.XtraTreeList;
 using eldaVex.Data.Model;
-using eldaVex.Data.Business;
 using ZalneNex.Dev;
 using DevExpress.XtraEditors.Repository;
-using ZalneNex.Dev.ZhongXin;
 using eldaVex.Data;
-using ZalneNex.Dev.Report;
 
 namespace eldaVex.Report
 {

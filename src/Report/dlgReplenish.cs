@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalneNex;
-using ZalneNex.Data;
 using ZalneNex.Utility;
 
 namespace eldaVex.Report

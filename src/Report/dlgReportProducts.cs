@@ -1,5 +1,4 @@
 using System;
-using eldaVex.mLib;
 using ZalneNex;
 using ZalneNex.Dev;
 using DevExpress.XtraEditors.Controls;

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 
-using ZalneNex.Function;
 using ZalneNex.Interface;
 using eldaVex.Data;
 using eldaVex.Data.Model;

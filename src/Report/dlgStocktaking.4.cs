@@ -14,9 +14,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using ZalneNex;
 using eldaVex.Data;
 using System.Data.SqlClient;
-using eldaVex.Data.InOut;
-using eldaVex.Data.Products;
-using eldaVex.Data.Host;
 using eldaVex.Data.Model;
 namespace eldaVex.Report
 {

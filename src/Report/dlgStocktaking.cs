@@ -10,7 +10,6 @@ using DevExpress.XtraGrid;
 using System.Windows.Forms;
 using eldaVex.Basic;
 using eldaVex.Data;
-using eldaVex.Data.DB;
 using eldaVex.Data.Model;
 using ZalneNex;
 using ZalneNex.Dev.Temp;
