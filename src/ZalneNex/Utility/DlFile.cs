@@ -20,5 +20,11 @@ namespace ZalneNex.Utility
             sb.Append('}');
             File.WriteAllText(strFileName, sb.ToString(), Encoding.ASCII);
         }
+
+        /// <summary>建目录（已有时不动）</summary>
+        public static void CreateDir(string strPath)
+        {
+            Directory.CreateDirectory(strPath);
+        }
     }
 }
