@@ -33,17 +33,17 @@ namespace eldaVex
             }
             else
             {
-                // On a drop the user is logged out first, then the client is stopped, closed and
-                // disposed in that order before the reconnect dialog opens.
+                // On a drop the user is logged out first, then the client says goodbye to the server,
+                // disconnects and ends its threads, in that order, before the reconnect dialog opens.
                 eldaVex.Data.DataCRUD.SaveLog(eldaVex.Data.LogType.Logoff, "");
                 string sText = "连接已经断开...";
                 WsZWRe8vu5P.ShowBalloonTip(100, SysCfg.AppCaption, sText, ToolTipIcon.Error);
                 ((DevExpress.Utils.ToolTipItem)Xj9WnjNkvYQ.SuperTip.Items[0]).Text = "服务器连接已断开";
                 ZalneNex.PublicFunc.ShowLog(new string[] { "客户端连接已经断开..." });
-                m_netClient.Stop();
-                m_netClient.Close();
-                m_netClient.Dispose();
-                NetClient.Close();
+                m_netClient.SendConnectClose();
+                m_netClient.Disconnect();
+                m_netClient.Exit();
+                NetClient.Disconnect();
                 ZalneNex.PublicFunc.ShowLog(new string[] { "服务器通讯器关闭..." });
                 // This is modal, so the caller of SetConnect(false) stays blocked until the dialog
                 // is closed.
@@ -74,7 +74,7 @@ namespace eldaVex
             m_netClient = dlg.m_client;
             // The handler is attached to the new client from the dialog, because the old client
             // was disposed when the link dropped.
-            m_netClient.ConnectEvent += new NetClient.ConnectServerEventDelegate(m_client_ConnectEventHandler);
+            m_netClient.ConnectEventHandler += new NetClient.ConnectServerEventDelegate(m_client_ConnectEventHandler);
 
             // The flag must still be false here so that SetConnect changes the caption and
             // tooltip; the login follows after the link is marked as connected.

@@ -30,6 +30,8 @@ namespace NetConnect.Net
 
         public delegate void ConnectServerEventDelegate(ConnectEventType cetType, params object[] args);
 
+        public bool IsConnected { get { return m_tcpClient.Connected; } }
+
         #region 函数
         /// <summary>
         /// All three worker threads start at construction and run until Exit, whether or not Start
