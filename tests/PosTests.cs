@@ -112,6 +112,27 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void TillSetupSavesTheScaleSettings()
+        {
+            SysCfg.m_WeidhtScale_Port = "COM2"; SysCfg.m_WeightScale_Bounds = 9600; SysCfg.m_WeightScale_DataFirst = 2; SysCfg.m_WeidhtScale_DataLast = 3;
+            SysCfg.m_WeidhtScale_Index1 = 2; SysCfg.m_WeidhtScale_Index2 = 3; SysCfg.m_WeidhtScale_Index3 = 4;
+            SysCfg.m_WeidhtScale_Index4 = 5; SysCfg.m_WeidhtScale_Index5 = 6; SysCfg.m_WeidhtScale_Index6 = 7; SysCfg.m_WeidhtScale_IndexLast = 8;
+            dlgPosSetup dlg = new dlgPosSetup();
+            ((Form)dlg).Show();
+            Find<CheckEdit>(dlg, "chkWeightScaleUse").Checked = true;
+            Find<ComboBoxEdit>(dlg, "cmbWeightScalePort").EditValue = "COM4";
+            Find<ComboBoxEdit>(dlg, "cmbIndex2").EditValue = "2";
+            Find<SimpleButton>(dlg, "btnOk").PerformClick();
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+            Find<ComboBoxEdit>(dlg, "cmbIndex2").EditValue = "3";
+            Find<SimpleButton>(dlg, "btnOk").PerformClick();
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal("COM4", SysCfg.m_WeidhtScale_Port);
+            Assert.True(SysCfg.m_WeidhtScale_Use);
+            dlg.Close();
+        }
+
+        [Fact]
         public void CardPaymentSplitsTheAmountAndGivesChange()
         {
             dlgUnionPay dlg = new dlgUnionPay();
