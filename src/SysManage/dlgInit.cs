@@ -7,6 +7,8 @@ using ZalneNex.Utility;
 using ZalneNex.Dev;
 using eldaVex.SysManage.Upgrade;
 using System.Data.SqlClient;
+using System.IO;
+using System.Text.RegularExpressions;
 
 namespace eldaVex.SysManage
 {
@@ -102,7 +104,19 @@ namespace eldaVex.SysManage
             strSql = GetCreateDbSql();
 
             DataMgrSql.Instance.BeginTrans();
-            iRet = DataMgrSql.Instance.ExecuteNonQuery(strSql, new SqlParameter[0]);
+            try
+            {
+                // 建库文本按 GO 分批执行
+                iRet = -1;
+                foreach (string strBatch in Regex.Split(strSql, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                    if (strBatch.Trim() != "")
+                        iRet = DataMgrSql.Instance.ExecuteNonQuery(strBatch, new SqlParameter[0]);
+            }
+            catch (SqlException ex)
+            {
+                ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod());
+                iRet = -1;
+            }
             if (iRet == -1)
             {
                 DataMgrSql.Instance.Rollback();
@@ -120,7 +134,12 @@ namespace eldaVex.SysManage
         {
             string sql;
 
-            sql = string.Format(@"", "admin", UpgradeVersion.Instance.GetLatestVersion(), MD5Hashing.HashString(""));
+            // 程序附带的建库脚本 (schema.sql)，先删除其中的各个对象
+            string strSchema = File.ReadAllText(Path.Combine(App.GetAppParentFullPath(), "schema.sql"));
+            string strDrop = "";
+            foreach (Match m in Regex.Matches(strSchema, @"^CREATE (TABLE|VIEW|PROCEDURE|FUNCTION) ([^\s(]+)", RegexOptions.Multiline))
+                strDrop = string.Format(m.Groups[1].Value == "FUNCTION" ? "DROP {0} {1}\r\nGO\r\n" : "DROP {0} IF EXISTS {1}\r\nGO\r\n", m.Groups[1].Value, m.Groups[2].Value) + strDrop;
+            sql = string.Format(strDrop + strSchema, "admin", UpgradeVersion.Instance.GetLatestVersion(), MD5Hashing.HashString(""));
 
             return sql;
         }
