@@ -16,6 +16,8 @@ namespace eldaVex.Tests
     {
         public SysTests(SqlServerFixture server)
         {
+            // the settings as the program has them after start (SysCfg.Instance loads them once)
+            Assert.NotNull(SysCfg.Instance);
             SysCfg.m_SQLInstance = "127.0.0.1";
             SysCfg.m_SQLPort = server.Port;
             SysCfg.m_SQLConnType = 1;
@@ -262,6 +264,21 @@ namespace eldaVex.Tests
             var c = DataCRUD.GetCashierInfo(1, "admin");
             Assert.Equal(2, c.CashIn_100);
             Assert.Equal(201.5m, c.CashIn_Amount);
+        }
+        [Fact]
+        public void MemberSettingsSavedAndReadBack()
+        {
+            Modal(() => new SysManage.dlgMemberConfig().ShowDialog(), f =>
+            {
+                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "ceBirthdayDaysAlarm")).Value = 9;
+                Field<Control>(f, "txtMemberCodeTag").Text = "VIP";
+                Click(f, "btnOK_Click");
+            });
+            SysCfg.m_nBirthdayDaysAlarm = 0;
+            SysCfg.m_strMemberCodeTag = "";
+            SysCfg.LoadWarehouseConfig();
+            Assert.Equal(9, SysCfg.m_nBirthdayDaysAlarm);
+            Assert.Equal("VIP", SysCfg.m_strMemberCodeTag);
         }
     }
 }
