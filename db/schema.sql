@@ -173,7 +173,9 @@ CREATE TABLE DataPosDetail (
  CategoryID int NULL DEFAULT 0, CategoryName nvarchar(100) NULL
 )
 GO
-CREATE VIEW POSInfoDetail AS SELECT d.*, d.BillID AS POSID, h.MemberID FROM DataPosDetail d LEFT JOIN DataPosInfo h ON h.ID = d.BillID
+-- (the receipt lines also print the goods' name, shelf-life flag, shelf life and production date)
+CREATE VIEW POSInfoDetail AS SELECT d.*, d.BillID AS POSID, h.MemberID, g.Name AS GoodsName, g.UseShelfLife AS IsManualSellStyle, g.ShelfLife AS MFResourceValue, g.ProductionDate
+ FROM DataPosDetail d LEFT JOIN DataPosInfo h ON h.ID = d.BillID LEFT JOIN hdGoods g ON g.GoodsID = d.GoodsID
 GO
 CREATE VIEW PosDetail AS SELECT ID, BillID AS PosID, WarehouseID, GoodsID, Unit, Count AS Qty, RetailPrice, State, Barcode, Name, Spec AS Standard, [Plan], Price, TaxPrice,
  RetailMoney, Discount, Cost, TaxMoney, Money, CostMoney, BarValueID, Profit, BatchNo AS Batch, HasValidDate, ValidDate, Color, Size, Model, SupplyID, BrandID,
@@ -340,6 +342,15 @@ GO
 CREATE VIEW TicketInfo AS SELECT ID, Memo FROM tSale
 GO
 CREATE VIEW vwMinus AS SELECT * FROM tSale WHERE Total < 0
+GO
+-- dlgTicketList (the till's ticket check): the day's tickets of one location and terminal
+CREATE VIEW tic_summary AS SELECT ID AS tic_no, CONVERT(varchar(10), OperateDate, 120) AS dt_oper, LocationID AS shop_cd, TerminalNo AS pos_no, ID AS t_index,
+ Ticket AS tic_first, Total AS amt_tot, SubTotal AS amt_sale, Taxes AS am_tax, Given AS am_cash, 0 AS am_card_recept, 0 AS am_card, 0 AS coupon_point_restore,
+ 0 AS coupon_point_use, 0 AS am_svc, 0 AS svc_type, 0 AS am_deposit, 0 AS amt_dc, 0 AS pay_type, 0 AS new_cu_num FROM tSale
+GO
+CREATE VIEW dly_sale_rate_summary AS SELECT ID AS tic_no FROM tSale
+GO
+CREATE VIEW mov_sum_v AS SELECT tic_no, shop_cd, dt_oper, pos_no FROM tic_summary WHERE tic_no IN (SELECT ID FROM tSale WHERE Type = 1)
 GO
 CREATE TABLE tSaleDetail (
  ID int IDENTITY(1,1) PRIMARY KEY,
@@ -526,7 +537,7 @@ GO
 -- 销售明细（Report.dlgPosDetail）：销售单明细带单头，条件里用的 Location_ID、OperateDate、POSID、GoodsID、GoodsTypeID 即这里的列
 CREATE VIEW SaleDetail AS SELECT d.ID, d.BillID AS POSID, h.FlowNo, h.OperateDate, h.WarehouseID AS Location_ID, h.Operator, h.Guide, h.MemberID,
  d.GoodsID, g.GoodsNo, g.Name AS GoodsName, g.GoodsType AS GoodsTypeID, t.Name AS GoodsClass, d.Barcode, d.Unit, d.Count, d.Price, d.Money, d.Cost,
- d.Profit, d.DetailProfit, d.VatRate, d.Tax, d.WithTax, d.VatPrice, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, d.State
+ d.Profit, d.DetailProfit, d.VatRate, d.Tax, d.WithTax, d.VatPrice, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, g.SupplierName, d.State
  FROM DataPosDetail d JOIN DataPosInfo h ON h.ID = d.BillID LEFT JOIN hdGoods g ON g.GoodsID = d.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
 GO
 CREATE TABLE SCSysConfigs (

@@ -48,6 +48,11 @@ namespace eldaVex.Basic
         private eldaVex.Data.Model.SettlementInfo spInfo;
         private System.Data.DataTable m_dtbDetail;
 
+        public dlgSettlement()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 清理所有正在使用的资源。
         /// </summary>
@@ -755,12 +760,12 @@ namespace eldaVex.Basic
             string name;
             if (!dlg_trans_main.Instance.CanUse())
                 return;
-            name = string.Format("Warehouse.Operator", spInfo.Operator, DateTime.Now.ToString("yyyyMMdd"));
+            name = string.Format("{0}_{1}", spInfo.Operator, DateTime.Now.ToString("yyyyMMdd"));
 
             String text = eldaVex.POS.Print.TicketBuilderSettlement.GetTicketSettlement(spInfo.ID);
             System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             saveFileDialog.FileName = name;
-            saveFileDialog.Filter = string.Format("l9z530TEsb+UNc3v0eu/oOm8x9K3");
+            saveFileDialog.Filter = "RTF(*.rtf)|*.rtf";
 
             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

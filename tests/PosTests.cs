@@ -1,0 +1,221 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+using eldaVex;
+using eldaVex.Data;
+using eldaVex.Data.Model;
+using eldaVex.Devices;
+using eldaVex.POS.Print;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using eldaVex.POS;
+using Xunit;
+
+namespace eldaVex.Tests
+{
+    /// <summary>The till's devices and receipts through the device stand-ins (stubs/Devices)</summary>
+    public class PosTests : IClassFixture<SqlServerFixture>
+    {
+        public PosTests(SqlServerFixture server)
+        {
+            SysCfg.m_SQLInstance = "127.0.0.1";
+            SysCfg.m_SQLPort = server.Port;
+            SysCfg.m_SQLConnType = 1;
+            SysCfg.m_SQLUser = SqlServerFixture.User;
+            SysCfg.m_SQLPswd = SqlServerFixture.Password;
+            SysCfg.m_SQLDbName = "Pos" + Guid.NewGuid().ToString("N");
+            SysCfg.m_bConnected = true;
+            Assert.True(DataMgrSql.Instance.OpenDb());
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+        }
+
+        static T Find<T>(Form form, string strName) where T : Control
+        {
+            return (T)form.Controls.Find(strName, true)[0];
+        }
+        static readonly object m_lock = new object();
+
+        static PosTests()
+        {
+            DevicePorts.Folder = Path.Combine(Path.GetTempPath(), "pos-devices-" + Process.GetCurrentProcess().Id);
+        }
+
+        static string Text(string strPort)
+        {
+            return Encoding.Default.GetString(DevicePorts.Written(strPort));
+        }
+
+        static bool Wait(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(50);
+            return done();
+        }
+
+        /// <summary>A sale of two goods (3.50 x 2, 10.00 x 1 less 1.00), paid 20.00 in cash, 4.00 change</summary>
+        static PosInfo SaveSale()
+        {
+            DataTable d = DataMgrSql.Instance.ExecuteForTable("select * from DataPosDetail where 1=0");
+            foreach (object[] line in new[] { new object[] { "苹果", 2M, 3.5M, 0M }, new object[] { "梨", 1M, 10M, 1M } })
+            {
+                GoodsInfo g = new GoodsInfo { GoodsNo = (string)line[0], Name = (string)line[0], WarehouseID = 1, GoodsInCount = 10, GoodsPrice = 1, GoodsInMoney = 10, RetailPrice = (decimal)line[2] };
+                DataCRUD.SaveGoodsIn(g);
+                DataRow dr = d.NewRow();
+                dr["GoodsID"] = g.GoodsID; dr["Name"] = line[0]; dr["Count"] = line[1]; dr["Price"] = line[2];
+                dr["Discount"] = line[3]; dr["Money"] = ((decimal)line[1] * (decimal)line[2] - (decimal)line[3]) * 100;
+                d.Rows.Add(dr);
+            }
+            PosInfo info = new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1, TermNo = "T1",
+                Guide = "", Memo = "", RetailCount = 3, RetailMoney = 17, DetailDiscount = 1, Receivables = 16, Cash = 16, ReceiveMoney = 20, Change = 4, DataPosDetail = d };
+            Assert.True(DataCRUD.SavePosInfo(info) > 0);
+            return info;
+        }
+
+        [Fact]
+        public void SaleOfTwoGoodsIsSavedAndItsReceiptPrintedInThePrintLanguage()
+        {
+            PosInfo info = SaveSale();
+            int nID = info.ID;
+            LangManage.Instance.m_bUseLang = true;
+            LangManage.Instance.m_dictLang["Change"] = "找零";
+            LangManage.Instance.SaveConfig();
+            LangManage.Instance = null;
+
+            SysCfg.m_bUsePrinter = true;
+            SysCfg.m_nPrintStyle = 12;
+            SysCfg.m_bPrintPayType = true;
+            LPTControl lpt = LPTControl.Instance("LPT2");
+            lpt.Write(TicketBuilderPOS.GetTicketPOS(nID));
+            lpt.Close();
+            string strPrinted = Text("LPT2");
+            Assert.Contains("苹果", strPrinted);
+            Assert.Contains("9.00", strPrinted);
+            Assert.Contains("找零:", strPrinted);
+            Assert.Contains(info.FlowNo, strPrinted);
+            Assert.Contains("PayType:Cash", strPrinted);
+        }
+
+        [Fact]
+        public void BillMemoIsSaved()
+        {
+            PosInfo info = SaveSale();
+            dlgPosMemo dlg = new dlgPosMemo();
+            dlg.m_strCurrNo = info.FlowNo;
+            dlg.m_CurrPosInfo = DataCRUD.GetPosInfo(info.FlowNo);
+            dlg.Show();
+            Find<MemoEdit>(dlg, "txtMemo").Text = "送货上门";
+            Find<SimpleButton>(dlg, "btnOK").PerformClick();
+            Assert.Equal("送货上门", DataCRUD.GetPosInfo(info.FlowNo).Memo);
+            dlg.Close();
+        }
+
+        [Fact]
+        public void CardPaymentSplitsTheAmountAndGivesChange()
+        {
+            dlgUnionPay dlg = new dlgUnionPay();
+            dlg.m_dbShoudPay = 16;
+            dlg.m_dbBalance = 5;
+            ((Form)dlg).Show();
+            Find<CalcEdit>(dlg, "calcPayment1").Value = 20;
+            Find<SimpleButton>(dlg, "btnOK").PerformClick();
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal(20M, dlg.m_dbCash);
+            Assert.Equal(5M, dlg.m_dbStore);
+            Assert.Equal(9M, dlg.m_dbReturn);
+            dlg.Close();
+        }
+
+        [Fact]
+        public void DrawerOpensOnlyWithTheAdministratorsPassword()
+        {
+            SysCfg.m_bUseBox = true;
+            SysCfg.m_strBoxPort = "COM9";
+            dlgCashBoxVerify dlg = new dlgCashBoxVerify();
+            ((Form)dlg).Show();
+            Find<TextEdit>(dlg, "labelControl1").Text = "wrong";
+            Find<SimpleButton>(dlg, "groupControl1_OKBtn").PerformClick();
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+            Find<TextEdit>(dlg, "labelControl1").Text = "admin";
+            Find<SimpleButton>(dlg, "groupControl1_OKBtn").PerformClick();
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.True(Wait(() => DevicePorts.Written("COM9").Length == 5));
+            dlg.Close();
+        }
+
+        [Fact]
+        public void SpecialGoodsTakeTheRoundedAmounts()
+        {
+            dlgAddSpecialGoods.m_dbCost = 1; dlgAddSpecialGoods.m_dbMoney = 2; dlgAddSpecialGoods.m_dbPoint = 0;
+            dlgAddSpecialGoods dlg = new dlgAddSpecialGoods();
+            dlg.Show();
+            Assert.Equal(2M, Find<CalcEdit>(dlg, "edtMoney").Value);
+            Find<CalcEdit>(dlg, "edtMoney").Value = 12.345M;
+            Find<SimpleButton>(dlg, "btnOkNoPrint").PerformClick();
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal(12.35M, dlgAddSpecialGoods.m_dbMoney);
+            dlg.Close();
+        }
+
+        [Fact]
+        public void PreferentialAmountBalancesTheTotal()
+        {
+            dlgPreferential dlg = new dlgPreferential(100, 80);
+            ((Form)dlg).Show();
+            Assert.Equal(20M, Find<CalcEdit>(dlg, "txtPreferential").Value);
+            Find<CalcEdit>(dlg, "txtPreferential").Value = 30;
+            Assert.Equal(70M, Find<CalcEdit>(dlg, "txtAmount").Value);
+            dlg.Close();
+        }
+
+        [Fact]
+        public void DrawerOpensAndDisplayShowsTheAmount()
+        {
+            SysCfg.m_CashDrawer_Port = "COM5";
+            CashDrawerHandler.OpenCashDrawer();
+            Assert.True(Wait(() => DevicePorts.Written("COM5").Length == 5));
+            Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x19, 0xFA }, DevicePorts.Written("COM5"));
+
+            SysCfg.m_DisplayPort = "COM6";
+            SysCfg.m_DisplayType = DisplayType.VFD_COM;
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcReceivable, 16M, 4M);
+            Assert.True(Wait(() => Text("COM6").Contains("16.00")));
+            Assert.StartsWith("\x1bQA", Text("COM6"));
+        }
+
+        [Fact]
+        public void ScaleWeightArrives()
+        {
+            SysCfg.m_WeidhtScale_Port = "COM7";
+            SysCfg.m_WeightScale_Bounds = 9600;
+            SysCfg.m_WeightScale_DataFirst = 2; SysCfg.m_WeidhtScale_DataLast = 3; SysCfg.m_WeidhtScale_IndexLast = 8;
+            SysCfg.m_WeidhtScale_Index1 = 2; SysCfg.m_WeidhtScale_Index2 = 3; SysCfg.m_WeidhtScale_Index3 = 4;
+            SysCfg.m_WeidhtScale_Index4 = 5; SysCfg.m_WeidhtScale_Index5 = 6; SysCfg.m_WeidhtScale_Index6 = 7;
+            Directory.CreateDirectory(DevicePorts.Folder);
+            File.WriteAllText(Path.Combine(DevicePorts.Folder, "COM7.in"), "\x02" + "012500\x03");
+            decimal dcWeight = -1;
+            SerialControlScale scale = new SerialControlScale();
+            scale.eReceiveWeight += w => dcWeight = w;
+            scale.Start = true;
+            Assert.True(scale.Open(), scale.Error);
+            Assert.True(Wait(() => dcWeight == 12.5M));
+            scale.Close();
+        }
+
+        [Fact]
+        public void NetworkServerRefuses()
+        {
+            int nPort = 16000 + Process.GetCurrentProcess().Id % 5000;
+            NetServerStandIn server = new NetServerStandIn(nPort);
+            server.Start();
+            NetConnect.Net.ConnectEventType last = NetConnect.Net.ConnectEventType.cetConnected;
+            NetConnect.Net.NetClient client = new NetConnect.Net.NetClient("127.0.0.1", nPort);
+            client.ConnectEventHandler += (t, a) => last = t;
+            client.Start();
+            Assert.True(Wait(() => last == NetConnect.Net.ConnectEventType.cetDisconnected));
+            client.Exit();
+            server.Stop();
+        }
+    }
+}
