@@ -272,6 +272,9 @@ CREATE TABLE Product (
  ProductName nvarchar(200) NULL, ModifyTime datetime NULL DEFAULT GetDate(), GoodsID int NULL DEFAULT 0, ProductTypeID int NULL DEFAULT 0
 )
 GO
+-- dlgProductAdd checks duplicate references and names under this name
+CREATE VIEW pro_product AS SELECT * FROM Product
+GO
 CREATE TABLE ProductLink (
  Node int NOT NULL, ID int NOT NULL
 )

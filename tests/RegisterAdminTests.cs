@@ -71,6 +71,7 @@ namespace eldaVex.Tests
         public void CustomerAddedThenPaysOnAccount()
         {
             dlg_trans_main.Instance = new dlg_trans_main();
+            DataCRUD.SaveCustomerInfo(new Data.Model.CustomerInfo { Name = "王五", Visible = 1 });
             var add = Run(new dlgCustomerAdd(), d => { }, "btnOK_Click");
             Assert.Equal(Properties.Resources.Msg_NameNotEmpty, Ctl<TextEdit>(add, "hG5W7xX0a8D").ErrorText);
             Run(add, d => { Ctl<TextEdit>(d, "hG5W7xX0a8D").Text = "李四"; Ctl<CalcEdit>(d, "FrnWmkO3Xgq").Value = 500; }, "btnOK_Click");
@@ -87,6 +88,23 @@ namespace eldaVex.Tests
             DataRow row = DataMgrSql.Instance.ExecuteForTable("select * from PaymentInfo").Rows.Cast<DataRow>().Single();
             Assert.Equal(id, (int)row["CustomerID"]);
             Assert.Equal(50m, (decimal)row["Amount"]);
+        }
+
+        [Fact]
+        public void ProductAddedThenCopied()
+        {
+            dlg_trans_main.Instance = new dlg_trans_main();
+            var add = Run(new dlgProductAdd(), d => Ctl<TextEdit>(d, "TextLimitOne").Text = "可乐", "btnExec_Click");
+            Assert.Equal(Resources.DataFormat.message103, Ctl<TextEdit>(add, "txtRefer").ErrorText);
+            Run(add, d => { Ctl<TextEdit>(d, "txtRefer").Text = "P1"; Ctl<CalcEdit>(d, "speSellPrice").Value = 3; }, "btnExec_Click");
+            Assert.Equal(DialogResult.OK, add.DialogResult);
+            int id = dlgProductAdd.SucceedID;
+            Assert.Equal("可乐", DataCRUD.GetProductInfo(id).Name);
+
+            var copy = new dlgProductAdd();
+            RegisterTests.Set(copy, "m_nCopyID", id);
+            Run(copy, d => Assert.Equal("可乐", Ctl<TextEdit>(d, "TextLimitOne").Text), "btnExec_Click");   // same reference: refused
+            Assert.Equal(Resources.DataFormat.message07, Ctl<TextEdit>(copy, "txtRefer").ErrorText);
         }
     }
 }

@@ -17,39 +17,39 @@ namespace eldaVex.Administraton
             info.ID = m_nEditID;
 
             //------------------------
-            ZalneNex.ItemKeyValue<int, string> tax = UYjRe2Ye6O.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
+            ZalneNex.ItemKeyValue<int, string> tax = cboTaxType.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
             // With no tax selected, TaxID keeps its default value.
             if (tax != null)
             {
                 info.TaxID = tax.Key;
             }
 
-            info.CategoryID = xCWRxdpmbA.Value.CategoryID;
-            info.Name = gjdRvIfrAp.Text.Trim();
-            info.Reference = V5QRI1qLTk.Text.Trim();
-            info.Barcode = obERM1IIY9.Text.Trim();
-            info.InnerCode = GXLRcHlUcn.Text.Trim();
-            info.Memo = OFKR059j7d.Text.Trim();
-            info.BuyPrice = BeSRpAhYDj.Value;
-            info.SellPrice = SnDRT0jE6x.Value;
-            info.SellTaxPrice = zc1RuEGuTJ.Value;
-            info.IncludeCagegory = MjtRGCBOXe.Checked ? 1 : 0;
-            info.OrderNo = Convert.ToInt32(to9RfGgRIe.Value);
+            info.CategoryID = xCICControlGood.ID;
+            info.Name = TextLimitOne.Text.Trim();
+            info.Reference = txtRefer.Text.Trim();
+            info.Barcode = txt_AutoAddBarcode.Text.Trim();
+            info.InnerCode = txtInnerCode.Text.Trim();
+            info.Memo = textMemo.Text.Trim();
+            info.BuyPrice = speBuyPrice.Value;
+            info.SellPrice = speSellPrice.Value;
+            info.SellTaxPrice = calcEdit1.Value;
+            info.IncludeCagegory = CheckPrice.Checked ? 1 : 0;
+            info.OrderNo = Convert.ToInt32(txtOrderNumber2.Value);
             // Stock limits are kept to three decimals.
-            info.Minimum = Math.Round(FZXRSuTN5p.Value, 3);
-            info.Maximum = Math.Round(qseRNVK2B6.Value, 3);
-            info.VariablePrice = QQrR2au1Y5.Checked ? 1 : 0;
-            info.ServiceItem = f7DRj9N5ZE.Checked ? 1 : 0;
+            info.Minimum = Math.Round(speMini.Value, 3);
+            info.Maximum = Math.Round(speMax.Value, 3);
+            info.VariablePrice = chkVariablePrice.Checked ? 1 : 0;
+            info.ServiceItem = chkDiscount.Checked ? 1 : 0;
 
-            info.OnSale = tMwR30VFAc.Checked ? (short)1 : (short)0;
+            info.OnSale = chkCheap.Checked ? (short)1 : (short)0;
 
-            info.TextTipMessage = YCGR7E4ihE.Text.Trim();
+            info.TextTipMessage = txtTipMessage.Text.Trim();
 
-            info.ButtonColor = woPR4iPeMh.Color.ToArgb();
-            info.ButtonText1 = rUNRBtVUnl.Text;
+            info.ButtonColor = colorGoods.Color.ToArgb();
+            info.ButtonText1 = txtButtonText.Text;
 
-            info.ButtonColor2 = nuNRYS05x8.Color.ToArgb();
-            info.ButtonText2 = pnrRroGNXs.Text;
+            info.ButtonColor2 = colorGoods2.Color.ToArgb();
+            info.ButtonText2 = txtButtonText2.Text;
 
             // A cleared picture sets the new path to "", so it counts as modified but carries no
             // image name or data.
@@ -74,29 +74,29 @@ namespace eldaVex.Administraton
 
         protected bool CheckInput()
         {
-            string strRef = V5QRI1qLTk.Text.Trim();
+            string strRef = txtRefer.Text.Trim();
 
             // The reference is checked before the name, and the first failure stops validation, so
             // only one error is shown at a time.
-            if (IsEmptyInput(V5QRI1qLTk, Resources.DataFormat.message103))
+            if (ZalneNex.Dev.DevFunc.TextEditMsgEmpty(txtRefer, Resources.DataFormat.message103))
                 return false;
 
             // The record being edited is excluded, so saving it unchanged doesn't count as a
             // duplicate of itself.
-            if (GetExistCount(Data.Temp.ZServer.GetConnection(), "pro_product", "Reference", strRef, m_nEditID) > 0)
+            if (eldaVex.Data.DataMgrSql.Instance.IsExist("pro_product", "Reference", strRef, m_nEditID) > 0)
             {
-                ShowInputError(V5QRI1qLTk, Resources.DataFormat.message07);
+                ZalneNex.Dev.DevFunc.TextEditMsgError(txtRefer, Resources.DataFormat.message07);
                 return false;
             }
 
-            string strName = gjdRvIfrAp.Text.Trim();
+            string strName = TextLimitOne.Text.Trim();
 
-            if (IsEmptyInput(gjdRvIfrAp, Resources.DataFormat.message103))
+            if (ZalneNex.Dev.DevFunc.TextEditMsgEmpty(TextLimitOne, Resources.DataFormat.message103))
                 return false;
 
-            if (GetExistCount(Data.Temp.ZServer.GetConnection(), "pro_product", "Name", strName, m_nEditID) > 0)
+            if (eldaVex.Data.DataMgrSql.Instance.IsExist("pro_product", "Name", strName, m_nEditID) > 0)
             {
-                ShowInputError(gjdRvIfrAp, Resources.DataFormat.message06);
+                ZalneNex.Dev.DevFunc.TextEditMsgError(TextLimitOne, Resources.DataFormat.message06);
                 return false;
             }
             return true;
@@ -122,7 +122,7 @@ namespace eldaVex.Administraton
 
         private void btnClearImage_Click(object sender, EventArgs e)
         {
-            tRZR8IZOdm.Image = null;
+            pcbIcon.Image = null;
             m_strNewImagePath = "";
         }
 
@@ -135,29 +135,29 @@ namespace eldaVex.Administraton
                 // shows as 12.
                 if (10485760 < fi.Length)
                 {
-                    ZalneNex.Utility.UtilityClient.MainData.Reference.ShowMessage(string.Format(Resources.DataFormat.message104, fi.Length / 1024.0 / 1024.0));
+                    ZalneNex.PublicFunc.MsgError(string.Format(Resources.DataFormat.message104, fi.Length / 1024.0 / 1024.0));
                     return;
                 }
 
                 System.Drawing.Image image = Image.FromFile(strImage);
                 if (image != null)
                 {
-                    tRZR8IZOdm.Image = image;
+                    pcbIcon.Image = image;
                     m_strNewImagePath = strImage;
                 }
                 else
-                    ZalneNex.Utility.UtilityClient.MainData.Reference.ShowMessage(Resources.DataFormat.message106);
+                    ZalneNex.PublicFunc.MsgError(Resources.DataFormat.message106);
             }
             catch (System.Exception ex)
             {
-                ZalneNex.Utility.UtilityClient.MainData.Reference.LogError(ex, MethodBase.GetCurrentMethod(), new string[0]);
-                ZalneNex.Utility.UtilityClient.MainData.Reference.ShowMessage(Resources.DataFormat.message106);
+                ZalneNex.PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), new string[0]);
+                ZalneNex.PublicFunc.MsgError(Resources.DataFormat.message106);
             }
         }
 
         private void btnDeleteImage_Click(object sender, EventArgs e)
         {
-            if (tRZR8IZOdm.Image == null)
+            if (pcbIcon.Image == null)
                 return;
 
             try
@@ -169,8 +169,8 @@ namespace eldaVex.Administraton
             }
             catch (System.Exception ex)
             {
-                ZalneNex.Utility.UtilityClient.MainData.Reference.LogError(ex, MethodBase.GetCurrentMethod(), new string[0]);
-                ZalneNex.Utility.UtilityClient.MainData.Reference.ShowMessage(Resources.DataFormat.message108);
+                ZalneNex.PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), new string[0]);
+                ZalneNex.PublicFunc.MsgError(Resources.DataFormat.message108);
             }
         }
 
@@ -188,13 +188,13 @@ namespace eldaVex.Administraton
             string[] files = e.Data.GetData(DataFormats.FileDrop, false) as string[];
             if (files == null)
             {
-                ZalneNex.Utility.UtilityClient.MainData.Reference.ShowMessage(Resources.DataFormat.message107);
+                ZalneNex.PublicFunc.MsgError(Resources.DataFormat.message107);
                 return;
             }
 
             if (files.Length == 0)
             {
-                ZalneNex.Utility.UtilityClient.MainData.Reference.ShowMessage(Resources.DataFormat.message107);
+                ZalneNex.PublicFunc.MsgError(Resources.DataFormat.message107);
                 return;
             }
 
@@ -206,7 +206,7 @@ namespace eldaVex.Administraton
         private void cmbTax_SelectedIndexChanged(object sender, EventArgs e)
         {
             decimal dTax = 0;
-            ZalneNex.ItemKeyValue<int, string> tax = UYjRe2Ye6O.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
+            ZalneNex.ItemKeyValue<int, string> tax = cboTaxType.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
             if (tax != null)
             {
                 DataRow row = tax.Tag as DataRow;
@@ -222,11 +222,11 @@ namespace eldaVex.Administraton
             // white space.
             decimal tDis = decimal.Parse(GrxRHWADQy.Text.Replace('%', ' ')) / 100M;
 
-            decimal tPrice = SnDRT0jE6x.Value;
+            decimal tPrice = speSellPrice.Value;
 
             // The tax-inclusive price is sell × (1 + rate), rounded to a whole number with
             // banker's rounding, e.g. 100 at 8% gives 108, and 10.5 gives 10.
-            zc1RuEGuTJ.Value = Math.Round(tPrice * tDis + tPrice);
+            calcEdit1.Value = Math.Round(tPrice * tDis + tPrice);
         }
 
         private decimal GetTaxRate() => decimal.Parse(GrxRHWADQy.Text.Replace('%', ' ')) / 100M;
@@ -235,27 +235,27 @@ namespace eldaVex.Administraton
         {
             // The flag is cleared while the margin editors are set, so that change events raised
             // by those updates don't run this handler again.
-            if (!kUERhWvWPo)
+            if (!m_bSetParam)
                 return;
 
-            kUERhWvWPo = false;
+            m_bSetParam = false;
 
             // Margins are recalculated only when the user is editing the buy price itself.
-            if (!BeSRpAhYDj.Focused)
+            if (!speBuyPrice.Focused)
                 return;
 
-            decimal buy = BeSRpAhYDj.Value;
-            decimal sell = SnDRT0jE6x.Value;
+            decimal buy = speBuyPrice.Value;
+            decimal sell = speSellPrice.Value;
 
             if (0 == buy)
             {
-                BovRXW8216.Value = 0;
+                calcEdit2.Value = 0;
             }
             else
             {
                 // Markup on cost, e.g. buy 80 and sell 100 give (100 − 80) / 80 = 0.25; zero cost
                 // gives 0 to avoid dividing by zero.
-                BovRXW8216.Value = (sell - buy) / buy;
+                calcEdit2.Value = (sell - buy) / buy;
             }
 
             if (0 == sell)
@@ -269,7 +269,7 @@ namespace eldaVex.Administraton
                 U23RZ7fll0.Value = (sell - buy) / sell;
             }
 
-            kUERhWvWPo = true;
+            m_bSetParam = true;
         }
 
 

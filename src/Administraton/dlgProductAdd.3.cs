@@ -19,73 +19,73 @@ namespace eldaVex.Administraton
         private void OnMarkupChanged(object sender, EventArgs e)
         {
             decimal markup, costPrice, salePrice, taxRate;
-            if (!kUERhWvWPo)
+            if (!m_bSetParam)
                 return;
-            kUERhWvWPo = false;
-            if (!UGP7lLl8DttwtEqTKu7Z(BovRXW8216))
+            m_bSetParam = false;
+            if (!ZalneNex.Dev.DevFunc.Round(calcEdit2))
                 return;
-            markup = BovRXW8216.Value;
-            costPrice = BeSRpAhYDj.Value;
+            markup = calcEdit2.Value;
+            costPrice = speBuyPrice.Value;
             // The sale price is rounded to whole currency units before the margin and the price
             // with tax are derived from it.
             salePrice = Math.Round(costPrice * (markup + 1));
-            SnDRT0jE6x.Value = salePrice;
+            speSellPrice.Value = salePrice;
             // A zero sale price sets the margin to zero instead of dividing by zero.
             if (salePrice == Decimal.Zero)
                 U23RZ7fll0.Value = 0;
             else
                 U23RZ7fll0.Value = (salePrice - costPrice) / salePrice;
-            taxRate = oHGNy1UqYX();
-            zc1RuEGuTJ.Value = Math.Round(salePrice * (taxRate + 1));
-            kUERhWvWPo = true;
+            taxRate = GetTaxRate();
+            calcEdit1.Value = Math.Round(salePrice * (taxRate + 1));
+            m_bSetParam = true;
         }
         private void OnSalePriceChanged(object sender, EventArgs e)
         {
             decimal costPrice, salePrice, taxRate;
-            if (!kUERhWvWPo)
+            if (!m_bSetParam)
                 return;
-            kUERhWvWPo = false;
-            if (!UGP7lLl8DttwtEqTKu7Z(SnDRT0jE6x))
+            m_bSetParam = false;
+            if (!ZalneNex.Dev.DevFunc.Round(speSellPrice))
                 return;
-            costPrice = BeSRpAhYDj.Value;
-            salePrice = SnDRT0jE6x.Value;
+            costPrice = speBuyPrice.Value;
+            salePrice = speSellPrice.Value;
             // A zero cost sets the markup to zero, since the markup is taken against cost.
             if (costPrice == Decimal.Zero)
-                BovRXW8216.Value = 0;
+                calcEdit2.Value = 0;
             else
-                BovRXW8216.Value = (salePrice - costPrice) / costPrice;
+                calcEdit2.Value = (salePrice - costPrice) / costPrice;
             if (salePrice == Decimal.Zero)
                 U23RZ7fll0.Value = 0;
             else
                 U23RZ7fll0.Value = (salePrice - costPrice) / salePrice;
-            taxRate = oHGNy1UqYX();
-            zc1RuEGuTJ.Value = Math.Round(salePrice * (taxRate + 1));
-            kUERhWvWPo = true;
+            taxRate = GetTaxRate();
+            calcEdit1.Value = Math.Round(salePrice * (taxRate + 1));
+            m_bSetParam = true;
         }
         private void OnPriceWithTaxChanged(object sender, EventArgs e)
         {
             decimal taxRate, priceWithTax, costPrice, salePrice;
-            if (!kUERhWvWPo)
+            if (!m_bSetParam)
                 return;
-            kUERhWvWPo = false;
-            if (!UGP7lLl8DttwtEqTKu7Z(zc1RuEGuTJ))
+            m_bSetParam = false;
+            if (!ZalneNex.Dev.DevFunc.Round(calcEdit1))
                 return;
-            taxRate = oHGNy1UqYX();
-            priceWithTax = zc1RuEGuTJ.Value;
-            costPrice = BeSRpAhYDj.Value;
+            taxRate = GetTaxRate();
+            priceWithTax = calcEdit1.Value;
+            costPrice = speBuyPrice.Value;
             // Working back from the price with tax, 150 at a rate of 0.2 gives 125. Rounding can
             // make the sale price differ slightly from the exact quotient.
             salePrice = Math.Round(priceWithTax / (taxRate + 1));
-            SnDRT0jE6x.Value = salePrice;
+            speSellPrice.Value = salePrice;
             if (costPrice == Decimal.Zero)
-                BovRXW8216.Value = 0;
+                calcEdit2.Value = 0;
             else
-                BovRXW8216.Value = (salePrice - costPrice) / costPrice;
+                calcEdit2.Value = (salePrice - costPrice) / costPrice;
             if (salePrice == Decimal.Zero)
                 U23RZ7fll0.Value = 0;
             else
                 U23RZ7fll0.Value = (salePrice - costPrice) / salePrice;
-            kUERhWvWPo = true;
+            m_bSetParam = true;
         }
         private void OnValueChanged(object sender, EventArgs e)
         {
@@ -96,27 +96,27 @@ namespace eldaVex.Administraton
             // they are kept independent.
             if (!m_bIsEdit) 
             {
-                rUNRBtVUnl.Text = gjdRvIfrAp.Text;
+                txtButtonText.Text = TextLimitOne.Text;
             } //if
         }
         private void OnColorChanged(object sender, EventArgs e)
         {
             if (!m_bIsEdit)
             {
-                nuNRYS05x8.Color = woPR4iPeMh.Color;
+                colorGoods2.Color = colorGoods.Color;
             } //if
         }
         private void OnColorButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             // Both colours are cleared together, even while editing.
-            woPR4iPeMh.Color = Color.Empty;
-            nuNRYS05x8.Color = Color.Empty; 
+            colorGoods.Color = Color.Empty;
+            colorGoods2.Color = Color.Empty; 
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (f6WRPm3nWR != null))
-                f6WRPm3nWR.Dispose();
+            if (disposing && (components != null))
+                components.Dispose();
             base.Dispose(disposing);
         }
     }

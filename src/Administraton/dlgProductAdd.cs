@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using ZalneNex;
 using eldaVex.Data;
-using eldaVex.Data.Common;
 using eldaVex.Data.Model;
 
 namespace eldaVex.Administraton
@@ -103,7 +102,7 @@ namespace eldaVex.Administraton
             if (nEditID > 0)
             {
                 // 设置属性
-                SettingProperty(dlg, nEditID);
+                dlg.EditID = nEditID;
             }
             // The copy ID is stored before ShowDialog because the Shown handler reads it when the
             // form first appears.
@@ -123,12 +122,12 @@ namespace eldaVex.Administraton
             string strImageFile = "";
 
             this.AllowDrop = true;
-            this.DragEnter += new DragEventHandler(dlgProductAdd_DragEnter);
-            this.DragDrop += new DragEventHandler(dlgProductAdd_DragDrop);
+            this.DragEnter += new DragEventHandler(picImage_DragEnter);
+            this.DragDrop += new DragEventHandler(picImage_DragDrop);
             // Stock is read-only here and cannot be changed from this dialog.
             speStock.Properties.ReadOnly = true;
-            colorGoods2.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(colorGoods2_ButtonPressed);
-            colorGoods.EditValueChanged += new EventHandler(colorGoods_EditValueChanged);
+            colorGoods2.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(OnColorButtonClick);
+            colorGoods.EditValueChanged += new EventHandler(OnColorChanged);
             // SucceedID is static and shared by all instances, so it is reset every time a dialog
             // is shown. Otherwise it would still hold the ID from an earlier save.
             SucceedID = 0;
@@ -141,12 +140,12 @@ namespace eldaVex.Administraton
             if (m_bIsEdit)
             { 
                 // 修改
-                m_CompareInfo = (ProductInfo)eldaVex.Data.GoodsAction.GetByID(m_nEditID);
+                m_CompareInfo = DataCRUD.GetProductInfo(m_nEditID);
                 // When the product being edited can no longer be found, the dialog closes before
                 // any field is filled.
                 if (m_CompareInfo == null)
                 {
-                    Temp.Utility.ShowMessageBox("");
+                    ZalneNex.PublicFunc.MsgError("");
                     this.Close();
                     return;
                 }
@@ -157,7 +156,7 @@ namespace eldaVex.Administraton
             if (m_nCopyID > 0)
             {
                 // 复制
-                info = (ProductInfo)eldaVex.Data.GoodsAction.GetByID(m_nCopyID);
+                info = DataCRUD.GetProductInfo(m_nCopyID);
             }
 
             if (info != null)
@@ -212,16 +211,16 @@ namespace eldaVex.Administraton
             }
 
             // When no product was loaded, the category and tax type start at 0.
-            xCICControlGood.SetSelected(nCategory);
+            xCICControlGood.SelectNode(nCategory);
             cboTaxType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            Temp.Utility.InitTaxType(cboTaxType, nTaxID, true);
+            ThisPublic.InitComboTaxes(cboTaxType, nTaxID, true);
 
             //设置帮助文件
             SetHelpFile();
-            // m_bSetParam is set only after every field has its value, so Param_Changed runs once
+            // m_bSetParam is set only after every field has its value, so cmbTax_SelectedIndexChanged runs once
             // here and not for each field as it is loaded.
             this.m_bSetParam = true;
-            Param_Changed(null, EventArgs.Empty);
+            cmbTax_SelectedIndexChanged(null, EventArgs.Empty);
         }
 
         /// <summary>
@@ -229,8 +228,8 @@ namespace eldaVex.Administraton
         /// </summary>
         private void SetHelpFile()
         {
-            Temp.Utility.SetHelpInfo(this, ZalneNex.Utility.HelpType.仓库增加);
-            Temp.Utility.SetHelpInfo(this.labelControl15, ZalneNex.Utility.HelpType.仓库增加);
+            ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.仓库增加);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(this.labelControl15, ZalneNex.Utility.HelpType.仓库增加);
         }
 
         #region ----------图标相关函数----------
@@ -248,14 +247,14 @@ namespace eldaVex.Administraton
             // also gives null, an empty string is returned and no file is written.
             if (oData == null)
             {
-                oData = eldaVex.Data.GoodsAction.GetImageData(nID);
+                oData = DataCRUD.GetProductImageData(nID);
             }
             if (oData == null)
             {
                 return strFileName;
             }
             // 将图片数据保存到本地
-            strFileName = Variable.ExecutePath + DateTime.Now.Ticks.ToString() + strFile;
+            strFileName = Path.GetTempPath() + DateTime.Now.Ticks.ToString() + strFile;
             fileStream = new FileStream(strFileName, FileMode.Create, FileAccess.Write);
             fileStream.Write(oData, 0, oData.Length);
             fileStream.Close();
@@ -316,10 +315,10 @@ namespace eldaVex.Administraton
             }
             oInfo = GetInfo();
             // AddOrEdit returns the record ID, and a value of zero or less means the save failed.
-            nID = eldaVex.Data.GoodsAction.AddOrEdit(oInfo);
+            nID = DataCRUD.SaveProductInfo(oInfo);
             if (nID <= 0)
             {
-                Variable.ShowErrorInfo("");
+                ZalneNex.PublicFunc.MsgError("");
                 return false;
             }
 
@@ -328,8 +327,8 @@ namespace eldaVex.Administraton
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             // Only Add and Edit set DialogResult to OK, so Show returns true only after AddOrEdit
             // has returned an ID above zero.
-            eldaVex.Common.Utility.AddLog(LogType.EditLocation, m_CompareInfo.Name + "->" + oInfo.Name);
-            Variable.MainForm.RefreshData(2);
+            DataCRUD.SaveLog(LogType.EditLocation, m_CompareInfo.Name + "->" + oInfo.Name);
+            dlg_trans_main.Instance.RefreshProducts(2);
             return true;
         }
         #endregion
@@ -350,10 +349,10 @@ namespace eldaVex.Administraton
                 return false;
             }
             oInfo = GetInfo();
-            nID = eldaVex.Data.GoodsAction.AddOrEdit(oInfo);
+            nID = DataCRUD.SaveProductInfo(oInfo);
             if (nID <= 0)
             {
-                Variable.ShowErrorInfo("");
+                ZalneNex.PublicFunc.MsgError("");
                 return false;
             }
 
@@ -361,8 +360,8 @@ namespace eldaVex.Administraton
             Application.DoEvents();
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
 
-            eldaVex.Common.Utility.AddLog(LogType.AddLocation, oInfo.Name);
-            Variable.MainForm.RefreshData(2);
+            DataCRUD.SaveLog(LogType.AddLocation, oInfo.Name);
+            dlg_trans_main.Instance.RefreshProducts(2);
 
             return true;
         }

@@ -237,7 +237,7 @@ namespace eldaVex.Data
             ZalneNex.Db.DbFunc.SqlParameterAdd("@ID", info.ID);
             ZalneNex.Db.DbFunc.SqlParameterAdd("@name", info.Name);
             ZalneNex.Db.DbFunc.SqlParameterAdd("@reference", info.Reference);
-            ZalneNex.Db.DbFunc.SqlParameterAdd("@mempo", info.Memo);
+            ZalneNex.Db.DbFunc.SqlParameterAdd("@Memo", info.Memo);
             ZalneNex.Db.DbFunc.SqlParameterAdd("@innercode", info.InnerCode);
             ZalneNex.Db.DbFunc.SqlParameterAdd("@barcode", info.Barcode);
             ZalneNex.Db.DbFunc.SqlParameterAdd("@categoryid", info.CategoryID);
@@ -299,7 +299,7 @@ namespace eldaVex.Data
             // and returns 0 otherwise.
             if (nID > 0)
             {
-                return nID;
+                return info.ID;
             }
             return 0;
         }

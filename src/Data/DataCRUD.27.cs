@@ -17,7 +17,7 @@ namespace eldaVex.Data
         /// <returns></returns>
         public static int SaveProductImageData(ProductInfo info)
         {
-            int n = 0;
+            int n = 1;
             string sql = "";
 
             List<SqlParameter> sqlParaList = null;
@@ -136,7 +136,7 @@ namespace eldaVex.Data
             info.Minimum = (decimal)DBA.GetDecimal(dr["Minimum"], 0);
             info.Maximum = (decimal)DBA.GetDecimal(dr["Maximum"], 0);
             info.VariablePrice = (int)DBA.GetInt32(dr["VariablePrice"], 0);
-            info.IncludeCagegory = (int)DBA.GetInt32(dr["IncludeCagegory"], 0);
+            info.IncludeCagegory = (int)DBA.GetInt32(dr["IncludeCategory"], 0);
             info.ServiceItem = (int)DBA.GetInt32(dr["ServiceItem"], 0);
             info.TextTipMessage = dr["TextTipMessage"] as string;
             info.OrderNo = (int)DBA.GetInt32(dr["OrderNo"], 0);

@@ -81,7 +81,7 @@ namespace eldaVex.Data
             nID = SaveCustomerImageData(info);
             if (nID > 0)
             {
-                return nID;
+                return info.ID;
             }
 
             return 0;
