@@ -306,7 +306,7 @@ namespace eldaVex.Data
             // and returns 0 otherwise.
             if (nID > 0)
             {
-                return nID;
+                return info.ID;
             }
             return 0;
         }
