@@ -176,5 +176,22 @@ namespace eldaVex.Tests
                 Assert.Empty(Shown(dlg, "gridData"));
             }
         }
+
+        [Fact]
+        public void ShiftSettlementListTotalsTheShifts()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            SysCfg.m_strCurrWarehouseName = "总店";
+            foreach (decimal m in new[] { 30m, 12m })
+                Assert.True(DataCRUD.SaveSettlement(new SettlementInfo { WarehouseID = 1, WarehouseName = "总店", FlowNo = "班" + m, Operator = DataUser.CurrentUser.Name,
+                    OperateDate = DateTime.Now.AddMinutes(-1), OnTime = DateTime.Now.AddHours(-8), OffTime = DateTime.Now, SaleReceivableMoney = m, SaleBillCount = 1 }) > 0);
+            using (dlgSettlementList dlg = Open(new dlgSettlementList()))
+            {
+                Assert.Equal(42m, Shown(dlg, "gridControl1").Sum(r => Convert.ToDecimal(r["SaleReceivableMoney"])));
+                Ctl<TextEdit>(dlg, "txtFilter").Text = "nothing";
+                Ctl<SimpleButton>(dlg, "btnFilter").PerformClick();
+                Assert.Empty(Shown(dlg, "gridControl1"));
+            }
+        }
     }
 }

@@ -183,16 +183,16 @@ namespace eldaVex.Report
 			this.cmbCashier.Text = eldaVex.Data.DataUser.CurrentUser.Name;
 			this.cmbCashier.Enabled = eldaVex.Data.DataUser.IsAdministrator;
 			bool canConfigureColumn = eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn);
-			ZalneNex.Utility.GridLayoutManager.Instance.InitGridLayout(this.bandedGridView1, this.mnuLineSettlement, this.Name, canConfigureColumn, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+			ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.bandedGridView1, this.mnuLineSettlement, this.Name, canConfigureColumn, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 			this.isLoaded = true;
 			RefreshTheData(null, System.EventArgs.Empty);
 		}
 		
 		private void InitHelp()
 		{
-			ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.交班统计);
-			ZalneNex.Utility.HelpManager.Instance.SetHelpClick(this.btnHelp, ZalneNex.Utility.HelpType.交班统计);
-			ZalneNex.Utility.HelpManager.Instance.SetHelpClick(this.toolConfigure, ZalneNex.Utility.HelpType.交班统计);
+			ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.交班统计);
+			ZalneNex.Utility.HelpManager.Instance.AddClick(this.btnHelp, ZalneNex.Utility.HelpType.交班统计);
+			ZalneNex.Utility.HelpManager.Instance.AddClick(this.toolConfigure, ZalneNex.Utility.HelpType.交班统计);
 			eldaVex.Data.ThisPublic.InitComboBox(this.cmbType);
 		}
 		
@@ -204,18 +204,18 @@ namespace eldaVex.Report
 			{
 				return;
 			}
-			string sql = string.Format("", new object[0]);
+			string sql = string.Format("SELECT *, ID AS i_ssno FROM TabSettlementInfo WHERE 1 = 1", new object[0]);
 			if (SysCfg.m_nCurrLocationID > 0)
 			{
 				string wareHouseName = SysCfg.m_strCurrWarehouseName == null ? null : SysCfg.m_strCurrWarehouseName.Replace("'", "''");
-				sql = sql + string.Format("", wareHouseName);
+				sql = sql + string.Format(" AND WarehouseName = '{0}'", wareHouseName);
 			}
 			if (this.cmbType.Text != "")
 			{
-				sql = sql + string.Format("", eldaVex.Data.ThisPublic.GetDateCondition(this.dedStartTime, this.dedEndTime));
+				sql = sql + string.Format(" AND OperateDate BETWEEN {0}", eldaVex.Data.ThisPublic.GetDateCondition(this.dedStartTime, this.dedEndTime));
 			}
-			sql = sql + "";
-			System.Data.DataTable table = eldaVex.Data.DbAccess.Instance.ExecuteDataTable(sql);
+			sql = sql + " ORDER BY OperateDate";
+			System.Data.DataTable table = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql);
 			this.gridControl1.DataSource = table;
 			Filter();
 		}
@@ -229,15 +229,15 @@ namespace eldaVex.Report
 			string filter = "";
 			if (this.cmbCashier.Text.Trim() != "")
 			{
-				filter = filter + string.Format("", this.cmbCashier.Text.Trim().Replace("'", "''"));
+				filter = filter + string.Format(" AND Operator = '{0}'", this.cmbCashier.Text.Trim().Replace("'", "''"));
 			}
 			if (this.txtFilter.Text.Trim() != "")
 			{
-				filter = filter + string.Format("", this.txtFilter.Text.Trim().Replace("'", "''"));
+				filter = filter + string.Format(" AND (FlowNo LIKE '%{0}%' OR Memo LIKE '%{0}%')", this.txtFilter.Text.Trim().Replace("'", "''"));
 			}
 			if (filter.Length > 0)
 			{
-				filter = filter.Remove(0, "".Length);
+				filter = filter.Remove(0, " AND ".Length);
 			}
 			try
 			{
@@ -245,7 +245,7 @@ namespace eldaVex.Report
 			}
 			catch (System.Exception ex)
 			{
-				ZalneNex.Utility.LogHelper.WriteLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { filter });
+				ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { filter });
 			}
 		}
 		
@@ -261,13 +261,13 @@ namespace eldaVex.Report
 			this.dedStartTime.EditValueChanged += new System.EventHandler(this.RefreshTheData);
 			this.dedEndTime.EditValueChanged += new System.EventHandler(this.RefreshTheData);
 			this.cmbType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-			this.cmbType.Properties.Items.Add("");
-			this.cmbType.Properties.Items.Add("");
-			this.cmbType.Properties.Items.Add("");
-			this.cmbType.Properties.Items.Add("");
-			this.cmbType.Properties.Items.Add("");
-			this.cmbType.Properties.Items.Add("");
-			this.cmbType.Properties.Items.Add("");
+			this.cmbType.Properties.Items.Add("Today");
+			this.cmbType.Properties.Items.Add("ThisWeek");
+			this.cmbType.Properties.Items.Add("ThisQuarter");
+			this.cmbType.Properties.Items.Add("LastSevenDays");
+			this.cmbType.Properties.Items.Add("Now");
+			this.cmbType.Properties.Items.Add("Last30Days");
+			this.cmbType.Properties.Items.Add("DateRange");
 			this.cmbType.SelectedIndexChanged += new System.EventHandler(this.cmbType_SelectedIndexChanged);
 			this.cmbType.SelectedIndex = 1;
 		}

@@ -23,60 +23,60 @@ namespace eldaVex.Report
     public partial class dlgSettlementList : XtraForm, IRefresh, IPrint, IExport
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DateCondition_EditValueChanged(object sender, EventArgs e)
+        private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The flag is cleared while the date editors are written and restored at the end, but
             // only if it was set on entry, so a caller that had already cleared it keeps it
             // cleared.
-            bool changedByCode = this.QkYCg1ktKF;
+            bool changedByCode = this.isLoaded;
             if (changedByCode)
-                this.QkYCg1ktKF = false;
-            switch (this.fkRCw2CY1b.Text)
+                this.isLoaded = false;
+            switch (this.cmbType.Text)
             {
                 case "Today":
                     DateTime now = DateTime.Now;
-                    this.L6gCu89tfG.EditValue = now;
-                    this.yctCoqwWb2.EditValue = now;
+                    this.dedEndTime.EditValue = now;
+                    this.dedStartTime.EditValue = now;
                     break;
                 case "ThisWeek":
-                    this.yctCoqwWb2.EditValue = DateTime.Now.AddDays(-30);
-                    this.L6gCu89tfG.EditValue = DateTime.Now;
+                    this.dedStartTime.EditValue = DateTime.Now.AddDays(-30);
+                    this.dedEndTime.EditValue = DateTime.Now;
                     break;
                 case "ThisQuarter":
-                    this.yctCoqwWb2.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01"));
+                    this.dedStartTime.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01"));
                     // The first of the month plus one month minus one day gives that month's last
                     // day, for example the 31st for a 31-day month.
-                    this.L6gCu89tfG.EditValue = ((DateTime)this.yctCoqwWb2.EditValue).AddMonths(1).AddDays(-1);
+                    this.dedEndTime.EditValue = ((DateTime)this.dedStartTime.EditValue).AddMonths(1).AddDays(-1);
                     break;
                 case "LastSevenDays":
-                    this.yctCoqwWb2.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-                    this.L6gCu89tfG.EditValue = ((DateTime)this.yctCoqwWb2.EditValue).AddMonths(1).AddDays(-1);
+                    this.dedStartTime.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+                    this.dedEndTime.EditValue = ((DateTime)this.dedStartTime.EditValue).AddMonths(1).AddDays(-1);
                     break;
                 case "Now":
                     DateTime today = DateTime.Now;
                     // Rounds the month down to the first month of its quarter: month 8 gives (8 -
                     // 1) / 3 * 3 + 1 = 7.
                     int quarter = (today.Month - 1) / 3 * 3 + 1;
-                    this.yctCoqwWb2.EditValue = new DateTime(today.Year, quarter, 1);
+                    this.dedStartTime.EditValue = new DateTime(today.Year, quarter, 1);
                     // Three months on from the quarter's first day, minus one day, is the
                     // quarter's last day.
-                    this.L6gCu89tfG.EditValue = ((DateTime)this.yctCoqwWb2.EditValue).AddMonths(3).AddDays(-1);
+                    this.dedEndTime.EditValue = ((DateTime)this.dedStartTime.EditValue).AddMonths(3).AddDays(-1);
                     break;
                 case "Last30Days":
-                    this.yctCoqwWb2.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+                    this.dedStartTime.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
                     // Going from January 1 to one year later minus a day ends on December 31 of
                     // the same year.
-                    this.L6gCu89tfG.EditValue = ((DateTime)this.yctCoqwWb2.EditValue).AddYears(1).AddDays(-1);
+                    this.dedEndTime.EditValue = ((DateTime)this.dedStartTime.EditValue).AddYears(1).AddDays(-1);
                     break;
                 case "DateRange":
                     break;
             }
             // The date editors can be changed by hand only for "DateRange". Every other choice
             // fills them in and locks them.
-            this.yctCoqwWb2.Enabled = this.fkRCw2CY1b.Text == "DateRange";
-            this.L6gCu89tfG.Enabled = this.fkRCw2CY1b.Text == "DateRange";
+            this.dedStartTime.Enabled = this.cmbType.Text == "DateRange";
+            this.dedEndTime.Enabled = this.cmbType.Text == "DateRange";
             if (changedByCode)
-                this.QkYCg1ktKF = true;
+                this.isLoaded = true;
             // The list is reloaded for every choice, including "DateRange", whose dates are left
             // as they were.
             this.RefreshTheData(null, EventArgs.Empty);
@@ -87,11 +87,11 @@ namespace eldaVex.Report
         {
             // The flag is off while both fields and the range choice are reset, then back on
             // before the single explicit refresh.
-            this.QkYCg1ktKF = false;
-            this.Tkb6M2vCcY.EditValue = "";
-            this.zwaC2ombPN.EditValue = "";
-            this.fkRCw2CY1b.Text = "DateRange";
-            this.QkYCg1ktKF = true;
+            this.isLoaded = false;
+            this.txtFilter.EditValue = "";
+            this.cmbCashier.EditValue = "";
+            this.cmbType.Text = "DateRange";
+            this.isLoaded = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -104,7 +104,7 @@ namespace eldaVex.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ViewLog_Click(object sender, EventArgs e)
         {
-            SettlementHelper.ShowLog(PosContext.Current);
+            Basic.dlgSettlement.Show(0);
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -118,75 +118,83 @@ namespace eldaVex.Report
         private void PrintSettlement()
         {
             // There is nothing to print when no row has focus.
-            DataRow row = this.PGTCYbQjeW.GetFocusedDataRow();
+            DataRow row = this.bandedGridView1.GetFocusedDataRow();
             if (row == null)
                 return;
             // The cast assumes the i_ssno column holds an int and throws on any other type or a
             // DBNull.
             int ssno = (int)row["i_ssno"];
-            ReportHelper.PrintSettlement(ssno);
+            eldaVex.POS.Print.PrinterHandler.DoPrintSettlement(ssno);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowDetail_Click(object sender, EventArgs e)
         {
-            SettlementHelper.ShowDetail(PosContext.Current);
+            this.ShowSettlementDetail();
+        }
+
+        private void ShowSettlementDetail()
+        {
+            DataRow row = this.bandedGridView1.GetFocusedDataRow();
+            if (row == null)
+                return;
+            Basic.dlgSettlement.Show((int)row["i_ssno"]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DeleteSettlmentInfo_Click(object e, EventArgs f)
         {
             // This check also makes sure that dataRowIndex[0] exists further down.
-            if (this.PGTCYbQjeW.SelectedRowsCount == 0)
+            if (this.bandedGridView1.SelectedRowsCount == 0)
             {
-                MsgHelper.ShowWarning("XtraForm1.DataNotFound");
+                ZalneNex.Dev.PublicFunc.MsgError("XtraForm1.DataNotFound");
                 return;
             }
-            if (!SettlementHelper.CanDelete(PosContext.Current))
+            if (!DataUser.HasPower(PowerType.System_CasherDelete))
                 return;
-            if (!MsgHelper.Confirm("SettlementList.DelConfirm"))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion("SettlementList.DelConfirm"))
                 return;
             // Row handles are turned into settlement numbers before the reload, because the reload
             // replaces the rows the handles point to.
-            int[] dataRowIndex = this.PGTCYbQjeW.GetSelectedRows();
+            int[] dataRowIndex = this.bandedGridView1.GetSelectedRows();
             List<int> intSSNOList = new List<int>();
             for (int i = 0; i < dataRowIndex.Length; i++)
             {
-                DataRow current = this.PGTCYbQjeW.GetDataRow(dataRowIndex[i]);
+                DataRow current = this.bandedGridView1.GetDataRow(dataRowIndex[i]);
                 intSSNOList.Add((int)current["i_ssno"]);
             }
             // The delete for all selected numbers runs in one transaction, so either every row is
             // removed or none is.
-            DbHelper.BeginTransaction(PosContext.Database);
+            DbHelper.Db.BeginTransaction();
             if (DataCRUD.DeleteSettlementInfo(intSSNOList.ToArray()))
             {
-                DbHelper.Commit(PosContext.Database);
+                DbHelper.Db.Commit();
                 // The first selected handle and the focused handle are read before Reload. After
                 // it, the same handles are used to select that range again in the new data.
                 int firstRow = dataRowIndex[0];
-                int focusedRow = this.PGTCYbQjeW.FocusedRowHandle;
-                SettlementHelper.Reload(PosContext.Current);
-                this.PGTCYbQjeW.SelectRange(firstRow, focusedRow);
-                MsgHelper.ShowInfo("SettlementList.DelSuccess");
+                int focusedRow = this.bandedGridView1.FocusedRowHandle;
+                this.RefreshTheData(null, EventArgs.Empty);
+                this.bandedGridView1.SelectRange(firstRow, focusedRow);
+                ZalneNex.Dev.PublicFunc.MsgSuccess("SettlementList.DelSuccess");
             }
             else
             {
                 // A failed delete is rolled back, and the grid is left exactly as it was.
-                DbHelper.Rollback(PosContext.Database);
-                MsgHelper.ShowWarning("SettlementList.DelFail");
+                DbHelper.Db.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError("SettlementList.DelFail");
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Print(bool bPreview)
         {
-            GridHelper.Print(this.eL1C3eZMNg, this.Text);
+            ThisPublic.Print(this.gridControl1, this.Text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Export()
         {
-            GridHelper.Export(this.eL1C3eZMNg, this.Text);
+            ThisPublic.Export(this.gridControl1, this.Text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -207,8 +215,8 @@ namespace eldaVex.Report
             // Each call adds another handler, so calling this more than once makes each menu item
             // fire more than once.
             this.gBu6jGLrV0.Click += new EventHandler(this.Customize_Click);
-            this.u1ICiwSlki.Click += new EventHandler(this.Export_Click);
-            this.ypEC9TIP9i.Click += new EventHandler(this.Print_Click);
+            this.toolExport.Click += new EventHandler(this.Export_Click);
+            this.toolPrint.Click += new EventHandler(this.Print_Click);
             this.k3WCxoJOh6.Click += new EventHandler(this.PrintSettlement_Click);
             this.KkLCBSlc3N.Click += new EventHandler(this.ViewLog_Click);
             this.OyrCreef7Q.Click += new EventHandler(this.ShowDetail_Click);
@@ -218,7 +226,7 @@ namespace eldaVex.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Customize_Click(object e, EventArgs f)
         {
-            this.PGTCYbQjeW.ColumnsCustomization();
+            this.bandedGridView1.ShowCustomization();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -226,9 +234,9 @@ namespace eldaVex.Report
         {
             // This follows the designer dispose pattern: managed members are released only when
             // disposing is true, and then the base class runs.
-            if (disposing && (this.aBvCUIDa73 != null))
+            if (disposing && (this.components != null))
             {
-                this.aBvCUIDa73.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
