@@ -9,12 +9,17 @@ using ZalneNex;
 using ZalneNex.Dev;
 using eldaVex.Properties;
 using ZalneNex.Utility;
+using PublicFunc = ZalneNex.PublicFunc;
 
 namespace eldaVex.SysManage.User {
    
    public class dlgUser : dlgBaseAddEdit {
       
       public static UserInfo m_editInfo;
+      
+      public dlgUser() {
+         InitializeComponent();
+      }
       
       public static DialogResult Show(long nEditID) {
          dlgUser dlg = new dlgUser();
@@ -27,7 +32,7 @@ namespace eldaVex.SysManage.User {
       private void dlgUser_Load(object sender, EventArgs e) {
          DataTable dt = DataCRUD.GetUserType();
          foreach (DataRow dr in dt.Rows) {
-            cbType.Properties.Items.Add(dr["Name"] as string);
+            cbType.Properties.Items.Add(dr["Type"] as string);
          }
          
          if (m_bIsEdit) {
