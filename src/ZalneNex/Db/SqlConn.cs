@@ -72,16 +72,19 @@ namespace ZalneNex.Db
         public bool InitDb(string strServer, string strDb, string strUser, string strPswd, bool bTrusted)
         {
             CloseDb();
+            SqlConnection conn = null;
             try
             {
-                // The connection is kept even when it fails to open, so callers can still report
-                // its DataSource and Database.
-                m_Conn = new SqlConnection(GetConnString(strServer, strDb, strUser, strPswd, bTrusted));
-                m_Conn.Open();
+                conn = new SqlConnection(GetConnString(strServer, strDb, strUser, strPswd, bTrusted));
+                conn.Open();
+                m_Conn = conn;
                 return true;
             }
             catch (Exception ex)
             {
+                // A connection that failed to open is kept (closed), so callers can still report
+                // its DataSource and Database.
+                m_Conn = conn;
                 PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), strServer, strDb);
                 return false;
             }
