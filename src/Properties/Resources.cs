@@ -28,6 +28,9 @@ namespace eldaVex.Properties
         }
 
         public static Bitmap About { get { return Blank(); } }
+        public static Bitmap 交班结算 { get { return Blank(); } }
+        public static Bitmap 库存盘点 { get { return Blank(); } }
+        public static Bitmap 商品积分设置 { get { return Blank(); } }
         public static Bitmap Alarm { get { return Blank(); } }
         public static Bitmap ArrowLeft { get { return Blank(); } }
         public static Bitmap ArrowRight { get { return Blank(); } }
