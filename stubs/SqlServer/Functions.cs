@@ -29,6 +29,9 @@ namespace SqlServerStandIn
         public static void Register()
         {
             All["tsql_len"] = a => (long)a[0].ToString().TrimEnd(' ').Length;
+            // the one login may use every database there is; NULL for a name that is none
+            All["tsql_has_dbaccess"] = a => a[0].ToString().Equals("master", StringComparison.OrdinalIgnoreCase)
+                || System.IO.Directory.GetFiles(Program.DataDir, "*.db").Any(f => string.Equals(System.IO.Path.GetFileNameWithoutExtension(f), a[0].ToString(), StringComparison.OrdinalIgnoreCase)) ? (object)1L : null;
             All["tsql_charindex"] = a =>
             {
                 var start = a.Length > 2 ? Math.Max(0, Convert.ToInt32(a[2]) - 1) : 0;

@@ -184,7 +184,7 @@ namespace SqlServerStandIn
             { "year", "tsql_year" }, { "month", "tsql_month" }, { "day", "tsql_day" }, { "replicate", "tsql_replicate" }, { "space", "tsql_space" },
             { "ceiling", "tsql_ceiling" }, { "floor", "tsql_floor" }, { "power", "tsql_power" }, { "isnumeric", "tsql_isnumeric" }, { "count_big", "count" },
             { "str", "tsql_str" }, { "scope_identity", "last_insert_rowid" }, { "datepart", "tsql_datepart" }, { "dateadd", "tsql_dateadd" },
-            { "datediff", "tsql_datediff" }, { "datename", "tsql_datename" }, { "stuff", "tsql_stuff" }, { "patindex", "tsql_patindex" } };
+            { "datediff", "tsql_datediff" }, { "datename", "tsql_datename" }, { "stuff", "tsql_stuff" }, { "patindex", "tsql_patindex" }, { "has_dbaccess", "tsql_has_dbaccess" } };
 
         static readonly HashSet<string> StringFns = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
             "substring", "left", "right", "ltrim", "rtrim", "upper", "lower", "replace", "replicate", "space", "str", "db_name", "datename", "stuff", "char", "nchar" };
