@@ -16,68 +16,13 @@ namespace eldaVex.Tests
     /// The program's start: splash with the database connection, connection wizard, login.
     /// Each test drives the modal dialogs the way a user would, from a timer on the UI thread.
     /// </summary>
-    public class StartTests : IClassFixture<SqlServerFixture>
+    public partial class StartTests
     {
-        private readonly SqlServerFixture m_server;
-
-        public StartTests(SqlServerFixture server) { m_server = server; }
-
-        private static T Field<T>(object o, string strName)
-        {
-            return (T)o.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        // Runs step on each tick of a timer until it returns true (or the time runs out).
-        private static void Drive(Func<bool> step)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            DateTime until = DateTime.Now.AddSeconds(60);
-            timer.Tick += delegate
-            {
-                if (step() || DateTime.Now > until)
-                    timer.Stop();
-            };
-            timer.Start();
-        }
-
         // A start in this process opens a new login with a new splash (the splash is kept once per process).
         private static dlg_trans_login NewLogin()
         {
             typeof(SplashDlg).GetField("splashDlg", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             return new dlg_trans_login();
-        }
-
-        // The connection wizard, as a user fills it in: a SQL login for 127.0.0.1 with a port, then the shop database.
-        private void SaveSqlLogin()
-        {
-            SqlConn shop = new SqlConn();
-            Assert.True(shop.InitDb("127.0.0.1," + m_server.Port, "MSCF", SqlServerFixture.User, SqlServerFixture.Password, false));
-            shop.CloseDb();
-
-            using (dlgConfigDatabase wizard = new dlgConfigDatabase())
-            {
-                DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");
-                Button next = Field<Button>(pages, "m_next");
-                Drive(delegate
-                {
-                    string strPage = pages.SelectedPage.Name;
-                    if (strPage == "pageServer")
-                    {
-                        Field<CheckEdit>(wizard, "chkRemote").Checked = true;
-                        Field<TextEdit>(wizard, "txtServer").Text = "127.0.0.1";
-                        Field<CalcEdit>(wizard, "calcPort").Value = m_server.Port;
-                        Field<TextEdit>(wizard, "txtUser").Text = SqlServerFixture.User;
-                        Field<TextEdit>(wizard, "txtPassword").Text = SqlServerFixture.Password;
-                    }
-                    else if (strPage == "pageDatabase")
-                    {
-                        Field<ComboBoxEdit>(wizard, "cboDatabase").SelectedItem = "MSCF";
-                    }
-                    next.PerformClick();
-                    return !wizard.Visible;
-                });
-                Assert.Equal(DialogResult.OK, wizard.ShowDialog());
-            }
         }
 
         [Fact]
@@ -103,22 +48,6 @@ namespace eldaVex.Tests
             Assert.Equal(DialogResult.Cancel, login.ShowDialog());
             Assert.True(bErrorShown);
             Assert.False(DataMgrSql.Instance.IsOpened);
-        }
-
-        [Fact]
-        public void WizardSavesASqlLoginFor127001WithPort()
-        {
-            File.Delete(ZalneNex.Utility.Ini.IniAppPath() + "Config.ini");
-            SaveSqlLogin();
-
-            SysCfg.m_SQLInstance = "";
-            SysCfg.LoadConfig();
-            Assert.Equal(1, SysCfg.m_SQLConnType);
-            Assert.Equal("127.0.0.1", SysCfg.m_SQLInstance);
-            Assert.Equal(m_server.Port, SysCfg.m_SQLPort);
-            Assert.Equal("MSCF", SysCfg.m_SQLDbName);
-            Assert.Equal(SqlServerFixture.User, SysCfg.m_SQLUser);
-            Assert.Equal(SqlServerFixture.Password, SysCfg.m_SQLPswd);
         }
 
         [Fact]
