@@ -86,12 +86,14 @@ namespace eldaVex.Tests
             d.Columns.Add("Money", typeof(decimal));
             d.Rows.Add(d.NewRow());
             d.Rows[0]["GoodsID"] = g.GoodsID; d.Rows[0]["Count"] = 4m; d.Rows[0]["Price"] = 2m; d.Rows[0]["Money"] = 800m;
+            int nMember = DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "M002", Name = "王" });
             PosInfo p = new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1,
-                RetailCount = 4, RetailMoney = 8, Receivables = 8, DataPosDetail = d, TermNo = "T1", Guide = "", Memo = "" };
+                RetailCount = 4, RetailMoney = 8, Receivables = 8, DataPosDetail = d, TermNo = "T1", Guide = "", Memo = "", MemberID = nMember, Point = 8 };
             int nID = DataCRUD.SavePosInfo(p);
             Assert.True(nID > 0);
             Assert.Equal(p.FlowNo, DataCRUD.GetPosInfo(nID).FlowNo);
             Assert.Equal(6m, Stock(g.GoodsID, 1));
+            Assert.Equal(8m, DataCRUD.GetMemberInfo(nMember).Point);
         }
 
         [Fact]
@@ -122,6 +124,81 @@ namespace eldaVex.Tests
             int nID = DataCRUD.SaveSettlement(s);
             Assert.True(nID > 0);
             Assert.Equal(120m, DataCRUD.GetSettlementInfo(nID).SaleCash);
+        }
+        [Fact]
+        public void TillFindsGoodsByPartOfTheName()
+        {
+            DataCRUD.SaveGoodsIn(new GoodsInfo { GoodsNo = "F1", Barcode = "6900003", Name = "绿茶饮料", WarehouseID = 1, GoodsInCount = 1, GoodsPrice = 1, GoodsInMoney = 1 });
+            Assert.Equal("F1", DataCRUD.GetGoodsInfo(1, (int)DataQuery.QueryType.Fuzzy, "茶饮").GoodsNo);
+            Assert.Null(DataCRUD.GetGoodsInfo(2, (int)DataQuery.QueryType.Fuzzy, "茶饮"));
+        }
+
+        [Fact]
+        public void MovementReadsBackWhatWasWritten()
+        {
+            int nID = (int)DataMgrSql.Instance.ExecuteScale("insert into Movement(Ticket,Operator,Count,Total,LocationID1,LocationID2,Memo) values(7,'admin',3,12.5,1,2,'') select cast(scope_identity() as int)");
+            MovementInfo m = DataCRUD.GetMovementInfo(nID);
+            Assert.Equal(2, m.LocationID2);
+            Assert.Equal(12.5m, m.Total);
+            Assert.Equal("admin", m.Operator);
+        }
+
+        [Fact]
+        public void ExportedSalesAreTaggedInTheSessionTransaction()
+        {
+            // as the sale lists do: the tag is saved inside XpoDefault.Session's transaction on the program's connection
+            int nID = (int)DataMgrSql.Instance.ExecuteScale("insert into DataPosInfo(FlowNo,WarehouseID) values('T1',1) select cast(scope_identity() as int)");
+            DevExpress.Xpo.XpoDefault.Session.BeginTransaction();
+            Assert.True(DataCRUD.SaveRecordTag(nID.ToString()));
+            DevExpress.Xpo.XpoDefault.Session.RollbackTransaction();
+            Assert.Equal(0, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select Tag from DataPosInfo where ID=" + nID)));
+            DevExpress.Xpo.XpoDefault.Session.BeginTransaction();
+            Assert.True(DataCRUD.SaveRecordTag(nID.ToString()));
+            DevExpress.Xpo.XpoDefault.Session.CommitTransaction();
+            Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select Tag from DataPosInfo where ID=" + nID)));
+        }
+
+        [Fact]
+        public void SalePaymentsChanged()
+        {
+            DataMgrSql.Instance.ExecuteNonQuery("insert into tSalePay(SaleID,PayType,Amount,Given,Change,Memo) values(5,1,10,20,10,'')");
+            DataTable pays = DataCRUD.GetSalePays(5);
+            pays.Rows[0]["Amount"] = 8m;
+            Assert.True(DataCRUD.ChangeSalePays(pays, 5));
+            Assert.Equal(8m, (decimal)DataCRUD.GetSalePays(5).Rows.Cast<DataRow>().Single()["Amount"]);
+        }
+        [Fact]
+        public void RegisterSaleSavedReadsBack()
+        {
+            DataTable lines = new DataTable(), pays = new DataTable();
+            foreach (string c in new[] { "Quantity", "Price", "Discount", "SubTotal", "TaxRate", "TaxAmount", "Cost" }) lines.Columns.Add(c, typeof(decimal));
+            foreach (string c in new[] { "ID", "GoodsName", "Unit", "TaxType" }) lines.Columns.Add(c);
+            foreach (string c in new[] { "Amount", "Given", "Change" }) pays.Columns.Add(c, typeof(decimal));
+            pays.Columns.Add("PayType"); pays.Columns.Add("Memo");
+            pays.Rows.Add(15m, 20m, 5m, 1, "");
+            SaleInfo s = new SaleInfo { Operator = "admin", LocationID = 1, Total = 15, ProductDetail = lines, PayDetail = pays };
+            int nID = DataCRUD.SaveSaleInfo(s);
+            Assert.True(nID > 0);
+            Assert.Equal(15m, DataCRUD.GetSaleInfo(nID).Total);
+        }
+
+        [Fact]
+        public void CategoryAndProductSavedReadBack()
+        {
+            int nCat = DataCRUD.SaveCategory(new CategoryInfo { Name = "饮料", ParentName = "", FullName = "饮料" });
+            Assert.Equal("饮料", DataCRUD.GetCategoryInfo(nCat).Name);
+            ProductInfo p = new ProductInfo { Name = "可乐", Barcode = "6900009", Memo = "冰", CategoryID = nCat, SellPrice = 3, IncludeCagegory = 1, ImageModified = true };
+            Assert.True(DataCRUD.SaveProductInfo(p) > 0);
+            ProductInfo r = DataCRUD.GetProductInfo(p.ID);
+            Assert.Equal("冰", r.Memo);
+            Assert.Equal(1, r.IncludeCagegory);
+        }
+        [Fact]
+        public void GoodsTypeSavedAndNamed()
+        {
+            int nID = DataCRUD.SaveGoodsType(new GoodsTypeInfo { Name = "日用", JP = "ry", FullName = "日用" });
+            Assert.True(nID > 0);
+            Assert.Equal("日用", DataCRUD.GetGoodsTypeName(nID));
         }
     }
 }

@@ -30,6 +30,8 @@ namespace NetConnect.Net
 
         public delegate void ConnectServerEventDelegate(ConnectEventType cetType, params object[] args);
 
+        public bool IsConnected { get { return m_tcpClient.Connected; } }
+
         #region 函数
         /// <summary>
         /// All three worker threads start at construction and run until Exit, whether or not Start
@@ -337,13 +339,13 @@ namespace NetConnect.Net
                             // rather than an exception.
                             int.TryParse(frame.m_strData, out nCode);
                             if (m_ConnectEventHandler != null)
-                                m_ConnectEventHandler(ConnectEventType.cetConnectCode, nCode);
+                                m_ConnectEventHandler(ConnectEventType.cetConnectLimit, nCode);
                             break;
                         case CmdType.ctConnectString:
                             ZalneNex.PublicFunc.ShowLog(System.Reflection.MethodBase.GetCurrentMethod(), "ReceiveThread",
                                 "ctConnectString####" + frame.m_strData);
                             if (m_ConnectEventHandler != null)
-                                m_ConnectEventHandler(ConnectEventType.cetConnectString, frame.m_strData);
+                                m_ConnectEventHandler(ConnectEventType.cetConnectDbString, frame.m_strData);
                             break;
                         case CmdType.ctConnectClose:
                             ZalneNex.PublicFunc.ShowLog(System.Reflection.MethodBase.GetCurrentMethod(), "ctConnectClose####");
@@ -366,7 +368,7 @@ namespace NetConnect.Net
                             // passing null is accepted.
                             SendFrame(null, CmdType.ctConnectIP, m_tcpInfo.m_strIP);
                             if (m_ConnectEventHandler != null)
-                                m_ConnectEventHandler(ConnectEventType.cetConnectString, frame.m_strData);
+                                m_ConnectEventHandler(ConnectEventType.cetConnectDbString, frame.m_strData);
                             break;
                         case CmdType.ctHeartbeat:
                             ///仅仅更新心跳包即可

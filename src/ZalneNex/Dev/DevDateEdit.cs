@@ -82,10 +82,26 @@ namespace ZalneNex.Dev
             edit.DateTime = dtValue;
         }
 
+        /// <summary>日期框只显示和输入到日，值为今天</summary>
+        public static void InitAutoSelectDay(DateEdit edit)
+        {
+            edit.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            edit.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            edit.Properties.EditFormat.FormatType = FormatType.DateTime;
+            edit.Properties.EditFormat.FormatString = "yyyy-MM-dd";
+            edit.DateTime = DateTime.Today;
+        }
+
         /// <summary>日期框显示和输入到秒，值为现在</summary>
         public static void InitDateTime(DateEdit edit)
         {
             InitDateTime(edit, DateTime.Now);
+        }
+
+        /// <summary>SQL 的 BETWEEN 两端，只到日："'起' AND '止'"</summary>
+        public static string FormatBetweenDate(DateTime dtFrom, DateTime dtTo)
+        {
+            return string.Format("'{0:yyyy-MM-dd}' AND '{1:yyyy-MM-dd}'", dtFrom, dtTo);
         }
 
         /// <summary>SQL 的 BETWEEN 两端："'起' AND '止'"</summary>
