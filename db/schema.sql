@@ -626,6 +626,16 @@ CREATE TABLE TSYS_CHILD (
 )
 GO
 
+-- Name-only lists the main window's dictionary settings edit (DataSets over DataCRUD's BasicTempData)
+CREATE TABLE 品牌 (ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL)
+GO
+CREATE TABLE 单位 (ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL)
+GO
+CREATE TABLE 规格 (ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL)
+GO
+CREATE TABLE 导购员 (ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL)
+GO
+
 -- First start: one location, the administrator (ID 1, password "admin" as MD5Hashing.HashString gives it), counters, database version
 INSERT INTO Location (Name, Name_Site2, Country, Memo) VALUES (N'总店', N'', N'', N'')
 GO
