@@ -642,3 +642,22 @@ INSERT INTO GLOBAL_ID (TABLE_NAME, NEXT_GEN_NUM) VALUES (N'MEMBER_DISCOUNT', 1)
 GO
 INSERT INTO GLOBAL_ID (TABLE_NAME, NEXT_GEN_NUM) VALUES (N'MEMBER_DISCOUNT_GROUP', 1)
 GO
+-- Goods sales statistics (商品销售统计): the day's sold goods and the goods items the statistics procedure groups by
+CREATE VIEW PosStatDayGoods AS SELECT h.OperateDate AS StatDate, h.WarehouseID AS LocationID, d.GoodsID,
+ CASE WHEN h.Type = 1 THEN 0 ELSE d.Count END AS SaleCount, CASE WHEN h.Type = 1 THEN d.Count ELSE 0 END AS ReturnCount, d.Count, d.Money
+ FROM DataPosDetail d JOIN DataPosInfo h ON h.ID = d.BillID
+GO
+CREATE VIEW GoodsItem AS SELECT GoodsID AS ID, GoodsNo AS Code, Barcode AS ItemCode, Name AS ItemName, Spec AS Design, Brand FROM hdGoods
+GO
+-- @Expand: the form's " And ..." conditions; @Top: 'DispFieldA' groups by the design (field A) alone, ' top 100 ' keeps the first hundred
+CREATE PROCEDURE DMANA_S_GetDayItemAmount @LocationID int, @Expand nvarchar(4000), @Top nvarchar(100) AS
+ DECLARE @fields nvarchar(200)
+ DECLARE @sql nvarchar(4000)
+ SET @fields = 'GoodsItem.Design, GoodsItem.Brand, GoodsItem.Code, GoodsItem.ItemName'
+ IF @Top LIKE 'DispFieldA%' SET @fields = 'GoodsItem.Design'
+ SET @sql = 'SELECT ' + CASE WHEN @Top LIKE '%top 100%' THEN 'TOP 100 ' ELSE '' END + @fields
+  + ', SUM(PosStatDayGoods.SaleCount) AS SaleCount, SUM(PosStatDayGoods.ReturnCount) AS ReturnCount, SUM(PosStatDayGoods.Count) AS Count, SUM(PosStatDayGoods.Money) AS Money'
+  + ' FROM PosStatDayGoods JOIN GoodsItem ON GoodsItem.ID = PosStatDayGoods.GoodsID WHERE 1 = 1' + @Expand
+  + ' GROUP BY ' + @fields + ' ORDER BY SUM(PosStatDayGoods.Count) DESC'
+ EXEC sp_executesql @sql
+GO

@@ -193,5 +193,21 @@ namespace eldaVex.Tests
                 Assert.Empty(Shown(dlg, "gridControl1"));
             }
         }
+
+        [Fact]
+        public void GoodsSalesStatisticsTotalsEachGoods()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            GoodsInfo a = GoodsIn("灯", 10, DateTime.Today.AddDays(90)), b = GoodsIn("扇", 10, DateTime.Today.AddDays(90));
+            Sale("", Tuple.Create(a, 2m, 3m), Tuple.Create(b, 1m, 5m));
+            Sale("", Tuple.Create(a, 4m, 3m));
+            using (dlgPosAnalyse_Goods dlg = Open(new dlgPosAnalyse_Goods()))
+            {
+                DataRow r = Shown(dlg, "w4eFRMbKdH").Single(x => (string)x["ItemName"] == "灯");
+                Assert.Equal(new[] { 6m, 18m }, new[] { Convert.ToDecimal(r["SaleCount"]), Convert.ToDecimal(r["Money"]) });
+                Ctl<TextEdit>(dlg, "tiXF4s4jib").Text = "nothing";
+                Assert.Empty(Shown(dlg, "w4eFRMbKdH"));
+            }
+        }
     }
 }

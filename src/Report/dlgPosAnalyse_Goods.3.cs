@@ -25,25 +25,24 @@ namespace eldaVex.Report
         void dlgPosAnalyse_Goods_Load(object sender, EventArgs e)
         {
             ThisPublic.InitGridPower_Count(new GridColumn[] { this.VkgF2VG4bC });
-            CommUI.ChkCompareCondition(aSZy6rSwwm, "GoodsItem.ItemCode");
             InitPopMenu();
             initCmd();
             // VkgF2VG4bC is passed twice here and also in the call above.
             ThisPublic.InitGridPower_Count(new GridColumn[] { this.VkgF2VG4bC, this.vj8yPV6vt4, this.VkgF2VG4bC, this.ULqFmBJVuo });
-            CreateGridViewPopMenu.CreateGridViewPopup(DataInfo.DBType, xXqFnCNey4, tcKFymgNsW, this, ThisPublic.GetPower(PowerType.Others_ConfigureColumn), ThisPublic.GetPower(PowerType.Others_ConfigureColumn));
-            USeyIr6K8s = true;
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(xXqFnCNey4, tcKFymgNsW, this.Name, ThisPublic.GetPower(PowerType.Others_ConfigureColumn), ThisPublic.GetPower(PowerType.Others_ConfigureColumn));
+            isLoaded = true;
             // Called once by hand so the first load applies the current filter text.
-            txtCode_TextChanged(null, EventArgs.Empty);
+            textChange(null, EventArgs.Empty);
         }
 
         #region ICommandBase 成员
         void initCmd()
         {
-            UseHelp.UseHelpFun(SysCfg.GetPosGridMenuItems(), this, ZalneNex.Utility.HelpType.商品销售统计);
-            UseHelp.UseHelpFun(SysCfg.GetPosGridMenuItems(), S92FiAsjRB, ZalneNex.Utility.HelpType.商品销售统计);
-            UseHelp.UseHelpFun(SysCfg.GetPosGridMenuItems(), siCFzZFKw6, ZalneNex.Utility.HelpType.商品销售统计);
+            HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.商品销售统计);
+            HelpManager.Instance.AddClick(S92FiAsjRB, ZalneNex.Utility.HelpType.商品销售统计);
+            HelpManager.Instance.AddClick(siCFzZFKw6, ZalneNex.Utility.HelpType.商品销售统计);
 
-            HintToolbar(xTuFfbAMve);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(xTuFfbAMve);
 
         }
 
@@ -51,9 +50,9 @@ namespace eldaVex.Report
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            // The query runs only once USeyIr6K8s is set in Load, so the date edits and the preset
+            // The query runs only once isLoaded is set in Load, so the date edits and the preset
             // index set in InitDateRange do not query before the form is ready.
-            if (USeyIr6K8s == true)
+            if (isLoaded == true)
             {
                 string sSQLProc = "";
                 string sExpand = "";
@@ -61,15 +60,15 @@ namespace eldaVex.Report
                 #region Name和Code赋值
                 // The "All" preset leaves the date range out of the filter entirely.
                 if (xTuFfbAMve.Text != "All")
-                    sExpand = " And PosStatDayGoods.StatDate >= " + DataInfo.GetDBValueString(LKnFaGiECG.DateTime.Date) + " And PosStatDayGoods.StatDate <= " + DataInfo.GetDBValueString(t9jF8rrxLJ.DateTime.Date.AddDays(1));
+                    sExpand = " And PosStatDayGoods.StatDate >= " + SQLiteHelpers.GetQuoteStr(LKnFaGiECG.DateTime.Date.ToString("yyyy-MM-dd")) + " And PosStatDayGoods.StatDate <= " + SQLiteHelpers.GetQuoteStr(t9jF8rrxLJ.DateTime.Date.AddDays(1).ToString("yyyy-MM-dd"));
                 if (qDByA3XBI7.Checked && aSZy6rSwwm.Text.Trim() != "")
-                    sExpand += " And GoodsItem.Design Like " + DataInfo.FilterStr(aSZy6rSwwm.Text.Trim());
+                    sExpand += " And GoodsItem.Design Like " + SQLiteHelpers.GetQuoteStr("%" + aSZy6rSwwm.Text.Trim() + "%");
                 if (L2QydPwarr.Checked && MBYykBPIvr.Text.Trim() != "")
-                    sExpand += " And GoodsItem.Brand Like " + DataInfo.FilterStr(MBYykBPIvr.Text.Trim());
+                    sExpand += " And GoodsItem.Brand Like " + SQLiteHelpers.GetQuoteStr("%" + MBYykBPIvr.Text.Trim() + "%");
                 if (tiXF4s4jib.EditValue != null && tiXF4s4jib.Text.Trim() != "")
-                    sExpand += " And GoodsItem.ItemName Like " + DataInfo.FilterStr(tiXF4s4jib.Text.Trim());
+                    sExpand += " And GoodsItem.ItemName Like " + SQLiteHelpers.GetQuoteStr("%" + tiXF4s4jib.Text.Trim() + "%");
                 if (tZ8FlDfiV0.EditValue != null && tZ8FlDfiV0.Text.Trim() != "")
-                    sExpand += " and GoodsItem.Code Like " + DataInfo.FilterStr(tZ8FlDfiV0.Text.Trim());
+                    sExpand += " and GoodsItem.Code Like " + SQLiteHelpers.GetQuoteStr("%" + tZ8FlDfiV0.Text.Trim() + "%");
                 #endregion
 
                 #region Price和sTop赋值
@@ -92,12 +91,12 @@ namespace eldaVex.Report
                 // " top 100 " is appended only when sPrice is not empty, so with LGEyvGpbbD
                 // checked and no field name the third argument is still empty.
                 if (LGEyvGpbbD.Checked)
-                    sSQLProc = "DMANA_S_GetDayItemAmount " + sLocation + "," + DataInfo.GetDBValueString(sExpand) + "," + DataInfo.GetDBValueString(sPrice != "" ? sPrice + " top 100 " : "");
+                    sSQLProc = "DMANA_S_GetDayItemAmount " + sLocation + "," + SQLiteHelpers.GetQuoteStr(sExpand) + "," + SQLiteHelpers.GetQuoteStr(sPrice != "" ? sPrice + " top 100 " : "");
                 else
-                    sSQLProc = "DMANA_S_GetDayItemAmount " + sLocation + "," + DataInfo.GetDBValueString(sExpand) + "," + DataInfo.GetDBValueString(sPrice != "" ? sPrice : "");
+                    sSQLProc = "DMANA_S_GetDayItemAmount " + sLocation + "," + SQLiteHelpers.GetQuoteStr(sExpand) + "," + SQLiteHelpers.GetQuoteStr(sPrice != "" ? sPrice : "");
 
                 // Only the first table of the result set is bound to the grid.
-                w4eFRMbKdH.DataSource = DataInfo.m_DBA.GetDataSet(sSQLProc).Tables[0];
+                w4eFRMbKdH.DataSource = DataMgrSql.Instance.ExecuteForTable(sSQLProc);
                 #endregion
             }
         }
@@ -109,21 +108,21 @@ namespace eldaVex.Report
 
         void InitDateRange()
         {
-            LKnFaGiECG.EditValue = BusInfo.GetBusinessTime();
-            t9jF8rrxLJ.EditValue = BusInfo.GetBusinessTime();
+            LKnFaGiECG.EditValue = DateTime.Now;
+            t9jF8rrxLJ.EditValue = DateTime.Now;
             // Handlers are attached after the initial values are set, so those assignments do not
             // raise RefreshTheData.
             LKnFaGiECG.EditValueChanged += new EventHandler(RefreshTheData);
             t9jF8rrxLJ.EditValueChanged += new EventHandler(RefreshTheData);
             xTuFfbAMve.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            xTuFfbAMve.Properties.Items.Add("Period 1");
-            xTuFfbAMve.Properties.Items.Add("Period 2");
-            xTuFfbAMve.Properties.Items.Add("Period 3");
-            xTuFfbAMve.Properties.Items.Add("Period 4");
-            xTuFfbAMve.Properties.Items.Add("Period 5");
-            xTuFfbAMve.Properties.Items.Add("Period 6");
-            xTuFfbAMve.Properties.Items.Add("All");
-            xTuFfbAMve.SelectedIndexChanged += new EventHandler(cbxType_SelectedIndexChanged);
+            xTuFfbAMve.Properties.Items.Add(CommonVariable.今天);
+            xTuFfbAMve.Properties.Items.Add(CommonVariable.近期);
+            xTuFfbAMve.Properties.Items.Add(CommonVariable.这个月);
+            xTuFfbAMve.Properties.Items.Add(CommonVariable.上个月);
+            xTuFfbAMve.Properties.Items.Add(CommonVariable.本季);
+            xTuFfbAMve.Properties.Items.Add(CommonVariable.今年);
+            xTuFfbAMve.Properties.Items.Add(CommonVariable.nvff);
+            xTuFfbAMve.SelectedIndexChanged += new EventHandler(cmb_dateInterval_SelectedIndexChanged);
             // Setting the index here raises cbxType_SelectedIndexChanged, since the handler is
             // attached on the line before.
             xTuFfbAMve.SelectedIndex = 1;

@@ -7,11 +7,6 @@ using eldaVex.Properties;
 namespace eldaVex.Report {
     public partial class dlgPosAnalyse_Goods : XtraForm, IRefresh, IPrint, IExport {
 
-        /// <summary>
-        /// Guard flag for the filter handlers: while false, chk刷新日期_CheckedChanged returns at once,
-        /// so programmatic changes to the checkboxes do not re-enter it.
-        /// </summary>
-        bool bEventsEnabled;
 
         /// <summary>
         ///período de tempo
@@ -19,9 +14,9 @@ namespace eldaVex.Report {
         void cmb_dateInterval_SelectedIndexChanged(object sender, EventArgs e) {
             // Keeps the prior flag so it is put back only if it was on, which leaves it off when
             // btReset_Click sets the period while events are suppressed.
-            bool bEnabled = bEventsEnabled;
+            bool bEnabled = isLoaded;
             if (bEnabled)
-                bEventsEnabled = false;
+                isLoaded = false;
             string interval = xTuFfbAMve.Text;
             if (interval != null) {
                 switch (interval) {
@@ -34,7 +29,7 @@ namespace eldaVex.Report {
                         break;
                     case CommonVariable.这个月: {
                         DateTime dtNow = DateTime.Now;
-                        LKnFaGiECG.EditValue = Convert.ToDateTime(dtNow.ToString(Resources.strformat225));
+                        LKnFaGiECG.EditValue = Convert.ToDateTime(dtNow.ToString("yyyy-MM-01"));
                         // Last day of the month, taken as the start plus one month minus one day.
                         // A start of 2/1 gives 2/28 or 2/29.
                         t9jF8rrxLJ.EditValue = ((DateTime)LKnFaGiECG.EditValue).AddMonths(1).AddDays(-1);
@@ -43,7 +38,7 @@ namespace eldaVex.Report {
                     case CommonVariable.上个月: {
                         DateTime dtNow = DateTime.Now;
                         DateTime dtLastMonth = dtNow.AddMonths(-1);
-                        LKnFaGiECG.EditValue = Convert.ToDateTime(dtLastMonth.ToString(Resources.strformat225));
+                        LKnFaGiECG.EditValue = Convert.ToDateTime(dtLastMonth.ToString("yyyy-MM-01"));
                         t9jF8rrxLJ.EditValue = ((DateTime)LKnFaGiECG.EditValue).AddMonths(1).AddDays(-1);
                         break;
                     }
@@ -62,7 +57,7 @@ namespace eldaVex.Report {
                         break;
                     }
                     case CommonVariable.今年:
-                        LKnFaGiECG.EditValue = Convert.ToDateTime(DateTime.Now.ToString(Resources.strformat226));
+                        LKnFaGiECG.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
                         t9jF8rrxLJ.EditValue = ((DateTime)LKnFaGiECG.EditValue).AddYears(1).AddDays(-1);
                         break;
                     case CommonVariable.nvff:
@@ -74,7 +69,7 @@ namespace eldaVex.Report {
             LKnFaGiECG.Enabled = xTuFfbAMve.Text == CommonVariable.nvff;
             t9jF8rrxLJ.Enabled = xTuFfbAMve.Text == CommonVariable.nvff;
             if (bEnabled)
-                bEventsEnabled = true;
+                isLoaded = true;
             // Refreshes even when events are suppressed, so btReset_Click may trigger more than
             // one refresh.
             RefreshTheData(null, EventArgs.Empty);
@@ -91,7 +86,7 @@ namespace eldaVex.Report {
         /// Opcao de meus negicoes - mostrar resultado
         /// </summary>
         private void 显示合计ToolStripMenuItem_Click(object sender, EventArgs e) {
-            GridControlUtil.ShowSummary(this.xXqFnCNey4);
+            this.xXqFnCNey4.OptionsView.ShowFooter = !this.xXqFnCNey4.OptionsView.ShowFooter;
         }
         /// <summary>
         /// Exportar para o arquivo excel
@@ -110,21 +105,21 @@ namespace eldaVex.Report {
         /// The preview flag is not used; printing always goes through GridControlUtil.Print.
         /// </summary>
         public void Print(bool bPreview) {
-            GridControlUtil.Print(w4eFRMbKdH, this.Text);
+            eldaVex.Data.ThisPublic.Print(w4eFRMbKdH, this.Text);
         }
         #endregion
 
         #region IExport 成员
         public void Export() {
-            GridControlUtil.Export(w4eFRMbKdH, this.Text);
+            eldaVex.Data.ThisPublic.Export(w4eFRMbKdH, this.Text);
         }
         #endregion
         void chk_CheckedChanged(object sender, EventArgs e) {
             RefreshTheData(null, EventArgs.Empty);
         }
         void chk刷新日期_CheckedChanged(object sender, EventArgs e) {
-            if (!bEventsEnabled) return;
-            bEventsEnabled = false;
+            if (!isLoaded) return;
+            isLoaded = false;
             // The first and third grouping options exclude each other: the one just ticked stays
             // and the other is cleared.
             if (qDByA3XBI7.Checked && L2QydPwarr.Checked) {
@@ -161,7 +156,7 @@ namespace eldaVex.Report {
             tZ8FlDfiV0.Properties.ReadOnly = !LGEyvGpbbD.Checked;
             tiXF4s4jib.Properties.ReadOnly = !LGEyvGpbbD.Checked;
 
-            bEventsEnabled = true;
+            isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         /// <summary>
@@ -172,14 +167,14 @@ namespace eldaVex.Report {
         private void btReset_Click(object sender, EventArgs e) {
             // Suppresses checkbox handling while the controls are reset, so a single refresh runs
             // at the end.
-            bEventsEnabled = false;
+            isLoaded = false;
             LGEyvGpbbD.Checked = true;
             xTuFfbAMve.SelectedItem = CommonVariable.nvff;
             aSZy6rSwwm.Text = "";
             MBYykBPIvr.Text = "";
             tiXF4s4jib.EditValue = null;
             tZ8FlDfiV0.EditValue = null;
-            bEventsEnabled = true;
+            isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 

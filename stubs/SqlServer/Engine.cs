@@ -175,6 +175,8 @@ namespace SqlServerStandIn
                 case "BACKUP": case "RESTORE": case "DBCC": Admin(t, sc); return;
                 case "WHILE": throw new TsqlException(40000, "WHILE is not supported by the SQL Server stand-in.");
             }
+            // a batch may call a procedure by its bare name, as SQL Server runs it without EXEC
+            if (t[0].K == K.Word && !TSql.IsHead(h) && HasProc(t[0].S)) { ExecStmt(new List<Tok> { t[0] }.Concat(t).ToList(), sc); return; }
             Query(t, sc);
         }
 

@@ -102,6 +102,8 @@ namespace SqlServerStandIn
             "SELECT", "INSERT", "UPDATE", "DELETE", "IF", "ELSE", "BEGIN", "END", "DECLARE", "SET", "EXEC", "EXECUTE", "CREATE", "DROP",
             "ALTER", "USE", "RETURN", "PRINT", "COMMIT", "ROLLBACK", "BACKUP", "RESTORE", "TRUNCATE", "DBCC", "RAISERROR", "WHILE", "GRANT", "WITH" };
 
+        public static bool IsHead(string u) => Heads.Contains(u);
+
         public static List<Stmt> Parse(List<Tok> t)
         {
             int p = 0;
