@@ -13,10 +13,10 @@ namespace ZalneNex.Utility
             return AppDomain.CurrentDomain.BaseDirectory;
         }
 
-        /// <summary>存放数据库文件的目录：程序目录下的 Db</summary>
+        /// <summary>存放数据库文件的目录：程序目录下的 Db（没有时建立，如同安装时那样）</summary>
         public static string GetAppDBPath()
         {
-            return Path.Combine(GetAppParentFullPath(), "Db") + Path.DirectorySeparatorChar;
+            return Directory.CreateDirectory(Path.Combine(GetAppParentFullPath(), "Db")).FullName + Path.DirectorySeparatorChar;
         }
 
         /// <summary>默认的备份目录：程序目录下的“数据备份”（DataMgrSql 启动时建立）</summary>
