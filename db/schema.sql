@@ -173,8 +173,9 @@ CREATE TABLE DataPosDetail (
  CategoryID int NULL DEFAULT 0, CategoryName nvarchar(100) NULL
 )
 GO
--- (the receipt lines also print the goods' name, shelf-life flag, shelf life and production date)
-CREATE VIEW POSInfoDetail AS SELECT d.*, d.BillID AS POSID, h.MemberID, g.Name AS GoodsName, g.UseShelfLife AS IsManualSellStyle, g.ShelfLife AS MFResourceValue, g.ProductionDate
+-- (the receipt lines also print the goods' name, shelf-life flag, shelf life and production date, and the standard layout's Item_* columns)
+CREATE VIEW POSInfoDetail AS SELECT d.*, d.BillID AS POSID, h.MemberID, g.Name AS GoodsName, g.UseShelfLife AS IsManualSellStyle, g.ShelfLife AS MFResourceValue, g.ProductionDate,
+ g.GoodsNo AS Item_No, g.Name AS Item_Name, d.Unit AS Item_Unit, d.Price AS Item_Price, d.Count AS Item_Qty, d.Discount AS Item_Discount, d.Money AS Item_Total
  FROM DataPosDetail d LEFT JOIN DataPosInfo h ON h.ID = d.BillID LEFT JOIN hdGoods g ON g.GoodsID = d.GoodsID
 GO
 CREATE VIEW PosDetail AS SELECT ID, BillID AS PosID, WarehouseID, GoodsID, Unit, Count AS Qty, RetailPrice, State, Barcode, Name, Spec AS Standard, [Plan], Price, TaxPrice,

@@ -109,5 +109,47 @@ namespace eldaVex.Data
 
         /// <summary>两个日期框之间的时间段（SQL 的 BETWEEN 两端）</summary>
         public static string GetDateCondition(DateEdit dtFrom, DateEdit dtTo) { return DevDateEdit.FormatBetweenDateTime(dtFrom, dtTo); }
+
+        /// <summary>前台改数量：负库存不许卖时，数量不能超过本店库存</summary>
+        public static bool CheckStock(System.Data.DataRow dr, decimal dcCount)
+        {
+            if (SysCfg.m_bCanSaleWhenNegative)
+                return true;
+            eldaVex.Data.Model.GoodsInfo info = DataCRUD.GetGoodsInfo((int)dr["GoodsID"], SysCfg.m_nLoginLocationID);
+            if (info == null || info.StockQuantity >= dcCount)
+                return true;
+            ZalneNex.Dev.PublicFunc.MsgError(string.Format("{0}: {1} < {2}", dr["Name"], info.StockQuantity, dcCount));
+            return false;
+        }
+
+        /// <summary>改过数量的一行显示到顾客显示屏</summary>
+        public static void UpdateGoodsCount(System.Data.DataRow dr, decimal dcCount)
+        {
+            eldaVex.POS.Print.DisplayHandler.SendData(eldaVex.POS.Print.DisplayHandler.DisplayCommand.dcPrice, dcCount, (decimal)dr["Price"]);
+        }
+
+        /// <summary>输入数量（取消时不变）</summary>
+        public static decimal InputCount(decimal dcCount)
+        {
+            using (XtraForm frm = new XtraForm())
+            {
+                CalcEdit edt = new CalcEdit();
+                edt.Value = dcCount;
+                edt.Dock = DockStyle.Top;
+                edt.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Return) frm.DialogResult = DialogResult.OK; };
+                frm.Controls.Add(edt);
+                frm.StartPosition = FormStartPosition.CenterParent;
+                frm.ClientSize = new System.Drawing.Size(200, 24);
+                return frm.ShowDialog() == DialogResult.OK ? edt.Value : dcCount;
+            }
+        }
+
+        /// <summary>售价列随售价权限</summary>
+        public static void InitGridPower_Price(GridView gridView, params GridColumn[] gridCols) { InitGridPower_OutPrice(gridView, gridCols); }
+
+        public static bool Confirm(string strMsg) { return ShowConfirm(strMsg); }
+
+        /// <summary>前台启动时的外设：顾客显示屏清屏</summary>
+        public static void InitDevices() { eldaVex.POS.Print.DisplayHandler.SendData(eldaVex.POS.Print.DisplayHandler.DisplayCommand.dcCls, 0M, 0M); }
     }
 }

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using eldaVex.Data;
 using eldaVex.Data.Model;
 using eldaVex.POS.Print;
+using ZalneNex.Db;
 
 namespace eldaVex.POS
 {
@@ -174,12 +175,12 @@ namespace eldaVex.POS
 
         private bool CheckPosDetail()
         {
-            DataTable dtDetail = gridControlCash.DataSource as DataTable;
+            DataTable dtDetail = gcOrder.DataSource as DataTable;
             // An empty sale stops checkout and writes a prompt into the cash box instead of
             // paying.
             if (dtDetail.Rows.Count == 0)
             {
-                txtCash.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(169314);
+                txtSigning.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(169314);
                 return false;
             }
 
@@ -256,7 +257,7 @@ namespace eldaVex.POS
                 info.Point = this.m_dbTotalPoint;     //积分
             }
 
-            info.DataPosDetail = gridControlCash.DataSource as DataTable;
+            info.DataPosDetail = gcOrder.DataSource as DataTable;
 
             Global.SetRetailInfo(info);
             return info;
@@ -272,26 +273,26 @@ namespace eldaVex.POS
             // rolled back.
             if (oInfo.Cash > 0 || oInfo.Change > 0)
             {
-                Global.OpenMoneyBox(false);
+                CashDrawerHandler.OpenCashDrawer();
             }
 
             // The sale and the last guide are saved in one transaction; on a failed save nothing
             // is committed, the screen is kept and the function returns before any customer
             // display, print or clear step.
-            DataHelper.Instance.BeginTransaction();
-            if (DataPOS.SavePos(oInfo) <= 0)
+            DbFunc.Db.BeginTrans();
+            if (DataCRUD.SavePosInfo(oInfo) <= 0)
             {
-                DataHelper.Instance.RollbackTransaction();
+                DbFunc.Db.Rollback();
                 XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(169290));
-                txtCash.Focus();
+                txtSigning.Focus();
                 return;
             }
 
-            DataPOS.SaveLastGuide(cboGuiders.Text.Trim());
-            DataHelper.Instance.CommitTransaction();
+            DataCRUD.SaveSeller(cboGuiders.Text.Trim());
+            DbFunc.Db.Commit();
 
             //显示应找金额
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.Pay, oInfo.ReceiveMoney, oInfo.Change);
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcChange, oInfo.ReceiveMoney, oInfo.Change);
 
             // 最近结算单查看
             m_strFlowNo = oInfo.FlowNo;
@@ -300,7 +301,7 @@ namespace eldaVex.POS
             #region 结算成功后的数据处理
             if (!string.IsNullOrEmpty(m_strOpenBillCustomName))   //备单客户名称
             {
-                DataPOS.DeleteOpenBill(m_strOpenBillCustomName);
+                DataCRUD.DeletePosInfo_Reset(m_strOpenBillCustomName);
             }
 
             if (!SysCfg.m_bManualPrint)
@@ -312,7 +313,7 @@ namespace eldaVex.POS
             // the receipt is printed.
             Global.ResetRetailInfo();
             ClearPos();
-            txtCash.Focus();
+            txtSigning.Focus();
             #endregion
         }
         

@@ -30,18 +30,18 @@ namespace eldaVex.POS
             decimal discountRate = new Decimal(100);
             bool bIsProm = (int)dr[iField.isProm] == 1;
 
-            if (jiGCOVI2IlQ != null)
+            if (_memberInfo != null)
             {
                 decimal memberPrice = (decimal)dr[iField.memberPrice];
-                decimal memberDMoney = DioHelper.r2(orig_price * jiGCOVI2IlQ.DiscountRate);
+                decimal memberDMoney = DioHelper.r2(orig_price * _memberInfo.DiscountRate);
 
-                if (jiGCOVI2IlQ.UseMemberPrice > 0)
+                if (_memberInfo.UseMemberPrice > 0)
                 {
                     discountType = DiscountType.dtDiscountPrice;
                     curGoodsPrice = memberPrice;
 
                     // The rate applies on top of the member price only for rows whose isProm is 1.
-                    if (jiGCOVI2IlQ.UseDiscountRate > 0 && bIsProm)
+                    if (_memberInfo.UseDiscountRate > 0 && bIsProm)
                     {
                         bool bIsDiscountgOK = false;
                         // The member price is replaced only when the helper reports success;
@@ -51,14 +51,14 @@ namespace eldaVex.POS
                         {
                             curGoodsPrice = goodsPrice;
                             // The rate is kept as a percent, e.g. 0.85 becomes 85.
-                            discountRate = jiGCOVI2IlQ.DiscountRate * new Decimal(100);
+                            discountRate = _memberInfo.DiscountRate * new Decimal(100);
                             discountType = DiscountType.dtDiscountRate;
                         }
                     }
                 }
-                else if (jiGCOVI2IlQ.UseDiscountRate > 0 && bIsProm)
+                else if (_memberInfo.UseDiscountRate > 0 && bIsProm)
                 {
-                    discountRate = jiGCOVI2IlQ.DiscountRate * new Decimal(100);
+                    discountRate = _memberInfo.DiscountRate * new Decimal(100);
                     discountType = DiscountType.dtDiscountRate;
                 }
                 else
@@ -136,7 +136,7 @@ namespace eldaVex.POS
         //修改当前商品的数量
         private void ModifyGoodsCount()
         {
-            DataRow dr = yt2CCVDa2GG.GetFocusedDataRow();
+            DataRow dr = gvOrder.GetFocusedDataRow();
             if (dr == null)
                 return;
 
@@ -172,7 +172,7 @@ namespace eldaVex.POS
         //删除当前商品
         private void DeleteGoods(bool bConfirm)
         {
-            DataRow dr = yt2CCVDa2GG.GetFocusedDataRow();
+            DataRow dr = gvOrder.GetFocusedDataRow();
             if (dr == null)
                 return;
 
@@ -180,7 +180,7 @@ namespace eldaVex.POS
                 return;
 
             // Totals are recomputed after the delete so they no longer include the removed row.
-            yt2CCVDa2GG.DeleteRow(yt2CCVDa2GG.FocusedRowHandle);
+            gvOrder.DeleteRow(gvOrder.FocusedRowHandle);
             CalTotalMoney();
         }
 
@@ -191,23 +191,23 @@ namespace eldaVex.POS
             m_bFirstMaling = true;
             m_dbMaLing = new Decimal(0);
             m_dbRound = new Decimal(0);
-            yY1COOkfYtw = new Decimal(0);
-            QLjCOs1nUdI = new Decimal(0);
-            LUyCOPsojWO = new Decimal(0);
-            CrhCOv1nUqA = new Decimal(0);
-            XjWCOhoec7a = new Decimal(0);
+            m_dbRetailCount = new Decimal(0);
+            m_dbRetailMoney = new Decimal(0);
+            m_dbDetailMoney = new Decimal(0);
+            m_dbDetailCost = new Decimal(0);
+            m_dbDetailDiscount = new Decimal(0);
             UNvCOAeiPrB = new Decimal(0);
             m_dbTotalPoint = new Decimal(0);
             aFtCOki0ZIm = new Decimal(0);
             QSmCOLQMpTr = new Decimal(0);
 
-            DataTable dt = IvbCCG401GM.DataSource as DataTable;
+            DataTable dt = gcOrder.DataSource as DataTable;
             foreach (DataRow dr in dt.Rows)
             {
-                yY1COOkfYtw += (decimal)dr[iField.count];
-                LUyCOPsojWO += (decimal)dr[iField.amount];
-                CrhCOv1nUqA += (decimal)dr[iField.costMoney];
-                XjWCOhoec7a += (decimal)dr[iField.disMoney];
+                m_dbRetailCount += (decimal)dr[iField.count];
+                m_dbDetailMoney += (decimal)dr[iField.amount];
+                m_dbDetailCost += (decimal)dr[iField.costMoney];
+                m_dbDetailDiscount += (decimal)dr[iField.disMoney];
                 UNvCOAeiPrB += (decimal)dr[iField.promMoney];
                 m_dbTotalPoint += (decimal)dr[iField.point];
                 aFtCOki0ZIm += (decimal)dr[iField.orgMoney];
@@ -219,16 +219,16 @@ namespace eldaVex.POS
             if (Precision.GT(m_dbExchangePoint, new Decimal(0)) && Precision.GT(m_dbExchangeMoney, new Decimal(0)) && !SysCfg.m_bPlusPointWhenExchange)
                 m_dbTotalPoint = -m_dbExchangePoint;
 
-            LUyCOPsojWO = DioHelper.r2(LUyCOPsojWO);
-            XjWCOhoec7a = DioHelper.r2(XjWCOhoec7a);
+            m_dbDetailMoney = DioHelper.r2(m_dbDetailMoney);
+            m_dbDetailDiscount = DioHelper.r2(m_dbDetailDiscount);
             // The two sums are rounded to 2 decimals before they are added, so the result is the
             // sum of the rounded values.
-            QLjCOs1nUdI = LUyCOPsojWO + XjWCOhoec7a;
+            m_dbRetailMoney = m_dbDetailMoney + m_dbDetailDiscount;
 
             // The cash rounding amount is the gap between the raw pac total and its rounded value,
             // e.g. 12.37 rounded to 12.30 leaves 0.07.
-            x4GCObFbCUF = lib.RoundMoney(QSmCOLQMpTr);
-            m_dbRound = QSmCOLQMpTr - x4GCObFbCUF;
+            m_dbReceiveMoney = lib.GetPosShoudPay(QSmCOLQMpTr);
+            m_dbRound = QSmCOLQMpTr - m_dbReceiveMoney;
 
             // The points go through the control and are read back, so the stored total always
             // matches what the control holds.

@@ -68,21 +68,21 @@ namespace eldaVex.POS
             m_bFirstShow = true;
             m_hotKey = new RegisterHotKeyClass();
 
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467692));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467706));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467718));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467730));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467746));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467758));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467772));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467786));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467800));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467814));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467828));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467842));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467856));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467870));
-            cboQuickText.Properties.Items.Add(EncryptedStrings.Get(467886));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467692));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467706));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467718));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467730));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467746));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467758));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467772));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467786));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467800));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467814));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467828));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467842));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467856));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467870));
+            cboQuickText.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467886));
         }
 
         private void dlgPos_Load(object sender, EventArgs e)
@@ -93,15 +93,16 @@ namespace eldaVex.POS
             // true.
             if (SysCfg.m_bIsPos)
             {
-                this.Text = EncryptedStrings.Get(467902) + ThisPublic.GetUserName();
+                this.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467902) + ThisPublic.GetUserName();
                 notifyIcon.Visible = true;
-                notifyIcon.ShowBalloonTip(100, EncryptedStrings.Get(467922), EncryptedStrings.Get(467930), ToolTipIcon.Info);
+                notifyIcon.ShowBalloonTip(100, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467922), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467930), ToolTipIcon.Info);
                 notifyIcon.Icon = this.Icon;
                 InitTray();
                 // m_netClient must already be assigned through the static NetClient property
                 // before Load runs.
-                m_netClient.connectServerDelegate += new NetConnect.Net.NetClient.ConnectServerEventDelegate(m_client_ConnectEventHandler);
-                DbHelper.GetConnection().StateChange += new StateChangeEventHandler(Connection_StateChange);
+                if (m_netClient != null)
+                    m_netClient.ConnectEventHandler += new NetConnect.Net.NetClient.ConnectServerEventDelegate(m_client_ConnectEventHandler);
+                DataMgrSql.Instance.Connection.StateChange += new StateChangeEventHandler(Connection_StateChange);
                 // The connection starts as shown connected. Only a later cetDisconnected event
                 // sets it to false.
                 SetConnectState(true);
@@ -120,7 +121,7 @@ namespace eldaVex.POS
             // Price and amount columns are passed separately from the quantity columns below. The
             // quantity columns get their visibility from user rights.
             ThisPublic.InitGridView(gvOrder, true, false, false, new GridColumn[] { colPrice, colAmount });
-            colItemName.Caption = EncryptedStrings.Get(133922);
+            colItemName.Caption = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(133922);
             GridColumn[] colQty;
             colQty = new GridColumn[2];
             colQty[0] = colCount;
@@ -132,25 +133,25 @@ namespace eldaVex.POS
             dlgCustomField.InitCustomFieldCols(gvOrder, new GridColumn[] { colOrderCustom1, colOrderCustom2, colOrderCustom3, colOrderCustom4 });
             gvOrder.Click += new EventHandler(gvOrder_Click);
             gvOrder.FocusedRowChanged += new FocusedRowChangedEventHandler(gvOrder_FocusedRowChanged);
-            gvOrder.KeyDown += new KeyEventHandler(gvOrder_KeyDown);
+            gvOrder.KeyDown += new KeyEventHandler(gvOperate_KeyDown);
             UpdateSummary(gvOrder);
             txtInput.EditValueChanged += new EventHandler(txtInput_EditValueChanged);
             txtInput.EditValueChanging += new ChangingEventHandler(txtInput_EditValueChanging);
             txtInput.KeyDown += new KeyEventHandler(Input_KeyDown);
             txtCode.KeyDown += new KeyEventHandler(Input_KeyDown);
-            txtCode.KeyDown += new KeyEventHandler(txtCode_KeyDown);
+            txtCode.KeyDown += new KeyEventHandler(txtCardNo_KeyDown);
             txtMember.KeyDown += new KeyEventHandler(txtMember_KeyDown);
-            beCard.Click += new EventHandler(beCard_Click);
-            beCard.ButtonClick += new ButtonPressedEventHandler(beCard_ButtonClick);
-            txtBarcode.Focus();
+            txtMember.Click += new EventHandler(beCard_Click);
+            txtMember.ButtonClick += new ButtonPressedEventHandler(beCard_ButtonClick);
+            txtCode.Focus();
             RegisterHotKeys(true);
             InitCategories();
             LoadData();
             wacWarehouseInfo = (WarehouseInfo)ThisPublic.GetPOSLocation(SysCfg.m_nLoginLocationID);
             if (wacWarehouseInfo != null)
-                bsiWarehouse.Caption = EncryptedStrings.Get(467962) + wacWarehouseInfo.Name;
+                bsiWarehouse.Caption = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467962) + wacWarehouseInfo.Name;
             // Clears the customer display with zero values so that no previous sale stays visible.
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.Clear, new object[] { 0m, 0m });
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcCls, new object[] { 0m, 0m });
             // The same right, Others_ConfigureColumn, controls both of the layout flags passed
             // next.
             bool bIsPLUCategoryMode = ThisPublic.HasRight(PowerType.Others_ConfigureColumn);
@@ -180,7 +181,7 @@ namespace eldaVex.POS
             if (gvOrder.RowCount > 0 && e.CloseReason == CloseReason.UserClosing)
             {
                 ThisPublic.Beep();
-                if (!ThisPublic.ShowConfirm(EncryptedStrings.Get(467978)))
+                if (!ThisPublic.ShowConfirm(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467978)))
                 {
                     e.Cancel = true;
                     return;
@@ -202,7 +203,7 @@ namespace eldaVex.POS
                     }
                     else
                     {
-                        if (!ThisPublic.ShowConfirm(EncryptedStrings.Get(273382) + ThisPublic.GetUserName()))
+                        if (!ThisPublic.ShowConfirm(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(273382) + ThisPublic.GetUserName()))
                         {
                             e.Cancel = true;
                             return;
@@ -222,11 +223,14 @@ namespace eldaVex.POS
                 ThisPublic.WriteLog(LogType.Logoff, "");
                 // The -= works even though a new delegate instance is created. Delegate removal
                 // matches on target and method, not on the instance.
-                DbHelper.GetConnection().StateChange -= new StateChangeEventHandler(Connection_StateChange);
-                m_netClient.stopConnect();
-                m_netClient.disconnect();
-                m_netClient.Dispose();
-                DbHelper.GetConnection().Close();
+                DataMgrSql.Instance.Connection.StateChange -= new StateChangeEventHandler(Connection_StateChange);
+                if (m_netClient != null)
+                {
+                    m_netClient.SendConnectClose();
+                    m_netClient.Disconnect();
+                    m_netClient.Exit();
+                }
+                DataMgrSql.Instance.Connection.Close();
             }
             // Hot keys are released on every close that gets this far, including non-POS mode.
             // This mirrors RegisterHotKeys(true) in Load.
@@ -244,7 +248,7 @@ namespace eldaVex.POS
         /// </summary>
         public void m_client_ConnectEventHandler(ConnectEventType cetType, params object[] args)
         {
-            LogHelper.GetInstance().WriteLog(new string[] { EncryptedStrings.Get(273406), cetType.ToString() });
+            ZalneNex.PublicFunc.ShowLog(new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(273406), cetType.ToString() });
             if (cetType == ConnectEventType.cetDisconnected)
             {
                 // The handler is attached lazily on the first disconnect so that Invoke always has

@@ -39,31 +39,31 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                 case Keys.Return:
                     // Return in the card number field or in the list under it is left alone, so
                     // their own KeyDown handlers do the lookup without focus moving away.
-                    if (uu8CCqpWDO6.Focused)
+                    if (txtCode.Focused)
                         return;
-                    if (u3BC6Z9GvyI.Focused)
+                    if (gcItems.Focused)
                         return;
                     if (sIcC6A7SbPa.Focused)
-                        zMVCC5wSrg3.Focus();
-                    if (IvbCCG401GM.Focused)
-                        zMVCC5wSrg3.Focus();
+                        txtSigning.Focus();
+                    if (gcOrder.Focused)
+                        txtSigning.Focus();
                     break;
                 // Escape backs out one step per press: it first hides the list, then clears a
                 // non-empty card number, and only with nothing left to clear does it leave
                 // full-screen mode or close the window.
                 case Keys.Escape:
-                    if (u3BC6Z9GvyI.Focused)
+                    if (gcItems.Focused)
                     {
-                        u3BC6Z9GvyI.Visible = false;
+                        gcItems.Visible = false;
                         // The card number is cleared together with hiding the list, so the list
                         // and the text it was filled from stay in step.
-                        uu8CCqpWDO6.Text = "";
-                        uu8CCqpWDO6.Focus();
+                        txtCode.Text = "";
+                        txtCode.Focus();
                     }
-                    else if (uu8CCqpWDO6.Text.Trim() != "")
+                    else if (txtCode.Text.Trim() != "")
                     {
-                        uu8CCqpWDO6.Text = "";
-                        uu8CCqpWDO6.Focus();
+                        txtCode.Text = "";
+                        txtCode.Focus();
                     }
                     else if (SysCfg.m_bPosFullScreen)
                         mG1CCnlcxQX.Checked = false;
@@ -71,60 +71,60 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                         Close();
                     break;
                 case Keys.Left:
-                    if (zMVCC5wSrg3.Focused || uu8CCqpWDO6.Focused)
+                    if (txtSigning.Focused || txtCode.Focused)
                     {
-                        NVDC6CorDkQ.Select();
-                        NVDC6CorDkQ.SelectAll();
+                        txtMember.Select();
+                        txtMember.SelectAll();
                     }
-                    else if (Q5GC6kn1sKs.Focused)
+                    else if (cboGuiders.Focused)
                     {
-                        uu8CCqpWDO6.Select();
-                        uu8CCqpWDO6.SelectAll();
+                        txtCode.Select();
+                        txtCode.SelectAll();
                     }
                     break;
                 case Keys.Right:
-                    if (NVDC6CorDkQ.Focused)
+                    if (txtMember.Focused)
                     {
-                        zMVCC5wSrg3.Select();
-                        zMVCC5wSrg3.SelectAll();
+                        txtSigning.Select();
+                        txtSigning.SelectAll();
                     }
-                    else if (uu8CCqpWDO6.Focused)
+                    else if (txtCode.Focused)
                     {
-                        Q5GC6kn1sKs.Select();
-                        Q5GC6kn1sKs.SelectAll();
+                        cboGuiders.Select();
+                        cboGuiders.SelectAll();
                     }
                     break;
                 case Keys.Up:
-                    if (u3BC6Z9GvyI.Focused)
+                    if (gcItems.Focused)
                     {
                         // While the list has focus, Up and Down move between rows and only go back
                         // to the card number at the first or last row.
-                        if (DPNC6XmHL4n.IsFirstRow)
-                            uu8CCqpWDO6.Focus();
+                        if (gvItems.IsFirstRow)
+                            txtCode.Focus();
                     }
-                    else if (!uu8CCqpWDO6.Focused)
+                    else if (!txtCode.Focused)
                     {
-                        if (NVDC6CorDkQ.Focused)
-                            uu8CCqpWDO6.Focus();
-                        else if (zMVCC5wSrg3.Focused)
+                        if (txtMember.Focused)
+                            txtCode.Focus();
+                        else if (txtSigning.Focused)
                             aJOCCgbDGBk.Focus();
-                        else if (!IvbCCG401GM.Focused)
-                            IvbCCG401GM.Focus();
+                        else if (!gcOrder.Focused)
+                            gcOrder.Focus();
                     }
                     break;
                 case Keys.Down:
-                    if (u3BC6Z9GvyI.Focused)
+                    if (gcItems.Focused)
                     {
-                        if (DPNC6XmHL4n.IsLastRow)
-                            uu8CCqpWDO6.Focus();
+                        if (gvItems.IsLastRow)
+                            txtCode.Focus();
                     }
-                    else if (uu8CCqpWDO6.Focused && u3BC6Z9GvyI.Visible)
-                        u3BC6Z9GvyI.Focus();
-                    else if (!IvbCCG401GM.Focused)
-                        IvbCCG401GM.Focus();
+                    else if (txtCode.Focused && gcItems.Visible)
+                        gcItems.Focus();
+                    else if (!gcOrder.Focused)
+                        gcOrder.Focus();
                     break;
                 case Keys.F2:
-                    uu8CCqpWDO6.Focus();
+                    txtCode.Focus();
                     break;
                 case Keys.F3:
                     SetDefaultQty();
@@ -133,10 +133,10 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                     G22CCTRN6lX.PerformClick();
                     break;
                 case Keys.F5:
-                    w9ITkcWT1Ylob1nslPcs(u3BC6Z9GvyI);
+                    w9ITkcWT1Ylob1nslPcs(gcItems);
                     break;
                 case Keys.F6:
-                    IvbCCG401GM.Focus();
+                    gcOrder.Focus();
                     break;
                 case Keys.F7:
                     Dg9CW4AQFop();
@@ -154,7 +154,7 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                 case Keys.Oemplus:
                     // Plus is only taken over in these three fields. Setting Handled keeps the '+'
                     // out of the field's text, while in other fields the key is typed as usual.
-                    if (zMVCC5wSrg3.Focused || aJOCCgbDGBk.Focused || qV4CCwu2Lsu.Focused)
+                    if (txtSigning.Focused || aJOCCgbDGBk.Focused || qV4CCwu2Lsu.Focused)
                     {
                         e.Handled = true;
                         UnionPayIndependent();
@@ -165,11 +165,11 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                     // Slash types a character in these two fields and in the order grid, where it
                     // is handled separately, so here it only starts the action when focus is
                     // elsewhere.
-                    if (uu8CCqpWDO6.Focused)
+                    if (txtCode.Focused)
                         return;
-                    if (NVDC6CorDkQ.Focused)
+                    if (txtMember.Focused)
                         return;
-                    if (!IvbCCG401GM.Focused)
+                    if (!gcOrder.Focused)
                         c6NCCUJcxIW.PerformClick();
                     break;
                 default:
@@ -206,8 +206,8 @@ private void SetDefaultQty()
         {
             // Writes the default quantity with "N0", so it shows as a whole number with group
             // separators, and moves focus there so it can be edited at once.
-            zMVCC5wSrg3.Text = x4GCObFbCUF.ToString("N0");
-            zMVCC5wSrg3.Focus();
+            txtSigning.Text = m_dbReceiveMoney.ToString("N0");
+            txtSigning.Focus();
         }
         //--------------------------------------------------------------------------
         /// <summary>
@@ -222,25 +222,25 @@ private void txtCardNo_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs 
             switch (e.KeyCode)
             {
                 case Keys.Return:
-                    s = uu8CCqpWDO6.Text;
+                    s = txtCode.Text;
                     s = s.Trim();
                     // An empty or blank entry moves on to the quantity field instead of starting a
                     // lookup.
                     if (s == "")
                     {
-                        zMVCC5wSrg3.Select();
-                        zMVCC5wSrg3.SelectAll();
+                        txtSigning.Select();
+                        txtSigning.SelectAll();
                     }
                     else if (cuJCQr0hXkO(s))
-                        uu8CCqpWDO6.Text = "";
+                        txtCode.Text = "";
                     else 
                         stjCWE3fPoC(s);
                    break;
                 case Keys.Escape:
-                   uu8CCqpWDO6.Text = "";
+                   txtCode.Text = "";
                    break;
                 case Keys.Delete:
-                   R6TCWB38j0O(true);
+                   DeleteGoods(true);
                    break;
                 // Other keys return straight away and never reach the end of the switch.
                 default:
@@ -258,13 +258,13 @@ private void gvOperate_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs 
             DataRow row = null;     //输入的行
             decimal qty = 0;        //输入的数量
 
-            row = (DataRow)yt2CCVDa2GG.GetFocusedDataRow();
+            row = (DataRow)gvOrder.GetFocusedDataRow();
 
             // Up on the first row, or with no row focused (handle below zero), goes back to the
             // card number. This is checked before the null-row test so it also works on an empty
             // grid.
-            if (e.KeyCode == Keys.Up && yt2CCVDa2GG.FocusedRowHandle <= 0)
-                uu8CCqpWDO6.Focus();
+            if (e.KeyCode == Keys.Up && gvOrder.FocusedRowHandle <= 0)
+                txtCode.Focus();
 
             if (row == null)
                 return;
@@ -287,10 +287,10 @@ private void gvOperate_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs 
                 // Delete and keypad decimal remove a line, and any other key is ignored. Both
                 // cases return before the quantity change.
                 if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Decimal)
-                    R6TCWB38j0O(true);
+                    DeleteGoods(true);
                 return;
             }
-            i4sCWaGq32L(row, qty);
+            AddGoodsCount(row, qty);
         }
     }
 

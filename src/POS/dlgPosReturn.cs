@@ -7,11 +7,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalneNex;
-using ZalneNex.Basic;
-using ZalneNex.Data.Model;
 using ZalneNex.Utility;
 using eldaVex.Basic;
-using eldaVex.BasicData;
 using eldaVex.Data;
 using eldaVex.Data.Model;
 using eldaVex.POS.Print;
@@ -254,7 +251,7 @@ namespace eldaVex.POS
             this.chkOption2.Checked = false;
             // The same power flag is passed for both configuration arguments, so a user without
             // column-configuration rights gets neither option.
-            bool bPowerOnly = UserInfo.GetPosGlobalPower(PowerType.Others_ConfigureColumn);
+            bool bPowerOnly = eldaVex.Data.ThisPublic.HasRight(PowerType.Others_ConfigureColumn);
             POSPub.ColumnSetting.SetColumnVisible(this.gvGoods, this.menuColumn, this.Name, bPowerOnly, bPowerOnly);
             this.InitHelp();
             this.SwitchScale(true);

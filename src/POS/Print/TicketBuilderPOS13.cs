@@ -76,11 +76,9 @@ namespace eldaVex.POS.Print
         public TicketBuilderPOS1(PosInfo info)
             : base(info)
         {
-            m_nColCharWidth = new int[] { 45, 8, 7 };
         }
         public TicketBuilderPOS1()
         {
-            m_nColCharWidth = new int[] { 45, 8, 7 };
         }
 
         protected override string GetBottom()

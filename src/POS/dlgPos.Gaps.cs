@@ -1,0 +1,440 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using eldaVex.Data;
+using eldaVex.Data.Model;
+using eldaVex.POS.Print;
+using ZalneNex.Utility;
+
+namespace eldaVex.POS
+{
+    /// <summary>
+    /// 销售明细的列名：即 DataCRUD.SavePosInfo 存入 DataPosDetail、小票读出的列；
+    /// 其余几列（优惠方式、积分…）只在收银单内存表里
+    /// </summary>
+    internal static class iField
+    {
+        public const string count = "Count";
+        public const string curPrice = "Price";
+        public const string orgPrice = "RetailPrice";
+        public const string memberPrice = "MemberPrice";
+        public const string drv = "RetailDiscount";
+        public const string amount = "DetailMoney";
+        public const string orgMoney = "RetailMoney";
+        public const string disMoney = "Discount";
+        public const string pac = "DetailMoney";
+        public const string costMoney = "Cost";
+        public const string dct = "DiscountType";
+        public const string isProm = "IsProm";
+        public const string editCount = "EditCount";
+        public const string point = "Point";
+        public const string promMoney = "PromMoney";
+    }
+
+    // 前台收银：各分部调用而没有定义的成员
+    public partial class dlgPos
+    {
+        public delegate void DelegateSetConnectState(bool bConnect);
+
+        private static NetConnect.Net.NetClient m_netClient;
+        private RegisterHotKeyClass m_hotKey;
+        private MemberInfo _memberInfo;
+        private PayType m_ptType = PayType.Cash;
+        private bool m_bExit, m_bFirstMaling, m_bFirstShow;
+        private string m_strLastInput, m_strLastCode, m_strFlowNo = "", m_strMemo = "", m_strOpenBillCustomName = "";
+        private int m_nLocalID;
+        // 整单合计
+        private decimal m_dbRetailCount, m_dbRetailMoney, m_dbDetailDiscount, m_dbDetailMoney, m_dbDetailCost, m_dbDetailProfit;
+        private decimal m_dbTax, m_dbWithTax, m_dbMaLing, m_dbRound, m_dbReceiveMoney, m_dbTotalPoint;
+        private decimal UNvCOAeiPrB, aFtCOki0ZIm, QSmCOLQMpTr;
+        private decimal m_dbExchangePoint, m_dbExchangeMoney;
+        // 付款
+        private decimal m_dbCash, m_dbStore, m_dbBank, m_dbVoucher, m_dbReturn;
+
+        /// <summary>收银明细表：DataPosDetail 的列加上收银时用的几列</summary>
+        private void InitControls()
+        {
+            DataTable dt = DataMgrSql.Instance.ExecuteForTable("select * from DataPosDetail where 1=0");
+            dt.Columns.Add(iField.dct, typeof(int));
+            dt.Columns.Add(iField.isProm, typeof(int));
+            dt.Columns.Add(iField.editCount, typeof(int));
+            dt.Columns.Add(iField.point, typeof(decimal));
+            dt.Columns.Add(iField.promMoney, typeof(decimal));
+            gcOrder.DataSource = dt;
+            lblRetailCount.Text = DataCRUD.GetNewFlowNo("DataPosInfo");
+        }
+
+        /// <summary>按编号或条码找货品并加一行；同一货品再扫时数量加一</summary>
+        private void stjCWE3fPoC(string s)
+        {
+            GoodsInfo goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, s);
+            if (goods == null || goods.ReturnCount > 1)
+            {
+                ThisPublic.Beep();
+                txtCode.ErrorText = string.Format("No goods found: {0}", s);
+                txtCode.SelectAll();
+                return;
+            }
+            txtCode.Text = "";
+            DataTable dt = gcOrder.DataSource as DataTable;
+            foreach (DataRow r in dt.Rows)
+                if ((int)r["GoodsID"] == goods.GoodsID)
+                {
+                    AddGoodsCount(r, 1);
+                    gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.IndexOf(r));
+                    CalTotalMoney();
+                    return;
+                }
+            DataRow dr = dt.NewRow();
+            dr["GoodsID"] = goods.GoodsID;
+            dr["Name"] = goods.Name;
+            dr["Barcode"] = goods.Barcode;
+            dr["Spec"] = goods.Spec;
+            dr["Unit"] = goods.Unit;
+            dr[iField.count] = 1M;
+            dr[iField.orgPrice] = goods.RetailPrice;
+            dr[iField.curPrice] = goods.RetailPrice;
+            dr[iField.memberPrice] = goods.MemberPrice;
+            dr[iField.costMoney] = goods.SaleCost;
+            dr[iField.drv] = 100M;
+            dr[iField.dct] = (int)DiscountType.dtNoDiscount;
+            dr[iField.isProm] = goods.UseDiscountAuto;
+            dr[iField.editCount] = 1;
+            dr[iField.point] = 0M;
+            dr[iField.promMoney] = 0M;
+            dr["Memo"] = goods.Memo;
+            dt.Rows.Add(dr);
+            Cal_Discount(dr, false);
+            gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.Count - 1);
+            CalTotalMoney();
+        }
+
+        /// <summary>按数量、现价（或折扣率）算出一行的金额、折扣、利润和积分</summary>
+        private void CalRowMoney(DataRow dr, bool bKeepPrice)
+        {
+            decimal count = (decimal)dr[iField.count];
+            decimal orgMoney = DioHelper.r2(count * (decimal)dr[iField.orgPrice]);
+            decimal amount;
+            switch ((DiscountType)(int)dr[iField.dct])
+            {
+                case DiscountType.dtDiscountRate:
+                    amount = DioHelper.r2(orgMoney * (decimal)dr[iField.drv] / 100);
+                    dr[iField.curPrice] = count == 0 ? dr[iField.orgPrice] : amount / count;
+                    break;
+                case DiscountType.dtMoney:
+                    amount = (decimal)dr[iField.amount];
+                    break;
+                default:
+                    amount = DioHelper.r2(count * (decimal)dr[iField.curPrice]);
+                    break;
+            }
+            dr[iField.orgMoney] = orgMoney;
+            dr[iField.amount] = amount;
+            dr[iField.disMoney] = orgMoney - amount;
+            dr["Money"] = amount * 100;
+            dr["Profit"] = dr["DetailProfit"] = amount - DioHelper.r2(count * (decimal)dr[iField.costMoney]);
+            dr[iField.point] = _memberInfo == null ? 0 : amount;
+            CalTotalMoney();
+        }
+
+        /// <summary>整单合计显示到应收、件数和顾客显示屏</summary>
+        private void ShowTotalInfo()
+        {
+            m_dbDetailProfit = 0;
+            foreach (DataRow dr in (gcOrder.DataSource as DataTable).Rows)
+                m_dbDetailProfit += (decimal)dr["DetailProfit"];
+            aJOCCgbDGBk.Text = m_dbReceiveMoney.ToString("N2");
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcTotal, m_dbRetailCount, m_dbReceiveMoney);
+        }
+
+        /// <summary>实收够付应收才结算，并算出找零</summary>
+        private bool CheckPayMoney()
+        {
+            decimal dbCash;
+            if (!decimal.TryParse(txtSigning.Text.Trim(), out dbCash) || dbCash < m_dbReceiveMoney)
+            {
+                ThisPublic.Beep();
+                txtSigning.ErrorText = m_dbReceiveMoney.ToString("N2");
+                txtSigning.SelectAll();
+                return false;
+            }
+            m_ptType = PayType.Cash;
+            m_dbCash = dbCash;
+            m_dbReturn = dbCash - m_dbReceiveMoney;
+            qV4CCwu2Lsu.Text = m_dbReturn.ToString("N2");
+            return true;
+        }
+
+        /// <summary>结算完清空收银单，换新流水号</summary>
+        private void ClearPos()
+        {
+            (gcOrder.DataSource as DataTable).Rows.Clear();
+            _memberInfo = null;
+            m_strMemo = "";
+            m_strOpenBillCustomName = "";
+            m_dbExchangePoint = m_dbExchangeMoney = 0;
+            txtSigning.Text = "";
+            lblRetailCount.Text = DataCRUD.GetNewFlowNo("DataPosInfo");
+            CalTotalMoney();
+            txtCode.Focus();
+        }
+
+        /// <summary>整单折扣后重算</summary>
+        private void RefreshTotal()
+        {
+            CalTotalMoney();
+            m_dbMaLing = Global.m_dcPreferential;
+            m_dbReceiveMoney -= m_dbMaLing;
+            ShowTotalInfo();
+        }
+
+        // 数量框：只收数字，回车改当前行数量
+        private void txtInput_EditValueChanging(object sender, ChangingEventArgs e)
+        {
+            decimal d;
+            string s = Convert.ToString(e.NewValue);
+            e.Cancel = s != "" && !decimal.TryParse(s, out d);
+        }
+
+        private void txtInput_EditValueChanged(object sender, EventArgs e)
+        {
+            m_strLastInput = txtInput.Text;
+        }
+
+        private void Input_KeyDown(object sender, KeyEventArgs e)
+        {
+            decimal d;
+            if (e.KeyCode != Keys.Return || sender != txtInput)
+                return;
+            DataRow dr = gvOrder.GetFocusedDataRow();
+            if (dr != null && decimal.TryParse(txtInput.Text, out d))
+                SetGoodsCount(dr, d);
+            txtCode.Focus();
+        }
+
+        private void gvOrder_Click(object sender, EventArgs e)
+        {
+            DataRow dr = gvOrder.GetFocusedDataRow();
+            if (dr != null)
+                txtInput.Text = ((decimal)dr[iField.count]).ToString("0.###");
+        }
+
+        private void gvOrder_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            DataRow dr = gvOrder.GetFocusedDataRow();
+            if (dr != null)
+                DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcPrice, (decimal)dr[iField.count], (decimal)dr[iField.curPrice]);
+        }
+
+        // 会员卡号：回车或按钮查会员，按会员价/折扣重算
+        private void txtMember_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+                beCard_ButtonClick(sender, null);
+        }
+
+        private void beCard_Click(object sender, EventArgs e)
+        {
+            txtMember.SelectAll();
+        }
+
+        private void beCard_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            string s = txtMember.Text.Trim();
+            _memberInfo = s == "" ? null : DataCRUD.GetMemberInfo(s);
+            if (s != "" && _memberInfo == null)
+            {
+                ThisPublic.Beep();
+                txtMember.SelectAll();
+            }
+            foreach (DataRow dr in (gcOrder.DataSource as DataTable).Rows)
+                Cal_Discount(dr, false);
+            CalTotalMoney();
+        }
+
+        private void SetConnectState(bool bConnect)
+        {
+            SysCfg.m_bConnected = bConnect;
+        }
+
+        private void RegisterHotKeys(bool bRegister)
+        {
+            m_hotKey.WindowHandle = Handle;
+            if (bRegister)
+                m_hotKey.RegisterHotKey();
+            else
+                m_hotKey.UnregisterHotKey();
+        }
+
+        // 键盘日志
+        private void hP1ITsWTTV3Acr8AaXhN(string s)
+        {
+            ZalneNex.PublicFunc.ShowLog(new string[] { s });
+        }
+
+        // F8：删除当前行
+        private void cuqHjhWTMqL36gZa3SjA(bool bConfirm)
+        {
+            DeleteGoods(bConfirm);
+        }
+
+        // F12：备注
+        private void ot8CQFa8RDQ()
+        {
+            if (dlgPosMemo.Show(lblRetailCount.Text, true, m_strMemo))
+                m_strMemo = dlgPosMemo.m_strInputMemo;
+        }
+   
+        // F9 开钱箱（管理员密码）
+        private bool cgHCO1b9TNu = true;
+        private void or070uWTSqkOJhR965cp(bool bManual)
+        {
+            dlgCashBoxVerify.Show(bManual);
+        }
+
+        // F5 货品列表
+        private void w9ITkcWT1Ylob1nslPcs(Control control)
+        {
+            control.Visible = true;
+            control.Select();
+        }
+
+        // F7 改数量
+        private void Dg9CW4AQFop()
+        {
+            ModifyGoodsCount();
+        }
+
+        // 单行折扣：输入该行优惠后的金额
+        private void VIPCWn9IF1I(DataRow dr)
+        {
+            decimal orgMoney = (decimal)dr[iField.orgMoney];
+            dr[iField.amount] = dlgPreferential.Show(orgMoney, (decimal)dr[iField.amount]);
+            dr[iField.dct] = (int)DiscountType.dtMoney;
+            CalRowMoney(dr, true);
+        }
+
+        // Ctrl+1 挂单：当前单存为备单，清屏
+        private void V6ICWKNDcFq()
+        {
+            if (!CheckPosDetail())
+                return;
+            if (DataCRUD.SavePosInfo_Rest(GetPosInfo()))
+                ClearPos();
+        }
+
+        // Ctrl+2 取单：按流水号取回备单
+        private void FyGCWccAxwr()
+        {
+            string strFlowNo = txtCode.Text.Trim();
+            PosInfo info = DataCRUD.GetPosInfo_Rest(strFlowNo);
+            if (info == null || info.DataPosDetail == null)
+            {
+                ThisPublic.Beep();
+                return;
+            }
+            ClearPos();
+            DataTable dt = gcOrder.DataSource as DataTable;
+            foreach (DataRow r in info.DataPosDetail.Rows)
+            {
+                DataRow dr = dt.NewRow();
+                foreach (DataColumn c in info.DataPosDetail.Columns)
+                    if (dt.Columns.Contains(c.ColumnName) && c.ColumnName != "ID")
+                        dr[c.ColumnName] = r[c];
+                dr[iField.dct] = (int)DiscountType.dtMoney;
+                dr[iField.isProm] = 0;
+                dr[iField.editCount] = 1;
+                dr[iField.point] = 0M;
+                dr[iField.promMoney] = 0M;
+                dr[iField.amount] = (decimal)r["Money"] / 100;
+                dt.Rows.Add(dr);
+                CalRowMoney(dr, true);
+            }
+            DataCRUD.DeletePosInfo_Reset(strFlowNo);
+            txtCode.Text = "";
+        }
+
+        // Ctrl+3 重打上一单小票
+        private void p0RCWq3tWkC()
+        {
+            if (m_nLocalID > 0)
+                Global.PrintRetail(m_nLocalID);
+        }
+
+        // 输入框里的指令（挂单号、数量等）：整段由隐藏开关控制，开关关着时都当货品编码
+        private bool cuJCQr0hXkO(string s)
+        {
+            return false;
+        }
+
+        private void InitTray()
+        {
+            notifyIcon.DoubleClick += delegate { Show(); WindowState = FormWindowState.Normal; Activate(); };
+        }
+
+        private void InitPanels()
+        {
+            gcItems.BringToFront();
+            gcItems.Visible = false;
+            gcItems.DoubleClick += delegate { DataRow dr = gvItems.GetFocusedDataRow(); if (dr != null) stjCWE3fPoC(dr["GoodsNo"].ToString()); gcItems.Visible = false; txtCode.Focus(); };
+        }
+
+        /// <summary>F5 的货品列表：本门店的货品</summary>
+        private void InitCategories()
+        {
+            gcItems.DataSource = DataMgrSql.Instance.ExecuteForTable("select * from GetWarehouseGoods where WarehouseID=@WarehouseID",
+                new[] { new System.Data.SqlClient.SqlParameter("@WarehouseID", SysCfg.m_nLoginLocationID) });
+        }
+
+        private void LoadData()
+        {
+            cboGuiders.Properties.Items.Clear();
+            foreach (DataRow dr in DataCRUD.GetSeller().Rows)
+                cboGuiders.Properties.Items.Add(dr["Name"]);
+        }
+
+        private void UpdateSummary(GridView view)
+        {
+            view.OptionsView.ShowFooter = true;
+        }
+
+        private void InitStatus()
+        {
+            mG1CCnlcxQX.Checked = SysCfg.m_bPosFullScreen;
+        }
+
+        private void SaveState()
+        {
+            SysCfg.m_bPosFullScreen = mG1CCnlcxQX.Checked;
+        }
+
+        /// <summary>锁屏：隐到托盘，双击托盘图标回来</summary>
+        public void Lock(bool bShow)
+        {
+            notifyIcon.Visible = true;
+            if (bShow)
+                Show();
+            else
+                Hide();
+        }
+
+        public void CloseMemberPanel()
+        {
+            txtMember.Visible = false;
+        }
+
+        public void Connection_StateChange(object sender, StateChangeEventArgs e)
+        {
+            SetConnectState(e.CurrentState == ConnectionState.Open);
+        }
+
+        public void InitDbThread()
+        {
+            SetConnectState(DataMgrSql.Instance.Connection.State == ConnectionState.Open);
+        }
+    }
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using eldaVex.Data;
+using eldaVex.Data.Model;
+using eldaVex.Devices;
+using eldaVex.POS;
+using Xunit;
+
+namespace eldaVex.Tests
+{
+    /// <summary>The till screen (dlgPos) and the sales return screen (dlgPosReturn) as the program opens them</summary>
+    public class PosTillTests : IClassFixture<SqlServerFixture>
+    {
+        public PosTillTests(SqlServerFixture server)
+        {
+            SysCfg.m_SQLInstance = "127.0.0.1";
+            SysCfg.m_SQLPort = server.Port;
+            SysCfg.m_SQLConnType = 1;
+            SysCfg.m_SQLUser = SqlServerFixture.User;
+            SysCfg.m_SQLPswd = SqlServerFixture.Password;
+            SysCfg.m_SQLDbName = "Till" + Guid.NewGuid().ToString("N");
+            SysCfg.m_bConnected = true;
+            Assert.True(DataMgrSql.Instance.OpenDb());
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            SysCfg.m_nLoginLocationID = 1;
+            SysCfg.m_bIsPos = false;
+            DevicePorts.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "till-devices-" + Guid.NewGuid().ToString("N"));
+        }
+
+        static T Find<T>(Form form, string strName) where T : Control
+        {
+            return (T)form.Controls.Find(strName, true)[0];
+        }
+
+        static void Call(object obj, string strMethod, params object[] args)
+        {
+            obj.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, args);
+        }
+
+        static void Scan(dlgPos frm, string strCode)
+        {
+            Find<ButtonEdit>(frm, "txtCode").Text = strCode;
+            Call(frm, "txtCardNo_KeyDown", frm, new KeyEventArgs(Keys.Return));
+        }
+
+        static GoodsInfo Goods(string strName, decimal dcPrice)
+        {
+            GoodsInfo g = new GoodsInfo { GoodsNo = strName, Name = strName, WarehouseID = 1, GoodsInCount = 10, GoodsPrice = 1, GoodsInMoney = 10, RetailPrice = dcPrice };
+            DataCRUD.SaveGoodsIn(g);
+            return g;
+        }
+
+        /// <summary>Closes the next modal dialog of type T after filling it</summary>
+        static void OnDialog<T>(Action<T> fill) where T : Form
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is T && f.Visible) { t.Stop(); fill((T)f); return; }
+            };
+            t.Start();
+        }
+
+        static string Printed(string strPort)
+        {
+            for (int i = 0; i < 100 && DevicePorts.Written(strPort).Length == 0; i++) System.Threading.Thread.Sleep(50);
+            return System.Text.Encoding.Default.GetString(DevicePorts.Written(strPort));
+        }
+
+        /// <summary>Two apples (3.50) and a pear (10.00, cut to 9.00 on its line), 20.00 cash: 4.00 change, saved and printed</summary>
+        string RingUpSale()
+        {
+            Goods("苹果", 3.5M); Goods("梨", 10M);
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
+            Scan(frm, "苹果");
+            Scan(frm, "苹果");
+            Scan(frm, "梨");
+            OnDialog<dlgPreferential>(d => { Find<CalcEdit>(d, "txtAmount").Value = 9; Find<SimpleButton>(d, "btnOK").PerformClick(); });
+            Call(frm, "gvOperate_KeyDown", frm, new KeyEventArgs(Keys.Divide));
+            Assert.Equal("16.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            Find<TextEdit>(frm, "txtSigning").Text = "20";
+            Find<SimpleButton>(frm, "G22CCTRN6lX").PerformClick();
+            Assert.Equal("4.00", Find<TextEdit>(frm, "qV4CCwu2Lsu").Text);
+            frm.Close();
+            return strFlowNo;
+        }
+
+        [Fact]
+        public void SaleIsRungUpPaidInCashSavedAndItsReceiptPrinted()
+        {
+            SysCfg.m_bUsePrinter = true;
+            SysCfg.m_bManualPrint = false;
+            SysCfg.Instance.m_ReceiptPrinter_Name = "LPT3";
+            SysCfg.m_CashDrawer_Port = "COM5";
+            string strFlowNo = RingUpSale();
+
+            PosInfo info = DataCRUD.GetPosInfo(strFlowNo);
+            Assert.Equal(16M, info.Receivables);
+            Assert.Equal(4M, info.Change);
+            Assert.Equal(3M, info.RetailCount);
+            DataTable dt = DataMgrSql.Instance.ExecuteForTable("select * from DataPosDetail where BillID=" + info.ID + " order by ID");
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal(9M, (decimal)dt.Rows[1]["Money"]);
+            string strTicket = Printed("LPT3");
+            Assert.Contains("苹果", strTicket);
+            Assert.Contains(strFlowNo, strTicket);
+            Assert.Equal(5, DevicePorts.Written("COM5").Length);
+        }
+
+        [Fact]
+        public void EmptyOrUnknownCodeAddsNoLine()
+        {
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            Scan(frm, "");
+            Scan(frm, "no-such-goods");
+            Assert.Equal(0, Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").MainView.RowCount);
+            Assert.NotEqual("", Find<ButtonEdit>(frm, "txtCode").ErrorText);
+            frm.Close();
+        }
+
+        [Fact]
+        public void ReturnOfOneLineIsSaved()
+        {
+            SysCfg.m_bUsePrinter = false;
+            string strFlowNo = RingUpSale();
+            dlgPosReturn frm = new dlgPosReturn();
+            typeof(dlgPosReturn).GetField("m_strFlowNo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, strFlowNo);
+            ((Form)frm).Show();
+            Call(frm, "gvGoods_DoubleClick", frm, EventArgs.Empty);
+            Find<SimpleButton>(frm, "btnOK").PerformClick();
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            DataTable dt = DataMgrSql.Instance.ExecuteForTable("select * from DataPosInfo where Type=1 and Memo='" + strFlowNo + "'");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal(-7M, (decimal)dt.Rows[0]["Receivables"]);
+            frm.Close();
+        }
+    }
+}
