@@ -48,6 +48,8 @@ namespace eldaVex.Tests
         [Fact]
         public void CustomFieldNameIsRequiredAndSaved()
         {
+            bool bUse = SysCfg.m_bUseField1;
+            string strName = SysCfg.m_strField1;
             using (dlgCustomField dlg = Open(new dlgCustomField()))
             {
                 Ctl<CheckEdit>(dlg, "chkField1").Checked = true;
@@ -64,6 +66,9 @@ namespace eldaVex.Tests
             DataCRUD.GetCustomField();
             Assert.True(SysCfg.m_bUseField1);
             Assert.Equal("产地", SysCfg.m_strField1);
+            // The settings are static: put them back for the other test classes.
+            SysCfg.m_bUseField1 = bUse;
+            SysCfg.m_strField1 = strName;
         }
 
         [Fact]
