@@ -176,5 +176,38 @@ namespace eldaVex.Tests
                 Assert.Empty(Shown(dlg, "gridData"));
             }
         }
+
+        [Fact]
+        public void ShiftSettlementListTotalsTheShifts()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            SysCfg.m_strCurrWarehouseName = "总店";
+            foreach (decimal m in new[] { 30m, 12m })
+                Assert.True(DataCRUD.SaveSettlement(new SettlementInfo { WarehouseID = 1, WarehouseName = "总店", FlowNo = "班" + m, Operator = DataUser.CurrentUser.Name,
+                    OperateDate = DateTime.Now.AddMinutes(-1), OnTime = DateTime.Now.AddHours(-8), OffTime = DateTime.Now, SaleReceivableMoney = m, SaleBillCount = 1 }) > 0);
+            using (dlgSettlementList dlg = Open(new dlgSettlementList()))
+            {
+                Assert.Equal(42m, Shown(dlg, "gridControl1").Sum(r => Convert.ToDecimal(r["SaleReceivableMoney"])));
+                Ctl<TextEdit>(dlg, "txtFilter").Text = "nothing";
+                Ctl<SimpleButton>(dlg, "btnFilter").PerformClick();
+                Assert.Empty(Shown(dlg, "gridControl1"));
+            }
+        }
+
+        [Fact]
+        public void GoodsSalesStatisticsTotalsEachGoods()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            GoodsInfo a = GoodsIn("灯", 10, DateTime.Today.AddDays(90)), b = GoodsIn("扇", 10, DateTime.Today.AddDays(90));
+            Sale("", Tuple.Create(a, 2m, 3m), Tuple.Create(b, 1m, 5m));
+            Sale("", Tuple.Create(a, 4m, 3m));
+            using (dlgPosAnalyse_Goods dlg = Open(new dlgPosAnalyse_Goods()))
+            {
+                DataRow r = Shown(dlg, "w4eFRMbKdH").Single(x => (string)x["ItemName"] == "灯");
+                Assert.Equal(new[] { 6m, 18m }, new[] { Convert.ToDecimal(r["SaleCount"]), Convert.ToDecimal(r["Money"]) });
+                Ctl<TextEdit>(dlg, "tiXF4s4jib").Text = "nothing";
+                Assert.Empty(Shown(dlg, "w4eFRMbKdH"));
+            }
+        }
     }
 }

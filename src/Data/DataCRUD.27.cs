@@ -17,7 +17,7 @@ namespace eldaVex.Data
         /// <returns></returns>
         public static int SaveProductImageData(ProductInfo info)
         {
-            int n = 0;
+            int n = 1;
             string sql = "";
 
             List<SqlParameter> sqlParaList = null;
