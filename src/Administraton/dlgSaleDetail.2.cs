@@ -26,25 +26,24 @@ namespace eldaVex.Administraton
             dlgSaleDetail frm;
             frm = new dlgSaleDetail();
             frm.SetQuery(dt1, dt2, dqtType, args);
-            frm.ShowDialog(Program.m_MainForm);
+            frm.ShowDialog(dlg_trans_main.Instance);
         }
 
         public dlgSaleDetail()
         {
-            ZalneNex.Dev.CDevFn.InitForm(this, new string[0]);
-            N0ZWWwHPGPH();
+            ZalneNex.Dev.XtraWinFun.InitForm(this);
+            InitializeComponent();
 
-            h6jW6qgDDLj = (ZalneNex.Dev.DevDateEdit)ZalneNex.Dev.ctlDateRange.Init(dDkWCxnrcv0, A21WCzvqAtZ, o7XW6QxSoQX, new EventHandler(RefreshTheData));
+            devDateEdit = new ZalneNex.Dev.DevDateEdit(dateEdit1, dateEdit2, comboBoxEdit2, new EventHandler(RefreshTheData));
             // Hold off refreshes from the date range control while the form is still being set up;
             // dlgSaleDetail_Load turns them back on.
-            h6jW6qgDDLj.EnableRefresh = false;
+            devDateEdit.Enabled = false;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            ZalneNex.Dev.CDevFn.InitFormStyle(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -54,24 +53,24 @@ namespace eldaVex.Administraton
 
             InitHelp();
             this.InitPopMenu();
-            eldaVex.Data.ThisPublic.InitCompareItems(UNxWClUbO7h);
-            HAWW6vXB0WT.Refresh(0);
+            eldaVex.Data.ThisPublic.InitCompareItems(comboBoxEdit1);
+            controlGoodsType.SelectNode(0);
 
             edits = new DevExpress.XtraEditors.BaseEdit[] {
-                UNxWClUbO7h, BR3WCBxSdRo, hiIW6keQWE7, UNxWClUbO7h, KaOWCikJcAJ};
-            ZalneNex.Dev.CDevFn.SetEnterMoveNext(edits);
+                comboBoxEdit1, textEdit1, textEdit2, comboBoxEdit1, textEdit3};
+            eldaVex.Data.ThisPublic.InitEnterKeyMove(edits);
 
-            ZalneNex.Dev.CDevFn.InitGridView(Yx1WCbl2ypu, true, true, true, new GridColumn[0]);
+            eldaVex.Data.ThisPublic.InitGridView(gridView, true, true, true);
             InitGridPower();
-            ZalneNex.Dev.GridLayout.Instance.InitGridMenu(Yx1WCbl2ypu, EoHWCZuTVDV, this.Name,
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenuStrip, this.Name,
                 eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
                 eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
             hK9WCWaSFaT();
 
             // Refreshes are allowed only after the grid, menus and filters are ready, so the one
             // refresh below loads the data a single time.
-            h6jW6qgDDLj.EnableRefresh = true;
-            GeLW6KswyO3 = true;
+            devDateEdit.Enabled = true;
+            stateFlag1 = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -79,8 +78,8 @@ namespace eldaVex.Administraton
         void InitGridPower()
         {
             // Grid（部份列）权限设置
-            eldaVex.Data.ThisPublic.InitGridPower_Count(new GridColumn[] { TBSWCM4NM6s });
-            InitPictureColumn(LL3WCNXSAkt);
+            eldaVex.Data.ThisPublic.InitGridPower_Count(new GridColumn[] { gridColumn5 });
+            InitPictureColumn(gridColumn21);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -117,7 +116,7 @@ namespace eldaVex.Administraton
             clmPic.ColumnEdit = rep;
 
             // The handler fills the unbound "Picture" field for every row that is drawn.
-            Yx1WCbl2ypu.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(grdDet_CustomUnboundColumnData);
+            gridView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(grdDet_CustomUnboundColumnData);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -133,7 +132,7 @@ namespace eldaVex.Administraton
             if ((e.Column.FieldName != "Picture") || !e.IsGetData)
                 return;
 
-            value = Yx1WCbl2ypu.GetListSourceRowCellValue(e.ListSourceRowIndex, "HasPicture");
+            value = gridView.GetListSourceRowCellValue(e.ListSourceRowIndex, "HasPicture");
 
             // Only an int value of exactly 1 shows the marker; every other row keeps a null value
             // and shows the NullText.
@@ -154,7 +153,7 @@ namespace eldaVex.Administraton
 
             // Skip summary work until loading has finished and while a reset is in progress; the
             // same flag also holds back RefreshTheData.
-            if (!GeLW6KswyO3)
+            if (!stateFlag1)
                 return;
 
             itemInfo = e.Item as DevExpress.XtraGrid.GridColumnSummaryItem;
@@ -163,8 +162,8 @@ namespace eldaVex.Administraton
                 return;
 
             // A missing or non-numeric summary value becomes 0.
-            dcSaleNum = (decimal)ZalneNex.CPubFn.ToDecimal(Lp4WCtFNNor.SummaryItem.SummaryValue, 0m);
-            dcSaleAmt = (decimal)ZalneNex.CPubFn.ToDecimal(aXRWCVlFIKv.SummaryItem.SummaryValue, 0m);
+            dcSaleNum = (decimal)eldaVex.Data.DataConvert.ToDecimal(gridColumn2.SummaryItem.SummaryValue, 0m);
+            dcSaleAmt = (decimal)eldaVex.Data.DataConvert.ToDecimal(gridColumn3.SummaryItem.SummaryValue, 0m);
 
             // The ratio is (first total - second total) / first total, e.g. totals 10 and 8 give
             // (10 - 8) / 10 = 0.20, shown "0.20"; a negative result is shown in brackets, e.g.
@@ -177,10 +176,12 @@ namespace eldaVex.Administraton
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void InitHelp()
         {
-            Program.m_oHelp.SetFormHelp(this, ZalneNex.Utility.HelpType.销售明细);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.销售明细);
         }
 
         #region ctlDateRange
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RefreshTheData(object sender, EventArgs e)
         {
@@ -188,7 +189,7 @@ namespace eldaVex.Administraton
             DataTable dtDetail;
             eldaVex.Data.DetailQueryType dqtType;
 
-            if (!GeLW6KswyO3)
+            if (!stateFlag1)
                 return;
 
             strSql = @"
@@ -203,20 +204,20 @@ SELECT V_OrderHead.OrderID, V_OrderHead.IsPrinted, V_OrderHead.OrderTime, V_Orde
 ";
             // Only the first query argument is used as the filter value for the chosen query type;
             // other query types add no extra condition.
-            dqtType = q1HW61AxLZQ;
+            dqtType = queryType;
             switch (dqtType)
             {
                 case eldaVex.Data.DetailQueryType.dqtGoodsType:
                     strSql = strSql + string.Format(@"
-   AND (GoodsType in ({0}))", qykW6IiURUL[0]);
+   AND (GoodsType in ({0}))", queryArgs[0]);
                     break;
                 case eldaVex.Data.DetailQueryType.dqtGoodsID:
                     strSql = strSql + string.Format(@"
-   AND (GoodsID = {0})", qykW6IiURUL[0]);
+   AND (GoodsID = {0})", queryArgs[0]);
                     break;
                 case eldaVex.Data.DetailQueryType.dqtPosID:
                     strSql = strSql + string.Format(@"
-   AND (PosID = {0})", qykW6IiURUL[0]);
+   AND (PosID = {0})", queryArgs[0]);
                     break;
             }
             // A location ID of zero or less means no single store, so the list is not limited to
@@ -227,10 +228,10 @@ SELECT V_OrderHead.OrderID, V_OrderHead.IsPrinted, V_OrderHead.OrderTime, V_Orde
  AND LocationID = {0}", SysCfg.m_nCurrLocationID);
             }
             // The date condition is added only when the range is not set to all dates.
-            if (o7XW6QxSoQX.Text != "全部")
+            if (comboBoxEdit2.Text != "全部")
             {
                 strSql = strSql + string.Format(@"
-   AND {0}", ZalneNex.Dev.DevDateEdit.GetSqlWhere(dDkWCxnrcv0, A21WCzvqAtZ, ZalneNex.Dev.DevDateEdit.FormatType.DateTime));
+   AND {0}", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateEdit1, dateEdit2));
             }
             strSql = strSql + @"
     ) AS tC 
@@ -239,12 +240,12 @@ SELECT V_OrderHead.OrderID, V_OrderHead.IsPrinted, V_OrderHead.OrderTime, V_Orde
 
 ";
 
-            dtDetail = (DataTable)Program.m_DbCon.GetDataTable(strSql);
+            dtDetail = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(strSql);
 
             // Computed column: 1 when the row has a picture, otherwise 0. The picture column reads
             // it to decide whether to show the marker.
             dtDetail.Columns.Add("HasPicture", typeof(int)).Expression = "IIF(Picture IS NULL, 0, 1)";
-            XJVWCLWevaJ.DataSource = dtDetail;
+            gridControl.DataSource = dtDetail;
 
             // Lets the grid repaint before control returns to the caller.
             Application.DoEvents();
@@ -255,21 +256,21 @@ SELECT V_OrderHead.OrderID, V_OrderHead.IsPrinted, V_OrderHead.OrderTime, V_Orde
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void SetQuery(DateTime dt1, DateTime dt2, eldaVex.Data.DetailQueryType dqtType, params object[] args)
         {
-            q1HW61AxLZQ = dqtType;
-            qykW6IiURUL = args;
+            queryType = dqtType;
+            queryArgs = args;
 
             // DateTime.MinValue means no start date was given, so another range entry is chosen
             // and the date boxes are left unchanged.
             if (dt1 == DateTime.MinValue)
             {
-                o7XW6QxSoQX.SelectedIndex = 6;
+                comboBoxEdit2.SelectedIndex = 6;
                 return;
             }
 
             // Dates were given: pick the first range entry and set both boxes from them.
-            o7XW6QxSoQX.SelectedIndex = 0;
-            dDkWCxnrcv0.EditValue = dt1;
-            A21WCzvqAtZ.EditValue = dt2;
+            comboBoxEdit2.SelectedIndex = 0;
+            dateEdit1.EditValue = dt1;
+            dateEdit2.EditValue = dt2;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -277,16 +278,16 @@ SELECT V_OrderHead.OrderID, V_OrderHead.IsPrinted, V_OrderHead.OrderTime, V_Orde
         {
             // Turn refreshes off so that clearing each editor does not reload the data; they are
             // turned back on below and one refresh follows.
-            GeLW6KswyO3 = false;
-            Yx1WCbl2ypu.ClearColumnsFilter();
-            UNxWClUbO7h.Text = "";
-            BR3WCBxSdRo.Text = "";
-            hiIW6keQWE7.Text = "";
-            o7XW6QxSoQX.Text = "全部";
-            HAWW6vXB0WT.Refresh(0);
-            l58WCrGocO6.Checked = true;
-            eMIWC4FStx9.Checked = true;
-            GeLW6KswyO3 = true;
+            stateFlag1 = false;
+            gridView.ClearColumnsFilter();
+            comboBoxEdit1.Text = "";
+            textEdit1.Text = "";
+            textEdit2.Text = "";
+            comboBoxEdit2.Text = "全部";
+            controlGoodsType.SelectNode(0);
+            checkEdit1.Checked = true;
+            checkEdit2.Checked = true;
+            stateFlag1 = true;
             this.RefreshTheData(null, System.EventArgs.Empty);
         }
     }

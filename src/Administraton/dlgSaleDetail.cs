@@ -12,11 +12,8 @@ using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Temp;
 using ZalneNex.Interface;
-using ZalneNex.Report.Dev;
-using eldaVex.Administraton.Dialog;
 using eldaVex.Report;
 using eldaVex.Data;
-using eldaVex.Dialog;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 
@@ -188,6 +185,40 @@ namespace eldaVex.Administraton
 			// container disposal would leave the container's components disposed after the form
 			// they belong to.
 			base.Dispose(disposing);
+		}
+
+		//右键菜单：刷新、重置、复制、打印预览、打印、导出
+		public void InitPopMenu()
+		{
+			this.menuItem1.Click += new System.EventHandler(this.RefreshTheData);
+			this.menuItem2.Click += new System.EventHandler(this.btnReset_Click);
+			this.menuItem3.Click += delegate { ThisPublic.Copy(this.gridView); };
+			this.menuItem4.Click += delegate { this.gridView.ShowPrintPreview(); };
+			this.menuItem5.Click += delegate { this.Print(true); };
+			this.menuItem6.Click += delegate { this.Export(); };
+		}
+
+		//导航栏：与右键菜单相同，另有帮助
+		private void hK9WCWaSFaT()
+		{
+			ToolStripMenuItem[] items = new ToolStripMenuItem[] { menuItem1, menuItem2, menuItem3, menuItem4, menuItem5, menuItem6 };
+			NavBarItem[] links = new NavBarItem[] { navBarItem1, navBarItem2, navBarItem3, navBarItem4, navBarItem5, navBarItem6 };
+			for (int i = 0; i < links.Length; i++)
+			{
+				ToolStripMenuItem item = items[i];
+				links[i].LinkClicked += delegate { item.PerformClick(); };
+			}
+			this.navBarItem7.LinkClicked += delegate { ZalneNex.Utility.HelpManager.Instance.ShowHelp(this, ZalneNex.Utility.HelpType.销售明细); };
+		}
+
+		public void Print(bool bPreview)
+		{
+			ThisPublic.Print(this.gridControl, this.Text);
+		}
+
+		public void Export()
+		{
+			ThisPublic.Export(this.gridControl, this.Text);
 		}
 	}
 }

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using eldaVex.Data;
-using eldaVex.Method;
 using ZalneNex.Interface;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
@@ -26,7 +25,7 @@ namespace eldaVex.Administraton {
         public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args) {
             dlgSaleList dlg = new dlgSaleList();
             dlg.InitParameter(dt1, dt2, dqtType, args);
-            ucPosDlgRouter.Instance.Show(dlg);
+            dlg_trans_main.Instance.ShowMdiChild(dlg);
         }
 
         #endregion singleton
@@ -35,17 +34,17 @@ namespace eldaVex.Administraton {
 
         public dlgSaleList() {
             InitializeComponent();
-            Translate.AddControlToForm(this);
-            yA9CIvJGKAa();
+            eldaVex.Translate.TranslateBase.Instance.TranslateForm(this);
+            InitMenuEvents();
             // The date helper calls RefreshTheData whenever the range or dates change. Events stay
             // off until Load so that InitParameter can set the range without starting a query.
-            IdxCKxixsqW = (ZalneNex.Dev.DevDateEdit)DevDateEdit.Create(avOCIHLAgmH, jNxCIiuoNvj, drdCIliVAu8, new EventHandler(RefreshTheData));
-            IdxCKxixsqW.EventEnabled = false;
+            IdxCKxixsqW = new DevDateEdit(avOCIHLAgmH, jNxCIiuoNvj, drdCIliVAu8, new EventHandler(RefreshTheData));
+            IdxCKxixsqW.Enabled = false;
         }
 
         protected override void OnLoad(EventArgs e) {
             base.OnLoad(e);
-            CommonUI.InitForm(this);
+            XtraWinFun.InitForm(this);
         }
 
         private void dlgSaleList_Load(object sender, EventArgs e) {
@@ -58,15 +57,15 @@ namespace eldaVex.Administraton {
             BaseEdit[] controlList = new BaseEdit[] {
                 FsuCIEcaJka, rl4CKui6iUb, YkTCKjVIM6I
             };
-            Util.SetEnterToTab(controlList);
+            ThisPublic.InitEnterKeyMove(controlList);
             HIVCIRvPC1p();
-            Util.InitGridView(LLgCKdhrowT, true, true, true);
+            ThisPublic.InitGridView(LLgCKdhrowT, true, true, true);
             LLgCKdhrowT.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
             InitGridPower();
-            GridColumnConfig.Instance.Init(LLgCKdhrowT, gLcCIYuF538, this.Name, Convert.ToInt32(PowerType.Others_ConfigureColumn), Convert.ToInt32(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(LLgCKdhrowT, gLcCIYuF538, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
             // Events are enabled only after the grid, columns and range are set up. The next line
             // then runs the single initial refresh.
-            IdxCKxixsqW.EventEnabled = true;
+            IdxCKxixsqW.Enabled = true;
             SZFCKituc9f = true;
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -76,7 +75,7 @@ namespace eldaVex.Administraton {
         #region Private Method
 
         private void InitHelp() {
-            ToolTipAssistant.Instance.ApplyForFunction(this, HelpType.销售统计);
+            HelpManager.Instance.SetHelp(this, HelpType.销售统计);
             this.drdCIliVAu8.Focus();
         }
 
@@ -140,6 +139,8 @@ namespace eldaVex.Administraton {
 
         #region Interface
 
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e) {
             if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.o05CMDfjjOW(3424))
                 return;
@@ -148,7 +149,7 @@ namespace eldaVex.Administraton {
             // it again and then refresh once.
             if (!SZFCKituc9f)
                 return;
-            Util.ShowWaitForm(LLgCKdhrowT);
+            DevGrid.BeginRefresh(LLgCKdhrowT);
             string sql = String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(486312));
             // Each case appends one filter clause built from the first argument passed to
             // ShowDetail, so args must hold at least one value for these three query types. Any
@@ -171,14 +172,14 @@ namespace eldaVex.Administraton {
             // The last entry of the range combo means "no date limit", so the date clause is added
             // only for the other entries.
             if (drdCIliVAu8.SelectedIndex != drdCIliVAu8.Properties.Items.Count - 1) {
-                sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16728), Util.GetDateRangeSql(avOCIHLAgmH, jNxCIiuoNvj));
+                sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16728), FormatBetweenDates(avOCIHLAgmH, jNxCIiuoNvj));
             }
             // The closing part is appended last and without trimming, after every filter clause is
             // in place.
             sql += TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(177386);
-            DataTable dtReadDt = (DataTable)baseForm.BaseAccess.GetDataTable(sql);
+            DataTable dtReadDt = (DataTable)ExecuteForTable(GetDataManager(), sql);
             this.swNCKKnRghq.DataSource = dtReadDt;
-            Util.CloseWaitForm();
+            EndGridRefresh();
         }
 
         private void InitParameter(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args) {
@@ -230,7 +231,7 @@ namespace eldaVex.Administraton {
         #region IPrint Members
 
         public void Print(bool bPreview) {
-            Util.Print(swNCKKnRghq, this.Text);
+            PrintGrid(swNCKKnRghq, this.Text);
         }
 
         #endregion IPrint Members
@@ -238,7 +239,7 @@ namespace eldaVex.Administraton {
         #region IExport Members
 
         public void Export() {
-            Util.Export(swNCKKnRghq, this.Text);
+            ExportGrid(swNCKKnRghq, this.Text);
         }
 
         #endregion IExport Members

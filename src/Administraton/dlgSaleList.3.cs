@@ -62,7 +62,7 @@ namespace eldaVex.Administraton
 
         private void GridMenuClick(object e, EventArgs f)
         {
-            i6uDHF05gAMyOqrNMg2L(LLgCKdhrowT);
+            CopyGridView(LLgCKdhrowT);
         }
 
 
@@ -98,7 +98,7 @@ namespace eldaVex.Administraton
                 XtraMessageBox.Show("正在打印，请等待");
                 return;
             }
-            if (!HiQxYu05sAxmSBANZQZR(Ymqn6C0IQw0ethYolpiP()))
+            if (!CanUseParent(dlg_trans_main.Instance))
                 return;
             //
             //获取销售单ID
@@ -106,9 +106,9 @@ namespace eldaVex.Administraton
             logId = (int)row[colReceiverCode.FieldName];
 
 #if VS2008
-            ZalneNex.Data.Log.SaveLog(eldaVex.Data.LogType.PrintTicket, logId.ToString());
+            SaveLog(eldaVex.Data.LogType.PrintTicket, logId.ToString());
             //
-            SaleSumReport.Print(saleId);
+            PrintPos(saleId);
 #endif
 
 
@@ -169,17 +169,17 @@ namespace eldaVex.Administraton
                 return;
             }
             //
-            AbqHjy05mDtjrkhmDLWW(RfHTcn05uYkhmJ0UlIvO());
+            BeginTransaction(GetDataManager());
             if (eldaVex.Data.DataCRUD.SaveRecordTag(saleIds.ToArray()))
             {
-                tstkxc05Bg6G6ZqENxlm(RfHTcn05uYkhmJ0UlIvO());
-                WxK7Ie05tYm95aX71QfW();
+                CommitTransaction(GetDataManager());
+                ShowSucceeded();
                 RefreshTheData(null, EventArgs.Empty);
             }
             else
             {
-                LrcbQ105Y2KOZosE960J(RfHTcn05uYkhmJ0UlIvO());
-                hOkH6n051BUFZSOveqJZ();
+                RollbackTransaction(GetDataManager());
+                ShowFailed();
             }
         }
         #endregion
@@ -210,7 +210,7 @@ namespace eldaVex.Administraton
         }
         private void DetailButtonClick(object e, EventArgs f)
         {
-            pjGjkW05S6OiN9eljN2O(o3ACKQnNfKD);
+            PerformItemClick(o3ACKQnNfKD);
         }
         #endregion
 
@@ -254,7 +254,7 @@ namespace eldaVex.Administraton
             if (SZFCKituc9f == false)
                 return;
             //
-            BlUKnt05zl87t2y66max(LLgCKdhrowT, FsuCIEcaJka, colNumber.FieldName, new string[] { colNumber.FieldName });
+            SetGridFilterInfo(LLgCKdhrowT, FsuCIEcaJka, colNumber.FieldName, new string[] { colNumber.FieldName });
         }
 
         private void ReceiverCodeSearch(object e, EventArgs f)
@@ -262,7 +262,7 @@ namespace eldaVex.Administraton
             if (SZFCKituc9f == false)
                 return;
             //
-            BlUKnt05zl87t2y66max(LLgCKdhrowT, rl4CKui6iUb, colReceiverCode.FieldName, new string[] { colReceiverCode.FieldName });
+            SetGridFilterInfo(LLgCKdhrowT, rl4CKui6iUb, colReceiverCode.FieldName, new string[] { colReceiverCode.FieldName });
         }
 
         private void MemoSearch(object e, EventArgs f)
@@ -270,7 +270,7 @@ namespace eldaVex.Administraton
             if (SZFCKituc9f == false)
                 return;
             //
-            BlUKnt05zl87t2y66max(LLgCKdhrowT, YkTCKjVIM6I, Xpos.Name.Ticket.Memo, new string[] { Xpos.Name.Ticket.Memo });
+            SetGridFilterInfo(LLgCKdhrowT, YkTCKjVIM6I, Xpos.Name.Ticket.Memo, new string[] { Xpos.Name.Ticket.Memo });
         }
         #endregion
 
@@ -289,9 +289,9 @@ namespace eldaVex.Administraton
             if (value is int)
             {
                 int saleId = (int)value;
-                if (FZnLg60DlZmxAXXY4leV(saleId))
+                if (ShowSaleEditor(saleId))
                 {
-                    O4icbQ0D92lTMyIuBimc(Ymqn6C0IQw0ethYolpiP());
+                    RefreshParentForms(dlg_trans_main.Instance);
                 }
             }
 #endif
@@ -303,9 +303,9 @@ namespace eldaVex.Administraton
         {
 #if VS2008
             int saleId = 0;
-            if (FZnLg60DlZmxAXXY4leV(saleId))
+            if (ShowSaleEditor(saleId))
             {
-                O4icbQ0D92lTMyIuBimc(Ymqn6C0IQw0ethYolpiP());
+                RefreshParentForms(dlg_trans_main.Instance);
             }
 #endif
         }
@@ -333,7 +333,7 @@ namespace eldaVex.Administraton
                 printId = (int)row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80624)];
                 if (PrintBarcodeTicket(printTable, printId))
                 {
-                    O4icbQ0D92lTMyIuBimc(Ymqn6C0IQw0ethYolpiP());
+                    RefreshParentForms(dlg_trans_main.Instance);
                 }
             }
 #endif

@@ -24,23 +24,23 @@ namespace eldaVex.Administraton
         private void DeleteSelectedSales()
         {
             // 没有数据
-            if (0 == OiLhbJ0D0DHdBbqOmuK6(LLgCKdhrowT))
+            if (0 == GetSelectedRowsCount(LLgCKdhrowT))
             {
                 // 提示
-                NLwH5L05r9jw4AE8F7ew(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145166));
+                ShowError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145166));
                 // Leaving here when the grid is empty means selectedRows below always has at least
                 // one element, so selectedRows[0] cannot go out of range.
                 return;
             }// if
             // 权限判断
-            if (!HiQxYu05sAxmSBANZQZR(Ymqn6C0IQw0ethYolpiP()))
+            if (!CanUseParent(dlg_trans_main.Instance))
             {
                 // The permission check comes after the empty check and before confirmation, so the
                 // user is never asked to confirm a delete they may not perform.
                 return;
             }// if
             // 删除确认
-            if (!kw7ngp0DvvLGE85feLNY(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145242)))
+            if (!AskQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145242)))
             {
                 // Cancelling the confirmation returns before any transaction is opened, so there
                 // is nothing to roll back.
@@ -92,30 +92,30 @@ namespace eldaVex.Administraton
                 strIdSlip = strIdSlip + strParam + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10074);
             }// for
             // 去掉开头的分隔符
-            strIds = (string)wKgodi0D2AEGS4eaSUE7(strIds, 0, 1);
+            strIds = (string)RemoveChars(strIds, 0, 1);
             // 开始事务
-            AbqHjy05mDtjrkhmDLWW(RfHTcn05uYkhmJ0UlIvO());
+            BeginTransaction(GetDataManager());
             // 删除
-            if (!c2e3Bk0DjUut2Ya5iOBc(strIds))
+            if (!DeleteSaleInfo(strIds))
             {
                 // 回滚
-                LrcbQ105Y2KOZosE960J(RfHTcn05uYkhmJ0UlIvO());
+                RollbackTransaction(GetDataManager());
                 // On a failed delete the transaction is rolled back first and only then this
                 // follow-up runs, so no log entry is written for sales that were not removed.
-                crp2qP0DokiXxy78wEli();
+                ShowFailed();
                 return;
             }// if
             // log记录
-            lb5L2h05X6ka5ZqgCwLO(eldaVex.Data.LogType.DeleteSale, strIdSlip);
+            SaveLog(eldaVex.Data.LogType.DeleteSale, strIdSlip);
             // 提交
-            tstkxc05Bg6G6ZqENxlm(RfHTcn05uYkhmJ0UlIvO());
+            CommitTransaction(GetDataManager());
             // The log entry is written before the commit, so it sits inside the same transaction
             // as the delete.
-            O4icbQ0D92lTMyIuBimc(Ymqn6C0IQw0ethYolpiP());
+            RefreshParentForms(dlg_trans_main.Instance);
             // 定位到删除前的行
-            k8HohR0Dxfq7TXfCDnw3(LLgCKdhrowT, firstRow - 1);
+            SetFocusedRowHandle(LLgCKdhrowT, firstRow - 1);
             // 重新读入
-            wwmr0Q0DJNRBZicZiLOs();
+            PlayOkSound();
         }// function(DeleteSelectedSales)
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace eldaVex.Administraton
         private void ShowHelp()
         {
             // Help opens on the topic for this screen, with this form passed as the owner.
-            MqglnE0DRW1oHKt8B6Dd(DLM8VS0I1fDUdNPv6jMZ(), this, ZalneNex.Utility.HelpType.销售统计);
+            ShowHelp(ZalneNex.Utility.HelpManager.Instance, this, ZalneNex.Utility.HelpType.销售统计);
         }// function(ShowHelp)
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace eldaVex.Administraton
         {
             // The first three menu links pass straight to handlers that take no arguments; the
             // event arguments are not used.
-            wEwCIm6oDjl();
+            OnResetClick(null, EventArgs.Empty);
         }// function(OnCommand1Clicked)
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace eldaVex.Administraton
         /// <param name="f"></param>
         private void OnCommand2Clicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
         {
-            aqOCI2RTERS();
+            OnShowAllClick(null, EventArgs.Empty);
         }// function(OnCommand2Clicked)
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace eldaVex.Administraton
         /// <param name="f"></param>
         private void OnCommand3Clicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
         {
-            V8mCI75YhC0();
+            DetailButtonClick(null, EventArgs.Empty);
         }// function(OnCommand3Clicked)
 
         /// <summary>
@@ -210,15 +210,15 @@ namespace eldaVex.Administraton
         private void InitMenuEvents()
         {
             // 按钮事件绑定
-            dIZhOx0DqyGkVPgiUuZ1(ipHCKnBj7SD, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand1Clicked));
+            AddNavLinkClicked(ipHCKnBj7SD, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand1Clicked));
             // Each link is wired to exactly one handler here; calling this method twice would bind
             // every handler a second time.
-            dIZhOx0DqyGkVPgiUuZ1(GnPCKfX7AoL, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand2Clicked));
-            dIZhOx0DqyGkVPgiUuZ1(kiJCKDy9jTi, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand3Clicked));
-            dIZhOx0DqyGkVPgiUuZ1(xyNCKa2ngQU, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnDeleteClicked));
-            dIZhOx0DqyGkVPgiUuZ1(lEhCK4ijg8L, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnPrintClicked));
-            dIZhOx0DqyGkVPgiUuZ1(sQUCKrRh9SA, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnExportClicked));
-            dIZhOx0DqyGkVPgiUuZ1(n0NCKBkwhBo, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnHelpClicked));
+            AddNavLinkClicked(GnPCKfX7AoL, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand2Clicked));
+            AddNavLinkClicked(kiJCKDy9jTi, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand3Clicked));
+            AddNavLinkClicked(xyNCKa2ngQU, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnDeleteClicked));
+            AddNavLinkClicked(lEhCK4ijg8L, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnPrintClicked));
+            AddNavLinkClicked(sQUCKrRh9SA, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnExportClicked));
+            AddNavLinkClicked(n0NCKBkwhBo, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnHelpClicked));
         }// function(InitMenuEvents)
         #endregion
 

@@ -55,7 +55,7 @@ namespace eldaVex.Administraton
  
         private void RefreshMenuItem_Click(object sender, EventArgs e)
         {
-            RefreshGrid();
+            RefreshTheData(null, EventArgs.Empty);
         }
 
 
@@ -93,13 +93,13 @@ namespace eldaVex.Administraton
 
         private void PrintTicketMenuItem_Click(object sender, EventArgs e)
         {
-            DevExpress.Xpo.Metadata.XPDataTableObject r;
+            DataRow r;
             int ID;
             string GroupTicketNumber;
 
             // Here the focused row is read as an XPO data-table object rather than a DataRow. Null
             // means there is no usable focused row, and the user is told.
-            r = m3iWbamIaNV.GetRow(m3iWbamIaNV.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+            r = m3iWbamIaNV.GetFocusedDataRow();
             if (r == null)
             {
                 XtraMessageBox.Show("No row is selected.");
@@ -108,14 +108,14 @@ namespace eldaVex.Administraton
 
             // This check runs after the row check and returns silently when ticket printing is not
             // allowed.
-            if (!LocalSett.MainForm.CanPrintTicket) return;
+            if (!CanUseTransMain(dlg_trans_main.Instance)) return;
             
             ID = (int)r["ID"];
             // GroupTicketNumber can be null. It is logged as is, before the ticket is printed.
             GroupTicketNumber = r["GroupTicketNumber"] as String; ;
 
-            dev.DevUtils.EventLogWriteEntry(LogType.PrintTicket, GroupTicketNumber);
-            TicketPrinter.PrintSaleTicket(ID);
+            SaveLog(LogType.PrintTicket, GroupTicketNumber);
+            PrintPos(ID);
         }
 
         private void MemoMenuItem_Click(object sender, EventArgs e)
@@ -165,19 +165,19 @@ namespace eldaVex.Administraton
 
             // Tagging every selected sale is one transaction, so a failed save leaves no partial
             // tags.
-            XpoDefault.Session.BeginTransaction();
+            BeginTransaction(GetDataMgrSqlInstance());
             if (DataCRUD.SaveRecordTag(tagItems.ToArray()))
             {
                 // Commit, notify and refresh happen only after a successful save. A failure rolls
                 // back and shows an error instead.
-                XpoDefault.Session.CommitTransaction();
-                LocalSett.TagsChanged();
+                CommitTransaction(GetDataMgrSqlInstance());
+                ShowSucceeded();
                 RefreshTheData(null, EventArgs.Empty);
             }
             else
             {
-                XpoDefault.Session.RollbackTransaction();
-                dev.DevUtils.ShowSaveError();
+                RollbackTransaction(GetDataMgrSqlInstance());
+                ShowFailed();
             }
         }
         
@@ -203,7 +203,7 @@ namespace eldaVex.Administraton
 
         private void CloseMenuItem_Click(object sender, EventArgs e)
         {
-            CloseDialog();
+            this.Close();
         }
 
         private void Grid_DoubleClick(object sender, EventArgs e)
@@ -252,7 +252,7 @@ namespace eldaVex.Administraton
             // not apply grid filters.
             if (!NRPW0TZmwVO) return;
 
-            SetSelectCB(m3iWbamIaNV, dIkWbZdsRC9, "PayTypesId", "PayTypesId");
+            SetGridFilterInfo(m3iWbamIaNV, dIkWbZdsRC9, "PayTypesId", new string[] { "PayTypesId" });
         }
 
         private void IdFilter_EditValueChanged(object sender, EventArgs e)
@@ -260,7 +260,7 @@ namespace eldaVex.Administraton
             // Same guard as the pay-type filter.
             if (!NRPW0TZmwVO) return;
 
-            SetSelectCB(m3iWbamIaNV, Jp6W0vryWDt, "ID", "ID");
+            SetGridFilterInfo(m3iWbamIaNV, Jp6W0vryWDt, "ID", new string[] { "ID" });
         }
 
         private void MemoFilter_EditValueChanged(object sender, EventArgs e)
@@ -268,7 +268,7 @@ namespace eldaVex.Administraton
             // Same guard as the pay-type filter.
             if (!NRPW0TZmwVO) return;
 
-            SetSelectCB(m3iWbamIaNV, J5sWbYgomOk, "Memo", "Memo");
+            SetGridFilterInfo(m3iWbamIaNV, J5sWbYgomOk, "Memo", new string[] { "Memo" });
         }  
 
         private void TagFocusedMenuItem_Click(object sender, EventArgs e)
@@ -282,7 +282,7 @@ namespace eldaVex.Administraton
             // Same guard as the pay-type filter.
             if (!NRPW0TZmwVO) return;
 
-            SetSelectCB(m3iWbamIaNV, HGiW0JIc3dx, "UserName", "UserName");
+            SetGridFilterInfo(m3iWbamIaNV, HGiW0JIc3dx, "UserName", new string[] { "UserName" });
         }
 
 
@@ -291,7 +291,7 @@ namespace eldaVex.Administraton
             // Same guard as the pay-type filter.
             if (!NRPW0TZmwVO) return;
 
-            SetSelectCB(m3iWbamIaNV, A74W0ejX3bx, "SaleCrUserName", "SaleCrUserName");
+            SetGridFilterInfo(m3iWbamIaNV, A74W0ejX3bx, "SaleCrUserName", new string[] { "SaleCrUserName" });
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -307,7 +307,7 @@ namespace eldaVex.Administraton
 
             if (DataCRUD.SetTag(SaleId))
             {
-                LocalSett.MainForm.RefreshSales();
+                RefreshTransMain(dlg_trans_main.Instance);
             }
         }  
 
@@ -318,7 +318,7 @@ namespace eldaVex.Administraton
             // reports success.
             if (DataCRUD.SetTag(0))
             {
-                LocalSett.MainForm.RefreshSales();
+                RefreshTransMain(dlg_trans_main.Instance);
             }
         }
 
@@ -350,7 +350,7 @@ namespace eldaVex.Administraton
             saleId = (int)r["SaleID"];
             if (DataCRUD.ChangeSalePays(pays, saleId))
             {
-                LocalSett.MainForm.RefreshSales();
+                RefreshTransMain(dlg_trans_main.Instance);
             }
         }
     }

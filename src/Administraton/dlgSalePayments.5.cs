@@ -57,9 +57,9 @@ namespace eldaVex.Administraton
         /// matters, so keep the order of the two arguments.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FormatBetweenDateTime(object dateBegin, object dateEnd, DevDateEdit.FormatType formatType)
+        internal static object FormatBetweenDateTime(object dateBegin, object dateEnd)
         {
-            return DevDateEdit.FormatBetweenDateTime((DateEdit)dateBegin, (DateEdit)dateEnd, formatType);
+            return DevDateEdit.FormatBetweenDateTime((DateEdit)dateBegin, (DateEdit)dateEnd);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -47,7 +47,7 @@ namespace eldaVex.Administraton
             // Query arguments must be set before the form is shown, because the Load handler runs
             // the first refresh using them.
             dlg.InitializeQueryArgs(dt1, dt2, dqtType, args);
-            MainForm.GetInstance().ShowChildForm(dlg);
+            dlg_trans_main.Instance.ShowMdiChild(dlg);
         }
 
         /// <summary>
@@ -55,7 +55,6 @@ namespace eldaVex.Administraton
         /// </summary>
         public dlgSalePayments()
         {
-            SysCfg.SetTabString(this);
             InitializeComponent();
 
             // The date helper is disabled until the form has loaded, so setting the period in
@@ -71,22 +70,19 @@ namespace eldaVex.Administraton
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            DlLayout.RestoreLayout(this);
         }
 
         private void dlgDetailQuery_Load(object sender, System.EventArgs e)
         {
             help_Add();
             InitPopMenu();
-            SysCfg.FillPosComboBox(dIkWbZdsRC9);
-            TouchKeyboard.Attach(dIkWbZdsRC9, Jp6W0vryWDt, J5sWbYgomOk, A74W0ejX3bx, HGiW0JIc3dx);
-            Lookup();
+            ThisPublic.InitComboPayType(dIkWbZdsRC9);
 
-            JJGridColumnHelper.InitGridStyle(m3iWbamIaNV, true, true, true);
+            ThisPublic.InitGridView(m3iWbamIaNV, true, true, true);
             this.m3iWbamIaNV.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(dlgDetailQuery_CustomDrawCell);
             Column_DoubleClick();
 
-            JJGridColumnHelper.InitializeColumns(GlobaInfo.GetInstance().m_dtUserPowerInfomation, m3iWbamIaNV, dTmWbuogvmO, this.Text, (int)PowerType.Others_ConfigureColumn, (int)PowerType.Others_ConfigureColumn);
+            DevColumnConfig.Instance.InitGridColumnConfig(m3iWbamIaNV, dTmWbuogvmO, this.Text, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
 
             // The helper and refresh flag are enabled only after the grid, columns and lookups are
             // set up, then the first query runs.
@@ -97,7 +93,7 @@ namespace eldaVex.Administraton
 
         private void help_Add()
         {
-            ZalneNex.Dev.HelpProvider.Instance.SetHelpInfo(this, HelpType.销售统计);
+            HelpManager.Instance.SetHelp(this, HelpType.销售统计);
             jpRWbJTg5pd.Focus();
         }
 
@@ -183,6 +179,8 @@ namespace eldaVex.Administraton
         /// <summary>
         /// 查询操作，即Refresh的实现
         /// </summary>
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             string sSql = "";
@@ -229,13 +227,13 @@ namespace eldaVex.Administraton
             // Every period item except the last adds a date range taken from the two date editors.
             if (jpRWbJTg5pd.SelectedIndex != jpRWbJTg5pd.Properties.Items.Count - 1)
             {
-                sSql = sSql.Trim() + string.Format("  AND {0} ", ZalneNex.Dev.DevDateEdit.GetDateSql(R5iWbpoIpjo, zKXWbTDM52J, ZalneNex.Dev.DevDateEdit.FormatType.DateTime));
+                sSql = sSql.Trim() + string.Format("  AND {0} ", FormatBetweenDateTime(R5iWbpoIpjo, zKXWbTDM52J));
             }
             // Appended after the filters so ORDER BY stays the final clause.
             sSql = sSql + " ORDER BY \"餐厅编号\",\"类别编号\",\"商品名称\"";
             #endregion
 
-            dt = (DataTable)GlobaInfo.GetInstance().m_Database.OpenDatabase(sSql);
+            dt = (DataTable)ExecuteForTable(GetDataMgrSqlInstance(), sSql);
             sckWb9YgpsB.DataSource = dt;
             // Lets the grid repaint with the new data source before control returns.
             Application.DoEvents();
@@ -329,7 +327,7 @@ namespace eldaVex.Administraton
         /// <param name="bPreview">预览</param>
         public void Print(bool bPreview)
         {
-            ZalneNex.Utility.GridPrint.PrintGrid(sckWb9YgpsB, this.Text);
+            PrintGrid(sckWb9YgpsB, this.Text);
         }
 
         /// <summary>
@@ -337,7 +335,7 @@ namespace eldaVex.Administraton
         /// </summary>
         public void Export()
         {
-            ZalneNex.Utility.GridPrint.ExportGrid(sckWb9YgpsB, this.Text);
+            ExportGrid(sckWb9YgpsB, this.Text);
         }
 
     }

@@ -107,6 +107,22 @@ namespace eldaVex.Data
                 edit.EnterMoveNextControl = true;
         }
 
+        /// <summary>商品类别下拉：空项加全部类别名称</summary>
+        public static void InitGoodsTypeCombo(ComboBoxEdit combo)
+        {
+            combo.Properties.Items.Clear();
+            combo.Properties.Items.Add("");
+            foreach (System.Data.DataRow dr in DataCRUD.GetGoodsTypeInfo().Rows)
+                combo.Properties.Items.Add(dr["Name"].ToString());
+        }
+
+        /// <summary>比较方式下拉：空项（不比较）和 =、>、>=、<、<=</summary>
+        public static void InitCompareItems(ComboBoxEdit combo)
+        {
+            combo.Properties.Items.Clear();
+            combo.Properties.Items.AddRange(new string[] { "", "=", ">", ">=", "<", "<=" });
+        }
+
         /// <summary>两个日期框之间的时间段（SQL 的 BETWEEN 两端）</summary>
         public static string GetDateCondition(DateEdit dtFrom, DateEdit dtTo) { return DevDateEdit.FormatBetweenDateTime(dtFrom, dtTo); }
     }

@@ -172,6 +172,13 @@ namespace eldaVex.Data
     public static class DataQuery
     {
         public enum QueryType { Fuzzy, Exact }
+
+        /// <summary>一张销售单的明细行（打印条码小票用）</summary>
+        public static DataTable CacheSaleOneLottoPrint(int nSaleID)
+        {
+            return DataMgrSql.Instance.ExecuteForTable("SELECT * FROM POSInfoDetail WHERE POSID = @ID",
+                new[] { new System.Data.SqlClient.SqlParameter("@ID", nSaleID) });
+        }
     }
 
     public static class TicketUtil
