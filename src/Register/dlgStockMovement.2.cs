@@ -21,7 +21,7 @@ namespace eldaVex.Register
 	{
         private void AddProductRow(ProductInfo info)
         {
-            DataTable table = gridControl1.DataSource as DataTable;
+            DataTable table = gridDetail.DataSource as DataTable;
             DataRow newRow = table.NewRow();
             newRow["ID"] = info.ID;
             newRow["IteName"] = info.Name;
@@ -36,7 +36,7 @@ namespace eldaVex.Register
             CalculatePrice(newRow);
             // Focus moves to the last visible row. That row is the new one only while the view is
             // unsorted and unfiltered.
-            gridView1.FocusedRowHandle = gridView1.RowCount - 1;
+            viewDetail.FocusedRowHandle = viewDetail.RowCount - 1;
         }
 
         private void CalculatePrice(DataRow row)
@@ -55,24 +55,24 @@ namespace eldaVex.Register
         {
             // Totals are always rebuilt from every row rather than adjusted, so a removed or
             // edited row is reflected after the next call.
-            DataTable table = gridControl1.DataSource as DataTable;
-            decTotalCount = 0;
+            DataTable table = gridDetail.DataSource as DataTable;
+            m_nTotalCount = 0;
             decTotalPrice = 0;
             foreach (DataRow row in table.Rows)
             {
-                decTotalCount += (decimal)row["Count"];
+                m_nTotalCount += (decimal)row["Count"];
                 decTotalPrice += (decimal)row["Price"];
             }
         }
 
-        private void btnProductQuery_EditValueChanged(object sender, EventArgs e)
+        private void edtCode_EditValueChanged(object sender, EventArgs e)
         {
-            btnProductQuery.SelectAll();
+            edtCode.SelectAll();
         }
 
         private void ClearHandler(object sender, EventArgs e)
         {
-            BtnClear.PerformClick();
+            btnClear.PerformClick();
         }
 
 		void buttonHandler(object sender, EventArgs e)
@@ -89,22 +89,16 @@ namespace eldaVex.Register
 
             // The insert runs inside its own transaction. A result of zero or less counts as
             // failure and rolls back the whole document.
-            App.DbHelper.Begin();
-            if (App.DbHelper.InsertMovement(info) <= 0)
+            DataMgrSql.Instance.BeginTrans();
+            if (DataCRUD.SaveMovementInfo(info) <= 0)
             {
-                App.DbHelper.RollBack();
-                App.ShowMessage("Opretation_Failed");
+                DataMgrSql.Instance.Rollback();
+                ThisPublic.MsgFailed();
                 return false;
             }
-            App.DbHelper.Commit();
-
-            // Printing happens only after the commit, so a failed save never produces a printout.
-            PrintIfConfirmed();
+            DataMgrSql.Instance.Commit();
 
             this.DialogResult = DialogResult.OK;
-            // The export runs after DialogResult is set, and only when a new movement is added,
-            // never when one is edited.
-            product.DeviceExport.Instance.Export();
 			return true;
 		}
 
@@ -114,18 +108,16 @@ namespace eldaVex.Register
                 return false;
 			MovementInfo info = GetInfo();
 
-            App.DbHelper.Begin();
+            DataMgrSql.Instance.BeginTrans();
             // Edit calls InsertMovement as Add does. The ID copied from m_nEditID in GetInfo is
             // the only thing that tells the two apart.
-            if (App.DbHelper.InsertMovement(info) <= 0)
+            if (DataCRUD.SaveMovementInfo(info) <= 0)
             {
-                App.DbHelper.RollBack();
-                App.ShowMessage("Opretation_Failed");
+                DataMgrSql.Instance.Rollback();
+                ThisPublic.MsgFailed();
                 return false;
             }
-            App.DbHelper.Commit();
-
-            PrintIfConfirmed();
+            DataMgrSql.Instance.Commit();
 
             this.DialogResult = DialogResult.OK;
             return true;
@@ -167,7 +159,7 @@ namespace eldaVex.Register
             // Incoming types use 0 and the other listed types use source location 1. A type
             // outside both lists leaves -1, which the caller treats as a stop.
             int nLocationID = -1;
-            MovementType type = (MovementType)cmbMoveType.SelectedItem;
+            MovementType type = (MovementType)cmbMovementType.SelectedItem;
             switch (type)
             {
                 case MovementType.In_Purchase:
@@ -190,8 +182,8 @@ namespace eldaVex.Register
 		public MovementInfo GetInfo()
 		{
 			MovementInfo info = new MovementInfo();
-            info.OperateDate = (DateTime)dateOccurDate.EditValue;
-            info.Type = (int)(MovementType)cmbMoveType.SelectedItem;
+            info.OperateDate = (DateTime)dteOperateDate.EditValue;
+            info.Type = (int)(MovementType)cmbMovementType.SelectedItem;
             // LocationID2 is filled only for Crossing; for every other type it keeps the default
             // value of MovementInfo.
             info.LocationID1 = (cmbLocation1.SelectedItem as ItemKeyValue<int, string>).Key;
@@ -199,22 +191,22 @@ namespace eldaVex.Register
             {
                 info.LocationID2 = (cmbLocation2.SelectedItem as ItemKeyValue<int, string>).Key;
             }
-            info.Memo = txtMemo.Text.Trim();
-            info.Count = decTotalCount;
+            info.Memo = memMemo.Text.Trim();
+            info.Count = m_nTotalCount;
             info.Total = decTotalPrice;
-            info.ProductDetail = gridControl1.DataSource as DataTable;
+            info.ProductDetail = gridDetail.DataSource as DataTable;
 
             if (m_bIsEdit)
             {
                 info.ID = m_nEditID;
-                // When editing, the ticket and operator come from oldInfo, so the original author
+                // When editing, the ticket and operator come from m_Info, so the original author
                 // stays on record and a new pending ticket is not issued.
-                info.Ticket = oldInfo.Ticket;
-                info.Operator = oldInfo.Operator;
+                info.Ticket = m_Info.Ticket;
+                info.Operator = m_Info.Operator;
             }
             else
             {
-                info.Ticket = Lang.Get("PendingProcess");
+                info.Ticket = 0;
                 info.Operator = DataUser.CurrentUser.Name;
             }
 
@@ -225,9 +217,9 @@ namespace eldaVex.Register
 		{
             // This counts the rows in the view, so rows hidden by a filter are not counted even
             // though they are still saved.
-            if (gridControl1.MainView.RowCount == 0)
+            if (gridDetail.MainView.RowCount == 0)
             {
-                App.ShowMessage("Please input stock detail");
+                ZalneNex.Dev.PublicFunc.MsgError("Please input stock detail");
                 return false;
             }
 
@@ -237,7 +229,7 @@ namespace eldaVex.Register
                 return false;
             }
 
-            if (MovementType.Crossing == (MovementType)cmbMoveType.SelectedItem)
+            if (MovementType.Crossing == (MovementType)cmbMovementType.SelectedItem)
             {
                 if (cmbLocation2.SelectedIndex == -1)
                 {
@@ -264,7 +256,7 @@ namespace eldaVex.Register
                 return false;
             }
 
-            if (MovementType.Crossing == (MovementType)cmbMoveType.SelectedItem)
+            if (MovementType.Crossing == (MovementType)cmbMovementType.SelectedItem)
             {
                 if (cmbLocation2.SelectedIndex == -1)
                 {
@@ -287,11 +279,11 @@ namespace eldaVex.Register
             if (nLocationID == -1)
                 return;
 
-            int nProductID = App.RequestProduction(nLocationID);
+            int nProductID = dlgProductFind.Show(nLocationID);
             if (nProductID <= 0)
                 return;
 
-            ProductInfo info = App.GetProductInfo(nProductID);
+            ProductInfo info = DataCRUD.GetProductInfo(nProductID);
             if (info != null)
             {
                 AddProductRow(info);

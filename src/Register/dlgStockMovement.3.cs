@@ -8,17 +8,17 @@ namespace eldaVex.Register
     {
         private void btnExpand_Click(object sender, EventArgs e)
         {
-            ksTn1W0HMXoMuHUB4Ulx(pi9C1pEoqBn);
+            viewDetail.ExpandAllGroups();
         }
 
         private void btnCollapse_Click(object sender, EventArgs e)
         {
-            YaM85s0HwfgJt8Y5i8oN(pi9C1pEoqBn);
+            viewDetail.CollapseAllGroups();
         }
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            var row = hdxUoq0H65qIb6DN54yj(pi9C1pEoqBn) as DataRow;
+            var row = viewDetail.GetFocusedDataRow();
             RemoveRow(row);
         }
 
@@ -28,8 +28,8 @@ namespace eldaVex.Register
             // removed.
             if (row == null)
                 return;
-            var table = jSuWEQ0HogJvvZa3yR46(YAWC1T6Kxtx) as DataTable;
-            jGgGVo0HO04IjMTPdZEG(doZvjQ0HRLd84SCswTYQ(table), row);
+            var table = gridDetail.DataSource as DataTable;
+            table.Rows.Remove(row);
         }
 
         /// <summary>
@@ -40,9 +40,9 @@ namespace eldaVex.Register
         {
             // Managed members are released only on an explicit Dispose, not from the finalizer;
             // base.Dispose runs in both cases.
-            if (disposing && (XhgC1vftGnT != null))
+            if (disposing && (components != null))
             {
-                XhgC1vftGnT.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

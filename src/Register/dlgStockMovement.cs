@@ -21,6 +21,7 @@ namespace eldaVex.Register
         MovementInfo m_Info;
         decimal m_nTotalCount;
         decimal m_nCrossingPrice;
+        decimal decTotalPrice;
 
         private IContainer components;
         private GroupControl grpHeader;
@@ -53,6 +54,11 @@ namespace eldaVex.Register
         private LabelControl lblMemo;
         private LabelControl lblTitle;
 
+        public dlgStockMovement()
+        {
+            InitializeComponent();
+        }
+
         public static bool Show(int nEditID)
         {
             dlgStockMovement f = new dlgStockMovement();
@@ -60,7 +66,7 @@ namespace eldaVex.Register
             // ShowEdit must run before ShowDialog, because OnFormShow reads m_nEditID to decide
             // whether to load an existing movement.
             if ( nEditID > 0 )
-                f.ShowEdit(nEditID);
+                f.EditID = nEditID;
 
             return (f.ShowDialog() == DialogResult.OK);
         }
@@ -72,7 +78,7 @@ namespace eldaVex.Register
             MovementType type;
 
             BeginGridLoad();
-            Cmn.InitDateEdit(dteOperateDate);
+            ZalneNex.Dev.DevDateEdit.InitDateTime(dteOperateDate);
 
             // The handler is attached before SelectedIndex is set, so setting index 0 fires it and
             // cmbLocation2's enabled state matches the first movement type from the start.
@@ -98,7 +104,7 @@ namespace eldaVex.Register
 
             if ( m_nEditID > 0 )
             {
-                m_Info = (MovementInfo)Db.LoadMovementInfo(m_nEditID);
+                m_Info = DataCRUD.GetMovementInfo(m_nEditID);
 
                 dteOperateDate.EditValue = m_Info.OperateDate;
                 nLocation1 = m_Info.LocationID1;
@@ -122,21 +128,22 @@ namespace eldaVex.Register
             // BeginGridLoad has already hooked CellValueChanged, so later edits to loaded rows
             // update their amounts.
             LoadDetail();
-            DbUI.LoadLocationList(cmbLocation1, nLocation1);
-            DbUI.LoadLocationList(cmbLocation2, nLocation2);
+            ThisPublic.InitComboLoation(cmbLocation1, nLocation1);
+            ThisPublic.InitComboLoation(cmbLocation2, nLocation2);
 
             ApplyHelp();
         }
 
         private void ApplyHelp ()
         {
-            Lib.HelpUtility.SetHelpID(Adm.RegisterMainForm, this, HelpType.StockMovement);
-            Lib.HelpUtility.SetControlHelpID(Adm.RegisterMainForm, lblTitle, HelpType.StockMovement);
+            HelpManager.Instance.SetHelp(this, HelpType.StockMovement);
+            HelpManager.Instance.SetHelp(lblTitle, HelpType.StockMovement);
         }
 
         private void BeginGridLoad ()
         {
-            DbUI.SetEditableColumns(viewDetail, new GridColumn[] { colProductName, colProductCode });
+            colProductName.OptionsColumn.AllowEdit = false;
+            colProductCode.OptionsColumn.AllowEdit = false;
             viewDetail.OptionsBehavior.Editable = true;
             viewDetail.CellValueChanged += new CellValueChangedEventHandler(OnGridValueChanged);
         }
@@ -165,10 +172,10 @@ namespace eldaVex.Register
 
             // Only the edit path adds the product-info column afterwards and computes a starting
             // total.
-            gridDetail.DataSource = Db.ParseProductDetail(m_Info.ProductDetail);
+            gridDetail.DataSource = m_Info.ProductDetail;
 
             FillColumnFromProductInfoEx();
-            RefreshTotal();
+            CalculateTotal();
         }
 
         private void FillColumnFromProductInfoEx()
@@ -191,7 +198,7 @@ namespace eldaVex.Register
 
                 if ( !productDictionary.ContainsKey(nProductID) )
                 {
-                    eldaVex.Data.Model.ProductInfo productInfo = (eldaVex.Data.Model.ProductInfo)Db.LoadProductInfo(nProductID);
+                    eldaVex.Data.Model.ProductInfo productInfo = DataCRUD.GetProductInfo(nProductID);
                     productDictionary.Add( nProductID, productInfo );
                 }
 
@@ -201,7 +208,7 @@ namespace eldaVex.Register
 
         private void OnGridValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            UpdateRowAmount((DataRow)viewDetail.GetDataRow(e.RowHandle));
+            CalculatePrice((DataRow)viewDetail.GetDataRow(e.RowHandle));
         }
 
 
@@ -210,6 +217,11 @@ namespace eldaVex.Register
             // The second location is used only for Crossing movements; every other type disables
             // it.
             cmbLocation2.Enabled = (MovementType)cmbMovementType.EditValue == MovementType.Crossing;
+        }
+
+        private void OnChangedQueryType(object sender, EventArgs e)
+        {
+            edtCode.Focus();
         }
 
         private void OnCodeEditButtonClick(object sender, ButtonPressedEventArgs e)
@@ -233,14 +245,14 @@ namespace eldaVex.Register
             StockQueryType eType;
             eldaVex.Data.Model.ProductInfo pInfo;
 
-            sCode = (string)Cmn.GetUIFormatObject(edtCode.EditValue);
+            sCode = edtCode.Text.Trim();
 
             // An empty code returns quietly, without clearing the field, changing the status or
             // playing a sound.
             if ( string.IsNullOrEmpty(sCode) )
                 return;
 
-            nRowIndex = GetTargetRowIndex();
+            nRowIndex = GetLocationID();
 
             // -1 means there is no row to fill, so the lookup is skipped and the typed code stays
             // in place.
@@ -249,7 +261,7 @@ namespace eldaVex.Register
 
             eType = (StockQueryType)cmbQueryType.EditValue;
 
-            pInfo = (eldaVex.Data.Model.ProductInfo)Db.QueryProductInfo(eType, sCode);
+            pInfo = DataCRUD.GetProductInfo(eType, sCode);
 
             if ( pInfo.ReturnCount == 0 )
             {
@@ -261,11 +273,11 @@ namespace eldaVex.Register
             // choice, leaves pInfo null and is reported as not found.
             if ( pInfo.ReturnCount > 1 )
             {
-                nProductID = dlgProductSelect.ShowSelect(nRowIndex);
+                nProductID = dlgProductFind.Show(nRowIndex);
                 pInfo = null;
 
                 if ( nProductID > 0 )
-                    pInfo = (eldaVex.Data.Model.ProductInfo)Db.LoadProductInfo(nProductID);
+                    pInfo = DataCRUD.GetProductInfo(nProductID);
             }
 
             if ( pInfo == null )
@@ -275,8 +287,7 @@ namespace eldaVex.Register
             }
 
             // The total is refreshed only when a product was actually set.
-            SetProductDetail(pInfo);
-            RefreshTotal();
+            AddProductRow(pInfo);
             SetQueryResult(true);
         }
 
@@ -288,9 +299,9 @@ namespace eldaVex.Register
             lblStatus.Text = bFound ? TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(179830) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(179824);
 
             if ( bFound )
-                Adm.PlayOkSound();
+                ZalneNex.PublicFunc.PlayOKSound();
             else
-                Adm.PlayErrorSound();
+                ZalneNex.PublicFunc.PlayErrorSound();
         }
     }
 }

@@ -16,18 +16,11 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using eldaVex.Data;
 using ZalneNex;
 using ZalneNex.Interface;
-using TlZ78YxAjhmlt9w5bJ;
 using ZalneNex.Utility;
 using Microsoft.Win32;
 using DevExpress.XtraReports.UI;
-using ZalneNex.Printer;
 using ZalneNex.Dev;
-using NPOI.SS.UserModel;
-using NPOI.HSSF.UserModel;
-using NPOI.HPSF;
-using NPOI.POIFS.FileSystem;
 using System.Management;
-using NPOI.SS.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using ZalneNex.Db;
@@ -50,7 +43,7 @@ namespace eldaVex.Register
         /// arguments are the same.
         /// </summary>
         void OnExportDetailClick(object sender, EventArgs e) {
-            H0MX1jzvFn2k3pj7WUW(lKKletOrjC9XN7WiR9N(), this, HelpType.销售明细);
+            HelpManager.Instance.ShowHelp(this, HelpType.销售明细);
         }
 
         /// <summary>
@@ -62,14 +55,14 @@ namespace eldaVex.Register
             if (this.SMJTUMYX1J == false) {
                 return;
             }
-            this.nPjiFfznrTqb3rErYCO(this.XtrX7O8dSR, this.t1DTdJ3nsw, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) });
+            DevGrid.SetFilterInfo(this.gridView, this.cboFilter2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) });
         }
 
         void OnFirstTextFilterChanged(object sender, EventArgs e) {
             if (this.SMJTUMYX1J == false) {
                 return;
             }
-            this.nPjiFfznrTqb3rErYCO(this.XtrX7O8dSR, this.ulaTvQSFqc, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77368), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77368) });
+            DevGrid.SetFilterInfo(this.gridView, this.txtFilter1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77368), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77368) });
         }
 
         /// <summary>
@@ -88,7 +81,7 @@ namespace eldaVex.Register
             if (this.SMJTUMYX1J == false) {
                 return;
             }
-            this.nPjiFfznrTqb3rErYCO(this.XtrX7O8dSR, this.zcvTbE9Vbo, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464) });
+            DevGrid.SetFilterInfo(this.gridView, this.txtFilter2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464) });
         }
 
         /// <summary>
@@ -96,8 +89,8 @@ namespace eldaVex.Register
         /// cancelled or failed report leaves the grid as it is.
         /// </summary>
         void ShowReport() {
-            if (WW5Nlrz2ADocZLk3nDv(0)) {
-                CpgpmKzlpl9WFAkgXaR(YWKKB4On2qGGXd22E4r());
+            if (dlgStockMovement.Show(0)) {
+                dlg_trans_main.Instance.RefreshAllForm();
             }
         }
 
@@ -108,24 +101,24 @@ namespace eldaVex.Register
         void ShowFocusedRowReport() {
             // With no focused row there is nothing to show, so the method returns before reading
             // any field.
-            DataRow focusRow = (DataRow)Kg3gAfOwGXKNiS46pkb(this.XtrX7O8dSR);
+            DataRow focusRow = this.gridView.GetFocusedDataRow();
             if (focusRow == null) {
                 return;
             }
             // Rows with type code 3 or 7 and flag 1 take a separate path with the row key and a
             // second argument of 0; every other row goes through the same call as the plain
             // report, but with the row key in place of 0.
-            int typeCode = (int)ShSR3gO6Ymyb6fryG8q(focusRow, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
-            int key = (int)ShSR3gO6Ymyb6fryG8q(focusRow, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80648));
-            int flag = (int)ShSR3gO6Ymyb6fryG8q(focusRow, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80672));
+            int typeCode = (int)focusRow[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868)];
+            int key = (int)focusRow[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80648)];
+            int flag = (int)focusRow[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80672)];
             if ((typeCode == 3 || typeCode == 7) && flag == 1) {
-                if (lJTBVRzjHYFv4KKORfL(key, 0)) {
-                    CpgpmKzlpl9WFAkgXaR(YWKKB4On2qGGXd22E4r());
+                if (eldaVex.Basic.dlgAdjustInventory3.Show(0)) {
+                    dlg_trans_main.Instance.RefreshAllForm();
                 }
                 return;
             }
-            if (WW5Nlrz2ADocZLk3nDv(key)) {
-                CpgpmKzlpl9WFAkgXaR(YWKKB4On2qGGXd22E4r());
+            if (dlgStockMovement.Show(key)) {
+                dlg_trans_main.Instance.RefreshAllForm();
             }
         }
 
@@ -138,29 +131,29 @@ namespace eldaVex.Register
             if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.o05CMDfjjOW(596)) {
                 return;
             }
-            if (!sgJm3Azx3pMQ8auZxQm(eldaVex.Data.PowerType.Movement_Delete)) {
+            if (!ThisPublic.HasPower(eldaVex.Data.PowerType.Movement_Delete)) {
                 return;
             }
             // An empty selection shows a message and returns instead of calling the delete with no
             // ids.
-            if (WRFWwKzJMb8vHxZnMIB(this.XtrX7O8dSR) == 0) {
-                xoH1X0OOixQSdrdrxsO(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80690));
+            if (this.gridView.SelectedRowsCount == 0) {
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80690));
                 return;
             }
-            if (!qCFwGIzo8sXCcdbXRPG(YWKKB4On2qGGXd22E4r())) {
+            if (!dlg_trans_main.Instance.CanUse()) {
                 return;
             }
             // Returning false here means the user declined, and nothing has been changed yet.
-            if (!KMwhe7zRxHVw2wORVRQ(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80754))) {
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80754))) {
                 return;
             }
             // Row handles are mapped to ids, and duplicates are dropped so each movement is passed
             // once. A row whose id field is not a boxed int is skipped rather than throwing; if
             // every row is skipped, the delete is still called with an empty array.
-            int[] selectedRows = (int[])uoHhvszqgNLN1iaqQ3E(this.XtrX7O8dSR);
+            int[] selectedRows = this.gridView.GetSelectedRows();
             List<int> ids = new List<int>();
             foreach (int rowHandle in selectedRows) {
-                object rowValue = V0aEtFOds52SHndRac3(this.XtrX7O8dSR, rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80648));
+                object rowValue = this.gridView.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80648));
                 if (rowValue is int) {
                     int id = (int)rowValue;
                     if (!ids.Contains(id)) {
@@ -170,22 +163,22 @@ namespace eldaVex.Register
             }
             // The transaction opens just before the delete, so every earlier return leaves no
             // transaction open.
-            ioGIFKzFChMXt2KdU0b(z3iPDROm9sMAwQHC9ce());
+            DataMgrSql.Instance.BeginTrans();
             // Commits and refreshes the grid on success, and rolls back and shows an error
             // otherwise. Exceptions thrown by the delete are not caught here, so one would leave
             // the transaction neither committed nor rolled back.
-            if (eldaVex.Data.DataCRUD.DeleteMovement((int[])OhFJEszNpaH8NXdKVk0(ids))) {
-                r6vLHczkkK8hGTqGu53(z3iPDROm9sMAwQHC9ce());
-                CpgpmKzlpl9WFAkgXaR(YWKKB4On2qGGXd22E4r());
-                LRyee9zHwysYtKxm531(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80880));
+            if (eldaVex.Data.DataCRUD.DeleteMovement(ids.ToArray())) {
+                DataMgrSql.Instance.Commit();
+                dlg_trans_main.Instance.RefreshAllForm();
+                ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80880));
             } else {
-                Gm9kTfzZDOEKGk4nPdx(z3iPDROm9sMAwQHC9ce());
-                xoH1X0OOixQSdrdrxsO(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80928));
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80928));
             }
         }
 
         void ExportSummary() {
-            H0MX1jzvFn2k3pj7WUW(lKKletOrjC9XN7WiR9N(), this, HelpType.销售统计);
+            HelpManager.Instance.ShowHelp(this, HelpType.销售统计);
         }
 
         /// <summary>
@@ -193,12 +186,12 @@ namespace eldaVex.Register
         /// handlers a second time, and each click would then run its action twice.
         /// </summary>
         void BindNavBarLinks() {
-            P0oG86zaxh7FtBNUJgM(this.iwfTV39J6X, new NavBarLinkEventHandler(this.OnReportLinkClicked));
-            P0oG86zaxh7FtBNUJgM(this.tO1TjMewWP, new NavBarLinkEventHandler(this.OnFocusedRowReportLinkClicked));
-            P0oG86zaxh7FtBNUJgM(this.qwgTeI7Ur1, new NavBarLinkEventHandler(this.OnDeleteLinkClicked));
-            P0oG86zaxh7FtBNUJgM(this.jGPTJlKLL0, new NavBarLinkEventHandler(this.OnPrintPreviewLinkClicked));
-            P0oG86zaxh7FtBNUJgM(this.im1TZp8Vv4, new NavBarLinkEventHandler(this.OnExportLinkClicked));
-            P0oG86zaxh7FtBNUJgM(this.ujSTXntkVw, new NavBarLinkEventHandler(this.OnExportSummaryLinkClicked));
+            this.navItem1.LinkClicked += new NavBarLinkEventHandler(this.OnReportLinkClicked);
+            this.navItem2.LinkClicked += new NavBarLinkEventHandler(this.OnFocusedRowReportLinkClicked);
+            this.navItem3.LinkClicked += new NavBarLinkEventHandler(this.OnDeleteLinkClicked);
+            this.navItem4.LinkClicked += new NavBarLinkEventHandler(this.OnPrintPreviewLinkClicked);
+            this.navItem5.LinkClicked += new NavBarLinkEventHandler(this.OnExportLinkClicked);
+            this.navItem6.LinkClicked += new NavBarLinkEventHandler(this.OnExportSummaryLinkClicked);
         }
 
         void OnReportLinkClicked(object sender, NavBarLinkEventArgs e) {

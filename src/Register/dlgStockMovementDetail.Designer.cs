@@ -473,7 +473,7 @@ namespace eldaVex.Register
             this.txtFilter1.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(78128);
             this.txtFilter1.Size = new System.Drawing.Size(138, 21);
             this.txtFilter1.TabIndex = 8;
-            this.txtFilter1.EditValueChanged += new System.EventHandler(this.txtFilter1_EditValueChanged);
+            this.txtFilter1.EditValueChanged += new System.EventHandler(this.OnFirstTextFilterChanged);
             // 
             // cboFilter2
             // 
@@ -485,7 +485,7 @@ namespace eldaVex.Register
             this.cboFilter2.Properties.DropDownRows = 20;
             this.cboFilter2.Size = new System.Drawing.Size(138, 21);
             this.cboFilter2.TabIndex = 6;
-            this.cboFilter2.EditValueChanged += new System.EventHandler(this.cboFilter2_EditValueChanged);
+            this.cboFilter2.EditValueChanged += new System.EventHandler(this.OnComboFilterChanged);
             // 
             // btnSearch
             // 
@@ -510,7 +510,7 @@ namespace eldaVex.Register
             this.txtFilter2.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50152);
             this.txtFilter2.Size = new System.Drawing.Size(138, 21);
             this.txtFilter2.TabIndex = 10;
-            this.txtFilter2.EditValueChanged += new System.EventHandler(this.txtFilter2_EditValueChanged);
+            this.txtFilter2.EditValueChanged += new System.EventHandler(this.OnSecondTextFilterChanged);
             // 
             // lblFilter1
             // 
@@ -656,7 +656,9 @@ namespace eldaVex.Register
             this.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(78636);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(78684);
-            this.Load += new System.EventHandler(this.dlgStockMovementDetail_Load);
+            this.Load += new System.EventHandler(this.frmRptSales_DetailShow);
+            this.btnSearch.Click += new System.EventHandler(this.RefreshTheData);
+            this.btnReset.Click += new System.EventHandler(this.EmptyText);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
             this.contextMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();

@@ -16,13 +16,17 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using ZalneNex;
 using ZalneNex.Dev;
-using ZalneNex.Sqlite;
 using ZalneNex.Interface;
 
 namespace eldaVex.Register
 {
     public partial class dlgStockMovementDetail : XtraForm, IRefresh, IPrint, IExport
     {
+        private DevDateEdit uRnTw3Ct3N;                 //日期范围
+        private bool SMJTUMYX1J;                        //为 false 时不刷新
+        private DetailQueryType p3GTpuJl5I;             //查询类型
+        private object[] qefTg6c1xv;                    //查询参数
+
         /// <summary>
         /// Opens the detail screen modally. For goods, goods-type and terminal queries, the first
         /// element of args is the id that gets appended to the filter.
@@ -35,18 +39,18 @@ namespace eldaVex.Register
             // handler runs the first refresh with them.
             dlgStockMovementDetail dlg = new dlgStockMovementDetail();
             dlg.ShowRptSalesDetail(dt1, dt2, dqtType, args);
-            dlg.DoShowDialog(DesForm.ActiveForm);
+            dlg.ShowDialog(dlg_trans_main.Instance);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public dlgStockMovementDetail()
         {
-            ThisPublic.InitForm(this, new string[0]);
+            XtraWinFun.InitForm(this);
             InitializeComponent();
             // The date editor is disabled right after creation so that setting its values in
             // ShowRptSalesDetail does not trigger RefreshTheData before the form has loaded. It is
             // enabled again in the Shown handler.
-            uRnTw3Ct3N = new DevDateEdit(wESTKrp2M6, WsrTMuKe6N, IJfTtQgMLj, RefreshTheData);
+            uRnTw3Ct3N = new DevDateEdit(dateFrom, dateTo, cboFilter1, RefreshTheData);
             uRnTw3Ct3N.Enabled = false;
         }
 
@@ -54,7 +58,6 @@ namespace eldaVex.Register
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            InitBindControlPower(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -64,28 +67,26 @@ namespace eldaVex.Register
 
             InitPopMenu();
 
-            DevControl.SingleRowSelected(t1DTdJ3nsw);
 
             BaseEdit[] edits = new BaseEdit[] { 
-                    t1DTdJ3nsw,                                     
-                    ulaTvQSFqc, 
-                    zcvTbE9Vbo };
+                    cboFilter2,                                     
+                    txtFilter1, 
+                    txtFilter2 };
 
-            DevControl.SetFilterControls(edits);
+            ThisPublic.InitEnterKeyMove(edits);
 
-            DevControl.SetGridViewOptions(XtrX7O8dSR, true, true, true);
+            ThisPublic.InitGridView(gridView, true, true, true);
 
             InitGridPower();
 
-            DevControl.SetViewTemplateLayoutSaveControl(
-                Property.PathConfigFile,
-                XtrX7O8dSR,
-                HU7Xa0QVvE,
-                this.ModalLevel,
-                Property.Power.CanSet(PowerType.Others_ConfigureColumn),
-                Property.Power.CanSet(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(
+                gridView,
+                contextMenu,
+                this.Name,
+                ThisPublic.HasPower(PowerType.Others_ConfigureColumn),
+                ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
 
-            xbJXXDRGUy();
+            BindNavBarLinks();
 
             uRnTw3Ct3N.Enabled = true;
 
@@ -101,14 +102,14 @@ namespace eldaVex.Register
         {
             GridColumn[] columns = new GridColumn[1];
 
-            columns[0] = KeGXfA9aP8;
+            columns[0] = gridColumn2;
 
             ThisPublic.InitGridPower_Count(columns);
 
             // The movement-type icon column is configured here, after the column counts are set
             // up. This method runs once per Shown event, so the unbound-data handler is attached
             // only once.
-            InitMovementTypeColumn(qWoTQuuvMR);
+            InitMovementTypeColumn(gridColumn1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,7 +119,7 @@ namespace eldaVex.Register
             // gvDetail_CustomUnboundColumnData. It has a fixed 30-pixel width to fit a single
             // icon.
             column.UnboundType = UnboundColumnType.Object;
-            column.FieldName = LanguageHelper.DxGCM4awJtG(77200);
+            column.FieldName = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77200);
             column.Width = 30;
             column.MinWidth = 30;
             column.MaxWidth = 30;
@@ -127,26 +128,28 @@ namespace eldaVex.Register
             column.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
 
             RepositoryItemPictureEdit pictureEdit = new RepositoryItemPictureEdit();
-            pictureEdit.Name = LanguageHelper.DxGCM4awJtG(26278);
+            pictureEdit.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26278);
             pictureEdit.ShowMenu = false;
             column.ColumnEdit = pictureEdit;
 
-            XtrX7O8dSR.CustomUnboundColumnData += new CustomColumnDataEventHandler(gvDetail_CustomUnboundColumnData);
+            gridView.CustomUnboundColumnData += new CustomColumnDataEventHandler(gvDetail_CustomUnboundColumnData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitPopMenu()
         {
-            uRpTTkg2F6.Click += new EventHandler(tsmiRecordWiew_Click);
-            RXNX4YYTIx.Click += new EventHandler(tsmiColumnWiew_Click);
-            BsoXrO6fYa.Click += new EventHandler(tsmiReportColumnWidth_Click);
-            LQxXiZF3yl.Click += new EventHandler(km7XK1GmqM);
-            vWeXH33W1a.Click += new EventHandler(tsmiSetColumnWith_Click);
-            JJlXlTEaln.Click += new EventHandler(itemPrint_Click);
-            aOiXEFthjA.Click += new EventHandler(IbyXIBLV69);
+            mnuItem1.Click += new EventHandler(tsmiRecordWiew_Click);
+            mnuItem2.Click += new EventHandler(tsmiColumnWiew_Click);
+            mnuItem3.Click += new EventHandler(tsmiReportColumnWidth_Click);
+            mnuCopy.Click += new EventHandler(cmiRefDetail_Click);
+            mnuItem4.Click += new EventHandler(tsmiSetColumnWith_Click);
+            mnuItem5.Click += new EventHandler(itemPrint_Click);
+            mnuItem6.Click += new EventHandler(OnExportButtonClick);
         }
 
         //刷新数据
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RefreshTheData(object sender, EventArgs e)
         {
@@ -161,7 +164,7 @@ namespace eldaVex.Register
                 return;
             }
 
-            sql = LanguageHelper.DxGCM4awJtG(78730);
+            sql = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(78730);
 
             // Only the first element of the stored args is used as the filter value. Any other
             // query type adds no extra condition.
@@ -169,19 +172,19 @@ namespace eldaVex.Register
             {
                 case DetailQueryType.dqtGoodsID:
 
-                    sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80250) + qefTg6c1xv[0];
+                    sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80250) + qefTg6c1xv[0];
 
                     break;
 
                 case DetailQueryType.dqtGoodsType:
 
-                    sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80290) + qefTg6c1xv[0];
+                    sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80290) + qefTg6c1xv[0];
 
                     break;
 
                 case DetailQueryType.dqtPosID:
 
-                    sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80336) + qefTg6c1xv[0];
+                    sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80336) + qefTg6c1xv[0];
 
                     break;
             }
@@ -189,23 +192,23 @@ namespace eldaVex.Register
             // A location id of zero or less means no location restriction.
             if (SysCfg.m_nCurrLocationID > 0)
             {
-                sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80378) + SysCfg.m_nCurrLocationID;
+                sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80378) + SysCfg.m_nCurrLocationID;
             }
 
             // When the range selector shows this particular text, no date condition is added.
-            if (IJfTtQgMLj.Text != LanguageHelper.DxGCM4awJtG(27906))
+            if (cboFilter1.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(27906))
             {
-                sql = ThisPublic.AddAnd(sql) + LanguageHelper.DxGCM4awJtG(80422)
-                    + DevControl.GetDateWhere(wESTKrp2M6, WsrTMuKe6N);
+                sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80422)
+                    + DevDateEdit.FormatBetweenDateTime(dateFrom, dateTo);
             }
 
             // This clause is appended last, after all the conditions, so the final query ends with
             // it.
-            sql += LanguageHelper.DxGCM4awJtG(80462);
+            sql += TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80462);
 
-            list = RegisterAccess.Instance.GetStockMovementDetail(sql);
+            list = DataMgrSql.Instance.ExecuteForTable(sql);
 
-            M9LXomFaPC.DataSource = list;
+            gridControl.DataSource = list;
 
             ThisPublic.RefreshStatus();
         }
@@ -220,12 +223,12 @@ namespace eldaVex.Register
             // and the explicit start and end dates are applied.
             if (startDate == DateTime.MinValue)
             {
-                IJfTtQgMLj.SelectedIndex = 6;
+                cboFilter1.SelectedIndex = 6;
                 return;
             }
-            IJfTtQgMLj.SelectedIndex = 0;
-            wESTKrp2M6.EditValue = startDate;
-            WsrTMuKe6N.EditValue = endDate;
+            cboFilter1.SelectedIndex = 0;
+            dateFrom.EditValue = startDate;
+            dateTo.EditValue = endDate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -235,11 +238,11 @@ namespace eldaVex.Register
             // changes do not start several reloads. A single refresh runs after the flag is set
             // back to true.
             SMJTUMYX1J = false;
-            XtrX7O8dSR.ClearColumnsFilter();
-            t1DTdJ3nsw.Text = "";
-            ulaTvQSFqc.Text = "";
-            IJfTtQgMLj.EditValue = LanguageHelper.DxGCM4awJtG(27906);
-            zcvTbE9Vbo.Text = "";
+            gridView.ClearColumnsFilter();
+            cboFilter2.Text = "";
+            txtFilter1.Text = "";
+            cboFilter1.EditValue = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(27906);
+            txtFilter2.Text = "";
             SMJTUMYX1J = true;
 
             RefreshTheData(null, EventArgs.Empty);
@@ -253,25 +256,25 @@ namespace eldaVex.Register
             DataTable dt;
 
             // Nothing happens when no row has focus.
-            drRow = XtrX7O8dSR.GetFocusedDataRow();
+            drRow = gridView.GetFocusedDataRow();
             if (drRow == null)
             {
                 return;
             }
 
-            emMovementType = (int)drRow[LanguageHelper.DxGCM4awJtG(21868)];
+            emMovementType = (int)drRow[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868)];
 
             // Movement type 1 has no source record that can be opened here, so the user gets a
             // message instead.
             if (emMovementType == 1)
             {
-                ZalneNex.Utility.MessageDialog.ShowBox(LanguageHelper.DxGCM4awJtG(80542));
+                XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80542));
                 return;
             }
 
-            nMovementID = (int)drRow[LanguageHelper.DxGCM4awJtG(80608)];
+            nMovementID = (int)drRow[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80608)];
 
-            dt = RegisterAccess.GetStockMovement(nMovementID);
+            dt = DataCRUD.GetMovementInfo(nMovementID).ProductDetail;
 
             // A null result means the movement could not be loaded. In that case no dialog opens
             // and nothing is refreshed.
@@ -280,15 +283,15 @@ namespace eldaVex.Register
                 return;
             }
 
-            nPOSID = (int)drRow[LanguageHelper.DxGCM4awJtG(80624)];
+            nPOSID = (int)drRow[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80624)];
 
             // The active form is refreshed only when the movement dialog reports a change.
-            if (!dlgStockMovement.ShowMovement(dt, nPOSID))
+            if (!dlgStockMovement.Show(nMovementID))
             {
                 return;
             }
 
-            ThisPublic.RefreshForm(DesForm.ActiveForm);
+            dlg_trans_main.Instance.RefreshAllForm();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -302,12 +305,12 @@ namespace eldaVex.Register
             }
 
             // Only reads of the icon column are handled. Writes and other columns are left alone.
-            if (e.Column.FieldName != LanguageHelper.DxGCM4awJtG(77226) || !e.IsGetData)
+            if (e.Column.FieldName != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77226) || !e.IsGetData)
             {
                 return;
             }
 
-            object value = XtrX7O8dSR.GetListSourceRowCellValue(e.ListSourceRowIndex, LanguageHelper.DxGCM4awJtG(21868));
+            object value = gridView.GetListSourceRowCellValue(e.ListSourceRowIndex, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
 
             // A missing or non-integer type leaves the cell empty instead of throwing on the cast.
             if (!(value is int))
@@ -355,13 +358,13 @@ namespace eldaVex.Register
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Print(bool bPreview)
         {
-            DevControl.PrintGrid(M9LXomFaPC, this.Text);
+            ThisPublic.Print(gridControl, this.Text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Export()
         {
-            DevControl.ExportGrid(M9LXomFaPC, this.Text);
+            ThisPublic.Export(gridControl, this.Text);
         }
 
         #endregion
@@ -369,25 +372,25 @@ namespace eldaVex.Register
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiReportColumnWidth_Click(object sender, EventArgs e)
         {
-            z8lXJYDLg9();
+            gridView.BestFitColumns();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiColumnWiew_Click(object sender, EventArgs e)
         {
-            STlXeIRqL7();
+            gridView.ShowCustomization();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiRecordWiew_Click(object sender, EventArgs e)
         {
-            d4DXjFwRLY();
+            ShowFocusedRowReport();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiSetColumnWith_Click(object sender, EventArgs e)
         {
-            XtrX7O8dSR.BestFitColumns();
+            gridView.BestFitColumns();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

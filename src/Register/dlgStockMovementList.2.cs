@@ -17,8 +17,6 @@ using ZalneNex.Dev;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
-using ZalneNex.DB;
-using eldaVex.Data.Helper;
 
 namespace eldaVex.Register
 {
@@ -34,7 +32,7 @@ namespace eldaVex.Register
 
         public dlgStockMovementList()
         {
-            this.InitWindowForm();
+            XtraWinFun.InitForm(this);
             InitializeComponent();
             // The date editor is built disabled so that loading the form does not trigger
             // RefreshTheData before on_Load enables it.
@@ -45,7 +43,6 @@ namespace eldaVex.Register
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            ReportUtil.InitAllFontSize(this);
         }
 
         private void on_Load(object sender, EventArgs e)
@@ -54,11 +51,11 @@ namespace eldaVex.Register
             BaseEdit[] editors;
             this.InitHelpAndDateRange();
             this.InitPopMenu();
-            ReportUtil.InitComboBox(this.w3GW8OEP8Nu);
+            ThisPublic.InitComboBox(this.w3GW8OEP8Nu);
             editors = new BaseEdit[2];
             editors[0] = this.w3GW8OEP8Nu;
             editors[1] = this.IhmW8TSnZ0D;
-            ReportUtil.SetEnterMoveNext(editors);
+            ThisPublic.InitEnterKeyMove(editors);
             // Every movement type is added checked, so at first no type is filtered out.
             movementTypes = (MovementType[])Enum.GetValues(typeof(MovementType));
             for (int i = 0; i < movementTypes.Length; i++)
@@ -67,11 +64,11 @@ namespace eldaVex.Register
                 this.nN7W8Ek91ox.Properties.Items.Add((int)movementType, movementType.ToString(), CheckState.Checked, true);
             }
             this.nN7W8Ek91ox.EditValue = this.nN7W8Ek91ox.Properties.GetCheckedItems();
-            this.InitColumns();
-            ReportUtil.SetGridViewStyle(this.DfuW8tFd0DQ, true, true, true);
+            this.formEventHandlers();
+            ThisPublic.InitGridView(this.DfuW8tFd0DQ, true, true, true);
             this.DfuW8tFd0DQ.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
             this.InitIconColumn();
-            ReportUtil.AddGridControlBestFitMenu(this.DfuW8tFd0DQ, this.G4NW8L6Pk4c, this, PowerType.Others_ConfigureColumn, PowerType.Others_ConfigureColumn);
+            DevColumnConfig.Instance.InitGridColumnConfig(this.DfuW8tFd0DQ, this.G4NW8L6Pk4c, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
             this.PqxW8FU3hnc.Enabled = true;
             // The flag is set only after the columns, icon column and editors are ready;
             // RefreshTheData returns early until then.
@@ -81,8 +78,7 @@ namespace eldaVex.Register
 
         private void InitHelpAndDateRange()
         {
-            ReportUtil.ShowHelpText(this, HelpType.销售统计);
-            ReportUtil.InitDateRange(this.ONpW86Z2GaV);
+            HelpManager.Instance.SetHelp(this, HelpType.销售统计);
         }
 
         private void InitIconColumn()
@@ -144,18 +140,18 @@ namespace eldaVex.Register
                 case MovementType.In_Purchase:
                 case MovementType.In_Refund:
                 case MovementType.In_Movement:
-                    e.Value = AppIcon.BILLED_IN;
+                    e.Value = eldaVex.Properties.Resources.StockIn;
                     break;
                 case MovementType.Out_Sale:
                 case MovementType.Out_Refund:
                 case MovementType.Out_Breakage:
                 case MovementType.Out_Movement:
-                    e.Value = AppIcon.BILLED_OUT;
+                    e.Value = eldaVex.Properties.Resources.StockOut;
                     break;
                 // Movement types not listed as in or out, including values added to the enum
                 // later, get the neutral icon.
                 default:
-                    e.Value = AppIcon.BILLED_OTHER;
+                    e.Value = eldaVex.Properties.Resources.StockOther;
                     break;
             }
         }
@@ -182,6 +178,7 @@ namespace eldaVex.Register
             }
         }
 
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
         public void RefreshTheData(object sender, EventArgs e)
         {
             string sql = null;
@@ -192,7 +189,7 @@ namespace eldaVex.Register
             {
                 return;
             }
-            ReportUtil.ShowWaitForm(this.DfuW8tFd0DQ);
+            DevGrid.BeginRefresh(this.DfuW8tFd0DQ);
             sql = "select * from view_stockmovement where 1=1";
             // A location id of zero or less adds no location filter, so movements from all
             // locations are listed.
@@ -206,13 +203,13 @@ namespace eldaVex.Register
             {
                 // The end bound gets 23:59:59.9 appended so movements on the last selected day are
                 // included; a bare date would compare as midnight and drop that day.
-                sql = sql + string.Format(" and (`dated` BETWEEN '{0}' AND '{1} 23:59:59.9')", ReportUtil.GetDateRange(this.rBVW8PyDu92, this.amhW8hNLSKe));
+                sql = sql + string.Format(" and ([dated] BETWEEN '{0}' AND '{1} 23:59:59.9')", this.rBVW8PyDu92.DateTime.ToString("yyyy-MM-dd"), this.amhW8hNLSKe.DateTime.ToString("yyyy-MM-dd"));
             }
             // Rows are sorted by date so movements read in time order.
             sql = sql + " order by dated";
-            table = DBCache.Instance().GetDataTable(sql);
+            table = DataMgrSql.Instance.ExecuteForTable(sql);
             this.dwkW8J3Fo62.DataSource = table;
-            ReportUtil.CloseWaitForm();
+            DevGrid.EndRefresh();
         }
 
         private void Init(DateTime HfolS, DateTime Aelow, DetailQueryType VaUlI, params object[] args)
@@ -259,34 +256,34 @@ namespace eldaVex.Register
 
         public void Print(Boolean bPreview)
         {
-            ReportUtil.PrintGrid(this.dwkW8J3Fo62, this.Text);
+            PrintGrid(this.dwkW8J3Fo62, this.Text);
         }
         public void Export()
         {
-            ReportUtil.ExportGrid(this.dwkW8J3Fo62, this.Text);
+            ExportGrid(this.dwkW8J3Fo62, this.Text);
         }
 
         public void InitPopMenu()
         {
-            this.EQIW8cusnon.Click += new System.EventHandler(this.EQIW8cusnon_Click);
+            this.EQIW8cusnon.Click += new System.EventHandler(this.btnNew_Click);
 
-            this.RKgW8ZwEHtB.Click += new System.EventHandler(this.RKgW8ZwEHtB_Click);
-            this.n6uW81CkosB.Click += new System.EventHandler(this.n6uW81CkosB_Click);
-            this.PuWW8KlplMW.Click += new System.EventHandler(this.PuWW8KlplMW_Click);
-            this.oRRW8bCp1RN.Click += new System.EventHandler(this.oRRW8bCp1RN_Click);
+            this.RKgW8ZwEHtB.Click += new System.EventHandler(this.menuOpen_Click);
+            this.n6uW81CkosB.Click += new System.EventHandler(this.btnTag_Click);
+            this.PuWW8KlplMW.Click += new System.EventHandler(this.btnMemo_Click);
+            this.oRRW8bCp1RN.Click += new System.EventHandler(this.btnPrintTicket_Click);
             this.g6JW80oZ16c.Click += new System.EventHandler(this.g6JW80oZ16c_Click);
             this.Ps5W85U7uIq.Click += new System.EventHandler(this.Ps5W85U7uIq_Click);
-            this.wpJW8MCLHtU.Click += new System.EventHandler(this.wpJW8MCLHtU_Click);
+            this.wpJW8MCLHtU.Click += new System.EventHandler(this.btnDelete_Click);
         }
 
         private void Ps5W85U7uIq_Click(object sender, EventArgs e)
         {
-            this.OpenStockReport();
+            this.ShowFocusedDetail();
         }
 
         private void g6JW80oZ16c_Click(object sender, EventArgs e)
         {
-            this.ExportData();
+            this.Export();
         }
     }
 }

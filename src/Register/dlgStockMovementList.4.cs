@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
 using DevExpress.Utils;
-using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars;
 using ZalneNex;
 using ZalneNex.Interface;
@@ -36,17 +35,17 @@ namespace eldaVex.Register
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void nbRefresh_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            nbRefreshContent();
+            RefreshTheData(null, System.EventArgs.Empty);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void locationSearchButtonContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            locationSearchButtonContent();
+            btnAll_Click(null, System.EventArgs.Empty);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void acbStockMovementContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            acbStockMovementContent();
+            NewRecord();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void nbPrint_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
@@ -62,12 +61,12 @@ namespace eldaVex.Register
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void nbMovementStockJournalContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            nbMovementStockJournalContent();
+            ShowFocusedDetail();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void acbSupplierContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            acbSupplierContent();
+            EditFocusedRecord();
         }
         #endregion
     }

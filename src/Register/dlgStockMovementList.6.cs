@@ -202,7 +202,7 @@ namespace eldaVex.Register
 
         internal static bool ShowAdjustInventory(int nEditID, int nProductID)
         {
-            return eldaVex.Administraton.dlgAdjustInventory.Show(nEditID, nProductID);
+            return eldaVex.Basic.dlgAdjustInventory3.Show(nProductID);
         }
 
         internal static int GetSelectedRowsCount(ColumnView view)
