@@ -15,7 +15,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
-using DevExpress.XtraCharts;
 using ZalneNex.Dev;
 
 namespace eldaVex.Administraton
@@ -23,14 +22,14 @@ namespace eldaVex.Administraton
     public partial class dlgCustomerList : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
     {
         /// <summary>
-        /// Standard form disposal: KyT9PApN1u is released only when called from Dispose(), not from
+        /// Standard form disposal: components is released only when called from Dispose(), not from
         /// the finalizer, and before the base form tears down its own controls.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (KyT9PApN1u != null))
+            if (disposing && (components != null))
             {
-                KyT9PApN1u.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -42,16 +41,16 @@ namespace eldaVex.Administraton
         /// </summary>
         private void eventGridTumbling(object sender, System.EventArgs e)
         {
-            if (c2P9KYE6cr.SelectedRowsCount == 0)
+            if (gridView.SelectedRowsCount == 0)
             {
-                WinFormAppl.Error(this, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(20542));
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(20542));
                 return;
             }
             // The permission check comes after the selection check, so a user with no rows
             // selected sees the selection error first.
-            if (!CanUpdateData()) return;
-            if (!WinFormAppl.Question(this, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(20576))) return;
-            int[] selectionRow = c2P9KYE6cr.GetSelectedRows();
+            if (!dlg_trans_main.Instance.CanUse()) return;
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(20576))) return;
+            int[] selectionRow = gridView.GetSelectedRows();
             // GetSelectedRows can return an empty array even after the count check, so the length
             // is tested again before any ids are collected.
             if (selectionRow != null && selectionRow.Length > 0)
@@ -61,28 +60,38 @@ namespace eldaVex.Administraton
                 {
                     // Selected row handles are turned into DataRows here. This assumes every row
                     // exposes an integer "id" column; a DBNull value would make the cast throw.
-                    DataRow row = c2P9KYE6cr.GetDataRow(i);
+                    DataRow row = gridView.GetDataRow(i);
                     customerList.Add((int)row["id"]);
                 }
                 // BeginUpdate must always be paired with exactly one EndUpdate or CancelUpdate,
                 // which is why each branch below closes it.
-                BeginUpdate();
+                eldaVex.Data.DataMgrSql.Instance.BeginTrans();
                 if (eldaVex.Data.DataCRUD.ClearMemberPoint(customerList.ToArray()))
                 {
                     // The update is ended before LoadData so the reload happens outside the
                     // pending update and the grid shows the cleared points.
-                    EndUpdate();
-                    LoadData();
-                    WinFormAppl.Info(this, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(20886));
+                    eldaVex.Data.DataMgrSql.Instance.Commit();
+                    RefreshTheData(null, System.EventArgs.Empty);
+                    ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(20886));
                 }
                 else
                 {
                     // On failure the update is cancelled and the grid is not reloaded, so the
                     // displayed values stay as they were before the attempt.
-                    CancelUpdate();
-                    WinFormAppl.Error(this, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(20904));
+                    eldaVex.Data.DataMgrSql.Instance.Rollback();
+                    ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(20904));
                 }
             }
+        }
+
+        //按编辑框文字过滤（edit 为 null 时不按这一列过滤）
+        private void SearchAppearance(bool bLoaded, GridView view, DevExpress.XtraEditors.BaseEdit edit, string strKey, string[] fields)
+        {
+            if (!bLoaded) return;
+            if (edit == null)
+                view.ActiveFilterString = "";
+            else
+                ZalneNex.Dev.DevGrid.SetFilterInfo(view, edit, strKey, fields);
         }
 
         #region Printing Export Mail
@@ -92,25 +101,25 @@ namespace eldaVex.Administraton
         /// </summary>
         private void createNavBarItem()
         {
-            r0L93VglUZ.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navRefresh_LinkClicked);
-            g7G9Ytn5FP.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navClose_LinkClicked);
-            wXy9zAx4en.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navClear_LinkClicked);
-            RqaiCE9oYh.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navUpload_LinkClicked);
-            N1QiWuqcvW.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navExport_LinkClicked);
-            l2RiQvdWLb.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navPrint_LinkClicked);
+            navBarItem1.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navRefresh_LinkClicked);
+            navBarItem2.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navClose_LinkClicked);
+            navBarItem3.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navClear_LinkClicked);
+            navBarItem4.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navUpload_LinkClicked);
+            navBarItem5.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navExport_LinkClicked);
+            navBarItem6.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.navPrint_LinkClicked);
         }
 
         private void navRefresh_LinkClicked(System.Object sender, NavBarLinkEventArgs e)
         {
-            this.Refresh();
+            this.RefreshTheData(null, System.EventArgs.Empty);
         }
         private void navClose_LinkClicked(System.Object sender, NavBarLinkEventArgs e)
         {
-            this.CloseForm();
+            this.Close();
         }
         private void navClear_LinkClicked(System.Object sender, NavBarLinkEventArgs e)
         {
-            this.ClearText();
+            this.btnReset_Click(null, System.EventArgs.Empty);
         }
         private void navPrint_LinkClicked(System.Object sender, NavBarLinkEventArgs e)
         {
@@ -122,47 +131,47 @@ namespace eldaVex.Administraton
         }
         private void navUpload_LinkClicked(System.Object sender, NavBarLinkEventArgs e)
         {
-            this.Uploading();
+            dlg_trans_main.Instance.会员充值();
         }
 
         private void edFname_TextChanged(object sender, System.EventArgs e)
         {
             // Each filter editor passes the same field name as both the target column and the
             // single-element column list to SearchAppearance.
-            SearchAppearance(XWS9hMoVVl, c2P9KYE6cr, d5i9BZw52f, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(46336), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(46336)});
+            SearchAppearance(loaded, gridView, textEdit1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(46336), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(46336)});
         }
         private void edLname_TextChanged(object sender, System.EventArgs e)
         {
-            SearchAppearance(XWS9hMoVVl, c2P9KYE6cr, tId9yMBvH1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155428), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155428) });
+            SearchAppearance(loaded, gridView, textEdit2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155428), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155428) });
         }
 
         private void edPhone_TextChanged(object sender, System.EventArgs e)
         {
-            SearchAppearance(XWS9hMoVVl, c2P9KYE6cr, RjT9E8phMe, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50466), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50466) });
+            SearchAppearance(loaded, gridView, textEdit3, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50466), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50466) });
         }
         private void cbSex_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // Gender changes are ignored while XWS9hMoVVl is false.
-            if (!XWS9hMoVVl) return;
+            // Gender changes are ignored while loaded is false.
+            if (!loaded) return;
             // Index 0 is passed as a null editor, which lifts the gender filter instead of
             // filtering on the first entry.
-            if (zYj9HsIWcW.SelectedIndex != 0)
+            if (comboBoxEdit1.SelectedIndex != 0)
             {
-                SearchAppearance(XWS9hMoVVl, c2P9KYE6cr, zYj9HsIWcW, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155402), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155402) });
+                SearchAppearance(loaded, gridView, comboBoxEdit1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155402), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155402) });
             }
             else
             {
-                SearchAppearance(XWS9hMoVVl, c2P9KYE6cr, null, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155402), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155402) });
+                SearchAppearance(loaded, gridView, null, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155402), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155402) });
             }
         }
         private void edUsername_TextChanged(object sender, System.EventArgs e)
         {
-            SearchAppearance(XWS9hMoVVl, c2P9KYE6cr, swL94e2hk1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18240), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18240) });
+            SearchAppearance(loaded, gridView, textEdit4, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18240), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18240) });
         }
 
         private void eventRefreshClick(System.Object sender, System.EventArgs e)
         {
-            this.Refresh();
+            this.RefreshTheData(null, System.EventArgs.Empty);
         }
 
         private void eventExportClick(System.Object sender, System.EventArgs e)
@@ -174,7 +183,7 @@ namespace eldaVex.Administraton
         {
             // Reads the focused row and returns early when no row has focus. No other action
             // follows.
-            DataRow row = (DataRow)c2P9KYE6cr.GetFocusedDataRow();
+            DataRow row = (DataRow)gridView.GetFocusedDataRow();
             if (row == null) return;
         }
         private void eventMemberCommand1(System.Object sender, System.EventArgs e)
@@ -182,10 +191,10 @@ namespace eldaVex.Administraton
             DataRow row = null;
             // Only the first selected row is read, so the member type is taken from that row alone
             // even when several are selected.
-            int[] selected = c2P9KYE6cr.GetSelectedRows();
+            int[] selected = gridView.GetSelectedRows();
             if (selected == null)
             { return; }
-            else if (selected.Length > 0) row = (DataRow)c2P9KYE6cr.GetDataRow(c2P9KYE6cr.GetSelectedRows()[0]);
+            else if (selected.Length > 0) row = (DataRow)gridView.GetDataRow(gridView.GetSelectedRows()[0]);
 
             if (row != null)
             {
@@ -195,13 +204,13 @@ namespace eldaVex.Administraton
         private void eventMemberCommand2(System.Object sender, System.EventArgs e)
         {
             DataRow row = null;
-            int[] selected = c2P9KYE6cr.GetSelectedRows();
+            int[] selected = gridView.GetSelectedRows();
             // Unlike eventMemberCommand1, this version returns on an empty selection as well as on
             // a null one.
             if (selected == null || selected.Length < 1)
             { 
                 return; }
-            else  row = (DataRow)c2P9KYE6cr.GetDataRow(c2P9KYE6cr.GetSelectedRows()[0]);
+            else  row = (DataRow)gridView.GetDataRow(gridView.GetSelectedRows()[0]);
 
             if (row != null)
             {
@@ -211,12 +220,12 @@ namespace eldaVex.Administraton
         private void eventMemberCommand3(System.Object sender, System.EventArgs e)
         {
             DataRow row = null;
-            int[] selected = c2P9KYE6cr.GetSelectedRows();
+            int[] selected = gridView.GetSelectedRows();
             if (selected == null || selected.Length < 1)
             {
                 return;
             }
-            else row = (DataRow)c2P9KYE6cr.GetDataRow(c2P9KYE6cr.GetSelectedRows()[0]);
+            else row = (DataRow)gridView.GetDataRow(gridView.GetSelectedRows()[0]);
 
             if (row != null)
             {

@@ -11,12 +11,9 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using ZalneNex;
-using ZalneNex.Data;
 using ZalneNex.Dev;
 using ZalneNex.Utility;
 using eldaVex.Data;
-using eldaVex.Data.DataSet;
-using eldaVex.Module;
 using ZalneNex.Interface;
 using System.Linq;
 
@@ -99,19 +96,19 @@ namespace eldaVex.Administraton
 
         private void dlgCustomerList_Load(object sender, EventArgs e)
         {
-            GridViewHelper.InitGridView(this.gridView, new GridColumn[0]);
+            ThisPublic.InitGridView(this.gridView);
             // Multi-select lets DeleteSelectedRows remove several members in one call.
             this.gridView.OptionsSelection.MultiSelect = true;
             // The handler is attached in the Load handler, which runs once per form, so the cell
             // colouring is not registered twice.
             this.gridView.CustomDrawCell += this.gridView_CustomDrawCell;
-            this.comboBoxEdit1.Properties.Items.AddRange(new string[] { Lan.GetStr(27906), Lan.GetStr(154600), Lan.GetStr(154606), Lan.GetStr(154612) });
-            LoadLayout();
+            this.comboBoxEdit1.Properties.Items.AddRange(new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(27906), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(154600), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(154606), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(154612) });
+            createNavBarItem();
             InitHelp();
             this.InitPopMenu();
             // Permissions are applied after InitPopMenu wires the menu handlers, so they act on a
             // fully built menu.
-            PopedomHelper.HavePopedom(Popedom, gridView, OperateMenu, Sys.IsSysAdmin(this), PowerType.Others_ConfigureColumn, PowerType.Others_ConfigureColumn);
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView, OperateMenu, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
             // The flag is set before the first refresh because RefreshTheData and Filter return at
             // once while it is false, so the initial load would otherwise show an empty grid.
             this.loaded = true;
@@ -124,18 +121,18 @@ namespace eldaVex.Administraton
             // GetDataRow returns null for handles with no data row, such as group rows, so the
             // null check must come first. The cast expects an int in that column and throws on
             // DBNull or any other type.
-            if (dr != null && (int)dr[Lan.GetStr(154620)] == 0)
+            if (dr != null && (int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(154620)] == 0)
             {
                 // Only rows whose flag is exactly zero get the highlight. Other rows keep the
                 // view's normal appearance.
-                e.Appearance.BackColor = Program.BackColorList.所有会员_Userful;
+                e.Appearance.BackColor = System.Drawing.Color.Gray;
             }
         }
 
         private void InitHelp()
         {
-            Program.Help.SetHelpNavigator(this, HelpType.会员信息);
-            Program.Help.SetHelpNavigator(this.menuHelp, HelpType.会员信息);
+            HelpManager.Instance.SetHelp(this, HelpType.会员信息);
+            HelpManager.Instance.SetHelp(this.menuHelp, HelpType.会员信息);
         }
         #endregion constructor
 
@@ -144,6 +141,8 @@ namespace eldaVex.Administraton
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             // Calls made before the Load handler finishes, such as an early IRefresh request, do
@@ -152,12 +151,12 @@ namespace eldaVex.Administraton
                 return;
             // The focused row is saved before the data source is replaced and restored afterwards,
             // so staff keep their place in the list after an add, edit or balance reset.
-            GridViewHelper.SaveFocusedRow(this.gridView);
-            string sqlstr = string.Format(Lan.GetStr(154638), new object[0]);
-            DataTable Items = Source.DataSource.View(sqlstr);
+            DevGrid.BeginRefresh(this.gridView);
+            string sqlstr = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(154638), new object[0]);
+            DataTable Items = DataMgrSql.Instance.ExecuteForTable(sqlstr);
             this.gridControl.DataSource = Items;
             Filter();
-            GridViewHelper.RestoreFocusedRow();
+            DevGrid.EndRefresh();
         }
 
         /// <summary>
@@ -208,11 +207,11 @@ namespace eldaVex.Administraton
 
         public void Print(bool bPreview)
         {
-            DataControlPrint(this.gridControl, this.Text);
+            ThisPublic.Print(this.gridControl, this.Text);
         }
         public void Export()
         {
-            DataControlExport(this.gridControl, this.Text);
+            ThisPublic.Export(this.gridControl, this.Text);
         }
         private void print_Click(object sender, EventArgs e)
         {
@@ -254,7 +253,7 @@ namespace eldaVex.Administraton
         {
             // The list is reloaded only when the dialog reports a change, so a cancelled dialog
             // keeps the current rows and focus.
-            if (dlgCustomerEdit.ShowEdit(0))
+            if (dlgCustomerAdd.Show(0))
                 RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -265,9 +264,9 @@ namespace eldaVex.Administraton
             if (dr == null)
                 return;
             // Without write access the method returns without any message.
-            if (!Program.Server.CanWrite())
+            if (!dlg_trans_main.Instance.CanUse())
                 return;
-            if (dlgCustomerEdit.ShowEdit((int)dr[Lan.GetStr(9980)]))
+            if (dlgCustomerAdd.Show((int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980)]))
                 RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -278,12 +277,12 @@ namespace eldaVex.Administraton
             // returns silently, and the user must confirm before anything is collected.
             if (this.gridView.SelectedRowsCount == 0)
             {
-                Msg.ShowInfo(Lan.GetStr(155168));
+                ZalneNex.Dev.PublicFunc.MsgInformation(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155168));
                 return;
             }
-            if (!Program.Server.CanWrite())
+            if (!dlg_trans_main.Instance.CanUse())
                 return;
-            if (!Msg.AskQuestion(Lan.GetStr(155258)))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(155258)))
                 return;
 
             int[] rows = this.gridView.GetSelectedRows();
@@ -292,24 +291,24 @@ namespace eldaVex.Administraton
             foreach (int row in rows)
             {
                 DataRow it = this.gridView.GetDataRow(row);
-                list.Add((int)it[Lan.GetStr(9980)]);
+                list.Add((int)it[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980)]);
                 // The "as" cast gives null for a non-string value, and concatenation treats null
                 // as empty. Each entry is followed by the separator, the last one included, so
                 // three rows give three separators.
-                memberIDs = memberIDs + (it[Lan.GetStr(50466)] as string) + Lan.GetStr(10074);
+                memberIDs = memberIDs + (it[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50466)] as string) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10074);
             }
 
             // All selected IDs go in a single call. On failure nothing is logged or uploaded.
             if (!DataCRUD.DeleteCustomerInfo(list.ToArray()))
             {
-                Msg.ShowErrMsg();
+                ThisPublic.MsgFailed();
                 return;
             }
 
             // The log entry and the upload happen only after the delete has succeeded.
-            Log.AddSysLog(Data.LogType.DeleteCustomer, memberIDs);
-            Program.Server.Upload();
-            Msg.ShowSuccess();
+            DataCRUD.SaveLog(Data.LogType.DeleteCustomer, memberIDs);
+            dlg_trans_main.Instance.RefreshAllForm();
+            ThisPublic.MsgSucceded();
         }
 
         private void ClearCustomerBalance()
@@ -317,11 +316,11 @@ namespace eldaVex.Administraton
             DataRow dr = this.gridView.GetFocusedDataRow();
             if (dr == null)
                 return;
-            if (!Program.Server.CanWrite())
+            if (!dlg_trans_main.Instance.CanUse())
                 return;
             // The grid is refreshed only when the balance reset succeeds. On failure the old
             // balance stays on screen.
-            if (DataCRUD.ClearCustomerBalance((int)dr[Lan.GetStr(9980)]))
+            if (DataCRUD.ClearCustomerBalance((int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980)]))
             {
                 this.RefreshTheData(null, EventArgs.Empty);
             }
@@ -334,7 +333,7 @@ namespace eldaVex.Administraton
 
         private void SetSalesHelp()
         {
-            Program.Help.SetHelpNavigator(this, HelpType.销售明细);
+            HelpManager.Instance.SetHelp(this, HelpType.销售明细);
         }
         #endregion Do Something
 
@@ -347,7 +346,7 @@ namespace eldaVex.Administraton
             this.menuDelete.Click += this.menuDelete_Click;
             this.menuPrint.Click += this.menuPrint_Click;
             this.menuExport.Click += this.menuExport_Click;
-            this.menuRefresh.Click += this.menuRefresh_Click;
+            this.menuRefresh.Click += this.eventRefreshClick;
         }
 
         private void menuExport_Click(object sender, EventArgs e)

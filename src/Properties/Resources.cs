@@ -32,9 +32,12 @@ namespace eldaVex.Properties
         public static Bitmap 库存盘点 { get { return Blank(); } }
         public static Bitmap 商品积分设置 { get { return Blank(); } }
         public static Bitmap Alarm { get { return Blank(); } }
+        public static Bitmap ArrowDown16 { get { return Blank(); } }
         public static Bitmap ArrowLeft { get { return Blank(); } }
         public static Bitmap ArrowRight { get { return Blank(); } }
+        public static Bitmap ArrowUp16 { get { return Blank(); } }
         public static Bitmap Backup { get { return Blank(); } }
+        public static Bitmap Blank16 { get { return Blank(); } }
         public static Bitmap ButtonClose { get { return Blank(); } }
         public static Bitmap Close { get { return Blank(); } }
         public static Bitmap Customer225 { get { return Blank(); } }

@@ -2,18 +2,14 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraNavBar;
 using ZalneNex.Dev;
 using ZalneNex.Interface;
-using ZalneNex.Report;
 using ZalneNex.Utility;
 using eldaVex.Data;
-using NPOI.HSSF.Util;
-using NPOI.SS.UserModel;
 using System.Collections.Generic;
 using ZalneNex;
 using DevExpress.XtraGrid.Views.Grid;
@@ -26,37 +22,37 @@ namespace eldaVex.Register
 		{
 			// Clearing the flag stops the filter handlers from reapplying filters while the
 			// controls are reset one by one.
-			this.VLNm0rb9x0 = false;
-			this.Rm2mm3RMMM.ClearColumnsFilter();
-			this.IJnmtEtMI3.Text = "";
+			this.IS_INITFORM = false;
+			this.gvMain.ClearColumnsFilter();
+			this.txtVendor.Text = "";
 			// Selects the last period entry, whichever entry that is in the list.
-			this.YWPmMU9dUv.SelectedIndex = this.YWPmMU9dUv.Properties.Items.Count - 1;
+			this.cmbZone.SelectedIndex = this.cmbZone.Properties.Items.Count - 1;
 			// The flag is set again before the single refresh, so the list reloads once rather
 			// than once per control.
-			this.VLNm0rb9x0 = true;
+			this.IS_INITFORM = true;
 			this.RefreshTheData(null, EventArgs.Empty);
 		}
 
 		public void Print(bool bPreview)
 		{
-			CreateNPOIReport(this.Vaqmni8tng, this.Text);
+			ThisPublic.Print(this.gcMain, this.Text);
 		}
 
 		public void Export()
 		{
-			CreateExcelFile(this.Vaqmni8tng, this.Text);
+			ThisPublic.Export(this.gcMain, this.Text);
 		}
 
 		public void InitPopMenu()
 		{
-			this.gokmfvYsJm.Click += new EventHandler(CustomizeMenuItem_Click);
-			this.BA8mpltPKO.Click += new EventHandler(NewMenuItem_Click);
-			this.HcJmwcGjeH.Click += new EventHandler(PrintMenuItem_Click);
-			this.rgxmUXv285.Click += new EventHandler(DeleteMenuItem_Click);
-			this.tA7mBLHIGp.Click += new EventHandler(EditMenuItem_Click);
-			this.JiWmglkVcY.Click += new EventHandler(NewKind2MenuItem_Click);
-			this.RGMmu6NtsW.Click += new EventHandler(ExportMenuItem_Click);
-			this.AIrm7m6Leo.Click += new EventHandler(HelpMenuItem_Click);
+			this.toolStripMenuItem1.Click += new EventHandler(CustomizeMenuItem_Click);
+			this.toolStripMenuItem2.Click += new EventHandler(NewMenuItem_Click);
+			this.toolStripMenuItem3.Click += new EventHandler(PrintMenuItem_Click);
+			this.toolStripMenuItem4.Click += new EventHandler(DeleteMenuItem_Click);
+			this.toolStripMenuItem5.Click += new EventHandler(EditMenuItem_Click);
+			this.toolStripMenuItem6.Click += new EventHandler(NewKind2MenuItem_Click);
+			this.toolStripMenuItem7.Click += new EventHandler(ExportMenuItem_Click);
+			this.toolStripMenuItem8.Click += new EventHandler(HelpMenuItem_Click);
 		}
 
 		private void NewKind2MenuItem_Click(object sender, EventArgs e)
@@ -76,7 +72,7 @@ namespace eldaVex.Register
 
 		private void GridView_DoubleClick(object sender, EventArgs e)
 		{
-			DataRow row = this.Rm2mm3RMMM.GetFocusedDataRow();
+			DataRow row = this.gvMain.GetFocusedDataRow();
 			if (row != null)
 			{
 				int id = (int)row["sale_number"];
@@ -85,7 +81,7 @@ namespace eldaVex.Register
 
 		private void CustomizeMenuItem_Click(object sender, EventArgs e)
 		{
-			this.Rm2mm3RMMM.ShowCustomization();
+			this.gvMain.ShowCustomization();
 		}
 
 		private void PrintMenuItem_Click(object sender, EventArgs e)
@@ -111,11 +107,11 @@ namespace eldaVex.Register
 		{
 			// Skipped while a reset is in progress; the reset refreshes the list itself when it is
 			// done.
-			if (!this.VLNm0rb9x0)
+			if (!this.IS_INITFORM)
 			{
 				return;
 			}
-			FilterTheData(this.Rm2mm3RMMM, this.IJnmtEtMI3, "any_date", new string[]
+			DevGrid.SetFilterInfo(this.gvMain, this.txtVendor, "any_date", new string[]
 			{
 				"any_date"
 			});
@@ -129,28 +125,28 @@ namespace eldaVex.Register
 		{
 			// Same guard as the date filter, so a reset does not leave a stale employee filter
 			// behind.
-			if (!this.VLNm0rb9x0)
+			if (!this.IS_INITFORM)
 			{
 				return;
 			}
-			string value = this.mVO2P1QEIU.EditValue as string;
+			string value = this.cmbItem.EditValue as string;
 			if (value.Length <= 0)
 			{
 				// An empty selection removes the employee filter rather than filtering on an empty
 				// value.
-				this.Rm2mm3RMMM.Columns["emp_srl"].ClearFilter();
+				this.gvMain.Columns["emp_srl"].ClearFilter();
 				return;
 			}
-			this.Rm2mm3RMMM.Columns["emp_srl"].FilterInfo = new ColumnFilterInfo("[emp_srl] == " + value);
+			this.gvMain.Columns["emp_srl"].FilterInfo = new ColumnFilterInfo("[emp_srl] == " + value);
 		}
 
 		private void SaleNumberFilter_EditValueChanged(object sender, EventArgs e)
 		{
-			if (!this.VLNm0rb9x0)
+			if (!this.IS_INITFORM)
 			{
 				return;
 			}
-			FilterTheData(this.Rm2mm3RMMM, this.piAm8lgyQL, "sale_number", new string[]
+			DevGrid.SetFilterInfo(this.gvMain, this.cmbPaymentType, "sale_number", new string[]
 			{
 				"sale_number"
 			});
@@ -167,27 +163,27 @@ namespace eldaVex.Register
 		/// </summary>
 		private void do_EditRecord()
 		{
-			DataRow row = this.Rm2mm3RMMM.GetFocusedDataRow();
+			DataRow row = this.gvMain.GetFocusedDataRow();
 			if (row == null)
 			{
 				return;
 			}
-			int kind = (int)row[""];
+			int kind = (int)row["payment_type"];
 			int id = (int)row["sale_number"];
 			// Any kind other than 2 goes to the ordinary payment editor.
 			if (kind != 2)
 			{
-				if (EditPayment(id))
+				if (dlgCustomerPayments.Show(id))
 				{
 					// After an edit the whole application is refreshed, not only this list,
 					// because the changed payment may appear in other windows.
-					MainForm.Instance.RefreshAll();
+					dlg_trans_main.Instance.RefreshAllForm();
 				}
 				return;
 			}
-			if (EditPaymentKind2(id))
+			if (dlgCustomerPayments.ShowPay(id))
 			{
-				MainForm.Instance.RefreshAll();
+				dlg_trans_main.Instance.RefreshAllForm();
 			}
 		}
 
@@ -195,7 +191,7 @@ namespace eldaVex.Register
 		{
 			// An id of 0 opens the editor for a new payment; the list reloads only if the editor
 			// reports success.
-			if (EditPayment(0))
+			if (dlgCustomerPayments.Show(0))
 			{
 				this.RefreshTheData(null, EventArgs.Empty);
 			}
@@ -203,7 +199,7 @@ namespace eldaVex.Register
 
 		private void do_NewRecordKind2()
 		{
-			if (EditPaymentKind2(0))
+			if (dlgCustomerPayments.ShowPay(0))
 			{
 				this.RefreshTheData(null, EventArgs.Empty);
 			}
@@ -220,64 +216,64 @@ namespace eldaVex.Register
 			string logText = null;
 			int rowHandle = 0;
 			object value;
-			if (this.Rm2mm3RMMM.SelectedRowsCount == 0)
+			if (this.gvMain.SelectedRowsCount == 0)
 			{
-				MessageWarning("");
+				ZalneNex.Dev.PublicFunc.MsgError("");
 				return;
 			}
-			if (!MainForm.Instance.AdminLogin())
-			{
-				return;
-			}
-			if (!MessageQuestion(""))
+			if (!dlg_trans_main.Instance.CanUse())
 			{
 				return;
 			}
-			selectedRows = this.Rm2mm3RMMM.GetSelectedRows();
+			if (!ZalneNex.Dev.PublicFunc.MsgQuestion(""))
+			{
+				return;
+			}
+			selectedRows = this.gvMain.GetSelectedRows();
 			ids = "";
 			logText = "";
 			for (int i = 0; i < selectedRows.Length; i++)
 			{
 				rowHandle = selectedRows[i];
-				value = this.Rm2mm3RMMM.GetRowCellValue(rowHandle, "sale_number");
+				value = this.gvMain.GetRowCellValue(rowHandle, "sale_number");
 				if (value is int)
 				{
-					ids = string.Concat(ids, "", ((int)value).ToString());
+					ids = string.Concat(ids, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17348), ((int)value).ToString());
 				}
 			}
 			ids = ids.Remove(0, 1);
 			// The delete and the log entry run between BeginTransaction and Commit.
-			PosDb.Instance.BeginTransaction();
-			if (!DeletePayments(ids))
+			DataMgrSql.Instance.BeginTrans();
+			if (!DataCRUD.DeleteCashPayments(ids))
 			{
 				// The rollback comes before the warning, so no transaction is left open while the
 				// message box waits.
-				PosDb.Instance.Rollback();
-				MessageWarning("");
+				DataMgrSql.Instance.Rollback();
+				ZalneNex.Dev.PublicFunc.MsgError("");
 				return;
 			}
 			// The log entry is written only after a successful delete and before the commit.
-			SetEvent(LogType.DeleteSale, logText);
-			PosDb.Instance.Commit();
+			DataCRUD.SaveLog(LogType.DeleteSale, logText);
+			DataMgrSql.Instance.Commit();
 			// The list reloads only after the commit, so it shows the data as committed.
 			this.RefreshTheData(null, EventArgs.Empty);
-			MessageInformation("");
+			ZalneNex.Dev.PublicFunc.MsgInformation("");
 		}
 
 		private void do_ShowHelp()
 		{
-			ShowHelpForm(GetFinanceTable(), this, HelpType.PaymentList);
+			HelpManager.Instance.ShowHelp(this, HelpType.PaymentList);
 		}
 
 		private void InitNavBar()
 		{
-			this.VExmY1rWdg.LinkClicked += new NavBarLinkEventHandler(NavNew_LinkClicked);
-			this.CRI2sOWQZM.LinkClicked += new NavBarLinkEventHandler(NavHelp_LinkClicked);
-			this.s382Q6jnPx.LinkClicked += new NavBarLinkEventHandler(NavEdit_LinkClicked);
-			this.q1G2CgrpRn.LinkClicked += new NavBarLinkEventHandler(NavDelete_LinkClicked);
-			this.cABmzosd8Z.LinkClicked += new NavBarLinkEventHandler(NavNewKind2_LinkClicked);
-			this.xkJ2OAPEyB.LinkClicked += new NavBarLinkEventHandler(NavExport_LinkClicked);
-			this.qyn26dMGpC.LinkClicked += new NavBarLinkEventHandler(NavPrint_LinkClicked);
+			this.navBarItem1.LinkClicked += new NavBarLinkEventHandler(NavNew_LinkClicked);
+			this.navBarItem7.LinkClicked += new NavBarLinkEventHandler(NavHelp_LinkClicked);
+			this.navBarItem3.LinkClicked += new NavBarLinkEventHandler(NavEdit_LinkClicked);
+			this.navBarItem4.LinkClicked += new NavBarLinkEventHandler(NavDelete_LinkClicked);
+			this.navBarItem2.LinkClicked += new NavBarLinkEventHandler(NavNewKind2_LinkClicked);
+			this.navBarItem6.LinkClicked += new NavBarLinkEventHandler(NavExport_LinkClicked);
+			this.navBarItem5.LinkClicked += new NavBarLinkEventHandler(NavPrint_LinkClicked);
 		}
 
 		private void NavNewKind2_LinkClicked(object sender, NavBarLinkEventArgs e)
@@ -320,9 +316,9 @@ namespace eldaVex.Register
 			// Only managed resources are released here; the base class disposes of the rest.
 			if (disposing)
 			{
-				if (this.nclmqQx1ZK != null)
+				if (this.components != null)
 				{
-					this.nclmqQx1ZK.Dispose();
+					this.components.Dispose();
 				}
 			}
 			base.Dispose(disposing);

@@ -90,12 +90,12 @@ namespace eldaVex.Register
         {
             dlgPaymentList obj = new dlgPaymentList();
             obj.SetQueryValue( dt1, dt2, dqtType, args );
-            eldaVex.Data.DevEnv.ShowMdiForm( SysCfg.GetMainForm(), obj );
+            dlg_trans_main.Instance.ShowMdiChild( obj );
         }
 
         public dlgPaymentList()
         {
-            Utility.SetDialogSkin( this );
+            XtraWinFun.InitForm( this );
             InitializeComponent();
             // Date or zone changes call RefreshTheData. AutoRefresh stays off until Load finishes,
             // so SetQueryValue can set the dates without starting a query.
@@ -106,21 +106,21 @@ namespace eldaVex.Register
         protected override void OnLoad( EventArgs e )
         {
             base.OnLoad( e );
-            eldaVex.Data.DevEnv.InitForm( this );
         }
 
         private void dlgPaymentList_Load( object sender, EventArgs e )
         {
             InitPopMenu();
-            eldaVex.Data.DevEnv.InitCmbPaymentType( cmbPaymentType );
-            DevControl.SetDisable( new BaseEdit[] { cmbPaymentType, txtVendor } );
-            InitFormData();
-            DevGridView.SetGridCollection( gvMain, true, true, true );
+            ThisPublic.InitComboPayType( cmbPaymentType );
+            foreach ( BaseEdit edit in new BaseEdit[] { cmbPaymentType, txtVendor } )
+                edit.Enabled = false;
+            InitNavBar();
+            ThisPublic.InitGridView( gvMain, true, true, true );
             gvMain.CustomDrawCell += new RowCellCustomDrawEventHandler( gvMain_CustomDrawCell );
             SetReposPictureEdit();
-            DevGridView.SetGridMenu( SysCfg.m_DbSess, gvMain, cmsMain, Name,
-                                     eldaVex.Data.DevEnv.HasPower( PowerType.Others_ConfigureColumn ),
-                                     eldaVex.Data.DevEnv.HasPower( PowerType.Others_ConfigureColumn ) );
+            DevColumnConfig.Instance.InitGridColumnConfig( gvMain, cmsMain, Name,
+                                     ThisPublic.HasPower( PowerType.Others_ConfigureColumn ),
+                                     ThisPublic.HasPower( PowerType.Others_ConfigureColumn ) );
             // The order matters: turn auto-refresh on, then open the IS_INITFORM guard, then run
             // the first query once explicitly.
             m_dateEdit.AutoRefresh = true;
@@ -131,9 +131,10 @@ namespace eldaVex.Register
 
         private void Localize()
         {
-            eldaVex.Data.DevEnv.Current.SetFormTitle( this, HelpType.PaymentList );
-            eldaVex.Data.DevEnv.InitCmbZone( cmbZone );
+            HelpManager.Instance.SetHelp( this, HelpType.PaymentList );
         }
+
+        void IRefresh.OnRefresh( object sender, EventArgs e ) { RefreshTheData( sender, e ); }
 
         public void RefreshTheData( object sender, EventArgs e )
         {
@@ -178,12 +179,12 @@ namespace eldaVex.Register
             // Choosing the last zone item leaves out the date condition, so the whole table is
             // read.
             if ( cmbZone.SelectedIndex != cmbZone.Properties.Items.Count - 1 )
-                sCommand += string.Format( " AND ( payment_ddate BETWEEN {0} ) ", DevDateEdit.GetDateBetween( dtpIDate, dtpEDate ) );
+                sCommand += string.Format( " AND ( payment_ddate BETWEEN {0} ) ", DevDateEdit.FormatBetweenDateTime( dtpIDate, dtpEDate ) );
 
             sCommand += " ORDER BY payment_ddate";
 
-            dtData = ( DataTable )DB.ExecuteDataTable( SysCfg.m_DbSess, sCommand );
-            DB_GCon.SetGridControl( gcMain, dtData );
+            dtData = DataMgrSql.Instance.ExecuteForTable( sCommand );
+            gcMain.DataSource = dtData;
             GC.Collect();
         }
 
@@ -276,17 +277,17 @@ namespace eldaVex.Register
             switch ( ( PaymentType )nPaymentType )
             {
                 case PaymentType.CashIn:
-                    e.Value = Images.Images16.ArrowUp16;
+                    e.Value = eldaVex.Properties.Resources.ArrowUp16;
                     return;
 
                 case PaymentType.CashOut:
-                    e.Value = Images.Images16.ArrowDown16;
+                    e.Value = eldaVex.Properties.Resources.ArrowDown16;
                     return;
             }
 
             // Payment types other than cash in and cash out get the blank icon, so the column
             // keeps a uniform look.
-            e.Value = Images.Images16.Blank16;
+            e.Value = eldaVex.Properties.Resources.Blank16;
         }
 
         void gvMain_CustomDrawCell( object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e )
