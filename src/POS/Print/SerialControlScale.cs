@@ -21,7 +21,7 @@ namespace eldaVex.POS.Print
             get { return this.m_SerialPort.IsOpen || m_standIn != null; }//串口打开返回
         }
         private bool m_Start;
-        private System.Threading.Timer m_standIn;//端口由 eldaVex.Devices.DevicePorts 代替：秤每半秒发一次
+        private System.Threading.Timer m_standIn;//端口由 eldaVex.Devices.DevicePorts 代替：秤每半秒发一次（sender 为 null）
         /// <summary>
         /// 起动
         /// </summary>
@@ -86,7 +86,7 @@ namespace eldaVex.POS.Print
         {
             // Data arriving while Start is false is discarded, not buffered.
             if (!m_Start) return;
-            string strData = m_standIn != null ? eldaVex.Devices.DevicePorts.Received(SysCfg.m_WeidhtScale_Port) : m_SerialPort.ReadExisting();//读取缓冲区的数据 
+            string strData = sender == null ? eldaVex.Devices.DevicePorts.Received(SysCfg.m_WeidhtScale_Port) : m_SerialPort.ReadExisting();//读取缓冲区的数据 
 
             if (strData.Length <= 0) return;//没有接收到数据
             //如果有委托,则执行
