@@ -211,7 +211,7 @@ namespace eldaVex
                 if (!DataUser.HasPower(PowerType.Pruducts_List)) return;
             }
             else if (!DataUser.HasPowerWithMsg(PowerType.Pruducts_List)) return;
-            ShowMdiChild(typeof(Report.dlgProductList));
+            ShowMdiChild(typeof(Register.dlgProductFind));
         }
         /// <summary>
         /// 增加商品
@@ -224,7 +224,7 @@ namespace eldaVex
                 return false;
             // An ID of 0 asks the editor for a new product, and nCopyID names a product to copy
             // from.
-            return Basic.dlgGoods.Show(0, 0, nCopyID);
+            return Administraton.dlgProductAdd.Show(0, nCopyID);
         }
         /// <summary>
         /// 修改商品
@@ -235,28 +235,28 @@ namespace eldaVex
             if (!DataUser.HasPowerWithMsg(PowerType.Sales_Edit))
                 return false;
             // The ID goes in the second argument, the edit slot, with the copy argument left at 0.
-            return Basic.dlgGoods.Show(0, nID, 0);
+            return Administraton.dlgProductAdd.Show(nID, 0);
         }
         /// <summary>
         /// 商品入库
         /// </summary>
         public void 商品入库(int nInitID, int nEditID)
         {
-            Basic.dlgGoodsIn.Show(nInitID, nEditID);
+            Basic.dlgAdjustInventory3.Show(nInitID);
         }
         /// <summary>
         /// 商品调拔
         /// </summary>
         public void 商品调拔()
         {
-            Report.dlgGoodsDraw.Show(0);
+            Basic.dlgGoodsOut.Show(0, 0);
         }
         /// <summary>
         /// 调拔统计
         /// </summary>
         public void 调拔统计()
         {
-            ShowMdiChild(typeof(Report.dlgGoodsDrawList));
+            ShowMdiChild(typeof(Report.dlgGoodsOutDetail));
         }
         /// <summary>
         /// 收银台
@@ -282,7 +282,7 @@ namespace eldaVex
         /// </summary>
         public void 销售统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosList));
+            ShowMdiChild(typeof(Report.dlgPosAnalyse_Date));
         }
         /// <summary>
         /// 销售明细
@@ -296,14 +296,14 @@ namespace eldaVex
         /// </summary>
         public void 销售分析()
         {
-            ShowMdiChild(typeof(Report.dlgReportSalesProduct));
+            ShowMdiChild(typeof(Report.dlgPosAnalyse_Goods));
         }
         /// <summary>
         /// 销售分类统计
         /// </summary>
         public void 销售分类统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosCategoryList), this);
+            ShowMdiChild(typeof(Report.dlgPosAnalyse_Goods));
         }
         /// <summary>
         /// 日月统计
@@ -383,7 +383,7 @@ namespace eldaVex
         /// </summary>
         public void 商品税率设置()
         {
-            ShowMdiChild(typeof(Report.dlgGoodsTaxFreeSetup));
+            Administraton.dlgTaxAdd.Show(0);
         }
         /// <summary>
         /// 商品补货
@@ -397,14 +397,14 @@ namespace eldaVex
                 ZalneNex.Dev.PublicFunc.MsgError("请先激活配置仓库为绑定当前机器为销售机器!");
                 return;
             }
-            ShowMdiChild(typeof(Report.dlgReplenish));
+            ShowMdiChild(typeof(Report.dlgGoodsInDetail));
         }
         /// <summary>
         /// 会员浏览
         /// </summary>
         public void Customers()
         {
-            ShowMdiChild(typeof(Member.dlgMemberList));
+            Member.dlgMember.Show(0);
         }
         /// <summary>
         /// 增加会员
@@ -419,76 +419,35 @@ namespace eldaVex
         /// </summary>
         public void 积分历史()
         {
-            ShowMdiChild(typeof(Member.dlgMemberHistory));
+            showDialog(new SysManage.dlgMemberConfig());
         }
         /// <summary>
         /// 消费明细
         /// </summary>
         public void 消费明细()
         {
-            ShowMdiChild(typeof(Member.dlgMemberConsumeDetail));
+            showDialog(new SysManage.dlgMemberConfig());
         }
         /// <summary>
         /// 会员充值
         /// </summary>
         public void 会员充值()
         {
-            int nID = 0;
-            eldaVex.Member.dlgMemberList form = null;
-
-            // Only the first open member-list child is used; its current member ID decides which
-            // member is recharged, and other MDI children are ignored.
-            foreach(Form f in this.MdiChildren)
-            {
-                form = f as eldaVex.Member.dlgMemberList;
-                if (form != null)
-                {
-                    nID = form.GetCurrMemberID();
-                    break;
-                }
-            }
-
-            // With no member-list window open, or no member selected, nID stays 0 and the method
-            // warns and returns before any state check.
-            if (nID <= 0)
-            {
-                ZalneNex.Dev.PublicFunc.MsgError("");
-                return;
-            }
-            // The member state is checked before the list form's handler runs, so a member that
-            // fails CheckMemberState never reaches it.
-            if (!SysCfg.CheckMemberState(0, nID)) return;
-            // The handler is called directly with a null sender and empty args, so it must not
-            // depend on either.
-            form.btnQuit_Click(null, EventArgs.Empty);
+            Member.dlgMember.Show(0);
         }
         /// <summary>
         /// 充值统计
         /// </summary>
         public void 充值统计()
         {
-            ShowMdiChild(typeof(Member.dlgMemberRechargeList));
+            showDialog(new SysManage.dlgMemberConfig());
         }
         /// <summary>
         /// 收支明细
         /// </summary>
         public void 收支明细()
         {
-            int nID = 0;
-
-            // nID stays 0 when no member-list window is open, and the detail list is still opened
-            // with that 0.
-            foreach (Form f in this.MdiChildren)
-            {
-                if (f is eldaVex.Member.dlgMemberList)
-                {
-                    nID = (f as eldaVex.Member.dlgMemberList).GetCurrMemberID();
-                    break;
-                }
-            }
-            // The member ID is passed to the child window, so the detail list opens for the
-            // selected member.
-            ShowMdiChild(typeof(Member.dlgMemberBalanceSheet),nID);
+            Member.dlgMember.Show(0);
         }
         /// <summary>
         /// 会员配置
@@ -513,7 +472,7 @@ namespace eldaVex
             }
             if (bShow)
             {
-                ShowMdiChild(typeof(Member.dlgMemberList));
+                Member.dlgMember.Show(0);
             }
             // The return value tells the caller whether the reminder window was opened.
             return bShow;
@@ -523,7 +482,7 @@ namespace eldaVex
         /// </summary>
         public void 折扣设置()
         {
-            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
+            showDialog(new SysManage.dlgMemberConfig());
         }
         /// <summary>
         /// 店铺配置

@@ -120,31 +120,31 @@ namespace eldaVex
         #region 盘点统计
         public void 库存盘点()
         {
-            ShowMdiChild(typeof(Report.dlgStocktaking), new object[] { });
+            Basic.dlgAdjustInventory3.Show(0);
         }
 
         public void 盘点统计()
         {
-            ShowMdiChild(typeof(Report.dlgReportInventoryDifference), new object[] { });
+            ShowMdiChild(typeof(Report.dlgReportInventoryCurrent), new object[] { });
         }
         #endregion
         #region 商品积分设置
         public void 商品积分设置()
         {
-            ShowMdiChild(typeof(Report.dlgPointSetup), new object[] { });
+            showDialog(new SysManage.dlgMemberConfig());
         }
         #endregion
 
         #region 商品折扣设置
         public void 商品折扣设置()
         {
-            ShowMdiChild(typeof(Report.dlgGoodsDiscountSetup), new object[] { });
+            showDialog(new SysManage.dlgMemberConfig());
         }
         #endregion
         #region 条码打印
         public void 条码打印()
         {
-            ShowMdiChild(typeof(Basic.dlgBarcodePrint), new object[] { });
+            ShowMdiChild(typeof(Register.dlgProductFind), new object[] { });
         }
         #endregion
 

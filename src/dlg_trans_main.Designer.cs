@@ -40,7 +40,7 @@ namespace eldaVex
 
 		public void TaxList()
 		{
-			ShowMdiChild(typeof(Report.dlgGoodsView), new object[0]);
+			Administraton.dlgCategoryAdd.Show(0, 0);
 		}
 
 		private void Categories_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -67,7 +67,7 @@ namespace eldaVex
 
 		private void OpenChildForm1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(typeof(Report.dlgReportInventory), new object[0]);
+			SysManage.dlgCashierIn.Show(0);
 		}
 
 		private void OpenChildForm2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -91,7 +91,7 @@ namespace eldaVex
 
 		private void OpenChildForm3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(typeof(Report.dlgReportProducts), new object[0]);
+			ShowMdiChild(typeof(Register.dlgProductFind), new object[0]);
 		}
 
 		private void OpenChildForm4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -141,7 +141,7 @@ namespace eldaVex
 
 		private void SetupPrinter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			global::eldaVex.Setup.dlgSetupPrinter dialog = new global::eldaVex.Setup.dlgSetupPrinter();
+			POS.dlgPosSetup dialog = new POS.dlgPosSetup();
 			showDialog(dialog);
 		}
 
@@ -149,10 +149,10 @@ namespace eldaVex
 		{
 			switch (e.Index) {
 				case 0:
-					ShowMdiChild(typeof(Report.dlgGoodsView_Query), new object[0]);
+					ShowMdiChild(typeof(Register.dlgProductFind), new object[0]);
 					break;
 				case 1:
-					ShowMdiChild(typeof(Report.dlgReportSalesProduct_Report), new object[0]);
+					new Report.dlgReportSalesProduct_Report().ShowPreview();
 					break;
 				case 2:
 					ShowMdiChild(typeof(Administraton.dlgSaleDetail), new object[0]);
@@ -164,10 +164,10 @@ namespace eldaVex
 		{
 			switch (e.Index) {
 				case 0:
-					ShowMdiChild(typeof(Register.dlgPayments), new object[0]);
+					Register.dlgSale.Show(0);
 					break;
 				case 1:
-					ShowMdiChild(typeof(Report.dlgReportSalesProduct_Report), new object[0]);
+					new Report.dlgReportSalesProduct_Report().ShowPreview();
 					break;
 				case 2:
 					ShowMdiChild(typeof(Administraton.dlgSaleDetail), new object[0]);
@@ -177,12 +177,12 @@ namespace eldaVex
 
 		private void SetupReceipt_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new global::eldaVex.Setup.dlgSetupReceipt());
+			showDialog(new POS.dlgPosSetup());
 		}
 
 		private void SetupCashDrawer_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new global::eldaVex.Setup.dlgSetupCashDrawer());
+			showDialog(new POS.dlgPosSetup());
 		}
 
 		private void ConfigDatabase_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -192,12 +192,12 @@ namespace eldaVex
 
 		private void SetupDisplay_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			SysManage.dlgDisplayTest.Show();
+			showDialog(new POS.dlgPosSetup());
 		}
 
 		private void SetupGeneral_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			Report.dlgMaLingConfig.Show();
+			showDialog(new POS.dlgPosSetup());
 		}
 
 		private void DataProcess_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)

@@ -65,6 +65,7 @@ namespace eldaVex.Tests
         [Fact]
         public void SupplierNameRequiredThenAdded()
         {
+            dlg_trans_main.Instance = new dlg_trans_main();   // the saved supplier refreshes the main window's lists
             using (dlgSupplier dlg = Open(new dlgSupplier()))
             {
                 Click(dlg, "btnOK");

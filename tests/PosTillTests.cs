@@ -27,6 +27,7 @@ namespace eldaVex.Tests
             DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
             SysCfg.m_nLoginLocationID = 1;
             SysCfg.m_bIsPos = false;
+            dlg_trans_main.Instance = new dlg_trans_main();   // the receipt printer asks the main window's licence check
             DevicePorts.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "till-devices-" + Guid.NewGuid().ToString("N"));
         }
 

@@ -124,7 +124,11 @@ namespace eldaVex.Tests
                 return false;
             });
             MethodInfo main = typeof(SysCfg).Assembly.GetType("eldaVex.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            main.Invoke(null, new object[] { args });
+            // the program's own settings for one run: the other test classes keep theirs
+            bool bEnglish = ZalneNex.PublicFunc.m_bIsEnglish, bPos = SysCfg.m_bIsPos, bLock = SysCfg.m_bConfigLock;
+            dlg_trans_main mainBefore = dlg_trans_main.Instance;
+            try { main.Invoke(null, new object[] { args }); }
+            finally { ZalneNex.PublicFunc.m_bIsEnglish = bEnglish; SysCfg.m_bIsPos = bPos; SysCfg.m_bConfigLock = bLock; dlg_trans_main.Instance = mainBefore; }
             Assert.True(bChecked);
         }
 
@@ -153,9 +157,10 @@ namespace eldaVex.Tests
             // the till switch on the command line
             string strTill = (string)typeof(SysCfg).Assembly.GetType("TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh").GetMethod("DxGCM4awJtG").Invoke(null, new object[] { 205042 });
 
-            RunProgram(new[] { strTill }, () => Application.OpenForms.OfType<eldaVex.POS.dlgPos>().FirstOrDefault(), delegate (Form till) { });
+            bool bPos = false;
+            RunProgram(new[] { strTill }, () => Application.OpenForms.OfType<eldaVex.POS.dlgPos>().FirstOrDefault(), delegate (Form till) { bPos = SysCfg.m_bIsPos; });
 
-            Assert.True(SysCfg.m_bIsPos);
+            Assert.True(bPos);
         }
     }
 }

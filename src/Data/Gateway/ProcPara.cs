@@ -31,7 +31,7 @@ namespace eldaVex.BusinessLogic
 
         // 用户
         public const string User_Template = "if @ID > 0 begin update T_Users set {2} where ID=@ID select @ID end else begin insert into T_Users({0}) values({1}) select cast(scope_identity() as int) end";
-        public const string User_Template2 = "select * from T_Users order by ID";
+        public const string User_Template2 = "select *, Name as sName from T_Users order by ID";
         public const string User_Template3 = "select * from T_Users where ID={0}";
         public const string User_Template4 = "select * from T_Users where Name='{0}'";
         public const string User_Template5 = "{0} order by ID";

@@ -110,7 +110,7 @@ namespace eldaVex.Data
                         + "cast(IsNull(case when u.Price > 0 then b.RetailPrice / u.Price else 1 end, 1) as decimal(18,3)) as Rate "
                         + "from DataPosDetail d join GoodsUnbox u on u.GoodsID = d.GoodsID "
                         + "left join GWarehouseGoods b on b.GoodsID = u.BID and b.WarehouseID = {1} where d.BillID = {0}";
-                case "Data.Supplier.Get": return "select * from Supplier order by ID";
+                case "Data.Supplier.Get": return "select *, ID as nID, Name as sName from Supplier order by ID";
                 case "Data.Supplier.Table": return "Supplier";
                 case "Generic.Name": return "Name";
                 case "Data.Supplier.Insert":

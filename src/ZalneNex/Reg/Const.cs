@@ -118,6 +118,33 @@ namespace ZalneNex.Reg
             }
         }
 
+        public static string Key
+        {
+            get
+            {
+                return "KEY_PLACEHOLDER";
+            }
+        }
+
+        public static string Separator
+        {
+            get
+            {
+                return "SEPARATOR_PLACEHOLDER";
+            }
+        }
+
+        /// <summary>
+        /// One byte as two hex digits, the pairs TeaCipher.Decrypt reads back.
+        /// </summary>
+        public static string FormatLibrary_3
+        {
+            get
+            {
+                return "X2";
+            }
+        }
+
         public static int SERVER_NOLIMIT_COUNT
         {
             get

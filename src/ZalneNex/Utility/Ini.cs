@@ -43,11 +43,17 @@ namespace ZalneNex.Utility
             new Ini().IniWriteValue(strSection, strKey, strValue);
         }
 
+        // one reader or writer of the files at a time, as the system's profile calls are (the login writes from the splash's thread)
+        private static readonly object s_lock = new object();
+
         private List<string> ReadLines()
         {
-            if (!File.Exists(m_strFile))
-                return new List<string>();
-            return new List<string>(File.ReadAllLines(m_strFile, Encoding.UTF8));
+            lock (s_lock)
+            {
+                if (!File.Exists(m_strFile))
+                    return new List<string>();
+                return new List<string>(File.ReadAllLines(m_strFile, Encoding.UTF8));
+            }
         }
 
         private static bool IsSection(string strLine, out string strName)
@@ -111,6 +117,12 @@ namespace ZalneNex.Utility
 
         /// <summary>写一个值：键已存在时替换，否则加到节的末尾，节不存在时在文件末尾新建</summary>
         public void IniWriteValue(string strSection, string strKey, string strValue)
+        {
+            lock (s_lock)
+                WriteValueLocked(strSection, strKey, strValue);
+        }
+
+        private void WriteValueLocked(string strSection, string strKey, string strValue)
         {
             List<string> lines = ReadLines();
             string strNewLine = strKey + "=" + strValue;
