@@ -155,7 +155,7 @@ GO
 CREATE VIEW Pos AS SELECT ID, FlowNo, Type, OperateDate, RetailCount, RetailMoney, DetailDiscount, DetailCost, DetailProfit AS Profit, DetailMoney AS Money,
  RetailProfit, Preferential, WithTax, Tax, Receivables, Point, Operator, Guide, Memo, MemberID, WarehouseID FROM DataPosInfo
 GO
-CREATE VIEW v_PosList AS SELECT p.*, p.MemberID AS ClientID FROM DataPosInfo p
+CREATE VIEW v_PosList AS SELECT p.*, p.WarehouseID AS ClientID FROM DataPosInfo p
 GO
 CREATE TABLE DataPosDetail (
  ID int IDENTITY(1,1) PRIMARY KEY,

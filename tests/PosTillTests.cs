@@ -126,6 +126,26 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void SuspendedBillIsRecalledByItsFlowNo()
+        {
+            Goods("桃", 2M);
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
+            Scan(frm, "桃");
+            Scan(frm, "桃");
+            DataTable dt = (DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource;
+            Call(frm, "V6ICWKNDcFq");
+            Assert.Equal(0, dt.Rows.Count);
+            Find<ButtonEdit>(frm, "txtCode").Text = strFlowNo;
+            Call(frm, "FyGCWccAxwr");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal(2M, (decimal)dt.Rows[0]["Count"]);
+            Assert.Equal("4.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            frm.Dispose();
+        }
+
+        [Fact]
         public void ReturnOfOneLineIsSaved()
         {
             SysCfg.m_bUsePrinter = false;

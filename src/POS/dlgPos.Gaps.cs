@@ -323,7 +323,24 @@ namespace eldaVex.POS
         {
             if (!CheckPosDetail())
                 return;
-            if (DataCRUD.SavePosInfo_Rest(GetPosInfo()))
+            PosInfo info = GetPosInfo();
+            // 备单明细按 PosDetail 的列存
+            DataTable dtRest = DataMgrSql.Instance.ExecuteForTable("select * from PosDetail where 1=0");
+            foreach (DataRow r in info.DataPosDetail.Rows)
+            {
+                DataRow d = dtRest.NewRow();
+                foreach (DataColumn c in dtRest.Columns)
+                    if (info.DataPosDetail.Columns.Contains(c.ColumnName) && c.ColumnName != "ID")
+                        d[c] = r[c.ColumnName];
+                d["Qty"] = r[iField.count];
+                d["Standard"] = r["Spec"];
+                d["Batch"] = r["BatchNo"];
+                d["Money"] = r[iField.amount];
+                d["Discount"] = (decimal)r[iField.disMoney] * 100;
+                dtRest.Rows.Add(d);
+            }
+            info.DataPosDetail = dtRest;
+            if (DataCRUD.SavePosInfo_Rest(info))
                 ClearPos();
         }
 
@@ -350,7 +367,7 @@ namespace eldaVex.POS
                 dr[iField.editCount] = 1;
                 dr[iField.point] = 0M;
                 dr[iField.promMoney] = 0M;
-                dr[iField.amount] = (decimal)r["Money"] / 100;
+                dr[iField.amount] = r["Money"];
                 dt.Rows.Add(dr);
                 CalRowMoney(dr, true);
             }
