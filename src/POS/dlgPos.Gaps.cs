@@ -382,7 +382,7 @@ namespace eldaVex.POS
                 Global.PrintRetail(m_nLocalID);
         }
 
-        // 输入框里的指令（挂单号、数量等）：整段由隐藏开关控制，开关关着时都当货品编码
+        // 输入框里的指令（/ // * + -）是另一版的 HandleInputCommand（dlgPos.3，用隐藏列名，不在编译里）；这一版的输入都当货品编码
         private bool cuJCQr0hXkO(string s)
         {
             return false;
