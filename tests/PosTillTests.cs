@@ -126,6 +126,21 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void MemberCardGivesMemberPriceAndPoints()
+        {
+            DataCRUD.SaveGoodsIn(new GoodsInfo { GoodsNo = "李", Name = "李", WarehouseID = 1, GoodsInCount = 10, GoodsPrice = 1, GoodsInMoney = 10, RetailPrice = 5, MemberPrice = 4, UseIntegral = 1, IntegralPrice = 2 });
+            Assert.True(DataCRUD.SaveMemberInfo(new eldaVex.Data.Model.MemberInfo { CardNo = "C001", Name = "张三", UseMemberPrice = 1 }) > 0);
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            Find<ButtonEdit>(frm, "txtMember").Text = "C001";
+            Call(frm, "txtMember_KeyDown", frm, new KeyEventArgs(Keys.Return));
+            Scan(frm, "李");
+            Assert.Equal("4.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            Assert.Equal(2M, Find<CalcEdit>(frm, "sIcC6A7SbPa").Value);
+            frm.Dispose();
+        }
+
+        [Fact]
         public void SuspendedBillIsRecalledByItsFlowNo()
         {
             Goods("桃", 2M);

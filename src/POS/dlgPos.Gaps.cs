@@ -33,6 +33,8 @@ namespace eldaVex.POS
         public const string editCount = "EditCount";
         public const string point = "Point";
         public const string promMoney = "PromMoney";
+        public const string useIntegral = "UseIntegral";
+        public const string integralPrice = "IntegralPrice";
     }
 
     // 前台收银：各分部调用而没有定义的成员
@@ -64,6 +66,8 @@ namespace eldaVex.POS
             dt.Columns.Add(iField.editCount, typeof(int));
             dt.Columns.Add(iField.point, typeof(decimal));
             dt.Columns.Add(iField.promMoney, typeof(decimal));
+            dt.Columns.Add(iField.useIntegral, typeof(int));
+            dt.Columns.Add(iField.integralPrice, typeof(decimal));
             gcOrder.DataSource = dt;
             lblRetailCount.Text = DataCRUD.GetNewFlowNo("DataPosInfo");
         }
@@ -106,6 +110,8 @@ namespace eldaVex.POS
             dr[iField.editCount] = 1;
             dr[iField.point] = 0M;
             dr[iField.promMoney] = 0M;
+            dr[iField.useIntegral] = goods.UseIntegral;
+            dr[iField.integralPrice] = goods.IntegralPrice;
             dr["Memo"] = goods.Memo;
             dt.Rows.Add(dr);
             Cal_Discount(dr, false);
@@ -137,7 +143,10 @@ namespace eldaVex.POS
             dr[iField.disMoney] = orgMoney - amount;
             dr["Money"] = amount * 100;
             dr["Profit"] = dr["DetailProfit"] = amount - DioHelper.r2(count * (decimal)dr[iField.costMoney]);
-            dr[iField.point] = _memberInfo == null ? 0 : amount;
+            // 会员积分：积分货品按积分单价折成积分
+            decimal dbIntegralPrice = dr[iField.integralPrice] is decimal ? (decimal)dr[iField.integralPrice] : 0;
+            dr[iField.point] = _memberInfo != null && (int)ZalneNex.PublicFunc.IsNull(dr[iField.useIntegral], 0) > 0 && dbIntegralPrice > 0
+                ? ThisPublic.GetPosTotalPoint(amount / dbIntegralPrice) : 0;
             CalTotalMoney();
         }
 
@@ -245,7 +254,7 @@ namespace eldaVex.POS
         private void beCard_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             string s = txtMember.Text.Trim();
-            _memberInfo = s == "" ? null : DataCRUD.GetMemberInfo(s);
+            _memberInfo = s == "" ? null : DataCRUD.GetMemberInfo(0, s);
             if (s != "" && _memberInfo == null)
             {
                 ThisPublic.Beep();
