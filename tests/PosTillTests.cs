@@ -174,6 +174,7 @@ namespace eldaVex.Tests
             DataTable dt = DataMgrSql.Instance.ExecuteForTable("select * from DataPosInfo where Type=1 and Memo='" + strFlowNo + "'");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal(-7M, (decimal)dt.Rows[0]["Receivables"]);
+            Assert.Equal(10M, DataCRUD.GetGoodsInfo(1, (int)DataQuery.QueryType.Exact, "苹果").StockQuantity);
             frm.Close();
         }
     }

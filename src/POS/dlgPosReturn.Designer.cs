@@ -70,8 +70,6 @@ namespace eldaVex.POS
             this.lblHelp.Size = new System.Drawing.Size(60, 24);
             this.lblHelp.Name = "lblHelp";
             this.panelTop.Controls.Add(this.lblHelp);
-            this.chkOption1.Text = "Print";
-            this.chkOption2.Text = "Cash drawer";
             this.lblHelp.Text = "F1";
             this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelBottom.Height = 44;

@@ -143,9 +143,9 @@ namespace eldaVex.POS
                 return;
             }
             DbFunc.Db.Commit();
-            if (chkOption2.Checked)
-                CashDrawerHandler.OpenCashDrawer();
-            if (chkOption1.Checked && !SysCfg.m_bManualPrint)
+            // 同销售：退现金开钱箱，不是手工打印就打小票
+            CashDrawerHandler.OpenCashDrawer();
+            if (!SysCfg.m_bManualPrint)
                 Global.PrintRetail(info.ID);
             DialogResult = DialogResult.OK;
         }
