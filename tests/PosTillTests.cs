@@ -77,6 +77,7 @@ namespace eldaVex.Tests
             Goods("苹果", 3.5M); Goods("梨", 10M);
             dlgPos frm = new dlgPos();
             ((Form)frm).Show();
+            Application.DoEvents();
             string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
             Scan(frm, "苹果");
             Scan(frm, "苹果");
@@ -118,6 +119,7 @@ namespace eldaVex.Tests
         {
             dlgPos frm = new dlgPos();
             ((Form)frm).Show();
+            Application.DoEvents();
             Scan(frm, "");
             Scan(frm, "no-such-goods");
             Assert.Equal(0, Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").MainView.RowCount);
@@ -132,6 +134,7 @@ namespace eldaVex.Tests
             Assert.True(DataCRUD.SaveMemberInfo(new eldaVex.Data.Model.MemberInfo { CardNo = "C001", Name = "张三", UseMemberPrice = 1 }) > 0);
             dlgPos frm = new dlgPos();
             ((Form)frm).Show();
+            Application.DoEvents();
             Find<ButtonEdit>(frm, "txtMember").Text = "C001";
             Call(frm, "txtMember_KeyDown", frm, new KeyEventArgs(Keys.Return));
             Scan(frm, "李");
@@ -146,6 +149,7 @@ namespace eldaVex.Tests
             Goods("桃", 2M);
             dlgPos frm = new dlgPos();
             ((Form)frm).Show();
+            Application.DoEvents();
             string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
             Scan(frm, "桃");
             Scan(frm, "桃");
@@ -168,6 +172,7 @@ namespace eldaVex.Tests
             dlgPosReturn frm = new dlgPosReturn();
             typeof(dlgPosReturn).GetField("m_strFlowNo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, strFlowNo);
             ((Form)frm).Show();
+            Application.DoEvents();
             Call(frm, "gvGoods_DoubleClick", frm, EventArgs.Empty);
             Find<SimpleButton>(frm, "btnOK").PerformClick();
             Assert.Equal(DialogResult.OK, frm.DialogResult);
