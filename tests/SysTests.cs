@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using eldaVex.Data;
@@ -279,6 +280,81 @@ namespace eldaVex.Tests
             SysCfg.LoadWarehouseConfig();
             Assert.Equal(9, SysCfg.m_nBirthdayDaysAlarm);
             Assert.Equal("VIP", SysCfg.m_strMemberCodeTag);
+        }
+        private static bool Wait(Func<bool> done)
+        {
+            for (var until = DateTime.Now.AddSeconds(20); DateTime.Now < until && !done(); Thread.Sleep(50))
+                Application.DoEvents();
+            return done();
+        }
+
+        [Fact]
+        public void CashDrawerHexCodeOpensTheDrawerAndCancelUndoes()
+        {
+            if (!Devices.DevicePorts.Enabled)
+                Devices.DevicePorts.Folder = Path.Combine(Path.GetTempPath(), "sys-devices-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Devices.DevicePorts.Folder);
+            SysCfg.m_CashDrawer_Port = Data.DataConst.NOT_DEFINED;
+            SysCfg.m_CashDrawer_CustomCode = "27,112,0,150,250";
+            Modal(() => new Setup.dlgSetupCashDrawer().ShowDialog(), f =>
+            {
+                Assert.Equal("1B700096FA", Field<Control>(f, "txtCustomCode").Text);
+                Field<Control>(f, "cmbPort").Text = "COM6";
+                ((DevExpress.XtraEditors.CheckEdit)Field<Control>(f, "chkCustomCommand")).Checked = true;
+                Field<Control>(f, "txtCustomCode").Text = "1B70001AFA";
+                Click(f, "btnTestOpen_Click");
+                Assert.Equal("27,112,0,26,250", SysCfg.m_CashDrawer_CustomCode);
+                Assert.True(Wait(() => Devices.DevicePorts.Written("COM6").Length == 5));
+                Click(f, "btnCancel_Click");
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x1A, 0xFA }, Devices.DevicePorts.Written("COM6"));
+            Assert.Equal(Data.DataConst.NOT_DEFINED, SysCfg.m_CashDrawer_Port);
+            Assert.Equal("27,112,0,150,250", SysCfg.m_CashDrawer_CustomCode);
+        }
+
+        [Fact]
+        public void ReconnectRefusedByTheServer()
+        {
+            // network edition: the server stand-in on this machine refuses every terminal
+            SysCfg.m_strServerIP = "127.0.0.1";
+            SysCfg.m_nServerPort = 17000 + System.Diagnostics.Process.GetCurrentProcess().Id % 5000;
+            // (left listening: its accept thread does not survive Stop)
+            new Devices.NetServerStandIn(SysCfg.m_nServerPort).Start();
+            Modal(() => new SysManage.dlgReconnect().ShowDialog(), f =>
+            {
+                var info = Field<Control>(f, "m_lblInfo");
+                Assert.True(Wait(() => info.Text == "無法與服務器連接."), info.Text);
+                f.DialogResult = DialogResult.Cancel;
+            });
+        }
+        [Fact]
+        public void CustomerDisplayTestSendsTheTotal()
+        {
+            if (!Devices.DevicePorts.Enabled)
+                Devices.DevicePorts.Folder = Path.Combine(Path.GetTempPath(), "sys-devices-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Devices.DevicePorts.Folder);
+            SysCfg.m_DisplayPort = "COM8";
+            SysCfg.m_DisplayType = Data.DisplayType.LED8;
+            Modal(() => SysManage.dlgDisplayTest.Show(), f =>
+            {
+                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "calcRepeat")).Value = 12.5m;
+                Click(f, "BtnRepeat_Click");
+                Assert.True(Wait(() => Encoding.Default.GetString(Devices.DevicePorts.Written("COM8")).Contains("12.5")));
+                f.Close();
+            });
+        }
+        [Fact]
+        public void PrinterSetupSaved()
+        {
+            Modal(() => new Setup.dlgSetupPrinter().ShowDialog(), f =>
+            {
+                Field<Control>(f, "cboReceiptPrinter").Text = "COM3";
+                ((DevExpress.XtraEditors.SpinEdit)Field<Control>(f, "spnLeft")).Value = 15;
+                Click(f, "btnOK_Click");
+            });
+            Assert.Equal("COM3", SysCfg.Instance.m_ReceiptPrinter_Name);
+            Assert.Equal(15, new ZalneNex.Utility.Ini().ReadInteger("Receipt_Printer", "Margin_Left", 0));
         }
     }
 }

@@ -24,6 +24,8 @@ namespace eldaVex.Setup
         const string PORT_ERRMSG = "無法開啟 {0}";
 
         SysCfg m_Cfg = null;
+        // the static settings this dialog changes, as they were when it opened (restored on Cancel)
+        object[] m_Saved;
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.SimpleButton btnOK;
@@ -57,6 +59,8 @@ namespace eldaVex.Setup
             /// 從 SysCfg.Instance 中複製出來用的
             ///
             m_Cfg = ZalneNex.PublicFunc.DeepClone(SysCfg.Instance) as SysCfg;
+            m_Saved = new object[] { SysCfg.m_CashDrawer_Port, SysCfg.m_CashDrawer_CommandType, SysCfg.m_CashDrawer_CustomCode, SysCfg.m_CashDrawer_CustomCodeData,
+                SysCfg.m_CashDrawer_AutoOpen, SysCfg.m_CashDrawer_BaudRate, SysCfg.m_CashDrawer_DriverFile, SysCfg.m_CashDrawer_DriverFileArg };
 
             cmbPort.Properties.DropDownRows = 20;
             // With the editor hidden, the user can only pick list entries. A stored port that is
@@ -79,7 +83,8 @@ namespace eldaVex.Setup
             chkDefaultCommand.Checked = (SysCfg.m_CashDrawer_CommandType == 0);
             // Both check edits share RadioGroupIndex 1, so exactly one of them is set.
             chkCustomCommand.Checked = !chkDefaultCommand.Checked;
-            txtCustomCode.Text = SysCfg.m_CashDrawer_CustomCode;
+            // Stored (and read by SysCfg.LoadConfig) as decimal bytes "27,112,0"; entered here as hex "1B7000".
+            txtCustomCode.Text = BitConverter.ToString(mFun.String2Bytes(SysCfg.m_CashDrawer_CustomCode ?? "")).Replace("-", "");
             chkAutoOpen.Checked = SysCfg.m_CashDrawer_AutoOpen;
             btnEditDriverFile.Text = SysCfg.m_CashDrawer_DriverFile;
             txtDriverFileArg.Text = SysCfg.m_CashDrawer_DriverFileArg;
@@ -160,7 +165,11 @@ namespace eldaVex.Setup
             // the untrimmed text.
             SysCfg.m_CashDrawer_Port = (string)cmbPort.Text.Trim();
             SysCfg.m_CashDrawer_CommandType = ((chkDefaultCommand.Checked) ? 0 : 1);
-            SysCfg.m_CashDrawer_CustomCode = (string)txtCustomCode.Text.Trim();
+            if (sharedKey != null)
+                SysCfg.m_CashDrawer_CustomCode = string.Join(",", sharedKey);
+            int nBaudRate;
+            if (int.TryParse(cmbBaudRate.Text, out nBaudRate))
+                SysCfg.m_CashDrawer_BaudRate = nBaudRate;
             SysCfg.m_CashDrawer_AutoOpen = chkAutoOpen.Checked;
 
             // The driver file and its argument are overwritten only when Driver File is chosen;
@@ -206,7 +215,7 @@ namespace eldaVex.Setup
 
             // Testing validates and writes the on-screen values into SysCfg first, because
             // CashDrawerHandler.OpenCashDrawer reads the stored settings. If the dialog is later
-            // cancelled, btnCancel_Click restores them from m_Cfg.
+            // cancelled, btnCancel_Click restores them.
             if (!SaveCompleteCashDrawerSetting()) return;
 
             // COM and LPT ports are only probed by opening and closing them. A failed probe shows
@@ -257,6 +266,14 @@ namespace eldaVex.Setup
         {
             // The button's DialogResult is Cancel, so the form closes after this restore runs.
             SysCfg.Instance = (SysCfg)m_Cfg;
+            SysCfg.m_CashDrawer_Port = (string)m_Saved[0];
+            SysCfg.m_CashDrawer_CommandType = (int)m_Saved[1];
+            SysCfg.m_CashDrawer_CustomCode = (string)m_Saved[2];
+            SysCfg.m_CashDrawer_CustomCodeData = (byte[])m_Saved[3];
+            SysCfg.m_CashDrawer_AutoOpen = (bool)m_Saved[4];
+            SysCfg.m_CashDrawer_BaudRate = (int)m_Saved[5];
+            SysCfg.m_CashDrawer_DriverFile = (string)m_Saved[6];
+            SysCfg.m_CashDrawer_DriverFileArg = (string)m_Saved[7];
         }
 
         private void btnEditDriverFile_EditValueChanged(object e, System.EventArgs f)

@@ -63,25 +63,25 @@ namespace eldaVex.SysManage
         {
             // The same value is passed twice in the payload; the four handlers keep this shape,
             // differing only in command and editor.
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.清除, new object[] { calcClear.Value, calcClear.Value });
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcCls, new object[] { calcClear.Value, calcClear.Value });
             ZalneNex.PublicFunc.PlayOKSound();
         }
 
         private void BtnScroll_Click(object sender, EventArgs e)
         {
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.字符滚动, new object[] { calcScroll.Value, calcScroll.Value });
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcReceivable, new object[] { calcScroll.Value, calcScroll.Value });
             ZalneNex.PublicFunc.PlayOKSound();
         }
 
         private void BtnDisplay_Click(object sender, EventArgs e)
         {
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.显示, new object[] { calcDisplay.Value, calcDisplay.Value });
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcPrice, new object[] { calcDisplay.Value, calcDisplay.Value });
             ZalneNex.PublicFunc.PlayOKSound();
         }
 
         private void BtnRepeat_Click(object sender, EventArgs e)
         {
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.连续合计, new object[] { calcRepeat.Value, calcRepeat.Value });
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcTotal, new object[] { calcRepeat.Value, calcRepeat.Value });
             ZalneNex.PublicFunc.PlayOKSound();
         }
 

@@ -10,9 +10,11 @@ namespace ZalneNex.Print
         /// <summary>已安装的打印机名</summary>
         public static string[] GetPrinters(params object[] args)
         {
-            string[] names = new string[PrinterSettings.InstalledPrinters.Count];
-            PrinterSettings.InstalledPrinters.CopyTo(names, 0);
-            return names;
+            // (Mono's StringCollection has no CopyTo)
+            System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+            foreach (string name in PrinterSettings.InstalledPrinters)
+                names.Add(name);
+            return names.ToArray();
         }
 
         /// <summary>是否安装了打印机</summary>
