@@ -330,6 +330,10 @@ CREATE TABLE PaymentInfo (
  Operator nvarchar(50) NULL, PayType int NULL DEFAULT 0, Type int NULL DEFAULT 0, Memo nvarchar(500) NULL, AppendPaymentID int NULL DEFAULT 0
 )
 GO
+-- Payment list (Register.dlgPaymentList) reads the payments under these names
+CREATE VIEW payment_list_view AS SELECT ID AS sale_number, OperateDate AS payment_ddate, OperateDate AS any_date, Type AS payment_type,
+ Amount AS payment_paymentoutqty, Operator AS emp_srl, LocationID AS basket_locationid, 0 AS basket_posid, 0 AS basket_goodsid, CustomerID, PayType, Memo FROM PaymentInfo
+GO
 
 -- Register sales (tSale: ticket, lines, payments)
 CREATE TABLE tSale (

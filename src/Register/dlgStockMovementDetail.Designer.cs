@@ -378,7 +378,6 @@ namespace eldaVex.Register
             // 
             this.dockPanel.Controls.Add(this.dockPanelContainer);
             this.dockPanel.Dock = DevExpress.XtraBars.Docking.DockingStyle.Left;
-            this.dockPanel.ID = new System.Guid(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77756));
             this.dockPanel.Location = new System.Drawing.Point(0, 0);
             this.dockPanel.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77832);
             this.dockPanel.Options.ShowCloseButton = false;
