@@ -178,7 +178,7 @@ namespace eldaVex.Data
             DataTable dt = DataCRUD.GetSupplier();
             foreach (DataRow dr in dt.Rows)
             {
-                ItemKeyValue<int, string> ivDr = new ItemKeyValue<int, string>((int)dr["ID"], dr["Name"] as string);
+                ItemKeyValue<int, string> ivDr = new ItemKeyValue<int, string>((int)dr["nID"], dr["sName"] as string);
                 combo.Properties.Items.Add(ivDr);
 
                 // Matching on either the ID or the name means that, when several rows match, the
@@ -229,7 +229,7 @@ namespace eldaVex.Data
             DataTable dt = DataCRUD.GetSupplier();
             foreach (DataRow dr in dt.Rows)
             {
-                ItemKeyValue<int, string> ivDr = new ItemKeyValue<int, string>((int)dr["ID"], dr["Name"] as string);
+                ItemKeyValue<int, string> ivDr = new ItemKeyValue<int, string>((int)dr["nID"], dr["sName"] as string);
                 combo.Properties.Items.Add(ivDr);
 
                 if (ivDr.Key == nInitID || ivDr.Value == strInitName)
@@ -297,7 +297,7 @@ namespace eldaVex.Data
             DataTable dt = DataCRUD.GetTaxes();
             foreach (DataRow dr in dt.Rows)
             {
-                ItemKeyValue<int, string> ivDr = new ItemKeyValue<int, string>((int)dr["ID"], dr["Name"] as string);
+                ItemKeyValue<int, string> ivDr = new ItemKeyValue<int, string>((int)dr["nID"], dr["sName"] as string);
                 // The whole tax row is kept in Tag so callers can read the rate and type without a
                 // second query.
                 ivDr.Tag = dr;
