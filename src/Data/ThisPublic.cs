@@ -267,7 +267,7 @@ namespace eldaVex.Data
             }
             foreach (DataRow dr in dt.Rows)
             {
-                ItemKeyValue<int, string> ivDr = new ItemKeyValue<int, string>((int)dr["nID"], dr["sName"] as string);
+                ItemKeyValue<int, string> ivDr = new ItemKeyValue<int, string>((int)dr["ID"], dr["Name"] as string);
                 combo.Properties.Items.Add(ivDr);
                 if (ivDr.Key == nInitID)
                 {
