@@ -291,8 +291,7 @@ namespace eldaVex.Tests
         [Fact]
         public void CashDrawerHexCodeOpensTheDrawerAndCancelUndoes()
         {
-            if (!Devices.DevicePorts.Enabled)
-                Devices.DevicePorts.Folder = Path.Combine(Path.GetTempPath(), "sys-devices-" + Guid.NewGuid().ToString("N"));
+            Devices.DevicePorts.Folder = Path.Combine(Path.GetTempPath(), "sys-devices-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Devices.DevicePorts.Folder);
             SysCfg.m_CashDrawer_Port = Data.DataConst.NOT_DEFINED;
             SysCfg.m_CashDrawer_CustomCode = "27,112,0,150,250";
@@ -331,8 +330,7 @@ namespace eldaVex.Tests
         [Fact]
         public void CustomerDisplayTestSendsTheTotal()
         {
-            if (!Devices.DevicePorts.Enabled)
-                Devices.DevicePorts.Folder = Path.Combine(Path.GetTempPath(), "sys-devices-" + Guid.NewGuid().ToString("N"));
+            Devices.DevicePorts.Folder = Path.Combine(Path.GetTempPath(), "sys-devices-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Devices.DevicePorts.Folder);
             SysCfg.m_DisplayPort = "COM8";
             SysCfg.m_DisplayType = Data.DisplayType.LED8;
