@@ -141,7 +141,7 @@ namespace eldaVex
 
 		private void SetupPrinter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			POS.dlgPosSetup dialog = new POS.dlgPosSetup();
+			global::eldaVex.Setup.dlgSetupPrinter dialog = new global::eldaVex.Setup.dlgSetupPrinter();
 			showDialog(dialog);
 		}
 
@@ -182,7 +182,7 @@ namespace eldaVex
 
 		private void SetupCashDrawer_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new POS.dlgPosSetup());
+			showDialog(new global::eldaVex.Setup.dlgSetupCashDrawer());
 		}
 
 		private void ConfigDatabase_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -192,7 +192,7 @@ namespace eldaVex
 
 		private void SetupDisplay_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new POS.dlgPosSetup());
+			SysManage.dlgDisplayTest.Show();
 		}
 
 		private void SetupGeneral_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
