@@ -137,6 +137,8 @@ namespace eldaVex
             AddButton(group, "销售分析", btnSaleAnalysis_ItemClick);
             AddList(group, "销售报表", new string[] { "销售分析", "销售分类统计", "销售日月统计", "导购销售统计", "商品销售统计" }, lstSaleReports_ListItemClick);
             AddButton(group, "交班统计", btnShiftStats_ItemClick);
+            AddButton(group, "收银台", delegate { 收银台(); });
+            AddButton(group, "退货", delegate { 退货(""); });
             group = AddGroup(page, "报表");
             AddList(group, "商品与销售", new string[] { "商品查询", "商品销售报表", "销售明细单" }, FormList1_ItemClick);
             AddList(group, "收款与销售", new string[] { "收款", "商品销售报表", "销售明细单" }, FormList2_ItemClick);

@@ -124,11 +124,19 @@ namespace eldaVex.Tests
                 return false;
             });
             MethodInfo main = typeof(SysCfg).Assembly.GetType("eldaVex.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            // the program's own settings for one run: the other test classes keep theirs
+            // the program's own settings and connection for one run, as its process ends: the other tests keep theirs
             bool bEnglish = ZalneNex.PublicFunc.m_bIsEnglish, bPos = SysCfg.m_bIsPos, bLock = SysCfg.m_bConfigLock;
             dlg_trans_main mainBefore = dlg_trans_main.Instance;
             try { main.Invoke(null, new object[] { args }); }
-            finally { ZalneNex.PublicFunc.m_bIsEnglish = bEnglish; SysCfg.m_bIsPos = bPos; SysCfg.m_bConfigLock = bLock; dlg_trans_main.Instance = mainBefore; }
+            finally
+            {
+                // its single-instance mutex goes with it
+                FieldInfo mutex = typeof(ZalneNex.Utility.AppSingle).GetField("m_Mutex", BindingFlags.NonPublic | BindingFlags.Static);
+                var held = (System.Threading.Mutex)mutex.GetValue(null);
+                if (held != null) { held.ReleaseMutex(); held.Dispose(); }
+                mutex.SetValue(null, null);
+                DataMgrSql.Instance.CloseDb(); ZalneNex.PublicFunc.m_bIsEnglish = bEnglish; SysCfg.m_bIsPos = bPos; SysCfg.m_bConfigLock = bLock; dlg_trans_main.Instance = mainBefore;
+            }
             Assert.True(bChecked);
         }
 
@@ -147,6 +155,68 @@ namespace eldaVex.Tests
 
             Assert.Equal("系统,商品,库存,销售,会员,帮助", strPages);
             Assert.EndsWith("admin", strOperator);
+        }
+
+        // Items that open no form of their own: window navigation, exit, date format, skins/language, help and web pages.
+        private static readonly string[] NoForm = { "重新登录", "退出", "刷新", "上一窗口", "下一窗口", "日期格式", "皮肤", "语言", "帮助", "官方网站", "留言反馈", "退出系统" };
+        // Items whose form still fails as it loads (named in the README with the reason): a table or view under a hidden
+        // name (goods out s70716, member s275038, unbox s198996, register s176088, customer list s154638, movement detail
+        // s78730; V_PayStatistical, V_OrderDetail) or a missing resource (the sales report's DataSourceSchema).
+        private static readonly string[] Pending = { "商品出库", "出库", "商品调拔", "增加会员", "新会员", "会员浏览", "生日提醒", "会员充值", "收支明细",
+            "商品拆装", "收款", "客户列表", "库存变动明细", "销售划卡统计", "销售明细单", "商品销售报表" };
+
+        [Fact]
+        public void EveryRibbonItemOpensItsForm()
+        {
+            SaveSqlLogin();
+            typeof(SplashDlg).GetField("splashDlg", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            var bad = new System.Collections.Generic.List<string>();
+
+            RunProgram(new string[0], () => dlg_trans_main.Instance, delegate (Form main)
+            {
+                var ribbon = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl");
+                SysCfg.m_bConfigLock = true;   // initialisation and data check are offered only then
+                var opened = new System.Collections.Generic.List<Form>();
+                string strError = null;
+                // each form an item opens is noted and closed (the modal ones from inside the click), message boxes too
+                Func<bool> closeNew = delegate
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != main && x.Visible && !opened.Contains(x));
+                    if (f == null) return false;
+                    if (f.GetType().Name != "MessageBoxForm") opened.Add(f);
+                    f.Close();
+                    return true;
+                };
+                var closer = new Timer { Interval = 300 };
+                closer.Tick += delegate { closeNew(); };
+                System.Threading.ThreadExceptionEventHandler onError = (o, e) => strError = e.Exception.Message;
+                Application.ThreadException += onError;
+                closer.Start();
+                foreach (var page in ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>())
+                    foreach (var link in page.Groups.SelectMany(g => g.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()).Where(l => !NoForm.Contains(l.Item.Caption)))
+                    {
+                        var list = link.Item as DevExpress.XtraBars.BarListItem;
+                        for (int i = 0; i < (list == null ? 1 : list.Strings.Count); i++)
+                        {
+                            opened.Clear();
+                            strError = null;
+                            try
+                            {
+                                if (list == null) link.Item.PerformClick();
+                                else typeof(DevExpress.XtraBars.BarListItem).GetMethod("OnListItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { i });
+                            }
+                            catch (Exception ex) { strError = (ex.InnerException ?? ex).Message; }
+                            while (closeNew()) Application.DoEvents();
+                            string strLeaf = list == null ? link.Item.Caption : list.Strings[i];
+                            if ((strError != null || opened.Count == 0) && !Pending.Contains(strLeaf))
+                                bad.Add(page.Text + "/" + link.Item.Caption + "/" + strLeaf + ": " + (strError ?? "no form"));
+                        }
+                    }
+                closer.Stop();
+                Application.ThreadException -= onError;
+            });
+
+            Assert.True(bad.Count == 0, string.Join("\n", bad));
         }
 
         [Fact]
