@@ -85,6 +85,8 @@ namespace eldaVex.Tests
             OnDialog<dlgPreferential>(d => { Find<CalcEdit>(d, "txtAmount").Value = 9; Find<SimpleButton>(d, "btnOK").PerformClick(); });
             Call(frm, "gvOperate_KeyDown", frm, new KeyEventArgs(Keys.Divide));
             Assert.Equal("16.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            OnDialog<dlgPosMemo>(d => { Find<MemoEdit>(d, "txtMemo").Text = "送货上门"; Find<SimpleButton>(d, "btnOK").PerformClick(); });
+            Call(frm, "dlgPos_KeyDown", frm, new KeyEventArgs(Keys.F12));
             Find<TextEdit>(frm, "txtSigning").Text = "20";
             Find<SimpleButton>(frm, "G22CCTRN6lX").PerformClick();
             Assert.Equal("4.00", Find<TextEdit>(frm, "qV4CCwu2Lsu").Text);
@@ -105,6 +107,7 @@ namespace eldaVex.Tests
             Assert.Equal(16M, info.Receivables);
             Assert.Equal(4M, info.Change);
             Assert.Equal(3M, info.RetailCount);
+            Assert.Equal("送货上门", info.Memo);
             DataTable dt = DataMgrSql.Instance.ExecuteForTable("select * from DataPosDetail where BillID=" + info.ID + " order by ID");
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal(9M, (decimal)dt.Rows[1]["Money"]);

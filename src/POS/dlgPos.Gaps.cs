@@ -291,10 +291,10 @@ namespace eldaVex.POS
             DeleteGoods(bConfirm);
         }
 
-        // F12：备注
+        // F12：备注（当前单的备注随单保存；上一单的备注对话框自己存）
         private void ot8CQFa8RDQ()
         {
-            if (dlgPosMemo.Show(lblRetailCount.Text, true, m_strMemo))
+            if (dlgPosMemo.Show(lblRetailCount.Text, true, m_strMemo) && dlgPosMemo.m_bSaveSalingMemo)
                 m_strMemo = dlgPosMemo.m_strInputMemo;
         }
    
