@@ -118,6 +118,27 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void WholeBillDiscountLowersWhatIsDue()
+        {
+            Goods("瓜", 10M);
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            Application.DoEvents();
+            string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
+            Scan(frm, "瓜");
+            OnDialog<dlgPreferential>(d => { Find<CalcEdit>(d, "txtAmount").Value = 8; Find<SimpleButton>(d, "btnOK").PerformClick(); });
+            Find<SimpleButton>(frm, "c6NCCUJcxIW").PerformClick();
+            Assert.Equal("8.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            Find<TextEdit>(frm, "txtSigning").Text = "10";
+            Find<SimpleButton>(frm, "G22CCTRN6lX").PerformClick();
+            PosInfo info = DataCRUD.GetPosInfo(strFlowNo);
+            Assert.Equal(8M, info.Receivables);
+            Assert.Equal(2M, info.Preferential);
+            Assert.Equal(2M, info.Change);
+            frm.Dispose();
+        }
+
+        [Fact]
         public void EmptyOrUnknownCodeAddsNoLine()
         {
             dlgPos frm = new dlgPos();
