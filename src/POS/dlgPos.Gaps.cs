@@ -182,6 +182,7 @@ namespace eldaVex.POS
         private void ClearPos()
         {
             (gcOrder.DataSource as DataTable).Rows.Clear();
+            Global.ResetRetailInfo();
             _memberInfo = null;
             m_strMemo = "";
             m_strOpenBillCustomName = "";
