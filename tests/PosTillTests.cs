@@ -3,6 +3,7 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using eldaVex;
 using eldaVex.Data;
 using eldaVex.Data.Model;
 using eldaVex.Devices;
@@ -27,6 +28,9 @@ namespace eldaVex.Tests
             DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
             SysCfg.m_nLoginLocationID = 1;
             SysCfg.m_bIsPos = false;
+            // the program makes the main window in both modes (Program.cs); the receipt printer asks it (CanUse)
+            if (dlg_trans_main.Instance == null)
+                dlg_trans_main.Instance = new dlg_trans_main();
             DevicePorts.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "till-devices-" + Guid.NewGuid().ToString("N"));
         }
 

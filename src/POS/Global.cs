@@ -26,11 +26,10 @@ namespace eldaVex.POS
         /// <summary>打印前台销售小票（DataPosInfo 的单）到小票打印机</summary>
         public static void PrintRetail(int nID)
         {
-            if (PrinterHandler.CanPrint() == PrinterHandler.CommType.无)
+            // 是否使用打印机；检查可用的打印机
+            if (!SysCfg.m_bUsePrinter || PrinterHandler.CanPrint() == PrinterHandler.CommType.无)
                 return;
-            string strTicket = TicketBuilderPOS.GetTicketPOS(nID);
-            if (strTicket != "")
-                PrinterHandler.DoPrintTest(strTicket, SysCfg.Instance.m_ReceiptPrinter_Name);
+            PrinterHandler.DoPrintTest(TicketBuilderPOS.GetTicketPOS(nID), SysCfg.Instance.m_ReceiptPrinter_Name);
         }
 
         /// <summary>整单优惠：按折扣率给出默认的应收，收银员确认或改；优惠金额变了返回 true</summary>
