@@ -150,6 +150,7 @@ namespace eldaVex.POS
             DialogResult = DialogResult.OK;
         }
 
+        // 这一版没有会员面板：退货记在原单的会员上（btnSure_Click）
         private void CloseMemberPanel()
         {
         }
