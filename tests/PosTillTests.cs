@@ -143,6 +143,23 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void GoodsAreFoundByPartOfTheirName()
+        {
+            Goods("香蕉", 3M); Goods("香瓜", 4M);
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            Application.DoEvents();
+            DataTable dt = (DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource;
+            Scan(frm, "香");
+            Assert.Equal(0, dt.Rows.Count);
+            Assert.Equal(2, ((DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcItems").DataSource).Rows.Count);
+            Scan(frm, "蕉");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("香蕉", dt.Rows[0]["Name"]);
+            frm.Dispose();
+        }
+
+        [Fact]
         public void EmptyOrUnknownCodeAddsNoLine()
         {
             dlgPos frm = new dlgPos();

@@ -131,10 +131,11 @@ namespace eldaVex.Data
         {
             if (SysCfg.m_bCanSaleWhenNegative)
                 return true;
-            eldaVex.Data.Model.GoodsInfo info = DataCRUD.GetGoodsInfo((int)dr["GoodsID"], SysCfg.m_nLoginLocationID);
-            if (info == null || info.StockQuantity >= dcCount)
+            // 加行时记下的库存
+            decimal dcStock = (decimal)ZalneNex.PublicFunc.IsNull(dr["StockQty"], dcCount);
+            if (dcStock >= dcCount)
                 return true;
-            ZalneNex.Dev.PublicFunc.MsgError(string.Format("{0}: {1} < {2}", dr["Name"], info.StockQuantity, dcCount));
+            ZalneNex.Dev.PublicFunc.MsgError(string.Format("{0}: {1} < {2}", dr["Name"], dcStock, dcCount));
             return false;
         }
 

@@ -35,6 +35,7 @@ namespace eldaVex.POS
         public const string promMoney = "PromMoney";
         public const string useIntegral = "UseIntegral";
         public const string integralPrice = "IntegralPrice";
+        public const string stockQty = "StockQty";
     }
 
     // 前台收银：各分部调用而没有定义的成员
@@ -68,15 +69,30 @@ namespace eldaVex.POS
             dt.Columns.Add(iField.promMoney, typeof(decimal));
             dt.Columns.Add(iField.useIntegral, typeof(int));
             dt.Columns.Add(iField.integralPrice, typeof(decimal));
+            dt.Columns.Add(iField.stockQty, typeof(decimal));
             gcOrder.DataSource = dt;
             lblRetailCount.Text = DataCRUD.GetNewFlowNo("DataPosInfo");
         }
 
-        /// <summary>按编号或条码找货品并加一行；同一货品再扫时数量加一</summary>
+        /// <summary>按编号或条码找货品并加一行；同一货品再扫时数量加一。
+        /// 编号条码都不是时按编码、条码、名称、简拼的一部分找：找到一个就加，多个弹出列表让收银员选</summary>
         private void stjCWE3fPoC(string s)
         {
             GoodsInfo goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, s);
             if (goods == null || goods.ReturnCount > 1)
+            {
+                DataTable dtFound = DataMgrSql.Instance.ExecuteForTable("select * from GetWarehouseGoods where WarehouseID=@WarehouseID and (GoodsNo like @Text or Barcode like @Text or Name like @Text or JP like @Text)",
+                    new[] { new System.Data.SqlClient.SqlParameter("@WarehouseID", SysCfg.m_nLoginLocationID), new System.Data.SqlClient.SqlParameter("@Text", "%" + s + "%") });
+                if (dtFound.Rows.Count > 1)
+                {
+                    gcItems.DataSource = dtFound;
+                    gcItems.Visible = true;
+                    gcItems.Focus();
+                    return;
+                }
+                goods = dtFound.Rows.Count == 1 ? (GoodsInfo)DataConvert.ConvertTo(dtFound.Rows[0], typeof(GoodsInfo)) : null;
+            }
+            if (goods == null)
             {
                 ThisPublic.Beep();
                 txtCode.ErrorText = string.Format("No goods found: {0}", s);
@@ -112,6 +128,7 @@ namespace eldaVex.POS
             dr[iField.promMoney] = 0M;
             dr[iField.useIntegral] = goods.UseIntegral;
             dr[iField.integralPrice] = goods.IntegralPrice;
+            dr[iField.stockQty] = goods.StockQuantity;
             dr["Memo"] = goods.Memo;
             dt.Rows.Add(dr);
             Cal_Discount(dr, false);
