@@ -57,14 +57,14 @@ namespace eldaVex.Tests
             return g;
         }
 
-        /// <summary>Closes the next modal dialog of type T after filling it</summary>
-        static void OnDialog<T>(Action<T> fill) where T : Form
+        /// <summary>Closes the next modal dialog of type T (or named strType) after filling it</summary>
+        static void OnDialog<T>(Action<T> fill, string strType = null) where T : Form
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f is T && f.Visible) { t.Stop(); fill((T)f); return; }
+                    if (f is T && f.Visible && (strType == null || f.GetType().Name == strType)) { t.Stop(); fill((T)f); return; }
             };
             t.Start();
         }
@@ -157,6 +157,31 @@ namespace eldaVex.Tests
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("香蕉", dt.Rows[0]["Name"]);
             frm.Dispose();
+        }
+
+        [Fact]
+        public void CountAboveStockIsRefusedWhenNegativeSalesAreOff()
+        {
+            Goods("杏", 1M);
+            SysCfg.m_bCanSaleWhenNegative = false;
+            try
+            {
+                dlgPos frm = new dlgPos();
+                ((Form)frm).Show();
+                Application.DoEvents();
+                Scan(frm, "杏");
+                DataRow dr = ((DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource).Rows[0];
+                OnDialog<Form>(f => f.Close(), "MessageBoxForm");
+                Call(frm, "SetGoodsCount", dr, 11M);
+                Assert.Equal(1M, (decimal)dr["Count"]);
+                Call(frm, "SetGoodsCount", dr, 10M);
+                Assert.Equal(10M, (decimal)dr["Count"]);
+                frm.Dispose();
+            }
+            finally
+            {
+                SysCfg.m_bCanSaleWhenNegative = true;
+            }
         }
 
         [Fact]
