@@ -46,8 +46,9 @@ namespace eldaVex.Tests
 
         static void Scan(dlgPos frm, string strCode)
         {
-            Find<ButtonEdit>(frm, "txtCode").Text = strCode;
-            Call(frm, "txtCardNo_KeyDown", frm, new KeyEventArgs(Keys.Return));
+            ButtonEdit txtCode = Find<ButtonEdit>(frm, "txtCode");
+            txtCode.Text = strCode;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtCode, new object[] { new KeyEventArgs(Keys.Return) });
         }
 
         static GoodsInfo Goods(string strName, decimal dcPrice)

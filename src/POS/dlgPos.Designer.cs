@@ -97,7 +97,6 @@ namespace eldaVex.POS
             this.cboQuickText.Size = new System.Drawing.Size(160, 24);
             this.cboQuickText.Name = "cboQuickText";
             this.panelTop.Controls.Add(this.cboQuickText);
-            this.txtCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCardNo_KeyDown);
             this.txtCode.TabIndex = 0;
             this.panelPay.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelPay.Height = 48;
