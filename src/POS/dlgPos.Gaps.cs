@@ -201,6 +201,7 @@ namespace eldaVex.POS
             (gcOrder.DataSource as DataTable).Rows.Clear();
             Global.ResetRetailInfo();
             _memberInfo = null;
+            txtMember.Text = "";
             m_strMemo = "";
             m_strOpenBillCustomName = "";
             m_dbExchangePoint = m_dbExchangeMoney = 0;
