@@ -33,6 +33,7 @@ namespace eldaVex.Administraton
             this.menuDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.menuClearBalance = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuClearPoints = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.menuPrint = new System.Windows.Forms.ToolStripMenuItem();
             this.menuExport = new System.Windows.Forms.ToolStripMenuItem();
@@ -122,10 +123,11 @@ namespace eldaVex.Administraton
             this.gridColumn18.Name = "gridColumn18";
             this.gridColumn19.Name = "gridColumn19";
             this.gridView.DoubleClick += new System.EventHandler(this.btnEdit_Click);
+            this.menuClearPoints.Click += new System.EventHandler(this.eventGridTumbling);
             // 
             // OperateMenu
             // 
-            this.OperateMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuRefresh, this.menuAdd, this.menuEdit, this.menuDelete, this.toolStripSeparator1, this.menuClearBalance, this.toolStripSeparator3, this.menuPrint, this.menuExport, this.toolStripSeparator2, this.menuHelp });
+            this.OperateMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuRefresh, this.menuAdd, this.menuEdit, this.menuDelete, this.toolStripSeparator1, this.menuClearBalance, this.menuClearPoints, this.toolStripSeparator3, this.menuPrint, this.menuExport, this.toolStripSeparator2, this.menuHelp });
             this.OperateMenu.Name = "OperateMenu";
             this.menuRefresh.Name = "menuRefresh";
             this.menuRefresh.Text = "刷新";
@@ -138,6 +140,8 @@ namespace eldaVex.Administraton
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.menuClearBalance.Name = "menuClearBalance";
             this.menuClearBalance.Text = "清除余额";
+            this.menuClearPoints.Name = "menuClearPoints";
+            this.menuClearPoints.Text = "清除积分";
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.menuPrint.Name = "menuPrint";
             this.menuPrint.Text = "打印";
@@ -264,5 +268,7 @@ namespace eldaVex.Administraton
             this.Load += new System.EventHandler(this.dlgCustomerList_Load);
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.ToolStripMenuItem menuClearPoints;
     }
 }
