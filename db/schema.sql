@@ -173,8 +173,9 @@ CREATE TABLE DataPosDetail (
  CategoryID int NULL DEFAULT 0, CategoryName nvarchar(100) NULL
 )
 GO
--- (the receipt lines also print the goods' name, shelf-life flag, shelf life and production date)
-CREATE VIEW POSInfoDetail AS SELECT d.*, d.BillID AS POSID, h.MemberID, g.Name AS GoodsName, g.UseShelfLife AS IsManualSellStyle, g.ShelfLife AS MFResourceValue, g.ProductionDate
+-- (the receipt lines also print the goods' name, shelf-life flag, shelf life and production date, and the standard layout's Item_* columns)
+CREATE VIEW POSInfoDetail AS SELECT d.*, d.BillID AS POSID, h.MemberID, g.Name AS GoodsName, g.UseShelfLife AS IsManualSellStyle, g.ShelfLife AS MFResourceValue, g.ProductionDate,
+ g.GoodsNo AS Item_No, g.Name AS Item_Name, d.Unit AS Item_Unit, d.Price AS Item_Price, d.Count AS Item_Qty, d.Discount AS Item_Discount, d.Money AS Item_Total
  FROM DataPosDetail d LEFT JOIN DataPosInfo h ON h.ID = d.BillID LEFT JOIN hdGoods g ON g.GoodsID = d.GoodsID
 GO
 CREATE VIEW PosDetail AS SELECT ID, BillID AS PosID, WarehouseID, GoodsID, Unit, Count AS Qty, RetailPrice, State, Barcode, Name, Spec AS Standard, [Plan], Price, TaxPrice,
@@ -275,6 +276,9 @@ CREATE TABLE Product (
  Inventory decimal(18,3) NULL DEFAULT 0, SortID int NULL DEFAULT 0, Parent int NULL DEFAULT 0, Kind int NULL DEFAULT 0, BCString nvarchar(200) NULL,
  ProductName nvarchar(200) NULL, ModifyTime datetime NULL DEFAULT GetDate(), GoodsID int NULL DEFAULT 0, ProductTypeID int NULL DEFAULT 0
 )
+GO
+-- dlgProductAdd checks duplicate references and names under this name
+CREATE VIEW pro_product AS SELECT * FROM Product
 GO
 CREATE TABLE ProductLink (
  Node int NOT NULL, ID int NOT NULL
@@ -626,6 +630,16 @@ CREATE TABLE TSYS_CHILD (
 )
 GO
 
+-- Name-only lists the main window's dictionary settings edit (DataSets over DataCRUD's BasicTempData)
+CREATE TABLE 品牌 (ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL)
+GO
+CREATE TABLE 单位 (ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL)
+GO
+CREATE TABLE 规格 (ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL)
+GO
+CREATE TABLE 导购员 (ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL)
+GO
+
 -- First start: one location, the administrator (ID 1, password "admin" as MD5Hashing.HashString gives it), counters, database version
 INSERT INTO Location (Name, Name_Site2, Country, Memo) VALUES (N'总店', N'', N'', N'')
 GO
@@ -641,4 +655,23 @@ GO
 INSERT INTO GLOBAL_ID (TABLE_NAME, NEXT_GEN_NUM) VALUES (N'MEMBER_DISCOUNT', 1)
 GO
 INSERT INTO GLOBAL_ID (TABLE_NAME, NEXT_GEN_NUM) VALUES (N'MEMBER_DISCOUNT_GROUP', 1)
+GO
+-- Goods sales statistics (商品销售统计): the day's sold goods and the goods items the statistics procedure groups by
+CREATE VIEW PosStatDayGoods AS SELECT h.OperateDate AS StatDate, h.WarehouseID AS LocationID, d.GoodsID,
+ CASE WHEN h.Type = 1 THEN 0 ELSE d.Count END AS SaleCount, CASE WHEN h.Type = 1 THEN d.Count ELSE 0 END AS ReturnCount, d.Count, d.Money
+ FROM DataPosDetail d JOIN DataPosInfo h ON h.ID = d.BillID
+GO
+CREATE VIEW GoodsItem AS SELECT GoodsID AS ID, GoodsNo AS Code, Barcode AS ItemCode, Name AS ItemName, Spec AS Design, Brand FROM hdGoods
+GO
+-- @Expand: the form's " And ..." conditions; @Top: 'DispFieldA' groups by the design (field A) alone, ' top 100 ' keeps the first hundred
+CREATE PROCEDURE DMANA_S_GetDayItemAmount @LocationID int, @Expand nvarchar(4000), @Top nvarchar(100) AS
+ DECLARE @fields nvarchar(200)
+ DECLARE @sql nvarchar(4000)
+ SET @fields = 'GoodsItem.Design, GoodsItem.Brand, GoodsItem.Code, GoodsItem.ItemName'
+ IF @Top LIKE 'DispFieldA%' SET @fields = 'GoodsItem.Design'
+ SET @sql = 'SELECT ' + CASE WHEN @Top LIKE '%top 100%' THEN 'TOP 100 ' ELSE '' END + @fields
+  + ', SUM(PosStatDayGoods.SaleCount) AS SaleCount, SUM(PosStatDayGoods.ReturnCount) AS ReturnCount, SUM(PosStatDayGoods.Count) AS Count, SUM(PosStatDayGoods.Money) AS Money'
+  + ' FROM PosStatDayGoods JOIN GoodsItem ON GoodsItem.ID = PosStatDayGoods.GoodsID WHERE 1 = 1' + @Expand
+  + ' GROUP BY ' + @fields + ' ORDER BY SUM(PosStatDayGoods.Count) DESC'
+ EXEC sp_executesql @sql
 GO

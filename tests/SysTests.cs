@@ -356,5 +356,20 @@ namespace eldaVex.Tests
             Assert.Equal("COM3", SysCfg.Instance.m_ReceiptPrinter_Name);
             Assert.Equal(15, new ZalneNex.Utility.Ini().ReadInteger("Receipt_Printer", "Margin_Left", 0));
         }
+        [Fact]
+        public void InitialiseDatabaseRecreatesTheTables()
+        {
+            DataMgrSql.Instance.ExecuteNonQuery("insert into T_Member(CardNo, Name) values('C9', 'x')");
+            var msgs = Modal(() => new SysManage.dlgInit().ShowDialog(), f =>
+            {
+                Field<Control>(f, "txtAdvice").Text = "admin";
+                Field<Control>(f, "txtConfirm").Text = "admin";
+                Click(f, "btnOK_Click");
+            });
+            Assert.Contains("MessageBoxForm:成功", msgs);
+            Assert.Equal(0, Query("select count(*) from T_Member").Rows[0][0]);
+            Assert.Equal("admin", Query("select Name from T_Users").Rows[0][0]);
+            Assert.Equal("1.10", Query("select Value from Ini where Name='Version'").Rows[0][0]);
+        }
     }
 }
