@@ -371,5 +371,26 @@ namespace eldaVex.Tests
             Assert.Equal("admin", Query("select Name from T_Users").Rows[0][0]);
             Assert.Equal("1.10", Query("select Value from Ini where Name='Version'").Rows[0][0]);
         }
+        [Fact]
+        public void ScreenLockOpensWithThePasswordAndServerAddressIsSaved()
+        {
+            bool bUnlocked = false;
+            var msgs = Modal(() => bUnlocked = CashFlowManager.SysManage.dlgLock.ShowLock(null), f =>
+            {
+                Field<Control>(f, "txtPassWord").Text = "admin";
+                Click(f, "btnOK_Click");
+            });
+            Assert.True(bUnlocked);
+            Assert.Empty(msgs.Where(m => m.StartsWith("MessageBoxForm")));
+
+            Modal(() => SysManage.dlgIPConfig.Show(), f =>
+            {
+                Field<Control>(f, "ServerIP").Text = "127.0.0.1";
+                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "ServerPort")).Value = 6699;
+                Click(f, "btnOk_Click");
+            });
+            Assert.Equal(6699, SysCfg.m_nServerPort);
+            Assert.Equal("127.0.0.1", new ZalneNex.Utility.Ini().ReadString("Server", "IP", ""));
+        }
     }
 }
