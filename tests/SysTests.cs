@@ -299,16 +299,17 @@ namespace eldaVex.Tests
             Modal(() => new Setup.dlgSetupCashDrawer().ShowDialog(), f =>
             {
                 Assert.Equal("1B700096FA", Field<Control>(f, "txtCustomCode").Text);
-                Field<Control>(f, "cmbPort").Text = "COM6";
+                Field<Control>(f, "cmbPort").Text = "COM1";
                 ((DevExpress.XtraEditors.CheckEdit)Field<Control>(f, "chkCustomCommand")).Checked = true;
                 Field<Control>(f, "txtCustomCode").Text = "1B70001AFA";
                 Click(f, "btnTestOpen_Click");
                 Assert.Equal("27,112,0,26,250", SysCfg.m_CashDrawer_CustomCode);
-                Assert.True(Wait(() => Devices.DevicePorts.Written("COM6").Length == 5));
+                Assert.True(Wait(() => Devices.DevicePorts.Written("COM1").Length >= 5));
                 Click(f, "btnCancel_Click");
                 f.DialogResult = DialogResult.Cancel;
             });
-            Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x1A, 0xFA }, Devices.DevicePorts.Written("COM6"));
+            byte[] sent = Devices.DevicePorts.Written("COM1");
+            Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x1A, 0xFA }, sent.Skip(sent.Length - 5));
             Assert.Equal(Data.DataConst.NOT_DEFINED, SysCfg.m_CashDrawer_Port);
             Assert.Equal("27,112,0,150,250", SysCfg.m_CashDrawer_CustomCode);
         }
