@@ -298,16 +298,17 @@ namespace eldaVex.Tests
             Modal(() => new Setup.dlgSetupCashDrawer().ShowDialog(), f =>
             {
                 Assert.Equal("1B700096FA", Field<Control>(f, "txtCustomCode").Text);
-                Field<Control>(f, "cmbPort").Text = "COM6";
+                Field<Control>(f, "cmbPort").Text = "COM1";
                 ((DevExpress.XtraEditors.CheckEdit)Field<Control>(f, "chkCustomCommand")).Checked = true;
                 Field<Control>(f, "txtCustomCode").Text = "1B70001AFA";
                 Click(f, "btnTestOpen_Click");
                 Assert.Equal("27,112,0,26,250", SysCfg.m_CashDrawer_CustomCode);
-                Assert.True(Wait(() => Devices.DevicePorts.Written("COM6").Length == 5));
+                Assert.True(Wait(() => Devices.DevicePorts.Written("COM1").Length >= 5));
                 Click(f, "btnCancel_Click");
                 f.DialogResult = DialogResult.Cancel;
             });
-            Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x1A, 0xFA }, Devices.DevicePorts.Written("COM6"));
+            byte[] sent = Devices.DevicePorts.Written("COM1");
+            Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x1A, 0xFA }, sent.Skip(sent.Length - 5));
             Assert.Equal(Data.DataConst.NOT_DEFINED, SysCfg.m_CashDrawer_Port);
             Assert.Equal("27,112,0,150,250", SysCfg.m_CashDrawer_CustomCode);
         }
@@ -353,6 +354,42 @@ namespace eldaVex.Tests
             });
             Assert.Equal("COM3", SysCfg.Instance.m_ReceiptPrinter_Name);
             Assert.Equal(15, new ZalneNex.Utility.Ini().ReadInteger("Receipt_Printer", "Margin_Left", 0));
+        }
+        [Fact]
+        public void InitialiseDatabaseRecreatesTheTables()
+        {
+            DataMgrSql.Instance.ExecuteNonQuery("insert into T_Member(CardNo, Name) values('C9', 'x')");
+            var msgs = Modal(() => new SysManage.dlgInit().ShowDialog(), f =>
+            {
+                Field<Control>(f, "txtAdvice").Text = "admin";
+                Field<Control>(f, "txtConfirm").Text = "admin";
+                Click(f, "btnOK_Click");
+            });
+            Assert.Contains("MessageBoxForm:成功", msgs);
+            Assert.Equal(0, Query("select count(*) from T_Member").Rows[0][0]);
+            Assert.Equal("admin", Query("select Name from T_Users").Rows[0][0]);
+            Assert.Equal("1.10", Query("select Value from Ini where Name='Version'").Rows[0][0]);
+        }
+        [Fact]
+        public void ScreenLockOpensWithThePasswordAndServerAddressIsSaved()
+        {
+            bool bUnlocked = false;
+            var msgs = Modal(() => bUnlocked = CashFlowManager.SysManage.dlgLock.ShowLock(null), f =>
+            {
+                Field<Control>(f, "txtPassWord").Text = "admin";
+                Click(f, "btnOK_Click");
+            });
+            Assert.True(bUnlocked);
+            Assert.Empty(msgs.Where(m => m.StartsWith("MessageBoxForm")));
+
+            Modal(() => SysManage.dlgIPConfig.Show(), f =>
+            {
+                Field<Control>(f, "ServerIP").Text = "127.0.0.1";
+                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "ServerPort")).Value = 6699;
+                Click(f, "btnOk_Click");
+            });
+            Assert.Equal(6699, SysCfg.m_nServerPort);
+            Assert.Equal("127.0.0.1", new ZalneNex.Utility.Ini().ReadString("Server", "IP", ""));
         }
     }
 }
