@@ -97,7 +97,7 @@ namespace eldaVex.Report
                 dlg.Height = 140;
                 dlg.StartPosition = FormStartPosition.CenterParent;
                 // On cancel, no layout is loaded and the dates stay unset.
-                if (DevBaseForm.ShowDialogForm(dlg) == DialogResult.Cancel)
+                if (dlg.ShowDialog() == DialogResult.Cancel)
                 {
                     return false;
                 }
@@ -116,10 +116,10 @@ namespace eldaVex.Report
         private void changeReport(string reportID)
         {
             // The layout file is looked up by report ID under the application's ReportBase folder.
-            string fileName = SystemInfo.appInfo.AppPath + @"\ReportBase\" + reportID + ".REPX";
+            string fileName = Application.StartupPath + @"\ReportBase\" + reportID + ".REPX";
             if (!System.IO.File.Exists(fileName))
             {
-                ShowMessage.MsgDlgErrorOK("報表 " + fileName + " 不存在");
+                ZalneNex.Dev.PublicFunc.MsgError("報表 " + fileName + " 不存在");
                 return;
             }
             // If the file is missing, this is skipped. The previous layout, possibly empty, stays
@@ -208,7 +208,9 @@ select CONVERT(varchar, @time, 111) as time
 
 select CONVERT(varchar, GETDATE(), 111) as time
 ";
-                DataSet ds = ZalneNex.Db.SqliteDB.SqlHelper.ExecuteDsForString(string.Format(sql, mTouchPosServer.ServerInfo.appInfo.PosID));
+                DataSet ds = new DataSet();
+                using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(string.Format(sql, SysCfg.m_strTerminalNo), DataMgrSql.Instance.Connection))
+                    da.Fill(ds);
                 date_start1.Text = ds.Tables[0].Rows[0]["time"].ToString();
                 date_end2.Text = ds.Tables[1].Rows[0]["time"].ToString();
             }

@@ -27,6 +27,7 @@ namespace DevExpress.XtraPrinting.Control
         {
             DoubleBuffered = true;
             AutoScroll = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             BackColor = SystemColors.AppWorkspace;
         }
 
