@@ -155,7 +155,7 @@ GO
 CREATE VIEW Pos AS SELECT ID, FlowNo, Type, OperateDate, RetailCount, RetailMoney, DetailDiscount, DetailCost, DetailProfit AS Profit, DetailMoney AS Money,
  RetailProfit, Preferential, WithTax, Tax, Receivables, Point, Operator, Guide, Memo, MemberID, WarehouseID FROM DataPosInfo
 GO
-CREATE VIEW v_PosList AS SELECT p.*, p.MemberID AS ClientID FROM DataPosInfo p
+CREATE VIEW v_PosList AS SELECT p.*, p.WarehouseID AS ClientID FROM DataPosInfo p
 GO
 CREATE TABLE DataPosDetail (
  ID int IDENTITY(1,1) PRIMARY KEY,
@@ -330,6 +330,10 @@ CREATE TABLE PaymentInfo (
  Amount decimal(18,2) NOT NULL DEFAULT 0, OperateDate datetime NULL DEFAULT GetDate(), CustomerID int NULL DEFAULT 0, LocationID int NULL DEFAULT 0,
  Operator nvarchar(50) NULL, PayType int NULL DEFAULT 0, Type int NULL DEFAULT 0, Memo nvarchar(500) NULL, AppendPaymentID int NULL DEFAULT 0
 )
+GO
+-- Payment list (Register.dlgPaymentList) reads the payments under these names
+CREATE VIEW payment_list_view AS SELECT ID AS sale_number, OperateDate AS payment_ddate, OperateDate AS any_date, Type AS payment_type,
+ Amount AS payment_paymentoutqty, Operator AS emp_srl, LocationID AS basket_locationid, 0 AS basket_posid, 0 AS basket_goodsid, CustomerID, PayType, Memo FROM PaymentInfo
 GO
 
 -- Register sales (tSale: ticket, lines, payments)

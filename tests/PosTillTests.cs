@@ -77,6 +77,7 @@ namespace eldaVex.Tests
             Goods("苹果", 3.5M); Goods("梨", 10M);
             dlgPos frm = new dlgPos();
             ((Form)frm).Show();
+            Application.DoEvents();
             string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
             Scan(frm, "苹果");
             Scan(frm, "苹果");
@@ -118,11 +119,49 @@ namespace eldaVex.Tests
         {
             dlgPos frm = new dlgPos();
             ((Form)frm).Show();
+            Application.DoEvents();
             Scan(frm, "");
             Scan(frm, "no-such-goods");
             Assert.Equal(0, Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").MainView.RowCount);
             Assert.NotEqual("", Find<ButtonEdit>(frm, "txtCode").ErrorText);
             frm.Close();
+        }
+
+        [Fact]
+        public void MemberCardGivesMemberPriceAndPoints()
+        {
+            DataCRUD.SaveGoodsIn(new GoodsInfo { GoodsNo = "李", Name = "李", WarehouseID = 1, GoodsInCount = 10, GoodsPrice = 1, GoodsInMoney = 10, RetailPrice = 5, MemberPrice = 4, UseIntegral = 1, IntegralPrice = 2 });
+            Assert.True(DataCRUD.SaveMemberInfo(new eldaVex.Data.Model.MemberInfo { CardNo = "C001", Name = "张三", UseMemberPrice = 1 }) > 0);
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            Application.DoEvents();
+            Find<ButtonEdit>(frm, "txtMember").Text = "C001";
+            Call(frm, "txtMember_KeyDown", frm, new KeyEventArgs(Keys.Return));
+            Scan(frm, "李");
+            Assert.Equal("4.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            Assert.Equal(2M, Find<CalcEdit>(frm, "sIcC6A7SbPa").Value);
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void SuspendedBillIsRecalledByItsFlowNo()
+        {
+            Goods("桃", 2M);
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            Application.DoEvents();
+            string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
+            Scan(frm, "桃");
+            Scan(frm, "桃");
+            DataTable dt = (DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource;
+            Call(frm, "V6ICWKNDcFq");
+            Assert.Equal(0, dt.Rows.Count);
+            Find<ButtonEdit>(frm, "txtCode").Text = strFlowNo;
+            Call(frm, "FyGCWccAxwr");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal(2M, (decimal)dt.Rows[0]["Count"]);
+            Assert.Equal("4.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            frm.Dispose();
         }
 
         [Fact]
@@ -133,12 +172,14 @@ namespace eldaVex.Tests
             dlgPosReturn frm = new dlgPosReturn();
             typeof(dlgPosReturn).GetField("m_strFlowNo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, strFlowNo);
             ((Form)frm).Show();
+            Application.DoEvents();
             Call(frm, "gvGoods_DoubleClick", frm, EventArgs.Empty);
             Find<SimpleButton>(frm, "btnOK").PerformClick();
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             DataTable dt = DataMgrSql.Instance.ExecuteForTable("select * from DataPosInfo where Type=1 and Memo='" + strFlowNo + "'");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal(-7M, (decimal)dt.Rows[0]["Receivables"]);
+            Assert.Equal(10M, DataCRUD.GetGoodsInfo(1, (int)DataQuery.QueryType.Exact, "苹果").StockQuantity);
             frm.Close();
         }
     }
