@@ -122,7 +122,7 @@ namespace ZalneNex.Reg
         {
             get
             {
-                return "KEY_PLACEHOLDER";
+                return string.Empty;
             }
         }
 
@@ -130,7 +130,7 @@ namespace ZalneNex.Reg
         {
             get
             {
-                return "SEPARATOR_PLACEHOLDER";
+                return string.Empty;
             }
         }
 

@@ -59,9 +59,9 @@ namespace ZalneNex.Reg
 
         public static bool ParseSN(string strSN, ref int nRegType, ref string strUser, ref string strDate, ref string strKeyID, ref string strRandomCode, ref int nCount)
         {
-            mTouchPos_Client.Code.Ycode.TeaCipher aow = new mTouchPos_Client.Code.Ycode.TeaCipher();
+            RenleRel.AlgorithmOneWay aow = new RenleRel.AlgorithmOneWay();
 
-            string strTemp = aow.Decrypt(strSN, Const.AlgorithmGeieralKey_2);
+            string strTemp = aow.svg1D9B5Cp(strSN, Const.AlgorithmGeieralKey_2);
             // Empty fields are dropped, so a serial with a blank field splits into fewer than six
             // parts and is rejected.
             string[] saTemp = strTemp.Split(new string[] { Const.Separator }, StringSplitOptions.RemoveEmptyEntries);
@@ -100,11 +100,11 @@ namespace ZalneNex.Reg
 
         public static bool VerifyAlgorithmGeneral_2()
         {
-            mTouchPos_Client.Code.Ycode.TeaCipher aow = new mTouchPos_Client.Code.Ycode.TeaCipher();
+            RenleRel.AlgorithmOneWay aow = new RenleRel.AlgorithmOneWay();
 
             // Passes only when this result equals the value DogCommon computes from the same
             // Const.Key.
-            string strFinal = aow.Encrypt(Const.Key, Const.AlgorithmGeieralKey_2);
+            string strFinal = aow.CJo1fp3e4i(Const.Key, Const.AlgorithmGeieralKey_2);
 
             string strMac = DogCommon.CalcGeneralEnc_2(Const.Key);
 
