@@ -391,5 +391,11 @@ namespace eldaVex.Tests
             Assert.Equal(6699, SysCfg.m_nServerPort);
             Assert.Equal("127.0.0.1", new ZalneNex.Utility.Ini().ReadString("Server", "IP", ""));
         }
+        [Fact]
+        public void CustomerServicePageIsWrittenAndShown()
+        {
+            Modal(() => new SysManage.dlgService().ShowDialog(), f => f.Close());
+            Assert.True(File.Exists(ZalneNex.Utility.Ini.IniAppPath() + "temp.html"));
+        }
     }
 }
