@@ -106,11 +106,11 @@ namespace eldaVex.SysManage
             DataMgrSql.Instance.BeginTrans();
             try
             {
-                // 建库文本按 GO 分批执行
-                iRet = -1;
+                // 建库文本按 GO 分批执行 (建表等语句返回 -1；出错时抛出异常)
+                iRet = 0;
                 foreach (string strBatch in Regex.Split(strSql, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
                     if (strBatch.Trim() != "")
-                        iRet = DataMgrSql.Instance.ExecuteNonQuery(strBatch, new SqlParameter[0]);
+                        DataMgrSql.Instance.ExecuteNonQuery(strBatch, new SqlParameter[0]);
             }
             catch (SqlException ex)
             {
