@@ -67,7 +67,7 @@ namespace eldaVex
 
 		private void OpenChildForm1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			SysManage.dlgCashierIn.Show(0);
+			ShowMdiChild(typeof(Report.dlgReportInventory), new object[0]);
 		}
 
 		private void OpenChildForm2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -209,5 +209,24 @@ namespace eldaVex.Tests
                 Assert.Empty(Shown(dlg, "w4eFRMbKdH"));
             }
         }
+
+        [Fact]
+        public void StockReportAsksTheDateAndNamesItsMissingLayout()
+        {
+            var seen = new System.Collections.Generic.List<string>();
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        if (!seen.Contains(f.Text)) { seen.Add(f.Text); Form m = f; m.BeginInvoke((Action)(() => m.DialogResult = DialogResult.OK)); }
+                };
+                t.Start();
+                using (dlgReportInventory dlg = Open(new dlgReportInventory()))
+                    Assert.Equal(DateTime.Today.ToString("yyyy/MM/dd"), Ctl<DateEdit>(dlg, "date_end2").Text);
+            }
+            Assert.Equal("商品進銷存查詢", seen[0]);
+            Assert.Equal(2, seen.Count);
+        }
     }
 }
