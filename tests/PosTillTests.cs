@@ -3,6 +3,7 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using eldaVex;
 using eldaVex.Data;
 using eldaVex.Data.Model;
 using eldaVex.Devices;
@@ -43,8 +44,9 @@ namespace eldaVex.Tests
 
         static void Scan(dlgPos frm, string strCode)
         {
-            Find<ButtonEdit>(frm, "txtCode").Text = strCode;
-            Call(frm, "txtCardNo_KeyDown", frm, new KeyEventArgs(Keys.Return));
+            ButtonEdit txtCode = Find<ButtonEdit>(frm, "txtCode");
+            txtCode.Text = strCode;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtCode, new object[] { new KeyEventArgs(Keys.Return) });
         }
 
         static GoodsInfo Goods(string strName, decimal dcPrice)
@@ -54,14 +56,14 @@ namespace eldaVex.Tests
             return g;
         }
 
-        /// <summary>Closes the next modal dialog of type T after filling it</summary>
-        static void OnDialog<T>(Action<T> fill) where T : Form
+        /// <summary>Closes the next modal dialog of type T (or named strType) after filling it</summary>
+        static void OnDialog<T>(Action<T> fill, string strType = null) where T : Form
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f is T && f.Visible) { t.Stop(); fill((T)f); return; }
+                    if (f is T && f.Visible && (strType == null || f.GetType().Name == strType)) { t.Stop(); fill((T)f); return; }
             };
             t.Start();
         }
@@ -86,6 +88,8 @@ namespace eldaVex.Tests
             OnDialog<dlgPreferential>(d => { Find<CalcEdit>(d, "txtAmount").Value = 9; Find<SimpleButton>(d, "btnOK").PerformClick(); });
             Call(frm, "gvOperate_KeyDown", frm, new KeyEventArgs(Keys.Divide));
             Assert.Equal("16.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            OnDialog<dlgPosMemo>(d => { Find<MemoEdit>(d, "txtMemo").Text = "送货上门"; Find<SimpleButton>(d, "btnOK").PerformClick(); });
+            Call(frm, "dlgPos_KeyDown", frm, new KeyEventArgs(Keys.F12));
             Find<TextEdit>(frm, "txtSigning").Text = "20";
             Find<SimpleButton>(frm, "G22CCTRN6lX").PerformClick();
             Assert.Equal("4.00", Find<TextEdit>(frm, "qV4CCwu2Lsu").Text);
@@ -106,6 +110,7 @@ namespace eldaVex.Tests
             Assert.Equal(16M, info.Receivables);
             Assert.Equal(4M, info.Change);
             Assert.Equal(3M, info.RetailCount);
+            Assert.Equal("送货上门", info.Memo);
             DataTable dt = DataMgrSql.Instance.ExecuteForTable("select * from DataPosDetail where BillID=" + info.ID + " order by ID");
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal(9M, (decimal)dt.Rows[1]["Money"]);
@@ -113,6 +118,69 @@ namespace eldaVex.Tests
             Assert.Contains("苹果", strTicket);
             Assert.Contains(strFlowNo, strTicket);
             Assert.Equal(5, DevicePorts.Written("COM5").Length);
+        }
+
+        [Fact]
+        public void WholeBillDiscountLowersWhatIsDue()
+        {
+            Goods("瓜", 10M);
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            Application.DoEvents();
+            string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
+            Scan(frm, "瓜");
+            OnDialog<dlgPreferential>(d => { Find<CalcEdit>(d, "txtAmount").Value = 8; Find<SimpleButton>(d, "btnOK").PerformClick(); });
+            Find<SimpleButton>(frm, "c6NCCUJcxIW").PerformClick();
+            Assert.Equal("8.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            Find<TextEdit>(frm, "txtSigning").Text = "10";
+            Find<SimpleButton>(frm, "G22CCTRN6lX").PerformClick();
+            PosInfo info = DataCRUD.GetPosInfo(strFlowNo);
+            Assert.Equal(8M, info.Receivables);
+            Assert.Equal(2M, info.Preferential);
+            Assert.Equal(2M, info.Change);
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void GoodsAreFoundByPartOfTheirName()
+        {
+            Goods("香蕉", 3M); Goods("香瓜", 4M);
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            Application.DoEvents();
+            DataTable dt = (DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource;
+            Scan(frm, "香");
+            Assert.Equal(0, dt.Rows.Count);
+            Assert.Equal(2, ((DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcItems").DataSource).Rows.Count);
+            Scan(frm, "蕉");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("香蕉", dt.Rows[0]["Name"]);
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void CountAboveStockIsRefusedWhenNegativeSalesAreOff()
+        {
+            Goods("杏", 1M);
+            SysCfg.m_bCanSaleWhenNegative = false;
+            try
+            {
+                dlgPos frm = new dlgPos();
+                ((Form)frm).Show();
+                Application.DoEvents();
+                Scan(frm, "杏");
+                DataRow dr = ((DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource).Rows[0];
+                OnDialog<Form>(f => f.Close(), "MessageBoxForm");
+                Call(frm, "SetGoodsCount", dr, 11M);
+                Assert.Equal(1M, (decimal)dr["Count"]);
+                Call(frm, "SetGoodsCount", dr, 10M);
+                Assert.Equal(10M, (decimal)dr["Count"]);
+                frm.Dispose();
+            }
+            finally
+            {
+                SysCfg.m_bCanSaleWhenNegative = true;
+            }
         }
 
         [Fact]
