@@ -134,17 +134,6 @@ namespace ZalneNex.Reg
             }
         }
 
-        /// <summary>
-        /// One byte as two hex digits, the pairs TeaCipher.Decrypt reads back.
-        /// </summary>
-        public static string FormatLibrary_3
-        {
-            get
-            {
-                return "X2";
-            }
-        }
-
         public static int SERVER_NOLIMIT_COUNT
         {
             get
