@@ -66,9 +66,21 @@ namespace SqlServerStandIn
             m_funcs = m_views = null;
         }
 
+        static string s_template;
+
+        // The schema is run once, at start, into a template file that each new database then copies, so that a
+        // login naming a new database is answered at once.
+        public static void PrepareTemplate()
+        {
+            var f = Path.Combine(Program.DataDir, "schema.template");
+            try { File.Delete(f); Create("model", f, true); SQLiteConnection.ClearAllPools(); s_template = f; }
+            catch (TsqlException x) { Console.WriteLine(x.Message); }
+        }
+
         // A new database gets the schema of db/schema.sql, batch by batch, in one transaction.
         static void Create(string db, string file, bool schema)
         {
+            if (schema && s_template != null) { File.Copy(s_template, file); return; }
             var c = Connect(file);
             if (!schema) { c.Close(); return; }
             var e = new Engine(c, db);

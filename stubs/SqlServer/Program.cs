@@ -22,6 +22,7 @@ namespace SqlServerStandIn
             SchemaFile = args.Length > 4 ? Path.GetFullPath(args[4]) : FindSchema();
             Directory.CreateDirectory(DataDir);
             Functions.Register();
+            Engine.PrepareTemplate();
 
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
