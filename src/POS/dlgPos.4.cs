@@ -124,7 +124,7 @@ namespace eldaVex.POS
             }
 
             //获取现金支付金额，重新计算返回金额
-            decimal dbReceiveCash = Convert.ToDecimal(txtSigning.Text.Trim());
+            decimal dbReceiveCash;
             decimal.TryParse(txtSigning.Text.Trim(), out dbReceiveCash);
 
             if (dbReceiveCash >= m_dbReceiveMoney)
