@@ -33,6 +33,59 @@ namespace eldaVex.Report
 
     public partial class dlgPointSetup : DevExpress.XtraEditors.XtraForm
     {
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraGrid.GridControl gridGoods;
+        private System.Windows.Forms.ContextMenuStrip contextMenuGrid;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewGoods;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsCheck;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsName;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsSpec;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsPrice;
+        private DevExpress.XtraEditors.GroupControl groupBottom;
+        private DevExpress.XtraEditors.SimpleButton btnCancel;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
+        private DevExpress.XtraEditors.LabelControl lblHint;
+        private DevExpress.XtraEditors.SplitContainerControl splitContainer;
+        private DevExpress.XtraEditors.GroupControl groupGoods;
+        private DevExpress.XtraEditors.PanelControl panelGoodsFilter;
+        private ZalneNex.Dev.Temp.ControlGoodsType cboGoodsType;
+        private DevExpress.XtraEditors.LabelControl lblGoodsKeyword;
+        private DevExpress.XtraEditors.TextEdit txtGoodsKeyword;
+        private DevExpress.XtraEditors.LabelControl lblGoodsType;
+        private DevExpress.XtraEditors.PanelControl panelGoodsBottom;
+        private DevExpress.XtraEditors.CheckEdit chkGoodsSelectAll;
+        private DevExpress.XtraEditors.GroupControl groupPoints;
+        private DevExpress.XtraGrid.GridControl gridPoints;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewPoints;
+        private DevExpress.XtraGrid.Columns.GridColumn colPointCheck;
+        private DevExpress.XtraGrid.Columns.GridColumn colPointCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colPointName;
+        private DevExpress.XtraGrid.Columns.GridColumn colPointSpec;
+        private DevExpress.XtraGrid.Columns.GridColumn colPointPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colPointValue;
+        private DevExpress.XtraEditors.PanelControl panelPointsBottom;
+        private DevExpress.XtraEditors.CheckEdit chkPointsSelectAll;
+        private DevExpress.XtraEditors.PanelControl panelPointsFilter;
+        private ZalneNex.Dev.Temp.ControlGoodsType cboPointsGoodsType;
+        private DevExpress.XtraEditors.LabelControl lblPointsKeyword;
+        private DevExpress.XtraEditors.TextEdit txtPointsKeyword;
+        private DevExpress.XtraEditors.LabelControl lblPointsGoodsType;
+        private DevExpress.XtraEditors.GroupControl groupSetting;
+        private DevExpress.XtraEditors.PanelControl panelMove;
+        private DevExpress.XtraEditors.LabelControl lblAdd;
+        private DevExpress.XtraEditors.LabelControl lblRemove;
+        private DevExpress.XtraEditors.PanelControl panelSetting;
+        private DevExpress.XtraEditors.CalcEdit calcPoint;
+        private DevExpress.XtraEditors.CheckEdit chkByValue;
+        private DevExpress.XtraEditors.CheckEdit chkByRatio;
+        private DevExpress.XtraEditors.LabelControl lblPointSuffix;
+        private DevExpress.XtraEditors.LabelControl lblPointPrefix;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {

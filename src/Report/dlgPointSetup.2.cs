@@ -15,55 +15,55 @@ namespace eldaVex.Report
 {
     public partial class dlgPointSetup : DevExpress.XtraEditors.XtraForm
     {
-        private void grvBook_DoubleClick(object sender, EventArgs e)
+        private void gridViewPoints_DoubleClick(object sender, EventArgs e)
         {
             DataRow drwBook;
             bool fg_Aktif;
 
-            drwBook = RIxWAg65Ygu.GetFocusedDataRow();
+            drwBook = gridViewPoints.GetFocusedDataRow();
 
             if (drwBook != null)
             {
                 // Double-click flips the focused row's flag in place; the cast assumes the column
                 // never holds DBNull.
-                fg_Aktif = (bool)drwBook[Ot.lib.GetTransLangID(18088)];
+                fg_Aktif = (bool)drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)];
 
-                drwBook[Ot.lib.GetTransLangID(18088)] = !fg_Aktif;
+                drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)] = !fg_Aktif;
             }
         }
 
-        private void chkClear_CheckedChanged(object sender, EventArgs e)
+        private void chkByRatio_CheckedChanged(object sender, EventArgs e)
         {
-            Cy7WA0yAWee.Enabled = !JuVWA1lVLS5.Checked;
+            calcPoint.Enabled = !chkByRatio.Checked;
         }
 
-        private void chkAllPrd_CheckedChanged(object sender, EventArgs e)
+        private void chkGoodsSelectAll_CheckedChanged(object sender, EventArgs e)
         {
             DataTable objTable;
 
-            objTable = JGuWPFaOEAv.DataSource as DataTable;
+            objTable = gridGoods.DataSource as DataTable;
 
             // Walks DefaultView rather than Rows, so only rows passing the current filter or sort
             // view are changed.
             foreach (DataRowView drwData in objTable.DefaultView)
             {
-                drwData[Ot.lib.GetTransLangID(18088)] = gHUWAMtyyQx.Checked;
+                drwData[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)] = chkGoodsSelectAll.Checked;
             }
         }
 
-        private void chkAllServ_CheckedChanged(object sender, EventArgs e)
+        private void chkPointsSelectAll_CheckedChanged(object sender, EventArgs e)
         {
             DataTable objTable;
 
-            objTable = BdhWApUqtE7.DataSource as DataTable;
+            objTable = gridPoints.DataSource as DataTable;
 
             foreach (DataRowView drwData in objTable.DefaultView)
             {
-                drwData[Ot.lib.GetTransLangID(18088)] = ljrWAGd8QSq.Checked;
+                drwData[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)] = chkPointsSelectAll.Checked;
             }
         }
 
-        private void grvBook_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        private void gridViewPoints_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             DataRow drwBook;
             decimal dc_Point;
@@ -78,13 +78,13 @@ namespace eldaVex.Report
             // RefreshData.
             gJMWA893fbS = true;
 
-            drwBook = RIxWAg65Ygu.GetDataRow(e.RowHandle);
+            drwBook = gridViewPoints.GetDataRow(e.RowHandle);
 
-            if (e.Column.FieldName == Ot.lib.GetTransLangID(187734))
+            if (e.Column.FieldName == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(187734))
             {
                 if (e.Value is decimal)
                 {
-                    drwBook[Ot.lib.GetTransLangID(61842)] = true;
+                    drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61842)] = true;
 
                     dc_Point = (decimal)e.Value;
                     // A typed zero becomes 1, so a ticked row never holds a zero point value; any
@@ -92,15 +92,15 @@ namespace eldaVex.Report
                     // under banker's rounding.
                     if (dc_Point == 0)
                     {
-                        drwBook[Ot.lib.GetTransLangID(187734)] = 1d;
+                        drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(187734)] = 1d;
                     }
                     else
                     {
-                        drwBook[Ot.lib.GetTransLangID(187734)] = Convert.ToInt32(dc_Point);
+                        drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(187734)] = Convert.ToInt32(dc_Point);
                     }
                 }
             }
-            else if (e.Column.FieldName == Ot.lib.GetTransLangID(61842))
+            else if (e.Column.FieldName == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61842))
             {
                 fg_Aktif = (bool)e.Value;
 
@@ -108,19 +108,19 @@ namespace eldaVex.Report
                 // the point column is filled exactly when the row is ticked.
                 if (fg_Aktif)
                 {
-                    drwBook[Ot.lib.GetTransLangID(187734)] = 1d;
+                    drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(187734)] = 1d;
                 }
                 else
                 {
-                    drwBook[Ot.lib.GetTransLangID(187734)] = DBNull.Value;
+                    drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(187734)] = DBNull.Value;
                 }
             }
 
-            RIxWAg65Ygu.RefreshData();
+            gridViewPoints.RefreshData();
             gJMWA893fbS = false;
         }
 
-        private void btnExecute_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             DataTable dtbBook;
             List<int> lstPrdID;
@@ -130,13 +130,13 @@ namespace eldaVex.Report
             decimal dc_Point;
             string str_Prd;
 
-            dtbBook = BdhWApUqtE7.DataSource as DataTable;
+            dtbBook = gridPoints.DataSource as DataTable;
 
             // With no rows there is nothing to remove or write, so the user is told and the
             // database is never touched.
             if (dtbBook.Rows.Count == 0)
             {
-                MessageBox.Show(Ot.lib.GetTransLangID(63266));
+                MessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63266));
                 return;
             }
 
@@ -145,9 +145,9 @@ namespace eldaVex.Report
 
             foreach (DataRow drwBook in dtbBook.Rows)
             {
-                nTransID = (int)drwBook[Ot.lib.GetTransLangID(60174)];
+                nTransID = (int)drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174)];
 
-                fg_Aktif = (bool)drwBook[Ot.lib.GetTransLangID(61842)];
+                fg_Aktif = (bool)drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61842)];
 
                 dc_Point = 0;
 
@@ -155,9 +155,9 @@ namespace eldaVex.Report
                 {
                     // Relies on every ticked row holding a decimal point value; a DBNull here
                     // would make the cast throw.
-                    dc_Point = (decimal)drwBook[Ot.lib.GetTransLangID(187734)];
+                    dc_Point = (decimal)drwBook[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(187734)];
 
-                    sbInsert.AppendLine(String.Format(Ot.lib.GetTransLangID(188732), dc_Point, SysCfg.m_nLoginLocationID, nTransID));
+                    sbInsert.AppendLine(String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(188732), dc_Point, SysCfg.m_nLoginLocationID, nTransID));
                 }
                 else
                 {
@@ -173,38 +173,38 @@ namespace eldaVex.Report
                 {
                     // Inserted at the front so the removal of all unticked products for the login
                     // location runs before the writes for ticked rows in the same batch.
-                    sbInsert.Insert(0, String.Format(Ot.lib.GetTransLangID(189084), SysCfg.m_nLoginLocationID, str_Prd));
+                    sbInsert.Insert(0, String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(189084), SysCfg.m_nLoginLocationID, str_Prd));
                 }
             }
 
-            QueryDB().BeginTransaction();
+            eldaVex.Data.DataMgrSql.Instance.BeginTrans();
 
             // The whole batch runs as one statement inside the transaction; a result of zero or
             // fewer affected rows rolls everything back, including the removals.
-            if (QueryDB().ExecuteNonQuery(sbInsert.ToString(), new SqlParameter[0]) <= 0)
+            if (eldaVex.Data.DataMgrSql.Instance.ExecuteNonQuery(sbInsert.ToString(), new SqlParameter[0]) <= 0)
             {
-                QueryDB().RollbackTransaction();
-                MessageBox.Show(Ot.lib.GetTransLangID(63658));
+                eldaVex.Data.DataMgrSql.Instance.Rollback();
+                MessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63658));
                 return;
             }
 
-            QueryDB().CommitTransaction();
-            delegateMessage(Ot.lib.GetTransLangID(63644));
+            eldaVex.Data.DataMgrSql.Instance.Commit();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63644));
         }
 
-        private void menuFilter_Click(object sender, EventArgs e)
+        private void goodsFilter_EditValueChanged(object sender, EventArgs e)
         {
             Filter();
         }
 
-        private void menuFilterRight_Click(object sender, EventArgs e)
+        private void pointsFilter_EditValueChanged(object sender, EventArgs e)
         {
             FilterRight();
         }
 
-        private void chkBOM_CheckedChanged(object sender, EventArgs e)
+        private void chkByValue_CheckedChanged(object sender, EventArgs e)
         {
-            Cy7WA0yAWee.Enabled = vmcWARKC7FF.Checked;
+            calcPoint.Enabled = chkByValue.Checked;
         }
     }
 }

@@ -9,30 +9,33 @@ namespace eldaVex.Report
 {
     public partial class dlgPointSetup : DevExpress.XtraEditors.XtraForm
     {
+        private bool NpaWADnw35f;
+        private bool gJMWA893fbS;
+
         public dlgPointSetup()
         {
             InitializeComponent();
         }
 
-        void OnLoad(object sender, EventArgs e)
+        void dlgPointSetup_Load(object sender, EventArgs e)
         {
-            v5lWPytpD0j.AddFilterColumns();
-            v5lWPytpD0j.OptionsSelection.MultiSelect = true;
-            RIxWAg65Ygu.AddFilterColumns();
-            RIxWAg65Ygu.OptionsSelection.MultiSelect = true;
+            gridViewGoods.AddFilterColumns();
+            gridViewGoods.OptionsSelection.MultiSelect = true;
+            gridViewPoints.AddFilterColumns();
+            gridViewPoints.OptionsSelection.MultiSelect = true;
 
             CreateHelpButtons();
-            zhTWASLmASD.SelectedIndex = 0;
-            rygWANr7ATw.SelectedIndex = 0;
+            cboGoodsType.SelectedIndex = 0;
+            cboPointsGoodsType.SelectedIndex = 0;
             NpaWADnw35f = true;
             this.RefreshTheData(null, System.EventArgs.Empty);
         }
 
         void CreateHelpButtons()
         {
-            ZalneNex.Help.HelpManager.Instance.CrateHelpButton(this, ZalneNex.Utility.HelpType.商品积分设置);
-            ZalneNex.Help.HelpManager.Instance.CrateHelpButton(R1PWAVxpUUy, ZalneNex.Utility.HelpType.商品积分设置);
-            ZalneNex.Help.HelpManager.Instance.CrateHelpButton(reQWAOGQ37M, ZalneNex.Utility.HelpType.商品积分设置);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.商品积分设置);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(groupGoods, ZalneNex.Utility.HelpType.商品积分设置);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(groupPoints, ZalneNex.Utility.HelpType.商品积分设置);
         }
 
         public void RefreshTheData(object sender, System.EventArgs e)
@@ -43,11 +46,11 @@ namespace eldaVex.Report
             if (!NpaWADnw35f)
                 return;
             string sql = string.Format("SELECT * FROM PORM_Goods WHERE 1={0} AND nLocationID={1}", 1, SysCfg.m_nLoginLocationID);
-            data = Global.DbService.ExecuteDataTable(sql);
-            JGuWPFaOEAv.DataSource = data;
+            data = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql);
+            gridGoods.DataSource = data;
             // The right table gets the same schema as the left one but no rows, so ImportRow can
             // move rows both ways without column mismatches.
-            BdhWApUqtE7.DataSource = data.Clone();
+            gridPoints.DataSource = data.Clone();
             this.Filter();
         }
         protected void Filter()
@@ -57,10 +60,10 @@ namespace eldaVex.Report
                 return;
 
             filter = "";
-            if (zhTWASLmASD.SelectedIndex > 0)
-                filter += string.Format(" AND 商品类型= '{0}'", zhTWASLmASD.SelectedValue);
-            if (llRWAcpn6Xf.EditValue != null && llRWAcpn6Xf.Text.Trim() != "")
-                filter += string.Format(" AND 商品编码 LIKE '%{0}%'", llRWAcpn6Xf.Text.Trim().Replace("'", "''"));
+            if (cboGoodsType.SelectedIndex > 0)
+                filter += string.Format(" AND 商品类型= '{0}'", cboGoodsType.SelectedValue);
+            if (txtGoodsKeyword.EditValue != null && txtGoodsKeyword.Text.Trim() != "")
+                filter += string.Format(" AND 商品编码 LIKE '%{0}%'", txtGoodsKeyword.Text.Trim().Replace("'", "''"));
 
             // Each clause starts with " AND", so the leading one is cut off; for example " AND
             // 商品类型= 'x'" becomes " 商品类型= 'x'". An empty filter clears the row filter and shows
@@ -70,11 +73,11 @@ namespace eldaVex.Report
 
             try
             {
-                ((System.Data.DataTable)this.JGuWPFaOEAv.DataSource).DefaultView.RowFilter = filter;
+                ((System.Data.DataTable)this.gridGoods.DataSource).DefaultView.RowFilter = filter;
             }
             catch (System.Exception SysException)
             {
-                Global.ErrorHandler.HandleError(SysException, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { filter });
+                ZalneNex.PublicFunc.ShowLog(SysException, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { filter });
             }
         }
         protected void FilterRight()
@@ -84,21 +87,21 @@ namespace eldaVex.Report
                 return;
 
             filter = "";
-            if (rygWANr7ATw.SelectedIndex > 0)
-                filter += string.Format(" AND 商品类型= '{0}'", rygWANr7ATw.SelectedValue);
-            if (JnCWATd9nbe.EditValue != null && JnCWATd9nbe.Text.Trim() != "")
-                filter += string.Format(" AND 商品编码 LIKE '%{0}%'", JnCWATd9nbe.Text.Trim().Replace("'", "''"));
+            if (cboPointsGoodsType.SelectedIndex > 0)
+                filter += string.Format(" AND 商品类型= '{0}'", cboPointsGoodsType.SelectedValue);
+            if (txtPointsKeyword.EditValue != null && txtPointsKeyword.Text.Trim() != "")
+                filter += string.Format(" AND 商品编码 LIKE '%{0}%'", txtPointsKeyword.Text.Trim().Replace("'", "''"));
 
             if (filter.Length > 0)
                 filter = filter.Remove(0, " AND".Length);
 
             try
             {
-                ((System.Data.DataTable)this.BdhWApUqtE7.DataSource).DefaultView.RowFilter = filter;
+                ((System.Data.DataTable)this.gridPoints.DataSource).DefaultView.RowFilter = filter;
             }
             catch (System.Exception SysException)
             {
-                Global.ErrorHandler.HandleError(SysException, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { filter });
+                ZalneNex.PublicFunc.ShowLog(SysException, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { filter });
             }
         }
 
@@ -110,7 +113,7 @@ namespace eldaVex.Report
         void btnSearch2_Click(object sender, EventArgs e)
         {
             // Only clears the code box; the filter is applied again only when search is clicked.
-            llRWAcpn6Xf.EditValue = null;
+            txtGoodsKeyword.EditValue = null;
         }
 
         void btnSearchR_Click(object sender, EventArgs e)
@@ -120,31 +123,31 @@ namespace eldaVex.Report
 
         void btnSearchR2_Click(object sender, EventArgs e)
         {
-            JnCWATd9nbe.EditValue = null;
+            txtPointsKeyword.EditValue = null;
         }
 
-        void OnPoint(object sender, EventArgs e)
+        void lblAdd_Click(object sender, EventArgs e)
         {
             decimal point = 1;
             bool isAll = false;
-            if (vmcWARKC7FF.Checked)
+            if (chkByValue.Checked)
             {
                 isAll = true;
                 // A point value is only read and checked when the all-members box is ticked;
                 // otherwise the rows get a null point value and the initial 1 is never used.
-                point = Convert.ToDecimal(Cy7WA0yAWee.Value);
+                point = Convert.ToDecimal(calcPoint.Value);
                 if (point <= 0)
                 {
-                    Cy7WA0yAWee.ErrorText = "积分数必须大于0";
+                    calcPoint.ErrorText = "积分数必须大于0";
                     return;
                 }
             }
 
             // Drops the grid focus before rows are removed, so the grid is not left focused on a
             // row that is about to disappear.
-            v5lWPytpD0j.FocusedRowHandle = -1;
-            var dtl = JGuWPFaOEAv.DataSource as DataTable;
-            var dtr = BdhWApUqtE7.DataSource as DataTable;
+            gridViewGoods.FocusedRowHandle = -1;
+            var dtl = gridGoods.DataSource as DataTable;
+            var dtr = gridPoints.DataSource as DataTable;
             bool moved = false;
             // Iterates from the last row down because each ticked row is removed inside the loop;
             // counting upward would skip the row that slides into the freed index.
@@ -174,11 +177,11 @@ namespace eldaVex.Report
                 DevExpress.XtraEditors.XtraMessageBox.Show("请先勾选要设置积分的商品");
         }
 
-        void OnRemovePoint(object sender, EventArgs e)
+        void lblRemove_Click(object sender, EventArgs e)
         {
-            RIxWAg65Ygu.FocusedRowHandle = -1;
-            var dtl = JGuWPFaOEAv.DataSource as DataTable;
-            var dtr = BdhWApUqtE7.DataSource as DataTable;
+            gridViewPoints.FocusedRowHandle = -1;
+            var dtl = gridGoods.DataSource as DataTable;
+            var dtr = gridPoints.DataSource as DataTable;
             bool moved = false;
             // Counts down for the same reason as in OnPoint, because rows are removed while the
             // loop runs.
@@ -198,15 +201,15 @@ namespace eldaVex.Report
                 DevExpress.XtraEditors.XtraMessageBox.Show("请先勾选要取消积分的商品");
         }
 
-        void OnSelectAll(object sender, EventArgs e)
+        void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             // Chooses the left or right grid by the control that opened the shared context menu.
-            OnSelect(true, this.LYNWAQsZrdv.SourceControl == JGuWPFaOEAv);
+            OnSelect(true, this.contextMenuGrid.SourceControl == gridGoods);
         }
 
-        void OnRemoveAll(object sender, EventArgs e)
+        void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            OnSelect(false, this.LYNWAQsZrdv.SourceControl == JGuWPFaOEAv);
+            OnSelect(false, this.contextMenuGrid.SourceControl == gridGoods);
         }
 
         void OnSelect(bool nSelect, bool nLeft)
@@ -215,9 +218,9 @@ namespace eldaVex.Report
             System.Int32[] seles = null;
             System.Int32 i;
             if (nLeft)
-                xView = v5lWPytpD0j;
+                xView = gridViewGoods;
             else
-                xView = RIxWAg65Ygu;
+                xView = gridViewPoints;
 
             seles = xView.GetSelectedRows();
             // Works only on highlighted grid rows, which is separate from the tick column that the
@@ -236,9 +239,19 @@ namespace eldaVex.Report
             }
         }
 
-        void OnToggleSelect(object sender, EventArgs e)
+        void txtGoodsKeyword_Enter(object sender, EventArgs e)
         {
-            DataRow dr = v5lWPytpD0j.GetFocusedDataRow();
+            txtGoodsKeyword.SelectAll();
+        }
+
+        void txtPointsKeyword_Enter(object sender, EventArgs e)
+        {
+            txtPointsKeyword.SelectAll();
+        }
+
+        void gridViewGoods_DoubleClick(object sender, EventArgs e)
+        {
+            DataRow dr = gridViewGoods.GetFocusedDataRow();
             if (dr == null)
                 return;
             bool selected = (bool)dr["选择"];
