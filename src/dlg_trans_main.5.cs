@@ -131,7 +131,7 @@ namespace eldaVex
         #region 商品积分设置
         public void 商品积分设置()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Report.dlgPointSetup), new object[] { });
         }
         #endregion
 

@@ -228,5 +228,19 @@ namespace eldaVex.Tests
             Assert.Equal("商品進銷存查詢", seen[0]);
             Assert.Equal(2, seen.Count);
         }
+
+        [Fact]
+        public void PointsSetupListsTheStoresGoodsAndFiltersByCode()
+        {
+            GoodsIn("糖", 5, DateTime.Today.AddDays(90));
+            GoodsIn("盐", 5, DateTime.Today.AddDays(90));
+            using (dlgPointSetup dlg = Open(new dlgPointSetup()))
+            {
+                Assert.Equal(2, Shown(dlg, "gridGoods").Length);
+                Assert.Empty(Shown(dlg, "gridPoints"));
+                Ctl<TextEdit>(dlg, "txtGoodsKeyword").Text = "盐";
+                Assert.Equal("盐", (string)Shown(dlg, "gridGoods").Single()["Name"]);
+            }
+        }
     }
 }

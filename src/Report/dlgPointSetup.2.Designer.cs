@@ -416,7 +416,6 @@ namespace eldaVex.Report
             this.cboGoodsType.DefaultIndex = 0;
             this.cboGoodsType.EditValue = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43700);
             this.cboGoodsType.EnterMoveNextControl = true;
-            this.cboGoodsType.Level = 0;
             this.cboGoodsType.Location = new System.Drawing.Point(286, 7);
             this.cboGoodsType.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144100);
             this.cboGoodsType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -634,7 +633,6 @@ namespace eldaVex.Report
             this.cboPointsGoodsType.DefaultIndex = 0;
             this.cboPointsGoodsType.EditValue = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43700);
             this.cboPointsGoodsType.EnterMoveNextControl = true;
-            this.cboPointsGoodsType.Level = 0;
             this.cboPointsGoodsType.Location = new System.Drawing.Point(288, 8);
             this.cboPointsGoodsType.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144520);
             this.cboPointsGoodsType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {

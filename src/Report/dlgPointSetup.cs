@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
+using ZalneNex.Dev;
 
 namespace eldaVex.Report
 {

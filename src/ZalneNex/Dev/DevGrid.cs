@@ -11,6 +11,12 @@ namespace ZalneNex.Dev
         private static int m_nFocusedRow;
         private static int m_nTopRow;
 
+        /// <summary>表格上方显示各列的过滤行</summary>
+        public static void AddFilterColumns(this GridView view)
+        {
+            view.OptionsView.ShowAutoFilterRow = true;
+        }
+
         /// <summary>记下当前行和第一可见行，重新取数后用 EndRefresh 恢复</summary>
         public static void BeginRefresh(GridView view)
         {

@@ -59,6 +59,32 @@ namespace ZalneNex.Dev.Temp
             }
         }
 
+        /// <summary>作下拉框用时的所选项：0 为不限类别（设为 0 清除所选），选了类别时为 1</summary>
+        public int SelectedIndex
+        {
+            get { return this.m_ID > 0 ? 1 : 0; }
+            set
+            {
+                if (value != 0)
+                    return;
+                this.m_ID = 0;
+                this.Text = "";
+            }
+        }
+
+        /// <summary>初始的所选项（见 SelectedIndex）</summary>
+        public int DefaultIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
+        }
+
+        /// <summary>所选类别的编号</summary>
+        public object SelectedValue
+        {
+            get { return this.m_ID; }
+        }
+
         /// <summary>
         /// 菜单类别设置面板
         /// </summary>
