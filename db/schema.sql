@@ -451,13 +451,13 @@ CREATE VIEW GoodsInfo AS SELECT g.ID, g.GoodsID, g.WarehouseID, g.GoodsNo, g.Ima
  g.ShelfLife, g.ShelfLifeAlarm, g.UseStockAlarm, g.StockAlarm, g.UseDiscountAuto, g.UseDiscountManual, g.UnBox, g.ProductionDate, g.JP, g.MemberPrice, g.Item,
  g.Barcode, g.Brand, g.Spec, g.Unit, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, g.TaxRate, g.SupplierID, g.SupplierName, g.TaxType,
  g.UseIntegral, g.IntegralPrice, g.ProfitRate, g.UseShelfLifeAlarm, g.MultiCodeStr, g.StockMoney,
- IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInCount,
- IsNull((SELECT SUM(i.GoodsInMoney) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInMoney,
- IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS GoodsOutCount,
- IsNull((SELECT SUM(o.GoodsOutMoney) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS GoodsOutMoney,
- IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailCount,
- IsNull((SELECT SUM(d.RetailMoney) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailMoney,
- IsNull((SELECT SUM(d.DetailProfit) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailProfit,
+ CAST(IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsInCount,
+ CAST(IsNull((SELECT SUM(i.GoodsInMoney) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsInMoney,
+ CAST(IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsOutCount,
+ CAST(IsNull((SELECT SUM(o.GoodsOutMoney) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsOutMoney,
+ CAST(IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS RetailCount,
+ CAST(IsNull((SELECT SUM(d.RetailMoney) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS RetailMoney,
+ CAST(IsNull((SELECT SUM(d.DetailProfit) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS RetailProfit,
  CAST(NULL AS datetime) AS OperateDate, CAST(NULL AS nvarchar(50)) AS Operator, 0 AS BillTypeID, 0 AS SaleBillID
  FROM GWarehouseGoods g
 GO

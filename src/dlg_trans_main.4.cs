@@ -224,7 +224,7 @@ namespace eldaVex
                 return false;
             // An ID of 0 asks the editor for a new product, and nCopyID names a product to copy
             // from.
-            return Administraton.dlgProductAdd.Show(0, nCopyID);
+            return Basic.dlgGoods.Show(0, 0, nCopyID);
         }
         /// <summary>
         /// 修改商品
@@ -235,14 +235,14 @@ namespace eldaVex
             if (!DataUser.HasPowerWithMsg(PowerType.Sales_Edit))
                 return false;
             // The ID goes in the second argument, the edit slot, with the copy argument left at 0.
-            return Administraton.dlgProductAdd.Show(nID, 0);
+            return Basic.dlgGoods.Show(0, nID, 0);
         }
         /// <summary>
         /// 商品入库
         /// </summary>
         public void 商品入库(int nInitID, int nEditID)
         {
-            Basic.dlgAdjustInventory3.Show(nInitID);
+            Basic.dlgGoodsIn.Show(nInitID, nEditID);
         }
         /// <summary>
         /// 商品调拔

@@ -4,15 +4,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using ZalneNex;
-using ZalneNex.Log;
-using ZalneNex.Data;
-using ZalneNex.Data.Code;
-using ZalneNex.Func;
-using ZalneNex.Define;
 
 using ZalneNex.Dev;
 
-using eldaVex.BaseForm;
 using eldaVex.Temp;
 using eldaVex.Data;
 using eldaVex.Data.Model;
@@ -32,7 +26,7 @@ namespace eldaVex.Basic
 
             if (nEditID > 0)
             {
-                dlg.SetEditID(nEditID);
+                dlg.EditID = nEditID;
             }
 
             // The copy source is applied only at the end of loading, so it overrides the defaults
@@ -44,30 +38,30 @@ namespace eldaVex.Basic
 
         void dlgGoods_Load(object sender, EventArgs e)
         {
-            textEdit_GoodsNo.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(textEdit_GoodsNo_ButtonClick);
-            textEdit_Barcode.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(textEdit_Barcode_ButtonClick);
-            textEdit_Name.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(textEdit_Name_ButtonClick);
-            textEdit_CustomField1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(textEdit_CustomField1_ButtonClick);
-            picEdit_Image.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(picEdit_Image_ButtonClick);
+            txtGoodsNo.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(txtGoodsNo_ButtonClick);
+            txtBarcode.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(txtBarCode_ButtonClick);
+            txtName.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(txtMultiCode_ButtonClick);
+            txtCustomField1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(btnFieldSet_ButtonClick);
+            picGoods.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(btnImage_ButtonClick);
             // Leaving the number box may fill the whole form from an existing product with that
             // number (see textEdit_GoodsNo_Leave).
-            textEdit_GoodsNo.Leave += new EventHandler(textEdit_GoodsNo_Leave);
+            txtGoodsNo.Leave += new EventHandler(textEdit_GoodsNo_Leave);
 
-            textEdit_Unit.ToolTip = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(70716);
-            textEdit_Spec.ToolTip = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378);
-            textEdit_Brand.ToolTip = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91646);
+            txtUnit.ToolTip = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(70716);
+            txtSpec.ToolTip = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378);
+            txtBrand.ToolTip = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91646);
 
             // These defaults apply when adding; editing replaces them with the stored dates.
-            dateEdit_ProductionDate.EditValue = DateTime.Now;
-            dateEdit_Expir.EditValue = DateTime.Now;
+            dateProduction.EditValue = DateTime.Now;
+            dateExpiration.EditValue = DateTime.Now;
 
             this.KeyPreview = true;
-            this.KeyDown += new KeyEventHandler(dlgGoods_KeyDown);
-            spinEdit_SaleCost.EditValueChanged += new EventHandler(spinEdit_SaleCost_EditValueChanged);
-            spinEdit_RetailPrice.EditValueChanged += new EventHandler(spinEdit_RetailPrice_EditValueChanged);
+            this.KeyDown += new KeyEventHandler(Edit_KeyDown);
+            calcSaleCost.EditValueChanged += new EventHandler(SalePriceChanged);
+            calcRetailPrice.EditValueChanged += new EventHandler(RetailPriceChanged);
 
-            ShowCustomFields(true);
-            InitControls();
+            ConfigButton(true);
+            InitHelp();
 
             int nSuppilerID = 0;
             int nGoodsType = 0;
@@ -77,65 +71,65 @@ namespace eldaVex.Basic
             {
                 // Reads the product for the current location, so the stock shown further down
                 // matches that location.
-                m_fEditInfo = (GoodsInfo)GoodsFunc.GetInfo(this.m_nEditID, SysCfg.m_nCurrLocationID);
+                m_fEditInfo = (GoodsInfo)DataCRUD.GetGoodsInfo(this.m_nEditID, SysCfg.m_nCurrLocationID);
 
                 GoodsInfo _info = m_fEditInfo;
                 nGoodsType = _info.GoodsType;
 
-                textEdit_GoodsNo.Text = _info.GoodsNo; 
-                textEdit_Barcode.Text = _info.Barcode;
-                textEdit_Name.Text = _info.Name;
-                textEdit_Item.Text = _info.Item;
-                textEdit_Spec.Text = _info.Spec;
-                textEdit_Unit.Text = _info.Unit;
-                spinEdit_SaleCost.Value = (decimal)_info.SaleCost;
-                spinEdit_TagPrice.Value = (decimal)_info.TagPrice;
-                spinEdit_RetailPrice.Value = (decimal)_info.RetailPrice;
-                spinEdit_MemberPrice.Value = (decimal)_info.MemberPrice;
-                checkEdit_useIntegral.Checked = (_info.UseIntegral > 0);
-                spinEdit_IntegralPrice.Value = (decimal)_info.IntegralPrice;
-                textEdit_Brand.Text = _info.Brand;
+                txtGoodsNo.Text = _info.GoodsNo; 
+                txtBarcode.Text = _info.Barcode;
+                txtName.Text = _info.Name;
+                txtItem.Text = _info.Item;
+                txtSpec.Text = _info.Spec;
+                txtUnit.Text = _info.Unit;
+                calcSaleCost.Value = (decimal)_info.SaleCost;
+                calcTagPrice.Value = (decimal)_info.TagPrice;
+                calcRetailPrice.Value = (decimal)_info.RetailPrice;
+                calcMemberPrice.Value = (decimal)_info.MemberPrice;
+                chkUseIntegral.Checked = (_info.UseIntegral > 0);
+                calcIntegralPrice.Value = (decimal)_info.IntegralPrice;
+                txtBrand.Text = _info.Brand;
 
-                dateEdit_ProductionDate.EditValue = _info.ProductionDate;
-                spinEdit_ShelfLife.Value = (decimal)(_info.ShelfLife);
-                dateEdit_Expir.EditValue = _info.ExpirationDate;
-                checkEdit_useDiscountDirect.Checked = (_info.UseShelfLifeAlarm > 0);
-                spinEdit_ShelfLifeAlarm.Value = (decimal)_info.ShelfLifeAlarm;
-                checkEdit_useShelfLife.Checked = (_info.UseShelfLife > 0);
-                textEdit_Productionbatch.Text = _info.Productionbatch;
+                dateProduction.EditValue = _info.ProductionDate;
+                calcShelfLife.Value = (decimal)(_info.ShelfLife);
+                dateExpiration.EditValue = _info.ExpirationDate;
+                chkUseShelfLifeAlarm.Checked = (_info.UseShelfLifeAlarm > 0);
+                calcShelfLifeAlarm.Value = (decimal)_info.ShelfLifeAlarm;
+                chkUseShelfLife.Checked = (_info.UseShelfLife > 0);
+                txtProductionBatch.Text = _info.Productionbatch;
 
-                checkEdit_useStockAlarm.Checked = (_info.UseStockAlarm > 0);
-                spinEdit_StockAlarm.Value = (decimal)_info.StockAlarm;
+                chkUseStockAlarm.Checked = (_info.UseStockAlarm > 0);
+                calcStockAlarm.Value = (decimal)_info.StockAlarm;
 
-                checkEdit_useDiscountManual.Checked = (_info.UseDiscountManual > 0);
-                checkEdit_useDiscountAuto.Checked = (_info.UseDiscountAuto > 0);
+                chkUseDiscountManual.Checked = (_info.UseDiscountManual > 0);
+                chkUseDiscountAuto.Checked = (_info.UseDiscountAuto > 0);
                 // Only a Status of 1 counts as enabled; any other value checks Disable.
-                checkEdit_Enable.Checked = (_info.Status == 1);
-                checkEdit_Disable.Checked = !(_info.Status == 1);
+                chkStatus.Checked = (_info.Status == 1);
+                chkDisable.Checked = !(_info.Status == 1);
 
-                textEdit_CustomField1.Text = _info.CustomField1;
-                textEdit_CustomField2.Text = _info.CustomField2;
-                textEdit_CustomField3.Text = _info.CustomField3;
-                textEdit_CustomField4.Text = _info.CustomField4;
+                txtCustomField1.Text = _info.CustomField1;
+                txtCustomField2.Text = _info.CustomField2;
+                txtCustomField3.Text = _info.CustomField3;
+                txtCustomField4.Text = _info.CustomField4;
 
-                memoEdit_Memo.Text = _info.Memo;
-                this.m_strMultiCode = (string)GoodsFunc.GetMultiCode(_info.MultiCodeData, _info.Barcode);
+                txtMemo.Text = _info.Memo;
+                this.m_strMultiCode = (string)DataCRUD.GetMultiCode(_info.MultiCodeData, _info.Barcode);
 
                 // Reserved products keep their number, cannot use discounts and always stay
                 // enabled. These values override what was just loaded.
-                if (GoodsFunc.IsReserved(_info.GoodsID))
+                if (ThisPublic.IsSpecialGoods(_info.GoodsID))
                 {
-                    textEdit_GoodsNo.Properties.ReadOnly = true;
+                    txtGoodsNo.Properties.ReadOnly = true;
 
-                    checkEdit_useDiscountManual.Checked = false;
-                    checkEdit_useDiscountManual.Enabled = false;
-                    checkEdit_useDiscountAuto.Checked = false;
-                    checkEdit_useDiscountAuto.Enabled = false;
+                    chkUseDiscountManual.Checked = false;
+                    chkUseDiscountManual.Enabled = false;
+                    chkUseDiscountAuto.Checked = false;
+                    chkUseDiscountAuto.Enabled = false;
 
-                    checkEdit_Enable.Checked = true;
-                    checkEdit_Enable.Enabled = false;
-                    checkEdit_Disable.Checked = false;
-                    checkEdit_Disable.Enabled = false;
+                    chkStatus.Checked = true;
+                    chkStatus.Enabled = false;
+                    chkDisable.Checked = false;
+                    chkDisable.Enabled = false;
                 }
 
                 nSuppilerID = _info.SupplierID;
@@ -144,25 +138,25 @@ namespace eldaVex.Basic
                 dlgGoodsImage.m_strImageName = _info.ImageName;
                 if (!string.IsNullOrEmpty(dlgGoodsImage.m_strImageName))
                 {
-                    string strImagePath = (string)GoodsFunc.GetImagePath(_info.GoodsID, _info.ImageName, _info.ImageData);
+                    string strImagePath = (string)Administraton.dlgProductAdd.GetAttatchFile(_info.GoodsID, _info.ImageName, _info.ImageData);
                     // An empty path means no image file could be produced, so the picture box
                     // stays empty.
                     if (strImagePath != "")
                     {
                         dlgGoodsImage.m_strImagePath = strImagePath;
-                        dlgGoodsImage.m_ImageSave = (Image)Func.LoadImage(strImagePath);
-                        picEdit_Image.Image = dlgGoodsImage.m_ImageSave;
+                        dlgGoodsImage.m_ImageSave = (Image)Image.FromFile(strImagePath);
+                        picGoods.Image = dlgGoodsImage.m_ImageSave;
                     }
                 }
 
                 // Without this call, the stock grid would stay empty in edit mode.
-                ucGoodsStock.LoadData(m_nEditID, SysCfg.m_nCurrLocationID);
+                ThisPublic.InitComboStockQuantity(ucGoodsStock, m_nEditID, SysCfg.m_nCurrLocationID);
             }
 
-            ucSuppiler.SetValue(nSuppilerID, strSupplierName);
+            ThisPublic.InitComboSupplier(cmbSupplier, nSuppilerID, strSupplierName);
             // The goods type is used directly as the combo index, so the combo items must follow
             // the type values in order.
-            comboBoxEdit_GoodsType.SelectedIndex = nGoodsType;
+            cmbGoodsType.EditID = nGoodsType;
             // Loading an image above must not count as a user change, so the flag is reset after
             // all filling is done.
             dlgGoodsImage.m_bModified = false;
@@ -171,12 +165,12 @@ namespace eldaVex.Basic
 
             // Runs the production-date handler once by hand, now that the form holds its final
             // dates. Setting EditValue earlier may have raised it before loading was complete.
-            dateEdit_ProductionDate_EditValueChanged(dateEdit_ProductionDate, EventArgs.Empty);
+            DateChanged(dateProduction, EventArgs.Empty);
 
             if (this.m_nCopyID > 0)
             {
                 // Unlike the edit path, this lookup passes no location.
-                GoodsInfo _copyInfo = (GoodsInfo)GoodsFunc.GetInfo(this.m_nCopyID);
+                GoodsInfo _copyInfo = (GoodsInfo)DataCRUD.GetGoodsInfo(this.m_nCopyID);
                 if (_copyInfo != null)
                 {
                     ShowGoodsInfo(_copyInfo, null);
@@ -200,10 +194,10 @@ namespace eldaVex.Basic
                 return;
             }
 
-            string strGoodsNo = textEdit_GoodsNo.Text.Trim();
+            string strGoodsNo = txtGoodsNo.Text.Trim();
             // Cleared before the lookup, so a GoodsID from an earlier match does not remain when
             // the new number matches nothing.
-            textEdit_Name.Tag = null;
+            txtName.Tag = null;
 
             // A blank or whitespace-only number leaves the form as it is.
             if (strGoodsNo == "")
@@ -211,10 +205,10 @@ namespace eldaVex.Basic
                 return;
             }
 
-            GoodsInfo info = (GoodsInfo)GoodsFunc.GetInfoByGoodsNo(strGoodsNo);
+            GoodsInfo info = (GoodsInfo)DataCRUD.GetGoodsInfo(strGoodsNo);
             if (info != null)
             {
-                ShowGoodsInfo(info, textEdit_GoodsNo);
+                ShowGoodsInfo(info, txtGoodsNo);
             }
         }
 
@@ -230,58 +224,58 @@ namespace eldaVex.Basic
             {
                 nGoodsID = _info.GoodsID;
 
-                comboBoxEdit_GoodsType.SelectedIndex = _info.GoodsType;
-                textEdit_GoodsNo.Text = _info.GoodsNo;
-                textEdit_Barcode.Text = _info.Barcode;
-                textEdit_Name.Text = _info.Name;
+                cmbGoodsType.EditID = _info.GoodsType;
+                txtGoodsNo.Text = _info.GoodsNo;
+                txtBarcode.Text = _info.Barcode;
+                txtName.Text = _info.Name;
                 // Tag keeps the GoodsID of the product the form was filled from.
-                textEdit_Name.Tag = _info.GoodsID;
-                textEdit_Item.Text = _info.Item;
-                textEdit_Spec.Text = _info.Spec;
-                textEdit_Unit.Text = _info.Unit;
-                spinEdit_SaleCost.Value = (decimal)_info.SaleCost;
-                spinEdit_TagPrice.Value = (decimal)_info.TagPrice;
-                spinEdit_RetailPrice.Value = (decimal)_info.RetailPrice;
-                spinEdit_MemberPrice.Value = (decimal)_info.MemberPrice;
-                checkEdit_useIntegral.Checked = (_info.UseIntegral > 0);
-                spinEdit_IntegralPrice.Value = (decimal)_info.IntegralPrice;
-                textEdit_Brand.Text = _info.Brand;
+                txtName.Tag = _info.GoodsID;
+                txtItem.Text = _info.Item;
+                txtSpec.Text = _info.Spec;
+                txtUnit.Text = _info.Unit;
+                calcSaleCost.Value = (decimal)_info.SaleCost;
+                calcTagPrice.Value = (decimal)_info.TagPrice;
+                calcRetailPrice.Value = (decimal)_info.RetailPrice;
+                calcMemberPrice.Value = (decimal)_info.MemberPrice;
+                chkUseIntegral.Checked = (_info.UseIntegral > 0);
+                calcIntegralPrice.Value = (decimal)_info.IntegralPrice;
+                txtBrand.Text = _info.Brand;
 
-                dateEdit_ProductionDate.EditValue = _info.ProductionDate;
-                spinEdit_ShelfLife.Value = (decimal)_info.ShelfLife;
-                dateEdit_Expir.EditValue = _info.ExpirationDate;
-                checkEdit_useDiscountDirect.Checked = (_info.UseShelfLifeAlarm > 0);
-                spinEdit_ShelfLifeAlarm.Value = (decimal)_info.ShelfLifeAlarm;
-                checkEdit_useShelfLife.Checked = (_info.UseShelfLife > 0);
-                textEdit_Productionbatch.Text = _info.Productionbatch;
+                dateProduction.EditValue = _info.ProductionDate;
+                calcShelfLife.Value = (decimal)_info.ShelfLife;
+                dateExpiration.EditValue = _info.ExpirationDate;
+                chkUseShelfLifeAlarm.Checked = (_info.UseShelfLifeAlarm > 0);
+                calcShelfLifeAlarm.Value = (decimal)_info.ShelfLifeAlarm;
+                chkUseShelfLife.Checked = (_info.UseShelfLife > 0);
+                txtProductionBatch.Text = _info.Productionbatch;
 
-                checkEdit_useStockAlarm.Checked = (_info.UseStockAlarm > 0);
-                spinEdit_StockAlarm.Value = (decimal)_info.StockAlarm;
+                chkUseStockAlarm.Checked = (_info.UseStockAlarm > 0);
+                calcStockAlarm.Value = (decimal)_info.StockAlarm;
 
-                checkEdit_useDiscountManual.Checked = (_info.UseDiscountManual > 0);
-                checkEdit_useDiscountAuto.Checked = (_info.UseDiscountAuto > 0);
-                checkEdit_Enable.Checked = (_info.Status == 1);
-                checkEdit_Disable.Checked = !(_info.Status == 1);
+                chkUseDiscountManual.Checked = (_info.UseDiscountManual > 0);
+                chkUseDiscountAuto.Checked = (_info.UseDiscountAuto > 0);
+                chkStatus.Checked = (_info.Status == 1);
+                chkDisable.Checked = !(_info.Status == 1);
 
-                textEdit_CustomField1.Text = _info.CustomField1;
-                textEdit_CustomField2.Text = _info.CustomField2;
-                textEdit_CustomField3.Text = _info.CustomField3;
-                textEdit_CustomField4.Text = _info.CustomField4;
+                txtCustomField1.Text = _info.CustomField1;
+                txtCustomField2.Text = _info.CustomField2;
+                txtCustomField3.Text = _info.CustomField3;
+                txtCustomField4.Text = _info.CustomField4;
 
-                memoEdit_Memo.Text = _info.Memo;
-                this.m_strMultiCode = (string)GoodsFunc.GetMultiCode(_info.MultiCodeData, _info.Barcode);
+                txtMemo.Text = _info.Memo;
+                this.m_strMultiCode = (string)DataCRUD.GetMultiCode(_info.MultiCodeData, _info.Barcode);
 
                 // The reserved check here uses the number, not the ID, and only the manual
                 // discount is locked.
-                if (GoodsFunc.IsReservedGoodsNo(_info.GoodsNo))
+                if (ThisPublic.IsSpecialGoods(_info.GoodsNo))
                 {
-                    checkEdit_useDiscountManual.Checked = false;
-                    checkEdit_useDiscountManual.Enabled = false;
+                    chkUseDiscountManual.Checked = false;
+                    chkUseDiscountManual.Enabled = false;
                 }
             }
 
             // Passes location 0 rather than the current location that the edit path uses.
-            ucGoodsStock.LoadData(nGoodsID, 0);
+            ThisPublic.InitComboStockQuantity(ucGoodsStock, nGoodsID, 0);
         }
     }
 }

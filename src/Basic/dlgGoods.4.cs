@@ -50,7 +50,7 @@ namespace eldaVex.Basic
             catch (Exception e)
             {
                 // A failed decode is only logged, and the caller gets null as for missing data.
-                Log.NewLog(e.Message, Log.LogImportance.Hint);
+                ZalneNex.PublicFunc.ShowLog(e, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { });
             }
             return null;
         }
@@ -77,14 +77,14 @@ namespace eldaVex.Basic
             }
             catch (Exception e)
             {
-                Log.NewLog(e.Message, Log.LogImportance.Hint);
+                ZalneNex.PublicFunc.ShowLog(e, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { });
             }
             return null;
         }
 
         void btnFieldSet_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            if (dlgFieldSet.Show())
+            if (dlgCustomField.Show())
             {
                 // Passing false relabels the fields from the settings already in SysCfg without
                 // loading the user fields again.
@@ -99,22 +99,22 @@ namespace eldaVex.Basic
         {
             if (enable)
             {
-                SysCfg.LoadUserField();
+                DataCRUD.GetCustomField();
             }
             // A custom field is editable only when it is switched on in the settings.
-            txtField1.Properties.ReadOnly = !SysCfg.m_bUseField1;
-            txtField2.Properties.ReadOnly = !SysCfg.m_bUseField2;
-            txtField3.Properties.ReadOnly = !SysCfg.m_bUseField3;
-            txtField4.Properties.ReadOnly = !SysCfg.m_bUseField4;
-            lblField1.Text = SysCfg.m_bUseField1 ? SysCfg.m_strField1 + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129708);
-            lblField2.Text = SysCfg.m_bUseField2 ? SysCfg.m_strField2 + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129726);
-            lblField3.Text = SysCfg.m_bUseField3 ? SysCfg.m_strField3 + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129744);
-            lblField4.Text = SysCfg.m_bUseField4 ? SysCfg.m_strField4 + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129762);
+            txtCustomField1.Properties.ReadOnly = !SysCfg.m_bUseField1;
+            txtCustomField2.Properties.ReadOnly = !SysCfg.m_bUseField2;
+            txtCustomField3.Properties.ReadOnly = !SysCfg.m_bUseField3;
+            txtCustomField4.Properties.ReadOnly = !SysCfg.m_bUseField4;
+            lblCustomField1.Text = SysCfg.m_bUseField1 ? SysCfg.m_strField1 + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129708);
+            lblCustomField2.Text = SysCfg.m_bUseField2 ? SysCfg.m_strField2 + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129726);
+            lblCustomField3.Text = SysCfg.m_bUseField3 ? SysCfg.m_strField3 + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129744);
+            lblCustomField4.Text = SysCfg.m_bUseField4 ? SysCfg.m_strField4 + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129762);
         }
 
         void txtMultiCode_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            if (dlgMultiCode.Show(txtGoodsName.Text.Trim(), txtBarCode.Text.Trim(), m_strMultiCode))
+            if (dlgMultiCode.Show(txtName.Text.Trim(), txtBarcode.Text.Trim(), m_strMultiCode))
             {
                 m_strMultiCode = dlgMultiCode.m_strMultiCode;
             }
@@ -125,13 +125,13 @@ namespace eldaVex.Basic
             // Button 0 generates a new code; any other button opens the code settings instead.
             if (e.Button.Index != 0)
             {
-                dlgBarCodeSet.Show();
+                dlgBarCodeNoSetup.Show();
                 return;
             }
             // The generated code is kept so that saving can tell whether the counter should
             // advance.
-            m_strNewBarCode = GoodsCode.NewBarCode(GoodsCode.BarCodePrefix, GoodsCode.BarCodeLength);
-            txtBarCode.Text = m_strNewBarCode;
+            m_strNewBarCode = ThisPublic.GetEAN13Code(DataCRUD.GetBarCodePrifix(), DataCRUD.GetLastBarCodeNo());
+            txtBarcode.Text = m_strNewBarCode;
             Application.DoEvents();
         }
 
@@ -139,7 +139,7 @@ namespace eldaVex.Basic
         {
             if (e.Button.Index != 0)
             {
-                dlgGoodsNoSet.Show();
+                dlgGoodsNoSetup.Show();
                 return;
             }
             NewGoodsNo();
@@ -147,15 +147,15 @@ namespace eldaVex.Basic
 
         void NewGoodsNo()
         {
-            m_strNewGoodsNo = GoodsCode.NewGoodsNo().ToString();
+            m_strNewGoodsNo = DataCRUD.GetLastGoodsNo().ToString();
             txtGoodsNo.Text = m_strNewGoodsNo;
             Application.DoEvents();
         }
 
         void InitHelp()
         {
-            HelpUtil.Instance.SetFormHelp(this, HelpType.商品增加);
-            HelpUtil.Instance.SetControlHelp(btnHelp, HelpType.商品增加);
+            HelpManager.Instance.Add(this, HelpType.商品增加);
+            HelpManager.Instance.AddClick(btnHelp, HelpType.商品增加);
         }
 
         void Edit_KeyDown(object sender, KeyEventArgs e)
@@ -164,26 +164,26 @@ namespace eldaVex.Basic
             {
                 return;
             }
-            Console.WriteLine(edit10.EditValue + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(481596));
+            Console.WriteLine(chkUseIntegral.EditValue + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(481596));
             // The parser is created on first use; the array order is the order in which Enter
             // moves between fields.
             if (m_keyDownParser == null)
             {
                 m_keyDownParser = new DevKeyDownParser(new BaseEdit[] {
-                    txtGoodsNo, txtBarCode, txtGoodsName, textEdit3, comboBoxEdit4, comboBoxEdit5, spinEdit6, edit7,
-                    spinEdit8, edit9, edit10, edit11, cboSupplier, edit13, edit14, edit15,
-                    edit16, edit17, edit18, edit19, edit20, edit21, edit22, edit23,
-                    edit24, edit25, edit26, txtField1, txtField2, txtField3, txtField4, edit31 });
+                    txtGoodsNo, txtBarcode, txtName, txtItem, txtSpec, txtUnit, calcSaleCost, calcTagPrice,
+                    calcRetailPrice, calcMemberPrice, chkUseIntegral, calcIntegralPrice, cmbSupplier, txtBrand, chkUseShelfLife, dateProduction,
+                    calcShelfLife, dateExpiration, chkUseShelfLifeAlarm, calcShelfLifeAlarm, txtProductionBatch, chkUseStockAlarm, calcStockAlarm, chkUseDiscountManual,
+                    chkUseDiscountAuto, chkStatus, chkDisable, txtCustomField1, txtCustomField2, txtCustomField3, txtCustomField4, txtMemo });
             }
-            m_keyDownParser.KeyDown(e);
+            m_keyDownParser.ParseKeyDown(e);
         }
 
         void SetEditable(bool bEnable)
         {
-            textEdit3.Properties.ReadOnly = !bEnable;
-            cboSupplier.Properties.ReadOnly = !bEnable;
-            comboBoxEdit4.Properties.ReadOnly = !bEnable;
-            comboBoxEdit5.Properties.ReadOnly = !bEnable;
+            txtItem.Properties.ReadOnly = !bEnable;
+            cmbSupplier.Properties.ReadOnly = !bEnable;
+            txtSpec.Properties.ReadOnly = !bEnable;
+            txtUnit.Properties.ReadOnly = !bEnable;
         }
 
         void btnSave_Click(object sender, EventArgs e)
@@ -200,11 +200,11 @@ namespace eldaVex.Basic
 
         void ResetInput()
         {
-            textEdit3.Text = "";
-            // Only the name and the two numeric fields are cleared after an add; the other fields
+            txtItem.Text = "";
+            // Only the item and the two price fields are cleared after an add; the other fields
             // keep their values for the next entry.
-            spinEdit6.Value = 0;
-            spinEdit8.Value = 0;
+            calcSaleCost.Value = 0;
+            calcRetailPrice.Value = 0;
         }
 
         public void SaveSupplier(ComboBoxEdit combo)
@@ -218,11 +218,11 @@ namespace eldaVex.Basic
             if (combo.Text.Trim() != "")
             {
                 Application.DoEvents();
-                int supplierID = SupplierMgr.AddSupplier(combo.Text.Trim());
+                int supplierID = DataCRUD.SaveSupplierInfo(combo.Text.Trim());
                 // A non-positive id means no supplier was added, and the list is left as it is.
                 if (supplierID > 0)
                 {
-                    LoadSupplier(combo, supplierID, "");
+                    ThisPublic.InitComboSupplier(combo, supplierID, "");
                 }
             }
         }
@@ -231,25 +231,25 @@ namespace eldaVex.Basic
         {
             // The new supplier is written inside the transaction before GetInfo, so the supplier
             // list already holds the new id when the item is read from the form.
-            DbHelper.Instance.BeginTransaction();
-            SaveSupplier(cboSupplier);
+            DataMgrSql.Instance.BeginTrans();
+            SaveSupplier(cmbSupplier);
             GoodsInfo properties = GetInfo();
-            if (GoodsDal.Save(properties, properties.GoodsNo) <= 0)
+            if (DataCRUD.SaveGoodsInfo(properties, properties.GoodsNo) <= 0)
             {
                 // Rollback also discards a supplier added by SaveSupplier above.
-                DbHelper.Instance.Rollback();
-                MsgBox.Warning(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129794));
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129794));
                 return false;
             }
             // The counters advance inside the same transaction as the goods row, before Commit, so
             // a failed save rolls back without using up a number.
             SaveGoodsNoAndBarCode(m_strNewGoodsNo, m_strNewBarCode, properties);
-            DbHelper.Instance.Commit();
+            DataMgrSql.Instance.Commit();
             ResetInput();
-            GoodsCache.Instance.Refresh();
-            MsgBox.Info(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129780));
+            dlg_trans_main.Instance.RefreshAllForm();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129780));
             txtGoodsNo.Focus();
-            LogMgr.NewLogItem(LogType.AddProduct, properties.GoodsNo);
+            DataCRUD.SaveLog(LogType.AddProduct, properties.GoodsNo);
             return true;
         }
 
@@ -260,34 +260,34 @@ namespace eldaVex.Basic
             // counter step; an empty generated value never advances anything.
             if (strNewGoodsNo != "" && string.Equals(strNewGoodsNo, info.GoodsNo))
             {
-                GoodsCode.IncreaseGoodsNo();
+                DataCRUD.SaveLastGoodsNo();
             }
             if (strNewBarCode != "" && string.Equals(strNewBarCode, info.Barcode))
             {
-                GoodsCode.IncreaseBarCode();
+                DataCRUD.SaveLastBarCodeNo();
             }
         }
 
         protected override bool Edit()
         {
-            DbHelper.Instance.BeginTransaction();
-            SaveSupplier(cboSupplier);
+            DataMgrSql.Instance.BeginTrans();
+            SaveSupplier(cmbSupplier);
             GoodsInfo info = GetInfo();
             // The row is matched by the goods number the item had when the dialog opened, which
             // lets an edit change the goods number itself.
-            if (GoodsDal.Save(info, m_GoodsInfo.GoodsNo) <= 0)
+            if (DataCRUD.SaveGoodsInfo(info, m_fEditInfo.GoodsNo) <= 0)
             {
-                DbHelper.Instance.Rollback();
-                MsgBox.Warning(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129830));
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129830));
                 return false;
             }
             SaveGoodsNoAndBarCode(m_strNewGoodsNo, m_strNewBarCode, info);
-            DbHelper.Instance.Commit();
-            MsgBox.Info(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129816));
+            DataMgrSql.Instance.Commit();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129816));
             DialogResult = DialogResult.OK;
             // The log entry pairs the old goods number with the new one.
-            LogMgr.NewLogItem(LogType.EditProduct,
-                m_GoodsInfo.GoodsNo + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(481614) + info.GoodsNo);
+            DataCRUD.SaveLog(LogType.EditProduct,
+                m_fEditInfo.GoodsNo + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(481614) + info.GoodsNo);
             return true;
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using eldaVex.Data.Model;
-using eldaVex.Data.Access;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -18,25 +17,25 @@ namespace eldaVex.Basic
     {
         protected bool CheckInput()
         {
-            if (IsInputEmpty(txtGoodsNo, StringPool.Get(129868)))
+            if (CheckTextEmpty(txtGoodsNo, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129868)))
                 return false;
 
-            if (IsInputEmpty(txtName, StringPool.Get(129888)))
+            if (CheckTextEmpty(txtName, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129888)))
                 return false;
 
             // Only checked while points are enabled. A disabled field keeps whatever value it had
             // and is still saved.
-            if (IsChecked(chkUseIntegral) && IsInvalidAmount(GetCalcValue(calcIntegralPrice), new decimal(0)))
+            if (IsChecked(chkUseIntegral) && IsLessOrEqual(GetCalcValue(calcIntegralPrice), new decimal(0)))
             {
-                ShowInputError(calcIntegralPrice, StringPool.Get(129936));
+                ShowTextError(calcIntegralPrice, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129936));
                 return false;
             }
 
             // Rejects a product code that is already used. The edited record's own ID is passed so
             // that saving an unchanged code on edit does not count itself.
-            if (CountDuplicates(GetDataAccess(), StringPool.Get(481626), StringPool.Get(26998), TrimString(GetText(txtGoodsNo)), m_nEditID) != 0)
+            if (CheckExists(GetSqlManager(), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(481626), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998), TrimString(GetText(txtGoodsNo)), m_nEditID) != 0)
             {
-                ShowInputError(txtGoodsNo, StringPool.Get(481640));
+                ShowTextError(txtGoodsNo, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(481640));
                 return false;
             }
 
@@ -45,15 +44,15 @@ namespace eldaVex.Basic
             if (!IsChecked(chkUseShelfLifeAlarm))
                 return true;
 
-            if (IsInvalidAmount(GetCalcValue(calcShelfLife), new decimal(0)))
+            if (IsLessOrEqual(GetCalcValue(calcShelfLife), new decimal(0)))
             {
-                ShowInputError(calcShelfLife, StringPool.Get(129960));
+                ShowTextError(calcShelfLife, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129960));
                 return false;
             }
 
-            if (IsInvalidAmount(GetCalcValue(calcShelfLifeAlarm), new decimal(0)))
+            if (IsLessOrEqual(GetCalcValue(calcShelfLifeAlarm), new decimal(0)))
             {
-                ShowInputError(calcShelfLifeAlarm, StringPool.Get(129986));
+                ShowTextError(calcShelfLifeAlarm, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129986));
                 return false;
             }
 
@@ -64,34 +63,34 @@ namespace eldaVex.Basic
 
         /// <summary>
         /// Builds a new record from the current form state. Text fields are trimmed and prices pass
-        /// through RoundPrice.
+        /// through RoundValue.
         /// </summary>
         protected eldaVex.Data.Model.GoodsInfo GetInfo()
         {
             GoodsInfo info = new GoodsInfo();
             info.WarehouseID = SysCfg.m_nCurrLocationID;
-            info.GoodsType = GetGoodsType(cmbGoodsType);
+            info.GoodsType = GetGoodsTypeId(cmbGoodsType);
             info.GoodsNo = (string)TrimString(GetText(txtGoodsNo));
             info.Name = (string)TrimString(GetText(txtName));
-            info.JP = (string)GetSpellCode(info.Name);
+            info.JP = (string)GetPinyinInitials(info.Name);
             info.Barcode = (string)TrimString(GetText(txtBarcode));
             info.Unit = (string)TrimString(GetText(txtUnit));
             info.Item = (string)TrimString(GetText(txtItem));
             info.Spec = (string)TrimString(GetText(txtSpec));
-            info.SaleCost = RoundPrice(GetCalcValue(calcSaleCost));
+            info.SaleCost = RoundValue(GetCalcValue(calcSaleCost));
             // A new product starts with latest cost equal to sale cost. On edit this is
             // overwritten below with the stored value, so the form never changes it.
             info.LatestCost = info.SaleCost;
-            info.TagPrice = RoundPrice(GetCalcValue(calcTagPrice));
-            info.RetailPrice = RoundPrice(GetCalcValue(calcRetailPrice));
-            info.ProfitRate = RoundPrice(GetCalcValue(calcProfitRate));
-            info.MemberPrice = RoundPrice(GetCalcValue(calcMemberPrice));
+            info.TagPrice = RoundValue(GetCalcValue(calcTagPrice));
+            info.RetailPrice = RoundValue(GetCalcValue(calcRetailPrice));
+            info.ProfitRate = RoundValue(GetCalcValue(calcProfitRate));
+            info.MemberPrice = RoundValue(GetCalcValue(calcMemberPrice));
             info.UseIntegral = IsChecked(chkUseIntegral) ? 1 : 0;
-            info.IntegralPrice = RoundPrice(GetCalcValue(calcIntegralPrice));
+            info.IntegralPrice = RoundValue(GetCalcValue(calcIntegralPrice));
 
             // The supplier ID is set only when a listed item is selected. Free text typed into the
             // combo still becomes SupplierName.
-            ZalneNex.ItemKeyValue<int, string> supplier = GetSelectedItem(cmbSupplier) as ZalneNex.ItemKeyValue<int, string>;
+            ZalneNex.ItemKeyValue<int, string> supplier = GetComboSelectedItem(cmbSupplier) as ZalneNex.ItemKeyValue<int, string>;
             if (supplier != null)
                 info.SupplierID = supplier.Key;
             info.SupplierName = (string)TrimString(GetText(cmbSupplier));
@@ -99,13 +98,13 @@ namespace eldaVex.Basic
 
             info.ProductionDate = (System.DateTime)GetEditValue(dateProduction);
             info.UseShelfLife = IsChecked(chkUseShelfLife) ? 1 : 0;
-            info.ShelfLife = ToInt(GetCalcValue(calcShelfLife));
+            info.ShelfLife = ToInt32(GetCalcValue(calcShelfLife));
             info.ExpirationDate = (System.DateTime)GetEditValue(dateExpiration);
             info.Productionbatch = (string)TrimString(GetText(txtProductionBatch));
             info.UseShelfLifeAlarm = IsChecked(chkUseShelfLifeAlarm) ? 1 : 0;
-            info.ShelfLifeAlarm = ToInt(GetCalcValue(calcShelfLifeAlarm));
+            info.ShelfLifeAlarm = ToInt32(GetCalcValue(calcShelfLifeAlarm));
             info.UseStockAlarm = IsChecked(chkUseStockAlarm) ? 1 : 0;
-            info.StockAlarm = RoundDecimal(GetCalcValue(calcStockAlarm), 3);
+            info.StockAlarm = RoundToDigits(GetCalcValue(calcStockAlarm), 3);
             info.UseDiscountManual = IsChecked(chkUseDiscountManual) ? 1 : 0;
             info.UseDiscountAuto = IsChecked(chkUseDiscountAuto) ? 1 : 0;
             info.Status = IsChecked(chkStatus) ? 1 : 0;
@@ -115,8 +114,8 @@ namespace eldaVex.Basic
             info.CustomField3 = (string)TrimString(GetText(txtCustomField3));
             info.CustomField4 = (string)TrimString(GetText(txtCustomField4));
 
-            info.MultiCodeData = (System.Data.DataTable)GetMultiCodeData(ucMultiCode, info.Barcode);
-            info.MultiCodeStr = (string)GetMultiCodeString(ucMultiCode, StringPool.Get(26270), StringPool.Get(26278));
+            info.MultiCodeData = (System.Data.DataTable)LoadMultiCode(m_strMultiCode, info.Barcode);
+            info.MultiCodeStr = (string)ReplaceText(m_strMultiCode, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26270), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26278));
             // MultiCode flags that extra codes exist whenever the grid yields a table.
             if (info.MultiCodeData != null)
                 info.MultiCode = 1;
@@ -126,19 +125,19 @@ namespace eldaVex.Basic
             // tick count plus the original extension, so each upload gets a fresh name.
             if (dlgGoodsImage.m_bModified && StringNotEquals(dlgGoodsImage.m_strNewImagePath, ""))
             {
-                string extension = (string)GetExtension(dlgGoodsImage.m_strNewImagePath);
-                info.ImageName = (string)ConcatStrings(GetNow().Ticks.ToString(), extension);
+                string extension = (string)GetFileExtension(dlgGoodsImage.m_strNewImagePath);
+                info.ImageName = (string)ConcatTwo(GetNow().Ticks.ToString(), extension);
                 System.IO.FileStream imageStream = new System.IO.FileStream(dlgGoodsImage.m_strNewImagePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 info.ImageData = new byte[GetStreamLength(imageStream)];
                 ReadStream(imageStream, info.ImageData, 0, (int)GetStreamLength(imageStream));
-                DisposeStream(imageStream);
+                CloseStream(imageStream);
             }
 
             // Applied last so the stored ID and latest cost override anything set above.
             if (m_bIsEdit)
             {
-                info.GoodsID = m_EditInfo.GoodsID;
-                info.LatestCost = m_EditInfo.LatestCost;
+                info.GoodsID = m_fEditInfo.GoodsID;
+                info.LatestCost = m_fEditInfo.LatestCost;
             }
 
             return info;
@@ -164,20 +163,20 @@ namespace eldaVex.Basic
             // If rounding changed the typed price, it writes back the rounded value. That
             // re-raises this event, and the second pass, now already rounded, copies it into the
             // member price.
-            decimal price = RoundPrice(GetCalcValue(calcRetailPrice));
-            if (!DecimalEquals(price, GetCalcValue(calcRetailPrice)))
+            decimal price = RoundValue(GetCalcValue(calcRetailPrice));
+            if (!AreEqual(price, GetCalcValue(calcRetailPrice)))
                 SetCalcValue(calcRetailPrice, price);
             else
                 SetCalcValue(calcMemberPrice, price);
-            // Stores sale cost minus retail price in the profit-rate field.
-            SetCalcValue(calcProfitRate, Subtract(GetCalcValue(calcSaleCost), GetCalcValue(calcRetailPrice)));
+            // Stores the profit rate of sale cost against retail price in the profit-rate field.
+            SetCalcValue(calcProfitRate, CalcProfitRate(GetCalcValue(calcSaleCost), GetCalcValue(calcRetailPrice)));
         }
 
 
 
         private void SalePriceChanged(object sender, EventArgs e)
         {
-            SetCalcValue(calcProfitRate, Subtract(GetCalcValue(calcSaleCost), GetCalcValue(calcRetailPrice)));
+            SetCalcValue(calcProfitRate, CalcProfitRate(GetCalcValue(calcSaleCost), GetCalcValue(calcRetailPrice)));
         }
 
 
@@ -191,7 +190,7 @@ namespace eldaVex.Basic
 
         private void ShelfLifeChanged(object sender, EventArgs e)
         {
-            if (IsLessThan(GetCalcValue(calcShelfLife), new decimal(0)))
+            if (IsLess(GetCalcValue(calcShelfLife), new decimal(0)))
                 SetCalcValue(calcShelfLife, new decimal(0));
         }
 
@@ -204,16 +203,16 @@ namespace eldaVex.Basic
         /// </summary>
         private void DateChanged(object sender, EventArgs e)
         {
-            if (!m_bDateSyncEnabled)
+            if (!m_bLoaded)
                 return;
 
-            m_bDateSyncEnabled = false;
+            m_bLoaded = false;
             // Production date or shelf life moved, so expiry is recomputed from the date part
             // only. Example: production on the 1st with shelf life 30 gives expiry on the 31st.
             if (sender == (object)dateProduction || sender == (object)calcShelfLife)
             {
                 System.DateTime productionDate = ((System.DateTime)GetEditValue(dateProduction)).Date;
-                SetEditValue(dateExpiration, (object)productionDate.AddDays((double)DecimalToInt(GetCalcValue(calcShelfLife))));
+                SetEditValue(dateExpiration, (object)productionDate.AddDays((double)ToInt32(GetCalcValue(calcShelfLife))));
             }
             else if (sender == (object)dateExpiration)
             {
@@ -221,11 +220,11 @@ namespace eldaVex.Basic
                 // cast to long drops any fraction, and an expiry before production gives a
                 // negative count.
                 System.DateTime expirationDate = ((System.DateTime)GetEditValue(dateExpiration)).Date;
-                SetCalcValue(calcShelfLife, LongToDecimal((long)expirationDate.Subtract(((System.DateTime)GetEditValue(dateProduction)).Date).TotalDays));
+                SetCalcValue(calcShelfLife, ToDecimal((long)expirationDate.Subtract(((System.DateTime)GetEditValue(dateProduction)).Date).TotalDays));
             }
             // Re-enabled only after both branches finish; an exception above would leave syncing
             // off for the rest of the dialog.
-            m_bDateSyncEnabled = true;
+            m_bLoaded = true;
         }
 
 
@@ -239,11 +238,11 @@ namespace eldaVex.Basic
 
         private void ShelfLifeAlarmChanged(object sender, EventArgs e)
         {
-            if (IsLessThan(GetCalcValue(calcShelfLifeAlarm), new decimal(0)))
+            if (IsLess(GetCalcValue(calcShelfLifeAlarm), new decimal(0)))
                 SetCalcValue(calcShelfLifeAlarm, new decimal(0));
             // Alarm days are clamped to 0 through the shelf life, so the alarm can never precede
             // production.
-            if (IsGreaterThan(GetCalcValue(calcShelfLifeAlarm), GetCalcValue(calcShelfLife)))
+            if (IsGreater(GetCalcValue(calcShelfLifeAlarm), GetCalcValue(calcShelfLife)))
                 SetCalcValue(calcShelfLifeAlarm, GetCalcValue(calcShelfLife));
         }
 
@@ -257,7 +256,7 @@ namespace eldaVex.Basic
             SetReadOnly(GetCalcProperties(calcShelfLife), !IsChecked(chkUseShelfLife));
             SetReadOnly(GetDateProperties(dateExpiration), !IsChecked(chkUseShelfLife));
             SetReadOnly(GetCheckProperties(chkUseShelfLifeAlarm), !IsChecked(chkUseShelfLife));
-            if (IsReadOnly(GetCheckProperties(chkUseShelfLifeAlarm)))
+            if (IsRepositoryReadOnly(GetCheckProperties(chkUseShelfLifeAlarm)))
                 SetChecked(chkUseShelfLifeAlarm, false);
         }
 
@@ -296,6 +295,46 @@ namespace eldaVex.Basic
         internal static object GetDateProperties(object edit)
         {
             return ((DevExpress.XtraEditors.DateEdit)edit).Properties;
+        }
+
+        internal static object TrimString(object text)
+        {
+            return ((string)text).Trim();
+        }
+
+        internal static object GetText(object edit)
+        {
+            return ((System.Windows.Forms.Control)edit).Text;
+        }
+
+        internal static bool StringNotEquals(object a, object b)
+        {
+            return (string)a != (string)b;
+        }
+
+        internal static System.DateTime GetNow()
+        {
+            return System.DateTime.Now;
+        }
+
+        internal static void SetReadOnly(object properties, bool value)
+        {
+            ((DevExpress.XtraEditors.Repository.RepositoryItem)properties).ReadOnly = value;
+        }
+
+        internal static void SetCalcValue(object edit, decimal value)
+        {
+            ((DevExpress.XtraEditors.CalcEdit)edit).Value = value;
+        }
+
+        internal static void SetEditValue(object edit, object value)
+        {
+            ((DevExpress.XtraEditors.BaseEdit)edit).EditValue = value;
+        }
+
+        internal static void SetChecked(object edit, bool value)
+        {
+            ((DevExpress.XtraEditors.CheckEdit)edit).Checked = value;
         }
 
         internal static object GetVistaTimeProperties(object item)

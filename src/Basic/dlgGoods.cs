@@ -9,97 +9,102 @@ namespace eldaVex.Basic
     public partial class dlgGoods : dlgBaseAddEdit
     {
         private System.ComponentModel.IContainer components;
-        private SimpleButton simpleButton1;
-        private SimpleButton simpleButton2;
+        private SimpleButton btnSave;
+        private SimpleButton btnCancel;
         private LabelControl labelControl1;
-        private CalcEdit calcEdit1;
+        private CalcEdit calcSaleCost;
         private LabelControl labelControl2;
         private LabelControl labelControl3;
         private LabelControl labelControl4;
         private LabelControl labelControl5;
-        private ComboBoxEdit comboBoxEdit1;
+        private ComboBoxEdit txtUnit;
         private LabelControl labelControl6;
         private LabelControl labelControl7;
         private LabelControl labelControl8;
-        private TextEdit textEdit1;
+        private TextEdit txtItem;
         private LabelControl labelControl9;
         private LabelControl labelControl10;
         private LabelControl labelControl11;
-        private CalcEdit calcEdit2;
+        private CalcEdit calcTagPrice;
         private LabelControl labelControl12;
-        private CalcEdit calcEdit3;
+        private CalcEdit calcRetailPrice;
         private LabelControl labelControl13;
         private LabelControl labelControl14;
-        private ComboBoxEdit comboBoxEdit2;
+        private ComboBoxEdit txtSpec;
         private LabelControl labelControl15;
-        private CalcEdit calcEdit4;
+        private CalcEdit calcProfitRate;
         private LabelControl labelControl16;
         private LabelControl labelControl17;
-        private TextEdit textEdit2;
-        private CheckEdit checkEdit1;
-        private CheckEdit checkEdit2;
-        private CalcEdit calcEdit5;
+        private TextEdit txtProductionBatch;
+        private CheckEdit chkUseIntegral;
+        private CheckEdit chkUseShelfLife;
+        private CalcEdit calcMemberPrice;
         private LabelControl labelControl18;
         private LabelControl labelControl19;
         private LabelControl labelControl20;
-        private CheckEdit checkEdit3;
-        private DateEdit dateEdit1;
-        private DateEdit dateEdit2;
-        private CalcEdit calcEdit6;
+        private CheckEdit chkUseShelfLifeAlarm;
+        private DateEdit dateProduction;
+        private DateEdit dateExpiration;
+        private CalcEdit calcIntegralPrice;
         private LabelControl labelControl21;
         private LabelControl labelControl22;
         private LabelControl labelControl23;
-        private ComboBoxEdit comboBoxEdit3;
+        private ComboBoxEdit txtBrand;
         private LabelControl labelControl24;
-        private ComboBoxEdit comboBoxEdit4;
+        private ComboBoxEdit cmbSupplier;
         private LabelControl labelControl25;
         private GroupControl groupControl1;
         private LabelControl labelControl26;
-        private ImageEdit imageEdit1;
+        private ImageEdit picGoods;
         private LabelControl labelControl27;
-        private ZalneNex.Dev.Temp.ControlGoodsType controlGoodsType1;
+        private ZalneNex.Dev.Temp.ControlGoodsType cmbGoodsType;
         private LabelControl labelControl28;
-        private CalcEdit calcEdit7;
-        private CheckEdit checkEdit4;
-        private CalcEdit calcEdit8;
+        private CalcEdit calcShelfLife;
+        private CheckEdit chkUseStockAlarm;
+        private CalcEdit calcShelfLifeAlarm;
         private LabelControl labelControl29;
-        private CheckEdit checkEdit5;
+        private CheckEdit chkUseDiscountManual;
         private LabelControl labelControl30;
-        private ButtonEdit buttonEdit1;
+        private ButtonEdit txtGoodsNo;
         private LabelControl labelControl31;
-        private CheckEdit checkEdit6;
-        private CheckEdit checkEdit7;
-        private ComboBoxEdit comboBoxEdit5;
-        private ButtonEdit buttonEdit2;
+        private CheckEdit chkUseDiscountAuto;
+        private CheckEdit chkStatus;
+        private ComboBoxEdit ucGoodsStock;
+        private ButtonEdit txtBarcode;
         private GroupControl groupControl2;
-        private ButtonEdit buttonEdit3;
-        private TextEdit textEdit3;
-        private LabelControl labelControl32;
-        private TextEdit textEdit4;
-        private LabelControl labelControl33;
-        private TextEdit textEdit5;
-        private TextEdit textEdit6;
-        private LabelControl labelControl34;
-        private LabelControl labelControl35;
-        private LabelControl labelControl36;
-        private ButtonEdit buttonEdit4;
-        private CalcEdit calcEdit9;
-        private CheckEdit checkEdit8;
+        private ButtonEdit txtName;
+        private TextEdit txtMemo;
+        private LabelControl btnHelp;
+        private TextEdit txtCustomField2;
+        private LabelControl lblCustomField1;
+        private TextEdit txtCustomField3;
+        private TextEdit txtCustomField4;
+        private LabelControl lblCustomField2;
+        private LabelControl lblCustomField3;
+        private LabelControl lblCustomField4;
+        private ButtonEdit txtCustomField1;
+        private CalcEdit calcStockAlarm;
+        private CheckEdit chkDisable;
         /// <summary>
         /// Holds the product being added or edited by this dialog.
         /// </summary>
-        private GoodsInfo _goods;
-        private int _count;
-        private bool _loaded;
-        private string _text1;
-        private string _text2;
-        private string _text3;
-        private int _mode;
+        private GoodsInfo m_fEditInfo;
+        private int m_nCopyID;
+        private bool m_bLoaded;
+        private string m_strMultiCode = "";
+        private string m_strNewGoodsNo;
+        private string m_strNewBarCode;
+        private int m_nDefaultType;
         /// <summary>
         /// Parser for keyboard input arriving from a device; kept as a field so it lives as long as
         /// the dialog.
         /// </summary>
-        private DevKeyDownParser _keyParser;
+        private DevKeyDownParser m_keyDownParser;
+
+        public dlgGoods()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Standard Windows Forms disposal override: runs once from Dispose() with disposing true,

@@ -9,6 +9,8 @@ namespace eldaVex.Basic
     {
         public static string m_strImageName = "";
         public static string m_strImagePath = "";
+        /// <summary>新选的图片文件（保存时读入）</summary>
+        public static string m_strNewImagePath = "";
         public static Image m_ImageSave;
         public static bool m_bModified;
 
@@ -20,7 +22,7 @@ namespace eldaVex.Basic
                 dlg.Filter = "图片(*.jpg;*.png;*.bmp;*.gif)|*.jpg;*.png;*.bmp;*.gif";
                 if (dlg.ShowDialog() != DialogResult.OK)
                     return false;
-                m_strImagePath = dlg.FileName;
+                m_strNewImagePath = dlg.FileName;
                 m_strImageName = Path.GetFileName(dlg.FileName);
                 m_ImageSave = Image.FromFile(dlg.FileName);
                 m_bModified = true;

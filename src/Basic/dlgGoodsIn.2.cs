@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using eldaVex.Data;
 using eldaVex.Data.Model;
 using ZalneNex;
 using ZalneNex.Dev;
@@ -34,99 +35,99 @@ object sender
 			if(info!=null)
 			{
 				goodsId=info.GoodsID;
-				cmbGoodsType.SelectedIndex=info.GoodsType;
-				txtGoodsNo.Text=info.GoodsNo;
-				txtBarcode.Text=info.Barcode;
-				txtName.Text=info.Name;
-				txtName.Tag=info.GoodsID;
+				ctlGoodsType.EditID=info.GoodsType;
+				btnGoodsNo.Text=info.GoodsNo;
+				btnBarcode.Text=info.Barcode;
+				btnName.Text=info.Name;
+				btnName.Tag=info.GoodsID;
 				txtItem.Text=info.Item;
-				txtSpec.Text=info.Spec;
-				txtUnit.Text=info.Unit;
-				spinSaleCost.Value=info.SaleCost;
-				spinTagPrice.Value=info.TagPrice;
-				spinRetailPrice.Value=info.RetailPrice;
+				cmbSpec.Text=info.Spec;
+				cmbUnit.Text=info.Unit;
+				calcGoodsPrice.Value=info.SaleCost;
+				calcTagPrice.Value=info.TagPrice;
+				calcRetailPrice.Value=info.RetailPrice;
 				supplierName=info.SupplierName;
-				spinMemberPrice.Value=info.MemberPrice;
-				chkUseIntegral.Checked=(info.UseIntegral>0);
-				spinIntegralPrice.Value=info.IntegralPrice;
-				txtBrand.Text=info.Brand;
+				calcMemberPrice.Value=info.MemberPrice;
+				chkIntegral.Checked=(info.UseIntegral>0);
+				calcIntegralPrice.Value=info.IntegralPrice;
+				cmbBrand.Text=info.Brand;
 				dateProduction.EditValue=info.ProductionDate;
-				spinShelfLife.Value=Convert.ToDecimal(info.ShelfLife);
+				calcShelfLife.Value=Convert.ToDecimal(info.ShelfLife);
 				dateExpiration.EditValue=info.ExpirationDate;
-				chkUseShelfLifeAlarm.Checked=(info.UseShelfLifeAlarm>0);
-				spinShelfLifeAlarm.Value=Convert.ToDecimal(info.ShelfLifeAlarm);
-				chkUseShelfLife.Checked=(info.UseShelfLife>0);
+				chkShelfLifeAlarm.Checked=(info.UseShelfLifeAlarm>0);
+				calcShelfLifeAlarm.Value=Convert.ToDecimal(info.ShelfLifeAlarm);
+				chkShelfLife.Checked=(info.UseShelfLife>0);
 				txtProductionBatch.Text=info.Productionbatch;
-				chkUseStockAlarm.Checked=(info.UseStockAlarm>0);
-				spinStockAlarm.Value=info.StockAlarm;
-				chkUseDiscountManual.Checked=(info.UseDiscountManual>0);
-				chkUseDiscountAuto.Checked=(info.UseDiscountAuto>0);
+				chkStockAlarm.Checked=(info.UseStockAlarm>0);
+				calcStockAlarm.Value=info.StockAlarm;
+				chkDiscountManual.Checked=(info.UseDiscountManual>0);
+				chkDiscountAuto.Checked=(info.UseDiscountAuto>0);
 				// Any status other than 1 shows as disabled, so exactly one of the two boxes is
 				// checked.
-				chkStatusNormal.Checked=info.Status==1;
-				chkStatusDisabled.Checked=!(info.Status==1);
-				txtCustomField1.Text=info.CustomField1;
+				chkActive.Checked=info.Status==1;
+				chkInactive.Checked=!(info.Status==1);
+				btnAuxCode.Text=info.CustomField1;
 				txtCustomField2.Text=info.CustomField2;
 				txtCustomField3.Text=info.CustomField3;
 				txtCustomField4.Text=info.CustomField4;
 				txtMemo.Text=info.Memo;
 				// Extra barcodes are derived from the stored data together with the main barcode.
-				m_strMultiCode=GetMultiCode(info.MultiCodeData, info.Barcode);
+				m_strMultiCode=DataCRUD.GetMultiCode(info.MultiCodeData, info.Barcode);
 				// Manual discount is forced off and locked for special goods numbers; the reset
 				// branch has to re-enable it, or the lock would carry over to the next entry.
-				if(IsSpecialGoodsNo(info.GoodsNo))
+				if(ThisPublic.IsSpecialGoods(info.GoodsNo))
 				{
-					chkUseDiscountManual.Checked=false;
-					chkUseDiscountManual.Enabled=false;
+					chkDiscountManual.Checked=false;
+					chkDiscountManual.Enabled=false;
 				}
 			}
 			else if(SysCfg.m_bClearWhenGoodsIn)
 			{
-				txtBarcode.Text="";
-				txtName.Text="";
+				btnBarcode.Text="";
+				btnName.Text="";
 				txtItem.Text="";
-				txtSpec.Text="";
-				txtUnit.Text="";
-				spinSaleCost.Value=new decimal(0);
-				spinTagPrice.Value=new decimal(0);
-				spinRetailPrice.Value=new decimal(0);
-				spinMemberPrice.Value=new decimal(0);
+				cmbSpec.Text="";
+				cmbUnit.Text="";
+				calcGoodsPrice.Value=new decimal(0);
+				calcTagPrice.Value=new decimal(0);
+				calcRetailPrice.Value=new decimal(0);
+				calcMemberPrice.Value=new decimal(0);
 				// A cleared entry defaults to earning points at an integral price of 1.
-				chkUseIntegral.Checked=true;
-				spinIntegralPrice.Value=new decimal(1);
-				txtBrand.Text="";
+				chkIntegral.Checked=true;
+				calcIntegralPrice.Value=new decimal(1);
+				cmbBrand.Text="";
 				dateProduction.EditValue=System.DateTime.Today;
-				spinShelfLife.Value=new decimal(0);
+				calcShelfLife.Value=new decimal(0);
 				dateExpiration.EditValue=System.DateTime.Today;
-				chkUseShelfLifeAlarm.Checked=false;
-				spinShelfLifeAlarm.Value=new decimal(0);
-				chkUseShelfLife.Checked=false;
+				chkShelfLifeAlarm.Checked=false;
+				calcShelfLifeAlarm.Value=new decimal(0);
+				chkShelfLife.Checked=false;
 				txtProductionBatch.Text="";
-				chkUseStockAlarm.Checked=false;
-				spinStockAlarm.Value=new decimal(0);
-				chkUseDiscountManual.Checked=true;
-				chkUseDiscountAuto.Checked=true;
-				picGoods.Image=null;
-				chkStatusNormal.Checked=true;
-				chkStatusDisabled.Checked=false;
-				txtCustomField1.Text="";
+				chkStockAlarm.Checked=false;
+				calcStockAlarm.Value=new decimal(0);
+				chkDiscountManual.Checked=true;
+				chkDiscountAuto.Checked=true;
+				imgGoods.Image=null;
+				chkActive.Checked=true;
+				chkInactive.Checked=false;
+				btnAuxCode.Text="";
 				txtCustomField2.Text="";
 				txtCustomField3.Text="";
 				txtCustomField4.Text="";
 				txtMemo.Text="";
 				m_strMultiCode="";
-				chkUseDiscountManual.Checked=true;
-				chkUseDiscountManual.Enabled=true;
+				chkDiscountManual.Checked=true;
+				chkDiscountManual.Enabled=true;
 			}
 			int storeId=0;
 			// With no store selected, stock is queried for store ID 0.
-			ZalneNex.ItemKeyValue<int,string> store=cmbStore.SelectedItem as ZalneNex.ItemKeyValue<int,string>;
+			ZalneNex.ItemKeyValue<int,string> store=cmbWarehouse.SelectedItem as ZalneNex.ItemKeyValue<int,string>;
 			if(store!=null)
 			{
 				storeId=store.Key;
 			}
-			ShowGoodsStock(gridStock, goodsId, storeId);
-			SelectComboText(cmbSupplier, 0, supplierName, true);
+			ThisPublic.InitComboStockQuantity(cmbWarehouse, goodsId, storeId);
+			ThisPublic.InitComboSupplier(cmbSupplier, 0, supplierName, true);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		void btnSelect_ButtonClick(
@@ -136,7 +137,7 @@ DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e
 		{
 			if(e.Button.Index==1)
 			{
-				ShowSelectDialog(0);
+				btnGoodsNo.Text=eldaVex.POS.dlgGoodsQuery.SelectBarcode(btnBarcode.Text.Trim());
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -153,7 +154,7 @@ DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e
 			// cancelling keeps the current picture.
 			if(dlgGoodsImage.Show() && dlgGoodsImage.m_bModified)
 			{
-				picGoods.Image=dlgGoodsImage.m_ImageSave;
+				imgGoods.Image=dlgGoodsImage.m_ImageSave;
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -162,7 +163,7 @@ object sender,
 DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e
 )
 		{
-			if(ShowCustomFieldDialog())
+			if(dlgCustomField.Show())
 			{
 				// Labels are refreshed from the settings already in memory, so no reload is
 				// requested.
@@ -176,10 +177,10 @@ bool reload
 		{
 			if(reload)
 			{
-				LoadCustomFieldConfig();
+				DataCRUD.GetCustomField();
 			}
 			// Unused custom fields are read-only but still show their stored text.
-			txtCustomField1.Properties.ReadOnly=!SysCfg.m_bUseField1;
+			btnAuxCode.Properties.ReadOnly=!SysCfg.m_bUseField1;
 			txtCustomField2.Properties.ReadOnly=!SysCfg.m_bUseField2;
 			txtCustomField3.Properties.ReadOnly=!SysCfg.m_bUseField3;
 			txtCustomField4.Properties.ReadOnly=!SysCfg.m_bUseField4;
@@ -200,7 +201,7 @@ DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e
 				CreateGoodsNo();
 				return;
 			}
-			if(dlgMultiCode.Show(txtName.Text.Trim(), txtBarcode.Text.Trim(), m_strMultiCode))
+			if(dlgMultiCode.Show(btnName.Text.Trim(), btnBarcode.Text.Trim(), m_strMultiCode))
 			{
 				m_strMultiCode=dlgMultiCode.m_strMultiCode;
 			}
@@ -213,14 +214,14 @@ DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e
 		{
 			if(e.Button.Index!=0)
 			{
-				OnBarcodeExtraButton();
+				dlgBarCodeNoSetup.Show();
 				return;
 			}
 			// The generated barcode is kept in m_strNewBarcode as well as shown, and
 			// RefreshCodeState runs after the text changes.
-			m_strNewBarcode=CreateBarcode(GetBarcodePrefix(), GetNextBarcodeNo());
-			txtBarcode.Text=m_strNewBarcode;
-			RefreshCodeState();
+			m_strNewBarcode=ThisPublic.GetEAN13Code(DataCRUD.GetBarCodePrifix(), DataCRUD.GetLastBarCodeNo());
+			btnBarcode.Text=m_strNewBarcode;
+			Application.DoEvents();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		void txtGoodsNo_ButtonClick(
@@ -230,7 +231,7 @@ DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e
 		{
 			if(e.Button.Index!=0)
 			{
-				OnGoodsNoExtraButton();
+				dlgGoodsNoSetup.Show();
 				return;
 			}
 			// An existing goods record keeps its number; a new one is generated only for a new
@@ -243,9 +244,9 @@ DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		void CreateGoodsNo()
 		{
-			m_strNewGoodsNo=GetNextGoodsNo().ToString();
-			txtGoodsNo.Text=m_strNewGoodsNo;
-			RefreshCodeState();
+			m_strNewGoodsNo=DataCRUD.GetLastGoodsNo().ToString();
+			btnGoodsNo.Text=m_strNewGoodsNo;
+			Application.DoEvents();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		void txtBarcode_Leave(
@@ -255,7 +256,7 @@ System.EventArgs e
 		{
 			// Barcode lookup only applies to a new entry with an empty goods number and querying
 			// enabled; otherwise the typed data is kept.
-			if(txtGoodsNo.Text.Trim()!="")
+			if(btnGoodsNo.Text.Trim()!="")
 			{
 				return;
 			}
@@ -267,24 +268,24 @@ System.EventArgs e
 			{
 				return;
 			}
-			string barcode=txtBarcode.Text.Trim();
+			string barcode=btnBarcode.Text.Trim();
 			// Drop any goods ID from an earlier lookup so a failed lookup does not leave the form
 			// tied to the old record.
-			txtName.Tag=null;
+			btnName.Tag=null;
 			if(barcode=="")
 			{
 				return;
 			}
-			eldaVex.Data.Model.GoodsInfo info=GetGoods("", barcode);
+			eldaVex.Data.Model.GoodsInfo info=DataCRUD.GetGoodsInfo("", barcode);
 			// Fall back to the goods query only when the exact barcode lookup finds nothing; the
 			// query is keyed by barcode and may return the goods number of an existing record.
-			if(info==null && HasGoodsQueryResult(barcode))
+			if(info==null && DataCRUD.IsBarcodeExistStartAs(barcode))
 			{
-				string goodsNo=QueryGoodsNo(barcode);
+				string goodsNo=eldaVex.POS.dlgGoodsQuery.SelectBarcode(barcode);
 				string selectedBarcode=eldaVex.POS.dlgGoodsQuery.m_strSelectedBarcode;
 				if(goodsNo!="")
 				{
-					info=GetGoodsByNo(goodsNo);
+					info=DataCRUD.GetGoodsInfo(goodsNo);
 					// The record came back by goods number, so its main barcode can differ from
 					// the barcode picked in the query; the goods are then flagged as found through
 					// an extra barcode.
@@ -296,7 +297,7 @@ System.EventArgs e
 			}
 			// Runs for a null result too, which clears the form when SysCfg.m_bClearWhenGoodsIn is
 			// set.
-			ShowGoodsInfo(info, txtBarcode);
+			ShowGoodsInfo(info, btnBarcode);
 		}
 	}
 }

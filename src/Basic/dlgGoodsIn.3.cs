@@ -4,13 +4,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 
 using ZalneNex;
-using ZalneNex.Comm;
-using ZalneNex.Data;
+using ZalneNex.Dev;
 
 using eldaVex.Data;
 using eldaVex.Temp;
 using eldaVex.Data.Model;
-using eldaVex.Data.DataAccess;
 
 namespace eldaVex.Basic
 {
@@ -21,21 +19,21 @@ namespace eldaVex.Basic
         private void dlgGoodsIn_KeyDown(object sender, KeyEventArgs e)
         {
             // Only Enter is handled; every other key keeps its default behaviour.
-            if (t94ZEklDpsqFa3Wn4CtD(e) != Keys.Return)
+            if (e.KeyCode != Keys.Return)
             {
                 return;
             }
             // The key-order list is built on first use and reused afterwards; Enter moves along
             // the editors in this order.
-            if (tRb2n9n4j5 == null)
+            if (m_KeyDownParser == null)
             {
                 // キー順序コントロールを初期化する
-                tRb2n9n4j5 = new DevKeyDownParser(new BaseEdit[] {ISySFEASO2, x2FS2pWJmk, qbaSfXjnks, yUs2yjbpA8, sYKSOkSSsA, UxQ29b617W
-                                                     , atrSWv3FkC, tVvS5db1D9, BKb2zOUwUB, vNu24AHr8m, WmvSzDB1To, iOvSkJyKUN, HifSLx17QI, jVWSeVPRHU, GuASVE4KpC
-                                                     , IVoNhI7tcS, nUiSccJGW5, t7TSqpro9K, rPoSKQldy1, YE2SIhovg3, Kx0SucSGHh, GyFSvjkrsQ, TAVS7erH3A, d2ZSharx6r, kICSd1kPCw
-                                                     , HFFSwS2aXE, JIkSRu3lET, LY1SNSSEqy, qQAS8st6f7, ReSSldCrLN, PVfSEs0r8i, zAMSri6k7j, yffSaG2gi2});
+                m_KeyDownParser = new DevKeyDownParser(new BaseEdit[] {btnGoodsNo, btnBarcode, btnName, txtItem, cmbSpec, cmbUnit
+                                                     , calcGoodsPrice, calcTagPrice, calcRetailPrice, calcMemberPrice, calcGoodsInCount, chkIntegral, calcIntegralPrice, cmbSupplier, cmbBrand
+                                                     , chkShelfLife, dateProduction, calcShelfLife, dateExpiration, chkShelfLifeAlarm, calcShelfLifeAlarm, txtProductionBatch, chkStockAlarm, calcStockAlarm, chkDiscountManual
+                                                     , chkDiscountAuto, chkActive, chkInactive, btnAuxCode, txtCustomField2, txtCustomField3, txtCustomField4, txtMemo});
             }
-            rJPXMGlDlryyasVidE23(tRb2n9n4j5, e);
+            m_KeyDownParser.ParseKeyDown(e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -43,10 +41,10 @@ namespace eldaVex.Basic
         {
             // The first editor takes one switch and the other three take another, all set to the
             // opposite of the argument.
-            WKTdxgl5NX1sTcOK37la(YORW7pl5XGtDx6PmYSV1(yUs2yjbpA8), !v);
-            WKTdxgl5NX1sTcOK37la(sRH0gJlD9fq7EFEtKc17(jVWSeVPRHU), !v);
-            WKTdxgl5NX1sTcOK37la(sRH0gJlD9fq7EFEtKc17(sYKSOkSSsA), !v);
-            WKTdxgl5NX1sTcOK37la(sRH0gJlD9fq7EFEtKc17(UxQ29b617W), !v);
+            txtItem.Properties.ReadOnly = !v;
+            cmbSupplier.Properties.ReadOnly = !v;
+            cmbSpec.Properties.ReadOnly = !v;
+            cmbUnit.Properties.ReadOnly = !v;
         }
 
         /// <summary> [保存] ボタンクリック時の処理 </summary>
@@ -66,7 +64,7 @@ namespace eldaVex.Basic
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ClearInput()
         {
-            vXfVtWl5HwjvxQn6NUmi(ISySFEASO2, "");
+            btnGoodsNo.Text = "";
 
             // Only the first field is always cleared; the rest are reset only when the
             // configuration asks for it, so repeated entries can keep their values.
@@ -75,44 +73,44 @@ namespace eldaVex.Basic
                 return;
             }
 
-            vXfVtWl5HwjvxQn6NUmi(x2FS2pWJmk, "");
-            vXfVtWl5HwjvxQn6NUmi(qbaSfXjnks, "");
-            vXfVtWl5HwjvxQn6NUmi(yUs2yjbpA8, "");
-            vXfVtWl5HwjvxQn6NUmi(sYKSOkSSsA, "");
-            vXfVtWl5HwjvxQn6NUmi(UxQ29b617W, "");
-            AQuxeGl5aCo8tRJdIonZ(atrSWv3FkC, 0m);
-            AQuxeGl5aCo8tRJdIonZ(tVvS5db1D9, 0m);
-            AQuxeGl5aCo8tRJdIonZ(BKb2zOUwUB, 0m);
-            AQuxeGl5aCo8tRJdIonZ(vNu24AHr8m, 0m);
-            xJWWOql5qlPGUTHNt5E3(iOvSkJyKUN, true);
+            btnBarcode.Text = "";
+            btnName.Text = "";
+            txtItem.Text = "";
+            cmbSpec.Text = "";
+            cmbUnit.Text = "";
+            calcGoodsPrice.Value = 0m;
+            calcTagPrice.Value = 0m;
+            calcRetailPrice.Value = 0m;
+            calcMemberPrice.Value = 0m;
+            chkIntegral.Checked = true;
             // This field starts at 1 rather than 0, matching the check that rejects 0 when its
             // related option is on.
-            AQuxeGl5aCo8tRJdIonZ(HifSLx17QI, 1m);
-            AQuxeGl5aCo8tRJdIonZ(WmvSzDB1To, 0m);
-            vXfVtWl5HwjvxQn6NUmi(GuASVE4KpC, "");
-            POVxUol5x5XX5Z6iDf4s(nUiSccJGW5, avcH7ol5jrfNTYQoK3ZY());
-            AQuxeGl5aCo8tRJdIonZ(t7TSqpro9K, 0m);
-            POVxUol5x5XX5Z6iDf4s(rPoSKQldy1, avcH7ol5jrfNTYQoK3ZY());
-            xJWWOql5qlPGUTHNt5E3(YE2SIhovg3, false);
-            AQuxeGl5aCo8tRJdIonZ(Kx0SucSGHh, 0m);
-            vXfVtWl5HwjvxQn6NUmi(GyFSvjkrsQ, "");
-            xJWWOql5qlPGUTHNt5E3(TAVS7erH3A, false);
-            AQuxeGl5aCo8tRJdIonZ(d2ZSharx6r, 0m);
-            xJWWOql5qlPGUTHNt5E3(kICSd1kPCw, true);
-            xJWWOql5qlPGUTHNt5E3(HFFSwS2aXE, true);
-            GvRDsbl5LQ53UYmcEt9B(XybSTIRivK, null);
-            xJWWOql5qlPGUTHNt5E3(JIkSRu3lET, true);
-            xJWWOql5qlPGUTHNt5E3(LY1SNSSEqy, false);
-            vXfVtWl5HwjvxQn6NUmi(qQAS8st6f7, "");
-            vXfVtWl5HwjvxQn6NUmi(ReSSldCrLN, "");
-            vXfVtWl5HwjvxQn6NUmi(PVfSEs0r8i, "");
-            vXfVtWl5HwjvxQn6NUmi(zAMSri6k7j, "");
-            vXfVtWl5HwjvxQn6NUmi(yffSaG2gi2, "");
-            MR72SckQ7D = "";
-            // Repeated after the resets above so this option ends up on, and focus then goes to
-            // it.
-            xJWWOql5qlPGUTHNt5E3(kICSd1kPCw, true);
-            ROqgCFl5Itau557TUWun(kICSd1kPCw, true);
+            calcIntegralPrice.Value = 1m;
+            calcGoodsInCount.Value = 0m;
+            cmbBrand.Text = "";
+            dateProduction.EditValue = DateTime.Today;
+            calcShelfLife.Value = 0m;
+            dateExpiration.EditValue = DateTime.Today;
+            chkShelfLifeAlarm.Checked = false;
+            calcShelfLifeAlarm.Value = 0m;
+            txtProductionBatch.Text = "";
+            chkStockAlarm.Checked = false;
+            calcStockAlarm.Value = 0m;
+            chkDiscountManual.Checked = true;
+            chkDiscountAuto.Checked = true;
+            imgGoods.Image = null;
+            chkActive.Checked = true;
+            chkInactive.Checked = false;
+            btnAuxCode.Text = "";
+            txtCustomField2.Text = "";
+            txtCustomField3.Text = "";
+            txtCustomField4.Text = "";
+            txtMemo.Text = "";
+            m_strMultiCode = "";
+            // Repeated after the resets above so this option ends up on, and it is enabled
+            // again.
+            chkDiscountManual.Checked = true;
+            chkDiscountManual.Enabled = true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -120,58 +118,58 @@ namespace eldaVex.Basic
         {
             // A non-negative selected index means an existing item was picked, so there is nothing
             // to register.
-            if (XngicLlDEA2HYeWC9eSp(combo) >= 0)
+            if (combo.SelectedIndex >= 0)
             {
                 return;
             }
             // Empty text is skipped, so a blank supplier is never added.
-            if (! HB7OYnl5SlU3dHoMmZrH(H5x1C6l53ARaKsHXOb0w(gUvX16l5y7s1nsmajwyG(combo)), ""))
+            if (combo.Text.Trim() == "")
             {
                 return;
             }
 
-            yQAy61l5BoGmlVcvgtdZ();
-            int id = rbU3folDWol0PdMk7Atl(H5x1C6l53ARaKsHXOb0w(gUvX16l5y7s1nsmajwyG(combo)));
+            Application.DoEvents();
+            int id = DataCRUD.SaveSupplierInfo(combo.Text.Trim());
             // An ID of zero or less means registration failed; the combo is then left as it was.
             if (id <= 0)
             {
                 return;
             }
-            qRrVjol5eCmGDjO10aSD(combo, id, "");
+            ThisPublic.InitComboSupplier(combo, id, "");
         }
 
         /// <summary> 追加処理 </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override bool Add()
         {
-            R68vqOlDv59eZ84RK6CY(JCIlYKlD0rP9elJ1DjdK());
+            DataMgrSql.Instance.BeginTrans();
 
             // A supplier typed into the combo but not chosen from its list is registered first, so
             // the record collected next can refer to it.
-            SaveSupplier(jVWSeVPRHU);
+            SaveSupplier(cmbSupplier);
 
             // 入力したデータを画面から収集
             GoodsInfo info = GetInfo();
 
             // A result of zero or less counts as failure; the transaction is rolled back before
             // the message is shown, so nothing partial is kept.
-            if (wBLpGOlDneQb9Ei5ELKv(info) <= 0)
+            if (DataCRUD.SaveGoodsIn(info) <= 0)
             {
-                dFRPcFlDRmGBvaYfG4aa(JCIlYKlD0rP9elJ1DjdK());
-                jhcWTElDqnvf5G0QJS7Z(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129794));
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129794));
                 return false;
             }
 
-            V7kZKvlD278MWu0cnh95(t3M2Nm5db7, cb92RqLf9D, info);
+            dlgGoods.SaveGoodsNoAndBarCode(m_strNewGoodsNo, m_strNewBarcode, info);
             // The commit comes only after the record is written, so either both steps land or
             // neither does.
-            gxLj3glDjlrIVT2R96N0(JCIlYKlD0rP9elJ1DjdK());
+            DataMgrSql.Instance.Commit();
 
             // After an addition the form is cleared for the next entry; unlike editing, the dialog
             // stays open because no DialogResult is set.
             ClearInput();
-            tdJAS5lDJbZFRfjcVEIQ(y7G05ElDxDIVPFZb8piS());
-            t21LNulDoNKuNwI5XGVi(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129780));
+            dlg_trans_main.Instance.RefreshAllForm();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129780));
             return true;
         }
 
@@ -179,35 +177,35 @@ namespace eldaVex.Basic
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override bool Edit()
         {
-            R68vqOlDv59eZ84RK6CY(JCIlYKlD0rP9elJ1DjdK());
+            DataMgrSql.Instance.BeginTrans();
 
-            SaveSupplier(jVWSeVPRHU);
+            SaveSupplier(cmbSupplier);
 
             // 入力したデータを画面から収集
             GoodsInfo info = GetInfo();
 
-            if (wBLpGOlDneQb9Ei5ELKv(info) <= 0)
+            if (DataCRUD.SaveGoodsIn(info) <= 0)
             {
-                dFRPcFlDRmGBvaYfG4aa(JCIlYKlD0rP9elJ1DjdK());
-                jhcWTElDqnvf5G0QJS7Z(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129830));
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129830));
                 return false;
             }
 
-            V7kZKvlD278MWu0cnh95(t3M2Nm5db7, cb92RqLf9D, info);
+            dlgGoods.SaveGoodsNoAndBarCode(m_strNewGoodsNo, m_strNewBarcode, info);
 
             // 保管倉庫が元々のデータと異なる場合のみ
             if (info.WarehouseID
-                != McM27k1S9y.WarehouseID)
+                != m_ItemIE.WarehouseID)
             {
                 // Passes the original warehouse ID held before editing, so this runs on the old
                 // location after the record itself has been updated.
-                nw1hxGlDFtB5k0nygI6d(info.GoodsID, McM27k1S9y.WarehouseID);
+                DataCRUD.RecalcGoodsAccount(info.GoodsID, m_ItemIE.WarehouseID);
             }
 
-            gxLj3glDjlrIVT2R96N0(JCIlYKlD0rP9elJ1DjdK());
+            DataMgrSql.Instance.Commit();
 
-            tdJAS5lDJbZFRfjcVEIQ(y7G05ElDxDIVPFZb8piS());
-            t21LNulDoNKuNwI5XGVi(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129816));
+            dlg_trans_main.Instance.RefreshAllForm();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129816));
 
             this.DialogResult = DialogResult.OK;
             return true;
@@ -217,47 +215,47 @@ namespace eldaVex.Basic
         protected bool CheckInput()
         {
             // Checks run in order and stop at the first failure, which reports on that control.
-            if (NjC9dal5d63IENDyvagi(puANWyXrNB) == null)
+            if (cmbWarehouse.SelectedItem == null)
             {
-                fWG5kPlDkNMSGppkpfxr(puANWyXrNB, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129852));
+                DevFunc.TextEditMsgError(cmbWarehouse, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129852));
                 return false;
             }
-            if (D7DstXlDHp3c5tJM5pUh(ISySFEASO2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129868)))
+            if (DevFunc.TextEditMsgEmpty(btnGoodsNo, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129868)))
             {
                 return false;
             }
-            if (D7DstXlDHp3c5tJM5pUh(qbaSfXjnks, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129888)))
+            if (DevFunc.TextEditMsgEmpty(btnName, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129888)))
             {
                 return false;
             }
             // The value in this field may not exceed the allowed maximum count.
-            if (qHav9BlDatoVeJIyues8(GBqAIdlDZsxmETdbpkkV(WmvSzDB1To), DataConst.MAX_COUNT))
+            if (calcGoodsInCount.Value > DataConst.MAX_COUNT)
             {
-                fWG5kPlDkNMSGppkpfxr(WmvSzDB1To, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129908));
+                DevFunc.TextEditMsgError(calcGoodsInCount, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129908));
                 return false;
             }
 
             // Each amount is checked only when its related option is on; with the option off, zero
             // is accepted.
-            if (zi81TKlD4vX0QAHd0doA(iOvSkJyKUN))
+            if (chkIntegral.Checked)
             {
-                if (He92j5lD7n6LrYWgS9S8(GBqAIdlDZsxmETdbpkkV(HifSLx17QI), 0m))
+                if (calcIntegralPrice.Value <= 0m)
                 {
-                    fWG5kPlDkNMSGppkpfxr(HifSLx17QI, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129936));
+                    DevFunc.TextEditMsgError(calcIntegralPrice, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129936));
                     return false;
                 }
             }
 
-            if (zi81TKlD4vX0QAHd0doA(YE2SIhovg3))
+            if (chkShelfLifeAlarm.Checked)
             {
-                if (He92j5lD7n6LrYWgS9S8(GBqAIdlDZsxmETdbpkkV(t7TSqpro9K), 0m))
+                if (calcShelfLife.Value <= 0m)
                 {
-                    fWG5kPlDkNMSGppkpfxr(t7TSqpro9K, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129960));
+                    DevFunc.TextEditMsgError(calcShelfLife, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129960));
                     return false;
                 }
-                if (He92j5lD7n6LrYWgS9S8(GBqAIdlDZsxmETdbpkkV(Kx0SucSGHh), 0m))
+                if (calcShelfLifeAlarm.Value <= 0m)
                 {
-                    fWG5kPlDkNMSGppkpfxr(Kx0SucSGHh, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129986));
+                    DevFunc.TextEditMsgError(calcShelfLifeAlarm, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129986));
                     return false;
                 }
             }

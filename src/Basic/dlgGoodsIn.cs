@@ -22,9 +22,10 @@ namespace eldaVex.Basic
 
         int m_nInitId = 0;
         bool m_bFirstAdd = true;
+        bool m_bQueryByBarcode = true;  //新增时按条码查商品
         string m_strMultiCode;      //多码条码数据
-        string m_strAuxCode;
-        string m_strAdverts;
+        string m_strNewGoodsNo;
+        string m_strNewBarcode;
         DevKeyDownParser m_KeyDownParser;
 
         private System.ComponentModel.IContainer components;
@@ -93,13 +94,13 @@ namespace eldaVex.Basic
         private DevExpress.XtraEditors.GroupControl groupControl2;
         private DevExpress.XtraEditors.ButtonEdit btnAuxCode;
         private DevExpress.XtraEditors.TextEdit txtMemo;
-        private DevExpress.XtraEditors.LabelControl labelControl31;
+        private DevExpress.XtraEditors.LabelControl lblCustomField1;
         private DevExpress.XtraEditors.TextEdit txtCustomField4;
-        private DevExpress.XtraEditors.LabelControl labelControl32;
+        private DevExpress.XtraEditors.LabelControl lblCustomField2;
         private DevExpress.XtraEditors.TextEdit txtCustomField2;
         private DevExpress.XtraEditors.TextEdit txtCustomField3;
-        private DevExpress.XtraEditors.LabelControl labelControl33;
-        private DevExpress.XtraEditors.LabelControl labelControl34;
+        private DevExpress.XtraEditors.LabelControl lblCustomField3;
+        private DevExpress.XtraEditors.LabelControl lblCustomField4;
         private DevExpress.XtraEditors.LabelControl labelControl35;
         private DevExpress.XtraEditors.ButtonEdit btnGoodsNo;
         private DevExpress.XtraEditors.CalcEdit calcEdit1;
@@ -138,31 +139,31 @@ namespace eldaVex.Basic
         /// </summary>
         private void dlgGoodsIn_Load(object sender, EventArgs e)
         {
-            Common.InitDateTimeEdit(dateOperate);
-            btnGoodsNo.ButtonClick += new ButtonPressedEventHandler(btnGoodsNo_ButtonClick);
-            btnBarcode.ButtonClick += new ButtonPressedEventHandler(btnBarcode_ButtonClick);
-            btnBarcode.Leave += new EventHandler(btnBarcode_Leave);
-            btnName.ButtonClick += new ButtonPressedEventHandler(btnName_ButtonClick);
-            btnAuxCode.ButtonClick += new ButtonPressedEventHandler(btnAuxCode_ButtonClick);
-            imgGoods.ButtonClick += new ButtonPressedEventHandler(imgGoods_ButtonClick);
-            cmbExtra.ButtonClick += new ButtonPressedEventHandler(cmbExtra_ButtonClick);
+            DevDateEdit.InitDateTime(dateOperate);
+            btnGoodsNo.ButtonClick += new ButtonPressedEventHandler(txtGoodsNo_ButtonClick);
+            btnBarcode.ButtonClick += new ButtonPressedEventHandler(txtBarcode_ButtonClick);
+            btnBarcode.Leave += new EventHandler(txtBarcode_Leave);
+            btnName.ButtonClick += new ButtonPressedEventHandler(btnSelect_ButtonClick);
+            btnAuxCode.ButtonClick += new ButtonPressedEventHandler(btnMultiCode_ButtonClick);
+            imgGoods.ButtonClick += new ButtonPressedEventHandler(btnImage_ButtonClick);
+            cmbExtra.ButtonClick += new ButtonPressedEventHandler(btnCustomField_ButtonClick);
 
-            Common.FillComboBox(cmbUnit, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(70716));
-            Common.FillComboBox(cmbSpec, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378));
-            Common.FillComboBox(cmbBrand, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91646));
+            ThisPublic.InitComboBasicData(cmbUnit, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(70716));
+            ThisPublic.InitComboBasicData(cmbSpec, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378));
+            ThisPublic.InitComboBasicData(cmbBrand, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91646));
             // Both dates start at today. In edit mode they are overwritten with the stored dates.
-            dateProduction.SafeSetValue(DateTime.Now);   //生产日期
-            dateExpiration.SafeSetValue(DateTime.Now);   //到期日期
+            dateProduction.EditValue = DateTime.Now;   //生产日期
+            dateExpiration.EditValue = DateTime.Now;   //到期日期
 
             // With KeyPreview on, the form's KeyDown sees keys before the focused control does.
             this.KeyPreview = true;
             this.KeyDown += new KeyEventHandler(dlgGoodsIn_KeyDown);
             // These are attached ahead of the edit fill, so loading the stored purchase and retail
             // prices triggers them.
-            calcGoodsPrice.EditValueChanged += new EventHandler(calcGoodsPrice_EditValueChanged);
-            calcRetailPrice.EditValueChanged += new EventHandler(OnRetailPriceChange);
+            calcGoodsPrice.EditValueChanged += new EventHandler(textEdit_price_2_EditValueChanged);
+            calcRetailPrice.EditValueChanged += new EventHandler(textEdit_ChildPrice_1_TextChanged);
             chkClearWhenGoodsIn.Checked = SysCfg.m_bClearWhenGoodsIn;
-            SetEditState(true);
+            SetEditorsState(true);
             InitHelp();
 
             int nSupplierId = 0;
@@ -175,36 +176,36 @@ namespace eldaVex.Basic
             {
                 // The goods number cannot be changed while editing an existing record.
                 btnGoodsNo.Properties.ReadOnly = true;
-                m_ItemIE = (GoodsInfo)SysCfg.m_DbConn.GetModel(m_nEditID);
-                dateOperate.SafeSetValue(m_ItemIE.OperateDate);
+                m_ItemIE = (GoodsInfo)DataCRUD.GetGoodsInInfo(m_nEditID);
+                dateOperate.EditValue = m_ItemIE.OperateDate;
                 nGoodsType = m_ItemIE.GoodsType;
 
-                btnGoodsNo.SafeSetValue(m_ItemIE.GoodsNo);  //编号
-                btnBarcode.SafeSetValue(m_ItemIE.Barcode);  //条码
-                btnName.SafeSetValue(m_ItemIE.Name);        //名称
+                btnGoodsNo.EditValue = m_ItemIE.GoodsNo;  //编号
+                btnBarcode.EditValue = m_ItemIE.Barcode;  //条码
+                btnName.EditValue = m_ItemIE.Name;        //名称
                 btnName.Tag = m_ItemIE.GoodsID;
-                txtItem.SafeSetValue(m_ItemIE.Item);
-                cmbSpec.SafeSetValue(m_ItemIE.Spec);
-                cmbUnit.SafeSetValue(m_ItemIE.Unit);
-                calcGoodsPrice.SafeSetValue(m_ItemIE.GoodsPrice);           //进货单价
-                calcTagPrice.SafeSetValue(m_ItemIE.TagPrice);
-                calcRetailPrice.SafeSetValue(m_ItemIE.RetailPrice);              //零售单价
-                calcMemberPrice.SafeSetValue(m_ItemIE.MemberPrice);
-                calcGoodsInCount.SafeSetValue(m_ItemIE.GoodsInCount);
+                txtItem.EditValue = m_ItemIE.Item;
+                cmbSpec.EditValue = m_ItemIE.Spec;
+                cmbUnit.EditValue = m_ItemIE.Unit;
+                calcGoodsPrice.EditValue = m_ItemIE.GoodsPrice;           //进货单价
+                calcTagPrice.EditValue = m_ItemIE.TagPrice;
+                calcRetailPrice.EditValue = m_ItemIE.RetailPrice;              //零售单价
+                calcMemberPrice.EditValue = m_ItemIE.MemberPrice;
+                calcGoodsInCount.EditValue = m_ItemIE.GoodsInCount;
                 chkIntegral.Checked = m_ItemIE.UseIntegral > 0;
-                calcIntegralPrice.SafeSetValue(m_ItemIE.IntegralPrice);         //积分基价
-                cmbBrand.SafeSetValue(m_ItemIE.Brand);
-                dateProduction.SafeSetValue(m_ItemIE.ProductionDate);   //生产日期
+                calcIntegralPrice.EditValue = m_ItemIE.IntegralPrice;         //积分基价
+                cmbBrand.EditValue = m_ItemIE.Brand;
+                dateProduction.EditValue = m_ItemIE.ProductionDate;   //生产日期
                 // The stored shelf life and shelf life alarm go through Common.ToInt before
                 // reaching the calc editors.
-                calcShelfLife.SafeSetValue(Common.ToInt(m_ItemIE.ShelfLife));  //保质期
-                dateExpiration.SafeSetValue(m_ItemIE.ExpirationDate);   //到期日期
+                calcShelfLife.EditValue = Convert.ToInt32(m_ItemIE.ShelfLife);  //保质期
+                dateExpiration.EditValue = m_ItemIE.ExpirationDate;   //到期日期
                 chkShelfLifeAlarm.Checked = m_ItemIE.UseShelfLifeAlarm > 0;
-                calcShelfLifeAlarm.SafeSetValue(Common.ToInt(m_ItemIE.ShelfLifeAlarm));          //保质期报警
+                calcShelfLifeAlarm.EditValue = Convert.ToInt32(m_ItemIE.ShelfLifeAlarm);          //保质期报警
                 chkShelfLife.Checked = m_ItemIE.UseShelfLife > 0;
-                txtProductionBatch.SafeSetValue(m_ItemIE.Productionbatch);
+                txtProductionBatch.EditValue = m_ItemIE.Productionbatch;
                 chkStockAlarm.Checked = m_ItemIE.UseStockAlarm > 0;
-                calcStockAlarm.SafeSetValue(m_ItemIE.StockAlarm);               //最低库存数量
+                calcStockAlarm.EditValue = m_ItemIE.StockAlarm;               //最低库存数量
                 chkDiscountManual.Checked = m_ItemIE.UseDiscountManual > 0;
                 chkDiscountAuto.Checked = m_ItemIE.UseDiscountAuto > 0;
                 // Only status 1 counts as active; any other value ticks the inactive box instead,
@@ -212,17 +213,17 @@ namespace eldaVex.Basic
                 chkActive.Checked = m_ItemIE.Status == 1;
                 chkInactive.Checked = !(m_ItemIE.Status == 1);
 
-                btnAuxCode.SafeSetValue(m_ItemIE.CustomField1); //扩展条码
-                txtCustomField2.SafeSetValue(m_ItemIE.CustomField2);
-                txtCustomField3.SafeSetValue(m_ItemIE.CustomField3);
-                txtCustomField4.SafeSetValue(m_ItemIE.CustomField4);
-                txtMemo.SafeSetValue(m_ItemIE.Memo);  //备注
+                btnAuxCode.EditValue = m_ItemIE.CustomField1; //扩展条码
+                txtCustomField2.EditValue = m_ItemIE.CustomField2;
+                txtCustomField3.EditValue = m_ItemIE.CustomField3;
+                txtCustomField4.EditValue = m_ItemIE.CustomField4;
+                txtMemo.EditValue = m_ItemIE.Memo;  //备注
                 // The multi-code data is resolved against the barcode and kept in m_strMultiCode.
-                m_strMultiCode = (String)Common.GetMultiCode(m_ItemIE.MultiCodeData, m_ItemIE.Barcode);
+                m_strMultiCode = (String)DataCRUD.GetMultiCode(m_ItemIE.MultiCodeData, m_ItemIE.Barcode);
 
                 // A product that already has a goods number gets manual discount forced off and
                 // locked. This overrides the stored flag set a few lines above.
-                if (m_ItemIE.GoodsNo.NotNull())
+                if (!string.IsNullOrEmpty(m_ItemIE.GoodsNo))
                 {
                     chkDiscountManual.Checked = false;
                     chkDiscountManual.Enabled = false;
@@ -237,47 +238,47 @@ namespace eldaVex.Basic
                 // image editor is left empty.
                 if (!string.IsNullOrEmpty(dlgGoodsImage.m_strImageName))
                 {
-                    string strImagePath = (String)Common.ReCreateImage(m_ItemIE.GoodsID, m_ItemIE.ImageName, m_ItemIE.ImageData);
+                    string strImagePath = (String)Administraton.dlgProductAdd.GetAttatchFile(m_ItemIE.GoodsID, m_ItemIE.ImageName, m_ItemIE.ImageData);
                     dlgGoodsImage.m_strImagePath = strImagePath;
-                    dlgGoodsImage.m_ImageSave = (Image)Common.CreateImage(strImagePath);
+                    dlgGoodsImage.m_ImageSave = (Image)Image.FromFile(strImagePath);
                     imgGoods.Image = dlgGoodsImage.m_ImageSave;
                 }
                 ////////////
-                Common.SetWarehouse(cmbWarehouse, m_ItemIE.GoodsID, m_ItemIE.WarehouseID);
+                ThisPublic.InitComboStockQuantity(cmbWarehouse, m_ItemIE.GoodsID, m_ItemIE.WarehouseID);
             }
 
             // The operator is always the current user, even when editing a record that someone
             // else entered.
-            cmbOperator.SafeSetValue(eldaVex.Data.DataUser.CurrentUser.Name);
+            cmbOperator.EditValue = eldaVex.Data.DataUser.CurrentUser.Name;
             // For a new entry the supplier id is 0 and the name is empty.
-            Common.SetSupplier(cmbSupplier, nSupplierId, strSupplierName);
-            ctlGoodsType.Type = nGoodsType;
+            ThisPublic.InitComboSupplier(cmbSupplier, nSupplierId, strSupplierName);
+            ctlGoodsType.EditID = nGoodsType;
             // The modified flag is cleared after the picture is loaded, so opening a record with
             // an image does not count as a change.
             dlgGoodsImage.m_bModified = false;
             m_bFirstAdd = true;
             // Runs the production date handler once by hand, so fields that depend on the
             // production date match the value just loaded.
-            dateProduction_EditValueChanged(dateProduction, EventArgs.Empty);
+            dateEdit_Production_EditValueChanged(dateProduction, EventArgs.Empty);
 
             // The template copy runs after the edit fill. It replaces the goods number and resets
             // the warehouse from the template product.
             if (m_nInitId > 0)
             {
-                GoodsInfo itemInit = (GoodsInfo)SysCfg.m_DbConn.GetModel(m_nInitId);
+                GoodsInfo itemInit = (GoodsInfo)DataCRUD.GetGoodsInInfo(m_nInitId);
                 // An unknown template id returns early. Focus is then not moved to the goods
                 // number.
                 if (itemInit == null)
                 {
                     return;
                 }
-                btnGoodsNo.SafeSetValue(itemInit.GoodsNo);
+                btnGoodsNo.EditValue = itemInit.GoodsNo;
                 // The warehouse uses the current location rather than the template's own
                 // warehouse.
-                Common.SetWarehouse(cmbWarehouse, itemInit.GoodsID, SysCfg.m_nCurrLocationID);
+                ThisPublic.InitComboStockQuantity(cmbWarehouse, itemInit.GoodsID, SysCfg.m_nCurrLocationID);
                 // Calls the goods number handler directly with a null sender, so the rest of the
                 // entry is filled from the copied number.
-                OnGoodsNoChanged(null, EventArgs.Empty);
+                buttonEdit_GoodsID_EditValueChanged(null, EventArgs.Empty);
             }
             btnGoodsNo.Focus();
         }
@@ -287,8 +288,8 @@ namespace eldaVex.Basic
         /// </summary>
         private void InitHelp()
         {
-            HelpManager.Instance.GetHelp(this, ZalneNex.Utility.HelpType.商品入库);
-            HelpManager.Instance.GetHelp(labControlText, ZalneNex.Utility.HelpType.商品入库);
+            HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.商品入库);
+            HelpManager.Instance.AddClick(labControlText, ZalneNex.Utility.HelpType.商品入库);
         }
     }
 }

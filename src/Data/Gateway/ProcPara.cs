@@ -59,7 +59,7 @@ namespace eldaVex.BusinessLogic
         public const string Goods_Validity_Date = "update GWarehouseGoods set UseShelfLifeAlarm=1, ShelfLifeAlarm={0} where WarehouseID={1}";
         public const string Goods_Stock_Quantity_Count = "select count(*) from GWarehouseGoods where GoodsID={0} and WarehouseID={1}";
         public const string Goods_Stock_Quantity_All = "select count(*) from GWarehouseGoods where GoodsID={0}";
-        public const string Account_Goods = "select WarehouseID, StockQuantity, StockMoney from GWarehouseGoods where GoodsID={0}";
+        public const string Account_Goods = "select l.ID as nGodownID, l.Name as sName, IsNull(g.StockQuantity, 0) as uQuantity from Location l left join GWarehouseGoods g on g.WarehouseID=l.ID and g.GoodsID={0}";
     }
 
     /// <summary>DbFunc.RunSql 等的库名：业务库与公共库，都在程序的同一个库里</summary>
