@@ -65,7 +65,7 @@ namespace eldaVex.Tests
                 t.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                        if (f.Modal && done.Add(f))
+                        if (f.Modal && f.Visible && done.Add(f))
                         {
                             seen.Add(f.GetType().Name + ":" + f.Text);
                             Form form = f;
