@@ -26,9 +26,9 @@ CREATE TABLE Ini (
  Name nvarchar(100) NOT NULL PRIMARY KEY, Value nvarchar(4000) NULL
 )
 GO
-CREATE TABLE CompInfo (
- ID int IDENTITY(1,1) PRIMARY KEY, LastGoodsNo int NOT NULL DEFAULT 0, LastBarCodeNo int NOT NULL DEFAULT 0
-)
+-- The goods and barcode counters: DataCRUD saves them as Ini settings and reads them from CompInfo
+CREATE VIEW CompInfo AS SELECT CAST(IsNull((SELECT Value FROM Ini WHERE Name = 'LastGoodsNo'), '0') AS int) AS LastGoodsNo,
+ CAST(IsNull((SELECT Value FROM Ini WHERE Name = 'LastBarCodeNo'), '0') AS int) AS LastBarCodeNo
 GO
 CREATE TABLE sys_config (
  ID int IDENTITY(1,1) PRIMARY KEY, suitecode nvarchar(100) NOT NULL, val nvarchar(1000) NULL, defaultval nvarchar(1000) NULL, warehouseid int NOT NULL DEFAULT 0
@@ -649,8 +649,6 @@ INSERT INTO Location (Name, Name_Site2, Country, Memo) VALUES (N'总店', N'', N
 GO
 INSERT INTO T_Users (Name, Pswd, Type, Memo, UserPermission, Warehouse, LastWarehouseID, LastLoginID, UseQuestion, Question, Answer, UseVisible)
  VALUES (N'admin', '21232f297a57a5a743894a0e4a801fc3', N'管理员', N'', N'', N'1', 1, 1, 0, N'', N'', 1)
-GO
-INSERT INTO CompInfo (LastGoodsNo, LastBarCodeNo) VALUES (0, 0)
 GO
 INSERT INTO Ini (Name, Value) VALUES (N'Version', N'1.10')
 GO

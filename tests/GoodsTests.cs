@@ -169,6 +169,34 @@ namespace eldaVex.Tests
             Assert.NotEqual(Goods("G300")["GoodsID"], Goods("G301")["GoodsID"]);
         }
 
+        // The number and barcode buttons give the next counters; saving a product under them moves both counters on.
+        [Fact]
+        public void GeneratedNumberAndBarcodeAdvanceOnSave()
+        {
+            Func<Form, string, string> generate = (f, strEdit) =>
+            {
+                ButtonEdit edit = Ctl<ButtonEdit>(f, strEdit);
+                edit.PerformClick(edit.Properties.Buttons[0]);
+                return edit.Text;
+            };
+            string strNo1 = null, strBarcode1 = null, strNo2 = null, strBarcode2 = null;
+            Modal(() => dlgGoods.Show(0, 0, 0), f =>
+            {
+                strNo1 = generate(f, "txtGoodsNo");
+                strBarcode1 = generate(f, "txtBarcode");
+                Ctl<Control>(f, "txtName").Text = "矿泉水";
+                Save(f);
+            });
+            Modal(() => dlgGoods.Show(0, 0, 0), f =>
+            {
+                strNo2 = generate(f, "txtGoodsNo");
+                strBarcode2 = generate(f, "txtBarcode");
+            });
+            Assert.Equal(strBarcode1, Goods(strNo1)["Barcode"]);
+            Assert.Equal(int.Parse(strNo1) + 1, int.Parse(strNo2));
+            Assert.NotEqual(strBarcode1, strBarcode2);
+        }
+
         [Fact]
         public void StockInBillOfTwoGoodsRaisesTheStock()
         {
