@@ -68,7 +68,7 @@ namespace eldaVex.Tests
                             {
                                 try { handle(form); }
                                 catch (Exception ex) { error = ex; }
-                                if (form.Visible) form.Close();
+                                if (form.Visible && form.DialogResult == DialogResult.None) form.Close();
                             }));
                         }
                 };
@@ -167,6 +167,34 @@ namespace eldaVex.Tests
             Assert.Equal("牛奶", Goods("G301")["Name"]);
             Assert.Equal(6m, Convert.ToDecimal(Goods("G301")["RetailPrice"]));
             Assert.NotEqual(Goods("G300")["GoodsID"], Goods("G301")["GoodsID"]);
+        }
+
+        // The extra barcodes typed in the name's code list are saved with the product and kept when it is edited.
+        [Fact]
+        public void ExtraBarcodesSavedWithTheProductAndKeptOnEdit()
+        {
+            Modal(() => dlgGoods.Show(0, 0, 0), f =>
+            {
+                if (!(f is dlgGoods))
+                {
+                    f.Controls.OfType<MemoEdit>().Single().Text = "690001" + Environment.NewLine + "690002";
+                    f.Controls.OfType<SimpleButton>().Single().PerformClick();
+                    return;
+                }
+                Ctl<Control>(f, "txtGoodsNo").Text = "G500";
+                Ctl<Control>(f, "txtName").Text = "茶叶";
+                Ctl<Control>(f, "txtBarcode").Text = "690000";
+                ButtonEdit name = Ctl<ButtonEdit>(f, "txtName");
+                name.PerformClick(name.Properties.Buttons[0]);
+                Save(f);
+            });
+            Modal(() => dlgGoods.Show(0, (int)Goods("G500")["GoodsID"], 0), f =>
+            {
+                Ctl<Control>(f, "txtName").Text = "绿茶";
+                Save(f);
+            });
+            DataTable dt = Query("select m.GoodsNo from hdGoodsMultiCode m join hdGoods g on g.GoodsID=m.GoodsID where g.GoodsNo='G500' order by m.GoodsNo");
+            Assert.Equal(new[] { "690001", "690002" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[0]).Where(c => c != "690000").ToArray());
         }
 
         // The number and barcode buttons give the next counters; saving a product under them moves both counters on.

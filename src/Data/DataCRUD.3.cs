@@ -116,7 +116,7 @@ namespace eldaVex.Data
                     // and so on, unique within the one batch.
                     string strParName = "@MultiCode" + parList.Count;
                     strSql += string.Format("insert into hdGoodsMultiCode(GoodsID,GoodsNo) values({0},{1});", info.GoodsID, strParName);
-                    parList.Add(new SqlParameter(strParName, row["GoodsNo"]));
+                    parList.Add(new SqlParameter(strParName, row["Barcode"]));
                 }
             }
 

@@ -248,7 +248,11 @@ namespace eldaVex.Data
             // Unlike the lookups by number, several matching rows are accepted here and the first
             // one wins, with no defined order.
             if (dtItem.Rows.Count > 0)
-                return (GoodsInfo)DataConvert.ConvertTo(dtItem.Rows[0], typeof(GoodsInfo));
+            {
+                GoodsInfo info = (GoodsInfo)DataConvert.ConvertTo(dtItem.Rows[0], typeof(GoodsInfo));
+                info.MultiCodeData = GetGoodsMultiCodeData(info.GoodsID);
+                return info;
+            }
             return null;
         }
 

@@ -41,10 +41,10 @@ namespace eldaVex.Data
             return obj is int ? (int)obj : 0;
         }
 
-        /// <summary>货品的多条码（hdGoodsMultiCode），列 GoodsNo</summary>
+        /// <summary>货品的多条码（hdGoodsMultiCode），列 Barcode（与 GetMultiCode 所拼的表同列）</summary>
         public static DataTable GetGoodsMultiCodeData(int nGoodsID)
         {
-            return DataMgrSql.Instance.ExecuteForTable("select GoodsNo from hdGoodsMultiCode where GoodsID=@GoodsID",
+            return DataMgrSql.Instance.ExecuteForTable("select GoodsNo as Barcode from hdGoodsMultiCode where GoodsID=@GoodsID",
                 new[] { new SqlParameter("@GoodsID", nGoodsID) });
         }
 
