@@ -225,6 +225,27 @@ namespace eldaVex.Tests
             Assert.NotEqual(strBarcode1, strBarcode2);
         }
 
+        // A stock-in count above the largest count allowed is refused on the count, and nothing is stocked in.
+        [Fact]
+        public void StockInCountOverTheLimitRefused()
+        {
+            AddProduct("G700", "大米", 9m);
+            string strError = null;
+            System.Threading.ThreadExceptionEventHandler onError = (o, e) => { };
+            Application.ThreadException += onError;
+            Modal(() => dlgGoodsIn.Show(0, 0), f =>
+            {
+                Ctl<Control>(f, "btnGoodsNo").Text = "G700";
+                Application.DoEvents();
+                Ctl<CalcEdit>(f, "calcGoodsInCount").Value = DataConst.MAX_COUNT + 1;
+                Click(f, "btnSave_Click");
+                strError = Ctl<CalcEdit>(f, "calcGoodsInCount").ErrorText;
+            });
+            Application.ThreadException -= onError;
+            Assert.Equal("s129908", strError);
+            Assert.Equal(0, Query("select * from goodsin").Rows.Count);
+        }
+
         [Fact]
         public void StockInBillOfTwoGoodsRaisesTheStock()
         {
