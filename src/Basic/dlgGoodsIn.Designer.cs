@@ -176,7 +176,7 @@ namespace eldaVex.Basic
                 label = new DevExpress.XtraEditors.LabelControl();
             label.Text = strCaption;
             label.Location = new System.Drawing.Point(12 + col * 320, 16 + row * 28);
-            edit.SetBounds(82 + col * 320, 12 + row * 28, 220, 22);
+            edit.SetBounds(124 + col * 320, 12 + row * 28, 186, 22);
             this.Controls.Add(label);
             this.Controls.Add(edit);
         }
