@@ -679,3 +679,9 @@ CREATE PROCEDURE DMANA_S_GetDayItemAmount @LocationID int, @Expand nvarchar(4000
   + ' GROUP BY ' + @fields + ' ORDER BY SUM(PosStatDayGoods.Count) DESC'
  EXEC sp_executesql @sql
 GO
+-- Barcode label print queue (条码打印): labels, barcode, goods code, by weight, plain paper, time, location
+CREATE TABLE TblOrderBackup (
+ OrderQty int NOT NULL DEFAULT 0, BarcodeID nvarchar(50) NULL, ItemNo nvarchar(50) NULL, isByWeight bit NOT NULL DEFAULT 0,
+ isWhitePaper bit NOT NULL DEFAULT 0, OrderDate datetime NULL, LocationID int NULL
+)
+GO

@@ -144,7 +144,7 @@ namespace eldaVex
         #region 条码打印
         public void 条码打印()
         {
-            ShowMdiChild(typeof(Register.dlgProductFind), new object[] { });
+            ShowMdiChild(typeof(Basic.dlgBarcodePrint), new object[] { });
         }
         #endregion
 

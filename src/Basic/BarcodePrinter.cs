@@ -36,17 +36,17 @@ namespace eldaVex.Basic
             DevExpress.XtraReports.UI.XRBarCode x1 = xrc as DevExpress.XtraReports.UI.XRBarCode;
 
             // The type name from the settings must be an exact class name in the
-            // DevExpress.XtraPrinting.BarCode namespace of the v9.2 assembly, or Type.GetType
+            // DevExpress.XtraPrinting.BarCode namespace of the printing assembly, or GetType
             // finds no type.
-            string s = string.Format("DevExpress.XtraPrinting.BarCode.{0}, DevExpress.XtraPrinting.v9.2", SysCfg.m_strBarcodeTypeName);
+            string s = string.Format("DevExpress.XtraPrinting.BarCode.{0}", SysCfg.m_strBarcodeTypeName);
 
-            Type tt = Type.GetType(s);
+            Type tt = typeof(DevExpress.XtraPrinting.BarCode.BarCodeGeneratorBase).Assembly.GetType(s);
 
             object oo = Activator.CreateInstance(tt);
 
             x1.Symbology = oo as DevExpress.XtraPrinting.BarCode.BarCodeGeneratorBase;
 
-            rDsgn.OpenReport(rpt, ((dlg_trans_main)dlg_trans_main.Instance).defaultLookAndFeel1.LookAndFeel);
+            rDsgn.OpenReport(rpt, DevExpress.LookAndFeel.UserLookAndFeel.Default);
             // Saving from the designer writes back to this same template path.
             rDsgn.FileName = GetFile();
             rDsgn.SetWindowVisibility(DevExpress.XtraReports.UserDesigner.DesignDockPanelType.ReportExplorer | DevExpress.XtraReports.UserDesigner.DesignDockPanelType.GroupAndSort, false);
@@ -66,9 +66,9 @@ namespace eldaVex.Basic
             xrc = rr.FindControl("xrBarCode1", false);
             x1 = xrc as DevExpress.XtraReports.UI.XRBarCode;
 
-            string s = string.Format("DevExpress.XtraPrinting.BarCode.{0}, DevExpress.XtraPrinting.v9.2", SysCfg.m_strBarcodeTypeName);
+            string s = string.Format("DevExpress.XtraPrinting.BarCode.{0}", SysCfg.m_strBarcodeTypeName);
 
-            Type tt = Type.GetType(s);
+            Type tt = typeof(DevExpress.XtraPrinting.BarCode.BarCodeGeneratorBase).Assembly.GetType(s);
 
             object oo = Activator.CreateInstance(tt);
 
@@ -113,10 +113,8 @@ namespace eldaVex.Basic
 
         public string GetFile()
         {
-            string f = System.Windows.Forms.Application.ExecutablePath;
-            // Cuts off the executable's file name and keeps its folder, so "C:\App\Pos.exe"
-            // becomes "C:\App".
-            f = f.Remove(f.LastIndexOf('\\'));
+            // The program's folder, for example "C:\App" for "C:\App\Pos.exe".
+            string f = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
             return f + "\\模板\\Barcode.repx";
         }
     }

@@ -15,10 +15,10 @@ namespace eldaVex.Basic
         void btnRight_Click(object sender, EventArgs e)
         {
             Boolean bChecked;
-            this.JZBW7tdZ37C.FocusedRowHandle = -1;
+            this.viewPrint.FocusedRowHandle = -1;
 
-            System.Data.DataTable dtSource = this.AK3WolHJopu.DataSource as System.Data.DataTable;
-            System.Data.DataTable dtTarget = this.UBqW7MYrYT6.DataSource as System.Data.DataTable;
+            System.Data.DataTable dtSource = this.gridGoods.DataSource as System.Data.DataTable;
+            System.Data.DataTable dtTarget = this.gridPrint.DataSource as System.Data.DataTable;
             bool bMoved = false;
 
             // This walks backwards because rows are removed during the loop. Going forwards would
@@ -43,7 +43,7 @@ namespace eldaVex.Basic
             // This message shows only when no row was checked. Nothing changes in that case.
             if (!bMoved)
             {
-                DlSystem.MarkUp("please check at least one barcode");
+                ZalneNex.Dev.PublicFunc.MsgError("please check at least one barcode");
             }
         }
 
@@ -51,19 +51,19 @@ namespace eldaVex.Basic
         {
             // The popup menu is shared by both grids, and its source control decides which list is
             // changed.
-            bool bSelectedGrid1 = this.iEIWoygPRQP.SourceControl == this.AK3WolHJopu;
+            bool bSelectedGrid1 = this.contextMenu.SourceControl == this.gridGoods;
             this.AllChecked(true, bSelectedGrid1);
         }
 
         void popRUnSelAll_Click(object sender, EventArgs e)
         {
-            bool bSelectedGrid1 = this.iEIWoygPRQP.SourceControl == this.AK3WolHJopu;
+            bool bSelectedGrid1 = this.contextMenu.SourceControl == this.gridGoods;
             this.AllChecked(false, bSelectedGrid1);
         }
 
         void GridDoubleClick(object sender, EventArgs e)
         {
-            System.Data.DataRow drv = this.hWmWoEBHEIJ.GetFocusedDataRow();
+            System.Data.DataRow drv = this.viewGoods.GetFocusedDataRow();
             if (drv == null)
             {
                 return;
@@ -75,7 +75,7 @@ namespace eldaVex.Basic
 
         void GridRightDoubleClick(object sender, EventArgs e)
         {
-            System.Data.DataRow drv = this.JZBW7tdZ37C.GetFocusedDataRow();
+            System.Data.DataRow drv = this.viewPrint.GetFocusedDataRow();
             if (drv == null)
             {
                 return;
@@ -87,10 +87,10 @@ namespace eldaVex.Basic
 
         void AllChecked(bool offOn, bool bLeft)
         {
-            GridView gv = this.hWmWoEBHEIJ;
+            GridView gv = this.viewGoods;
             if (!bLeft)
             {
-                gv = this.JZBW7tdZ37C;
+                gv = this.viewPrint;
             }
 
             // This acts on the grid's selected rows, not on checked rows. With no selection it
@@ -98,7 +98,7 @@ namespace eldaVex.Basic
             int[] gv_Rows = gv.GetSelectedRows();
             if (gv_Rows.Length == 0)
             {
-                DlSystem.MarkUp("please select the rows first");
+                ZalneNex.Dev.PublicFunc.MsgError("please select the rows first");
                 return;
             }
 
@@ -111,22 +111,22 @@ namespace eldaVex.Basic
 
         void UpdateByCheckShow(object sender, EventArgs e)
         {
-            System.Data.DataTable dt = this.AK3WolHJopu.DataSource as System.Data.DataTable;
+            System.Data.DataTable dt = this.gridGoods.DataSource as System.Data.DataTable;
             // Only rows visible under the current view filter are set. Rows hidden by a filter
             // keep their old check state.
             foreach (System.Data.DataRowView dr in dt.DefaultView)
             {
-                dr["CheckBox"] = this.RUIW7kbK1QV.Checked;
+                dr["CheckBox"] = this.checkGoodsAll.Checked;
             }
         }
 
         void UpdatePrinCheckHide(object sender, EventArgs e)
         {
-            System.Data.DataTable table = this.UBqW7MYrYT6.DataSource as System.Data.DataTable;
+            System.Data.DataTable table = this.gridPrint.DataSource as System.Data.DataTable;
             // As with the left list, only rows passing the current filter change.
             foreach (System.Data.DataRowView dr in table.DefaultView)
             {
-                dr["CheckBox"] = this.QSTW7b6gjsc.Checked;
+                dr["CheckBox"] = this.checkPrintAll.Checked;
             }
         }
 
@@ -143,7 +143,7 @@ namespace eldaVex.Basic
             // call. It must be cleared after RefreshData.
             this.qfOWorcluVO = true;
 
-            drv = this.JZBW7tdZ37C.GetDataRow(e.RowHandle);
+            drv = this.viewPrint.GetDataRow(e.RowHandle);
             if (e.Column.FieldName == "OrderQty" && e.Value is int)
             {
                 iVal = (int)e.Value;
@@ -160,19 +160,19 @@ namespace eldaVex.Basic
                 }
             }
 
-            this.JZBW7tdZ37C.RefreshData();
+            this.viewPrint.RefreshData();
             this.qfOWorcluVO = false;
         }
 
         void Print(object sender, EventArgs e)
         {
-            System.Data.DataTable dt = this.UBqW7MYrYT6.DataSource as System.Data.DataTable;
+            System.Data.DataTable dt = this.gridPrint.DataSource as System.Data.DataTable;
             StringBuilder strB = new StringBuilder();
 
             // An empty print list saves nothing and opens no transaction.
             if (dt.Rows.Count == 0)
             {
-                DlSystem.MarkUp("at least one barocde to print");
+                ZalneNex.Dev.PublicFunc.MsgError("at least one barocde to print");
                 return;
             }
 
@@ -199,18 +199,18 @@ namespace eldaVex.Basic
                 iRow++;
             }
 
-            ADO.BeginTrans(ADO.DefaultConn);
+            DataMgrSql.Instance.BeginTrans();
             // All inserts run as one batch inside one transaction. Any positive affected-row count
             // is taken as success and committed; otherwise the whole batch is rolled back.
-            if (ADO.ExecuteNonQuery(ADO.DefaultConn, strB.ToString(), parms.ToArray()) > 0)
+            if (DataMgrSql.Instance.ExecuteNonQuery(strB.ToString(), parms.ToArray()) > 0)
             {
-                ADO.CommitTrans(ADO.DefaultConn);
-                DlSystem.Tip("barcodes saved for printing");
+                DataMgrSql.Instance.Commit();
+                ZalneNex.Dev.PublicFunc.MsgSuccess("barcodes saved for printing");
                 return;
             }
 
-            ADO.RollbackTrans(ADO.DefaultConn);
-            DlSystem.MarkUp("failed to save the barcodes for printing");
+            DataMgrSql.Instance.Rollback();
+            ZalneNex.Dev.PublicFunc.MsgError("failed to save the barcodes for printing");
         }
 
         void FilterClick(object sender, EventArgs e)
@@ -225,7 +225,7 @@ namespace eldaVex.Basic
 
         void UpdateQtyEnabled(object sender, EventArgs e)
         {
-            this.oqjW7pu14o0.Enabled = this.kpEW7Njpheh.Checked;
+            this.calcCount.Enabled = this.checkFixedCount.Checked;
         }
 
         void LoadExcelClick(object sender, EventArgs e)

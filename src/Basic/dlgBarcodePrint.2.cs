@@ -10,7 +10,7 @@ namespace eldaVex.Basic
         private void yTxWo87xefI(object sender, EventArgs e)
         {
             // The grid must be bound to a DataTable. Any other data source yields null here.
-            DataTable sourceTable = UBqW7MYrYT6.DataSource as DataTable;
+            DataTable sourceTable = gridPrint.DataSource as DataTable;
 
             if (sourceTable.Rows.Count == 0)
             {

@@ -77,10 +77,10 @@ namespace eldaVex.Basic
         #region --Region dlgDesign Dispose(bool disposing)--
         protected override void Dispose(bool disposing)
         {
-            // dmGWoBGhA97 is disposed only on an explicit dispose and only if it was created.
-            if (disposing && dmGWoBGhA97 != null)
+            // components is disposed only on an explicit dispose and only if it was created.
+            if (disposing && components != null)
             {
-                dmGWoBGhA97.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -152,12 +152,12 @@ namespace eldaVex.Basic
             this.menuItem1.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60996);
             this.menuItem1.Size = new Size(112, 22);
             this.menuItem1.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61010);
-            this.menuItem1.Click += new EventHandler(this.menuItem1_Click);
+            this.menuItem1.Click += new EventHandler(this.popRSelAll_Click);
 
             this.menuItem2.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61026);
             this.menuItem2.Size = new Size(112, 22);
             this.menuItem2.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61040);
-            this.menuItem2.Click += new EventHandler(this.menuItem2_Click);
+            this.menuItem2.Click += new EventHandler(this.popRUnSelAll_Click);
 
             this.menuSeparator.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(11646);
             this.menuSeparator.Size = new Size(109, 6);
@@ -173,7 +173,7 @@ namespace eldaVex.Basic
             this.viewGoods.OptionsView.ColumnAutoWidth = false;
             this.viewGoods.OptionsView.ShowFooter = true;
             this.viewGoods.OptionsView.ShowGroupPanel = false;
-            this.viewGoods.DoubleClick += new EventHandler(this.viewGoods_DoubleClick);
+            this.viewGoods.DoubleClick += new EventHandler(this.GridDoubleClick);
 
             this.colGoods1.AppearanceCell.Options.UseTextOptions = true;
             this.colGoods1.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
@@ -299,7 +299,7 @@ namespace eldaVex.Basic
             this.buttonPreview.SuperTip = superToolTipPreview;
             this.buttonPreview.TabIndex = 1;
             this.buttonPreview.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(255584);
-            this.buttonPreview.Click += new EventHandler(this.buttonPreview_Click);
+            this.buttonPreview.Click += new EventHandler(this.yTxWo87xefI);
 
             this.buttonPrint.DialogResult = DialogResult.OK;
             this.buttonPrint.Location = new Point(708, 31);
@@ -310,7 +310,7 @@ namespace eldaVex.Basic
             this.buttonPrint.SuperTip = superToolTipPrint;
             this.buttonPrint.TabIndex = 1;
             this.buttonPrint.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10390);
-            this.buttonPrint.Click += new EventHandler(this.buttonPrint_Click);
+            this.buttonPrint.Click += new EventHandler(this.Print);
 
             this.splitContainer.Dock = DockStyle.Fill;
             this.splitContainer.Location = new Point(0, 0);
@@ -344,17 +344,14 @@ namespace eldaVex.Basic
             this.panelGoodsFilter.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(394);
             this.panelGoodsFilter.Size = new Size(396, 35);
             this.panelGoodsFilter.TabIndex = 0;
-
-            this.comboGoodsType.ParentId = 0;
             this.comboGoodsType.EditValue = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43700);
             this.comboGoodsType.EnterMoveNextControl = true;
-            this.comboGoodsType.ShowMode = 0;
             this.comboGoodsType.Location = new Point(286, 8);
             this.comboGoodsType.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144100);
             this.comboGoodsType.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
             this.comboGoodsType.Size = new Size(105, 21);
             this.comboGoodsType.TabIndex = 39;
-            this.comboGoodsType.EditValueChanged += new EventHandler(this.comboGoodsType_EditValueChanged);
+            this.comboGoodsType.EditValueChanged += new EventHandler(this.ctlGoodsType_SelectChanged);
 
             this.labelGoodsType.Location = new Point(244, 11);
             this.labelGoodsType.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10210);
@@ -371,8 +368,8 @@ namespace eldaVex.Basic
             superToolTipGoodsFilter.Items.Add(toolTipItemGoodsFilter);
             this.textGoodsFilter.SuperTip = superToolTipGoodsFilter;
             this.textGoodsFilter.TabIndex = 1;
-            this.textGoodsFilter.EditValueChanged += new EventHandler(this.textGoodsFilter_EditValueChanged);
-            this.textGoodsFilter.Enter += new EventHandler(this.textGoodsFilter_Enter);
+            this.textGoodsFilter.EditValueChanged += new EventHandler(this.txtGoodsNo_TextChanged);
+            this.textGoodsFilter.Enter += new EventHandler(this.FilterClick);
 
             this.labelGoodsFilter.Location = new Point(11, 11);
             this.labelGoodsFilter.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(35536);
@@ -396,7 +393,7 @@ namespace eldaVex.Basic
             this.checkGoodsAll.SuperTip = superToolTipGoodsAll;
             this.checkGoodsAll.TabIndex = 0;
             this.checkGoodsAll.TabStop = false;
-            this.checkGoodsAll.CheckedChanged += new EventHandler(this.checkGoodsAll_CheckedChanged);
+            this.checkGoodsAll.CheckedChanged += new EventHandler(this.UpdateByCheckShow);
 
             this.groupPrint.Controls.Add(this.gridPrint);
             this.groupPrint.Controls.Add(this.panelPrintBottom);
@@ -424,8 +421,8 @@ namespace eldaVex.Basic
             this.viewPrint.OptionsView.ColumnAutoWidth = false;
             this.viewPrint.OptionsView.ShowFooter = true;
             this.viewPrint.OptionsView.ShowGroupPanel = false;
-            this.viewPrint.CellValueChanged += new CellValueChangedEventHandler(this.viewPrint_CellValueChanged);
-            this.viewPrint.DoubleClick += new EventHandler(this.viewPrint_DoubleClick);
+            this.viewPrint.CellValueChanged += new CellValueChangedEventHandler(this.CellValueChanged);
+            this.viewPrint.DoubleClick += new EventHandler(this.GridRightDoubleClick);
 
             this.colPrint1.AppearanceCell.Options.UseTextOptions = true;
             this.colPrint1.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
@@ -553,7 +550,7 @@ namespace eldaVex.Basic
             this.checkPrintAll.SuperTip = superToolTipPrintAll;
             this.checkPrintAll.TabIndex = 0;
             this.checkPrintAll.TabStop = false;
-            this.checkPrintAll.CheckedChanged += new EventHandler(this.checkPrintAll_CheckedChanged);
+            this.checkPrintAll.CheckedChanged += new EventHandler(this.UpdatePrinCheckHide);
 
             this.panelPrintFilter.Controls.Add(this.comboPrintType);
             this.panelPrintFilter.Controls.Add(this.labelPrintType);
@@ -564,17 +561,14 @@ namespace eldaVex.Basic
             this.panelPrintFilter.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(48176);
             this.panelPrintFilter.Size = new Size(395, 35);
             this.panelPrintFilter.TabIndex = 0;
-
-            this.comboPrintType.ParentId = 0;
             this.comboPrintType.EditValue = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43700);
             this.comboPrintType.EnterMoveNextControl = true;
-            this.comboPrintType.ShowMode = 0;
             this.comboPrintType.Location = new Point(288, 8);
             this.comboPrintType.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144520);
             this.comboPrintType.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
             this.comboPrintType.Size = new Size(105, 21);
             this.comboPrintType.TabIndex = 39;
-            this.comboPrintType.EditValueChanged += new EventHandler(this.comboPrintType_EditValueChanged);
+            this.comboPrintType.EditValueChanged += new EventHandler(this.ctlPrintGoodsType_SelectChanged);
 
             this.labelPrintType.Location = new Point(246, 12);
             this.labelPrintType.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(11406);
@@ -591,8 +585,8 @@ namespace eldaVex.Basic
             superToolTipPrintFilter.Items.Add(toolTipItemPrintFilter);
             this.textPrintFilter.SuperTip = superToolTipPrintFilter;
             this.textPrintFilter.TabIndex = 1;
-            this.textPrintFilter.EditValueChanged += new EventHandler(this.textPrintFilter_EditValueChanged);
-            this.textPrintFilter.Enter += new EventHandler(this.textPrintFilter_Enter);
+            this.textPrintFilter.EditValueChanged += new EventHandler(this.txtPrintGoodsNo_TextChanged);
+            this.textPrintFilter.Enter += new EventHandler(this.FilterRightClick);
 
             this.labelPrintFilter.Location = new Point(13, 11);
             this.labelPrintFilter.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(8482);
@@ -629,7 +623,7 @@ namespace eldaVex.Basic
             superToolTipAdd.Items.Add(toolTipItemAdd);
             this.labelAdd.SuperTip = superToolTipAdd;
             this.labelAdd.TabIndex = 1;
-            this.labelAdd.Click += new EventHandler(this.labelAdd_Click);
+            this.labelAdd.Click += new EventHandler(this.btnAdd_Click);
 
             this.labelRemove.Anchor = AnchorStyles.None;
             this.labelRemove.Appearance.Image = Properties.Resources.MoveLeft;
@@ -643,7 +637,7 @@ namespace eldaVex.Basic
             superToolTipRemove.Items.Add(toolTipItemRemove);
             this.labelRemove.SuperTip = superToolTipRemove;
             this.labelRemove.TabIndex = 2;
-            this.labelRemove.Click += new EventHandler(this.labelRemove_Click);
+            this.labelRemove.Click += new EventHandler(this.btnRight_Click);
 
             this.panelOptions.Controls.Add(this.checkFixedCount);
             this.panelOptions.Controls.Add(this.checkDefaultCount);
@@ -661,7 +655,7 @@ namespace eldaVex.Basic
             this.checkFixedCount.Properties.RadioGroupIndex = 1;
             this.checkFixedCount.Size = new Size(90, 19);
             this.checkFixedCount.TabIndex = 39;
-            this.checkFixedCount.CheckedChanged += new EventHandler(this.checkFixedCount_CheckedChanged);
+            this.checkFixedCount.CheckedChanged += new EventHandler(this.UpdateQtyEnabled);
 
             this.checkDefaultCount.Location = new Point(15, 11);
             this.checkDefaultCount.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(255658);

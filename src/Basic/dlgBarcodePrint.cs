@@ -10,6 +10,8 @@ using ZalneNex;
 using ZalneNex.Utility;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Temp;
+using System.Data.SqlClient;
+using eldaVex.Data;
 
 namespace eldaVex.Basic
 {
@@ -18,61 +20,47 @@ namespace eldaVex.Basic
 		private bool isLoaded = false;
 		private bool isModified = false;
 		private System.ComponentModel.IContainer components;
-		private DevExpress.XtraGrid.GridControl gridControlGoods;
-		private DevExpress.XtraGrid.Views.Grid.GridView gridViewGoods;
-		private GridColumn gridColumn1;
-		private GridColumn gridColumn2;
-		private GridColumn gridColumn3;
-		private GroupControl groupControl1;
-		private ContextMenuStrip contextMenuStrip1;
-		private ToolStripMenuItem toolStripMenuItem1;
-		private ToolStripMenuItem toolStripMenuItem2;
-		private ToolStripSeparator toolStripSeparator1;
-		private ToolStripMenuItem toolStripMenuItem3;
-		private SplitContainerControl splitContainerControl1;
-		private GroupControl groupControl2;
-		private PanelControl panelControl1;
-		private PanelControl panelControl2;
-		private GroupControl groupControl3;
-		private PanelControl panelControl3;
-		private GroupControl groupControl4;
-		private PanelControl panelControl4;
-		private PanelControl panelControl5;
-		private TextEdit txtGoodsNo;
-		private LabelControl labelControl1;
-		private CheckEdit checkEdit1;
-		private LabelControl labelControl2;
-		private CheckEdit checkEdit2;
-		private SimpleButton simpleButton1;
-		private SimpleButton simpleButton2;
-		private LabelControl labelControl3;
-		private LabelControl labelControl4;
-		private GridColumn gridColumn4;
-		private TextEdit txtPrintGoodsNo;
-		private DevExpress.XtraGrid.GridControl gridControlPrint;
-		private DevExpress.XtraGrid.Views.Grid.GridView gridViewPrint;
-		private GridColumn gridColumn5;
-		private GridColumn gridColumn6;
-		private GridColumn gridColumn7;
-		private GridColumn gridColumn8;
-		private GridColumn gridColumn9;
-		private GridColumn gridColumn10;
-		private GridColumn gridColumn11;
-		private PanelControl panelControl6;
-		private CalcEdit calcQty;
-		private ControlGoodsType ctlGoodsType;
-		private LabelControl labelControl5;
-		private ControlGoodsType ctlPrintGoodsType;
-		private LabelControl labelControl6;
-		private GridColumn gridColumn12;
-		private GridColumn gridColumn13;
-		private GridColumn gridColumn14;
-		private GridColumn gridColumn15;
-		private GridColumn gridColumn16;
-		private SimpleButton simpleButton3;
-		private CheckEdit chkSameQty;
-		private CheckEdit checkEdit3;
-		private GridColumn gridColumn17;
+		private DevExpress.XtraGrid.GridControl gridGoods;
+		private DevExpress.XtraGrid.Views.Grid.GridView viewGoods;
+		private GridColumn colGoods1, colGoods2, colGoods3, colGoods4, colGoods5, colGoods6, colGoods7, colGoods8;
+		private ContextMenuStrip contextMenu;
+		private ToolStripMenuItem menuItem1;
+		private ToolStripMenuItem menuItem2;
+		private ToolStripSeparator menuSeparator;
+		private ToolStripMenuItem menuItem3;
+		private GroupControl groupButtons;
+		private SimpleButton buttonClose;
+		private SimpleButton buttonPreview;
+		private SimpleButton buttonPrint;
+		private SplitContainerControl splitContainer;
+		private GroupControl groupGoods;
+		private PanelControl panelGoodsFilter;
+		private ControlGoodsType comboGoodsType;
+		private LabelControl labelGoodsType;
+		private TextEdit textGoodsFilter;
+		private LabelControl labelGoodsFilter;
+		private PanelControl panelGoodsBottom;
+		private CheckEdit checkGoodsAll;
+		private GroupControl groupPrint;
+		private DevExpress.XtraGrid.GridControl gridPrint;
+		private DevExpress.XtraGrid.Views.Grid.GridView viewPrint;
+		private GridColumn colPrint1, colPrint2, colPrint3, colPrint4, colPrint5, colPrint6, colPrint7, colPrint8, colPrint9;
+		private PanelControl panelPrintBottom;
+		private CheckEdit checkPrintAll;
+		private PanelControl panelPrintFilter;
+		private ControlGoodsType comboPrintType;
+		private LabelControl labelPrintType;
+		private TextEdit textPrintFilter;
+		private LabelControl labelPrintFilter;
+		private GroupControl groupOptions;
+		private PanelControl panelMove;
+		private LabelControl labelAdd;
+		private LabelControl labelRemove;
+		private PanelControl panelOptions;
+		private CheckEdit checkFixedCount;
+		private CheckEdit checkDefaultCount;
+		private CalcEdit calcCount;
+		private bool qfOWorcluVO;
 
 		public dlgBarcodePrint()
 		{
@@ -84,12 +72,12 @@ namespace eldaVex.Basic
 			// Grid setup and the type selectors run while isLoaded is still false, so any
 			// SelectChanged raised here returns from Filter without touching a data source that
 			// isn't bound yet.
-			DevControlHelper.Init_GridView(this.gridViewGoods, new GridColumn[0]);
-			this.gridViewGoods.OptionsView.EnableAppearanceEvenRow = true;
-			DevControlHelper.Init_GridView(this.gridViewPrint, new GridColumn[0]);
-			this.gridViewPrint.OptionsView.EnableAppearanceEvenRow = true;
-			this.ctlGoodsType.SelectIndex = 0;
-			this.ctlPrintGoodsType.SelectIndex = 0;
+			DevFunc.InitGrid(this.viewGoods, new GridColumn[0]);
+			this.viewGoods.OptionsView.EnableAppearanceEvenRow = true;
+			DevFunc.InitGrid(this.viewPrint, new GridColumn[0]);
+			this.viewPrint.OptionsView.EnableAppearanceEvenRow = true;
+			this.comboGoodsType.SelectedIndex = 0;
+			this.comboPrintType.SelectedIndex = 0;
 			this.InitHelp();
 			// This must be set before RefreshTheData, which otherwise returns at once and leaves
 			// both grids unbound.
@@ -99,9 +87,9 @@ namespace eldaVex.Basic
 
 		private void InitHelp()
 		{
-			DevControlHelper.Init_HelpButton(UserLookAndFeel.Default, this, HelpType.条码打印);
-			DevControlHelper.Init_HelpControl(UserLookAndFeel.Default, this.simpleButton1, HelpType.条码打印);
-			DevControlHelper.Init_HelpControl(UserLookAndFeel.Default, this.toolStripMenuItem3, HelpType.条码打印);
+			HelpManager.Instance.Add(this, HelpType.条码打印);
+			HelpManager.Instance.AddClick(this.buttonClose, HelpType.条码打印);
+			HelpManager.Instance.AddClick(this.menuItem3, HelpType.条码打印);
 		}
 
 		public void RefreshTheData(object sender, EventArgs e)
@@ -111,19 +99,21 @@ namespace eldaVex.Basic
 				return;
 			}
 			string text = "";
+			// 商品列表：勾选、条码数量和任务数量（库存）
+			string strCols = "select cast(0 as bit) as CheckBox, GoodsNo as sGoodsNo, Barcode as BarcodeID, GoodsNo as ItemNo, Name, Unit, Spec, RetailPrice, GoodsType as nGoodsTypeID, StockQuantity as nTaskQty, cast(0 as int) as OrderQty, cast(0 as bit) as isByWeight, cast(0 as bit) as isWhitePaper from GWarehouseGoods";
 			if (SysCfg.m_nCurrLocationID == 0)
 			{
-				text = string.Format("select ifnull(sIDList,'') from d_user where nID = {0}", 1);
+				text = strCols;
 			}
 			else
 			{
-				text = string.Format("select ifnull(sIDList,'') from d_user where nID = {0} and nLocationID = {1}", 1, SysCfg.m_nLoginLocationID);
+				text = strCols + " where WarehouseID = @LocationID";
 			}
-			DataTable dataSource = (DataTable)Basic.g_conn.GetData(text);
-			this.gridControlGoods.DataSource = dataSource;
+			DataTable dataSource = DataMgrSql.Instance.ExecuteForTable(text, new SqlParameter[] { new SqlParameter("@LocationID", SysCfg.m_nLoginLocationID) });
+			this.gridGoods.DataSource = dataSource;
 			// Clone copies the columns but no rows, so the print list starts empty with the same
 			// schema and ImportRow can copy rows into it.
-			this.gridControlPrint.DataSource = dataSource.Clone();
+			this.gridPrint.DataSource = dataSource.Clone();
 			this.Filter();
 		}
 
@@ -134,16 +124,16 @@ namespace eldaVex.Basic
 				return;
 			}
 			string text = "";
-			if (this.ctlGoodsType.SelectIndex > 0)
+			if (this.comboGoodsType.SelectedIndex > 0)
 			{
 				// A type index of 0 adds no condition, so every type is shown.
-				text = text + string.Format(" and nGoodsTypeID = {0}", this.ctlGoodsType.SelectID);
+				text = text + string.Format(" and nGoodsTypeID = {0}", this.comboGoodsType.SelectedValue);
 			}
-			if (this.txtGoodsNo.EditValue != null && this.txtGoodsNo.Text.Trim() != "")
+			if (this.textGoodsFilter.EditValue != null && this.textGoodsFilter.Text.Trim() != "")
 			{
-				// The code must match exactly, and the text passes through SqlStr before it goes
+				// The code must match exactly, and the text passes through GetQuoteStr before it goes
 				// into the filter expression.
-				text = text + string.Format(" and sGoodsNo = {0}", TextHelper.SqlStr(this.txtGoodsNo.Text.Trim(), false));
+				text = text + string.Format(" and sGoodsNo = {0}", SQLiteHelpers.GetQuoteStr(this.textGoodsFilter.Text.Trim()));
 			}
 			if (text.Length > 0)
 			{
@@ -154,12 +144,12 @@ namespace eldaVex.Basic
 			}
 			try
 			{
-				(this.gridControlGoods.DataSource as DataTable).DefaultView.RowFilter = text;
+				(this.gridGoods.DataSource as DataTable).DefaultView.RowFilter = text;
 			}
 			catch (Exception ex)
 			{
 				// A filter that can't be parsed is logged, not shown to staff.
-				LogHelper.WriteErrLog(ex, MethodBase.GetCurrentMethod(), new string[] { text });
+				ZalneNex.PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), new string[] { text });
 			}
 		}
 
@@ -170,13 +160,13 @@ namespace eldaVex.Basic
 				return;
 			}
 			string text = "";
-			if (this.ctlPrintGoodsType.SelectIndex > 0)
+			if (this.comboPrintType.SelectedIndex > 0)
 			{
-				text = text + string.Format(" and nGoodsTypeID = {0}", this.ctlPrintGoodsType.SelectID);
+				text = text + string.Format(" and nGoodsTypeID = {0}", this.comboPrintType.SelectedValue);
 			}
-			if (this.txtPrintGoodsNo.EditValue != null && this.txtPrintGoodsNo.Text.Trim() != "")
+			if (this.textPrintFilter.EditValue != null && this.textPrintFilter.Text.Trim() != "")
 			{
-				text = text + string.Format(" and sGoodsNo = {0}", TextHelper.SqlStr(this.txtPrintGoodsNo.Text.Trim(), false));
+				text = text + string.Format(" and sGoodsNo = {0}", SQLiteHelpers.GetQuoteStr(this.textPrintFilter.Text.Trim()));
 			}
 			if (text.Length > 0)
 			{
@@ -184,11 +174,11 @@ namespace eldaVex.Basic
 			}
 			try
 			{
-				(this.gridControlPrint.DataSource as DataTable).DefaultView.RowFilter = text;
+				(this.gridPrint.DataSource as DataTable).DefaultView.RowFilter = text;
 			}
 			catch (Exception ex)
 			{
-				LogHelper.WriteErrLog(ex, MethodBase.GetCurrentMethod(), new string[] { text });
+				ZalneNex.PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), new string[] { text });
 			}
 		}
 
@@ -200,7 +190,7 @@ namespace eldaVex.Basic
 		private void btnClearGoodsNo_Click(object sender, EventArgs e)
 		{
 			// Clearing the text raises TextChanged, which filters the list again.
-			this.txtGoodsNo.Text = null;
+			this.textGoodsFilter.Text = null;
 		}
 
 		private void txtPrintGoodsNo_TextChanged(object sender, EventArgs e)
@@ -210,7 +200,7 @@ namespace eldaVex.Basic
 
 		private void btnClearPrintGoodsNo_Click(object sender, EventArgs e)
 		{
-			this.txtPrintGoodsNo.Text = null;
+			this.textPrintFilter.Text = null;
 		}
 
 		private void ctlGoodsType_SelectChanged(object sender, EventArgs e)
@@ -226,21 +216,21 @@ namespace eldaVex.Basic
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
 			int num = 0;
-			if (this.chkSameQty.Checked)
+			if (this.checkFixedCount.Checked)
 			{
 				// Convert.ToInt32 rounds the decimal to the nearest integer, with halves going to
 				// the even one, so 0.4 becomes 0 and is rejected.
-				num = Convert.ToInt32(this.calcQty.Value);
+				num = Convert.ToInt32(this.calcCount.Value);
 				if (num <= 0)
 				{
-					this.calcQty.ErrorText = "数量不能小于0，请重新输入";
+					this.calcCount.ErrorText = "数量不能小于0，请重新输入";
 					return;
 				}
 			}
 			// Focus leaves every row before rows are taken out of the table under the view.
-			this.gridViewGoods.FocusedRowHandle = -1;
-			DataTable dataTable = this.gridControlGoods.DataSource as DataTable;
-			DataTable tableName = this.gridControlPrint.DataSource as DataTable;
+			this.viewGoods.FocusedRowHandle = -1;
+			DataTable dataTable = this.gridGoods.DataSource as DataTable;
+			DataTable tableName = this.gridPrint.DataSource as DataTable;
 			bool flag = false;
 			// The loop runs backwards because rows are removed by index as it goes. It walks the
 			// table, not the filtered view, so ticked rows hidden by the current filter are moved
@@ -249,17 +239,17 @@ namespace eldaVex.Basic
 			while (num2 >= 0)
 			{
 				DataRow row = dataTable.Rows[num2];
-				if ((bool)row["bPrint"])
+				if ((bool)row["CheckBox"])
 				{
 					// The tick is cleared before the copy, so the row arrives in the print list
 					// unticked.
-					row["bPrint"] = false;
+					row["CheckBox"] = false;
 					// num is above 0 only when one common quantity is used. Otherwise each row
 					// takes its task quantity, with at least one label, for example 0 or -2 gives
 					// 1 and 3.6 gives 4.
 					if (num > 0)
 					{
-						row["nBarcodeQty"] = num;
+						row["OrderQty"] = num;
 					}
 					else
 					{
@@ -268,7 +258,7 @@ namespace eldaVex.Basic
 						{
 							num3 = 1;
 						}
-						row["nBarcodeQty"] = num3;
+						row["OrderQty"] = num3;
 					}
 					// The row is copied while it is still attached to its table, and only then
 					// removed.

@@ -1,0 +1,65 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using eldaVex.Basic;
+using eldaVex.Data;
+using Xunit;
+
+namespace eldaVex.Tests
+{
+    /// <summary>Barcode label printing and the products report, opened from the main window, against the SQL Server stand-in.</summary>
+    public class BarcodeTests : IClassFixture<SqlServerFixture>
+    {
+        public BarcodeTests(SqlServerFixture server)
+        {
+            new RegisterTests(server);
+            SysCfg.m_nCurrLocationID = 1;
+            dlg_trans_main.Instance = new dlg_trans_main();
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GWarehouseGoods (GoodsID, WarehouseID, GoodsNo, Barcode, Name, StockQuantity, RetailPrice) values (1, 1, 'A1', '690001', N'苹果', 3, 5)");
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GWarehouseGoods (GoodsID, WarehouseID, GoodsNo, Barcode, Name, StockQuantity, RetailPrice) values (2, 1, 'B2', '690002', N'香蕉', 2, 4)");
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GWarehouseGoods (GoodsID, WarehouseID, GoodsNo, Barcode, Name, StockQuantity, RetailPrice) values (3, 1, 'C3', '690003', N'梨', 1, 6)");
+        }
+
+        [Fact]
+        public void TwoGoodsQueuedWithTheirQuantitiesAndSaved()
+        {
+            var main = (dlg_trans_main)dlg_trans_main.Instance;
+            SysCfg.m_bShowGoodsViewOnStart = false;
+            RegisterTests.Answer(main.Show);
+            main.条码打印();
+            dlgBarcodePrint form = main.MdiChildren.OfType<dlgBarcodePrint>().Single();
+            Application.DoEvents();
+            DataTable goods = (DataTable)RegisterTests.Get<GridControl>(form, "gridGoods").DataSource;
+            Assert.Equal(3, goods.Rows.Count);
+            foreach (DataRow r in goods.Rows)
+                r["CheckBox"] = (string)r["sGoodsNo"] != "C3";
+            RegisterTests.Get<CheckEdit>(form, "checkDefaultCount").Checked = true;   // each goods takes its own quantity (its stock)
+            RegisterTests.Click(form, "btnAdd_Click");
+
+            DataTable queue = (DataTable)RegisterTests.Get<GridControl>(form, "gridPrint").DataSource;
+            Assert.Equal(new[] { "A1:3", "B2:2" }, queue.Rows.Cast<DataRow>().Select(r => r["ItemNo"] + ":" + r["OrderQty"]).OrderBy(s => s));
+            Assert.Equal("C3", goods.Rows.Cast<DataRow>().Single()["sGoodsNo"]);
+
+            RegisterTests.Answer(() => RegisterTests.Click(form, "Print"));
+            DataTable saved = DataMgrSql.Instance.ExecuteForTable("select OrderQty, BarcodeID, ItemNo, LocationID from TblOrderBackup order by ItemNo");
+            Assert.Equal(new[] { "3:690001:A1:1", "2:690002:B2:1" }, saved.Rows.Cast<DataRow>().Select(r => string.Join(":", r.ItemArray)));
+        }
+
+        [Fact]
+        public void LabelsPrintedOnePageEach()
+        {
+            SysCfg.m_strBarcodeTypeName = "Code128Generator";
+            int pages = -1;
+            RegisterTests.Drive(() => new BarcodePrinter(dlgBarcodePrint.GetDesignData()).ShowPreview(), f =>
+            {
+                var pc = f.Controls.OfType<DevExpress.XtraPrinting.Control.PrintControl>().Single();
+                pages = pc.PrintingSystem.PageCount;
+                f.Close();
+            });
+            Assert.Equal(4, pages);
+        }
+    }
+}
