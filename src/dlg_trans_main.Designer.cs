@@ -91,7 +91,7 @@ namespace eldaVex
 
 		private void OpenChildForm3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(typeof(Register.dlgProductFind), new object[0]);
+			ShowMdiChild(typeof(Report.dlgReportProducts), new object[0]);
 		}
 
 		private void OpenChildForm4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -49,6 +49,32 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void FixedCountMustBePositiveAndRemovedGoodsGoBack()
+        {
+            var form = new dlgBarcodePrint();
+            form.Show();
+            Application.DoEvents();
+            DataTable goods = (DataTable)RegisterTests.Get<GridControl>(form, "gridGoods").DataSource;
+            DataTable queue = (DataTable)RegisterTests.Get<GridControl>(form, "gridPrint").DataSource;
+            goods.Rows[0]["CheckBox"] = true;
+            CalcEdit count = RegisterTests.Get<CalcEdit>(form, "calcCount");   // the fixed count is on by default
+            count.Value = 0;
+            RegisterTests.Click(form, "btnAdd_Click");
+            Assert.NotEmpty(count.ErrorText);
+            Assert.Empty(queue.Rows);
+
+            count.Value = 2;
+            RegisterTests.Click(form, "btnAdd_Click");
+            Assert.Equal(2, (int)queue.Rows.Cast<DataRow>().Single()["OrderQty"]);
+            queue.Rows[0]["CheckBox"] = true;
+            RegisterTests.Click(form, "btnRight_Click");
+            Assert.Empty(queue.Rows);
+            Assert.Equal(3, goods.Rows.Count);
+            Assert.NotEmpty(RegisterTests.Answer(() => RegisterTests.Click(form, "Print")));   // an empty queue: a message, nothing saved
+            Assert.Empty(DataMgrSql.Instance.ExecuteForTable("select * from TblOrderBackup").Rows);
+        }
+
+        [Fact]
         public void LabelsPrintedOnePageEach()
         {
             SysCfg.m_strBarcodeTypeName = "Code128Generator";
@@ -60,6 +86,21 @@ namespace eldaVex.Tests
                 f.Close();
             });
             Assert.Equal(4, pages);
+        }
+
+        [Fact]
+        public void ProductsReportShowsTheGoods()
+        {
+            var main = (dlg_trans_main)dlg_trans_main.Instance;
+            SysCfg.m_bShowGoodsViewOnStart = false;
+            RegisterTests.Answer(main.Show);
+            SysCfg.m_ReportPrinter_Margin_Use = true;   // the report margins from the settings: the test machine has no printer to ask
+            RegisterTests.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Items.Cast<DevExpress.XtraBars.BarItem>().First(i => i.Caption == "商品报表").PerformClick();
+            var form = main.MdiChildren.OfType<Report.dlgReportProducts>().Single();
+            Application.DoEvents();
+            var report = RegisterTests.Get<Report.dlgReportProducts_Report>(form, "X1I7ZewxTs");
+            Assert.Equal(new[] { "A1", "B2", "C3" }, ((DataTable)report.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["GoodsNo"]));
+            Assert.True(RegisterTests.Get<DevExpress.XtraPrinting.Control.PrintControl>(form, "printControl").PrintingSystem.PageCount > 0);
         }
     }
 }

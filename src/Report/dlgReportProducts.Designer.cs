@@ -927,9 +927,6 @@ namespace eldaVex.Report
             // 
             // controlGoodsType
             // 
-            this.controlGoodsType.Code = "";
-            this.controlGoodsType.CodeMinus1 = "";
-            this.controlGoodsType.CodeMinus2 = "";
             this.controlGoodsType.Location = new System.Drawing.Point(54, 16);
             this.controlGoodsType.Name = "controlGoodsType";
             this.controlGoodsType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -960,7 +957,7 @@ namespace eldaVex.Report
             this.btnSearch.Size = new System.Drawing.Size(75, 23);
             this.btnSearch.TabIndex = 0;
             this.btnSearch.Text = "ค้นหา";
-            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            this.btnSearch.Click += new System.EventHandler(this.ReportRefresh);
             // 
             // dlgReportProducts
             // 
@@ -991,5 +988,86 @@ namespace eldaVex.Report
 
         }
 
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraPrinting.Preview.PrintBarManager printBarManager;
+        private DevExpress.XtraPrinting.Preview.PreviewBar previewBarToolbar;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemDocumentMap;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemParameters;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemFind;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemCustomize;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemOpen;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemSave;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemPrint;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemPrintDirect;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemPageSetup;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemEditPageHF;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemScale;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemHandTool;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemMagnifier;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemZoomOut;
+        private DevExpress.XtraPrinting.Preview.ZoomBarEditItem zoomBarEditItem;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewRepositoryItemComboBox repositoryItemZoomComboBox;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemZoomIn;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemFirstPage;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemPrevPage;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemNextPage;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemLastPage;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemMultiplePages;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemFillBackground;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemWatermark;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemExportFile;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemSendFile;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemClosePreview;
+        private DevExpress.XtraPrinting.Preview.PreviewBar previewBarStatus;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem staticItemPageOfPages;
+        private DevExpress.XtraBars.BarStaticItem barStaticItem;
+        private DevExpress.XtraPrinting.Preview.ProgressBarEditItem progressBarEditItem;
+        private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar repositoryItemProgressBar;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemStop;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem staticItemZoomFactor;
+        private DevExpress.XtraPrinting.Preview.PreviewBar previewBarMainMenu;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewSubItem subItemFile;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewSubItem subItemView;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewSubItem subItemPageLayout;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemPageLayoutFacing;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem barItemPageLayoutContinuous;
+        private DevExpress.XtraBars.BarToolbarsListItem barToolbarsListItem;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewSubItem subItemBackground;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemExportPdf;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemExportHtm;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemExportMht;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemExportRtf;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemExportXls;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemExportXlsx;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemExportCsv;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemExportTxt;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemExportGraphic;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemSendPdf;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemSendMht;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemSendRtf;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemSendXls;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemSendXlsx;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemSendCsv;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemSendTxt;
+        private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem checkItemSendGraphic;
+        private DevExpress.XtraPrinting.Control.PrintControl printControl;
+        private DevExpress.XtraBars.Docking.DockManager dockManager;
+        private DevExpress.XtraBars.Docking.DockPanel dockPanelFilter;
+        private DevExpress.XtraBars.Docking.ControlContainer dockPanelFilterContainer;
+        private DevExpress.XtraEditors.TextEdit txtPosition;
+        private DevExpress.XtraEditors.ComboBoxEdit cboTo;
+        private DevExpress.XtraEditors.LabelControl lblColor;
+        private DevExpress.XtraEditors.LabelControl lblTo;
+        private DevExpress.XtraEditors.LabelControl lblPosition;
+        private ZalneNex.Dev.Temp.ControlGoodsType controlGoodsType;
+        private DevExpress.XtraEditors.TextEdit txtColor;
+        private DevExpress.XtraEditors.LabelControl lblGoodsType;
+        private DevExpress.XtraEditors.SimpleButton btnSearch;
     }
 }

@@ -4,11 +4,15 @@ using ZalneNex.Dev;
 using DevExpress.XtraEditors.Controls;
 using System.Data;
 using eldaVex;
+using eldaVex.Data;
+using System.Data.SqlClient;
 
 namespace eldaVex.Report
 {
     public partial class dlgReportProducts : DevExpress.XtraEditors.XtraForm
     {
+        private dlgReportProducts_Report X1I7ZewxTs;
+
         public dlgReportProducts()
         {
             InitializeComponent();
@@ -16,25 +20,25 @@ namespace eldaVex.Report
 
         private void dlgReportProducts_Load(object sender, EventArgs e)
         {
-            InitDockPanel(ICR7122NIy);
+            InitDockPanel(dockPanelFilter);
 
-            FxK7qSmM7S.Init();
+            controlGoodsType.InitTreeListData();
 
             // Typing is disabled so the paper category can only be one of the listed items.
-            jsB7tIckXI.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            shared.FillComboBox(jsB7tIckXI, 0, true);
-            shared.SetNumericEdits(new DevExpress.XtraEditors.BaseEdit[] { cQI7VKoxPv, air7JXx8gL });
+            cboTo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            ThisPublic.InitComboTaxes(cboTo, 0, true);
+            DevBaseEdit.DobleClickClear(new DevExpress.XtraEditors.BaseEdit[] { txtPosition, txtColor });
 
             X1I7ZewxTs = new dlgReportProducts_Report();
-            ShowFilter(X1I7ZewxTs);
+            ThisPublic.InitReport(X1I7ZewxTs);
 
-            // The paper setting is applied before the first CreateDocument so the initial preview
-            // is laid out with it.
-            X1I7ZewxTs.Paper = dlgReportProducts_DBReport.GetPaper();
-            zxqo3ykOU1.ShowPageMargins = false;
+            // The data source is set before the first CreateDocument so the initial preview
+            // shows the goods.
+            X1I7ZewxTs.DataSource = GetMyDate();
+            printControl.ShowPageMargins = false;
             // The preview must be bound to this report's printing system before CreateDocument, or
             // the generated pages are not shown in it.
-            zxqo3ykOU1.PrintingSystem = X1I7ZewxTs.PrintingSystem;
+            printControl.PrintingSystem = X1I7ZewxTs.PrintingSystem;
             X1I7ZewxTs.CreateDocument();
         }
 
@@ -55,9 +59,9 @@ namespace eldaVex.Report
 
         static DataTable GetMyDate()
         {
-            string sql = Db.SqlCmdText(Src.CommandCategories.liGetTable_TaxTollPlace);
+            string sql = "select GoodsNo, Barcode, Name, Spec, Unit, RetailPrice, StockQuantity, GoodsType, TaxType from GWarehouseGoods where WarehouseID = @WarehouseID order by GoodsNo";
 
-            DataTable table = (DataTable)Db.SQLExecDataTable(Db.Sqlite(), sql);
+            DataTable table = DataMgrSql.Instance.ExecuteForTable(sql, new SqlParameter[] { new SqlParameter("@WarehouseID", SysCfg.m_nCurrLocationID) });
             return table;
         }
 
@@ -66,21 +70,21 @@ namespace eldaVex.Report
         {
             string filter = "";
 
-            ZalneNex.ItemKeyValue<int, string> paper = jsB7tIckXI.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
+            ZalneNex.ItemKeyValue<int, string> paper = cboTo.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
             // A key of zero or below counts as no paper category chosen and adds nothing to the
             // filter.
             if ((paper != null) && (paper.Key > 0))
                 filter = filter + string.Format("", paper.Key);
 
             // Only a positive group value narrows the list.
-            if (FxK7qSmM7S.GetValue() > 0)
-                filter = filter + string.Format("", FxK7qSmM7S.GetValue());
+            if (controlGoodsType.EditID > 0)
+                filter = filter + string.Format("", controlGoodsType.EditID);
 
-            if (cQI7VKoxPv.Text.Trim() != "")
-                filter = filter + string.Format("", cQI7VKoxPv.Text.Trim());
+            if (txtPosition.Text.Trim() != "")
+                filter = filter + string.Format("", txtPosition.Text.Trim());
 
-            if (air7JXx8gL.Text.Trim() != "")
-                filter = filter + string.Format("", air7JXx8gL.Text.Trim());
+            if (txtColor.Text.Trim() != "")
+                filter = filter + string.Format("", txtColor.Text.Trim());
 
             if (filter.Length > 0)
                 filter = filter.Substring(4);
