@@ -24,7 +24,7 @@ namespace eldaVex.Report
 
             controlGoodsType.InitTreeListData();
 
-            // Typing is disabled so the paper category can only be one of the listed items.
+            // Typing is disabled so the tax can only be one of the listed items.
             cboTo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             ThisPublic.InitComboTaxes(cboTo, 0, true);
             DevBaseEdit.DobleClickClear(new DevExpress.XtraEditors.BaseEdit[] { txtPosition, txtColor });
@@ -71,7 +71,7 @@ namespace eldaVex.Report
             string filter = "";
 
             ZalneNex.ItemKeyValue<int, string> paper = cboTo.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
-            // A key of zero or below counts as no paper category chosen and adds nothing to the
+            // A key of zero or below counts as no tax chosen and adds nothing to the
             // filter.
             if ((paper != null) && (paper.Key > 0))
                 filter = filter + string.Format("", paper.Key);
