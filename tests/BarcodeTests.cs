@@ -11,7 +11,7 @@ using Xunit;
 namespace eldaVex.Tests
 {
     /// <summary>Barcode label printing and the products report, opened from the main window, against the SQL Server stand-in.</summary>
-    public class BarcodeTests : IClassFixture<SqlServerFixture>
+    public class BarcodeTests : IClassFixture<SqlServerFixture>, IDisposable
     {
         public BarcodeTests(SqlServerFixture server)
         {
@@ -21,6 +21,13 @@ namespace eldaVex.Tests
             DataMgrSql.Instance.ExecuteNonQuery("insert into GWarehouseGoods (GoodsID, WarehouseID, GoodsNo, Barcode, Name, StockQuantity, RetailPrice) values (1, 1, 'A1', '690001', N'苹果', 3, 5)");
             DataMgrSql.Instance.ExecuteNonQuery("insert into GWarehouseGoods (GoodsID, WarehouseID, GoodsNo, Barcode, Name, StockQuantity, RetailPrice) values (2, 1, 'B2', '690002', N'香蕉', 2, 4)");
             DataMgrSql.Instance.ExecuteNonQuery("insert into GWarehouseGoods (GoodsID, WarehouseID, GoodsNo, Barcode, Name, StockQuantity, RetailPrice) values (3, 1, 'C3', '690003', N'梨', 1, 6)");
+        }
+
+        // The forms of a test go with it: left to the finalizer at the end, Mono's tool strips fail as they are taken apart.
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToArray())
+                f.Dispose();
         }
 
         [Fact]
