@@ -77,6 +77,8 @@ namespace eldaVex.Tests
             RegisterTests.Click(form, "btnRight_Click");
             Assert.Empty(queue.Rows);
             Assert.Equal(3, goods.Rows.Count);
+            RegisterTests.Get<TextEdit>(form, "textGoodsFilter").Text = "B2";   // the goods list filtered by code
+            Assert.Equal("B2", goods.DefaultView.Cast<DataRowView>().Single()["sGoodsNo"]);
             Assert.NotEmpty(RegisterTests.Answer(() => RegisterTests.Click(form, "Print")));   // an empty queue: a message, nothing saved
             Assert.Empty(DataMgrSql.Instance.ExecuteForTable("select * from TblOrderBackup").Rows);
         }
