@@ -198,6 +198,10 @@ CREATE VIEW Member AS SELECT * FROM T_Member
 GO
 CREATE VIEW DataMember AS SELECT ID, Point, Receivables, CardMoney FROM T_Member
 GO
+-- the member list (dlgMemberList) reads members under these names; IsCustomer/AMTypeCode: Status (1 正常, 0 停用)
+CREATE VIEW MemberList AS SELECT ID AS vipId, CardNo AS MemberCode, CardNo AS CardSID, Name AS NameC, Type AS CategoryName, Tel AS MobilePhone,
+ JP AS Code, Status AS IsCustomer, Status AS AMTypeCode, Point AS ScoreBalance, Balance, Birthday, OperateDate FROM T_Member
+GO
 CREATE TABLE MemberRechargeInfo (
  ID int IDENTITY(1,1) PRIMARY KEY,
  MemberID int NOT NULL DEFAULT 0, FlowNo nvarchar(50) NULL, RechargeMoney decimal(18,2) NULL DEFAULT 0, PayMoney decimal(18,2) NULL DEFAULT 0,

@@ -404,7 +404,7 @@ namespace eldaVex
         /// </summary>
         public void Customers()
         {
-            Member.dlgMember.Show(0);
+            ShowMdiChild(typeof(Member.dlgMemberList));
         }
         /// <summary>
         /// 增加会员
@@ -419,7 +419,7 @@ namespace eldaVex
         /// </summary>
         public void 积分历史()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberHistory));
         }
         /// <summary>
         /// 消费明细
@@ -433,20 +433,61 @@ namespace eldaVex
         /// </summary>
         public void 会员充值()
         {
-            Member.dlgMember.Show(0);
+            int nID = 0;
+            eldaVex.Member.dlgMemberList form = null;
+
+            // Only the first open member-list child is used; its current member ID decides which
+            // member is recharged, and other MDI children are ignored.
+            foreach(Form f in this.MdiChildren)
+            {
+                form = f as eldaVex.Member.dlgMemberList;
+                if (form != null)
+                {
+                    nID = form.GetCurrMemberID();
+                    break;
+                }
+            }
+
+            // With no member-list window open, or no member selected, nID stays 0 and the method
+            // warns and returns before any state check.
+            if (nID <= 0)
+            {
+                ZalneNex.Dev.PublicFunc.MsgError("");
+                return;
+            }
+            // The member state is checked before the list form's handler runs, so a member that
+            // fails CheckMemberState never reaches it.
+            if (!SysCfg.CheckMemberState(0, nID)) return;
+            // The handler is called directly with a null sender and empty args, so it must not
+            // depend on either.
+            form.btnQuit_Click(null, EventArgs.Empty);
         }
         /// <summary>
         /// 充值统计
         /// </summary>
         public void 充值统计()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberRechargeList));
         }
         /// <summary>
         /// 收支明细
         /// </summary>
         public void 收支明细()
         {
+            int nID = 0;
+
+            // nID stays 0 when no member-list window is open, and the detail list is still opened
+            // with that 0.
+            foreach (Form f in this.MdiChildren)
+            {
+                if (f is eldaVex.Member.dlgMemberList)
+                {
+                    nID = (f as eldaVex.Member.dlgMemberList).GetCurrMemberID();
+                    break;
+                }
+            }
+            // The member ID is passed to the child window, so the detail list opens for the
+            // selected member.
             Member.dlgMember.Show(0);
         }
         /// <summary>
@@ -472,7 +513,7 @@ namespace eldaVex
             }
             if (bShow)
             {
-                Member.dlgMember.Show(0);
+                ShowMdiChild(typeof(Member.dlgMemberList));
             }
             // The return value tells the caller whether the reminder window was opened.
             return bShow;

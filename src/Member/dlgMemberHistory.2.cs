@@ -20,47 +20,47 @@ namespace eldaVex.Member
         #region InitDateRange
         private void InitDateRange()
         {
-            this.x6XsCQ2egM.DateTime = DateTime.Now;
-            this.Y7ksWUaCmN.DateTime = DateTime.Now;
-            this.x6XsCQ2egM.DateTimeChanged += new EventHandler(this.RefreshTheData);
-            this.Y7ksWUaCmN.DateTimeChanged += new EventHandler(this.RefreshTheData);
+            this.dateBegin.DateTime = DateTime.Now;
+            this.dateEnd.DateTime = DateTime.Now;
+            this.dateBegin.DateTimeChanged += new EventHandler(this.RefreshTheData);
+            this.dateEnd.DateTimeChanged += new EventHandler(this.RefreshTheData);
 
-            this.VhvsQSo60c.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            this.VhvsQSo60c.Properties.Items.Add(Loader.ModuleConstant.RangeToday);
-            this.VhvsQSo60c.Properties.Items.Add(Loader.ModuleConstant.RangeLast30Days);
-            this.VhvsQSo60c.Properties.Items.Add(Loader.ModuleConstant.RangeThisMonth);
-            this.VhvsQSo60c.Properties.Items.Add(Loader.ModuleConstant.RangeLastMonth);
-            this.VhvsQSo60c.Properties.Items.Add(Loader.ModuleConstant.RangeThisQuarter);
-            this.VhvsQSo60c.Properties.Items.Add(Loader.ModuleConstant.RangeThisYear);
-            this.VhvsQSo60c.Properties.Items.Add(Loader.ModuleConstant.RangeCustom);
-            this.VhvsQSo60c.SelectedIndexChanged += new EventHandler(this.DateRange_SelectedIndexChanged);
+            this.cboDateRange.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.cboDateRange.Properties.Items.Add(Loader.ModuleConstant.RangeToday);
+            this.cboDateRange.Properties.Items.Add(Loader.ModuleConstant.RangeLast30Days);
+            this.cboDateRange.Properties.Items.Add(Loader.ModuleConstant.RangeThisMonth);
+            this.cboDateRange.Properties.Items.Add(Loader.ModuleConstant.RangeLastMonth);
+            this.cboDateRange.Properties.Items.Add(Loader.ModuleConstant.RangeThisQuarter);
+            this.cboDateRange.Properties.Items.Add(Loader.ModuleConstant.RangeThisYear);
+            this.cboDateRange.Properties.Items.Add(Loader.ModuleConstant.RangeCustom);
+            this.cboDateRange.SelectedIndexChanged += new EventHandler(this.DateRange_SelectedIndexChanged);
 
             // Setting the index raises the handler wired just above, so the dialog opens with the
             // last 30 days filled in and loaded. The handler has to be attached before this line
             // for that to happen.
-            this.VhvsQSo60c.SelectedIndex = 1;
+            this.cboDateRange.SelectedIndex = 1;
         }
         #endregion
 
         #region SetData(DateTime s, DateTime e, DetailQueryType type, params object[] args)
         private void SetData(DateTime s, DateTime e, DetailQueryType type, params object[] args)
         {
-            AlBOWua2nw = type;
-            RlMOCeT7bh = args;
+            m_dqtType = type;
+            m_args = args;
 
             // A start of DateTime.MinValue means no range was given, so the custom entry (index 6)
             // is chosen and the editors keep their current values.
             if (s == DateTime.MinValue)
             {
-                VhvsQSo60c.SelectedIndex = 6;
+                cboDateRange.SelectedIndex = 6;
                 return;
             }
 
             // Choosing "today" first turns the editors back to read-only, then the caller's own
             // start and end overwrite the preset values.
-            VhvsQSo60c.SelectedIndex = 0;
-            x6XsCQ2egM.EditValue = s;
-            Y7ksWUaCmN.EditValue = e;
+            cboDateRange.SelectedIndex = 0;
+            dateBegin.EditValue = s;
+            dateEnd.EditValue = e;
         }
         #endregion 
 
@@ -75,29 +75,29 @@ namespace eldaVex.Member
             // The flag is cleared while the range editors are rewritten and restored afterwards,
             // so the date-change handlers see it off during this update; the refresh at the end
             // then runs once with the flag as it was on entry.
-            bSync = UA8O6CUgwT;
+            bSync = m_bLoaded;
             if (bSync)
-                UA8O6CUgwT = false;
+                m_bLoaded = false;
 
-            switch (VhvsQSo60c.Text)
+            switch (cboDateRange.Text)
             {
                 case Loader.ModuleConstant.RangeToday://今日
-                    x6XsCQ2egM.EditValue = DateTime.Now.Date;
-                    Y7ksWUaCmN.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dateBegin.EditValue = DateTime.Now.Date;
+                    dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case Loader.ModuleConstant.RangeLast30Days://近30日
                     // The start is 30 days back from the current time, cut to midnight, so it
                     // takes in the whole of that day.
-                    x6XsCQ2egM.EditValue = DateTime.Now.AddDays(-30).Date;
-                    Y7ksWUaCmN.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dateBegin.EditValue = DateTime.Now.AddDays(-30).Date;
+                    dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case Loader.ModuleConstant.RangeThisMonth://本月
-                    x6XsCQ2egM.EditValue = DateTime.Parse(DateTime.Now.ToString(Loader.ModuleConstant.FormatMonthFirst)).Date;
-                    Y7ksWUaCmN.EditValue = ((DateTime)x6XsCQ2egM.EditValue).AddMonths(1).AddSeconds(-1);
+                    dateBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(Loader.ModuleConstant.FormatMonthFirst)).Date;
+                    dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
                 case Loader.ModuleConstant.RangeLastMonth://上月
-                    x6XsCQ2egM.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString(Loader.ModuleConstant.FormatMonthFirst));
-                    Y7ksWUaCmN.EditValue = ((DateTime)x6XsCQ2egM.EditValue).AddMonths(1).AddSeconds(-1);
+                    dateBegin.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString(Loader.ModuleConstant.FormatMonthFirst));
+                    dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
                 case Loader.ModuleConstant.RangeThisQuarter://这季
                     //本季第一天
@@ -106,24 +106,24 @@ namespace eldaVex.Member
                     // 4-6 give 4, 7-9 give 7, 10-12 give 10. For August, (8-1)/3*3+1 = 7.
                     intSeason = (dtNow.Month - 1) / 3 * 3 + 1;
                     strStart = string.Concat(DateTime.Now.ToString(Loader.ModuleConstant.FormatYear), Loader.ModuleConstant.QuarterSeparator, intSeason.ToString());
-                    x6XsCQ2egM.EditValue = DateTime.Parse(strStart);
+                    dateBegin.EditValue = DateTime.Parse(strStart);
                     // The end of each range is one second before the next period starts, so a day,
                     // month, quarter or year ends at 23:59:59 of its last day.
-                    Y7ksWUaCmN.EditValue = ((DateTime)x6XsCQ2egM.EditValue).AddMonths(3).AddSeconds(-1);
+                    dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(3).AddSeconds(-1);
                     break;
                 case Loader.ModuleConstant.RangeThisYear://今年
-                    x6XsCQ2egM.EditValue = DateTime.Parse(DateTime.Now.ToString(Loader.ModuleConstant.FormatYearFirst));
-                    Y7ksWUaCmN.EditValue = ((DateTime)x6XsCQ2egM.EditValue).AddYears(1).AddSeconds(-1);
+                    dateBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(Loader.ModuleConstant.FormatYearFirst));
+                    dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddYears(1).AddSeconds(-1);
                     break;
             }
 
             // The start and end editors can only be edited for the custom range; every preset
             // writes both values itself.
-            x6XsCQ2egM.Enabled = VhvsQSo60c.Text == Loader.ModuleConstant.RangeCustom;
-            Y7ksWUaCmN.Enabled = VhvsQSo60c.Text == Loader.ModuleConstant.RangeCustom;
+            dateBegin.Enabled = cboDateRange.Text == Loader.ModuleConstant.RangeCustom;
+            dateEnd.Enabled = cboDateRange.Text == Loader.ModuleConstant.RangeCustom;
 
             if (bSync)
-                UA8O6CUgwT = true;
+                m_bLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -141,17 +141,17 @@ namespace eldaVex.Member
         {
             // The flag is turned off while the filters are cleared and the range is set to custom,
             // then turned back on; the single explicit refresh below does the reload.
-            UA8O6CUgwT = false;
+            m_bLoaded = false;
 
-            GVfON7nHgM.Text = "";
-            GUSOfgH1oe.Text = "";
-            juaOnie5Zr.Text = "";
-            hlKOhX0awv.Text = "";
-            VhvsQSo60c.EditValue = Loader.ModuleConstant.RangeCustom;
-            KHyOuOTuQd.Checked = true;
-            O74OosY0hO.Checked = true;
+            cboFilter.Text = "";
+            txtMemberNo.Text = "";
+            txtFilterA.Text = "";
+            txtFilterB.Text = "";
+            cboDateRange.EditValue = Loader.ModuleConstant.RangeCustom;
+            checkEdit2.Checked = true;
+            checkEdit1.Checked = true;
 
-            UA8O6CUgwT = true;
+            m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         #endregion
@@ -159,7 +159,7 @@ namespace eldaVex.Member
         #region miShow_Click
         private void miShow_Click(object sender, EventArgs e)
         {
-            SysRun.Main.ShowMember();
+            dlg_trans_main.Instance.Customers();
         }
         #endregion
 
@@ -171,27 +171,27 @@ namespace eldaVex.Member
             string strIds;
             DataRow dr;
 
-            if (fstOeCleIP.SelectedRowsCount == 0)
+            if (gridViewHistory.SelectedRowsCount == 0)
             {
-                IO.MsgBoxDlib(Loader.ModuleConstant.MsgSelectRow);
+                MsgError(Loader.ModuleConstant.MsgSelectRow);
                 return;
             }
 
-            if (!SysRun.Main.CheckRight())
+            if (!TransMainCanUse(GetTransMainInstance()))
                 return;
 
-            if (!IO.MsgBoxQuestion(Loader.ModuleConstant.MsgConfirmDelete))
+            if (!MsgQuestion(Loader.ModuleConstant.MsgConfirmDelete))
                 return;
 
             // Row handles are listed as selected in the grid; the first one is kept so focus can
             // go back near that spot after the rows are gone.
-            rws = fstOeCleIP.GetSelectedRows();
+            rws = gridViewHistory.GetSelectedRows();
             intFirst = rws[0];
             strIds = "";
 
             foreach (int i in rws)
             {
-                dr = fstOeCleIP.GetDataRow(i);
+                dr = gridViewHistory.GetDataRow(i);
                 strIds = string.Concat(strIds, Loader.ModuleConstant.IdSeparator, dr[Loader.ModuleConstant.ColumnId].ToString());
             }
             //get rid of the leading separator
@@ -200,19 +200,19 @@ namespace eldaVex.Member
             // The delete runs inside a session transaction: if it fails, it is rolled back and
             // nothing is committed or refreshed.
             XpoDefault.Session.BeginTransaction();
-            if (!DbMember.DeleteHistory(strIds))
+            if (!DeletePosInfo(strIds))
             {
                 XpoDefault.Session.RollbackTransaction();
-                IO.MsgBoxDlib(Loader.ModuleConstant.MsgDeleteFail);
+                MsgError(Loader.ModuleConstant.MsgDeleteFail);
                 return;
             }
 
             XpoDefault.Session.CommitTransaction();
-            SysRun.Main.RefreshMember();
+            RefreshAllForms(GetTransMainInstance());
             // Focus moves to the row just above the first one deleted; if that was row 0, the
             // handle becomes -1.
-            fstOeCleIP.FocusedRowHandle = intFirst - 1;
-            IO.MsgBoxInfo(Loader.ModuleConstant.MsgDeleteOk);
+            gridViewHistory.FocusedRowHandle = intFirst - 1;
+            MsgSuccess(Loader.ModuleConstant.MsgDeleteOk);
         }
         #endregion
 
@@ -222,14 +222,14 @@ namespace eldaVex.Member
         /// </summary>
         public void Print(bool bPreview)
         {
-            IO.CtlPrint(MfcO5kNo78, this.Text);
+            PrintGrid(gridControlHistory, this.Text);
         }
         #endregion
 
         #region Export
         public void Export()
         {
-            IO.Export(MfcO5kNo78, this.Text);
+            ExportGrid(gridControlHistory, this.Text);
         }
         #endregion
 
@@ -250,20 +250,31 @@ namespace eldaVex.Member
         #region InitPopMenu
         public void InitPopMenu()
         {
-            WN0OIJ6V69.Click += new EventHandler(this.miDetail_Click);
-            ajbO1Tp0JH.Click += new EventHandler(this.g5T6xRVw2G);
-            csHOcQp1K2.Click += new EventHandler(this.miShow_Click);
-            vpeOqIurhc.Click += new EventHandler(this.miDelete_Click);
-            HvFOttgHoW.Click += new EventHandler(this.miPreview_Click);
-            IPvOGFLfxP.Click += new EventHandler(this.miExport_Click);
-            FMaOBYVh3N.Click += new EventHandler(this.miBestFit_Click);
+            toolStripMenuItem1.Click += new EventHandler(this.miDetail_Click);
+            toolStripMenuItem2.Click += new EventHandler(this.miReprint_Click);
+            toolStripMenuItem3.Click += new EventHandler(this.miShow_Click);
+            toolStripMenuItem4.Click += new EventHandler(this.miDelete_Click);
+            toolStripMenuItem5.Click += new EventHandler(this.miPreview_Click);
+            toolStripMenuItem6.Click += new EventHandler(this.miExport_Click);
+            toolStripMenuItem7.Click += new EventHandler(this.miBestFit_Click);
         }
         #endregion
 
         #region miBestFit_Click
         private void miBestFit_Click(object sender, EventArgs e)
         {
-            fstOeCleIP.BestFitColumns();
+            gridViewHistory.BestFitColumns();
+        }
+        #endregion
+
+        #region miReprint_Click
+        private void miReprint_Click(object sender, EventArgs e)
+        {
+            DataRow dr = gridViewHistory.GetFocusedDataRow();
+            if (dr == null)
+                return;
+
+            DoPrintPOS((int)dr[Loader.ModuleConstant.ColumnId]);
         }
         #endregion
 
@@ -273,7 +284,7 @@ namespace eldaVex.Member
             DataRow dr;
             int intId;
 
-            dr = fstOeCleIP.GetFocusedDataRow();
+            dr = gridViewHistory.GetFocusedDataRow();
             if (dr == null)
                 return;
 

@@ -5,8 +5,6 @@ using System.Drawing.Printing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using ZalneNex;
-using ZalneNex.Data;
-using ZalneNex.Frame;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace eldaVex.Member
@@ -20,7 +18,7 @@ namespace eldaVex.Member
         /// </summary>
         private void menuItemDetail_Click(object sender, EventArgs e)
         {
-            DataRow rw = fstOeCleIP.GetFocusedDataRow();
+            DataRow rw = gridViewHistory.GetFocusedDataRow();
             if (rw == null)
             {
                 XtraMessageBox.Show("Please select a record first.");
@@ -29,14 +27,14 @@ namespace eldaVex.Member
 
             // Assumes the row's ID column holds a non-null int; the cast throws otherwise.
             int id = (int)rw["ID"];
-            ShowDetail(id);
+            eldaVex.Report.dlgPosDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, eldaVex.Data.DetailQueryType.Sales, id);
         }
 
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
             // Double-click reuses the menu item's click handler, so both paths share the same null
             // check.
-            WN0OIJ6V69.PerformClick();
+            toolStripMenuItem1.PerformClick();
         }
 
         private void checkEdit2_CheckedChanged(object sender, EventArgs e)
@@ -44,26 +42,26 @@ namespace eldaVex.Member
             // If both options end up cleared, the other one is re-checked instead of filtering.
             // That change raises its own CheckedChanged event, which then runs Filter, so one
             // option always stays selected.
-            if (KHyOuOTuQd.Checked || O74OosY0hO.Checked)
+            if (checkEdit2.Checked || checkEdit1.Checked)
                 Filter();
             else
-                KHyOuOTuQd.Checked = true;
+                checkEdit2.Checked = true;
         }
           
 
         private void checkEdit1_CheckedChanged(object sender, EventArgs e)
         {
-            if (KHyOuOTuQd.Checked || O74OosY0hO.Checked)
+            if (checkEdit2.Checked || checkEdit1.Checked)
                 Filter();
             else
-                O74OosY0hO.Checked = true;
+                checkEdit1.Checked = true;
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && VflOOn4cmO != null)
+            if (disposing && components != null)
             {
-                VflOOn4cmO.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

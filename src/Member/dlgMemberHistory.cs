@@ -95,21 +95,21 @@ namespace eldaVex.Member
         public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args)
         {
             dlgMemberHistory dlg = new dlgMemberHistory();
-            dlg.NdD6492vy1(dt1, dt2, dqtType, args); lbvViFnNL1sbIWNoV9A(AML0aNnFItC5veLX8Ju(), dlg);
+            dlg.SetData(dt1, dt2, dqtType, args); ShowTransMainChild(GetTransMainInstance(), dlg);
         }
 
         public dlgMemberHistory()
         {
-            dB9OQZharQ();
-            lCw6aHNwTp();
+            InitializeComponent();
+            InitDateRange();
         }
 
         private void dlgMemberHistory_Load(Object sender, EventArgs e)
         {
-            QTZeq1nZAqcgvUHtxad(gridViewHistory, new GridColumn[] { colRestricted });
-            vOZla4n4nR0PjiXHlrJ(jP388YnaDlvPZZ5h9AB(gridViewHistory), true);
+            InitGridColumns(gridViewHistory, new GridColumn[] { colRestricted });
+            SetShowAutoFilterRow(GetOptionsView(gridViewHistory), true);
             gridViewHistory.CustomDrawCell += new RowCellCustomDrawEventHandler(gridViewHistory_CustomDrawCell);
-            X6ekZnnAXFMtNeAdf2M(cboFilter);
+            InitMemberTypeInfo(cboFilter);
             ThisPublic.InitGridPower_Count(new GridColumn[] { colCount });
             InitGridPower();
             InitPopMenu();
@@ -117,9 +117,9 @@ namespace eldaVex.Member
             // With no unified tax type the two tax columns are taken out of the view. This and the
             // UnionPay removal run before the column-configuration menu is set up and before the
             // first query.
-            if (SysCfg.m_tssUnifiedTaxType == UnifiedTaxType.None) { gridViewHistory.Columns.Remove(colTax2); gridViewHistory.Columns.Remove(colTax1); }
+            if (SysCfg.m_tssUnifiedTaxType == TaxSetupType.统一不用) { gridViewHistory.Columns.Remove(colTax2); gridViewHistory.Columns.Remove(colTax1); }
             if (!SysCfg.m_bUseUnionPay) { gridViewHistory.Columns.Remove(colUnionPay1); gridViewHistory.Columns.Remove(colUnionPay2); gridViewHistory.Columns.Remove(colUnionPay3); }
-            jOFm0nniCEhDiKx4tgN(oMco9WnDByh8cBatuGk(), gridViewHistory, contextMenuGrid, vNhm7dnulXmwmJgT662(this), AcGEE0nLVLV6GQUi8L7(PowerType.Others_ConfigureColumn), AcGEE0nLVLV6GQUi8L7(PowerType.Others_ConfigureColumn));
+            InitGridColumnConfig(GetColumnConfig(), gridViewHistory, contextMenuGrid, GetControlName(this), HasPower(PowerType.Others_ConfigureColumn), HasPower(PowerType.Others_ConfigureColumn));
             // The flag must be set before this call, since RefreshTheData and Filter return at
             // once while m_bLoaded is false.
             m_bLoaded = true; RefreshTheData(null, EventArgs.Empty);
@@ -127,7 +127,7 @@ namespace eldaVex.Member
 
         private void InitHelp()
         {
-            EqCiQknciT8UTm9HtVj(V0Sq0in8UZLOliLirTA(), this, HelpType.会员积分历史); EaYosgnb8OVhldSef6A(V0Sq0in8UZLOliLirTA(), btnHelp, HelpType.会员积分历史); EaYosgnb8OVhldSef6A(V0Sq0in8UZLOliLirTA(), menuItemHelp, HelpType.会员积分历史); fOkuOcnKcV3KUfvnCg5(cboDateRange);
+            AddHelp(GetHelpManager(), this, HelpType.会员积分历史); AddHelpClick(GetHelpManager(), btnHelp, HelpType.会员积分历史); AddHelpClick(GetHelpManager(), menuItemHelp, HelpType.会员积分历史); SetTipInfo(cboDateRange);
         }
 
         private void InitGridPower()
@@ -140,13 +140,15 @@ namespace eldaVex.Member
             DataRow ddr = gridViewHistory.GetDataRow(e.RowHandle); if (ddr == null) return;
         }
 
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             string strSql; DataTable DataTable2Show; DetailQueryType dqtType;
             // Editor events can call this before Load has finished. The guard keeps the query from
             // running until the grid and columns are configured.
             if (!m_bLoaded) return;
-            qmxaJonUEWVna0slkGC(gridViewHistory);
+            BeginGridRefresh(gridViewHistory);
             strSql = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(15010), new object[0]);
             dqtType = m_dqtType;
             // Only dqtIntValue adds a clause, and it uses the first extra argument passed to
@@ -157,17 +159,17 @@ namespace eldaVex.Member
             if (SysCfg.m_nCurrLocationID > 0) { strSql = strSql + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16684), SysCfg.m_nCurrLocationID); }
             // When the range combo shows this one entry, no date clause is added and every date is
             // included. Any other entry takes its bounds from dateBegin and dateEnd.
-            if (cboDateRange.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646)) { strSql = strSql + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16728), ILfEhQnsIrm0ywHdTwU(dateBegin, dateEnd)); }
+            if (cboDateRange.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646)) { strSql = strSql + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16728), FormatBetweenDates(dateBegin, dateEnd)); }
             // Single quotes are doubled so the trimmed member number can sit inside a quoted SQL
             // literal.
             if (txtMemberNo.Text.Trim() != "") { strSql = strSql + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16768), txtMemberNo.Text.Trim().Replace("'", "''")); }
             strSql = strSql + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16816);
-            DataTable2Show = (DataTable)KLsVNJnyqxfsksihAMZ(pIn48FnVUPoM1haFEv4(), strSql);
+            DataTable2Show = (DataTable)ExecuteForTable(GetDataMgrSql(), strSql);
             // The new table must be bound before Filter runs, because Filter applies its
             // expression to the DataTable behind the grid.
             gridControlHistory.DataSource = DataTable2Show;
             Filter();
-            qDvBvfnT1XTC7Sk6SZS();
+            EndGridRefresh();
         }
 
         protected void Filter()
@@ -191,7 +193,7 @@ namespace eldaVex.Member
             // DataView.RowFilter throws when the expression cannot be parsed, for example when the
             // typed text breaks the syntax. The exception and the failing filter text go to the
             // handler instead of propagating, and the previous filter stays in effect.
-            try { (gridControlHistory.DataSource as DataTable).DefaultView.RowFilter = strFilter; } catch (Exception err) { hYXW45nSRvuf026YJ81(err, XwNVnCn1Kq6UJWXtfft(), new string[] { strFilter }); }
+            try { (gridControlHistory.DataSource as DataTable).DefaultView.RowFilter = strFilter; } catch (Exception err) { ShowLog(err, GetCurrentMethod(), new string[] { strFilter }); }
         }
     }
 }

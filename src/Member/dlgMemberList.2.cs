@@ -19,46 +19,46 @@ namespace eldaVex.Member
             // The flag is lowered while both dates are written. It is restored afterwards only if
             // it was raised on entry. A caller that already lowered it, such as sbClear_Click,
             // therefore finds it still lowered when this returns.
-            bool clearParam = fYTso9jclb;
+            bool clearParam = m_IsLoaded;
             if (clearParam)
             {
-                fYTso9jclb = false;
+                m_IsLoaded = false;
             }
-            switch (Kins2CQNNI.Text)
+            switch (cmbPeriod.Text)
             {
                 case "全部":
                     // Both ends get today's date. They stay disabled below, so the user cannot
                     // edit this range.
-                    a9FsnRbMgC.EditValue = KRssRmaHko.EditValue = DateTime.Now;
+                    dateStart.EditValue = dateEnd.EditValue = DateTime.Now;
                     break;
                 case "最近1个月生日":
-                    a9FsnRbMgC.EditValue = DateTime.Now.AddDays(-30d);
-                    KRssRmaHko.EditValue = DateTime.Now;
+                    dateStart.EditValue = DateTime.Now.AddDays(-30d);
+                    dateEnd.EditValue = DateTime.Now;
                     break;
                 case "最近3个月生日":
-                    a9FsnRbMgC.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01"));
+                    dateStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01"));
                     // The end is one day before the same day a month after the start. A start on 1
                     // March gives 31 March.
-                    KRssRmaHko.EditValue = ((DateTime)a9FsnRbMgC.EditValue).AddMonths(1).AddDays(-1d);
+                    dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(1).AddDays(-1d);
                     break;
                 case "最近6个月生日":
-                    a9FsnRbMgC.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-                    KRssRmaHko.EditValue = ((DateTime)a9FsnRbMgC.EditValue).AddMonths(1).AddDays(-1d);
+                    dateStart.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+                    dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(1).AddDays(-1d);
                     break;
                 case "最近9个月生日":
                     // This is the first month of the current quarter. May gives (5 - 1) / 3 * 3 +
                     // 1 = 4, and December gives 10.
                     int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                     string quarterStart = DateTime.Now.ToString("yyyy-'QUARTER_MONTH_TOKEN'-01").Replace("QUARTER_MONTH_TOKEN", quarterMonth.ToString());
-                    a9FsnRbMgC.EditValue = Convert.ToDateTime(quarterStart);
+                    dateStart.EditValue = Convert.ToDateTime(quarterStart);
                     // The end is three months after the quarter start, less one day. An April
                     // start gives 30 June.
-                    KRssRmaHko.EditValue = ((DateTime)a9FsnRbMgC.EditValue).AddMonths(3).AddDays(-1d);
+                    dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(3).AddDays(-1d);
                     break;
                 case "最近12个月生日":
-                    a9FsnRbMgC.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+                    dateStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
                     // The end is one year after the start, less one day.
-                    KRssRmaHko.EditValue = ((DateTime)a9FsnRbMgC.EditValue).AddYears(1).AddDays(-1d);
+                    dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddYears(1).AddDays(-1d);
                     break;
                 // The current dates are left as they are, so a manually entered range survives the
                 // switch.
@@ -67,11 +67,11 @@ namespace eldaVex.Member
             }
             // Only the manual choice lets the user edit the two date editors. Every other choice
             // fixes the range in code.
-            a9FsnRbMgC.Enabled = Kins2CQNNI.Text == "日期";
-            KRssRmaHko.Enabled = Kins2CQNNI.Text == "日期";
+            dateStart.Enabled = cmbPeriod.Text == "日期";
+            dateEnd.Enabled = cmbPeriod.Text == "日期";
             if (clearParam)
             {
-                fYTso9jclb = true;
+                m_IsLoaded = true;
             }
             // The refresh runs once, after both dates are set. This avoids querying with a
             // half-updated range.
@@ -83,7 +83,7 @@ namespace eldaVex.Member
         public void Print(bool bPreview)
         {
             #region KA_NEW_REPORT
-            printDataGrid(lGahdwIyx0, this.Text);
+            ThisPublic.Print(gridControl1, this.Text);
             #endregion
         }
         #endregion
@@ -93,7 +93,7 @@ namespace eldaVex.Member
         public void Export()
         {
             #region KA_NEW_REPORT
-            exportGridToExcel(lGahdwIyx0, this.Text);
+            ThisPublic.Export(gridControl1, this.Text);
             #endregion
         }
         #endregion
@@ -110,17 +110,17 @@ namespace eldaVex.Member
 
         public void InitPopMenu()
         {
-            SDGsyu5UIF.Click += new EventHandler(SBMemberDetail_Click);
-            SXasF0ulpo.Click += new EventHandler(sbTranHis_Click);
-            neuh7Zvp6w.Click += new EventHandler(新增会员充值记录ToolStripMenuItem_Click);
-            wr3hm2rLb4.Click += new EventHandler(qXPsTwCroS);
-            hqns3xnywp.Click += new EventHandler(mnuAddMember_Click);
-            n5WsYV7Rq3.Click += new EventHandler(gvwMainInfo_DoubleClick);
+            menuView.Click += new EventHandler(SBMemberDetail_Click);
+            menuScore.Click += new EventHandler(sbTranHis_Click);
+            menuRecharge.Click += new EventHandler(btnQuit_Click);
+            wr3hm2rLb4.Click += new EventHandler(btnClear_Click);
+            menuAdd.Click += new EventHandler(mnuAddMember_Click);
+            menuEdit.Click += new EventHandler(gvwMainInfo_DoubleClick);
             Kc0huuvTUR.Click += new EventHandler(mnuImportMember_Click);
-            kN8hSLeyi4.Click += new EventHandler(lG5sp5h5dw);
-            iVusz5YkU7.Click += new EventHandler(toolStripMenuItem1_Click);
-            BuRhWHgkEf.Click += new EventHandler(mnuPrint_Click);
-            oEBhCJv8ya.Click += new EventHandler(mnuExport_Click);
+            menuRefresh.Click += new EventHandler(RefreshTheData);
+            menuDelete.Click += new EventHandler(toolStripMenuItem1_Click);
+            menuPrint.Click += new EventHandler(mnuPrint_Click);
+            menuExport.Click += new EventHandler(mnuExport_Click);
             rgxhpgpWJb.Click += new EventHandler(mnuSelectAll_Click);
         }
 
@@ -129,18 +129,18 @@ namespace eldaVex.Member
         {
             // The flag stays lowered while every filter is reset. It is raised again just before
             // the single refresh below.
-            fYTso9jclb = false;
-            this.VNisSTy808.Text = "";
-            this.dNNs8cuTYo.Text = "";
-            this.UnFhGbIhQb.EditValue = null;
-            this.WYmhJQ4ZfK.SelectedIndex = 0;
-            this.LMxhjVTjlL.Value = new decimal(0);
+            m_IsLoaded = false;
+            this.txtCardNo.Text = "";
+            this.txtKeyword.Text = "";
+            this.cmbCategory.EditValue = null;
+            this.cmbScoreCompare.SelectedIndex = 0;
+            this.calcScore.Value = new decimal(0);
             // Selecting the manual entry leaves the existing dates in place and enables both date
             // editors.
-            this.Kins2CQNNI.SelectedItem = "日期";
-            this.GVchkXhehj.Checked = true;
-            this.Do7hLAM3W8.Checked = true;
-            fYTso9jclb = true;
+            this.cmbPeriod.SelectedItem = "日期";
+            this.chkIsCustomer.Checked = true;
+            this.chkNotCustomer.Checked = true;
+            m_IsLoaded = true;
             RefreshTheData(null, System.EventArgs.Empty);
         }
         #endregion
@@ -154,31 +154,31 @@ namespace eldaVex.Member
         {
             // There is no focused row when the grid is empty. In that case the method returns
             // without acting.
-            DataRow drCurrent = (DataRow)eMUhs6Fnql.GetFocusedDataRow();
+            DataRow drCurrent = (DataRow)gridView1.GetFocusedDataRow();
             if (drCurrent == null)
             {
                 return;
             }
             // The link runs only when the member rights check passes.
-            if (ClientContext.Current.CheckMemberRight())
+            if (DataUser.HasPowerWithMsg(PowerType.Customers_Edit))
             {
-                DataCRUD.UpdownMemberLink((int)drCurrent["vipId"]);
+                dlgMember.Show((int)drCurrent["vipId"]);
             }
         }
 
         private void mnuAddMember_Click(object sender, EventArgs e)
         {
-            ClientContext.Current.AddMember();
+            dlg_trans_main.Instance.增加会员();
         }
 
         private void mnuImportMember_Click(object sender, EventArgs e)
         {
-            ClientContext.Current.ImportMembers();
+            dlg_trans_main.Instance.导入会员信息();
         }
 
         private void mnuSelectAll_Click(object sender, EventArgs e)
         {
-            eMUhs6Fnql.SelectAll();
+            gridView1.SelectAll();
         }
 
         /// <summary>
@@ -187,26 +187,26 @@ namespace eldaVex.Member
         /// </summary>
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            if (eMUhs6Fnql.SelectedRowsCount == 0)
+            if (gridView1.SelectedRowsCount == 0)
             {
-                ZalneNex.Dev.MessageEx.ShowWarning("至少选择一个会员！");
+                ZalneNex.Dev.PublicFunc.MsgError("至少选择一个会员！");
                 return;
             }
-            if (!ClientContext.Current.CheckMemberRight())
+            if (!DataUser.HasPowerWithMsg(PowerType.Customers_Delete))
             {
                 return;
             }
-            if (!MessageEx.ShowQuestion("DELETE_CONFIRM_MESSAGE"))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion("DELETE_CONFIRM_MESSAGE"))
             {
                 return;
             }
             // These values are grid row handles, not ids. Each handle is mapped back to its
             // DataRow to read vipId.
-            int[] vipIdList = eMUhs6Fnql.GetSelectedRows();
+            int[] vipIdList = gridView1.GetSelectedRows();
             List<int> vipId=new List<int>();
             foreach (int r in vipIdList)
             {
-                DataRow drCurrent = (DataRow)eMUhs6Fnql.GetDataRow(r);
+                DataRow drCurrent = (DataRow)gridView1.GetDataRow(r);
                 vipId.Add((int)drCurrent["vipId"]);
             }
           
@@ -214,46 +214,48 @@ namespace eldaVex.Member
             // listeners are not notified.
             if (!eldaVex.Data.DataCRUD.DeleteCustomerInfo(vipId.ToArray()))
             {
-                MessageEx.ShowWarning("会员信息删除失败！");
+                ZalneNex.Dev.PublicFunc.MsgError("会员信息删除失败！");
                 return;
             }
             // Listeners are notified only after the delete call returns true.
-            ClientContext.Current.OnMembersDeleted();
-            MessageEx.ShowInfo("DELETE_SUCCESS_MESSAGE");
+            dlg_trans_main.Instance.RefreshAllForm();
+            ZalneNex.Dev.PublicFunc.MsgSuccess("DELETE_SUCCESS_MESSAGE");
         }
 
         private void SBMemberDetail_Click(object sender, EventArgs e)
         {
-            DataRow drCurrent = (DataRow)eMUhs6Fnql.GetFocusedDataRow();
+            DataRow drCurrent = (DataRow)gridView1.GetFocusedDataRow();
             if (drCurrent == null)
             {
                 return;
             }
             // The two MinValue dates go with PerVipId, so the history is scoped by member rather
             // than by date. The same applies to the two handlers below.
-            dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.PerVipId, (int)drCurrent["vipId"]);
+            // until dlgMemberConsumeDetail is in the build (helper mem2), the main window's item; then:
+            //dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.PerVipId, (int)drCurrent["vipId"]);
+            dlg_trans_main.Instance.消费明细();
         }
 
         private void sbTranHis_Click(object sender, EventArgs e)
         {
-            DataRow dr = (DataRow)eMUhs6Fnql.GetFocusedDataRow();
+            DataRow dr = (DataRow)gridView1.GetFocusedDataRow();
             if (dr == null)
             {
                 return;
             }
             int vipId = (int)dr["vipId"];
-            dlgMemberHistory.ShowDetail(DateTime.MinValue, DateTime.MinValue,  eldaVex.Data.DetailQueryType.PerVipId, vipId);
+            dlgMemberHistory.ShowDetail(DateTime.MinValue, DateTime.MinValue,  eldaVex.Data.DetailQueryType.dqtIntValue, vipId);
         }
 
-        private void 新增会员充值记录ToolStripMenuItem_Click(object sender, EventArgs e)
+        public void btnQuit_Click(object sender, EventArgs e)
         {
-            DataRow dr = (DataRow)eMUhs6Fnql.GetFocusedDataRow();
+            DataRow dr = (DataRow)gridView1.GetFocusedDataRow();
             if (dr == null)
             {
                 return;
             }
             int vipId = (int)dr["vipId"];
-            dlgMemberRechargeList.ShowDetail(DateTime.MinValue, DateTime.MinValue, eldaVex.Data.DetailQueryType.PerVipId, vipId);
+            dlgMemberRechargeList.ShowDetail(DateTime.MinValue, DateTime.MinValue, eldaVex.Data.DetailQueryType.dqtIntValue, vipId);
         }
     }
 }

@@ -18,11 +18,11 @@ namespace eldaVex.Member
     {
         private void btnUp_Click(object e, EventArgs f)
         {
-            DataRow r = (DataRow)eMUhs6Fnql.GetFocusedDataRow();
+            DataRow r = (DataRow)gridView1.GetFocusedDataRow();
             if (r == null)
                 return;
-            int id = (int)r["!ID"];
-            ShowMember(id);
+            int id = (int)r["vipId"];
+            dlgMember.Show(id);
         }
 
         /// <summary>
@@ -31,22 +31,22 @@ namespace eldaVex.Member
         /// </summary>
         private void btnClear_Click(object e, EventArgs f)
         {
-            if (eMUhs6Fnql.SelectedRowsCount == 0)
+            if (gridView1.SelectedRowsCount == 0)
             {
                 XtraMessageBox.Show("[20542]");
                 return;
             }
-            if (!Program.MainForm.CheckAdmin())
+            if (!DataUser.IsAdministrator)
                 return;
-            if (!Confirm("[20576]"))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion("[20576]"))
                 return;
 
-            int[] num = eMUhs6Fnql.GetSelectedRows();
+            int[] num = gridView1.GetSelectedRows();
             List<int> ids = new List<int>();
             foreach (int i in num)
             {
-                DataRow r = (DataRow)eMUhs6Fnql.GetDataRow(i);
-                ids.Add((int)r["!ID"]);
+                DataRow r = (DataRow)gridView1.GetDataRow(i);
+                ids.Add((int)r["vipId"]);
             }
 
             // The clear runs inside one session transaction, so a failed clear is rolled back for
@@ -57,7 +57,7 @@ namespace eldaVex.Member
                 XpoDefault.Session.CommitTransaction();
                 // The member list is refreshed only after commit, so it never shows uncommitted
                 // point values.
-                Program.MainForm.RefreshMembers();
+                dlg_trans_main.Instance.RefreshAllForm();
                 XtraMessageBox.Show("[20886]");
             }
             else
@@ -69,59 +69,59 @@ namespace eldaVex.Member
 
         private void btnDown_Click(object e, EventArgs f)
         {
-            SDGsyu5UIF.PerformClick();
+            menuView.PerformClick();
         }
 
         private void chkValid_CheckedChanged(object e, EventArgs f)
         {
             // At least one of the two status filters stays checked; unchecking the last one
             // re-checks it, which raises this handler again and then filters.
-            if (GVchkXhehj.Checked || Do7hLAM3W8.Checked)
+            if (chkIsCustomer.Checked || chkNotCustomer.Checked)
             {
                 Filter();
             }
             else
             {
-                GVchkXhehj.Checked = true;
+                chkIsCustomer.Checked = true;
             }
         }
 
         private void chkInvalid_CheckedChanged(object e, EventArgs f)
         {
-            if (GVchkXhehj.Checked || Do7hLAM3W8.Checked)
+            if (chkIsCustomer.Checked || chkNotCustomer.Checked)
             {
                 Filter();
             }
             else
             {
-                Do7hLAM3W8.Checked = true;
+                chkNotCustomer.Checked = true;
             }
         }
 
         /// <summary>
         /// Returns 0 when no row is focused, so callers must treat 0 as no member.
         /// </summary>
-        public int GetSelectedMemberID()
+        public int GetCurrMemberID()
         {
-            DataRow r = (DataRow)eMUhs6Fnql.GetFocusedDataRow();
+            DataRow r = (DataRow)gridView1.GetFocusedDataRow();
             if (r == null)
                 return 0;
-            return (int)r["!ID"];
+            return (int)r["vipId"];
         }
 
         private void directbtnrefresh_Click(object e, EventArgs f)
         {
-            SDGsyu5UIF.PerformClick();
+            menuView.PerformClick();
         }
 
         /// <summary>
-        /// LqCs789du7 may be null; it is disposed only when disposing managed resources.
+        /// components may be null; it is disposed only when disposing managed resources.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && LqCs789du7 != null)
+            if (disposing && components != null)
             {
-                LqCs789du7.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -121,11 +121,11 @@ namespace eldaVex.Member
 
         private void dlgMemberList_Load(object sender, System.EventArgs e)
         {
-            PublicFunction.SetGridViewStyle(gridView1, new GridColumn[0]);
+            ZalneNex.Dev.DevFunc.InitGrid(gridView1, new GridColumn[0]);
             // Multiple selection lets actions work on several selected members at once.
             gridView1.OptionsSelection.MultiSelect = true;
             gridView1.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView1_CustomDrawCell);
-            PublicFunction.SetTextEdit_CategoryName(cmbCategory); //设置会员类别下拉控件
+            ThisPublic.InitMemberTypeInfo(cmbCategory); //设置会员类别下拉控件
             // The blank first entry means "no score condition". It is selected by default.
             cmbScoreCompare.Properties.Items.AddRange(new string[] { "", ">=", "=", "<=" });
             cmbScoreCompare.SelectedIndex = 0;
@@ -134,7 +134,7 @@ namespace eldaVex.Member
             InitPopMenu();
 
             // The same ConfigureColumn right is passed for both permission arguments.
-            GridViewSetting.Instance.SetGridView_Column(gridView1, contextMenu, this.Name, hPowerList.HasPower(PowerType.Others_ConfigureColumn), hPowerList.HasPower(PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView1, contextMenu, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             // The flag is set only after the grid, menus and column settings are ready. The
             // explicit refresh after it is the first one that actually loads data.
             m_IsLoaded = true;
@@ -156,10 +156,10 @@ namespace eldaVex.Member
 
         private void InitHelp()
         {
-            HelpManager.Instance.SetFormHelp(this, HelpType.会员信息);
+            HelpManager.Instance.SetHelp(this, HelpType.会员信息);
             HelpManager.Instance.SetHelp(btnHelp, HelpType.会员信息);
             HelpManager.Instance.SetHelp(menuHelp, HelpType.会员信息);
-            PublicFunction.SetComboBoxStyle(cmbPeriod);
+            ThisPublic.InitComboBox(cmbPeriod);
         }
 
         private void InitControls()
@@ -177,7 +177,7 @@ namespace eldaVex.Member
             cmbPeriod.Properties.Items.Add("上月");
             cmbPeriod.Properties.Items.Add("本年");
             cmbPeriod.Properties.Items.Add("全部");
-            cmbPeriod.SelectedIndexChanged += new EventHandler(cmbPeriod_SelectedIndexChanged);
+            cmbPeriod.SelectedIndexChanged += new EventHandler(cboDateRange_SelectedIndexChanged);
             // Index 6 is "全部", the last item. Starting on it means the first query has no date
             // condition.
             cmbPeriod.SelectedIndex = 6;
@@ -200,32 +200,34 @@ namespace eldaVex.Member
         #endregion
         #region 按钮事件
 
+        void IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, System.EventArgs e)
         {
             if (m_IsLoaded == false)
                 return;
 
-            PublicFunction.ShowWaitForm(gridView1);
+            ZalneNex.Dev.DevGrid.BeginRefresh(gridView1);
 
             string strWhere = string.Format(" (1=1)", new object[0]);
 
             // This compares against the display text. Renaming the "全部" item would make every
             // period add a date condition.
             if (cmbPeriod.Text != "全部")
-                strWhere += string.Format(" and {0}", PublicFunction.GetDateWhere(dateStart, dateEnd));
+                strWhere += string.Format(" and {0}", "OperateDate between " + ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateStart, dateEnd));
 
             // The ordering is appended to the where text. It must stay the last piece added, or
             // later conditions would follow "order by".
             strWhere += " order by MemberCode";
 
-            DataTable memberDt = (DataTable)cMemberList.Instance.FindMemberListByWhere(strWhere);
+            DataTable memberDt = cMemberList.Instance.FindMemberListByWhere(strWhere);
 
             gridControl1.DataSource = memberDt;
             // Category, card, keyword, customer flag and score are applied to the loaded table's
             // view, not sent to the query. Changing them alone does not reload from the database.
             Filter();
 
-            PublicFunction.CloseWaitForm();
+            ZalneNex.Dev.DevGrid.EndRefresh();
         }
 
         /// <summary>
@@ -289,7 +291,7 @@ namespace eldaVex.Member
             }
             catch (Exception err)
             {
-                DlUtility.AddErrorLog(err, MethodBase.GetCurrentMethod(), filter);
+                ZalneNex.PublicFunc.ShowLog(err, MethodBase.GetCurrentMethod(), filter);
             }
         }
         #endregion

@@ -34,30 +34,30 @@ namespace eldaVex.Member
         {
             // Query type and fuzzy-search arguments are stored before the range is set, because
             // changing the selection raises the handler that refreshes the data.
-            husWVbl0K34 = type;
-            HgcWV0sNfW5 = args;
+            m_eDQT = type;
+            m_args = args;
             // DateTime.MinValue on the start date means no range was given, so index 6 (custom) is
             // selected and the date editors keep their values.
             if (dt1 == DateTime.MinValue)
             {
-                VrbWVK3tXDO.SelectedIndex = 6;
+                cmbPeriod.SelectedIndex = 6;
                 return;
             }
-            VrbWVK3tXDO.SelectedIndex = 0;
-            NvGWVtNyvBS.EditValue = dt1;
-            krOWVME0AV1.EditValue = dt2;
+            cmbPeriod.SelectedIndex = 0;
+            dateStart.EditValue = dt1;
+            dateEnd.EditValue = dt2;
         }
 
         private void DateRange_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The flag is cleared while the editors are rewritten and put back only if it was set
             // on entry. The refresh at the end still runs in both cases.
-            bool b = EY7WVLUoBVi;
+            bool b = b会员;
             if (b)
             {
-                EY7WVLUoBVi = false;
+                b会员 = false;
             }
-            string strCondition = VrbWVK3tXDO.Text;
+            string strCondition = cmbPeriod.Text;
             // Text that matches no cached caption leaves both dates unchanged, but the editors'
             // enabled state is still recomputed and the data still refreshes.
             if (strCondition != null)
@@ -65,13 +65,13 @@ namespace eldaVex.Member
                 if (lstParameters == null)
                 {
                     lstParameters = new Dictionary<string, int>(7);
-                    lstParameters.Add(Lang.DlLang.MchLang.GetString(9848), 0);
-                    lstParameters.Add(Lang.DlLang.MchLang.GetString(9856), 1);
-                    lstParameters.Add(Lang.DlLang.MchLang.GetString(9868), 2);
-                    lstParameters.Add(Lang.DlLang.MchLang.GetString(9876), 3);
-                    lstParameters.Add(Lang.DlLang.MchLang.GetString(9884), 4);
-                    lstParameters.Add(Lang.DlLang.MchLang.GetString(9892), 5);
-                    lstParameters.Add(Lang.DlLang.MchLang.GetString(9646), 6);
+                    lstParameters.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848), 0);
+                    lstParameters.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856), 1);
+                    lstParameters.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868), 2);
+                    lstParameters.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876), 3);
+                    lstParameters.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884), 4);
+                    lstParameters.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892), 5);
+                    lstParameters.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646), 6);
                 }
                 int index;
 
@@ -81,22 +81,22 @@ namespace eldaVex.Member
                     {
                         case 0://当日
                             // Both ends get the same timestamp, including the current time of day.
-                            NvGWVtNyvBS.EditValue = krOWVME0AV1.EditValue = DateTime.Now;
+                            dateStart.EditValue = dateEnd.EditValue = DateTime.Now;
                             break;
                         case 1://近30天
-                            NvGWVtNyvBS.EditValue = DateTime.Now.AddDays(-30);
-                            krOWVME0AV1.EditValue = DateTime.Now;
+                            dateStart.EditValue = DateTime.Now.AddDays(-30);
+                            dateEnd.EditValue = DateTime.Now;
                             break;
                         case 2://本月
                             // The month start comes from a localized format string that is parsed
                             // back. The end is that start plus one month minus one day, e.g. from
                             // March 1 it is March 31.
-                            NvGWVtNyvBS.EditValue = Convert.ToDateTime(DateTime.Now.ToString(Lang.DlLang.MchLang.GetString(9900)));
-                            krOWVME0AV1.EditValue = ((DateTime)NvGWVtNyvBS.EditValue).AddMonths(1).AddDays(-1);
+                            dateStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
+                            dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(1).AddDays(-1);
                             break;
                         case 3://上月
-                            NvGWVtNyvBS.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(Lang.DlLang.MchLang.GetString(9900)));
-                            krOWVME0AV1.EditValue = ((DateTime)NvGWVtNyvBS.EditValue).AddMonths(1).AddDays(-1);
+                            dateStart.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
+                            dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(1).AddDays(-1);
                             break;
                         case 4://本季
                             DateTime now = DateTime.Now;
@@ -105,18 +105,18 @@ namespace eldaVex.Member
                             // 7.
                             int quarter = (now.Month - 1) / 3 * 3 + 1;
 
-                            string strFirstDay = now.ToString(Lang.DlLang.MchLang.GetString(9924)) + Lang.DlLang.MchLang.GetString(9948) + quarter.ToString();
+                            string strFirstDay = now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948) + quarter.ToString();
 
-                            NvGWVtNyvBS.EditValue = Convert.ToDateTime(strFirstDay);
+                            dateStart.EditValue = Convert.ToDateTime(strFirstDay);
                             // The quarter end is the start plus three months minus one day, e.g.
                             // July 1 gives September 30.
-                            krOWVME0AV1.EditValue = ((DateTime)NvGWVtNyvBS.EditValue).AddMonths(3).AddDays(-1);
+                            dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(3).AddDays(-1);
                             break;
                         case 5://本年
-                            NvGWVtNyvBS.EditValue = Convert.ToDateTime(DateTime.Now.ToString(Lang.DlLang.MchLang.GetString(9956)));
+                            dateStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
                             // The year end is the start plus one year minus one day, e.g. January
                             // 1 gives December 31.
-                            krOWVME0AV1.EditValue = ((DateTime)NvGWVtNyvBS.EditValue).AddYears(1).AddDays(-1);
+                            dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddYears(1).AddDays(-1);
                             break;
                         case 6://自定义
                             break;
@@ -124,11 +124,11 @@ namespace eldaVex.Member
                 }
             }
             // Only the custom caption leaves the date editors editable. A preset range locks them.
-            NvGWVtNyvBS.Enabled = VrbWVK3tXDO.Text == Lang.DlLang.MchLang.GetString(9646);
-            krOWVME0AV1.Enabled = VrbWVK3tXDO.Text == Lang.DlLang.MchLang.GetString(9646);
+            dateStart.Enabled = cmbPeriod.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            dateEnd.Enabled = cmbPeriod.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
             if (b)
             {
-                EY7WVLUoBVi = true;
+                b会员 = true;
             }
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -142,29 +142,29 @@ namespace eldaVex.Member
         {
             // The flag stays off while every filter control is reset, and it is set again before
             // the single refresh at the end.
-            EY7WVLUoBVi = false;
-            I6RWVc4Fejw.Text = string.Empty;
-            WyxWVjaOyso.Text = string.Empty;
-            NrMWVlK7WRi.EditValue = null;
-            AcLWVi43kgu.SelectedIndex = 0;
-            U3dWV9T0UNo.Value = 0;
-            d0bWV3yX7mt.Text = string.Empty;
+            b会员 = false;
+            txtCardNo.Text = string.Empty;
+            txtName.Text = string.Empty;
+            cmbRechargeType.EditValue = null;
+            cmbOperationType.SelectedIndex = 0;
+            calcAmount.Value = 0;
+            txtOperator.Text = string.Empty;
             // Selecting the custom caption can itself raise DateRange_SelectedIndexChanged, and
             // that handler also refreshes.
-            VrbWVK3tXDO.SelectedItem = Lang.DlLang.MchLang.GetString(9646);
-            EY7WVLUoBVi = true;
+            cmbPeriod.SelectedItem = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            b会员 = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         public void InitPopMenu()
         {
-            wtJWVw2MS1t.Click += new EventHandler(poptoolStripMenuAdd);
-            jyZWVuX2q3j.Click += new EventHandler(poptoolStripMenuEdit);
-            aCiWVoGHL3x.Click += new EventHandler(poptoolStrip_Delete);
-            qdwWVm02HDA.Click += new EventHandler(POP_Print);//打印
-            U63WV2hn24Y.Click += new EventHandler(POP_Export);//导出
-            QhZWVyFUuHP.Click += new EventHandler(poptoolStripColumns);
-            lZyWjWOEPor.Click += new EventHandler(poptoolStripDetail);//详情
+            menuItem1.Click += new EventHandler(poptoolStripMenuAdd);
+            menuItem2.Click += new EventHandler(poptoolStripMenuEdit);
+            menuItem3.Click += new EventHandler(poptoolStrip_Delete);
+            menuItem4.Click += new EventHandler(POP_Print);//打印
+            menuItem5.Click += new EventHandler(POP_Export);//导出
+            menuItem6.Click += new EventHandler(poptoolStripColumns);
+            menuItem7.Click += new EventHandler(poptoolStripDetail);//详情
         }
 
         /// <summary>
@@ -173,16 +173,16 @@ namespace eldaVex.Member
         /// </summary>
         private void poptoolStripDetail(object sender, EventArgs e)
         {
-            DataRow dr = pmtWVRCmxMi.GetFocusedDataRow();
+            DataRow dr = gridView.GetFocusedDataRow();
             if (dr == null)
                 return;
-            int rechargeId = (int)dr[Lang.DlLang.MchLang.GetString(9980)];
+            int rechargeId = (int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980)];
             dlgMemberRechargeDetail.ShowDetail(rechargeId);
         }
 
         private void poptoolStripColumns(object sender, EventArgs e)
         {
-            pmtWVRCmxMi.ShowCustomization();
+            gridView.ShowCustomization();
         }
 
         /// <summary>
@@ -191,11 +191,13 @@ namespace eldaVex.Member
         /// </summary>
         private void poptoolStripConsumeDetail(object sender, EventArgs e)
         {
-            DataRow dr = pmtWVRCmxMi.GetFocusedDataRow();
+            DataRow dr = gridView.GetFocusedDataRow();
             if (dr == null)
                 return;
-            dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.会员编号卡号电话,
-                (int)dr[Lang.DlLang.MchLang.GetString(186594)]);
+            // until dlgMemberConsumeDetail is in the build (helper mem2), the main window's item; then:
+            //dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.会员编号卡号电话,
+            //    (int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186594)]);
+            dlg_trans_main.Instance.消费明细();
         }
 
         /// <summary>
@@ -204,13 +206,13 @@ namespace eldaVex.Member
         /// </summary>
         private void poptoolStripMenuAdd(object sender, EventArgs e)
         {
-            DataRow dr = pmtWVRCmxMi.GetFocusedDataRow();
+            DataRow dr = gridView.GetFocusedDataRow();
             if (dr == null)
             {
-                FrmMessageBoxInfo.Show(Lang.DlLang.MchLang.GetString(186566));
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186566));
                 return;
             }
-            int memberId = (int)dr[Lang.DlLang.MchLang.GetString(186594)];
+            int memberId = (int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186594)];
             if (dlgMemberRechargeModify.ShowModify(0, memberId))
             {
                 RefreshTheData(null, EventArgs.Empty);
@@ -223,12 +225,12 @@ namespace eldaVex.Member
         /// </summary>
         private void poptoolStripMenuEdit(object sender, EventArgs e)
         {
-            DataRow dr = pmtWVRCmxMi.GetFocusedDataRow();
+            DataRow dr = gridView.GetFocusedDataRow();
             if (dr == null)
                 return;
-            if (!GlobalVar.LoginUser.CheckRight())
+            if (!DataUser.HasPowerWithMsg(PowerType.Customers_Edit))
                 return;
-            int rechargeId = (int)dr[Lang.DlLang.MchLang.GetString(9980)];
+            int rechargeId = (int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980)];
             if (dlgMemberRechargeModify.ShowModify(rechargeId, 0))
             {
                 RefreshTheData(null, EventArgs.Empty);
@@ -241,46 +243,46 @@ namespace eldaVex.Member
         /// </summary>
         private void poptoolStrip_Delete(object sender, EventArgs e)
         {
-            if (pmtWVRCmxMi.SelectedRowsCount == 0)
+            if (gridView.SelectedRowsCount == 0)
             {
-                FrmMessageBoxInfo.Show(Lang.DlLang.MchLang.GetString(221908));
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(221908));
                 return;
             }
-            if (!GlobalVar.LoginUser.CheckRight())
+            if (!DataUser.HasPowerWithMsg(PowerType.Customers_Delete))
                 return;
-            if (!FrmMessageBoxInfo.ShowQuestion(Lang.DlLang.MchLang.GetString(221946)))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(221946)))
                 return;
-            int[] selectedRows = pmtWVRCmxMi.GetSelectedRows();
+            int[] selectedRows = gridView.GetSelectedRows();
             int firstRow = selectedRows[0];
             List<int> rechargeIds = new List<int>();
             foreach (int i in selectedRows)
             {
-                DataRow dr = pmtWVRCmxMi.GetDataRow(i);
-                rechargeIds.Add((int)dr[Lang.DlLang.MchLang.GetString(9980)]);
+                DataRow dr = gridView.GetDataRow(i);
+                rechargeIds.Add((int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980)]);
             }
             if (DataCRUD.DeleteMemberRechargeInfo(rechargeIds.ToArray()))
             {
                 // The logged-in user is reloaded after a successful delete. Focus moves to the row
                 // above the first deleted one.
-                GlobalVar.LoginUser.Reload();
+                dlg_trans_main.Instance.RefreshAllForm();
                 // When the first selected row was at handle 0, this sets the focus to -1.
-                pmtWVRCmxMi.FocusedRowHandle = firstRow - 1;
-                FrmMessageBoxInfo.ShowTip(Lang.DlLang.MchLang.GetString(10082));
+                gridView.FocusedRowHandle = firstRow - 1;
+                ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10082));
             }
             else
             {
-                FrmMessageBoxInfo.Show(Lang.DlLang.MchLang.GetString(10096));
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10096));
             }
         }
 
 
         public void Print(bool bPreview)
         {
-            ZalneNex.GlobalMethodTools.PrintDataGridView(wuCWValIIHT, this.Text);
+            ThisPublic.Print(gridControl, this.Text);
         }
         public void Export()
         {
-            ZalneNex.GlobalMethodTools.ExportDataGridView(wuCWValIIHT, this.Text);
+            ThisPublic.Export(gridControl, this.Text);
         }
 
 

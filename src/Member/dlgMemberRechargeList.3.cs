@@ -17,7 +17,7 @@ namespace eldaVex.Member
         /// </summary>
         private void ShowRechargeDetail(object sender, EventArgs e)
         {
-            DataRow row = (DataRow)pmtWVRCmxMi.GetFocusedDataRow();
+            DataRow row = (DataRow)gridView.GetFocusedDataRow();
             if (row == null) return;
             int rechargeId = (int)row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186594)];
             // DateTime.MinValue for both dates passes no date range, so the top-up id alone
@@ -29,14 +29,14 @@ namespace eldaVex.Member
         {
             // Runs the same handler as the toolbar button, so the menu item and the button behave
             // identically.
-            jyZWVuX2q3j.PerformClick();
+            menuItem2.PerformClick();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (oOgWV1Ik4Gg != null))
+            if (disposing && (components != null))
             {
-                oOgWV1Ik4Gg.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

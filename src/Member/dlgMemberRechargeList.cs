@@ -75,8 +75,8 @@ namespace eldaVex.Member
         public static void ShowDetail(DateTime dt1, DateTime dt2, Data.DetailQueryType dqtType,params object[] args)
         {
             dlgMemberRechargeList dlg = new dlgMemberRechargeList();
-            dlg.LoadDetail(dt1, dt2, dqtType, args);
-            Core.ComVal.MainForm.ShowChildForm(dlg);
+            dlg.SetDateTime(dt1, dt2, dqtType, args);
+            dlg_trans_main.Instance.ShowMdiChild(dlg);
         }
 
         public dlgMemberRechargeList()
@@ -87,22 +87,22 @@ namespace eldaVex.Member
 
         private void dlgMemberRechargeList_Load(object sender, EventArgs e)
         {
-            Core.ComVal.InitGridView(gridView, new GridColumn[0]);
-            Core.ComVal.LoadRechargeType(cmbRechargeType);
-            Core.ComVal.LoadAgent(cmbAgent);
+            Data.ThisPublic.InitGridView(gridView, new GridColumn[0]);
+            Data.ThisPublic.InitMemberRechargeTypeInfo(cmbRechargeType);
+            Data.ThisPublic.InitComboLoation(cmbAgent, 0);
             cmbOperationType.Properties.Items.AddRange(new object[]{
                 "", Data.OperationType.Recharge, Data.OperationType.RechargeFrozen, 
                 Data.OperationType.RechargeLost});
             if (cmbOperationType.Properties.Items.Count > 0) cmbOperationType.SelectedIndex = 0;
 
-            Core.ComVal.SetEnterNext(new BaseEdit[] { cmbRechargeType, txtCardNo, txtName, txtOperator, cmbAgent });
+            Data.ThisPublic.InitEnterKeyMove(new BaseEdit[] { cmbRechargeType, txtCardNo, txtName, txtOperator, cmbAgent });
             InitHelp();
             InitPopMenu();
 
             //添加右键菜单
-            Core.ComVal.Instance.InitPowerColumnItem(gridView, contextMenu,
-                this.Name, Core.ComVal.GetExists(Data.PowerType.Others_ConfigureColumn),
-                Core.ComVal.GetExists(Data.PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu,
+                this.Name, Data.DataUser.HasPower(Data.PowerType.Others_ConfigureColumn),
+                Data.DataUser.HasPower(Data.PowerType.Others_ConfigureColumn));
 
             // The flag is set only after the combo boxes are filled, so every date, period and
             // filter event raised during construction and loading is ignored. Only this final call
@@ -115,9 +115,9 @@ namespace eldaVex.Member
 
         private void InitHelp()
         {
-            HelpAssistance.Instance.SetFormHelp(this, ZalneNex.Utility.HelpType.会员充值统计);
-            HelpAssistance.Instance.SetHelp(btnHelp, ZalneNex.Utility.HelpType.会员充值统计);
-            HelpAssistance.Instance.SetHelp(menuHelp, ZalneNex.Utility.HelpType.会员充值统计);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.会员充值统计);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(btnHelp, ZalneNex.Utility.HelpType.会员充值统计);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(menuHelp, ZalneNex.Utility.HelpType.会员充值统计);
             cmbPeriod.Select();
         }
         #endregion
@@ -138,7 +138,7 @@ namespace eldaVex.Member
             cmbPeriod.Properties.Items.Add("上月");
             cmbPeriod.Properties.Items.Add("本年");
             cmbPeriod.Properties.Items.Add("全部");
-            cmbPeriod.SelectedIndexChanged += new EventHandler(cmbPeriod_SelectedIndexChanged);
+            cmbPeriod.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
             // Setting the index raises SelectedIndexChanged. Its handler runs while the load flag
             // is still false, so nothing is fetched yet. Index 1 is the second entry, so the first
             // query covers that period.
@@ -146,13 +146,15 @@ namespace eldaVex.Member
         }
 
         //刷新数据
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             string Sql = ""; DataTable dt;
             // Returns early until the form has finished loading. Events fired from InitOtherData
             // and the designer would otherwise query before the combo boxes exist.
             if (!b会员) return;
-            Sql = (string)Core.ComVal.GetSQLStr(@"会员充值统计");
+            Sql = ZalneNex.Db.DbFunc.SqlNameToString(@"会员充值统计");
             // When opened through ShowDetail with an integer detail type, the first argument
             // restricts the records to one customer. The caller must pass at least one argument in
             // that case.
@@ -161,9 +163,9 @@ namespace eldaVex.Member
             // The "all" period, the last entry added in InitOtherData, skips the date condition
             // entirely. The two date editors are then ignored.
             if (cmbPeriod.Text != "全部")
-                Sql = Sql.Trim() + string.Format(" and 操作时间 between {0}", Core.ComFuntion.DateRangeToString(dateEnd, dateStart));
+                Sql = Sql.Trim() + string.Format(" and 操作时间 between {0}", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateStart, dateEnd));
             Sql += " order by 操作时间 desc";
-            dt = (DataTable)Core.ComVal.GetSQLData(Core.DataBase.Instance(), Sql);
+            dt = Data.DataMgrSql.Instance.ExecuteForTable(Sql);
             gridControl.DataSource = dt;
             // Each reload rebinds a new DataTable, so the row filter has to be reapplied.
             // Otherwise the grid would show unfiltered rows.
@@ -208,7 +210,7 @@ namespace eldaVex.Member
             }
             catch (Exception o)
             {
-                Core.ComVal.ShowError(o, System.Reflection.MethodBase.GetCurrentMethod(), where);
+                ZalneNex.PublicFunc.ShowLog(o, System.Reflection.MethodBase.GetCurrentMethod(), where);
             }
         }
 

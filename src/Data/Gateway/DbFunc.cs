@@ -152,6 +152,9 @@ namespace ZalneNex.Db
             switch (strName)
             {
                 case "GetMemberInfo": return "select * from T_Member order by ID";
+                case "会员充值统计": return "select * from (select r.ID, r.MemberID as 会员编号, m.CardNo as 会员卡号, m.Name as 姓名, r.PayType as 充值类型,"
+                    + " r.RechargeMoney as 操作金额, r.PayMoney as 实付金额, r.WarehouseName as 代理商, r.Operator as 操作员, r.OperateDate as 操作时间,"
+                    + " r.FlowNo as 流水号, r.Memo as 备注 from MemberRechargeInfo r left join T_Member m on m.ID = r.MemberID) t where 1=1";
                 default: throw new ArgumentException("Unknown SQL name", "strName");
             }
         }

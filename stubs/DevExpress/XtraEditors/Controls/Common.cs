@@ -105,6 +105,8 @@ namespace DevExpress.XtraEditors.Controls
     {
         public event EventHandler CollectionChanged;
         private int m_lock;
+        /// <summary>Returns the index the item took.</summary>
+        public new int Add(object item) { base.Add(item); return Count - 1; }
 
         public void AddRange(System.Collections.ICollection items)
         {
