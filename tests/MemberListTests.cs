@@ -72,6 +72,13 @@ namespace eldaVex.Tests
             Ctl<TextEdit>(list, "txtKeyword").Text = "李";
             Ctl<SimpleButton>(list, "btnQuery").PerformClick();
             Assert.Equal("V002", Shown(list, "gridControl1").Single()["MemberCode"]);
+
+            // status: a member switched off (停用) is left out once only the 正常 ones are asked for
+            DataMgrSql.Instance.ExecuteNonQuery("update T_Member set Status=0 where CardNo='V002'");
+            Ctl<TextEdit>(list, "txtKeyword").Text = "";
+            list.RefreshTheData(null, EventArgs.Empty);
+            Ctl<CheckEdit>(list, "chkNotCustomer").Checked = false;
+            Assert.Equal("V001", Shown(list, "gridControl1").Single()["MemberCode"]);
             list.Close();
         }
 
