@@ -597,6 +597,30 @@ CREATE VIEW SalesMember AS SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END AS 
  CAST(0 AS decimal(18,2)) AS ExpendGiftBalance, CardMoney AS ExpendBalance FROM DataPosInfo
 GO
 
+-- Member consumption by day (dlgMemberConsume): the member's sales, returns and recharges of a location and a date range
+-- ('yyyy-MM-dd'); an empty member number lists every member. Status 0 (停用) reads as the stopped card "2".
+CREATE VIEW q_member_info AS SELECT m.CardNo AS member_no, CAST(l.ID AS nvarchar(20)) AS org_no, m.Name AS member_name,
+ CASE WHEN m.Status = 0 THEN 2 ELSE 1 END AS m_status, m.Memo AS memo FROM T_Member m CROSS JOIN Location l
+GO
+CREATE FUNCTION dbo.sp_rpt_mcard_consume_mc_info(@card_no nvarchar(50), @org_no nvarchar(20), @date_from nvarchar(10), @date_to nvarchar(10),
+ @trans_type nvarchar(20), @employee_no nvarchar(50), @member_no nvarchar(50)) RETURNS TABLE AS RETURN
+ (SELECT CONVERT(varchar(10), p.OperateDate, 120) AS a_date, CONVERT(varchar(8), p.OperateDate, 108) AS time,
+   CASE WHEN p.Type = 1 THEN N'退货' ELSE N'销售' END AS trans_type_name, CAST(l.ID AS nvarchar(20)) AS org_no, l.Name AS org_name,
+   CASE WHEN p.Type = 1 THEN 'R' ELSE 'S' END AS trans_type, '' AS trans_subtype, p.Operator AS employee_no, p.Operator AS employee_name,
+   p.FlowNo AS tran_desc, p.TermNo AS member_pos_no, m.CardNo AS member_no, m.Name AS member_name, p.Receivables AS total, p.DetailCost AS cost,
+   p.DetailProfit AS profit, CASE WHEN p.Receivables = 0 THEN 0 ELSE p.DetailProfit * 100 / p.Receivables END AS profit_percent,
+   p.Point AS bonus_got_disp, CAST(0 AS decimal(18,2)) AS bonus_used_disp, p.OperateDate AS initial_time, p.FlowNo AS transaction_bill
+  FROM DataPosInfo p JOIN T_Member m ON m.ID = p.MemberID JOIN Location l ON l.ID = p.WarehouseID
+  WHERE CAST(l.ID AS nvarchar(20)) = @org_no AND CONVERT(varchar(10), p.OperateDate, 120) BETWEEN @date_from AND @date_to
+   AND (IsNull(@member_no, '') = '' OR m.CardNo = @member_no)
+  UNION ALL
+  SELECT CONVERT(varchar(10), r.OperateDate, 120), CONVERT(varchar(8), r.OperateDate, 108), N'充值', CAST(l.ID AS nvarchar(20)), l.Name,
+   'C', '', r.Operator, r.Operator, r.FlowNo, r.TermNo, m.CardNo, m.Name, r.RechargeMoney, 0, 0, 0, 0, 0, r.OperateDate, r.FlowNo
+  FROM MemberRechargeInfo r JOIN T_Member m ON m.ID = r.MemberID JOIN Location l ON l.Name = r.WarehouseName
+  WHERE CAST(l.ID AS nvarchar(20)) = @org_no AND CONVERT(varchar(10), r.OperateDate, 120) BETWEEN @date_from AND @date_to
+   AND (IsNull(@member_no, '') = '' OR m.CardNo = @member_no))
+GO
+
 -- Member discount tiers
 CREATE TABLE MEMBER_DISCOUNT (
  ID int IDENTITY(1,1) PRIMARY KEY, EXT_ID int NULL, FROM_SPEND decimal(18,2) NULL DEFAULT 0, DISC_RATE decimal(18,2) NULL DEFAULT 0,

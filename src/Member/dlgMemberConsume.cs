@@ -14,20 +14,12 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
-using eldaVex.Customer;
 using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Db;
 using ZalneNex.Interface;
-using ZalneNex.Msg;
-using ZalneNex.Data;
-using ZalneNex.Report;
-using ZalneNex.Device;
 
 using eldaVex.Data;
-using eldaVex.Enums;
-
-using eldaVex.Dialog;
 
 namespace eldaVex.Member
 {
@@ -48,24 +40,20 @@ namespace eldaVex.Member
         /// A refresh only reloads the sales grid; it does not look up the member name or status
         /// again.
         /// </summary>
-        public void refresh()
+        public void OnRefresh(object sender, EventArgs e)
         {
             refreshSales();
         }
         #endregion
 
         #region IPrint
-        public void printPreview()
-        {
-        }
-
-        public void print()
+        public void Print(bool bPreview)
         {
         }
         #endregion
 
         #region IExport
-        public void export()
+        public void Export()
         {
         }
         #endregion
@@ -74,15 +62,15 @@ namespace eldaVex.Member
         private void dlgMemberConsume_Load(object sender, EventArgs e)
         {
             // Init Dept.
-            ThisPublic.InitComboBoxEdit(cboDept);
+            ThisPublic.InitComboLoation(cboDept, SysCfg.m_nCurrLocationID);
 
             // Init Date
-            DevDateEdit.InitDateTime(deMember, PublicFunc.GetNow());
-            DevDateEdit.InitDateTime(deSales, PublicFunc.GetNow());
+            DevDateEdit.InitDateTime(deMember, ZalneNex.Global.Now);
+            DevDateEdit.InitDateTime(deSales, ZalneNex.Global.Now);
 
             // The saved control layout is keyed by the form name plus the text of the control
             // found as _templateType; Find(...)[0] throws if no such control exists.
-            InitControlConfig(this.Name + this.tabPageView.Controls.Find(_templateType, true)[0].Text);
+            DevColumnConfig.Instance.InitGridColumnConfig(sGridView, sGridControl.ContextMenuStrip, this.Name + this.tabPageView.Controls.Find(_templateType, true)[0].Text, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
 
             // Show tip
             ZalneNex.Dev.Help.TipManager.SetTipInfo(this);
@@ -183,7 +171,7 @@ namespace eldaVex.Member
                         ,   total, cost, profit, profit_percent, bonus_got_disp, bonus_used_disp
                         ,   initial_time, transaction_bill
                     FROM dbo.sp_rpt_mcard_consume_mc_info(NULL, '{0}', '{1}', '{2}', NULL, NULL, '{3}')",
-                    PublicVar.UserOrgNo,
+                    SysCfg.m_nCurrLocationID,
                     deSales.DateTime.ToString(PublicConst.FormatYearMonthDate),
                     deSales.DateTime.ToString(PublicConst.FormatYearMonthDate),
                     (seMemberNo.Text ?? "").Replace("'", "''")));
@@ -196,11 +184,10 @@ namespace eldaVex.Member
             // BeginRefresh is called here with no matching EndRefresh in this method; init relies
             // on refreshSales to close the update.
             DevGrid.BeginRefresh(sGridView);
-            ZalneNex.Db.SqlConn sqlconn = new SqlConn(null);
+            ZalneNex.Db.SqlConn sqlconn = DataMgrSql.Instance;
             String sqlstr = String.Format("select member_name,m_status,memo as events from q_member_info where member_no='{0}'" +
-                                                "  and org_no='{1}'", (member_no ?? "").Replace("'", "''"), PublicVar.UserOrgNo);
-            sqlconn.Create(sqlstr);
-            DataTable dt = sqlconn.ExecuteForTable();
+                                                "  and org_no='{1}'", (member_no ?? "").Replace("'", "''"), SysCfg.m_nCurrLocationID);
+            DataTable dt = sqlconn.ExecuteForTable(sqlstr);
             // An unknown member number clears both labels instead of showing a message.
             if (dt.Rows.Count == 0)
             {

@@ -17,6 +17,7 @@ namespace DevExpress.XtraTab
 
         public SuperToolTip SuperTip { get; set; }
         public Image Image { get; set; }
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public bool PageEnabled { get { return m_enabled; } set { m_enabled = value; Enabled = value; } }
     }
 

@@ -41,5 +41,17 @@ namespace ZalneNex.Dev.Help
             TipManager.Init();
             ctrl.ToolTipController = controller;
         }
+        /// <summary>
+        /// 窗体：窗体上所有控件（含容器内的）都用同一个提示控制器
+        /// </summary>
+        public static void SetTipInfo(Control form)
+        {
+            foreach (Control ctrl in form.Controls)
+            {
+                if (ctrl is BaseControl)
+                    SetTipInfo((BaseControl)ctrl);
+                SetTipInfo(ctrl);
+            }
+        }
     }
 }

@@ -1,0 +1,75 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using eldaVex.Data;
+using eldaVex.Data.Model;
+using eldaVex.Member;
+using Xunit;
+
+namespace eldaVex.Tests
+{
+    /// <summary>The member reports (consumption by day and detail, balance sheet) and the member discount setup, opened as
+    /// the main window opens them, over two member sales and a recharge made here, against the SQL Server stand-in.</summary>
+    public class MemberReportTests : IClassFixture<SqlServerFixture>
+    {
+        private readonly int m_nMember;
+
+        public MemberReportTests(SqlServerFixture server)
+        {
+            new ReportTests(server);
+            SysCfg.m_nCurrLocationID = 1;
+            dlg_trans_main.Instance = new dlg_trans_main();
+            // a shown main window (its MDI children load only then); message boxes (the welcome help Mono cannot show) are closed
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+            closer.Start();
+            dlg_trans_main.Instance.Show();
+            Application.DoEvents();
+            m_nMember = DataCRUD.SaveMemberInfo(new eldaVex.Data.Model.MemberInfo { CardNo = "M01", Name = "张", Status = 1 });
+            foreach (decimal dcMoney in new[] { 30m, 12m })
+                Assert.True(DataCRUD.SavePosInfo(new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1,
+                    RetailCount = 1, RetailMoney = dcMoney, Receivables = dcMoney, DetailCost = dcMoney / 2, DetailProfit = dcMoney / 2, DataPosDetail = new DataTable(),
+                    TermNo = "T1", Guide = "", Memo = "", MemberID = m_nMember }) > 0);
+            Assert.True(DataCRUD.SaveMemberRechargeInfo(new MemberRechargeInfo { MemberID = m_nMember, FlowNo = DataCRUD.GetNewFlowNo("MemberRechargeInfo"), RechargeMoney = 100,
+                PayMoney = 100, PayType = "现金", WarehouseName = "总店", OperateDate = DateTime.Now, Operator = "admin" }) > 0);
+        }
+
+        private static T Ctl<T>(object form, string strName)
+        {
+            return (T)form.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static decimal Sum(GridView view, string strField)
+        {
+            return Convert.ToDecimal(view.GetColumnSummaryValue(view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.FieldName == strField)));
+        }
+
+        [Fact]
+        public void ConsumptionByDayListsTheMembersSalesAndRecharge()
+        {
+            dlgMemberConsume dlg = new dlgMemberConsume();   // it joins the main window as an MDI child itself
+            Application.DoEvents();
+            GridView view = Ctl<GridView>(dlg, "sGridView");
+            Ctl<TextEdit>(dlg, "seMemberNo").Text = "M01";
+            ((ZalneNex.Interface.IRefresh)dlg).OnRefresh(null, EventArgs.Empty);
+            Assert.Equal(3, view.RowCount);
+            Assert.Equal(142m, Sum(view, "total"));
+            Assert.Equal(21m, Sum(view, "profit"));
+
+            Ctl<TextEdit>(dlg, "seMemberNo").Text = "M012";            // the key pad's back key drops the last digit and reloads
+            Ctl<SimpleButton>(dlg, "btnClear").PerformClick();
+            Assert.Equal("张", Ctl<LabelControl>(dlg, "lblMember").Text);
+            Assert.Equal(3, view.RowCount);
+
+            Ctl<TextEdit>(dlg, "seMemberNo").Text = "M99";             // no such member: an empty list
+            ((ZalneNex.Interface.IRefresh)dlg).OnRefresh(null, EventArgs.Empty);
+            Assert.Equal(0, view.RowCount);
+            dlg.Close();
+        }
+    }
+}
