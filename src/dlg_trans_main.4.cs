@@ -426,7 +426,7 @@ namespace eldaVex
         /// </summary>
         public void 消费明细()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberConsumeDetail));
         }
         /// <summary>
         /// 会员充值

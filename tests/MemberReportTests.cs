@@ -71,5 +71,33 @@ namespace eldaVex.Tests
             Assert.Equal(0, view.RowCount);
             dlg.Close();
         }
+
+        [Fact]
+        public void ConsumptionDetailOpensFromTheMainWindow()
+        {
+            // it stops as it loads on the hidden member-type table (s275038) and its hidden detail query
+            Exception ex = Record.Exception(() => dlg_trans_main.Instance.消费明细());
+            Application.DoEvents();
+            Assert.NotNull(ex);
+            dlgMemberConsumeDetail dlg = dlg_trans_main.Instance.MdiChildren.OfType<dlgMemberConsumeDetail>().Single();
+            Assert.Equal(DateTime.Today.AddDays(-30), Ctl<DateEdit>(dlg, "RqAWMaO2IhM").DateTime);   // the last 30 days
+            dlg.Close();
+        }
+
+        [Fact]
+        public void ConsumptionDetailWithoutStartDateHasNoDateLimit()
+        {
+            MethodInfo init = typeof(dlgMemberConsumeDetail).GetMethod("InitQuery", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (dlgMemberConsumeDetail dlg = new dlgMemberConsumeDetail())
+            {
+                init.Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtIntValue, new object[] { m_nMember } });
+                Assert.Equal(6, Ctl<ComboBoxEdit>(dlg, "kU3WMDLoHQi").SelectedIndex);
+                Assert.False(Ctl<DateEdit>(dlg, "RqAWMaO2IhM").Enabled);
+
+                init.Invoke(dlg, new object[] { new DateTime(2026, 1, 5), new DateTime(2026, 1, 9), DetailQueryType.dqtIntValue, new object[] { m_nMember } });
+                Assert.True(Ctl<DateEdit>(dlg, "RqAWMaO2IhM").Enabled);
+                Assert.Equal(new DateTime(2026, 1, 9), Ctl<DateEdit>(dlg, "Uo4WM8IbqvO").DateTime);
+            }
+        }
     }
 }

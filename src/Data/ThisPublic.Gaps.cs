@@ -100,6 +100,14 @@ namespace eldaVex.Data
         /// <summary>只能从列表中选择、不能输入的下拉框</summary>
         public static void InitComboBox(ComboBoxEdit combo) { combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor; }
 
+        /// <summary>明细表格刷新前：第一可见列固定在左边，横向滚动时不移走</summary>
+        public static void InitFixCol(GridView view)
+        {
+            foreach (GridColumn col in view.Columns)
+                if (col.Visible && col.VisibleIndex == 0)
+                    col.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+        }
+
         /// <summary>在这些编辑框中按回车跳到下一个</summary>
         public static void InitEnterKeyMove(params BaseEdit[] edits)
         {

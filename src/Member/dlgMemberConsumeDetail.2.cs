@@ -22,7 +22,7 @@ namespace eldaVex.Member
             // with these arguments.
             dlgMemberConsumeDetail frm = new dlgMemberConsumeDetail();
             frm.InitQuery(dt1, dt2, dqtType, args);
-            ZalneNex.General.ShowDialog(ZalneNex.General.MainForm, frm);
+            frm.ShowDialog(dlg_trans_main.Instance);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public dlgMemberConsumeDetail()
@@ -32,6 +32,8 @@ namespace eldaVex.Member
             InitializeComponent();
             InitControls();
         }
+
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RefreshTheData(object sender, System.EventArgs e)
@@ -45,22 +47,22 @@ namespace eldaVex.Member
 
             string f = this.GetBaseSql();
             if (this.cwnWM38oWLA == eldaVex.Data.DetailQueryType.dqtIntValue)
-                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(StringTable.Get(217446), EscapeQuotes(vxdWMYDFebd[0]));
-            if (eldaVex.DB.SysCfg.m_nCurrLocationID > 0)
-                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(StringTable.Get(16684), (object)eldaVex.DB.SysCfg.m_nCurrLocationID);   //当前站点
+                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(217446), EscapeQuotes(vxdWMYDFebd[0]));
+            if (SysCfg.m_nCurrLocationID > 0)
+                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16684), (object)SysCfg.m_nCurrLocationID);   //当前站点
             // The last range item, added at the end of InitControls, means no date limit, so no
             // date condition is appended for it.
-            if (this.kU3WMDLoHQi.Text != StringTable.Get(9646))
-                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(StringTable.Get(80422), ZalneNex.UcHelper.GetDateRangeSql(RqAWMaO2IhM, Uo4WM8IbqvO));
-            f += StringTable.Get(16816);
+            if (this.kU3WMDLoHQi.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646))
+                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80422), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(RqAWMaO2IhM, Uo4WM8IbqvO));
+            f += TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16816);
 
-            System.Data.DataTable dt = ZalneNex.Db.Api.DbServer.CreateDataTable(eldaVex.DB.SysCfg.CurDbProvider, f);
+            System.Data.DataTable dt = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(f);
             this.eA0WqyGYhiA.DataSource = dt;
 
             // The text filter is reapplied after every reload because a new DataTable starts with
             // an empty RowFilter.
             this.Filter();
-            eldaVex.General.PublicForm.HideWaitForm();
+            ZalneNex.Dev.DevFunc.WaitDialogClose(this);
         }
         #endregion Methods 
 
@@ -70,20 +72,20 @@ namespace eldaVex.Member
         private void dlgMemberConsumeDetail_Load(object sender, EventArgs e)
         {
             DevExpress.XtraGrid.Columns.GridColumn[] aryCol = { SpQWMfasiLj };
-            ZalneNex.UcDataGridView.HideColumns(GIAWqx02hsr, aryCol);
+            foreach (DevExpress.XtraGrid.Columns.GridColumn col in aryCol) col.Visible = false;
             GIAWqx02hsr.OptionsView.ShowFooter = true;
             GIAWqx02hsr.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
             eWWWMgfJTeh.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
             GIAWqx02hsr.CustomSummaryCalculate += new CustomSummaryEventHandler(this.gridView_CustomSummaryCalculate);
 
-            eldaVex.Data.ThisPublic.InitMemberTypeCombo(lcNWMeg4mhH);
+            eldaVex.Data.ThisPublic.InitMemberTypeInfo(lcNWMeg4mhH);
             eldaVex.Data.ThisPublic.InitGridPower_Count(qu8WMORblyC);
 
             this.InitGridColumns();
             this.InitPopMenu();
             this.InitHelp();
 
-            ZalneNex.UcDataGridView.InitGridConfig(eldaVex.Data.ThisPublic.LayoutConfig, GIAWqx02hsr, y64WMLGIJLv, this.Name, eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(GIAWqx02hsr, y64WMLGIJLv, this.Name, eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 
             // The flag is set only after columns, permissions and layout are in place, and the
             // first load is then run directly.
@@ -94,10 +96,10 @@ namespace eldaVex.Member
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitHelp()
         {
-            ZalneNex.Utility.Help.Instance.SetFormHelp(this, ZalneNex.Utility.HelpType.会员消费明细);
-            ZalneNex.Utility.Help.Instance.SetControlHelp(zwTWMAXylfF, ZalneNex.Utility.HelpType.会员消费明细);
-            ZalneNex.Utility.Help.Instance.SetControlHelp(ghtWMcRwbF5, ZalneNex.Utility.HelpType.会员消费明细);
-            ZalneNex.UcHelper.InitComboBoxEdit(kU3WMDLoHQi);
+            ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.会员消费明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(zwTWMAXylfF, ZalneNex.Utility.HelpType.会员消费明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(ghtWMcRwbF5, ZalneNex.Utility.HelpType.会员消费明细);
+            eldaVex.Data.ThisPublic.InitComboBox(kU3WMDLoHQi);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,14 +119,14 @@ namespace eldaVex.Member
                 return;
 
             DevExpress.XtraGrid.GridColumnSummaryItem item = e.Item as DevExpress.XtraGrid.GridColumnSummaryItem;
-            if (item.FieldName == StringTable.Get(4988))
+            if (item.FieldName == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(4988))
             {
                 // The footer rate divides by the amount total, so this reads the amount and deduct
                 // column summaries already computed; a zero amount gives 0 instead of a
                 // divide-by-zero. Example: amount 200, deduct 150 gives (200 - 150) / 200 = 0.25.
                 decimal amount = (decimal)aegWMsB1dhI.SummaryItem.SummaryValue;
                 decimal deduct = (decimal)QJoWMUqWEhw.SummaryItem.SummaryValue;
-                e.TotalValue = (amount == 0 ? 0m : (amount - deduct) / amount).ToString(StringTable.Get(22008));
+                e.TotalValue = (amount == 0 ? 0m : (amount - deduct) / amount).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(22008));
                 e.TotalValueReady = true;
             }
         }
@@ -132,7 +134,7 @@ namespace eldaVex.Member
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetBaseSql()
         {
-            string sql = string.Format(StringTable.Get(217484), new object[0]);
+            string sql = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(217484), new object[0]);
             return sql;
         }
 
@@ -144,17 +146,17 @@ namespace eldaVex.Member
                 return;
 
             if (this.lcNWMeg4mhH.Text.Trim() != "")
-                strLike += string.Format(StringTable.Get(16860), EscapeQuotes(this.lcNWMeg4mhH.Text.Trim()));
+                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16860), EscapeQuotes(this.lcNWMeg4mhH.Text.Trim()));
             if (this.p6pWMXKb1wH.Text.Trim() != "")
-                strLike += string.Format(StringTable.Get(16920), EscapeQuotes(this.p6pWMXKb1wH.Text.Trim()));
+                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16920), EscapeQuotes(this.p6pWMXKb1wH.Text.Trim()));
             if (this.qxMWMZauNyt.EditValue != null && this.qxMWMZauNyt.Text.Trim() != "")
-                strLike += string.Format(StringTable.Get(219804), EscapeQuotes(this.qxMWMZauNyt.Text.Trim()));
+                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(219804), EscapeQuotes(this.qxMWMZauNyt.Text.Trim()));
             if (this.RQxWMt3Qkdd.EditValue != null && this.RQxWMt3Qkdd.Text.Trim() != "")
-                strLike += string.Format(StringTable.Get(123316), EscapeQuotes(this.RQxWMt3Qkdd.Text.Trim()));
+                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123316), EscapeQuotes(this.RQxWMt3Qkdd.Text.Trim()));
             // Each clause is appended with a leading joiner, so the joiner's length is removed
             // from the front once to leave a valid filter expression.
             if (strLike.Length > 0)
-                strLike = strLike.Remove(0, StringTable.Get(3880).Length);
+                strLike = strLike.Remove(0, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(3880).Length);
 
             // A RowFilter built from typed text can be rejected by DataView; the error is reported
             // and the grid keeps its previous filter.
@@ -164,7 +166,7 @@ namespace eldaVex.Member
             }
             catch (Exception ex)
             {
-                eldaVex.General.PublicForm.ShowErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), strLike);
+                ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), strLike);
             }
         }
 
@@ -185,14 +187,14 @@ namespace eldaVex.Member
             Uo4WM8IbqvO.EditValueChanged += new System.EventHandler(this.RefreshTheData);
 
             kU3WMDLoHQi.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9848));
-            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9856));
-            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9868));
-            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9876));
-            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9884));
-            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9892));
-            kU3WMDLoHQi.Properties.Items.Add(StringTable.Get(9646));
-            kU3WMDLoHQi.SelectedIndexChanged += new System.EventHandler(this.cboQueryKind_SelectedIndexChanged);
+            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
+            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
+            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
+            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
+            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
+            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
+            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+            kU3WMDLoHQi.SelectedIndexChanged += new System.EventHandler(this.cboPeriod_SelectedIndexChanged);
             // Setting the index after the handler is attached lets the handler apply the default
             // range.
             this.kU3WMDLoHQi.SelectedIndex = 1;

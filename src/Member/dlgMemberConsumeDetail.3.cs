@@ -26,64 +26,64 @@ namespace eldaVex.Member
 			{
 				MfcWMzHIeqP = false;
 			}
-			string period = (string)oHDS37E0sAHb4G9xKKph(kU3WMDLoHQi);
+			string period = kU3WMDLoHQi.Text;
 			// When the combo has no text, no dates are changed, but the editors' state is still
 			// updated and the list still refreshes.
 			if (period != null)
 			{
 				if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848))
 				{
-					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, VjJeYlE0OqBkpAkMR73t().Date);
+					RqAWMaO2IhM.EditValue = ZalneNex.Global.Now.Date;
 					// The end of the day is midnight of the next day minus one second, so records
 					// stamped at any time today fall inside the range.
-					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, VjJeYlE0OqBkpAkMR73t().Date.AddDays(1).AddSeconds(-1));
+					Uo4WM8IbqvO.EditValue = ZalneNex.Global.Now.Date.AddDays(1).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856))
 				{
 					// Here the offset is applied before .Date, so the start is midnight thirty
 					// days back, while the end is the last second of today, giving thirty-one
 					// calendar days.
-					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, VjJeYlE0OqBkpAkMR73t().AddDays(-30).Date);
-					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, VjJeYlE0OqBkpAkMR73t().Date.AddDays(1).AddSeconds(-1));
+					RqAWMaO2IhM.EditValue = ZalneNex.Global.Now.AddDays(-30).Date;
+					Uo4WM8IbqvO.EditValue = ZalneNex.Global.Now.Date.AddDays(1).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868))
 				{
-					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, IU0WM1EvvJfBrEWUysrP(VjJeYlE0OqBkpAkMR73t().ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date);
+					RqAWMaO2IhM.EditValue = ParseDate(ZalneNex.Global.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
 					// The end of the range is the start plus one month minus one second, so it
 					// lands on the last second of the month no matter how many days the month has.
-					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, ((DateTime)EOBvZ8E0Bxe9jSUpA7es(RqAWMaO2IhM)).AddMonths(1).AddSeconds(-1));
+					Uo4WM8IbqvO.EditValue = ((DateTime)RqAWMaO2IhM.EditValue).AddMonths(1).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876))
 				{
 					// The previous month is found by stepping the current time back one month
 					// before formatting, which also crosses the year boundary for January.
-					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, IU0WM1EvvJfBrEWUysrP(VjJeYlE0OqBkpAkMR73t().AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))));
-					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, ((DateTime)EOBvZ8E0Bxe9jSUpA7es(RqAWMaO2IhM)).AddMonths(1).AddSeconds(-1));
+					RqAWMaO2IhM.EditValue = ParseDate(ZalneNex.Global.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
+					Uo4WM8IbqvO.EditValue = ((DateTime)RqAWMaO2IhM.EditValue).AddMonths(1).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884))
 				{
-					DateTime now = VjJeYlE0OqBkpAkMR73t();
+					DateTime now = ZalneNex.Global.Now;
 					// Maps the current month to the first month of its quarter: month 5 gives (4 /
 					// 3) * 3 + 1 = 4, month 12 gives (11 / 3) * 3 + 1 = 10, and month 1 gives 1.
 					int quarterStartMonth = (now.Month - 1) / 3 * 3 + 1;
-					string quarterStart = (string)d4PQGtEvnNy9UWjrTQgk(VjJeYlE0OqBkpAkMR73t().ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), quarterStartMonth.ToString());
-					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, IU0WM1EvvJfBrEWUysrP(quarterStart));
+					string quarterStart = (string)ReplaceText(ZalneNex.Global.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), quarterStartMonth.ToString());
+					RqAWMaO2IhM.EditValue = ParseDate(quarterStart);
 					// The quarter ends three months after its start, less one second; a quarter
 					// starting in month 10 ends on the last second of December.
-					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, ((DateTime)EOBvZ8E0Bxe9jSUpA7es(RqAWMaO2IhM)).AddMonths(3).AddSeconds(-1));
+					Uo4WM8IbqvO.EditValue = ((DateTime)RqAWMaO2IhM.EditValue).AddMonths(3).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892))
 				{
-					KOa5s6EWBBCFX9SK1l5B(RqAWMaO2IhM, IU0WM1EvvJfBrEWUysrP(VjJeYlE0OqBkpAkMR73t().ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956))));
+					RqAWMaO2IhM.EditValue = ParseDate(ZalneNex.Global.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
 					// The year range runs from the parsed start to one second before the same date
 					// a year later.
-					KOa5s6EWBBCFX9SK1l5B(Uo4WM8IbqvO, ((DateTime)EOBvZ8E0Bxe9jSUpA7es(RqAWMaO2IhM)).AddYears(1).AddSeconds(-1));
+					Uo4WM8IbqvO.EditValue = ((DateTime)RqAWMaO2IhM.EditValue).AddYears(1).AddSeconds(-1);
 				}
 			}
 			// Both date editors get the same state, computed from the combo's current text against
 			// a single fixed value, so the pair is always enabled or disabled together.
-			lH6ELsEv23HM8clpa0T0(RqAWMaO2IhM, QnLno8E0XR1ic9M2dKIx(oHDS37E0sAHb4G9xKKph(kU3WMDLoHQi), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646)));
-			lH6ELsEv23HM8clpa0T0(Uo4WM8IbqvO, QnLno8E0XR1ic9M2dKIx(oHDS37E0sAHb4G9xKKph(kU3WMDLoHQi), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646)));
+			SetEnabled(RqAWMaO2IhM, kU3WMDLoHQi.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+			SetEnabled(Uo4WM8IbqvO, kU3WMDLoHQi.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
 			if (suspended)
 			{
 				MfcWMzHIeqP = true;
@@ -103,49 +103,49 @@ namespace eldaVex.Member
 			// The flag stays off while the filter inputs are cleared, so their change events run
 			// with it off; it is turned back on before the single refresh at the end.
 			MfcWMzHIeqP = false;
-			Ij832IEWsNoSWr4Jwx5S(lcNWMeg4mhH, "");
-			Ij832IEWsNoSWr4Jwx5S(p6pWMXKb1wH, "");
-			ymq5QhEvjvI8BLF5KRI9(kU3WMDLoHQi, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
-			KOa5s6EWBBCFX9SK1l5B(qxMWMZauNyt, null);
-			KOa5s6EWBBCFX9SK1l5B(RQxWMt3Qkdd, null);
+			lcNWMeg4mhH.Text = "";
+			p6pWMXKb1wH.Text = "";
+			SetSelectedItem(kU3WMDLoHQi, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+			qxMWMZauNyt.EditValue = null;
+			RQxWMt3Qkdd.EditValue = null;
 			// Both option boxes are checked again on reset, which keeps the rule that at least one
 			// is always checked.
-			lWnWkAEvxkXFAufQMFoC(tmQWMVixD8E, true);
-			lWnWkAEvxkXFAufQMFoC(UvjWMjevKPO, true);
+			SetChecked(tmQWMVixD8E, true);
+			SetChecked(UvjWMjevKPO, true);
 			MfcWMzHIeqP = true;
 			RefreshTheData(null, System.EventArgs.Empty);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void mnuExtra_Click(object sender, System.EventArgs e)
 		{
-			r0Xwt9EvJfvaipmx2SOA(UDP4s0E0qb0P5Ia8Lwsc());
+			OpenCashier(dlg_trans_main.Instance);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Print(bool bPreview)
 		{
 			// The preview argument is not passed on; printing takes the same path whether or not a
 			// preview is asked for.
-			ajpFsXEvomlHE8g0ayhQ(eA0WqyGYhiA, oHDS37E0sAHb4G9xKKph(this));
+			PrintGrid(eA0WqyGYhiA, this.Text);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Export()
 		{
-			NFT6gYEvRpmk3fSxfStv(eA0WqyGYhiA, oHDS37E0sAHb4G9xKKph(this));
+			ExportGrid(eA0WqyGYhiA, this.Text);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void InitPopMenu()
 		{
 			// Each context menu item gets its own click handler; running this more than once
 			// attaches the handlers again, and each click would then fire once per attachment.
-			LPq5HQEvqxum4j5P3Go1(Qd2WMb1FlAb, new System.EventHandler(mnuExtra_Click));
-			LPq5HQEvqxum4j5P3Go1(QwyWM18EycB, new System.EventHandler(mnuPrint_Click));
-			LPq5HQEvqxum4j5P3Go1(KOZWMIrxTUC, new System.EventHandler(mnuExport_Click));
-			LPq5HQEvqxum4j5P3Go1(FX5WM5AwBdJ, new System.EventHandler(mnuView_Click));
+			AddClick(Qd2WMb1FlAb, new System.EventHandler(mnuExtra_Click));
+			AddClick(QwyWM18EycB, new System.EventHandler(mnuPrint_Click));
+			AddClick(KOZWMIrxTUC, new System.EventHandler(mnuExport_Click));
+			AddClick(FX5WM5AwBdJ, new System.EventHandler(mnuView_Click));
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void mnuView_Click(object sender, System.EventArgs e)
 		{
-			XOSsOfEvFllyNtMUhbtt(GIAWqx02hsr);
+			CopyGrid(GIAWqx02hsr);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void mnuPrint_Click(object sender, System.EventArgs e)
@@ -162,11 +162,11 @@ namespace eldaVex.Member
 		{
 			// The row handle is compared with a fixed sentinel value, and no row lookup is made
 			// for that handle.
-			if (cJeFAQEvNw6sySjHqQUA(e) == -999997)
+			if (GetRowHandle(e) == -999997)
 			{
 				return;
 			}
-			DataRow row = (DataRow)lrJIO7Evk3bh4f9pW7Cq(GIAWqx02hsr, cJeFAQEvNw6sySjHqQUA(e));
+			DataRow row = (DataRow)GetDataRow(GIAWqx02hsr, GetRowHandle(e));
 			// The grid can return no data row for a handle, so a null result ends the handler
 			// before the row is used.
 			if (row == null)
@@ -179,7 +179,7 @@ namespace eldaVex.Member
 		{
 			// At least one option box has to stay checked. When a change would leave both
 			// unchecked, this box is checked again instead of running the filter.
-			if (WsPBB8EvHdiCCwcQTJ0K(tmQWMVixD8E) || WsPBB8EvHdiCCwcQTJ0K(UvjWMjevKPO))
+			if (IsChecked(tmQWMVixD8E) || IsChecked(UvjWMjevKPO))
 			{
 				Filter();
 			}
@@ -187,13 +187,13 @@ namespace eldaVex.Member
 			{
 				// Checking the box again raises this handler once more; by then one box is
 				// checked, so that second call runs the filter.
-				lWnWkAEvxkXFAufQMFoC(tmQWMVixD8E, true);
+				SetChecked(tmQWMVixD8E, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void chkOption2_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (WsPBB8EvHdiCCwcQTJ0K(tmQWMVixD8E) || WsPBB8EvHdiCCwcQTJ0K(UvjWMjevKPO))
+			if (IsChecked(tmQWMVixD8E) || IsChecked(UvjWMjevKPO))
 			{
 				Filter();
 			}
@@ -201,7 +201,7 @@ namespace eldaVex.Member
 			{
 				// Same rule as the first option box: this box is checked again when both would end
 				// up unchecked.
-				lWnWkAEvxkXFAufQMFoC(UvjWMjevKPO, true);
+				SetChecked(UvjWMjevKPO, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -212,7 +212,7 @@ namespace eldaVex.Member
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void DisposeForm(object target, bool disposing)
 		{
-			((DevExpress.XtraEditors.XtraForm)target).Dispose(disposing);
+			((dlgMemberConsumeDetail)target).Dispose(disposing);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void BeginInitObject(object target)

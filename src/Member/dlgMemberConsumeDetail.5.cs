@@ -10,14 +10,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
 using ZalneNex;
-using DlObj.PosData;
-using DlObj.PosRule;
-using DlObj.Basedata;
-using DlObj.BaseService;
-using DlObj.ServerRule;
-using DlObj.KF;
 using eldaVex.Member;
-using eldaVex.Classify;
 
 namespace eldaVex.Member
 {
