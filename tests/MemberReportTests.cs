@@ -15,9 +15,10 @@ namespace eldaVex.Tests
 {
     /// <summary>The member reports (consumption by day and detail, balance sheet) and the member discount setup, opened as
     /// the main window opens them, over two member sales and a recharge made here, against the SQL Server stand-in.</summary>
-    public class MemberReportTests : IClassFixture<SqlServerFixture>
+    public class MemberReportTests : IClassFixture<SqlServerFixture>, IDisposable
     {
         private readonly int m_nMember;
+        private readonly Timer m_closer = new Timer { Interval = 200 };
 
         public MemberReportTests(SqlServerFixture server)
         {
@@ -25,9 +26,8 @@ namespace eldaVex.Tests
             SysCfg.m_nCurrLocationID = 1;
             dlg_trans_main.Instance = new dlg_trans_main();
             // a shown main window (its MDI children load only then); message boxes (the welcome help Mono cannot show) are closed
-            Timer closer = new Timer { Interval = 200 };
-            closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
-            closer.Start();
+            m_closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+            m_closer.Start();
             dlg_trans_main.Instance.Show();
             Application.DoEvents();
             m_nMember = DataCRUD.SaveMemberInfo(new eldaVex.Data.Model.MemberInfo { CardNo = "M01", Name = "张", Status = 1 });
@@ -37,6 +37,23 @@ namespace eldaVex.Tests
                     TermNo = "T1", Guide = "", Memo = "", MemberID = m_nMember }) > 0);
             Assert.True(DataCRUD.SaveMemberRechargeInfo(new MemberRechargeInfo { MemberID = m_nMember, FlowNo = DataCRUD.GetNewFlowNo("MemberRechargeInfo"), RechargeMoney = 100,
                 PayMoney = 100, PayType = "现金", WarehouseName = "总店", OperateDate = DateTime.Now, Operator = "admin" }) > 0);
+        }
+
+        public void Dispose()
+        {
+            m_closer.Dispose();
+        }
+
+        // The message of the error the form's loading raised (the forms stop on their hidden table names).
+        private static string LoadError(Form form)
+        {
+            string strError = null;
+            System.Threading.ThreadExceptionEventHandler onError = (o, e) => strError = e.Exception.Message;
+            Application.ThreadException += onError;
+            try { form.Show(); Application.DoEvents(); }
+            catch (Exception ex) { strError = ex.Message; }
+            finally { Application.ThreadException -= onError; }
+            return strError;
         }
 
         private static T Ctl<T>(object form, string strName)
@@ -73,15 +90,13 @@ namespace eldaVex.Tests
         }
 
         [Fact]
-        public void ConsumptionDetailOpensFromTheMainWindow()
+        public void ConsumptionDetailOpensOnTheLast30Days()
         {
-            // it stops as it loads on the hidden member-type table (s275038) and its hidden detail query
-            Exception ex = Record.Exception(() => dlg_trans_main.Instance.消费明细());
-            Application.DoEvents();
-            Assert.NotNull(ex);
-            dlgMemberConsumeDetail dlg = dlg_trans_main.Instance.MdiChildren.OfType<dlgMemberConsumeDetail>().Single();
+            // 消费明细 opens it (StartTests); it stops as it loads on the hidden member-type table, before its hidden query
+            dlgMemberConsumeDetail dlg = new dlgMemberConsumeDetail();
+            Assert.Contains("s275038", LoadError(dlg));
             Assert.Equal(DateTime.Today.AddDays(-30), Ctl<DateEdit>(dlg, "RqAWMaO2IhM").DateTime);   // the last 30 days
-            dlg.Close();
+            dlg.Dispose();
         }
 
         [Fact]
@@ -97,6 +112,29 @@ namespace eldaVex.Tests
                 init.Invoke(dlg, new object[] { new DateTime(2026, 1, 5), new DateTime(2026, 1, 9), DetailQueryType.dqtIntValue, new object[] { m_nMember } });
                 Assert.True(Ctl<DateEdit>(dlg, "RqAWMaO2IhM").Enabled);
                 Assert.Equal(new DateTime(2026, 1, 9), Ctl<DateEdit>(dlg, "Uo4WM8IbqvO").DateTime);
+            }
+        }
+
+        [Fact]
+        public void BalanceSheetOpensForTheMemberAndStopsOnItsHiddenQuery()
+        {
+            // 收支明细 opens it for the member of the open member list; its query is hidden, so it stops there
+            dlgMemberBalanceSheet dlg = new dlgMemberBalanceSheet(m_nMember);
+            Assert.Equal(m_nMember, Ctl<GridLookUpEdit>(dlg, "nekWh8XHb7G").EditValue);
+            Assert.Contains("s183782", LoadError(dlg));
+            dlg.Dispose();
+        }
+
+        [Fact]
+        public void BalanceSheetKeepsOneKindOfEntryChecked()
+        {
+            using (dlgMemberBalanceSheet dlg = new dlgMemberBalanceSheet())
+            {
+                CheckEdit income = Ctl<CheckEdit>(dlg, "aqUWhrcbo4U"), expense = Ctl<CheckEdit>(dlg, "T18Wh4Wropq");
+                income.Checked = false;
+                Assert.True(expense.Checked);
+                expense.Checked = false;                               // both off: the other comes back on
+                Assert.True(income.Checked || expense.Checked);
             }
         }
     }

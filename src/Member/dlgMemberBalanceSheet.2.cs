@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using System.Data;
-using myDataAccess;
 using DevExpress.Data;
 
 namespace eldaVex.Member
@@ -21,7 +20,7 @@ namespace eldaVex.Member
             // refreshes against this member once the form has loaded.
             oDlg.nekWh8XHb7G.EditValue = nID;
             oDlg.SetDateRange(DateTime.MinValue, DateTime.MaxValue);
-            ZalneNex.Utility.DlgWindowsMgr.ShowDialog(oDlg);
+            oDlg.ShowDialog(dlg_trans_main.Instance);
         }
 
         /// <summary>
@@ -54,9 +53,9 @@ namespace eldaVex.Member
         /// <param name="e"></param>
         private void dlgMemberBalanceSheet_Load(object sender, EventArgs e)
         {
-            jqTetv9Uy9vWXxyy99tL(anFWhTFiXmV, new DevExpress.XtraGrid.Columns.GridColumn[0]);
-            c6jw9w9U3gXW2dC5KWmq(vc4QjK9KtXI365N1c1tp(anFWhTFiXmV), true);
-            NnuCZu9UTZ70wkBkfJu4(nekWh8XHb7G);
+            ZalneNex.Dev.DevFunc.InitGrid(anFWhTFiXmV, new DevExpress.XtraGrid.Columns.GridColumn[0]);
+            anFWhTFiXmV.OptionsView.ShowAutoFilterRow = true;
+            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.MemberQuery(nekWh8XHb7G);
 
             QrCWh2dyrd9.Properties.Items.AddRange(new string[] { "", TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19608), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19616), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19624) });
             QrCWh2dyrd9.SelectedIndex = 0;
@@ -64,7 +63,7 @@ namespace eldaVex.Member
             InitHelp();
             InitPopMenu();
 
-            XeLFi49U1AYE2YyCtkbt(DevAccess.Db, anFWhTFiXmV, vYEWhtMLvYd, skGf0g9UtNf8xnxevKYb(this), Ob9P8R9UYvV48NEuci2x(eldaVex.Data.PowerType.Others_ConfigureColumn), Ob9P8R9UYvV48NEuci2x(eldaVex.Data.PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(anFWhTFiXmV, vYEWhtMLvYd, this.Name, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 
             // The flag is set only after all setup is done; RefreshTheData and Filter do nothing
             // until then.
@@ -81,12 +80,12 @@ namespace eldaVex.Member
         /// </summary>
         private void InitHelp()
         {
-            vSvg609UM2kONv7FEZ4R(DevAccess.Db, this, ZalneNex.Utility.HelpType.会员收支明细);
-            U5YXkj9UwGg8lS5lOkj9(DevAccess.Db, D6EWh1sTRbT, ZalneNex.Utility.HelpType.会员收支明细);
-            U5YXkj9UwGg8lS5lOkj9(DevAccess.Db, EKVWhX7rrCN, ZalneNex.Utility.HelpType.会员收支明细);
+            ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.会员收支明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(D6EWh1sTRbT, ZalneNex.Utility.HelpType.会员收支明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(EKVWhX7rrCN, ZalneNex.Utility.HelpType.会员收支明细);
 
 
-            qd8JTi9U6My5D9M4jNqY(hffWhvs7mMP);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(hffWhvs7mMP);
         }
 
         /// <summary>
@@ -140,6 +139,8 @@ namespace eldaVex.Member
         /// <summary>
         /// 执行数据绑定
         /// </summary>
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         public void RefreshTheData(object sender, EventArgs e)
         {
             // The flag is false until the form's Load handler has finished. This keeps the date
@@ -153,21 +154,21 @@ namespace eldaVex.Member
                 return;
             // The grid's state and focused row are captured before the data source is replaced,
             // then restored after filtering, so a refresh does not lose the user's place.
-            bool bState = z1Qw8n9UzX99UY7eN5U3(anFWhTFiXmV);
-            int nRow = A9ag8j9dpJujx6MfDtca(anFWhTFiXmV);
+            int nState = anFWhTFiXmV.FocusedRowHandle;
+            int nRow = anFWhTFiXmV.TopRowIndex;
             int nID = (int)nekWh8XHb7G.EditValue;
             string sDate = "";
             // The last period entry means "all records", and for it the date condition is left
             // empty so the query is not limited by date.
             if (hffWhvs7mMP.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646))
             {
-                sDate = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(148560), Htg14i9dECIVDgO5vuap(jJXWhk5aOJE, cVgWhdVQKF7));
+                sDate = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(148560), ZalneNex.Dev.DevDateEdit.FormatBetweenDate(jJXWhk5aOJE.DateTime, cVgWhdVQKF7.DateTime));
             }
             string sSql = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(183782), nID, sDate);
-            DataTable dt = (DataTable)oaxKB69dn1YiHN3AhJyd(DevAccess.Db, sSql);
+            DataTable dt = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sSql);
             HZHWhwl63Zp.DataSource = dt;
             Filter();
-            axMuHA9dj57KbWxF2dBH(anFWhTFiXmV, bState, nRow);
+            ZalneNex.Dev.DevGrid.EndRefresh(anFWhTFiXmV, nState, nRow);
         }
 
 
@@ -228,7 +229,7 @@ namespace eldaVex.Member
             }
             catch (System.Exception ex)
             {
-                ob8RTd9d70E2ngyooIpa(ex, Qq2ppj9d4CAgeLasHYsl(), new string[] { sSql });
+                ZalneNex.PublicFunc.ShowExceptionErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { sSql });
             }
         }
         #endregion

@@ -16,7 +16,7 @@ namespace eldaVex.Member
             {
                 fYPWhl89aRd = false;
             }
-            switch ((string)CGpSk29dlXceZmYt2HqI(hffWhvs7mMP))
+            switch (hffWhvs7mMP.Text)
             {
                 case "今日":
                     jJXWhk5aOJE.DateTime = cVgWhdVQKF7.DateTime = DateTime.Now;
@@ -54,8 +54,8 @@ namespace eldaVex.Member
                 default:
                     break;
             }
-            r5KHPo9di3cZDac5H0ft(jJXWhk5aOJE, LdQwkc9d9yj6SBA23Njr(CGpSk29dlXceZmYt2HqI(hffWhvs7mMP), "本年度"));
-            r5KHPo9di3cZDac5H0ft(cVgWhdVQKF7, LdQwkc9d9yj6SBA23Njr(CGpSk29dlXceZmYt2HqI(hffWhvs7mMP), "本年度"));
+            jJXWhk5aOJE.Enabled = hffWhvs7mMP.Text != "本年度";
+            cVgWhdVQKF7.Enabled = hffWhvs7mMP.Text != "本年度";
             // The flag is set again only if it was set on entry.
             if (refreshEnabled)
             {
@@ -90,13 +90,13 @@ namespace eldaVex.Member
         /// </summary>
         private void OnIncludeOptionChanged(object e, System.EventArgs f)
         {
-            if (KGBLwM9doebBmxmdWm7E(aqUWhrcbo4U) || KGBLwM9doebBmxmdWm7E(T18Wh4Wropq))
+            if (aqUWhrcbo4U.Checked || T18Wh4Wropq.Checked)
             {
                 Filter();
             }
             else
             {
-                aaydO79d8Lj4Z6N6q7rd(T18Wh4Wropq, true);
+                T18Wh4Wropq.Checked = true;
             }
         }
 
@@ -105,13 +105,13 @@ namespace eldaVex.Member
         /// </summary>
         private void OnIncludeOtherOptionChanged(object e, System.EventArgs f)
         {
-            if (KGBLwM9doebBmxmdWm7E(aqUWhrcbo4U) || KGBLwM9doebBmxmdWm7E(T18Wh4Wropq))
+            if (aqUWhrcbo4U.Checked || T18Wh4Wropq.Checked)
             {
                 Filter();
             }
             else
             {
-                aaydO79d8Lj4Z6N6q7rd(aqUWhrcbo4U, true);
+                aqUWhrcbo4U.Checked = true;
             }
         }
 
@@ -120,24 +120,24 @@ namespace eldaVex.Member
             System.Data.DataRow m;
             int o;
             // Nothing happens when no grid row is focused.
-            if ((m = (System.Data.DataRow)Vy9SuL9dcVE4MsLgmfRc(anFWhTFiXmV)) == null)
+            if ((m = anFWhTFiXmV.GetFocusedDataRow()) == null)
             {
                 return;
             }
-            if (!xRmS5L9dbIHoLBuWlFeN(Osa7Bh9UrTJjAXesPNpN()))
+            if (!dlg_trans_main.Instance.CanUse())
             {
                 return;
             }
             // Entries whose caption marks them as deleted cannot be edited. The user gets a
             // message and no dialog opens.
-            if (pjtfGH9dURqpci2SUnOL(jXFAJI9dKHvRFRGeb2dT(m, "DeletedCaption").ToString(), "已删除"))
+            if (m["DeletedCaption"].ToString() == "已删除")
             {
-                KZVIMC9ddyX099VQ76ZW("已删除记录，无法修改！"); return;
+                ZalneNex.Dev.PublicFunc.MsgError("已删除记录，无法修改！"); return;
             }
             // The cast to int throws if the column holds DBNull or a value of another type.
-            o = (int)jXFAJI9dKHvRFRGeb2dT(m, ") DanJuIndex");
+            o = (int)m[") DanJuIndex"];
             // The grid is reloaded only when the call returns true.
-            if (K4LVNX9dQIVKadjJKvVO(o, 0))
+            if (EditRecharge(o, 0))
             {
                 RefreshTheData(null, System.EventArgs.Empty);
             }
@@ -148,15 +148,15 @@ namespace eldaVex.Member
             System.Data.DataRow m;
             int o;
             // With no row focused, the user sees a message and nothing is deleted.
-            if ((m = (System.Data.DataRow)Vy9SuL9dcVE4MsLgmfRc(anFWhTFiXmV)) == null)
+            if ((m = anFWhTFiXmV.GetFocusedDataRow()) == null)
             {
-                KZVIMC9ddyX099VQ76ZW("不能删除与交易有关的的记录！");
+                ZalneNex.Dev.PublicFunc.MsgError("不能删除与交易有关的的记录！");
                 return;
             }
-            o = (int)jXFAJI9dKHvRFRGeb2dT(m, ") DanJuIndex");
+            o = (int)m[") DanJuIndex"];
             // The arguments are passed in the opposite order from OnEditClick. The grid is
             // reloaded only when the call returns true.
-            if (K4LVNX9dQIVKadjJKvVO(0, o))
+            if (EditRecharge(0, o))
             {
                 RefreshTheData(null, System.EventArgs.Empty);
             }
@@ -167,12 +167,12 @@ namespace eldaVex.Member
         /// </summary>
         public void Print(bool bPreview)
         {
-            XUQOpe9dC7LjFXddH2sr(HZHWhwl63Zp, CGpSk29dlXceZmYt2HqI(this));
+            eldaVex.Data.ThisPublic.Print(HZHWhwl63Zp, this.Text);
         }
 
         public void Export()
         {
-            tuHMH29dPYtyV2Nsrftu(HZHWhwl63Zp, CGpSk29dlXceZmYt2HqI(this));
+            eldaVex.Data.ThisPublic.Export(HZHWhwl63Zp, this.Text);
         }
 
         private void OnPrintClick(object e, System.EventArgs f)
@@ -191,16 +191,16 @@ namespace eldaVex.Member
         /// </summary>
         public void InitPopMenu()
         {
-            CZut7Q9dgfyT7QrvdlMN(KfRWhGs2JIb, new System.EventHandler(OnDeleteClick));
-            CZut7Q9dgfyT7QrvdlMN(GLOWhVP6lF3, new System.EventHandler(OnEditClick));
-            CZut7Q9dgfyT7QrvdlMN(qGKWhee1llT, new System.EventHandler(OnPrintClick));
-            CZut7Q9dgfyT7QrvdlMN(SEYWhJbEtVc, new System.EventHandler(OnExportClick));
-            CZut7Q9dgfyT7QrvdlMN(Fs5WhRl1Xyj, new System.EventHandler(OnGridOptionsClick));
+            KfRWhGs2JIb.Click += new System.EventHandler(OnDeleteClick);
+            GLOWhVP6lF3.Click += new System.EventHandler(OnEditClick);
+            qGKWhee1llT.Click += new System.EventHandler(OnPrintClick);
+            SEYWhJbEtVc.Click += new System.EventHandler(OnExportClick);
+            Fs5WhRl1Xyj.Click += new System.EventHandler(OnGridOptionsClick);
         }
 
         private void OnGridOptionsClick(object e, System.EventArgs f)
         {
-            MOLpBE9drx2csopDoooO(anFWhTFiXmV);
+            eldaVex.Data.ThisPublic.Copy(anFWhTFiXmV);
         }
 
         /// <summary>
@@ -208,7 +208,19 @@ namespace eldaVex.Member
         /// </summary>
         private void OnGridDoubleClick(object e, System.EventArgs f)
         {
-            c8M6vI9ds397gwoWYD9T(GLOWhVP6lF3);
+            GLOWhVP6lF3.PerformClick();
+        }
+
+        /// <summary>
+        /// 充值单据：nDeleteID 大于 0 时确认后删除；否则修改，本程序的充值在主窗口“会员充值”中进行。
+        /// 数据有变化时返回 true。
+        /// </summary>
+        private static bool EditRecharge(int nEditID, int nDeleteID)
+        {
+            if (nDeleteID > 0)
+                return ZalneNex.Dev.PublicFunc.MsgQuestion("确定删除这条记录吗？") && eldaVex.Data.DataCRUD.DeleteMemberRechargeInfo(nDeleteID);
+            dlg_trans_main.Instance.会员充值();
+            return true;
         }
 
         private void OnMemberChanged(object e, System.EventArgs f)
@@ -217,7 +229,7 @@ namespace eldaVex.Member
             // int. Clearing the selection does not reload the grid.
             if (fYPWhl89aRd)
             {
-                if (oyfsR39UOGPSC5vQ240o(nekWh8XHb7G) is int)
+                if (nekWh8XHb7G.EditValue is int)
                 {
                     RefreshTheData(null, System.EventArgs.Empty);
                 }
@@ -235,7 +247,7 @@ namespace eldaVex.Member
 
         internal static void DisposeForm(object e, bool f)
         {
-            ((DevExpress.XtraEditors.XtraForm)e).Dispose(f);
+            ((dlgMemberBalanceSheet)e).Dispose(f);
         }
 
         internal static bool AlwaysTrue()
