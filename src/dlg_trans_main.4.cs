@@ -482,7 +482,7 @@ namespace eldaVex
         /// </summary>
         public void 折扣设置()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
         }
         /// <summary>
         /// 店铺配置

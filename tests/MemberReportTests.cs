@@ -137,5 +137,36 @@ namespace eldaVex.Tests
                 Assert.True(income.Checked || expense.Checked);
             }
         }
+
+        [Fact]
+        public void DiscountSetupMovesTickedItemsWithTheirRate()
+        {
+            foreach (string strName in new[] { "可乐", "雪碧" })
+                Assert.Equal(1, DataCRUD.SaveGoodsIn(new GoodsInfo { GoodsNo = strName, Barcode = strName, Name = strName, WarehouseID = 1, GoodsInCount = 1, GoodsPrice = 2, GoodsInMoney = 2, RetailPrice = 3 }));
+            dlg_trans_main.Instance.折扣设置();
+            Application.DoEvents();
+            dlgMemberDiscountSetup dlg = dlg_trans_main.Instance.MdiChildren.OfType<dlgMemberDiscountSetup>().Single();
+            DataTable left = (DataTable)Ctl<GridControl>(dlg, "gridItems").DataSource, right = (DataTable)Ctl<GridControl>(dlg, "gridDiscounts").DataSource;
+            Assert.Equal(2, left.Rows.Count);
+
+            left.Select("ItemName = '可乐'")[0]["fldDiscountItemMember"] = true;
+            Ctl<CheckEdit>(dlg, "chkApplyDiscount").Checked = true;
+            Ctl<CalcEdit>(dlg, "calcDiscount").Value = 85;
+            typeof(dlgMemberDiscountSetup).GetMethod("edtSearchMemberID_EditValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
+            DataRow moved = right.Rows.Cast<DataRow>().Single();
+            Assert.Equal("可乐", moved["ItemName"]);
+            Assert.Equal(0.85m, moved["fldDiscountItemDiscount"]);
+            Assert.Single(left.Rows.Cast<DataRow>());
+
+            Ctl<ComboBoxEdit>(dlg, "cboItemsCategory").Text = "ItemName";   // searched in the item names
+            Ctl<TextEdit>(dlg, "txtItemsSearch").Text = "雪";
+            Assert.Equal(1, Ctl<GridView>(dlg, "gvItems").RowCount);
+            Ctl<TextEdit>(dlg, "txtItemsSearch").Text = "nothing";
+            Assert.Equal(0, Ctl<GridView>(dlg, "gvItems").RowCount);
+
+            // saving writes the rate through hidden statements over hidden column names: it stops there
+            Assert.NotNull(Record.Exception(() => Ctl<SimpleButton>(dlg, "btnOk").PerformClick()));
+            dlg.Close();
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace eldaVex.Member {
 	public partial class dlgMemberDiscountSetup : XtraForm {
 		private void cbSetDiscountPct_CheckedChanged(object sender, EventArgs e) {
 			// With no focused row nothing is toggled.
-			DataRow r = EBvVaYBWUx.GetFocusedDataRow();
+			DataRow r = gvDiscounts.GetFocusedDataRow();
 			if (r != null) {
 				bool chk = (bool)r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)];
 				// Flips the stored flag rather than reading the check box state, so each event
@@ -24,18 +24,18 @@ namespace eldaVex.Member {
 			}
 		}
 		private void checkSetAll_CheckedChanged_1(object sender, EventArgs e) {
-			DataTable dt = HPNVkb1W12.DataSource as DataTable;
+			DataTable dt = gridItems.DataSource as DataTable;
 			// Goes through DefaultView, so only rows passing the current view filter are set;
 			// filtered-out rows keep their old value.
 			foreach (DataRowView r in dt.DefaultView) {
-				r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)] = nddVot4Kny.Checked;
+				r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)] = chkItemsSelectAll.Checked;
 			}
 		}
 		private void checkLockPct_CheckedChanged_1(object sender, EventArgs e) {
-			DataTable dt = BhrV89IXoj.DataSource as DataTable;
+			DataTable dt = gridDiscounts.DataSource as DataTable;
 			// Same as the set-all handler: filtered-out rows are left untouched.
 			foreach (DataRowView r in dt.DefaultView) {
-				r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)] = HrYVmdJvaQ.Checked;
+				r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)] = chkDiscountsSelectAll.Checked;
 			}
 		}
 		private void gridView2_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e) {
@@ -50,21 +50,21 @@ namespace eldaVex.Member {
 				return;
 			}
 			ABcjCUhHLA = true;
-			r = EBvVaYBWUx.GetDataRow(e.RowHandle);
+			r = gvDiscounts.GetDataRow(e.RowHandle);
 			// Only the percentage column is rewritten, and only when the editor hands back a
 			// double; other columns or value types fall through unchanged.
 			if (String.Equals(e.Column.FieldName, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61812)) && e.Value is double) {
 				d = (double)e.Value;
 				// Zero or negative input becomes 100, e.g. entering 0 or -5 stores 100.
 				if (d > 0d) {
-					r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61812)] = klW4NkTZdM9byqypuQd(d);
+					r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61812)] = Math.Round(d, 2);
 				}
 				else {
 					r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61812)] = 100d;
 				}
 			}
 			// Runs for every edit that gets past the guards, not only percentage edits.
-			piGuC2TaUvlroRg6UhV(EBvVaYBWUx);
+			gvDiscounts.UpdateCurrentRow();
 			// The flag is cleared last so the rewrite above and the call on the view both finish
 			// before edits are handled again.
 			ABcjCUhHLA = false;
@@ -80,10 +80,10 @@ namespace eldaVex.Member {
 			if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.o05CMDfjjOW(508)) {
 				return;
 			}
-			dt = BhrV89IXoj.DataSource as DataTable;
+			dt = gridDiscounts.DataSource as DataTable;
 			// An empty table shows a message and saves nothing, so no transaction is opened.
 			if (dt.Rows.Count == 0) {
-				HGeUDST0HloLLcJYKhS(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63266));
+				XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63266));
 				return;
 			}
 			ms = new List<int>();
@@ -93,7 +93,7 @@ namespace eldaVex.Member {
 				pct = (decimal)r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61812)];
 				// ro and atm decide the row's fate: if either is set the row gets an update
 				// statement, otherwise its key goes into ms.
-				ro = SHTViHT7SVYHOj8KrJK(pct, new decimal(100));
+				ro = pct != new decimal(100);
 				atm = (bool)r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61864)];
 				if (ro || atm) {
 					// Flags are written as 1 or 0 so the formatted statement carries bit values,
@@ -107,8 +107,8 @@ namespace eldaVex.Member {
 				}
 			}
 			if (ms.Count > 0) {
-				ask = (string)uapeOETDNOJp9vQ0Xop(KqTLKJT53bSm5gP8vsT(ms));
-				if (UYqvaM3skS981ytZ0O2(ask, "")) {
+				ask = string.Join(",", ms);
+				if (ask != "") {
 					// Inserted at position 0 so the statement built from ms runs before all the
 					// per-row statements in the same batch.
 					sb.Insert(0, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63474) + ask);
@@ -116,28 +116,28 @@ namespace eldaVex.Member {
 			}
 			// The whole batch runs inside one transaction on the same connection object, so either
 			// every statement is kept or none is.
-			FUs3G3TLActLnOZpgYU(UM7ud53U6t9A9PvCvZD());
+			eldaVex.Data.DataMgrSql.Instance.BeginTrans();
 			// Commit only when the batch reports more than zero affected rows; a result of zero
 			// rolls back and shows the second message instead of the success one.
-			if (TasVwkTiHk0fULGppps(UM7ud53U6t9A9PvCvZD(), sb.ToString(), new SqlParameter[0]) > 0) {
-				LNlqdJTe0HlivAKQ8MU(UM7ud53U6t9A9PvCvZD());
-				Khb0htTfjJ7phP6Zjfp(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63644));
+			if (eldaVex.Data.DataMgrSql.Instance.ExecuteNonQuery(sb.ToString(), new SqlParameter[0]) > 0) {
+				eldaVex.Data.DataMgrSql.Instance.Commit();
+				ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63644));
 			}
 			else {
-				py0OKfT8sclPoYKoEug(UM7ud53U6t9A9PvCvZD());
-				HGeUDST0HloLLcJYKhS(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63658));
+				eldaVex.Data.DataMgrSql.Instance.Rollback();
+				XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63658));
 			}
 		}
 		private void cbSetDiscountPct_CheckedChanged_1(object sender, EventArgs e) {
 			// Passes the check box state straight through, so the control follows the box on every
 			// change.
-			DGDUkkTcNopWKyyKCjV(kN5VgULbJO, OAuVzsRKag.Checked);
+			calcDiscount.Enabled = chkApplyDiscount.Checked;
 		}
 		internal static void uD4CuEVgYVKZr5drep0(object e) {
 			((IDisposable)e).Dispose();
 		}
 		internal static void eyiRnHVrBZuKhe3N2M2(object e, bool f) {
-			((XtraForm)e).Dispose(f);
+			((dlgMemberDiscountSetup)e).Dispose(f);
 		}
 		internal static bool V9jZABVCDnvJYSiHJbS() {
 			return true;

@@ -156,14 +156,14 @@ namespace eldaVex.Member
             this.mnuSelectAll.Name = "mnuSelectAll";
             this.mnuSelectAll.Size = new System.Drawing.Size(112, 22);
             this.mnuSelectAll.Text = "Select All";
-            this.mnuSelectAll.Click += new System.EventHandler(this.mnuSelectAll_Click);
+            this.mnuSelectAll.Click += new System.EventHandler(this.mnuCheckAll_Click);
             // 
             // mnuUnselectAll
             // 
             this.mnuUnselectAll.Name = "mnuUnselectAll";
             this.mnuUnselectAll.Size = new System.Drawing.Size(112, 22);
             this.mnuUnselectAll.Text = "Unselect All";
-            this.mnuUnselectAll.Click += new System.EventHandler(this.mnuUnselectAll_Click);
+            this.mnuUnselectAll.Click += new System.EventHandler(this.mnuUncheckAll_Click);
             // 
             // toolStripSeparator1
             // 
@@ -190,7 +190,7 @@ namespace eldaVex.Member
             this.gvItems.OptionsView.ColumnAutoWidth = false;
             this.gvItems.OptionsView.ShowFooter = true;
             this.gvItems.OptionsView.ShowGroupPanel = false;
-            this.gvItems.DoubleClick += new System.EventHandler(this.gvItems_DoubleClick);
+            this.gvItems.DoubleClick += new System.EventHandler(this.extendMenu_Opening);
             // 
             // colItemsNo
             // 
@@ -293,7 +293,7 @@ namespace eldaVex.Member
             this.btnOk.SuperTip = superToolTip2;
             this.btnOk.TabIndex = 1;
             this.btnOk.Text = "OK";
-            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            this.btnOk.Click += new System.EventHandler(this.btnSave_Click_1);
             // 
             // lblInfo
             // 
@@ -355,7 +355,7 @@ namespace eldaVex.Member
             superToolTip3.Items.Add(toolTipItem3);
             this.cboItemsCategory.SuperTip = superToolTip3;
             this.cboItemsCategory.TabIndex = 3;
-            this.cboItemsCategory.EditValueChanged += new System.EventHandler(this.cboItemsCategory_EditValueChanged);
+            this.cboItemsCategory.EditValueChanged += new System.EventHandler(this.Checked_Changed);
             // 
             // lblItemsCategory
             // 
@@ -376,8 +376,8 @@ namespace eldaVex.Member
             superToolTip4.Items.Add(toolTipItem4);
             this.txtItemsSearch.SuperTip = superToolTip4;
             this.txtItemsSearch.TabIndex = 1;
-            this.txtItemsSearch.EditValueChanged += new System.EventHandler(this.txtItemsSearch_EditValueChanged);
-            this.txtItemsSearch.Enter += new System.EventHandler(this.txtItemsSearch_Enter);
+            this.txtItemsSearch.EditValueChanged += new System.EventHandler(this.edtSearchDiscountCode_EditValueChanged);
+            this.txtItemsSearch.Enter += new System.EventHandler(this.btnSearch_Click);
             // 
             // lblItemsSearch
             // 
@@ -407,7 +407,7 @@ namespace eldaVex.Member
             this.chkItemsSelectAll.SuperTip = superToolTip5;
             this.chkItemsSelectAll.TabIndex = 0;
             this.chkItemsSelectAll.TabStop = false;
-            this.chkItemsSelectAll.CheckedChanged += new System.EventHandler(this.chkItemsSelectAll_CheckedChanged);
+            this.chkItemsSelectAll.CheckedChanged += new System.EventHandler(this.checkSetAll_CheckedChanged_1);
             // 
             // grpDiscounts
             // 
@@ -448,8 +448,8 @@ namespace eldaVex.Member
             this.gvDiscounts.OptionsView.ColumnAutoWidth = false;
             this.gvDiscounts.OptionsView.ShowFooter = true;
             this.gvDiscounts.OptionsView.ShowGroupPanel = false;
-            this.gvDiscounts.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvDiscounts_CellValueChanged);
-            this.gvDiscounts.DoubleClick += new System.EventHandler(this.gvDiscounts_DoubleClick);
+            this.gvDiscounts.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView2_CellValueChanged);
+            this.gvDiscounts.DoubleClick += new System.EventHandler(this.cbSetDiscountPct_CheckedChanged);
             // 
             // colDiscountsNo
             // 
@@ -497,7 +497,7 @@ namespace eldaVex.Member
             this.colDiscountsRate.Caption = "Discount";
             this.colDiscountsRate.DisplayFormat.FormatString = "n2";
             this.colDiscountsRate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colDiscountsRate.FieldName = "DiscountRate";
+            this.colDiscountsRate.FieldName = "fldDiscountItemDiscount";
             this.colDiscountsRate.Name = "colDiscountsRate";
             this.colDiscountsRate.Visible = true;
             this.colDiscountsRate.VisibleIndex = 3;
@@ -522,7 +522,7 @@ namespace eldaVex.Member
             this.colDiscountsStatus.AppearanceHeader.Options.UseTextOptions = true;
             this.colDiscountsStatus.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.colDiscountsStatus.Caption = "Active";
-            this.colDiscountsStatus.FieldName = "Active";
+            this.colDiscountsStatus.FieldName = "fldDiscountItemIsMember";
             this.colDiscountsStatus.Name = "colDiscountsStatus";
             this.colDiscountsStatus.Visible = true;
             this.colDiscountsStatus.VisibleIndex = 4;
@@ -547,7 +547,7 @@ namespace eldaVex.Member
             this.chkDiscountsSelectAll.SuperTip = superToolTip6;
             this.chkDiscountsSelectAll.TabIndex = 0;
             this.chkDiscountsSelectAll.TabStop = false;
-            this.chkDiscountsSelectAll.CheckedChanged += new System.EventHandler(this.chkDiscountsSelectAll_CheckedChanged);
+            this.chkDiscountsSelectAll.CheckedChanged += new System.EventHandler(this.checkLockPct_CheckedChanged_1);
             // 
             // pnlDiscountsFilter
             // 
@@ -574,7 +574,7 @@ namespace eldaVex.Member
             superToolTip7.Items.Add(toolTipItem7);
             this.cboDiscountsCategory.SuperTip = superToolTip7;
             this.cboDiscountsCategory.TabIndex = 5;
-            this.cboDiscountsCategory.EditValueChanged += new System.EventHandler(this.cboDiscountsCategory_EditValueChanged);
+            this.cboDiscountsCategory.EditValueChanged += new System.EventHandler(this.Checked1_Changed);
             // 
             // lblDiscountsCategory
             // 
@@ -595,8 +595,8 @@ namespace eldaVex.Member
             superToolTip8.Items.Add(toolTipItem8);
             this.txtDiscountsSearch.SuperTip = superToolTip8;
             this.txtDiscountsSearch.TabIndex = 1;
-            this.txtDiscountsSearch.EditValueChanged += new System.EventHandler(this.txtDiscountsSearch_EditValueChanged);
-            this.txtDiscountsSearch.Enter += new System.EventHandler(this.txtDiscountsSearch_Enter);
+            this.txtDiscountsSearch.EditValueChanged += new System.EventHandler(this.edtDiscountRate_EditValueChanged);
+            this.txtDiscountsSearch.Enter += new System.EventHandler(this.CheckBox_CheckedChanged);
             // 
             // lblDiscountsSearch
             // 
@@ -641,7 +641,7 @@ namespace eldaVex.Member
             superToolTip9.Items.Add(toolTipItem9);
             this.lblMoveRight.SuperTip = superToolTip9;
             this.lblMoveRight.TabIndex = 1;
-            this.lblMoveRight.Click += new System.EventHandler(this.lblMoveRight_Click);
+            this.lblMoveRight.Click += new System.EventHandler(this.edtSearchMemberID_EditValueChanged);
             // 
             // lblMoveLeft
             // 
@@ -657,7 +657,7 @@ namespace eldaVex.Member
             superToolTip10.Items.Add(toolTipItem10);
             this.lblMoveLeft.SuperTip = superToolTip10;
             this.lblMoveLeft.TabIndex = 2;
-            this.lblMoveLeft.Click += new System.EventHandler(this.lblMoveLeft_Click);
+            this.lblMoveLeft.Click += new System.EventHandler(this.mnuSeleteRecord_Click);
             // 
             // pnlDiscountOptions
             // 
@@ -690,7 +690,7 @@ namespace eldaVex.Member
             this.chkApplyDiscount.Properties.Caption = "Discount";
             this.chkApplyDiscount.Size = new System.Drawing.Size(86, 19);
             this.chkApplyDiscount.TabIndex = 0;
-            this.chkApplyDiscount.CheckedChanged += new System.EventHandler(this.chkApplyDiscount_CheckedChanged);
+            this.chkApplyDiscount.CheckedChanged += new System.EventHandler(this.cbSetDiscountPct_CheckedChanged_1);
             // 
             // calcDiscount
             // 

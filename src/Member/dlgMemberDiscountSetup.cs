@@ -11,6 +11,9 @@ namespace eldaVex.Member
 {
   public partial class dlgMemberDiscountSetup : XtraForm
   {
+    // 窗口加载完成（为 false 时刷新和过滤不执行）；修改折扣单元格时防止重入
+    private bool TIGjWf1lD4, ABcjCUhHLA;
+
     public dlgMemberDiscountSetup()
     {
       InitializeComponent();
@@ -18,22 +21,22 @@ namespace eldaVex.Member
 
     private void dlgMemberDiscountSetup_Load(object sender, EventArgs e)
     {
-      Utility.InjectGridColumn(w7fVLffGRO, new GridColumn[0]);
-      w7fVLffGRO.OptionsSelection.MultiSelect = true;
-      Utility.InjectGridColumn(EBvVaYBWUx, new GridColumn[0]);
-      EBvVaYBWUx.OptionsSelection.MultiSelect = true;
+      ZalneNex.Dev.DevFunc.InitGrid(gvItems, new GridColumn[0]);
+      gvItems.OptionsSelection.MultiSelect = true;
+      ZalneNex.Dev.DevFunc.InitGrid(gvDiscounts, new GridColumn[0]);
+      gvDiscounts.OptionsSelection.MultiSelect = true;
       ProcessHelpButtonOnDialogForm();
-      Utility.InitSearchFieldList(i7YVihD8gF);
-      Utility.InitSearchFieldList(h8YVFNV6Sp);
+      cboItemsCategory.Properties.Items.AddRange(new object[] { "ItemName", "No", "GroupName" });
+      cboDiscountsCategory.Properties.Items.AddRange(new object[] { "ItemName", "No", "GroupName" });
       TIGjWf1lD4 = true;
       RefreshTheData(null, EventArgs.Empty);
     }
 
     private void ProcessHelpButtonOnDialogForm()
     {
-      FrontUtils.Instance.HelpWindow(this, HelpType.会员折扣设置);
-      FrontUtils.Instance.HelpItem(VVUV24KcqB, HelpType.会员折扣设置);
-      FrontUtils.Instance.HelpItem(XqoVtQtJWQ, HelpType.会员折扣设置);
+      HelpManager.Instance.Add(this, HelpType.会员折扣设置);
+      HelpManager.Instance.AddClick(btnOk, HelpType.会员折扣设置);
+      HelpManager.Instance.AddClick(btnClose, HelpType.会员折扣设置);
     }
 
     public void RefreshTheData(object sender, EventArgs e)
@@ -44,12 +47,14 @@ namespace eldaVex.Member
       {
         return;
       }
-      string str = string.Format("", new object[0]);
-      DataTable dataTableFromCsv = (DataTable) RetailPublic.DataProvider.GetDataTable(str);
-      this.HPNVkb1W12.DataSource = (object) dataTableFromCsv;
+      string str = "SELECT g.GoodsID AS Id, g.GoodsNo AS [No], g.Name AS ItemName, t.Name AS GroupName, CAST(100 AS decimal(18,2)) AS Discount, " +
+        "CAST(CASE WHEN g.Status = 1 THEN 1 ELSE 0 END AS bit) AS IsActive, CAST(0 AS bit) AS fldDiscountItemMember, " +
+        "CAST(1 AS decimal(18,4)) AS fldDiscountItemDiscount, CAST(0 AS bit) AS fldDiscountItemIsMember FROM hdGoods g LEFT JOIN GoodsType t ON t.ID = g.GoodsType";
+      DataTable dataTableFromCsv = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(str);
+      this.gridItems.DataSource = (object) dataTableFromCsv;
       // Clone copies only the schema, so the right table starts empty but has the same columns,
       // which ImportRow needs in both directions.
-      this.BhrV89IXoj.DataSource = (object) dataTableFromCsv.Clone();
+      this.gridDiscounts.DataSource = (object) dataTableFromCsv.Clone();
       Filter();
     }
 
@@ -60,28 +65,28 @@ namespace eldaVex.Member
         return;
       }
       string empty = "";
-      if (this.c7lVwk8BWO.EditValue != null && this.c7lVwk8BWO.Text.Trim() != "")
+      if (this.cboItemsCategory.Text != "")
       {
-        empty = empty + string.Format(" like '%{0}%'", this.c7lVwk8BWO.Text.Trim());
+        empty = empty + string.Format(" and {0}", this.cboItemsCategory.Text.Trim());
       }
-      if (this.i7YVihD8gF.Text != "")
+      if (this.txtItemsSearch.EditValue != null && this.txtItemsSearch.Text.Trim() != "")
       {
-        empty = empty + string.Format(" and {0}", this.i7YVihD8gF.Text.Trim());
+        empty = empty + string.Format(" like '%{0}%'", this.txtItemsSearch.Text.Trim());
       }
       if (empty.Length > 0)
       {
-        empty = empty.Remove(0, "and".Length);
+        empty = empty.Remove(0, " and".Length);
       }
       // If the filter expression cannot be parsed, the error is logged and the previous filter
       // stays in force.
       try
       {
-        DataTable dataTable = this.HPNVkb1W12.DataSource as DataTable;
+        DataTable dataTable = this.gridItems.DataSource as DataTable;
         dataTable.DefaultView.RowFilter = empty;
       }
       catch (Exception ex)
       {
-        Logger.Write(ex, Logger.LocalLogger, empty);
+        ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), empty);
       }
     }
 
@@ -92,54 +97,54 @@ namespace eldaVex.Member
         return;
       }
       string empty = "";
-      if (this.waXVD8EImq.EditValue != null && this.waXVD8EImq.Text.Trim() != "")
+      if (this.cboDiscountsCategory.Text != "")
       {
-        empty = empty + string.Format(" like '%{0}%'", (object) this.waXVD8EImq.Text.Trim());
+        empty = empty + string.Format(" and {0}", (object) this.cboDiscountsCategory.Text.Trim());
       }
-      if (this.h8YVFNV6Sp.Text != "")
+      if (this.txtDiscountsSearch.EditValue != null && this.txtDiscountsSearch.Text.Trim() != "")
       {
-        empty = empty + string.Format(" and {0}", (object) this.h8YVFNV6Sp.Text.Trim());
+        empty = empty + string.Format(" like '%{0}%'", (object) this.txtDiscountsSearch.Text.Trim());
       }
       if (empty.Length > 0)
       {
-        empty = empty.Remove(0, "and".Length);
+        empty = empty.Remove(0, " and".Length);
       }
       try
       {
-        DataTable dataTable = this.BhrV89IXoj.DataSource as DataTable;
+        DataTable dataTable = this.gridDiscounts.DataSource as DataTable;
         dataTable.DefaultView.RowFilter = empty;
       }
       catch (Exception ex)
       {
-        Logger.Write(ex, Logger.LocalLogger, empty);
+        ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), empty);
       }
     }
 
     private void btnSearch_Click(object sender, EventArgs e)
     {
-      this.c7lVwk8BWO.EditValue = null;
+      this.txtItemsSearch.EditValue = null;
     }
 
     private void edtSearchMemberID_EditValueChanged(object sender, EventArgs e)
     {
       // Without a rate, moved rows get a factor of 1.
       decimal val = new Decimal(1);
-      bool flag1 = this.gdPVYXA5we.Checked;
-      if (this.OAuVzsRKag.Checked)
+      bool flag1 = this.chkActive.Checked;
+      if (this.chkApplyDiscount.Checked)
       {
         // The rate box holds a percentage, stored as a fraction rounded to 4 places; for example,
         // 85.5 becomes 0.855. A rate of zero stops here and nothing is moved.
-        val = Math.Round(this.kN5VgULbJO.Value / new Decimal(100), 4);
+        val = Math.Round(this.calcDiscount.Value / new Decimal(100), 4);
         if (val == new Decimal(0))
         {
-          this.kN5VgULbJO.ErrorText = "";
+          this.calcDiscount.ErrorText = "";
           return;
         }
       }
       // Clears the focused row before rows are removed from the bound table.
-      this.w7fVLffGRO.FocusedRowHandle = -1;
-      DataTable dataTable1 = this.HPNVkb1W12.DataSource as DataTable;
-      DataTable dataTable2 = this.BhrV89IXoj.DataSource as DataTable;
+      this.gvItems.FocusedRowHandle = -1;
+      DataTable dataTable1 = this.gridItems.DataSource as DataTable;
+      DataTable dataTable2 = this.gridDiscounts.DataSource as DataTable;
       bool moved = false;
       int num = dataTable1.Rows.Count - 1;
       // Walks the rows from last to first because matching rows are removed inside the loop; going
@@ -180,7 +185,7 @@ namespace eldaVex.Member
 
     private void CheckBox_CheckedChanged(object sender, EventArgs e)
     {
-      this.waXVD8EImq.EditValue = null;
+      this.txtDiscountsSearch.EditValue = null;
     }
 
     private void Checked_Changed(object sender, EventArgs e)
@@ -195,9 +200,9 @@ namespace eldaVex.Member
 
     private void mnuSeleteRecord_Click(object sender, EventArgs e)
     {
-      this.EBvVaYBWUx.FocusedRowHandle = -1;
-      DataTable dataTable1 = this.HPNVkb1W12.DataSource as DataTable;
-      DataTable dataTable2 = this.BhrV89IXoj.DataSource as DataTable;
+      this.gvDiscounts.FocusedRowHandle = -1;
+      DataTable dataTable1 = this.gridItems.DataSource as DataTable;
+      DataTable dataTable2 = this.gridDiscounts.DataSource as DataTable;
       bool moved = false;
       // Same reverse walk as the move to the right, so removals do not skip rows.
       int num4 = dataTable2.Rows.Count - 1;
@@ -222,22 +227,22 @@ namespace eldaVex.Member
     private void mnuCheckAll_Click(object sender, EventArgs e)
     {
       // The grid that opened the context menu decides whether the left or right list is changed.
-      bool flag = this.m9DVKlZBhZ.SourceControl == this.HPNVkb1W12;
+      bool flag = this.contextMenuStrip1.SourceControl == this.gridItems;
       this.mnuSetTimeStatusFiles(true, flag);
     }
 
     private void mnuUncheckAll_Click(object sender, EventArgs e)
     {
-      bool flag = this.m9DVKlZBhZ.SourceControl == this.HPNVkb1W12;
+      bool flag = this.contextMenuStrip1.SourceControl == this.gridItems;
       this.mnuSetTimeStatusFiles(false, flag);
     }
 
     private void mnuSetTimeStatusFiles(bool check, bool MemberList)
     {
-      GridView gridView = this.w7fVLffGRO;
+      GridView gridView = this.gvItems;
       if (!MemberList)
       {
-        gridView = this.EBvVaYBWUx;
+        gridView = this.gvDiscounts;
       }
       // Only highlighted rows change; with none selected, a message is shown and nothing is
       // changed.
@@ -258,7 +263,7 @@ namespace eldaVex.Member
     {
       // Toggles the tick on the focused row of the left grid only; with no focused row, nothing
       // happens.
-      DataRow dataRow = this.w7fVLffGRO.GetFocusedDataRow();
+      DataRow dataRow = this.gvItems.GetFocusedDataRow();
       if (dataRow == null)
       {
         return;
