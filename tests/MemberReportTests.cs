@@ -126,6 +126,25 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void BalanceSheetPeriodSetsTheDates()
+        {
+            using (dlgMemberBalanceSheet dlg = new dlgMemberBalanceSheet())
+            {
+                ComboBoxEdit period = Ctl<ComboBoxEdit>(dlg, "hffWhvs7mMP");
+                DateEdit start = Ctl<DateEdit>(dlg, "jJXWhk5aOJE"), end = Ctl<DateEdit>(dlg, "cVgWhdVQKF7");
+                DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                period.SelectedIndex = 2;                              // this month
+                Assert.Equal(month, start.DateTime);
+                Assert.Equal(month.AddMonths(1).AddDays(-1), end.DateTime);
+                period.SelectedIndex = 4;                              // this quarter
+                Assert.Equal(new DateTime(month.Year, (month.Month - 1) / 3 * 3 + 1, 1), start.DateTime);
+                Assert.True(end.Enabled);
+                period.SelectedIndex = 6;                              // all records: no dates
+                Assert.False(start.Enabled);
+            }
+        }
+
+        [Fact]
         public void BalanceSheetKeepsOneKindOfEntryChecked()
         {
             using (dlgMemberBalanceSheet dlg = new dlgMemberBalanceSheet())

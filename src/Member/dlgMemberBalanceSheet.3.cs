@@ -16,26 +16,27 @@ namespace eldaVex.Member
             {
                 fYPWhl89aRd = false;
             }
-            switch (hffWhvs7mMP.Text)
+            // The cases follow the order of the period list Init fills (the items are hidden strings).
+            switch (hffWhvs7mMP.SelectedIndex)
             {
-                case "今日":
+                case 0:
                     jJXWhk5aOJE.DateTime = cVgWhdVQKF7.DateTime = DateTime.Now;
                     break;
-                case "最近30天":
+                case 1:
                     jJXWhk5aOJE.DateTime = DateTime.Now.AddDays(-30);
                     cVgWhdVQKF7.DateTime = DateTime.Now;
                     break;
-                case "本月":
-                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-"));
+                case 2:
+                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
                     // The end date is the start plus one month minus one day, which is the last
                     // day of that month. A start of 1 Feb 2024 gives 29 Feb 2024.
                     cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(1).AddDays(-1);
                     break;
-                case "上月":
-                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-"));
+                case 3:
+                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
                     cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(1).AddDays(-1);
                     break;
-                case "本周":
+                case 4:
                     {
                         // This rounds the current month down to the first month of its quarter.
                         // May gives (5-1)/3*3+1 = 4, so the range runs from 1 Apr to 30 Jun.
@@ -45,17 +46,18 @@ namespace eldaVex.Member
                         cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(3).AddDays(-1);
                     }
                     break;
-                case "本季度":
+                case 5:
                     // The range is the whole current calendar year, from 1 Jan to 31 Dec.
                     jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-1-1"));
                     cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddYears(1).AddDays(-1);
                     break;
-                // Any other text, such as a custom period, leaves both dates as the user set them.
+                // No item selected leaves both dates as the user set them.
                 default:
                     break;
             }
-            jJXWhk5aOJE.Enabled = hffWhvs7mMP.Text != "本年度";
-            cVgWhdVQKF7.Enabled = hffWhvs7mMP.Text != "本年度";
+            // The last item (index 6) means all records: no date limit.
+            jJXWhk5aOJE.Enabled = hffWhvs7mMP.SelectedIndex != 6;
+            cVgWhdVQKF7.Enabled = hffWhvs7mMP.SelectedIndex != 6;
             // The flag is set again only if it was set on entry.
             if (refreshEnabled)
             {
@@ -79,7 +81,7 @@ namespace eldaVex.Member
             fYPWhl89aRd = false;
             QrCWh2dyrd9.SelectedIndex = 0;
             WfPWhmv6JuB.Value = 0M;
-            hffWhvs7mMP.Text = "本年度";
+            hffWhvs7mMP.SelectedIndex = 6;
             fYPWhl89aRd = true;
             RefreshTheData(null, System.EventArgs.Empty);
         }
