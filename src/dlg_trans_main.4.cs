@@ -426,7 +426,7 @@ namespace eldaVex
         /// </summary>
         public void 消费明细()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberConsumeDetail));
         }
         /// <summary>
         /// 会员充值
@@ -523,7 +523,7 @@ namespace eldaVex
         /// </summary>
         public void 折扣设置()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
         }
         /// <summary>
         /// 店铺配置
