@@ -149,7 +149,7 @@ namespace eldaVex
 		{
 			switch (e.Index) {
 				case 0:
-					ShowMdiChild(typeof(Register.dlgProductFind), new object[0]);
+					ShowMdiChild(typeof(Report.dlgGoodsView), new object[0]);
 					break;
 				case 1:
 					new Report.dlgReportSalesProduct_Report().ShowPreview();

@@ -30,8 +30,18 @@ namespace eldaVex.Report
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            if (wl0w4ouLiL)
+            if (!wl0w4ouLiL)
                 return;
+            // 门店商品（当前仓库），按查询栏的条件过滤
+            if (SkKU3UHByq.DataSource == null)
+                DataXPO.InitPos(SkKU3UHByq, SysCfg.m_nCurrLocationID);
+            DevExpress.Xpo.XPServerCollectionSource src = (DevExpress.Xpo.XPServerCollectionSource)SkKU3UHByq.DataSource;
+            string strFilter = string.Format("warehouse_id_={0}", SysCfg.m_nCurrLocationID);
+            foreach (KeyValuePair<DevExpress.XtraEditors.BaseEdit, string> c in new Dictionary<DevExpress.XtraEditors.BaseEdit, string> { { d0y5qA2oDw, "GoodsNo" }, { C8B5a6Kqoj, "Barcode" }, { iwM5Ivg5tO, "Name" }, { uHc51rHJm6, "Spec" }, { CtMwgtPUgc, "Brand" }, { EoEwTYE5MS, "SupplierName" }, { YTs5tbrFLY, "Unit" } })
+                if (c.Key.Text.Trim() != "")
+                    strFilter += string.Format(" and {0} like '%{1}%'", c.Value, c.Key.Text.Trim().Replace("'", "''"));
+            src.FixedFilterString = strFilter;
+            RefreshData();
         }
 
         /// <summary>
@@ -41,7 +51,7 @@ namespace eldaVex.Report
         {
             DataTable dt;
             string strSql = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95938);
-            dt = SysCfg.m_dbConn.ExecDataTable(strSql);
+            dt = DataMgrSql.Instance.ExecuteForTable(strSql);
             TdEw0moCUS.DataSource = dt;
             // The current search text is applied again after each reload, so a refresh keeps the
             // narrowed tree.
@@ -68,7 +78,7 @@ namespace eldaVex.Report
             }
             catch (Exception ex)
             {
-                LibLog.WriteException(ex, MethodBase.GetCurrentMethod(), new string[] { strFilter });
+                ZalneNex.PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), new string[] { strFilter });
             }
             // The tree is expanded after filtering so that matching nodes deep in the tree become
             // visible.
@@ -144,9 +154,9 @@ namespace eldaVex.Report
                 XPDataTableObject row = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.GetRowHandle(e.ListSourceRowIndex)) as XPDataTableObject;
                 if (row == null)
                     return;
-                int nAlarm = LibCmm.Convert.ToInt32(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95820)), 0);
-                decimal dcStock = LibCmm.Convert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(57264)), 0);
-                decimal dcAlarmStock = LibCmm.Convert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95850)), 0);
+                int nAlarm = DataConvert.ToInt(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95820)), 0);
+                decimal dcStock = DataConvert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(57264)), 0);
+                decimal dcAlarmStock = DataConvert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95850)), 0);
                 // A goods row is marked only when its alarm flag is positive, its alarm stock is
                 // non-zero and its stock equals the alarm stock exactly. Missing values convert to
                 // 0, so they never mark. For example, stock 5 with alarm stock 5 marks the row,
@@ -171,7 +181,7 @@ namespace eldaVex.Report
                 return;
             int nID = (int)row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
             string strPicture = row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95798)) as string;
-            Show.ShowGoodsPicture(nID, strPicture);
+            eldaVex.Administraton.dlgProductAdd.ViewAttatchFile(nID, strPicture);
         }
 
         /// <summary>
@@ -201,7 +211,7 @@ namespace eldaVex.Report
         /// </summary>
         private void ShowHelp()
         {
-            HelpUtil.ShowHelp(Application.StartupPath, this, ZalneNex.Utility.HelpType.商品浏览);
+            HelpManager.Instance.ShowHelp(this, ZalneNex.Utility.HelpType.商品浏览);
         }
 
         private void GoodsView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -218,9 +228,9 @@ namespace eldaVex.Report
             XPDataTableObject row = Qk7UYmPvQ7.GetRow(e.RowHandle) as XPDataTableObject;
             if (row == null)
                 return;
-            int nAlarm = LibCmm.Convert.ToInt32(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95820)), 0);
-            decimal dcStock = LibCmm.Convert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(57264)), 0);
-            decimal dcAlarmStock = LibCmm.Convert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95850)), 0);
+            int nAlarm = DataConvert.ToInt(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95820)), 0);
+            decimal dcStock = DataConvert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(57264)), 0);
+            decimal dcAlarmStock = DataConvert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95850)), 0);
             // This is the same test as the unbound alarm column, so the yellow back colour and the
             // alarm icon always appear on the same rows.
             if (nAlarm > 0 && dcAlarmStock != 0 && dcStock == dcAlarmStock)
@@ -240,7 +250,7 @@ namespace eldaVex.Report
             // Both date bounds are passed as the invalid-date marker, so no date range is given.
             DateTime dtSdt = eldaVex.Data.DataConst.INVALID_DATETIME_ARG;
             DateTime dtEdt = eldaVex.Data.DataConst.INVALID_DATETIME_ARG;
-            InitFuncArgs(nCompID, dtSdt, dtEdt);
+            DataXPO.SetFuncArgs(nCompID, dtSdt, dtEdt);
         }
 
         #endregion

@@ -15,7 +15,7 @@ namespace eldaVex.Report
         private void mitemDeleteTable_Click(object sender, EventArgs e)
         {
             // Returns without any message when the user lacks the delete permission.
-            if (!SysCfg.HasPower(eldaVex.Data.PowerType.Sales_Delete))
+            if (!eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Sales_Delete))
                 return;
             if (Qk7UYmPvQ7.SelectedRowsCount == 0)
             {
@@ -23,11 +23,11 @@ namespace eldaVex.Report
                 return;
             }
             // A false result cancels the delete before the user is asked to confirm.
-            if (!GoodsManager.m_Instance.CheckModify())
+            if (!dlg_trans_main.Instance.CanUse())
                 return;
             // Lets pending window messages run before the modal confirmation is shown.
             Application.DoEvents();
-            if (XtraMessageBox.Show("商品一旦删除，则数据无法修复，确定删除吗？", MsgInfo.SelectOper, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (XtraMessageBox.Show("商品一旦删除，则数据无法修复，确定删除吗？", SysCfg.AppCaption, MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
 
             //获取被选中的行句柄数组
@@ -44,7 +44,7 @@ namespace eldaVex.Report
                 {
                     int nid = (int)oid;
                     string foodName = Qk7UYmPvQ7.GetRowCellValue(row, "FoodName") as string;
-                    if (Common.IsSystemGoods(nid))
+                    if (eldaVex.Data.ThisPublic.IsSpecialGoods(nid))
                     {
                         XtraMessageBox.Show("以下商品不能删除：" + foodName);
                         // Stops at the first system good but still deletes the goods collected
@@ -67,11 +67,11 @@ namespace eldaVex.Report
             if (eldaVex.Data.DataCRUD.DeleteGoodsInfo(SysCfg.m_nCurrLocationID, ls.ToArray()))
             {
                 DevExpress.Xpo.XpoDefault.Session.CommitTransaction();
-                GoodsManager.m_Instance.RefreshGoods();
+                RefreshData();
                 XtraMessageBox.Show("删除成功");
                 // The log is written only after the commit and refresh, so a failed delete leaves
                 // no log entry.
-                LogManager.WriteUserLog(eldaVex.Data.LogType.DeleteProduct, strNames);
+                eldaVex.Data.DataCRUD.SaveLog(eldaVex.Data.LogType.DeleteProduct, strNames);
             }
             else
             {
@@ -97,7 +97,7 @@ namespace eldaVex.Report
             if (oid is int)
             {
                 int nid = (int)oid;
-                GoodsManager.m_Instance.ShowGoods(nid);
+                eldaVex.Administraton.dlgProductAdd.Show(nid, 0);
             }
             else
             {
@@ -138,7 +138,7 @@ namespace eldaVex.Report
             if (SysCfg.m_nCurrLocationID > 0)
             {
                 DevExpress.Xpo.Metadata.XPDataTableObject objTable = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
-                if (objTable != null && GoodsManager.m_Instance.CheckModify())
+                if (objTable != null && dlg_trans_main.Instance.CanUse())
                 {
                     int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
                     if (eldaVex.Data.DataCRUD.SyncGoods(nid))
@@ -162,7 +162,7 @@ namespace eldaVex.Report
         public void Print(bool bPreview)
         {
             // bPreview is not passed on, so print and preview both take the same call.
-            Common.PrintReport_CompositeLink(this.SkKU3UHByq, this.Name);
+            eldaVex.Data.ThisPublic.Print(this.SkKU3UHByq, this.Text);
         }
         #endregion
 
@@ -174,7 +174,7 @@ namespace eldaVex.Report
         ///</summary>
         public void Export()
         {
-            Common.ExportToExcel(this.SkKU3UHByq, this.Name);
+            eldaVex.Data.ThisPublic.Export(this.SkKU3UHByq, this.Text);
         }
 
         ///<summary>
@@ -202,13 +202,13 @@ namespace eldaVex.Report
             this.eP15T4Risr.Click += new EventHandler(mnitemDeleteGoods_Click);
             this.CUN5pGxOSc.Click += new EventHandler(mnitemEditGoods_Click);
             this.w9awm9nnby.Click += new EventHandler(mnitemSetStatus_Click);
-            this.EQj5Umx06g.Click += new EventHandler(Ax5UuVZNHX);
+            this.EQj5Umx06g.Click += new EventHandler(mnitemGoodsStart_Click);
             //显示当前商品
             this.PkNw7WiKHA.Click += new EventHandler(mnitemGoodsInfo_Click);
-            this.xlj5SfsYfP.Click += new EventHandler(N0rUEIo9nx);
+            this.xlj5SfsYfP.Click += new EventHandler(mnitemGoodsStop_Click);
             //删除商品
             this.P9O5wONi56.Click += new EventHandler(mitemDeleteTable_Click);
-            this.WAw55FuE5S.Click += new EventHandler(hUsUoQVSng);
+            this.WAw55FuE5S.Click += new EventHandler(mnitemSyncGoods_Click);
             this.FR45f6g26H.Click += new EventHandler(PNiU7tD6JA);
             //帮助
             this.GX457rcumh.Click += new EventHandler(mitemShowHelp_Click);
@@ -218,7 +218,7 @@ namespace eldaVex.Report
             this.Linwo0bW9C.Click += new EventHandler(mitemExprot_Click);
             //全部选择
             this.ewywwM5HUx.Click += new EventHandler(mitemSelectAll_Click);
-            this.dFqw56pknF.Click += new EventHandler(a38UKvwejY);
+            this.dFqw56pknF.Click += new EventHandler(GoodsView_DoubleClick);
         }
         /// <summary>
         /// 设置商品状态
@@ -234,7 +234,7 @@ namespace eldaVex.Report
                 XtraMessageBox.Show("所选记录为空！");
                 return false;
             }
-            if (!GoodsManager.m_Instance.CheckModify())
+            if (!dlg_trans_main.Instance.CanUse())
             {
                 return false;
             }
@@ -253,7 +253,7 @@ namespace eldaVex.Report
                     break;
             }
             // strMessage is still null here for any status other than the two handled cases.
-            if (XtraMessageBox.Show(strMessage, MsgInfo.SelectOper, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (XtraMessageBox.Show(strMessage, SysCfg.AppCaption, MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
                 return false;
             }
@@ -269,7 +269,7 @@ namespace eldaVex.Report
                 int index = (int)dt.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
                 // Unlike deletion, system goods are skipped and the rest of the selection still
                 // gets the new status.
-                if (Common.IsSystemGoods(index))
+                if (eldaVex.Data.ThisPublic.IsSpecialGoods(index))
                     continue;
                 lsPid.Add(index);
                 ls.Add(dt);
@@ -302,7 +302,7 @@ namespace eldaVex.Report
             else
             {
                 DevExpress.Xpo.XpoDefault.Session.RollbackTransaction();
-                XtraMessageBox.Show(MsgInfo.UpdateError);
+                XtraMessageBox.Show("设置失败！");
             }
             return false;
         }
@@ -326,7 +326,7 @@ namespace eldaVex.Report
         ///</summary>
         private void mitemShowHelp_Click(object sender, EventArgs e)
         {
-            HelpClass.m_Instance.ShowHelpForm(this, ZalneNex.Utility.HelpType.商品浏览);
+            ShowHelp();
         }
         #endregion
     }

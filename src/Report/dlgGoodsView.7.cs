@@ -22,15 +22,15 @@ namespace eldaVex.Report
         {
             // Sorting is suspended while the grid is reloaded so the view does not re-sort after
             // every change, and it sorts only once when EndSort runs.
-            gvMaster.BeginSort();
+            Qk7UYmPvQ7.BeginSort();
             try
             {
-                DataXPO.RefreshGoodsView(gcMaster);
+                DataXPO.RefreshGoodsView(SkKU3UHByq);
             }
             finally
             {
                 // EndSort sits in finally so sorting is resumed even when the refresh throws.
-                gvMaster.EndSort();
+                Qk7UYmPvQ7.EndSort();
             }
         }
 

@@ -12,6 +12,7 @@ using eldaVex.Basic;
 using DevExpress.XtraEditors.Repository;
 using ZalneNex.Interface;
 using ZalneNex;
+using ZalneNex.Dev;
 
 
 namespace eldaVex.Report
@@ -26,7 +27,7 @@ namespace eldaVex.Report
         public dlgGoodsView()
         {
             InitializeComponent();
-            this.LanguageInit();
+            eldaVex.Translate.TranslateBase.Instance.TranslateForm(this);
             USlUkxac9k();
         }
 
@@ -61,17 +62,17 @@ namespace eldaVex.Report
 
             // The two columns passed here are the fixed mark column and one other, which the
             // shared grid setup treats apart from the normal data columns.
-            ZalneNex.TGrid.InitView(Qk7UYmPvQ7, true, true, true, new GridColumn[] { VbkwC3duBs, w2kwaoojGA });
-            Qk7UYmPvQ7.CustomDrawCell += new RowCellCustomDrawEventHandler(jXfUVEcqo1);
+            ZalneNex.Dev.DevFunc.InitGrid(Qk7UYmPvQ7, true, true, true, new GridColumn[] { VbkwC3duBs, w2kwaoojGA });
+            Qk7UYmPvQ7.CustomDrawCell += new RowCellCustomDrawEventHandler(GoodsView_CustomDrawCell);
             BbHUtxoJlA();
 
-            ZalneNex.TreeList.InitTreeList(TdEw0moCUS);
-            TdEw0moCUS.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(mEnUqZSwyc);
+            TdEw0moCUS.OptionsBehavior.Editable = false;
+            TdEw0moCUS.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(tlData_FocusedNodeChanged);
 
             iTswcd6iWf.EditValueChanged += new EventHandler(SyiUyCjuvq);
 
             Rhn5bVAlKB.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378);
-            ZalneNex.ComboBox.SetSelectedIndex(YTs5tbrFLY, 0, "");
+            YTs5tbrFLY.SelectedIndex = -1;
 
             var ctlArr = new DevExpress.XtraEditors.BaseEdit[9] { iTswcd6iWf, d0y5qA2oDw,
                 C8B5a6Kqoj, iwM5Ivg5tO, uHc51rHJm6, CtMwgtPUgc, EoEwTYE5MS, YTs5tbrFLY, Rhn5bVAlKB };
@@ -114,16 +115,16 @@ namespace eldaVex.Report
 
             // The same right is passed for both settings, so a user without column-configuration
             // rights can neither save nor change the layout.
-            ZalneNex.TGrid.InitGridLayout(Application.StartupPath, Qk7UYmPvQ7, QdW5XtvbnG, this.Name,
-                THaveSpecialPower.IsHaveSpecialPower(PowerType.Others_ConfigureColumn),
-                THaveSpecialPower.IsHaveSpecialPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(Qk7UYmPvQ7, QdW5XtvbnG, this.Name,
+                DataUser.HasPower(PowerType.Others_ConfigureColumn),
+                DataUser.HasPower(PowerType.Others_ConfigureColumn));
 
             // Set only after all controls, columns, sorting and saved layouts are in place, so
             // that nothing keyed on this flag can act on a half-built grid.
             wl0w4ouLiL = true;
             // Runs the handler once by hand with a null sender, so the first data load happens
             // after the grid layout is restored.
-            jFBUZv5OmE(null, EventArgs.Empty);
+            RefreshTheData(null, EventArgs.Empty);
         }
 
         /// <summary>
@@ -169,11 +170,11 @@ namespace eldaVex.Report
             RepositoryItemPictureEdit item = new RepositoryItemPictureEdit();
             item.NullText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26278);
             item.ShowMenu = false;
-            item.Click += new EventHandler(a38UKvwejY);
+            item.Click += new EventHandler(GoodsView_DoubleClick);
             cItem.ColumnEdit = item;
 
             // Attached once per call, so calling this method twice would run the handler twice.
-            Qk7UYmPvQ7.CustomUnboundColumnData += new CustomColumnDataEventHandler(PxHUIEbaXS);
+            Qk7UYmPvQ7.CustomUnboundColumnData += new CustomColumnDataEventHandler(GoodsView_CustomUnboundColumnData);
         }
 
         /// <summary>

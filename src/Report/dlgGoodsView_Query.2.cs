@@ -19,137 +19,137 @@ namespace eldaVex.Report
 
             // Only the tick decides whether a box's text is used. Its text is appended even when
             // empty, because nothing here checks the content.
-            if (chkFilter1a.Checked)
+            if (checkEdit1.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter1a.Text);
+                strWhere = strWhere + string.Format(" And [RetailPrice] >= {0}", calcEdit1.Text);
             }
-            if (chkFilter1b.Checked)
+            if (checkEdit2.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter1b.Text);
+                strWhere = strWhere + string.Format(" And [RetailPrice] <= {0}", calcEdit2.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "RetailPrice");
             // Each group must start from an empty string. Without this reset, conditions from the
             // previous group would carry into the next column's filter, and an unticked group
             // would not clear its column.
             strWhere = "";
 
-            if (chkFilter2a.Checked)
+            if (checkEdit3.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter2a.Text);
+                strWhere = strWhere + string.Format(" And [TagPrice] >= {0}", calcEdit3.Text);
             }
-            if (chkFilter2b.Checked)
+            if (checkEdit4.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter2b.Text);
+                strWhere = strWhere + string.Format(" And [TagPrice] <= {0}", calcEdit4.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "TagPrice");
             strWhere = "";
 
-            if (chkFilter3a.Checked)
+            if (checkEdit5.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter3a.Text);
+                strWhere = strWhere + string.Format(" And [AvgCost] >= {0}", calcEdit5.Text);
             }
-            if (chkFilter3b.Checked)
+            if (checkEdit6.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter3b.Text);
+                strWhere = strWhere + string.Format(" And [AvgCost] <= {0}", calcEdit6.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "AvgCost");
             strWhere = "";
 
-            if (chkFilter4a.Checked)
+            if (checkEdit7.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter4a.Text);
+                strWhere = strWhere + string.Format(" And [LatestCost] >= {0}", calcEdit7.Text);
             }
-            if (chkFilter4b.Checked)
+            if (checkEdit8.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter4b.Text);
+                strWhere = strWhere + string.Format(" And [LatestCost] <= {0}", calcEdit8.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "LatestCost");
             strWhere = "";
 
-            if (chkFilter5a.Checked)
+            if (checkEdit9.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter5a.Text);
+                strWhere = strWhere + string.Format(" And [SaleCost] >= {0}", calcEdit9.Text);
             }
-            if (chkFilter5b.Checked)
+            if (checkEdit10.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter5b.Text);
+                strWhere = strWhere + string.Format(" And [SaleCost] <= {0}", calcEdit10.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "SaleCost");
             strWhere = "";
 
-            if (chkFilter6a.Checked)
+            if (checkEdit11.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter6a.Text);
+                strWhere = strWhere + string.Format(" And [StockQuantity] >= {0}", calcEdit11.Text);
             }
-            if (chkFilter6b.Checked)
+            if (checkEdit12.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter6b.Text);
+                strWhere = strWhere + string.Format(" And [StockQuantity] <= {0}", calcEdit12.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "StockQuantity");
             strWhere = "";
 
-            if (chkFilter7a.Checked)
+            if (checkEdit13.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter7a.Text);
+                strWhere = strWhere + string.Format(" And [StockMoney] >= {0}", calcEdit13.Text);
             }
-            if (chkFilter7b.Checked)
+            if (checkEdit14.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter7b.Text);
+                strWhere = strWhere + string.Format(" And [StockMoney] <= {0}", calcEdit14.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "StockMoney");
             strWhere = "";
 
-            if (chkFilter8a.Checked)
+            if (checkEdit15.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter8a.Text);
+                strWhere = strWhere + string.Format(" And [ProfitRate] >= {0}", calcEdit15.Text);
             }
-            if (chkFilter8b.Checked)
+            if (checkEdit16.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter8b.Text);
+                strWhere = strWhere + string.Format(" And [ProfitRate] <= {0}", calcEdit16.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "ProfitRate");
             strWhere = "";
 
-            if (chkFilter9a.Checked)
+            if (checkEdit17.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter9a.Text);
+                strWhere = strWhere + string.Format(" And [StockAlarm] >= {0}", calcEdit17.Text);
             }
-            if (chkFilter9b.Checked)
+            if (checkEdit18.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter9b.Text);
+                strWhere = strWhere + string.Format(" And [StockAlarm] <= {0}", calcEdit18.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "StockAlarm");
             strWhere = "";
 
-            if (chkFilter10a.Checked)
+            if (checkEdit19.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter10a.Text);
+                strWhere = strWhere + string.Format(" And [BondQuantity] >= {0}", calcEdit19.Text);
             }
-            if (chkFilter10b.Checked)
+            if (checkEdit20.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter10b.Text);
+                strWhere = strWhere + string.Format(" And [BondQuantity] <= {0}", calcEdit20.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "BondQuantity");
             strWhere = "";
 
-            if (chkFilter11a.Checked)
+            if (checkEdit21.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter11a.Text);
+                strWhere = strWhere + string.Format(" And [ShelfLife] >= {0}", calcEdit21.Text);
             }
-            if (chkFilter11b.Checked)
+            if (checkEdit22.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter11b.Text);
+                strWhere = strWhere + string.Format(" And [ShelfLife] <= {0}", calcEdit22.Text);
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "ShelfLife");
             strWhere = "";
 
-            if (chkFilter12a.Checked)
+            if (checkEdit23.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter12a.Text);
+                strWhere = strWhere + string.Format(" And [TaxRate] >= {0}", calcEdit23.Text);
             }
-            if (chkFilter12b.Checked)
+            if (checkEdit24.Checked)
             {
-                strWhere = strWhere + string.Format("", edtFilter12b.Text);
+                strWhere = strWhere + string.Format(" And [TaxRate] <= {0}", calcEdit24.Text);
             }
             // The closing text is added only when some condition was collected. Otherwise an
             // unticked group would stop being empty and would no longer clear its column.
@@ -157,39 +157,39 @@ namespace eldaVex.Report
             {
                 strWhere = strWhere + string.Format("");
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "TaxRate");
             strWhere = "";
 
             // Group 13 adds a condition only when exactly one of its two boxes is ticked. With
             // both or neither ticked the text stays empty, so setFilter clears the column rather
             // than filtering on two opposite states.
-            if (chkFilter13a.Checked ^ chkFilter13b.Checked)
+            if (checkEdit25.Checked ^ checkEdit26.Checked)
             {
-                if (chkFilter13a.Checked)
+                if (checkEdit25.Checked)
                 {
-                    strWhere = strWhere + string.Format("");
+                    strWhere = strWhere + string.Format(" And [ShelfLifeAlarm] > 0");
                 }
                 else
                 {
-                    strWhere = strWhere + string.Format("");
+                    strWhere = strWhere + string.Format(" And [ShelfLifeAlarm] = 0");
                 }
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "ShelfLifeAlarm");
             strWhere = "";
 
             // Same either-or rule as group 13: both or neither ticked clears this column's filter.
-            if (chkFilter14a.Checked ^ chkFilter14b.Checked)
+            if (checkEdit27.Checked ^ checkEdit28.Checked)
             {
-                if (chkFilter14a.Checked)
+                if (checkEdit27.Checked)
                 {
-                    strWhere = strWhere + string.Format("");
+                    strWhere = strWhere + string.Format(" And [TaxType] = 1");
                 }
                 else
                 {
-                    strWhere = strWhere + string.Format("");
+                    strWhere = strWhere + string.Format(" And [TaxType] = 0");
                 }
             }
-            setFilter(strWhere, "");
+            setFilter(strWhere, "TaxType");
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace eldaVex.Report
             }
             else
             {
-                strWhere = strWhere.Remove(0, "".Length);
+                strWhere = strWhere.Remove(0, " And ".Length);
                 gridView1.Columns[fieldName].FilterInfo = new ColumnFilterInfo(strWhere);
             }
         }
@@ -217,67 +217,67 @@ namespace eldaVex.Report
         /// </summary>
         private void chkFilter1a_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter1a.Enabled = chkFilter1a.Checked;
+            calcEdit1.Enabled = checkEdit1.Checked;
         }
 
         private void chkFilter1b_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter1b.Enabled = chkFilter1b.Checked;
+            calcEdit2.Enabled = checkEdit2.Checked;
         }
 
         private void chkFilter2a_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter2a.Enabled = chkFilter2a.Checked;
+            calcEdit3.Enabled = checkEdit3.Checked;
         }
 
         private void chkFilter2b_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter2b.Enabled = chkFilter2b.Checked;
+            calcEdit4.Enabled = checkEdit4.Checked;
         }
 
         private void chkFilter3a_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter3a.Enabled = chkFilter3a.Checked;
+            calcEdit5.Enabled = checkEdit5.Checked;
         }
 
         private void chkFilter3b_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter3b.Enabled = chkFilter3b.Checked;
+            calcEdit6.Enabled = checkEdit6.Checked;
         }
 
         private void chkFilter4a_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter4a.Enabled = chkFilter4a.Checked;
+            calcEdit7.Enabled = checkEdit7.Checked;
         }
 
         private void chkFilter4b_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter4b.Enabled = chkFilter4b.Checked;
+            calcEdit8.Enabled = checkEdit8.Checked;
         }
 
         private void chkFilter5a_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter5a.Enabled = chkFilter5a.Checked;
+            calcEdit9.Enabled = checkEdit9.Checked;
         }
 
         private void chkFilter5b_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter5b.Enabled = chkFilter5b.Checked;
+            calcEdit10.Enabled = checkEdit10.Checked;
         }
 
         private void chkFilter6a_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter6a.Enabled = chkFilter6a.Checked;
+            calcEdit11.Enabled = checkEdit11.Checked;
         }
 
         private void chkFilter6b_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter6b.Enabled = chkFilter6b.Checked;
+            calcEdit12.Enabled = checkEdit12.Checked;
         }
 
         private void chkFilter7a_CheckedChanged(object sender, EventArgs e)
         {
-            edtFilter7a.Enabled = chkFilter7a.Checked;
+            calcEdit13.Enabled = checkEdit13.Checked;
         }
     }
 }

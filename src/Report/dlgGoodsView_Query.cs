@@ -205,10 +205,10 @@ namespace eldaVex.Report
         {
             // Both calls use the same help type, so form and label stay tied to the same goods
             // browsing query.
-            SetColumn2Form(gridView1, this, ZalneNex.Utility.HelpType.商品浏览查询);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.商品浏览查询);
             // Runs after SetColumn2Form, with labelControl3 as the target instead of the whole
             // form.
-            SetForm2Column(gridView1, labelControl3, ZalneNex.Utility.HelpType.商品浏览查询);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(labelControl3, ZalneNex.Utility.HelpType.商品浏览查询);
         }
 	}
 }

@@ -426,6 +426,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 string s = string.Join(",", Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None && !c.IsUnbound && Property(c.FieldName) != null)
                     .OrderBy(c => c.SortIndex < 0 ? int.MaxValue : c.SortIndex)
                     .Select(c => Property(c.FieldName).Name + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")).ToArray());
+                if (!m_bs.SupportsAdvancedSorting) s = s.Split(',')[0];   // a list without IBindingListView sorts by one column
                 if (s != "" && s != m_bs.Sort) m_bs.Sort = s;
             }
             if (ColumnFilterChanged != null) ColumnFilterChanged(this, EventArgs.Empty);

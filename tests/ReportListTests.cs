@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using eldaVex.Data;
+using eldaVex.Data.Model;
+using eldaVex.Report;
+using Xunit;
+
+namespace eldaVex.Tests
+{
+    /// <summary>The goods and sales lists of Report (goods view, product list, sales list, sales by category), over goods and sales made here.</summary>
+    public class ReportListTests : IClassFixture<SqlServerFixture>
+    {
+        public ReportListTests(SqlServerFixture server)
+        {
+            SysCfg.m_SQLInstance = "127.0.0.1";
+            SysCfg.m_SQLPort = server.Port;
+            SysCfg.m_SQLConnType = 1;
+            SysCfg.m_SQLUser = SqlServerFixture.User;
+            SysCfg.m_SQLPswd = SqlServerFixture.Password;
+            SysCfg.m_SQLDbName = "ReportList" + Guid.NewGuid().ToString("N");
+            SysCfg.m_bConnected = true;
+            Assert.True(DataMgrSql.Instance.OpenDb());
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            SysCfg.m_nLoginLocationID = 1;
+            SysCfg.m_nCurrLocationID = 1;
+            dlg_trans_main.Instance = new dlg_trans_main();   // the goods changes ask the main window's licence check
+        }
+
+        private static T Ctl<T>(object form, string strName)
+        {
+            return (T)form.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Call(object form, string strMethod, params object[] args)
+        {
+            form.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        private static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static GoodsInfo GoodsIn(string strName, decimal dcCount)
+        {
+            GoodsInfo g = new GoodsInfo { GoodsNo = strName, Barcode = strName, Name = strName, WarehouseID = 1, GoodsInCount = dcCount, GoodsPrice = 2, GoodsInMoney = 2 * dcCount, RetailPrice = 3, ExpirationDate = DateTime.Today.AddDays(90) };
+            Assert.Equal(1, DataCRUD.SaveGoodsIn(g));
+            return g;
+        }
+
+        private static int Status(string strName)
+        {
+            return Convert.ToInt32(DataMgrSql.Instance.ExecuteForTable("select SaleStatus from GWarehouseGoods where Name = N'" + strName + "'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void GoodsViewListsFiltersStopsAndStarts()
+        {
+            GoodsIn("茶", 5);
+            GoodsIn("糖", 2);
+            using (dlgGoodsView dlg = Open(new dlgGoodsView()))
+            {
+                GridView view = Ctl<GridView>(dlg, "Qk7UYmPvQ7");
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal(7m, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<GridColumn>(dlg, "EVv5vH3jYn"))));
+
+                Ctl<TextEdit>(dlg, "iwM5Ivg5tO").Text = "nothing";
+                Assert.Equal(0, view.RowCount);
+                Ctl<TextEdit>(dlg, "iwM5Ivg5tO").Text = "糖";   // goods 1 is a special goods the list leaves alone
+                Assert.Equal(1, view.RowCount);
+
+                view.SelectRow(0);
+                RegisterTests.Answer(() => Call(dlg, "mnitemGoodsStart_Click", dlg, EventArgs.Empty), DialogResult.Yes);
+                Assert.Equal((int)InfoStatus.正常, Status("糖"));
+                view.SelectRow(0);
+                RegisterTests.Answer(() => Call(dlg, "mnitemGoodsStop_Click", dlg, EventArgs.Empty), DialogResult.Yes);
+                Assert.Equal((int)InfoStatus.停用, Status("糖"));
+            }
+        }
+    }
+}
