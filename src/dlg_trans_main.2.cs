@@ -262,13 +262,13 @@ namespace eldaVex
             {
                 ZalneNex.Interface.IRefresh chdFRM = frm as ZalneNex.Interface.IRefresh;
                 if (chdFRM != null
-                    && chdFRM is eldaVex.Register.dlgProductFind)
+                    && chdFRM is eldaVex.Report.dlgProductList)
                 {
-                    eldaVex.Register.dlgProductFind f = chdFRM as eldaVex.Register.dlgProductFind;
+                    eldaVex.Report.dlgProductList f = chdFRM as eldaVex.Report.dlgProductList;
                     // Only type 1 reloads the product list; other values are ignored.
                     if (nType == 1)
                     {
-                        f.RefreshTheData();
+                        f.RefreshTheData(null, null);
                     }
                 }
             }

@@ -211,7 +211,7 @@ namespace eldaVex
                 if (!DataUser.HasPower(PowerType.Pruducts_List)) return;
             }
             else if (!DataUser.HasPowerWithMsg(PowerType.Pruducts_List)) return;
-            ShowMdiChild(typeof(Register.dlgProductFind));
+            ShowMdiChild(typeof(Report.dlgProductList));
         }
         /// <summary>
         /// 增加商品

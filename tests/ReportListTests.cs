@@ -84,5 +84,36 @@ namespace eldaVex.Tests
                 Assert.Equal((int)InfoStatus.停用, Status("糖"));
             }
         }
+    
+        [Fact]
+        public void ProductListListsFiltersStopsStartsAndDeletes()
+        {
+            GoodsIn("笔", 4);
+            GoodsIn("纸", 6);
+            using (dlgProductList dlg = Open(new dlgProductList()))
+            {
+                GridView view = Ctl<GridView>(dlg, "bandedGridView");
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal(10m, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<GridColumn>(dlg, "bandedGridColumn2"))));
+
+                Ctl<TextEdit>(dlg, "txtFilter4").Text = "nothing";
+                Assert.Equal(0, view.RowCount);
+                Ctl<TextEdit>(dlg, "txtFilter4").Text = "纸";
+                Assert.Equal(1, view.RowCount);
+
+                view.SelectRow(0);
+                RegisterTests.Answer(() => Call(dlg, "barMenuStartUse_ItemClick", dlg, EventArgs.Empty));
+                Assert.Equal((int)InfoStatus.正常, Status("纸"));
+                view.SelectRow(0);
+                RegisterTests.Answer(() => Call(dlg, "barMenuStopUse_ItemClick", dlg, EventArgs.Empty));
+                Assert.Equal((int)InfoStatus.停用, Status("纸"));
+
+                view.FocusedRowHandle = 0;
+                RegisterTests.Answer(() => Call(dlg, "DeleteGoodsInfo"), DialogResult.Yes);
+                Assert.Equal(0, view.RowCount);
+                Ctl<TextEdit>(dlg, "txtFilter4").Text = "";
+                Assert.Equal("笔", view.GetRowCellValue(0, "Name"));
+            }
+        }
     }
 }

@@ -12,6 +12,7 @@ using eldaVex.Data;
 using System.Data;
 using eldaVex.Administraton;
 using System.Windows.Forms;
+using ZalneNex.Dev;
 
 namespace eldaVex.Report
 {
@@ -19,7 +20,7 @@ namespace eldaVex.Report
     {
         private void barMenuEdit_ItemClick(object sender, EventArgs e)
         {
-            object obj = gvGoodsList.GetFocusedRowCellValue(nGOODSID.FieldName);
+            object obj = bandedGridView.GetFocusedRowCellValue(bandedGridColumn1.FieldName);
             if (obj is int)
             {
                 int nGoodsID = ((int)obj);
@@ -31,18 +32,18 @@ namespace eldaVex.Report
 
         private void NewGoodsInfo()
         {
-            if (dlgGoodsInfo.EditGoodsType(0))
+            if (dlgProductAdd.Show(0, 0))
                 RefreshTheData(null, EventArgs.Empty);
         }
 
         private void barMenuColumns_ItemClick(object sender, EventArgs e)
         {
-            gvGoodsList.ShowCustomization();
+            bandedGridView.ShowCustomization();
         }
 
         private void gvGoodsList_DoubleClick(object sender, EventArgs e)
         {
-            object obj = gvGoodsList.GetFocusedRowCellValue(nGOODSID.FieldName);
+            object obj = bandedGridView.GetFocusedRowCellValue(bandedGridColumn1.FieldName);
             if (obj is int)
             {
                 int nGoodsID = ((int)obj);
@@ -54,7 +55,7 @@ namespace eldaVex.Report
 
         private void stockDetailToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            object obj = gvGoodsList.GetFocusedRowCellValue(nGOODSID.FieldName);
+            object obj = bandedGridView.GetFocusedRowCellValue(bandedGridColumn1.FieldName);
             if (obj is int)
             {
                 int nGoodsID = ((int)obj);
@@ -72,14 +73,14 @@ namespace eldaVex.Report
                 return;
             }
 
-            object obj = gvGoodsList.GetFocusedRowCellValue(nGOODSID.FieldName);
+            object obj = bandedGridView.GetFocusedRowCellValue(bandedGridColumn1.FieldName);
             if (obj is int)
             {
                 int nGoodsID = ((int)obj);
 
                 // Passing 0 with an existing ID opens the editor seeded from that goods item, so
                 // the list reloads only when the dialog reports a save.
-                if (dlgGoodsInfo.EditGoodsType(0, nGoodsID))
+                if (dlgProductAdd.Show(0, nGoodsID))
                     RefreshTheData(null, EventArgs.Empty);
             }
             else
@@ -90,15 +91,15 @@ namespace eldaVex.Report
         {
             // Selected row handles are read once here; the length check below calls
             // GetSelectedRows again, so both must agree for an empty selection to return false.
-            int[] arrValue = gvGoodsList.GetSelectedRows();
-            if (gvGoodsList.GetSelectedRows().Length <= 0)
+            int[] arrValue = bandedGridView.GetSelectedRows();
+            if (bandedGridView.GetSelectedRows().Length <= 0)
                 return false;
 
-            if (System.Windows.Forms.MessageBox.Show("是否确定将这些商品的状态设为\"" + enmStatus.ToString() + "\"?", SysCfg.m_strAppName,
+            if (System.Windows.Forms.MessageBox.Show("是否确定将这些商品的状态设为\"" + enmStatus.ToString() + "\"?", SysCfg.AppCaption,
                 System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.OK)
                 return false;
 
-            WaitInfo info = ZalneNex.Dev.UtilDialog.ShowWaitingInfo(SysCfg.m_strAppName, "正在修改商品的状态...", false);
+            DevFunc.WaitDialogShow(this, "正在修改商品的状态...");
             try
             {
                 List<int> arrGoodsIDs = new List<int>();
@@ -106,7 +107,7 @@ namespace eldaVex.Report
                 {
                     // The cast assumes every selected row holds an int goods ID; a null or other
                     // type throws and is reported by the catch below as a status-change failure.
-                    int nGoodsID = (int)gvGoodsList.GetRowCellValue(nRow, nGOODSID.FieldName);
+                    int nGoodsID = (int)bandedGridView.GetRowCellValue(nRow, bandedGridColumn1.FieldName);
                     arrGoodsIDs.Add(nGoodsID);
                 }
 
@@ -128,7 +129,7 @@ namespace eldaVex.Report
             {
                 // Runs in finally so the waiting box is hidden on success, on failure and on the
                 // early return for an empty ID list.
-                ZalneNex.Dev.UtilDialog.HideWaitInfo(info);
+                DevFunc.WaitDialogClose(this);
             }
 
             // Returns true once the user confirmed, even if the update failed or threw, so callers
@@ -152,19 +153,19 @@ namespace eldaVex.Report
 
         private void ShowGoodsHelp()
         {
-            UtilDialog.ShowHelp(this, HelpType.商品浏览);
+            HelpManager.Instance.ShowHelp(this, HelpType.商品浏览);
         }
 
         private void DeleteGoodsInfo()
         {
-            DataRow dr = gvGoodsList.GetFocusedDataRow() as DataRow;
-            object obj = ObjectUtil.GetDataFieldVal(dr, nGOODSID.FieldName);
+            DataRow dr = bandedGridView.GetFocusedDataRow() as DataRow;
+            object obj = dr == null ? null : dr[bandedGridColumn1.FieldName];
             // Delete proceeds only when the focused row yields a usable entity ID; with no focused
             // row nothing happens and no message is shown.
-            if (ObjectUtil.TryGetEntityID(obj))
+            if (obj is int)
             {
                 int nGoodsID = ((int)obj);
-                if (ZalneNex.Dev.UtilDialog.ShowYesNoAndWarning("是否确定要在当前地区删除此商品？") != DialogResult.Yes)
+                if (XtraMessageBox.Show("是否确定要在当前地区删除此商品？", SysCfg.AppCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                     return;
 
                 // The deletion applies to the current location only, and the list is reloaded
@@ -181,9 +182,9 @@ namespace eldaVex.Report
         private void SetColumnVisible(bool bVisible)
         {
             BandedGridColumn[] c = new BandedGridColumn[] {
-                nAPQTY, nSL01, nGOODSOUTQTY, nSL02,
-                nSL03, nSL04, nSL05, nSL06, nSL07, nSL08,
-                nSL09, nSL10, nSL11, nSL12
+                bandedGridColumn2, bandedGridColumn3, bandedGridColumn4, bandedGridColumn5,
+                bandedGridColumn6, bandedGridColumn7, bandedGridColumn8, bandedGridColumn9, bandedGridColumn10, bandedGridColumn11,
+                bandedGridColumn12, bandedGridColumn13, bandedGridColumn14, bandedGridColumn15
             };
             foreach (BandedGridColumn col in c)
             {
@@ -214,7 +215,7 @@ namespace eldaVex.Report
 
         private void barMenuCategories_ItemClick(object sender, EventArgs e)
         {
-            dlgCategories dlg = new dlgCategories();
+            dlgCategories88 dlg = new dlgCategories88();
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 RefreshList();
@@ -228,12 +229,12 @@ namespace eldaVex.Report
 
         private void InitNavBarEvents()
         {
-            barMenuNew.LinkClicked += new NavBarLinkEventHandler(OnNewGoodsInfo);
-            barMenuDel.LinkClicked += new NavBarLinkEventHandler(OnDeleteGoodsInfo);
-            barMenuEdit.LinkClicked += new NavBarLinkEventHandler(OnEditGoodsInfo);
-            navBarItemPrint.LinkClicked += new NavBarLinkEventHandler(navBarItemPrint_LinkClicked);
-            navBarItemExport.LinkClicked += new NavBarLinkEventHandler(navBarItemExport_LinkClicked);
-            navBarItemHelp.LinkClicked += new NavBarLinkEventHandler(navBarItemHelp_LinkClicked);
+            navBarItem1.LinkClicked += new NavBarLinkEventHandler(OnNewGoodsInfo);
+            navBarItem2.LinkClicked += new NavBarLinkEventHandler(OnDeleteGoodsInfo);
+            navBarItem3.LinkClicked += new NavBarLinkEventHandler(OnEditGoodsInfo);
+            navBarItem4.LinkClicked += new NavBarLinkEventHandler(navBarItemPrint_LinkClicked);
+            navBarItem5.LinkClicked += new NavBarLinkEventHandler(navBarItemExport_LinkClicked);
+            navBarItem6.LinkClicked += new NavBarLinkEventHandler(navBarItemHelp_LinkClicked);
         }
 
         private void OnNewGoodsInfo(object sender, NavBarLinkEventArgs e)
@@ -274,13 +275,13 @@ namespace eldaVex.Report
 
         private void ClearConditions()
         {
-            txtCondition1.Text = "";
-            txtCondition2.Text = "";
-            txtCondition3.Text = "";
-            txtCondition4.Text = "";
-            txtCondition5.Text = "";
-            chkCondition1.Checked = true;
-            chkCondition2.Checked = true;
+            txtFilter2.Text = "";
+            txtFilter3.Text = "";
+            txtFilter4.Text = "";
+            txtFilter5.Text = "";
+            txtFilter6.Text = "";
+            checkEdit1.Checked = true;
+            checkEdit2.Checked = true;
         }
 
         private void btnReset_Click(object sender, EventArgs e)
@@ -288,14 +289,14 @@ namespace eldaVex.Report
             // The flag is cleared so that moving the category focus back to the first node does
             // not start a query of its own; it is set again only after the node and text
             // conditions are reset.
-            m_bEnableQuery = false;
+            isLoaded = false;
             ClearConditions();
             // Assumes the category tree has at least one node; an empty tree throws here.
-            treeCategory.FocusedNode = treeCategory.Nodes[0];
-            m_bEnableQuery = true;
+            treeList.FocusedNode = treeList.Nodes[0];
+            isLoaded = true;
             // Runs after the query flag is back on, so grid column filters are dropped from the
             // list produced by the reset conditions.
-            gvGoodsList.ClearColumnsFilter();
+            bandedGridView.ClearColumnsFilter();
         }
     }
 }

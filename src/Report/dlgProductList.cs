@@ -128,7 +128,7 @@ namespace eldaVex.Report
         {
             // This runs before InitializeComponent, so Func.InitForm receives the form before any
             // of its child controls exist.
-            Func.InitForm(this, new string[0]);
+            DevFunc.WaitDialogShow(this, new string[0]);
             InitializeComponent();
         }
 
@@ -159,7 +159,7 @@ namespace eldaVex.Report
             // colFile is the only column listed for width saving.
             DevExpress.XtraGrid.Columns.GridColumn[] widthToSave = new DevExpress.XtraGrid.Columns.GridColumn[1];
             widthToSave[0] = colFile;
-            Func.FillLastRow(view4, dec, hide1, click, widthToSave);
+            DevFunc.InitGrid(view4, dec, hide1, click, widthToSave);
 
             // The draw handler is attached before RefreshList, so the first painted rows already
             // use the custom drawing.
@@ -181,7 +181,7 @@ namespace eldaVex.Report
             objectPos[3] = txtFilter4;
             objectPos[4] = txtFilter5;
             objectPos[5] = txtFilter6;
-            Func.InitEdits(objectPos);
+            DevBaseEdit.DobleClickClear(objectPos);
 
             // These four columns are handed to InitGridPower_Count as a group. Their order here is
             // the order the call receives them.
@@ -199,7 +199,7 @@ namespace eldaVex.Report
             // This runs after the custom field columns and InitPopMenu, so the column setup and
             // the context menu it is given are already complete. The form's Name and the
             // Others_ConfigureColumn power are passed as its keys.
-            ThisPublic.GetPower().InitGridPower(bandedGridView, contextMenu, Name, PowerType.Others_ConfigureColumn.ToString(), PowerType.Others_ConfigureColumn.ToString());
+            DevColumnConfig.Instance.InitGridColumnConfig(bandedGridView, contextMenu, Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             // The flag is set before the first RefreshTheData call, so it is already true while
             // that initial refresh runs. Moving this line below the call changes what that refresh
             // sees.
