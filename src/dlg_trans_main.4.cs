@@ -282,7 +282,7 @@ namespace eldaVex
         /// </summary>
         public void 销售统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosAnalyse_Date));
+            ShowMdiChild(typeof(Report.dlgPosList));
         }
         /// <summary>
         /// 销售明细

@@ -33,22 +33,22 @@ namespace eldaVex.Report
         {
             // Both dates are set before the change handlers are attached, so these assignments do
             // not trigger a refresh.
-            ELbWYCWXyaj.DateTime = DateTime.Now;
-            CdVWYWG8lLM.DateTime = DateTime.Now;
-            ELbWYCWXyaj.EditValueChanged += new EventHandler(RefreshTheData);
-            CdVWYWG8lLM.EditValueChanged += new EventHandler(RefreshTheData);
-            R40W3YxSUdr.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            R40W3YxSUdr.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
-            R40W3YxSUdr.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
-            R40W3YxSUdr.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
-            R40W3YxSUdr.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
-            R40W3YxSUdr.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
-            R40W3YxSUdr.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
-            R40W3YxSUdr.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
-            R40W3YxSUdr.SelectedIndexChanged += new EventHandler(cbePeriod_SelectedIndexChanged);
+            dateBegin.DateTime = DateTime.Now;
+            dateEnd.DateTime = DateTime.Now;
+            dateBegin.EditValueChanged += new EventHandler(RefreshTheData);
+            dateEnd.EditValueChanged += new EventHandler(RefreshTheData);
+            cmbLocation.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            cmbLocation.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
+            cmbLocation.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
+            cmbLocation.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
+            cmbLocation.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
+            cmbLocation.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
+            cmbLocation.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
+            cmbLocation.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+            cmbLocation.SelectedIndexChanged += new EventHandler(cbePeriod_SelectedIndexChanged);
             // Setting the index raises cbePeriod_SelectedIndexChanged, which fills the dates for
             // the second period item and runs the first refresh.
-            R40W3YxSUdr.SelectedIndex = 1;
+            cmbLocation.SelectedIndex = 1;
         }
 
         private void SetDateRange(DateTime start, DateTime end)
@@ -58,14 +58,14 @@ namespace eldaVex.Report
             // values.
             if (start == DateTime.MinValue)
             {
-                R40W3YxSUdr.SelectedIndex = 6;
+                cmbLocation.SelectedIndex = 6;
                 return;
             }
             // Index 0 is selected first so its handler runs before the given dates are written.
             // Otherwise the handler would overwrite them with today's range.
-            R40W3YxSUdr.SelectedIndex = 0;
-            ELbWYCWXyaj.EditValue = start;
-            CdVWYWG8lLM.EditValue = end;
+            cmbLocation.SelectedIndex = 0;
+            dateBegin.EditValue = start;
+            dateEnd.EditValue = end;
         }
         #endregion
         #region 数据刷新
@@ -74,38 +74,38 @@ namespace eldaVex.Report
             // The flag is cleared while both date editors are rewritten, and restored only if it
             // was set on entry. The single explicit refresh at the end then runs after both dates
             // are consistent.
-            bool inited = K0oW3FZKZv7;
+            bool inited = m_bLoaded;
             if (inited)
             {
-                K0oW3FZKZv7 = false;
+                m_bLoaded = false;
             }
 
-            string period = R40W3YxSUdr.Text;
+            string period = cmbLocation.Text;
             if (period != null)
             {
                 if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848))
                 {
-                    ELbWYCWXyaj.EditValue = DateTime.Now.Date;
+                    dateBegin.EditValue = DateTime.Now.Date;
                     // Today at 00:00, plus one day, minus one second gives 23:59:59 today, so the
                     // whole day is included.
-                    CdVWYWG8lLM.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856))
                 {
-                    ELbWYCWXyaj.EditValue = DateTime.Now.AddDays(-30).Date;
-                    CdVWYWG8lLM.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dateBegin.EditValue = DateTime.Now.AddDays(-30).Date;
+                    dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868))
                 {
-                    ELbWYCWXyaj.EditValue = DateTime.Parse(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
+                    dateBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
                     // Start of month plus one month minus one second is the last second of that
                     // month; for example 1 March gives 31 March 23:59:59.
-                    CdVWYWG8lLM.EditValue = ((DateTime)ELbWYCWXyaj.EditValue).AddMonths(1).AddSeconds(-1);
+                    dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(1).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876))
                 {
-                    ELbWYCWXyaj.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
-                    CdVWYWG8lLM.EditValue = ((DateTime)ELbWYCWXyaj.EditValue).AddMonths(1).AddSeconds(-1);
+                    dateBegin.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
+                    dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(1).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884))
                 {
@@ -113,24 +113,24 @@ namespace eldaVex.Report
                     // (8-1)/3*3+1 = 7.
                     int firstMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                     string quarterStart = DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)).Replace(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), firstMonth.ToString());
-                    ELbWYCWXyaj.EditValue = DateTime.Parse(quarterStart);
-                    CdVWYWG8lLM.EditValue = ((DateTime)ELbWYCWXyaj.EditValue).AddMonths(3).AddSeconds(-1);
+                    dateBegin.EditValue = DateTime.Parse(quarterStart);
+                    dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(3).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892))
                 {
-                    ELbWYCWXyaj.EditValue = DateTime.Parse(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
-                    CdVWYWG8lLM.EditValue = ((DateTime)ELbWYCWXyaj.EditValue).AddYears(1).AddSeconds(-1);
+                    dateBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
+                    dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddYears(1).AddSeconds(-1);
                 }
             }
 
             // Only the last item added lets the user type the dates; every other period computes
             // them.
-            ELbWYCWXyaj.Enabled = R40W3YxSUdr.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
-            CdVWYWG8lLM.Enabled = R40W3YxSUdr.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            dateBegin.Enabled = cmbLocation.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            dateEnd.Enabled = cmbLocation.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
 
             if (inited)
             {
-                K0oW3FZKZv7 = true;
+                m_bLoaded = true;
             }
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -140,56 +140,56 @@ namespace eldaVex.Report
             // The flag stays false through the filter and period changes below, including inside
             // the period handler, which restores it only if it was set on entry. It is set again
             // just before the one refresh at the end.
-            K0oW3FZKZv7 = false;
-            glAWYJwCBPI.ClearColumnsFilter();
-            vv7W3zsR04O.Text = "";
-            SueWzsmLa0c.EditValue = "";
-            nZoWYByFDFW.Text = "";
-            UJ8WYsOE2YW.Text = "";
-            R40W3YxSUdr.SelectedItem = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
-            wu9WYoWmdKF.Checked = true;
-            IRmWY7UsVdW.Checked = true;
-            K0oW3FZKZv7 = true;
+            m_bLoaded = false;
+            gridViewPosList.ClearColumnsFilter();
+            txtMachineCode.Text = "";
+            cmbPayType.EditValue = "";
+            cmbPosType.Text = "";
+            txtUser.Text = "";
+            cmbLocation.SelectedItem = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            chkShowCountImage.Checked = true;
+            chkGroup.Checked = true;
+            m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         #endregion
         #region 其他函数
         private void mReturn(object sender, EventArgs e)
         {
-            frmMain.Instance.ShowPos();
+            dlg_trans_main.Instance.收银台();
         }
 
         private void gvSale_DoubleClick(object sender, EventArgs e)
         {
             string billId = "";
-            XPDataTableObject row = glAWYJwCBPI.GetRow(glAWYJwCBPI.FocusedRowHandle) as XPDataTableObject;
+            XPDataTableObject row = gridViewPosList.GetRow(gridViewPosList.FocusedRowHandle) as XPDataTableObject;
             if (row == null)
             {
                 return;
             }
             int saleId = (int)row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
-            frmMain.Instance.LoadSale(billId);
+            dlg_trans_main.Instance.退货(billId);
         }
 
         private void mDelete(object sender, EventArgs e)
         {
             // The checks run in this order: selection, then rights, then confirmation, so the user
             // is never asked to confirm a delete they may not perform.
-            if (glAWYJwCBPI.SelectedRowsCount == 0)
+            if (gridViewPosList.SelectedRowsCount == 0)
             {
-                Msg.ShowError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17204));
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17204));
                 return;
             }
-            if (!frmMain.Instance.CheckRight())
+            if (!DataUser.HasPowerWithMsg(PowerType.Sales_Delete))
             {
                 return;
             }
-            if (!Msg.Confirm(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17244)))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17244)))
             {
                 return;
             }
 
-            int[] rows = glAWYJwCBPI.GetSelectedRows();
+            int[] rows = gridViewPosList.GetSelectedRows();
             // The first selected handle is captured before the list is refreshed, so focus can be
             // placed near the deleted rows afterwards.
             int firstRow = rows[0];
@@ -197,14 +197,14 @@ namespace eldaVex.Report
             string bills = "";
             foreach (int rowHandle in rows)
             {
-                object value = glAWYJwCBPI.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+                object value = gridViewPosList.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
                 // Rows without an int id, such as group rows, are skipped.
                 if (!(value is int))
                 {
                     continue;
                 }
                 int saleId = (int)value;
-                string billId = glAWYJwCBPI.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10058)) as string;
+                string billId = gridViewPosList.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10058)) as string;
                 // Each id is prefixed with the separator, so the string starts with one extra
                 // separator.
                 ids = ids + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17348) + saleId.ToString();
@@ -215,20 +215,20 @@ namespace eldaVex.Report
 
             // The log entry is written inside the same transaction, so the delete and its log
             // record are committed or rolled back together.
-            SystemInfo.Db.BeginTransaction();
-            if (SaleData.DeleteSales(ids))
+            DataMgrSql.Instance.BeginTrans();
+            if (DataCRUD.DeletePosInfo(ids))
             {
-                LogData.WriteLog(LogType.DeleteSale, bills);
-                SystemInfo.Db.Commit();
-                frmMain.Instance.RefreshSale();
+                DataCRUD.SaveLog(LogType.DeleteSale, bills);
+                DataMgrSql.Instance.Commit();
+                dlg_trans_main.Instance.RefreshAllForm();
                 // Focus moves to the row just before the first deleted one.
-                glAWYJwCBPI.FocusedRowHandle = firstRow - 1;
-                Msg.ShowInfo(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10082));
+                gridViewPosList.FocusedRowHandle = firstRow - 1;
+                ZalneNex.Dev.PublicFunc.MsgInformation(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10082));
             }
             else
             {
-                SystemInfo.Db.Rollback();
-                Msg.ShowError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10096));
+                DataMgrSql.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10096));
             }
         }
         #endregion
@@ -238,11 +238,11 @@ namespace eldaVex.Report
         /// </summary>
         public void Print(bool bPreview)
         {
-            GridPrint.PrintGrid(SK8WYwx5lda, this.Text);
+            ThisPublic.Print(gridControlPosList, this.Text);
         }
         public void Export()
         {
-            GridPrint.ExportGrid(SK8WYwx5lda, this.Text);
+            ThisPublic.Export(gridControlPosList, this.Text);
         }
         #endregion
         #region 右键菜单
@@ -257,7 +257,7 @@ namespace eldaVex.Report
         }
         private void mHelp(object sender, EventArgs e)
         {
-            frmMain.ShowHelp(this, HelpType.销售统计);
+            HelpManager.Instance.ShowHelp(this, HelpType.销售统计);
         }
         #endregion
     }

@@ -20,27 +20,27 @@ namespace eldaVex.Report
     {
         public void InitPopMenu()
         {
-            URSWYIAFuFB.Click += new EventHandler(ShowDetail_Click);
-            JbHWY1CBCWF.Click += new EventHandler(PrintTicket_Click);
-            QboWYcpFXxN.Click += new EventHandler(OxvW37dT63v);
-            o8aWYqsLajQ.Click += new EventHandler(ry4W3mlC9c8);
-            YiDWYMOqUGy.Click += new EventHandler(EnAW32GvoF5);
-            JROWYeA2PG8.Click += new EventHandler(WhhW3RwLeRi);
-            DSZWYGboIfj.Click += new EventHandler(HIqW3SjphSs);
-            B96WYVPlNKU.Click += new EventHandler(xdaW3Ne5stH);
-            IhTWYSH5oaP.Click += new EventHandler(ShowCustomization_Click);
+            menuDetail.Click += new EventHandler(ShowDetail_Click);
+            menuOpenTicket.Click += new EventHandler(PrintTicket_Click);
+            menuSettlement.Click += new EventHandler(SaveTag_Click);
+            menuModifyPayment.Click += new EventHandler(ChangePayment_Click);
+            menuVoid.Click += new EventHandler(mDelete);
+            menuPrint.Click += new EventHandler(mPrint);
+            menuExport.Click += new EventHandler(mExport);
+            menuHelp.Click += new EventHandler(mHelp);
+            menuColumns.Click += new EventHandler(ShowCustomization_Click);
         }
 
         void ShowCustomization_Click(object sender, EventArgs e)
         {
-            glAWYJwCBPI.ShowCustomization();
+            gridViewPosList.ShowCustomization();
         }
 
         void ShowDetail_Click(object sender, EventArgs e)
         {
             int iID = 0;
             XPDataTableObject obj =
-                    glAWYJwCBPI.GetRow(glAWYJwCBPI.FocusedRowHandle) as XPDataTableObject;
+                    gridViewPosList.GetRow(gridViewPosList.FocusedRowHandle) as XPDataTableObject;
             if (obj == null)
                 return;
 
@@ -60,7 +60,7 @@ namespace eldaVex.Report
         void PrintTicket_Click(object sender, EventArgs e)
         {
             XPDataTableObject obj =
-                    glAWYJwCBPI.GetRow(glAWYJwCBPI.FocusedRowHandle) as XPDataTableObject;
+                    gridViewPosList.GetRow(gridViewPosList.FocusedRowHandle) as XPDataTableObject;
             if (obj == null)
             {
                 XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17354));
@@ -69,7 +69,7 @@ namespace eldaVex.Report
 
             // Nothing is printed unless the ticket printer check passes; the check's own result
             // decides, with no message shown here.
-            if (!clsUIUtility.CheckPrinter(clsUIUtility.TicketPrinter))
+            if (eldaVex.POS.Print.PrinterHandler.CanPrint() == eldaVex.POS.Print.PrinterHandler.CommType.无)
                 return;
 
             int iID = (int)obj.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
@@ -77,8 +77,8 @@ namespace eldaVex.Report
 
             // The invoice is printed by sale number and the ticket by row ID, so both values are
             // read from the same focused row before either print call.
-            clsUIUtility.PrintInvoice(LogType.PrintTicket, sSellNO);
-            clsUIUtility.PrintTicket(iID);
+            DataCRUD.SaveLog(LogType.PrintTicket, sSellNO);
+            eldaVex.POS.Global.PrintRetail(iID);
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace eldaVex.Report
         /// </summary>
         void SaveTag_Click(object sender, EventArgs e)
         {
-            int[] aSelTag = glAWYJwCBPI.GetSelectedRows();
+            int[] aSelTag = gridViewPosList.GetSelectedRows();
 
             if (aSelTag.Length == 0)
                 return;
@@ -96,7 +96,7 @@ namespace eldaVex.Report
 
             foreach (int iRowH in aSelTag)
             {
-                object oID = glAWYJwCBPI.GetRowCellValue(iRowH, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+                object oID = gridViewPosList.GetRowCellValue(iRowH, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
 
                 // Only int IDs are collected; rows with any other value in the ID cell are
                 // skipped, and if none remain nothing is saved.
@@ -111,16 +111,16 @@ namespace eldaVex.Report
 
             // The tag save runs inside a session transaction, rolled back on failure so no partial
             // tagging is kept.
-            DataCRUD.Session.BeginTransaction();
+            DevExpress.Xpo.XpoDefault.Session.BeginTransaction();
 
             if (!Data.DataCRUD.SaveRecordTag(lstTag.ToArray()))
             {
-                DataCRUD.Session.RollbackTransaction();
-                clsUIUtility.ShowSaveFailed();
+                DevExpress.Xpo.XpoDefault.Session.RollbackTransaction();
+                XtraMessageBox.Show("保存失败！");
                 return;
             }
 
-            DataCRUD.Session.CommitTransaction();
+            DevExpress.Xpo.XpoDefault.Session.CommitTransaction();
 
             // After the commit each selected row is reloaded from the data layer and redrawn so
             // the grid shows the saved tags. This loop walks every selected handle, including rows
@@ -128,19 +128,19 @@ namespace eldaVex.Report
             foreach (int iRowH in aSelTag)
             {
                 XPDataTableObject obj =
-                    glAWYJwCBPI.GetRow(iRowH) as XPDataTableObject;
+                    gridViewPosList.GetRow(iRowH) as XPDataTableObject;
                 obj.Reload();
-                glAWYJwCBPI.RefreshRow(iRowH);
+                gridViewPosList.RefreshRow(iRowH);
             }
 
-            clsUIUtility.ShowSaveSucceeded();
+            XtraMessageBox.Show("保存成功！");
         }
 
         void ChangePayment_Click(object sender, EventArgs e)
         {
             //變更付款方式
             XPDataTableObject obj =
-                    glAWYJwCBPI.GetRow(glAWYJwCBPI.FocusedRowHandle) as XPDataTableObject;
+                    gridViewPosList.GetRow(gridViewPosList.FocusedRowHandle) as XPDataTableObject;
             if (obj == null)
             {
                 XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(463604));
@@ -162,45 +162,45 @@ namespace eldaVex.Report
         void dgvPosList_DoubleClick(object sender, EventArgs e)
         {
             // Double-clicking a row does the same as the show-detail menu item.
-            URSWYIAFuFB.PerformClick();
+            menuDetail.PerformClick();
         }
 
         private void chkFilter_CheckedChanged(object sender, EventArgs e)
         {
             // Exclusive-or: when exactly one of the two boxes is checked this handler leaves the
             // filter alone; when both or neither are checked the column filter is cleared.
-            if (wu9WYoWmdKF.Checked ^ IRmWY7UsVdW.Checked)
+            if (chkShowCountImage.Checked ^ chkGroup.Checked)
                 return;
 
-            glAWYJwCBPI.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77206)].ClearFilter();
+            gridViewPosList.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77206)].ClearFilter();
         }
 
         private void cboDelType_EditValueChanged(object sender, EventArgs e)
         {
-            // K0oW3FZKZv7 gates the filter handlers, so edit-value changes while it is false do
+            // m_bLoaded gates the filter handlers, so edit-value changes while it is false do
             // not touch the grid filter.
-            if (!K0oW3FZKZv7)
+            if (!m_bLoaded)
                 return;
 
-            clsUIUtility.SetGridFilter(glAWYJwCBPI, vv7W3zsR04O,
+            DevGrid.SetFilterInfo(gridViewPosList, txtMachineCode,
                                        TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162),
                                        new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) });
         }
 
         private void cboNo_EditValueChanged(object sender, EventArgs e)
         {
-            if (!K0oW3FZKZv7)
+            if (!m_bLoaded)
                 return;
 
-            clsUIUtility.SetGridFilter(glAWYJwCBPI, UJ8WYsOE2YW, "SellNO", new string[] { "SellNO" });
+            DevGrid.SetFilterInfo(gridViewPosList, txtUser, "SellNO", new string[] { "SellNO" });
         }
 
         private void cboKind_EditValueChanged(object sender, EventArgs e)
         {
-            if (!K0oW3FZKZv7)
+            if (!m_bLoaded)
                 return;
 
-            clsUIUtility.SetGridFilter(glAWYJwCBPI, nZoWYByFDFW,
+            DevGrid.SetFilterInfo(gridViewPosList, cmbPosType,
                                        TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19264),
                                        new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19264) });
         }
@@ -210,11 +210,11 @@ namespace eldaVex.Report
             //過濾支付方式
             int ayLength = ((PayType[])Enum.GetValues(typeof(PayType))).Length;
 
-            string sPayType = SueWzsmLa0c.EditValue as string;
+            string sPayType = cmbPayType.EditValue as string;
 
             if (string.IsNullOrEmpty(sPayType))
             {
-                glAWYJwCBPI.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19096)].ClearFilter();
+                gridViewPosList.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19096)].ClearFilter();
             }
             else
             {
@@ -227,32 +227,32 @@ namespace eldaVex.Report
                 if (arPayment.Length != ayLength)
                 {
                     //過濾資料
-                    glAWYJwCBPI.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19096)].FilterInfo =
+                    gridViewPosList.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19096)].FilterInfo =
                         new ColumnFilterInfo(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(463644) + sPayType);
                 }
                 else
                 {
-                    glAWYJwCBPI.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19096)].ClearFilter();
+                    gridViewPosList.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19096)].ClearFilter();
                 }
             }
         }
 
         private void cboName_EditValueChanged(object sender, EventArgs e)
         {
-            if (!K0oW3FZKZv7)
+            if (!m_bLoaded)
                 return;
 
-            clsUIUtility.SetGridFilter(glAWYJwCBPI, NamWYiBrj33,
+            DevGrid.SetFilterInfo(gridViewPosList, cmbSort,
                                        TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464),
                                        new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464) });
         }
 
         protected override void Dispose(bool disposing)
         {
-            // Releases t6PW3xH1Sbx, when present, before the base form disposes.
-            if (disposing && (t6PW3xH1Sbx != null))
+            // Releases components, when present, before the base form disposes.
+            if (disposing && (components != null))
             {
-                t6PW3xH1Sbx.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -98,7 +98,7 @@ namespace eldaVex.Report
 
         public dlgPosList()
         {
-            FormLanguage.Apply(this, new string[0]);
+            DevFunc.WaitDialogShow(this, new string[0]);
             InitializeComponent();
             InitEvents();
         }
@@ -108,16 +108,16 @@ namespace eldaVex.Report
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            ConfigForm.Init(this);
+            DevFunc.WaitDialogClose(this);
         }
 
         private void dlgPosList_Load(object sender, EventArgs e)
         {
             InitHelpAndLocation();
             InitPopMenu();
-            BasicCommon.InitPosTypeCombo(this.cmbPosType);
-            UserPowerLimit.InitCombox(this.cmbSort, TagDefine.DxGCM4awJtG(133922));
-            BasicCommon.SetEditsEnterToNext(new BaseEdit[]
+            ThisPublic.InitComboBox(this.cmbPosType);
+            ThisPublic.InitComboBasicData(this.cmbSort, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(133922));
+            DevBaseEdit.DobleClickClear(new BaseEdit[]
             {
                 this.cmbPosType,
                 this.txtMachineCode,
@@ -134,11 +134,11 @@ namespace eldaVex.Report
                     CheckState.Checked,
                     true);
             }
-            BasicCommon.InitGridView(this.gridViewPosList, true, true, true);
+            DevFunc.InitGrid(this.gridViewPosList, true, true, true);
             this.gridViewPosList.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gridViewPosList_CustomDrawCell);
             InitGridPower();
             // Both column configuration switches depend on the same permission.
-            UserPowerLimit.Instance.InitDevGridPopMenu(this.gridViewPosList, this.popupMenu, this.Name, SysCfg.ChkPower(PowerType.Others_ConfigureColumn), SysCfg.ChkPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(this.gridViewPosList, this.popupMenu, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             // The flag must be set before this call, or RefreshTheData returns at once and the
             // grid stays empty.
             this.m_bLoaded = true;
@@ -147,8 +147,8 @@ namespace eldaVex.Report
 
         private void InitHelpAndLocation()
         {
-            UtilityHelp.Instance.SetHelp(this, HelpType.销售统计);
-            BasicCommon.SetNameWithLocation(this.cmbLocation);
+            HelpManager.Instance.SetHelp(this, HelpType.销售统计);
+            this.Text = this.Text + " " + SysCfg.m_strCurrWarehouseName;
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace eldaVex.Report
             {
                 this.colCount
             });
-            ThisPublic.InitGridPower_UnitPay(this.gridViewPosList, new GridColumn[]
+            ThisPublic.InitGridPower_Cost(this.gridViewPosList, new GridColumn[]
             {
                 this.colUnitPrice,
                 this.colUnitCost
@@ -184,8 +184,8 @@ namespace eldaVex.Report
         private void InitNotPowerColumn(GridColumn e)
         {
             e.UnboundType = UnboundColumnType.Object;
-            e.Caption = TagDefine.DxGCM4awJtG(77200);
-            e.ToolTip = TagDefine.DxGCM4awJtG(127492);
+            e.Caption = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77200);
+            e.ToolTip = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(127492);
             // Equal width, MinWidth and MaxWidth pin the icon column at 30 pixels so the user
             // cannot resize it.
             e.Width = 30;
@@ -197,7 +197,7 @@ namespace eldaVex.Report
             // A picture editor shows the column's object value as an image. It shows NullText when
             // the value is null, and its context menu is turned off.
             RepositoryItemPictureEdit repositoryItemPictureEdit = new RepositoryItemPictureEdit();
-            repositoryItemPictureEdit.NullText = TagDefine.DxGCM4awJtG(26278);
+            repositoryItemPictureEdit.NullText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26278);
             repositoryItemPictureEdit.ShowMenu = false;
             e.ColumnEdit = repositoryItemPictureEdit;
             this.gridViewPosList.CustomUnboundColumnData += new CustomColumnDataEventHandler(this.gridViewPosList_CustomUnboundColumnData);
@@ -221,8 +221,8 @@ namespace eldaVex.Report
                 // The date sort is added only while no source is bound. Later refreshes keep the
                 // source, so the sort entry is not stacked again.
                 this.gridViewPosList.SortInfo.Add(new GridColumnSortInfo(this.colDate, ColumnSortOrder.Descending));
-                SysCfg.InitXpo();
-                XPServerCollectionSource newSource = (XPServerCollectionSource)SysCfg.GetServerCollectionSource(TagDefine.DxGCM4awJtG(463582));
+                DataXPO.Init();
+                XPServerCollectionSource newSource = DataXPO.GetDataSource(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(463582));
                 // Server mode makes sorting, filtering and paging run on the server. Only the rows
                 // on screen are fetched.
                 this.gridControlPosList.ServerMode = true;
@@ -235,13 +235,13 @@ namespace eldaVex.Report
             // filter starts empty and may hold only the date clause, or nothing at all.
             if (SysCfg.m_nCurrLocationID > 0)
             {
-                text = TagDefine.DxGCM4awJtG(220576) + SysCfg.m_nCurrLocationID;
+                text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(220576) + SysCfg.m_nCurrLocationID;
             }
             // The date range clause is skipped when the location combo shows this particular text.
             // In every other case the begin and end dates bound the query.
-            if (!(this.cmbLocation.Text == TagDefine.DxGCM4awJtG(9646)))
+            if (!(this.cmbLocation.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646)))
             {
-                text = text.Trim() + string.Format(TagDefine.DxGCM4awJtG(220616), SysCfg.QInterval(this.dateBegin, 0), SysCfg.QInterval(this.dateEnd, 0));
+                text = text.Trim() + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(220616), this.dateBegin.DateTime.ToString("yyyy-MM-dd HH:mm:ss"), this.dateEnd.DateTime.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             xPServerCollectionSource.FixedFilterString = text;
             // The first call ends here because binding a new server-mode source already runs its
