@@ -303,7 +303,7 @@ namespace eldaVex
         /// </summary>
         public void 销售分类统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosAnalyse_Goods));
+            ShowMdiChild(typeof(Report.dlgPosCategoryList));
         }
         /// <summary>
         /// 日月统计

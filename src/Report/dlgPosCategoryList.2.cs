@@ -27,7 +27,7 @@ namespace eldaVex.Report
 
         void dlgPosCategoryList_Load(object sender, EventArgs e)
         {
-            GridViewManager.HideColumns(this.suRt0gcRt7);
+            eldaVex.Data.ThisPublic.InitGridView(this.suRt0gcRt7);
             this.suRt0gcRt7.OptionsView.ShowFooter = true;
 
             GridColumn[] gcols = new GridColumn[1];
@@ -40,9 +40,9 @@ namespace eldaVex.Report
             InitPopMenu();
             InitHelp();
 
-            GridViewManager.AddAutoHideColumn(this.suRt0gcRt7, this.wExtX4aZsb);
-            GridViewManager.AddAutoHideColumn(this.suRt0gcRt7, this.dVTtT3VNqi);
-            GridViewManager.ShowColumns(this.suRt0gcRt7, this.KC0tgOl5Ra, this.Name, Power(eldaVex.Data.PowerType.Others_ConfigureColumn), Power(eldaVex.Data.PowerType.Others_ConfigureColumn));
+            this.wExtX4aZsb.Visible = false;
+            this.dVTtT3VNqi.Visible = false;
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.suRt0gcRt7, this.KC0tgOl5Ra, this.Name, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 
             // Set only after all grid setup so the refresh below is the first one that runs a
             // query.
@@ -58,7 +58,7 @@ namespace eldaVex.Report
         void InitHelp()
         {
             HelpManager.Instance.SetHelp(this, HelpType.销售分类统计);
-            TextBoxManager.ResetDefaultStyle(this.BPWtMNMd14);
+            eldaVex.Data.ThisPublic.InitComboBox(this.BPWtMNMd14);
         }
 
         void ZalneNex.Interface.IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
@@ -83,7 +83,7 @@ namespace eldaVex.Report
 
             if (BPWtMNMd14.Text != GetText(9646))
             {
-                cal = cal.Trim() + string.Format(GetText(9654), eldaVex.Data.ThisPublic.GetDateRange(this.NMQtGYg7DD, this.MFjttcwRYv));
+                cal = cal.Trim() + string.Format(GetText(9654), eldaVex.Data.ThisPublic.GetDateCondition(this.NMQtGYg7DD, this.MFjttcwRYv));
             }
             // The prefix is added only when a date condition exists; the shop condition below is
             // appended without it.
@@ -110,7 +110,7 @@ namespace eldaVex.Report
                 sql = string.Format(GetText(59160), cal, other);
             }
 
-            DataTable dt = (DataTable)SqlSvc.Instance.GetDataTable(sql);
+            DataTable dt = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql);
             this.wjvtbNqFi8.DataSource = dt;
 
             Filter();
@@ -131,7 +131,7 @@ namespace eldaVex.Report
 
             if (this.XBJtimbm1h.SelectedIndex > 0)
             {
-                sql += string.Format(GetText(55894), this.XBJtimbm1h.Value);
+                sql += string.Format(GetText(55894), this.XBJtimbm1h.ID);
             }
 
             if (this.pVptrP8yuj.EditValue != null && this.pVptrP8yuj.Text.Trim() != "")
@@ -156,7 +156,7 @@ namespace eldaVex.Report
             }
             catch (Exception ex)
             {
-                ErrorLog.Write(ex, MethodBase.GetCurrentMethod(), sql);
+                ZalneNex.PublicFunc.ShowLog(ex, MethodBase.GetCurrentMethod(), sql);
             }
         }
 
@@ -175,7 +175,7 @@ namespace eldaVex.Report
             BPWtMNMd14.Properties.Items.Add(GetText(9884));
             BPWtMNMd14.Properties.Items.Add(GetText(9892));
             BPWtMNMd14.Properties.Items.Add(GetText(9646));
-            BPWtMNMd14.SelectedIndexChanged += UhwMz9YrmB;
+            BPWtMNMd14.SelectedIndexChanged += RefreshTheDateModeChanged;
             // Setting the index raises SelectedIndexChanged, so the handler must be attached
             // first.
             BPWtMNMd14.SelectedIndex = 1;

@@ -54,37 +54,37 @@ namespace eldaVex.Report
                     switch (docType)
                     {
                         case 0:
-                            NMQtGYg7DD.EditValue = MFjttcwRYv.EditValue = ZalneNex.Buss.BussFun.GetNow();
+                            NMQtGYg7DD.EditValue = MFjttcwRYv.EditValue = DateTime.Now;
                             break;
                         // This preset is a rolling 30 days back from now, not the calendar week.
                         case 1:
-                            NMQtGYg7DD.EditValue = ZalneNex.Buss.BussFun.GetNow().AddDays(-30);
-                            MFjttcwRYv.EditValue = ZalneNex.Buss.BussFun.GetNow();
+                            NMQtGYg7DD.EditValue = DateTime.Now.AddDays(-30);
+                            MFjttcwRYv.EditValue = DateTime.Now;
                             break;
                         // This month: first of the current month to the day before the first of
                         // next month, so a 30-day month ends on the 30th and February ends on the
                         // 28th or 29th.
                         case 2:
-                            NMQtGYg7DD.EditValue = DateTime.Parse(ZalneNex.Buss.BussFun.GetNow().ToString("yyyy-MM-01"));
+                            NMQtGYg7DD.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
                             MFjttcwRYv.EditValue = ((DateTime)NMQtGYg7DD.EditValue).AddMonths(1).AddDays(-1);
                             break;
                         case 3:
-                            NMQtGYg7DD.EditValue = DateTime.Parse(ZalneNex.Buss.BussFun.GetNow().AddMonths(-1).ToString("yyyy-MM-01"));
+                            NMQtGYg7DD.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
                             MFjttcwRYv.EditValue = ((DateTime)NMQtGYg7DD.EditValue).AddMonths(1).AddDays(-1);
                             break;
                         case 4:
                             {
-                                DateTime dtNow = ZalneNex.Buss.BussFun.GetNow();
+                                DateTime dtNow = DateTime.Now;
                                 // Rounds down to the quarter's first month, e.g. May (5):
                                 // (5-1)/3*3+1 = 4, so the quarter runs from April 1 to June 30.
                                 int selectMonth = (dtNow.Month - 1) / 3 * 3 + 1;
-                                string quarterStart = ZalneNex.Buss.BussFun.GetNow().ToString("yyyy") + "-" + selectMonth.ToString();
+                                string quarterStart = DateTime.Now.ToString("yyyy") + "-" + selectMonth.ToString();
                                 NMQtGYg7DD.EditValue = DateTime.Parse(quarterStart);
                                 MFjttcwRYv.EditValue = ((DateTime)NMQtGYg7DD.EditValue).AddMonths(3).AddDays(-1);
                             }
                             break;
                         case 5:
-                            NMQtGYg7DD.EditValue = DateTime.Parse(ZalneNex.Buss.BussFun.GetNow().ToString("yyyy-01-01"));
+                            NMQtGYg7DD.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
                             MFjttcwRYv.EditValue = ((DateTime)NMQtGYg7DD.EditValue).AddYears(1).AddDays(-1);
                             break;
                         // The all-time preset leaves the dates as they are; the editors are
@@ -160,7 +160,7 @@ namespace eldaVex.Report
             this.F19tRlyWTA.Checked = true;
             this.dA0tnpFgSY.Checked = true;
             this.BPWtMNMd14.SelectedItem = strings.全部;
-            XBJtimbm1h.Value = 0;
+            XBJtimbm1h.ID = 0;
             this.pVptrP8yuj.EditValue = null;
             nhHtHREYiP = true;
 
@@ -185,12 +185,12 @@ namespace eldaVex.Report
             // so each mode passes its own ID type to the detail screen.
             if (this.SNat8wFwkn.Checked)
             {
-                int hssb = (int)r[printvars.COL_ID];
+                int hssb = (int)r[ZalneNex.Data.DataBase.PrimaryID];
                 dlgPosDetail.ShowDetail(begDay, endDay, DetailQueryType.Salesman, hssb);
             }
             else
             {
-                string sb = r[printvars.COL_ID].ToString();
+                string sb = r[ZalneNex.Data.DataBase.PrimaryID].ToString();
                 dlgPosDetail.ShowDetail(begDay, endDay, DetailQueryType.Inputer, sb);
             }
         }
@@ -201,12 +201,12 @@ namespace eldaVex.Report
         {
             // The preview flag is not used; printing always goes through the shared grid print
             // helper.
-            Tools.GridViewPrint(wjvtbNqFi8, this.Text);
+            ThisPublic.Print(wjvtbNqFi8, this.Text);
         }
 
         public void Export()
         {
-            Tools.GridViewExport(wjvtbNqFi8, this.Text);
+            ThisPublic.Export(wjvtbNqFi8, this.Text);
         }
 
         #endregion
@@ -225,7 +225,7 @@ namespace eldaVex.Report
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            Tools.RowExpanded(suRt0gcRt7);
+            suRt0gcRt7.ExpandAllGroups();
         }
 
         private void Print_Click(object sender, EventArgs e)
@@ -240,12 +240,12 @@ namespace eldaVex.Report
 
         private void btnSetUserMemory_Click(object sender, EventArgs e)
         {
-            ZalneNex.Utility.FormConfig.SaveUserMemory(this.FindForm(), this, ZalneNex.Utility.HelpType.销售分类统计);
+            DevColumnConfig.Instance.InitGridColumnConfig(suRt0gcRt7, KC0tgOl5Ra, this.Name, true, true);
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            ZalneNex.Utility.FormConfig.ShowFormHelpFile();
+            ZalneNex.Utility.HelpManager.Instance.ShowHelp(this, ZalneNex.Utility.HelpType.销售分类统计);
         }
 
         #endregion
