@@ -471,6 +471,9 @@ CREATE PROCEDURE RecalcGoodsAccount @IDs nvarchar(4000), @WarehouseID int, @Sett
   - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
  WHERE (@WarehouseID = 0 OR WarehouseID = @WarehouseID) AND CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
+ -- the goods' average cost over all its goods-in (kept when it has none), also for goods no warehouse holds any more
+ UPDATE hdGoods SET AvgCost = IsNull((SELECT SUM(i.GoodsInMoney) / NULLIF(SUM(i.GoodsInCount), 0) FROM goodsin i WHERE i.GoodsID = hdGoods.GoodsID), AvgCost)
+ WHERE CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
 GO
 -- The whole stock recalculated (RecalcGoodsAccount for every goods); the cost type is taken as RecalcGoodsAccount takes its settle type
 CREATE PROCEDURE proc_Recal_GoodsInfoClass @nCOST_per_type int = 0 AS

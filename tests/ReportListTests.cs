@@ -61,7 +61,7 @@ namespace eldaVex.Tests
         }
 
         [Fact]
-        public void GoodsViewListsFiltersStopsAndStarts()
+        public void GoodsViewListsFiltersStopsStartsAndDeletes()
         {
             GoodsIn("茶", 5);
             GoodsIn("糖", 2);
@@ -82,6 +82,12 @@ namespace eldaVex.Tests
                 view.SelectRow(0);
                 RegisterTests.Answer(() => Call(dlg, "mnitemGoodsStop_Click", dlg, EventArgs.Empty), DialogResult.Yes);
                 Assert.Equal((int)InfoStatus.停用, Status("糖"));
+
+                view.SelectRow(0);
+                RegisterTests.Answer(() => Call(dlg, "mitemDeleteTable_Click", dlg, EventArgs.Empty), DialogResult.Yes);
+                Ctl<TextEdit>(dlg, "iwM5Ivg5tO").Text = "";
+                Assert.Equal("茶", view.GetRowCellValue(0, "Name"));
+                Assert.Equal(1, view.RowCount);
             }
         }
     
