@@ -35,11 +35,12 @@ namespace eldaVex.Report
                 edit.EditValueChanged += new EventHandler(RefreshTheData);
         }
 
-        // 查询栏的编辑框回车移到下一个
+        // 查询栏的编辑框取同一宽度（停靠的除外）
         private void AdjustControlSize(BaseEdit[] edits)
         {
             foreach (BaseEdit edit in edits)
-                edit.EnterMoveNextControl = true;
+                if (edit.Dock == DockStyle.None)
+                    edit.Width = edits[1].Width;
         }
 
         // 窗口显示后装入分类树；分类的取数失败时记入日志，商品表照常使用
