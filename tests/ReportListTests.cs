@@ -113,6 +113,9 @@ namespace eldaVex.Tests
                 view.SelectRow(0);
                 RegisterTests.Answer(() => Call(dlg, "barMenuStopUse_ItemClick", dlg, EventArgs.Empty));
                 Assert.Equal((int)InfoStatus.停用, Status("纸"));
+                Ctl<CheckEdit>(dlg, "checkEdit2").Checked = false;   // only goods in business
+                Assert.Equal(0, view.RowCount);
+                Ctl<CheckEdit>(dlg, "checkEdit2").Checked = true;
 
                 view.FocusedRowHandle = 0;
                 RegisterTests.Answer(() => Call(dlg, "DeleteGoodsInfo"), DialogResult.Yes);
