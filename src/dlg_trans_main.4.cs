@@ -211,7 +211,7 @@ namespace eldaVex
                 if (!DataUser.HasPower(PowerType.Pruducts_List)) return;
             }
             else if (!DataUser.HasPowerWithMsg(PowerType.Pruducts_List)) return;
-            ShowMdiChild(typeof(Register.dlgProductFind));
+            ShowMdiChild(typeof(Report.dlgProductList));
         }
         /// <summary>
         /// 增加商品
@@ -282,7 +282,7 @@ namespace eldaVex
         /// </summary>
         public void 销售统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosAnalyse_Date));
+            ShowMdiChild(typeof(Report.dlgPosList));
         }
         /// <summary>
         /// 销售明细
@@ -303,7 +303,7 @@ namespace eldaVex
         /// </summary>
         public void 销售分类统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosAnalyse_Goods));
+            ShowMdiChild(typeof(Report.dlgPosCategoryList));
         }
         /// <summary>
         /// 日月统计
