@@ -397,7 +397,7 @@ namespace eldaVex
                 ZalneNex.Dev.PublicFunc.MsgError("请先激活配置仓库为绑定当前机器为销售机器!");
                 return;
             }
-            ShowMdiChild(typeof(Report.dlgGoodsInDetail));
+            ShowMdiChild(typeof(Report.dlgReplenish));
         }
         /// <summary>
         /// 会员浏览

@@ -19,18 +19,18 @@ namespace eldaVex.Report
         {
             // A blank or non-numeric rate makes the conversion throw; zero or negative rates are
             // rejected with an error on the editor.
-            double rate = Convert.ToDouble(Convert.ToDecimal(EqffJnTidB.EditValue));
+            double rate = Convert.ToDouble(Convert.ToDecimal(calcQuantity.EditValue));
             if (rate <= 0)
             {
-                EqffJnTidB.ErrorText = "MSG_143698";
+                calcQuantity.ErrorText = "MSG_143698";
                 return;
             }
 
             // Clearing the focused row makes the grid end any pending cell edit before the rows
             // are read and moved.
-            QUWfP3pThc.FocusedRowHandle = -1;
-            DataTable dt1 = VMLfh98oy5.DataSource as DataTable;
-            DataTable dt2 = fBbfm3RDXs.DataSource as DataTable;
+            gvSource.FocusedRowHandle = -1;
+            DataTable dt1 = gcSource.DataSource as DataTable;
+            DataTable dt2 = gcTarget.DataSource as DataTable;
             bool moved = false;
 
             // Rows are walked from the end because each moved row is removed from dt1; walking
@@ -68,9 +68,9 @@ namespace eldaVex.Report
         /// </summary>
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            ocZf2kRmUb.FocusedRowHandle = -1;
-            DataTable dt1 = VMLfh98oy5.DataSource as DataTable;
-            DataTable dt2 = fBbfm3RDXs.DataSource as DataTable;
+            gvTarget.FocusedRowHandle = -1;
+            DataTable dt1 = gcSource.DataSource as DataTable;
+            DataTable dt2 = gcTarget.DataSource as DataTable;
             bool moved = false;
 
             // Walked from the end because matched rows are removed from dt2 as the loop runs.
@@ -121,10 +121,10 @@ namespace eldaVex.Report
         /// </summary>
         private void SetSelectedRowsChecked(bool isChecked, bool isSource)
         {
-            GridView view = QUWfP3pThc;
+            GridView view = gvSource;
             if (!isSource)
             {
-                view = ocZf2kRmUb;
+                view = gvTarget;
             }
 
             // Selected row handles come from the view, so they follow its current sort and filter.
@@ -145,7 +145,7 @@ namespace eldaVex.Report
         private void ToggleSourceRow(object sender, EventArgs e)
         {
             //property
-            DataRow dr = QUWfP3pThc.GetFocusedDataRow();
+            DataRow dr = gvSource.GetFocusedDataRow();
             if (dr == null)
             {
                 return;
@@ -158,7 +158,7 @@ namespace eldaVex.Report
         private void ToggleTargetRow(object sender, EventArgs e)
         {
             //property
-            DataRow dr = ocZf2kRmUb.GetFocusedDataRow();
+            DataRow dr = gvTarget.GetFocusedDataRow();
             if (dr == null) return;
             bool ISSELECTED = (bool)dr["iskArt"];
 
@@ -167,33 +167,33 @@ namespace eldaVex.Report
 
         private void chkAllSource_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable dt = VMLfh98oy5.DataSource as DataTable;
+            DataTable dt = gcSource.DataSource as DataTable;
             // Iterates the default view, so only rows that pass the current filter are ticked or
             // unticked.
             foreach (DataRowView drv in dt.DefaultView)
             {
-                drv["iskArt"] = EKhfTSNPvP.Checked;
+                drv["iskArt"] = chkSource.Checked;
             }
         }
 
         private void chkAllTarget_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable dt = fBbfm3RDXs.DataSource as DataTable;
+            DataTable dt = gcTarget.DataSource as DataTable;
             foreach (DataRowView drv in dt.DefaultView)
             {
-                drv["iskArt"] = DUJfgyeYqr.Checked;
+                drv["iskArt"] = chkTarget.Checked;
             }
         }
 
         private void targetView_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            if (D98fOHrgj4)
+            if (bIsInit)
             {
                 return;
             }
-            D98fOHrgj4 = true;
+            bIsInit = true;
 
-            DataRow dr = ocZf2kRmUb.GetDataRow(e.RowHandle);
+            DataRow dr = gvTarget.GetDataRow(e.RowHandle);
             decimal num;
 
             // Values that are not decimal leave the row untouched, but the grid is still
@@ -235,28 +235,28 @@ namespace eldaVex.Report
                 }
             }
 
-            ocZf2kRmUb.RefreshData();
-            D98fOHrgj4 = false;
+            gvTarget.RefreshData();
+            bIsInit = false;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
             //save
-            DataTable dt = fBbfm3RDXs.DataSource as DataTable;
+            DataTable dt = gcTarget.DataSource as DataTable;
 
             // The whole list is saved in one transaction: committed only when SaveReplenish
             // succeeds, otherwise rolled back, and Modify stays set after a failure.
-            DbHelper.Db.BeginTransaction();
-            bool ok = SaveReplenish(m_nWarehouseID, dt);
+            eldaVex.Data.DbHelper.Db.BeginTransaction();
+            bool ok = eldaVex.Data.DataCRUD.SaveReplenish(m_nWarehouseID, dt);
             if (ok)
             {
-                DbHelper.Db.Commit();
+                eldaVex.Data.DbHelper.Db.Commit();
                 MessageBox.Show("MSG_63644");
                 Modify = false;
             }
             else
             {
-                DbHelper.Db.Rollback();
+                eldaVex.Data.DbHelper.Db.Rollback();
                 XtraMessageBox.Show("MSG_63658");
             }
         }
@@ -266,8 +266,8 @@ namespace eldaVex.Report
         /// </summary>
         private void SetBtnText()
         {
-            JJCf5hpnmR.Visible = T9nf6DlBl3;
-            Wt6f84xUu9.Visible = !T9nf6DlBl3;
+            btnSave.Visible = T9nf6DlBl3;
+            btnOk.Visible = !T9nf6DlBl3;
         }
 
         private void btnFilter_Click(object sender, EventArgs e)

@@ -19,8 +19,8 @@ namespace eldaVex.Report {
         void qtyNext(object sender, EventArgs e) {
             // A zero threshold is bumped to 1 rather than filtered on; assigning Value presumably
             // raises the change event again, which then filters.
-            if (ROyfx0SdFp.Value == 0)
-                ROyfx0SdFp.Value = 1;
+            if (calcSourceLimit.Value == 0)
+                calcSourceLimit.Value = 1;
             else
                 Filter();
         }
@@ -31,10 +31,10 @@ namespace eldaVex.Report {
             Export();
         }
         public void Print(bool bPreview) {
-            DlEvent.SetAndPrintRp(fBbfm3RDXs, Owner as DevExpress.XtraBars.Ribbon.RibbonForm);
+            eldaVex.Data.ThisPublic.Print(gcTarget, Text);
         }
         public void Export() {
-            DlEvent.ExportRp(fBbfm3RDXs, Owner as DevExpress.XtraBars.Ribbon.RibbonForm);
+            eldaVex.Data.ThisPublic.Export(gcTarget, Text);
         }
         /// <summary>
         /// Books each row with a non-zero 数量 into the warehouse, stopping at the first failed
@@ -42,7 +42,7 @@ namespace eldaVex.Report {
         /// restock.
         /// </summary>
         void execute(object sender, EventArgs e) {
-            DataTable dt = fBbfm3RDXs.DataSource as DataTable;
+            DataTable dt = gcTarget.DataSource as DataTable;
             int nNu = 0, nProId = 0;
             bool bRes = true;
             decimal nQty = 0, nPrice = 0;
@@ -54,7 +54,7 @@ namespace eldaVex.Report {
                     continue;
                 nProId = (int)dr["ProId"];
                 nPrice = (decimal)dr["售价"];
-                bRes = DAO.Instance.IoADD(m_nWarehouseID, nProId, (string)dr["序列号"], nQty, nPrice, "", Data.InOutType.补货, true);
+                bRes = eldaVex.Data.DataCRUD.AddLib(m_nWarehouseID, nProId, (string)dr["序列号"], nQty, nPrice, "", Data.InOutType.补货, true);
                 if (!bRes)
                     break;
                 nNu++;
@@ -64,23 +64,23 @@ namespace eldaVex.Report {
             // succeeded; nNu counts the rows booked, not the summed quantity.
             if (bRes){
                 msg = string.Format("成功补货{0}件！", nNu);
-                Info(msg);
-                More.Instance.StockOpr(m_nWarehouseID, fBbfm3RDXs.Tag as DataTable, Data.InOutType.补货, true);
-                Wt6f84xUu9.Enabled = false;
+                ZalneNex.Dev.PublicFunc.MsgInformation(msg);
+                eldaVex.Data.DataCRUD.RecalcGoodsAccount(m_nWarehouseID);
+                btnOk.Enabled = false;
             }
             else
-            if (HH.Instance.UsedHH)
-                Warningex("请检查补货数据是否与实际条码匹配且条码数量不超过现有库存可用数量!");
+            if (eldaVex.Devices.HH.Instance.UsedHH)
+                ZalneNex.Dev.PublicFunc.MsgError("请检查补货数据是否与实际条码匹配且条码数量不超过现有库存可用数量!");
             else
-                Info("补货失败");
+                ZalneNex.Dev.PublicFunc.MsgInformation("补货失败");
             // Runs on success and failure alike.
             ClearData(sender, e); 
         }
 
 
         protected override void Dispose(bool disposing) {
-            if (disposing && hpZfsODEBj != null) {
-                hpZfsODEBj.Dispose();
+            if (disposing && components != null) {
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -57,10 +57,10 @@ namespace eldaVex.Report
             this.colSource6 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.grpButtons = new DevExpress.XtraEditors.GroupControl();
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
-            this.btnAction2 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnHelp = new DevExpress.XtraEditors.SimpleButton();
             this.btnAction3 = new DevExpress.XtraEditors.SimpleButton();
             this.btnOk = new DevExpress.XtraEditors.SimpleButton();
-            this.btnAction1 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.splitMain = new DevExpress.XtraEditors.SplitContainerControl();
             this.grpSource = new DevExpress.XtraEditors.GroupControl();
             this.pnlSourceFilter = new DevExpress.XtraEditors.PanelControl();
@@ -176,14 +176,14 @@ namespace eldaVex.Report
             this.tsmiSourceA.Name = "tsmiSourceA";
             this.tsmiSourceA.Size = new System.Drawing.Size(112, 22);
             this.tsmiSourceA.Text = "Item A";
-            this.tsmiSourceA.Click += new System.EventHandler(this.tsmiSourceA_Click);
+            this.tsmiSourceA.Click += new System.EventHandler(this.CheckSelectedSource_Click);
             // 
             // tsmiSourceB
             // 
             this.tsmiSourceB.Name = "tsmiSourceB";
             this.tsmiSourceB.Size = new System.Drawing.Size(112, 22);
             this.tsmiSourceB.Text = "Item B";
-            this.tsmiSourceB.Click += new System.EventHandler(this.tsmiSourceB_Click);
+            this.tsmiSourceB.Click += new System.EventHandler(this.UncheckSelectedSource_Click);
             // 
             // tssSource
             // 
@@ -212,7 +212,7 @@ namespace eldaVex.Report
             this.gvSource.OptionsView.ColumnAutoWidth = false;
             this.gvSource.OptionsView.ShowFooter = true;
             this.gvSource.OptionsView.ShowGroupPanel = false;
-            this.gvSource.DoubleClick += new System.EventHandler(this.gvSource_DoubleClick);
+            this.gvSource.DoubleClick += new System.EventHandler(this.ToggleSourceRow);
             // 
             // colSourceID
             // 
@@ -244,7 +244,7 @@ namespace eldaVex.Report
             // colSource2
             // 
             this.colSource2.Caption = "Column2";
-            this.colSource2.FieldName = "Field2";
+            this.colSource2.FieldName = "Name";
             this.colSource2.Name = "colSource2";
             this.colSource2.Visible = true;
             this.colSource2.VisibleIndex = 2;
@@ -253,7 +253,7 @@ namespace eldaVex.Report
             // colSource3
             // 
             this.colSource3.Caption = "Column3";
-            this.colSource3.FieldName = "Field3";
+            this.colSource3.FieldName = "categoryName";
             this.colSource3.Name = "colSource3";
             this.colSource3.OptionsColumn.AllowEdit = false;
             this.colSource3.Visible = true;
@@ -263,7 +263,7 @@ namespace eldaVex.Report
             // colSource4
             // 
             this.colSource4.Caption = "Column4";
-            this.colSource4.FieldName = "Field4";
+            this.colSource4.FieldName = "WarehouseName";
             this.colSource4.Name = "colSource4";
             this.colSource4.OptionsColumn.AllowEdit = false;
             this.colSource4.Visible = true;
@@ -278,7 +278,7 @@ namespace eldaVex.Report
             this.colSource5.Caption = "Field5";
             this.colSource5.DisplayFormat.FormatString = "F2";
             this.colSource5.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colSource5.FieldName = "Field5";
+            this.colSource5.FieldName = "StockQuantity";
             this.colSource5.Name = "colSource5";
             this.colSource5.OptionsColumn.AllowEdit = false;
             this.colSource5.SummaryItem.DisplayFormat = "{0:F2}";
@@ -290,7 +290,7 @@ namespace eldaVex.Report
             // colSource6
             // 
             this.colSource6.Caption = "Field6";
-            this.colSource6.FieldName = "Field6";
+            this.colSource6.FieldName = "qty";
             this.colSource6.Name = "colSource6";
             this.colSource6.OptionsColumn.AllowEdit = false;
             this.colSource6.Visible = true;
@@ -300,10 +300,10 @@ namespace eldaVex.Report
             // grpButtons
             // 
             this.grpButtons.Controls.Add(this.btnSave);
-            this.grpButtons.Controls.Add(this.btnAction2);
+            this.grpButtons.Controls.Add(this.btnHelp);
             this.grpButtons.Controls.Add(this.btnAction3);
             this.grpButtons.Controls.Add(this.btnOk);
-            this.grpButtons.Controls.Add(this.btnAction1);
+            this.grpButtons.Controls.Add(this.btnCancel);
             this.grpButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.grpButtons.Location = new System.Drawing.Point(0, 413);
             this.grpButtons.Name = "grpButtons";
@@ -323,17 +323,16 @@ namespace eldaVex.Report
             this.btnSave.Text = "保存";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
-            // btnAction2
+            // btnHelp
             // 
-            this.btnAction2.Location = new System.Drawing.Point(613, 30);
-            this.btnAction2.Name = "btnAction2";
-            this.btnAction2.Size = new System.Drawing.Size(75, 23);
+            this.btnHelp.Location = new System.Drawing.Point(613, 30);
+            this.btnHelp.Name = "btnHelp";
+            this.btnHelp.Size = new System.Drawing.Size(75, 23);
             toolTipItem2.Text = "Action 2";
             superToolTip2.Items.Add(toolTipItem2);
-            this.btnAction2.SuperTip = superToolTip2;
-            this.btnAction2.TabIndex = 1;
-            this.btnAction2.Text = "Action 2";
-            this.btnAction2.Click += new System.EventHandler(this.btnAction2_Click);
+            this.btnHelp.SuperTip = superToolTip2;
+            this.btnHelp.TabIndex = 1;
+            this.btnHelp.Text = "Action 2";
             // 
             // btnAction3
             // 
@@ -358,20 +357,20 @@ namespace eldaVex.Report
             this.btnOk.SuperTip = superToolTip4;
             this.btnOk.TabIndex = 3;
             this.btnOk.Text = "OK";
-            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            this.btnOk.Click += new System.EventHandler(this.execute);
             // 
-            // btnAction1
+            // btnCancel
             // 
-            this.btnAction1.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btnAction1.Location = new System.Drawing.Point(524, 30);
-            this.btnAction1.Name = "btnAction1";
-            this.btnAction1.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnCancel.Location = new System.Drawing.Point(524, 30);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
             toolTipItem5.Text = "Confirm";
             superToolTip5.Items.Add(toolTipItem5);
-            this.btnAction1.SuperTip = superToolTip5;
-            this.btnAction1.TabIndex = 0;
-            this.btnAction1.Text = "Action 1";
-            this.btnAction1.Click += new System.EventHandler(this.btnAction1_Click);
+            this.btnCancel.SuperTip = superToolTip5;
+            this.btnCancel.TabIndex = 0;
+            this.btnCancel.Text = "Action 1";
+            this.btnCancel.Click += new System.EventHandler(this.ClearData);
             // 
             // splitMain
             // 
@@ -418,17 +417,15 @@ namespace eldaVex.Report
             // 
             // gtSourceType
             // 
-            this.gtSourceType.DefaultLevel = 0;
             this.gtSourceType.EditValue = "";
             this.gtSourceType.EnterMoveNextControl = true;
-            this.gtSourceType.GoodsLevel = 0;
             this.gtSourceType.Location = new System.Drawing.Point(286, 7);
             this.gtSourceType.Name = "gtSourceType";
             this.gtSourceType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.gtSourceType.Size = new System.Drawing.Size(105, 21);
             this.gtSourceType.TabIndex = 40;
-            this.gtSourceType.EditValueChanged += new System.EventHandler(this.SourceFilter_EditValueChanged);
+            this.gtSourceType.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // calcSourceLimit
             // 
@@ -450,7 +447,7 @@ namespace eldaVex.Report
             superToolTip6.Items.Add(toolTipItem6);
             this.calcSourceLimit.SuperTip = superToolTip6;
             this.calcSourceLimit.TabIndex = 7;
-            this.calcSourceLimit.EditValueChanged += new System.EventHandler(this.calcSourceLimit_EditValueChanged);
+            this.calcSourceLimit.EditValueChanged += new System.EventHandler(this.qtyNext);
             // 
             // cboSource
             // 
@@ -465,7 +462,7 @@ namespace eldaVex.Report
             superToolTip7.Items.Add(toolTipItem7);
             this.cboSource.SuperTip = superToolTip7;
             this.cboSource.TabIndex = 5;
-            this.cboSource.EditValueChanged += new System.EventHandler(this.SourceFilter_EditValueChanged);
+            this.cboSource.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // lblSource3
             // 
@@ -502,7 +499,7 @@ namespace eldaVex.Report
             superToolTip8.Items.Add(toolTipItem8);
             this.txtSourceFilter.SuperTip = superToolTip8;
             this.txtSourceFilter.TabIndex = 1;
-            this.txtSourceFilter.EditValueChanged += new System.EventHandler(this.txtSourceFilter_EditValueChanged);
+            this.txtSourceFilter.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // lblSource1
             // 
@@ -532,7 +529,7 @@ namespace eldaVex.Report
             this.chkSource.SuperTip = superToolTip9;
             this.chkSource.TabIndex = 0;
             this.chkSource.TabStop = false;
-            this.chkSource.CheckedChanged += new System.EventHandler(this.chkSource_CheckedChanged);
+            this.chkSource.CheckedChanged += new System.EventHandler(this.chkAllSource_CheckedChanged);
             // 
             // grpTarget
             // 
@@ -573,14 +570,14 @@ namespace eldaVex.Report
             this.tsmiTargetA.Name = "tsmiTargetA";
             this.tsmiTargetA.Size = new System.Drawing.Size(112, 22);
             this.tsmiTargetA.Text = "Item A";
-            this.tsmiTargetA.Click += new System.EventHandler(this.tsmiTargetA_Click);
+            this.tsmiTargetA.Click += new System.EventHandler(this.CheckSelectedTarget_Click);
             // 
             // tsmiTargetB
             // 
             this.tsmiTargetB.Name = "tsmiTargetB";
             this.tsmiTargetB.Size = new System.Drawing.Size(112, 22);
             this.tsmiTargetB.Text = "Item B";
-            this.tsmiTargetB.Click += new System.EventHandler(this.tsmiTargetB_Click);
+            this.tsmiTargetB.Click += new System.EventHandler(this.UncheckSelectedTarget_Click);
             // 
             // tssTarget
             // 
@@ -613,8 +610,8 @@ namespace eldaVex.Report
             this.gvTarget.OptionsView.ColumnAutoWidth = false;
             this.gvTarget.OptionsView.ShowFooter = true;
             this.gvTarget.OptionsView.ShowGroupPanel = false;
-            this.gvTarget.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvTarget_CellValueChanged);
-            this.gvTarget.DoubleClick += new System.EventHandler(this.gvTarget_DoubleClick);
+            this.gvTarget.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.targetView_CellValueChanged);
+            this.gvTarget.DoubleClick += new System.EventHandler(this.ToggleTargetRow);
             // 
             // colTargetID
             // 
@@ -646,7 +643,7 @@ namespace eldaVex.Report
             // colTarget2
             // 
             this.colTarget2.Caption = "Column2";
-            this.colTarget2.FieldName = "Field2";
+            this.colTarget2.FieldName = "Name";
             this.colTarget2.Name = "colTarget2";
             this.colTarget2.Visible = true;
             this.colTarget2.VisibleIndex = 2;
@@ -655,7 +652,7 @@ namespace eldaVex.Report
             // colTarget3
             // 
             this.colTarget3.Caption = "Column3";
-            this.colTarget3.FieldName = "Field3";
+            this.colTarget3.FieldName = "categoryName";
             this.colTarget3.Name = "colTarget3";
             this.colTarget3.OptionsColumn.AllowEdit = false;
             this.colTarget3.Visible = true;
@@ -665,7 +662,7 @@ namespace eldaVex.Report
             // colTarget4
             // 
             this.colTarget4.Caption = "Column4";
-            this.colTarget4.FieldName = "Field4";
+            this.colTarget4.FieldName = "WarehouseName";
             this.colTarget4.Name = "colTarget4";
             this.colTarget4.OptionsColumn.AllowEdit = false;
             this.colTarget4.Visible = true;
@@ -676,7 +673,7 @@ namespace eldaVex.Report
             this.colTarget5.Caption = "Column5";
             this.colTarget5.DisplayFormat.FormatString = "F2";
             this.colTarget5.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colTarget5.FieldName = "Field5";
+            this.colTarget5.FieldName = "StockQuantity";
             this.colTarget5.Name = "colTarget5";
             this.colTarget5.OptionsColumn.AllowEdit = false;
             this.colTarget5.SummaryItem.DisplayFormat = "{0:F2}";
@@ -696,7 +693,7 @@ namespace eldaVex.Report
             this.colTarget6.Caption = "Field7";
             this.colTarget6.DisplayFormat.FormatString = "F2";
             this.colTarget6.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colTarget6.FieldName = "Field7";
+            this.colTarget6.FieldName = "fSkuRate";
             this.colTarget6.Name = "colTarget6";
             this.colTarget6.SummaryItem.DisplayFormat = "{0:F2}";
             this.colTarget6.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -713,7 +710,7 @@ namespace eldaVex.Report
             this.colTarget7.Caption = "Field8";
             this.colTarget7.DisplayFormat.FormatString = "N2";
             this.colTarget7.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colTarget7.FieldName = "Field8";
+            this.colTarget7.FieldName = "fQty";
             this.colTarget7.Name = "colTarget7";
             this.colTarget7.Visible = true;
             this.colTarget7.VisibleIndex = 7;
@@ -727,7 +724,7 @@ namespace eldaVex.Report
             this.colTarget8.Caption = "Field9";
             this.colTarget8.DisplayFormat.FormatString = "N2";
             this.colTarget8.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colTarget8.FieldName = "Field9";
+            this.colTarget8.FieldName = "售价";
             this.colTarget8.Name = "colTarget8";
             this.colTarget8.OptionsColumn.AllowEdit = false;
             this.colTarget8.SummaryItem.DisplayFormat = "{0:N2}";
@@ -739,7 +736,7 @@ namespace eldaVex.Report
             // colTarget9
             // 
             this.colTarget9.Caption = "Field6";
-            this.colTarget9.FieldName = "Field6";
+            this.colTarget9.FieldName = "qty";
             this.colTarget9.Name = "colTarget9";
             this.colTarget9.OptionsColumn.AllowEdit = false;
             this.colTarget9.Visible = true;
@@ -749,7 +746,7 @@ namespace eldaVex.Report
             // colTarget10
             // 
             this.colTarget10.Caption = "Field10";
-            this.colTarget10.FieldName = "Field10";
+            this.colTarget10.FieldName = "remark";
             this.colTarget10.Name = "colTarget10";
             this.colTarget10.Visible = true;
             this.colTarget10.VisibleIndex = 10;
@@ -775,7 +772,7 @@ namespace eldaVex.Report
             this.chkTarget.SuperTip = superToolTip10;
             this.chkTarget.TabIndex = 0;
             this.chkTarget.TabStop = false;
-            this.chkTarget.CheckedChanged += new System.EventHandler(this.chkTarget_CheckedChanged);
+            this.chkTarget.CheckedChanged += new System.EventHandler(this.chkAllTarget_CheckedChanged);
             // 
             // pnlTargetFilter
             // 
@@ -793,17 +790,15 @@ namespace eldaVex.Report
             // 
             // gtTargetType
             // 
-            this.gtTargetType.DefaultLevel = 0;
             this.gtTargetType.EditValue = "";
             this.gtTargetType.EnterMoveNextControl = true;
-            this.gtTargetType.GoodsLevel = 0;
             this.gtTargetType.Location = new System.Drawing.Point(288, 8);
             this.gtTargetType.Name = "gtTargetType";
             this.gtTargetType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.gtTargetType.Size = new System.Drawing.Size(105, 21);
             this.gtTargetType.TabIndex = 40;
-            this.gtTargetType.EditValueChanged += new System.EventHandler(this.TargetFilter_EditValueChanged);
+            this.gtTargetType.EditValueChanged += new System.EventHandler(this.FilterRightChanged);
             // 
             // cboTarget
             // 
@@ -818,7 +813,7 @@ namespace eldaVex.Report
             superToolTip11.Items.Add(toolTipItem11);
             this.cboTarget.SuperTip = superToolTip11;
             this.cboTarget.TabIndex = 5;
-            this.cboTarget.EditValueChanged += new System.EventHandler(this.TargetFilter_EditValueChanged);
+            this.cboTarget.EditValueChanged += new System.EventHandler(this.FilterRightChanged);
             // 
             // lblTarget3
             // 
@@ -847,8 +842,7 @@ namespace eldaVex.Report
             superToolTip12.Items.Add(toolTipItem12);
             this.txtTargetFilter.SuperTip = superToolTip12;
             this.txtTargetFilter.TabIndex = 1;
-            this.txtTargetFilter.EditValueChanged += new System.EventHandler(this.txtTargetFilter_EditValueChanged);
-            this.txtTargetFilter.Leave += new System.EventHandler(this.txtTargetFilter_Leave);
+            this.txtTargetFilter.EditValueChanged += new System.EventHandler(this.FilterRight);
             // 
             // lblTarget1
             // 
@@ -893,7 +887,7 @@ namespace eldaVex.Report
             superToolTip13.Items.Add(toolTipItem13);
             this.lblMove1.SuperTip = superToolTip13;
             this.lblMove1.TabIndex = 1;
-            this.lblMove1.Click += new System.EventHandler(this.lblMove1_Click);
+            this.lblMove1.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // lblMove2
             // 
@@ -909,7 +903,7 @@ namespace eldaVex.Report
             superToolTip14.Items.Add(toolTipItem14);
             this.lblMove2.SuperTip = superToolTip14;
             this.lblMove2.TabIndex = 2;
-            this.lblMove2.Click += new System.EventHandler(this.lblMove2_Click);
+            this.lblMove2.Click += new System.EventHandler(this.btnRemove_Click);
             // 
             // pnlQuantity
             // 
@@ -1006,5 +1000,56 @@ namespace eldaVex.Report
         }
 
         #endregion
+
+        private System.Windows.Forms.ToolStripMenuItem tsmiSourceA;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSourceB;
+        private System.Windows.Forms.ToolStripSeparator tssSource;
+        private DevExpress.XtraGrid.Columns.GridColumn colSourceID;
+        private DevExpress.XtraGrid.Columns.GridColumn colSourceGCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colSource2;
+        private DevExpress.XtraGrid.Columns.GridColumn colSource3;
+        private DevExpress.XtraGrid.Columns.GridColumn colSource4;
+        private DevExpress.XtraGrid.Columns.GridColumn colSource5;
+        private DevExpress.XtraGrid.Columns.GridColumn colSource6;
+        private DevExpress.XtraEditors.GroupControl grpButtons;
+        private DevExpress.XtraEditors.SimpleButton btnSave;
+        private DevExpress.XtraEditors.SimpleButton btnAction3;
+        private DevExpress.XtraEditors.SimpleButton btnOk;
+        private DevExpress.XtraEditors.GroupControl grpSource;
+        private DevExpress.XtraEditors.PanelControl pnlSourceFilter;
+        private DevExpress.XtraEditors.LabelControl lblSource3;
+        private DevExpress.XtraEditors.LabelControl lblSource4;
+        private DevExpress.XtraEditors.LabelControl lblSource2;
+        private DevExpress.XtraEditors.LabelControl lblSource1;
+        private DevExpress.XtraEditors.PanelControl pnlSourceBottom;
+        private DevExpress.XtraEditors.CheckEdit chkSource;
+        private DevExpress.XtraEditors.GroupControl grpTarget;
+        private System.Windows.Forms.ToolStripMenuItem tsmiTargetA;
+        private System.Windows.Forms.ToolStripMenuItem tsmiTargetB;
+        private System.Windows.Forms.ToolStripSeparator tssTarget;
+        private DevExpress.XtraGrid.Columns.GridColumn colTargetID;
+        private DevExpress.XtraGrid.Columns.GridColumn colTargetGCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colTarget2;
+        private DevExpress.XtraGrid.Columns.GridColumn colTarget3;
+        private DevExpress.XtraGrid.Columns.GridColumn colTarget4;
+        private DevExpress.XtraGrid.Columns.GridColumn colTarget5;
+        private DevExpress.XtraGrid.Columns.GridColumn colTarget6;
+        private DevExpress.XtraGrid.Columns.GridColumn colTarget7;
+        private DevExpress.XtraGrid.Columns.GridColumn colTarget8;
+        private DevExpress.XtraGrid.Columns.GridColumn colTarget9;
+        private DevExpress.XtraGrid.Columns.GridColumn colTarget10;
+        private DevExpress.XtraEditors.PanelControl pnlTargetBottom;
+        private DevExpress.XtraEditors.CheckEdit chkTarget;
+        private DevExpress.XtraEditors.PanelControl pnlTargetFilter;
+        private DevExpress.XtraEditors.LabelControl lblTarget3;
+        private DevExpress.XtraEditors.LabelControl lblTarget2;
+        private DevExpress.XtraEditors.LabelControl lblTarget1;
+        private DevExpress.XtraEditors.GroupControl grpMove;
+        private DevExpress.XtraEditors.PanelControl pnlMove;
+        private DevExpress.XtraEditors.LabelControl lblMove1;
+        private DevExpress.XtraEditors.LabelControl lblMove2;
+        private DevExpress.XtraEditors.PanelControl pnlQuantity;
+        private DevExpress.XtraEditors.CalcEdit calcQuantity;
+        private DevExpress.XtraEditors.LabelControl lblQuantity;
     }
 }

@@ -22,17 +22,17 @@ namespace eldaVex.Report
         private bool bIsInit = false;
 
         private System.ComponentModel.IContainer components;
-        private DevExpress.XtraGrid.GridControl grdAllot;
-        private DevExpress.XtraGrid.Views.Grid.GridView grvAllot;
+        private DevExpress.XtraGrid.GridControl gcSource;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvSource;
         private DevExpress.XtraGrid.Columns.GridColumn colAllotDefault;
         private DevExpress.XtraGrid.Columns.GridColumn colAllotCode;
         private DevExpress.XtraGrid.Columns.GridColumn colAllotQty;
         private DevExpress.XtraEditors.GroupControl grpAllot;
-        private System.Windows.Forms.ContextMenuStrip mnuAllot;
+        private System.Windows.Forms.ContextMenuStrip cmsSource;
         private System.Windows.Forms.ToolStripMenuItem mnuAllotFilter;
         private System.Windows.Forms.ToolStripMenuItem mnuAllotRefresh;
         private System.Windows.Forms.ToolStripSeparator mnuAllotSeparator;
-        private System.Windows.Forms.ToolStripMenuItem mnuAllotHelp;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSourceC;
         private DevExpress.XtraEditors.SplitContainerControl splitMain;
         private DevExpress.XtraEditors.GroupControl grpInventory;
         private DevExpress.XtraEditors.PanelControl pnlInventoryType;
@@ -43,7 +43,7 @@ namespace eldaVex.Report
         private DevExpress.XtraEditors.PanelControl pnlReplenish;
         private DevExpress.XtraEditors.PanelControl pnlReplenishTop;
         private DevExpress.XtraEditors.CalcEdit calcQty;
-        private DevExpress.XtraEditors.TextEdit txtAllotSearch;
+        private DevExpress.XtraEditors.TextEdit txtSourceFilter;
         private DevExpress.XtraEditors.LabelControl lblSearch;
         private DevExpress.XtraEditors.CheckEdit chkOption1;
         private DevExpress.XtraEditors.LabelControl lblOption;
@@ -53,9 +53,9 @@ namespace eldaVex.Report
         private DevExpress.XtraEditors.LabelControl lblInfo1;
         private DevExpress.XtraEditors.LabelControl lblInfo2;
         private DevExpress.XtraGrid.Columns.GridColumn colInvSpec;
-        private DevExpress.XtraEditors.TextEdit txtInventorySearch;
-        private DevExpress.XtraGrid.GridControl grdInventory;
-        private DevExpress.XtraGrid.Views.Grid.GridView grvInventory;
+        private DevExpress.XtraEditors.TextEdit txtTargetFilter;
+        private DevExpress.XtraGrid.GridControl gcTarget;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvTarget;
         private DevExpress.XtraGrid.Columns.GridColumn colInvDefault;
         private DevExpress.XtraGrid.Columns.GridColumn colInvSupplier;
         private DevExpress.XtraGrid.Columns.GridColumn colInvLevel;
@@ -65,29 +65,29 @@ namespace eldaVex.Report
         private DevExpress.XtraEditors.SimpleButton btnClose;
         private DevExpress.XtraEditors.SimpleButton btnClear;
         private DevExpress.XtraEditors.SimpleButton btnAllot;
-        private DevExpress.XtraEditors.ComboBoxEdit cboWarehouse;
+        private DevExpress.XtraEditors.ComboBoxEdit cboSource;
         private DevExpress.XtraEditors.LabelControl lblCenterWarehouse;
-        private DevExpress.XtraEditors.ComboBoxEdit cboCenterWarehouse;
+        private DevExpress.XtraEditors.ComboBoxEdit cboTarget;
         private DevExpress.XtraEditors.LabelControl lblWarehouse;
         private DevExpress.XtraGrid.Columns.GridColumn colInvCode;
         private DevExpress.XtraGrid.Columns.GridColumn colInvName;
         private DevExpress.XtraGrid.Columns.GridColumn colInvStock;
         private DevExpress.XtraGrid.Columns.GridColumn colInvGoodsId;
         private DevExpress.XtraGrid.Columns.GridColumn colInvPrice1;
-        private DevExpress.XtraEditors.CalcEdit calcAllotQty;
+        private DevExpress.XtraEditors.CalcEdit calcSourceLimit;
         private DevExpress.XtraEditors.LabelControl lblCenterQty;
         private DevExpress.XtraGrid.Columns.GridColumn colAllotName;
-        private System.Windows.Forms.ContextMenuStrip mnuInventory;
+        private System.Windows.Forms.ContextMenuStrip cmsTarget;
         private System.Windows.Forms.ToolStripMenuItem mnuInvFilter;
         private System.Windows.Forms.ToolStripMenuItem mnuInvRefresh;
         private System.Windows.Forms.ToolStripSeparator mnuInvSeparator;
-        private System.Windows.Forms.ToolStripMenuItem mnuInvHelp;
+        private System.Windows.Forms.ToolStripMenuItem tsmiTargetC;
         private DevExpress.XtraGrid.Columns.GridColumn colAllotSupplier;
         private DevExpress.XtraEditors.PanelControl pnlAllotBottom;
         private DevExpress.XtraGrid.Columns.GridColumn colAllotExtra;
         private DevExpress.XtraEditors.LabelControl lblAvailable;
-        private ZalneNex.Dev.Temp.ControlGoodsType goodsTypeAllot;
-        private ZalneNex.Dev.Temp.ControlGoodsType goodsTypeInventory;
+        private ZalneNex.Dev.Temp.ControlGoodsType gtSourceType;
+        private ZalneNex.Dev.Temp.ControlGoodsType gtTargetType;
         private DevExpress.XtraGrid.Columns.GridColumn colGoodsId;
         private DevExpress.XtraGrid.Columns.GridColumn colQty;
 
@@ -120,41 +120,41 @@ namespace eldaVex.Report
             // were actually shown.
             this.FormClosing += new FormClosingEventHandler(dlgReplenish_FormClosing);
 
-            Command.RefreshCboWarehouse(cboWarehouse, 0, "");
-            Command.RefreshCboWarehouse(cboCenterWarehouse, 0, "");
+            eldaVex.Data.ThisPublic.InitComboLoation(cboSource, 0);
+            eldaVex.Data.ThisPublic.InitComboLoation(cboTarget, 0);
 
-            Command.InitGridStyle(grvAllot, new DevExpress.XtraGrid.Columns.GridColumn[0]);
-            grvAllot.OptionsView.ColumnAutoWidth = true;
-            Command.InitGridStyle(grvInventory, new DevExpress.XtraGrid.Columns.GridColumn[0]);
-            grvInventory.OptionsView.ColumnAutoWidth = true;
+            eldaVex.Data.ThisPublic.InitGridView(gvSource, new DevExpress.XtraGrid.Columns.GridColumn[0]);
+            gvSource.OptionsView.ColumnAutoWidth = true;
+            eldaVex.Data.ThisPublic.InitGridView(gvTarget, new DevExpress.XtraGrid.Columns.GridColumn[0]);
+            gvTarget.OptionsView.ColumnAutoWidth = true;
 
             //-------显示列------------------------------
             DevExpress.XtraGrid.Columns.GridColumn[] columns = 
                 new DevExpress.XtraGrid.Columns.GridColumn[3];
-            columns[0] = colInvGoodsId;
-            columns[1] = colAllotCode;
-            columns[2] = colInvPrice2;
+            columns[0] = colSource6;
+            columns[1] = colTarget9;
+            columns[2] = colTarget7;
             eldaVex.Data.ThisPublic.InitGridPower_Count(columns);
             //-------------------------------------------
 
-            goodsTypeAllot.LoadData(0);
-            goodsTypeInventory.LoadData(0);
+            gtSourceType.InitTreeListData();
+            gtTargetType.InitTreeListData();
 
             DevExpress.XtraEditors.BaseEdit[] ar = new DevExpress.XtraEditors.BaseEdit[4];
-            ar[0] = txtAllotSearch;
-            ar[1] = cboWarehouse;
-            ar[2] = txtInventorySearch;
-            ar[3] = cboCenterWarehouse;
-            Command.SetEnterMoveNext(ar);
+            ar[0] = txtSourceFilter;
+            ar[1] = cboSource;
+            ar[2] = txtTargetFilter;
+            ar[3] = cboTarget;
+            eldaVex.Data.ThisPublic.InitEnterKeyMove(ar);
 
-            GridLayout.Instance.InitGridView(grvAllot, mnuAllot, this.Name + "_Allot",
-                DataCommon.GetPowerState(eldaVex.Data.PowerType.Others_ConfigureColumn),
-                DataCommon.GetPowerState(eldaVex.Data.PowerType.Others_ConfigureColumn));
-            GridLayout.Instance.InitGridView(grvInventory, mnuInventory, this.Name + "_Inventory",
-                DataCommon.GetPowerState(eldaVex.Data.PowerType.Others_ConfigureColumn),
-                DataCommon.GetPowerState(eldaVex.Data.PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gvSource, cmsSource, this.Name + "_Allot",
+                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
+                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gvTarget, cmsTarget, this.Name + "_Inventory",
+                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
+                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 
-            int nSplitterPosition = Command.ReplenishSplitterPosition;
+            int nSplitterPosition = new Ini().ReadInt("Replenish", "SplitterPosition", 0);
             // A stored value of zero or less means no layout has been saved yet, so the designer
             // default is kept.
             if (nSplitterPosition > 0)
@@ -183,21 +183,21 @@ namespace eldaVex.Report
             {
                 if (Modify)
                 {
-                    if (Command.ShowQuestion("确定要放弃编辑吗？"))
+                    if (ZalneNex.Dev.PublicFunc.MsgQuestion("确定要放弃编辑吗？"))
                         this.btnCancel.PerformClick();
                 }
             }
             // The splitter position is saved on every close, whatever the reason. The next load
             // restores it only when the value is positive.
-            Command.ReplenishSplitterPosition = this.splitMain.SplitterPosition;
+            new Ini().WriteInt("Replenish", "SplitterPosition", this.splitMain.SplitterPosition);
         }
 
         private void AddHelpMenus()
         {
-            Command.Instance.AddHelp(this, ZalneNex.Utility.HelpType.商品补货);
-            Command.Instance.AddCommonMenu(btnHelp, ZalneNex.Utility.HelpType.商品补货);
-            Command.Instance.AddCommonMenu(mnuAllotHelp, ZalneNex.Utility.HelpType.商品补货);
-            Command.Instance.AddCommonMenu(mnuInvHelp, ZalneNex.Utility.HelpType.商品补货);
+            HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.商品补货);
+            HelpManager.Instance.SetHelp(btnHelp, ZalneNex.Utility.HelpType.商品补货);
+            HelpManager.Instance.SetHelp(tsmiSourceC, ZalneNex.Utility.HelpType.商品补货);
+            HelpManager.Instance.SetHelp(tsmiTargetC, ZalneNex.Utility.HelpType.商品补货);
         }
 
         /// <summary>
@@ -219,15 +219,15 @@ namespace eldaVex.Report
                 return;
 
             string sSQL = Sqls.View_SuppliersAndProductsSQL(1, m_nWarehouseID);
-            DataTable dtAllot = (DataTable)SysCfg.ProgramDb.RunReturnTable(sSQL);
+            DataTable dtAllot = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sSQL);
 
             sSQL = Sqls.GetView_SuppliersAndInventory(m_nWarehouseID);
-            DataTable dtInventory = (DataTable)SysCfg.ProgramDb.RunReturnTable(sSQL);
+            DataTable dtInventory = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sSQL);
 
-            // Both tables are bound before filtering, because Filter casts grdAllot.DataSource to
+            // Both tables are bound before filtering, because Filter casts gcSource.DataSource to
             // a DataTable and applies the conditions to its DefaultView.
-            grdAllot.DataSource = dtAllot;
-            grdInventory.DataSource = dtInventory;
+            gcSource.DataSource = dtAllot;
+            gcTarget.DataSource = dtInventory;
             // Only the allot list is re-filtered here. The inventory filter is reapplied only when
             // FilterRight runs from its own change events.
             Filter();
@@ -244,34 +244,34 @@ namespace eldaVex.Report
 
             // The quantity condition always comes first, so every later condition can be appended
             // with its leading AND prefix and no stripping is needed here, unlike FilterRight.
-            string sFilter = string.Format(Sqls.ReplenishQtyFilter, calcAllotQty.Value);
+            string sFilter = string.Format(Sqls.ReplenishQtyFilter, calcSourceLimit.Value);
 
             // A selected ID of zero or less means no goods type is chosen, so the list is not
             // narrowed by type.
-            if (goodsTypeAllot.SelectedID > 0)
-                sFilter = sFilter + string.Format(Sqls.GoodsTypeFilter, goodsTypeAllot.GetSelectedIDs());
+            if (gtSourceType.ID > 0)
+                sFilter = sFilter + string.Format(Sqls.GoodsTypeFilter, gtSourceType.GetChildIDs());
 
             // Combo text is matched by name after trimming. An empty selection adds no warehouse
             // condition.
-            if (cboWarehouse.Text.Trim() != "")
-                sFilter = sFilter + string.Format(Sqls.WarehouseFilter, EscapeFilterValue(cboWarehouse.Text.Trim()));
+            if (cboSource.Text.Trim() != "")
+                sFilter = sFilter + string.Format(Sqls.WarehouseFilter, EscapeFilterValue(cboSource.Text.Trim()));
 
             // EditValue is checked before Text, so an editor that was never filled adds no search
             // condition.
-            if (txtAllotSearch.EditValue != null)
-                if (txtAllotSearch.Text.Trim() != "")
-                    sFilter = sFilter + string.Format(Sqls.GoodsSearchFilter, EscapeFilterValue(txtAllotSearch.Text.Trim()));
+            if (txtSourceFilter.EditValue != null)
+                if (txtSourceFilter.Text.Trim() != "")
+                    sFilter = sFilter + string.Format(Sqls.GoodsSearchFilter, EscapeFilterValue(txtSourceFilter.Text.Trim()));
 
             // A malformed filter expression throws from RowFilter. It is logged with the filter
             // text and swallowed, so the grid keeps its previous filter and the dialog stays
             // usable.
             try
             {
-                (grdAllot.DataSource as DataTable).DefaultView.RowFilter = sFilter;
+                (gcSource.DataSource as DataTable).DefaultView.RowFilter = sFilter;
             }
             catch (Exception be)
             {
-                ComTools.WriteErrorLog(be, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { sFilter });
+                ZalneNex.PublicFunc.ShowLog(be, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { sFilter });
             }
         }
         #endregion
@@ -287,15 +287,15 @@ namespace eldaVex.Report
 
             string sFilter = "";
 
-            if (goodsTypeInventory.SelectedID > 0)
-                sFilter = sFilter + string.Format(Sqls.GoodsTypeFilter, goodsTypeInventory.GetSelectedIDs());
+            if (gtTargetType.ID > 0)
+                sFilter = sFilter + string.Format(Sqls.GoodsTypeFilter, gtTargetType.GetChildIDs());
 
-            if (cboCenterWarehouse.Text.Trim() != "")
-                sFilter = sFilter + string.Format(Sqls.WarehouseFilter, EscapeFilterValue(cboCenterWarehouse.Text.Trim()));
+            if (cboTarget.Text.Trim() != "")
+                sFilter = sFilter + string.Format(Sqls.WarehouseFilter, EscapeFilterValue(cboTarget.Text.Trim()));
 
-            if (txtInventorySearch.EditValue != null)
-                if (txtInventorySearch.Text.Trim() != "")
-                    sFilter = sFilter + string.Format(Sqls.GoodsSearchFilter, EscapeFilterValue(txtInventorySearch.Text.Trim()));
+            if (txtTargetFilter.EditValue != null)
+                if (txtTargetFilter.Text.Trim() != "")
+                    sFilter = sFilter + string.Format(Sqls.GoodsSearchFilter, EscapeFilterValue(txtTargetFilter.Text.Trim()));
 
             // Each appended inventory condition starts with the shared AND prefix, so the first
             // one's prefix is stripped to leave a valid expression. When nothing was appended the
@@ -308,11 +308,11 @@ namespace eldaVex.Report
             // previous inventory filter in place.
             try
             {
-                (grdInventory.DataSource as DataTable).DefaultView.RowFilter = sFilter;
+                (gcTarget.DataSource as DataTable).DefaultView.RowFilter = sFilter;
             }
             catch (Exception be)
             {
-                ComTools.WriteErrorLog(be, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { sFilter });
+                ZalneNex.PublicFunc.ShowLog(be, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { sFilter });
             }
         }
         #endregion
@@ -324,7 +324,7 @@ namespace eldaVex.Report
 
         private void txtAllotSearch_Click(object sender, System.EventArgs e)
         {
-            Command.ShowKeyboard(txtAllotSearch, null);
+            eldaVex.Register.mTouchKeyboard.Instance.Init(txtSourceFilter, null);
         }
 
         private void FilterRightChanged(object sender, System.EventArgs e)
@@ -334,7 +334,7 @@ namespace eldaVex.Report
 
         private void txtInventorySearch_Click(object sender, System.EventArgs e)
         {
-            Command.ShowKeyboard(txtInventorySearch, null);
+            eldaVex.Register.mTouchKeyboard.Instance.Init(txtTargetFilter, null);
         }
     }
 }

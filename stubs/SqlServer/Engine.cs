@@ -324,7 +324,7 @@ namespace SqlServerStandIn
             {
                 decl[i] = r.GetDataTypeName(i);
                 names[i] = r.GetName(i);
-                if (items == null || i >= items.Count) continue;
+                if (items == null || i >= items.Count) { if (string.IsNullOrEmpty(decl[i])) decl[i] = colType(names[i]); continue; }
                 var e = TSql.StripAlias(items[i], out var alias);
                 var f = e.Count > 2 && e[0].U == "DBO" ? e.GetRange(2, e.Count - 2) : e;
                 var udf = f.Count > 1 && f[1].Is("(") ? Udf(f[0].S) : null;
@@ -408,13 +408,17 @@ namespace SqlServerStandIn
             {
                 m_cols = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
                 var tables = new List<string>();
-                using (var c = new SQLiteCommand("SELECT name FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%'", m_conn))
-                using (var r = c.ExecuteReader()) while (r.Read()) tables.Add(r.GetString(0));
-                foreach (var tb in tables)
+                var sqls = new List<string>();
+                using (var c = new SQLiteCommand("SELECT name, sql FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%'", m_conn))
+                using (var r = c.ExecuteReader()) while (r.Read()) { tables.Add(r.GetString(0)); sqls.Add(r.IsDBNull(1) ? "" : r.GetString(1)); }
+                for (int k = 0; k < tables.Count; k++)
                 {
-                    var cols = m_cols[tb] = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                    using (var c = new SQLiteCommand("PRAGMA table_info(\"" + tb + "\")", m_conn))
+                    var cols = m_cols[tables[k]] = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    using (var c = new SQLiteCommand("PRAGMA table_info(\"" + tables[k] + "\")", m_conn))
                     using (var r = c.ExecuteReader()) while (r.Read()) if (!r.IsDBNull(2) && r.GetString(2).Length > 0) cols[r.GetString(1)] = r.GetString(2);
+                    // A view column computed as CAST(x AS type) has no declared type in SQLite; SQL Server types it so.
+                    foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sqls[k], @"tsql_cast\([^()]*, '([^']+)'\) AS ""?([^\s"",]+)"))
+                        if (!cols.ContainsKey(m.Groups[2].Value)) cols[m.Groups[2].Value] = m.Groups[1].Value;
                 }
             }
             var mine = t.Where(x => m_cols.ContainsKey(x.S)).Select(x => m_cols[x.S]).Concat(m_cols.Values).ToList();

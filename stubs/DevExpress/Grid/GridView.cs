@@ -277,6 +277,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.RowHeadersVisible = o.ShowIndicator;
             if (IndicatorWidth > 0) g.RowHeadersWidth = IndicatorWidth;
             g.ColumnHeadersVisible = o.ShowColumnHeaders;
+            if (o.ColumnAutoWidth) foreach (DataGridViewColumn c in g.Columns) c.Frozen = false;   // all columns fit: nothing scrolls past a fixed one
             g.AutoSizeColumnsMode = o.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (o.ColumnAutoWidth) foreach (DataGridViewColumn c in g.Columns) c.FillWeight = Math.Max(1, c.Width);
             g.AutoSizeRowsMode = o.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
