@@ -423,7 +423,11 @@ CREATE TABLE t_db_goodsdrawdetail (
  DrawID int NOT NULL, ProdSysID int NULL DEFAULT 0, ProdName nvarchar(200) NULL, SyncWholeID int NULL DEFAULT 0, Weight decimal(18,3) NULL DEFAULT 0,
  Price decimal(18,2) NULL DEFAULT 0, AmtMoney decimal(18,2) NULL DEFAULT 0, CostPrice decimal(18,2) NULL DEFAULT 0, CostMoney decimal(18,2) NULL DEFAULT 0,
  CreateDate datetime NULL DEFAULT GetDate(), LogicDelFlag int NULL DEFAULT 0, UpdateDate datetime NULL, CreateUser nvarchar(50) NULL, CompanyID int NULL DEFAULT 0,
- UpdateUser nvarchar(50) NULL, Memo nvarchar(500) NULL
+ UpdateUser nvarchar(50) NULL, Memo nvarchar(500) NULL,
+ GoodsNo nvarchar(50) NULL, Barcode nvarchar(50) NULL, Item nvarchar(100) NULL, JP nvarchar(100) NULL, Unit nvarchar(20) NULL, Spec nvarchar(100) NULL,
+ Brand nvarchar(100) NULL, GoodsType nvarchar(100) NULL, GoodsTypeID int NULL DEFAULT 0, ProduceDate datetime NULL, BatchNumber nvarchar(50) NULL,
+ Remark1 nvarchar(200) NULL, Remark2 nvarchar(200) NULL, Remark3 nvarchar(200) NULL, Remark4 nvarchar(200) NULL, Remark5 nvarchar(200) NULL, Remark6 nvarchar(200) NULL,
+ ShelfLife int NULL DEFAULT 0, SupplierID int NULL DEFAULT 0, BuyPrice decimal(18,2) NULL DEFAULT 0
 )
 GO
 CREATE TABLE hj_cashier (
@@ -465,11 +469,14 @@ CREATE VIEW TGoodsInfo AS SELECT * FROM GoodsInfo
 GO
 CREATE VIEW TGoodsMultiCode AS SELECT GoodsID, GoodsNo AS Barcode FROM hdGoodsMultiCode
 GO
+-- (an audited transfer, t_db_goodsdraw Status 1, moves its lines' count out of WarehouseID1 into WarehouseID2)
 CREATE PROCEDURE RecalcGoodsAccount @IDs nvarchar(4000), @WarehouseID int, @SettleType int AS
  UPDATE GWarehouseGoods SET StockQuantity =
   IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = GWarehouseGoods.GoodsID AND i.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID1 = GWarehouseGoods.WarehouseID), 0)
+  + IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID2 = GWarehouseGoods.WarehouseID), 0)
  WHERE (@WarehouseID = 0 OR WarehouseID = @WarehouseID) AND CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
 GO
 -- The whole stock recalculated (RecalcGoodsAccount for every goods); the cost type is taken as RecalcGoodsAccount takes its settle type

@@ -249,7 +249,7 @@ namespace eldaVex
         /// </summary>
         public void 商品调拔()
         {
-            Basic.dlgGoodsOut.Show(0, 0);
+            Report.dlgGoodsDraw.Show(0);
         }
         /// <summary>
         /// 调拔统计

@@ -13,27 +13,27 @@ namespace eldaVex.Report
         {
             // The grid's Editable flag, set by SetControlState, is the only state check here.
             // Deleting is refused in the saved and approved states.
-            if (!qpPWdVHNRe6.OptionsBehavior.Editable)
+            if (!gridView_Data.OptionsBehavior.Editable)
             {
-                ShowWarning("");
+                ZalneNex.Dev.PublicFunc.MsgError("");
                 return;
             }
 
-            if (qpPWdVHNRe6.SelectedRowsCount == 0)
+            if (gridView_Data.SelectedRowsCount == 0)
             {
-                ShowWarning("");
+                ZalneNex.Dev.PublicFunc.MsgError("");
                 return;
             }
 
-            if (!ShowQuestion(""))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(""))
                 return;
 
-            qpPWdVHNRe6.DeleteSelectedRows();
-            qpPWdVHNRe6.RefreshData();
+            gridView_Data.DeleteSelectedRows();
+            gridView_Data.RefreshData();
 
             // The as cast gives null if the grid is bound to anything other than a DataTable, and
             // the loop below then throws.
-            DataTable table = nLiWdpY4fTN.DataSource as DataTable;
+            DataTable table = gridControl_Data.DataSource as DataTable;
 
             // Walk backwards so that RemoveAt does not shift the indexes of rows not yet visited.
             for (int rowIndex = table.Rows.Count - 1; rowIndex >= 0; rowIndex--)
@@ -44,24 +44,24 @@ namespace eldaVex.Report
                     table.Rows.RemoveAt(rowIndex);
             }
 
-            RefreshSummary();
+            gridView_Data.UpdateSummary();
         }
 
         void btnSetValue_Click(object sender, EventArgs e)
         {
-            if (!qpPWdVHNRe6.OptionsBehavior.Editable)
+            if (!gridView_Data.OptionsBehavior.Editable)
             {
-                ShowWarning("");
+                ZalneNex.Dev.PublicFunc.MsgError("");
                 return;
             }
 
-            if (qpPWdVHNRe6.SelectedRowsCount == 0)
+            if (gridView_Data.SelectedRowsCount == 0)
             {
-                ShowWarning("");
+                ZalneNex.Dev.PublicFunc.MsgError("");
                 return;
             }
 
-            decimal value = InputValue();
+            decimal value = ThisPublic.InputCount(0);
 
             // Zero, negative or cancelled input leaves every row unchanged, without a warning.
             if (value <= new decimal(0))
@@ -69,57 +69,57 @@ namespace eldaVex.Report
 
             // Row handles are read before any write, so all rows selected at click time get the
             // value.
-            int[] selectedRows = qpPWdVHNRe6.GetSelectedRows();
+            int[] selectedRows = gridView_Data.GetSelectedRows();
 
             foreach (int rowHandle in selectedRows)
             {
-                DataRow row = qpPWdVHNRe6.GetDataRow(rowHandle);
-                row[""] = value;
+                DataRow row = gridView_Data.GetDataRow(rowHandle);
+                row[FieldName_T_StockDrawDetail.NumberQuantity] = value;
             }
         }
 
-        void btnAdd_Click(object sender, EventArgs e) { qpPWdVHNRe6.AddNewRow(); }
+        void btnAdd_Click(object sender, EventArgs e) { gridView_Data.AddNewRow(); }
 
         void SetControlState()
         {
-            // In the saved state DT5WkWGFq5l keeps its Enabled value from the previous state,
+            // In the saved state simpleButton1 keeps its Enabled value from the previous state,
             // because only its text is reset. Any status not listed changes nothing.
             switch (m_status)
             {
                 case GoodsDrawStatus.新增:
-                    DT5WkWGFq5l.Enabled = true;
-                    cX0WkQOuKfl.Enabled = false;
-                    g4hWdYyJcml.Enabled = true;
-                    ahZWd314IYX.Enabled = true;
-                    VrPWkAB7An0.Enabled = true;
-                    qpPWdVHNRe6.OptionsBehavior.Editable = true;
+                    simpleButton1.Enabled = true;
+                    simpleButton2.Enabled = false;
+                    comboBoxEdit_Warehouse1.Enabled = true;
+                    comboBoxEdit_Warehouse2.Enabled = true;
+                    simpleButton3.Enabled = true;
+                    gridView_Data.OptionsBehavior.Editable = true;
                     break;
                 case GoodsDrawStatus.修改:
-                    DT5WkWGFq5l.Enabled = true;
-                    cX0WkQOuKfl.Enabled = false;
-                    DT5WkWGFq5l.Text = "";
-                    g4hWdYyJcml.Enabled = true;
-                    ahZWd314IYX.Enabled = true;
-                    VrPWkAB7An0.Enabled = true;
-                    qpPWdVHNRe6.OptionsBehavior.Editable = true;
+                    simpleButton1.Enabled = true;
+                    simpleButton2.Enabled = false;
+                    simpleButton1.Text = "";
+                    comboBoxEdit_Warehouse1.Enabled = true;
+                    comboBoxEdit_Warehouse2.Enabled = true;
+                    simpleButton3.Enabled = true;
+                    gridView_Data.OptionsBehavior.Editable = true;
                     break;
                 case GoodsDrawStatus.审核:
-                    DT5WkWGFq5l.Enabled = false;
-                    cX0WkQOuKfl.Enabled = true;
-                    cX0WkQOuKfl.Text = "";
-                    g4hWdYyJcml.Enabled = false;
-                    ahZWd314IYX.Enabled = false;
-                    VrPWkAB7An0.Enabled = false;
-                    qpPWdVHNRe6.OptionsBehavior.Editable = false;
+                    simpleButton1.Enabled = false;
+                    simpleButton2.Enabled = true;
+                    simpleButton2.Text = "";
+                    comboBoxEdit_Warehouse1.Enabled = false;
+                    comboBoxEdit_Warehouse2.Enabled = false;
+                    simpleButton3.Enabled = false;
+                    gridView_Data.OptionsBehavior.Editable = false;
                     break;
                 case GoodsDrawStatus.保存:
-                    cX0WkQOuKfl.Enabled = true;
-                    DT5WkWGFq5l.Text = "";
-                    cX0WkQOuKfl.Text = "";
-                    g4hWdYyJcml.Enabled = false;
-                    ahZWd314IYX.Enabled = false;
-                    VrPWkAB7An0.Enabled = false;
-                    qpPWdVHNRe6.OptionsBehavior.Editable = false;
+                    simpleButton2.Enabled = true;
+                    simpleButton1.Text = "";
+                    simpleButton2.Text = "";
+                    comboBoxEdit_Warehouse1.Enabled = false;
+                    comboBoxEdit_Warehouse2.Enabled = false;
+                    simpleButton3.Enabled = false;
+                    gridView_Data.OptionsBehavior.Editable = false;
                     break;
                 default:
                     break;
@@ -128,7 +128,7 @@ namespace eldaVex.Report
 
         void buttonEdit_ButtonPressed(object sender, ButtonPressedEventArgs e)
         {
-            ShowHint("");
+            ZalneNex.Dev.PublicFunc.MsgSuccess("");
         }
     }
 }

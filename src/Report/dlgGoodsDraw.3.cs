@@ -49,22 +49,22 @@ namespace eldaVex.Report
             }
 
             // A warehouse must be chosen first, because every lookup is scoped to it.
-            if (cbxWarehouse.SelectedItem == null)
+            if (comboBoxEdit_Warehouse1.SelectedItem == null)
             {
-                cbxWarehouse.ErrorText = GoodsDow.SELECTWAREHOUSE;
+                comboBoxEdit_Warehouse1.ErrorText = "请选择主仓库！";
                 return;
             }
 
-            warehouseID = (cbxWarehouse.SelectedItem as ItemKeyValue<int, string>).Key;
-            searchType = cboSearchType.SelectedIndex;
+            warehouseID = (comboBoxEdit_Warehouse1.SelectedItem as ItemKeyValue<int, string>).Key;
+            searchType = comboBoxEdit1.SelectedIndex;
 
             // Escape clears the search box and plays the error sound even when the order is
             // already saved or audited.
             if (e.KeyData == Keys.Escape)
             {
-                txtSearch.EditValue = null;
-                lbCount.Text = "";
-                SoundPlay.PlayError();
+                buttonEdit1.EditValue = null;
+                labelControl4.Text = "";
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
 
@@ -73,21 +73,21 @@ namespace eldaVex.Report
             {
                 case GoodsDrawStatus.保存:
                     XtraMessageBox.Show("单据已保存，不能再添加商品。");
-                    txtSearch.EditValue = null;
-                    lbCount.Text = "";
+                    buttonEdit1.EditValue = null;
+                    labelControl4.Text = "";
                     return;
 
                 case GoodsDrawStatus.审核:
                     XtraMessageBox.Show("单据已审核，不能再添加商品。");
-                    txtSearch.EditValue = null;
-                    lbCount.Text = "";
+                    buttonEdit1.EditValue = null;
+                    labelControl4.Text = "";
                     return;
             }
 
-            dobj = txtSearch.EditValue;
+            dobj = buttonEdit1.EditValue;
             if (dobj != null)
             {
-                barcode = txtSearch.EditValue.ToString();
+                barcode = buttonEdit1.EditValue.ToString();
             }
             else
             {
@@ -97,18 +97,18 @@ namespace eldaVex.Report
             // An empty search box does nothing and plays no sound.
             if (barcode == "")
             {
-                lbCount.Text = "";
+                labelControl4.Text = "";
                 return;
             }
 
-            goods = (GoodsInfo)SQLHelper.GoodsInfoGet(warehouseID, searchType, barcode);
+            goods = DataCRUD.GetGoodsInfo(warehouseID, searchType, barcode);
 
             // No match clears the input and plays the error sound so the operator can rescan.
             if (goods == null)
             {
-                txtSearch.Text = "";
-                lbCount.Text = GoodsDow.NOFIND;
-                SoundPlay.PlayError();
+                buttonEdit1.Text = "";
+                labelControl4.Text = "未找到商品";
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
 
@@ -117,11 +117,11 @@ namespace eldaVex.Report
             if (goods.ReturnCount > 1)
             {
                 goods = null;
-                barcode = (string)dlgGoodsQuery.QueryGoodsNo(barcode);
-                selectedBarcode = dlgGoodsQuery.m_strSelectedBarcode;
+                barcode = eldaVex.POS.dlgGoodsQuery.SelectBarcode(barcode);
+                selectedBarcode = eldaVex.POS.dlgGoodsQuery.m_strSelectedBarcode;
                 if (barcode != "")
                 {
-                    goods = (GoodsInfo)SQLHelper.GoodsInfoGet(barcode);
+                    goods = DataCRUD.GetGoodsInfo(barcode);
                     // A match on a barcode other than the one selected in the picker is marked as
                     // not the main barcode, so it gets its own grid row.
                     if (goods.Barcode != selectedBarcode)
@@ -132,9 +132,9 @@ namespace eldaVex.Report
 
                 if (goods == null)
                 {
-                    txtSearch.Text = "";
-                    lbCount.Text = GoodsDow.NOFIND;
-                    SoundPlay.PlayError();
+                    buttonEdit1.Text = "";
+                    labelControl4.Text = "未找到商品";
+                    ZalneNex.PublicFunc.PlayErrorSound();
                     return;
                 }
             }
@@ -162,7 +162,7 @@ namespace eldaVex.Report
                 }
             }
 
-            dt = gridControl1.DataSource as DataTable;
+            dt = gridControl_Data.DataSource as DataTable;
             nRow = -1;
             foreach (DataRow dr in dt.Rows)
             {
@@ -188,14 +188,14 @@ namespace eldaVex.Report
                     dr[FieldName_T_StockDrawDetail.SaleAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.SalePrice]);
                     dr[FieldName_T_StockDrawDetail.RetailAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.RetailPrice]);
 
-                    txtSearch.Text = "";
-                    lbCount.Text = "+" + dcx.ToString("0.##");
+                    buttonEdit1.Text = "";
+                    labelControl4.Text = "+" + dcx.ToString("0.##");
                     // The loop counts DataTable rows, which can differ from grid rows under
                     // sorting or filtering, so the index is mapped to a row handle before
                     // selecting.
-                    nRowHandle = gridView1.GetRowHandle(nRow);
-                    gridView1.SelectRange(nRowHandle, nRowHandle);
-                    SoundPlay.PlayOK();
+                    nRowHandle = gridView_Data.GetRowHandle(nRow);
+                    gridView_Data.SelectRange(nRowHandle, nRowHandle);
+                    ZalneNex.PublicFunc.PlayOKSound();
                     return;
                 }
             }
@@ -203,11 +203,11 @@ namespace eldaVex.Report
             // A new row is added only when no existing row matched, and is then located so it
             // becomes the focused row.
             InsertNewRow(goods, dcx);
-            Comm.GridViewLocateRow(gridView1, new string[] { FieldName_T_StockDrawDetail.GoodsNo, goods.GoodsNo, FieldName_T_StockDrawDetail.Barcode, goods.Barcode });
+            DevFunc.SelectGridRow(gridView_Data, new string[] { FieldName_T_StockDrawDetail.GoodsNo, goods.GoodsNo, FieldName_T_StockDrawDetail.Barcode, goods.Barcode });
 
-            txtSearch.Text = "";
-            lbCount.Text = "+" + dcx.ToString("0.##");
-            SoundPlay.PlayOK();
+            buttonEdit1.Text = "";
+            labelControl4.Text = "+" + dcx.ToString("0.##");
+            ZalneNex.PublicFunc.PlayOKSound();
         }
 
         /// <summary>
@@ -219,16 +219,16 @@ namespace eldaVex.Report
             DataTable dt;
             DataRow dr;
 
-            dt = gridControl1.DataSource as DataTable;
+            dt = gridControl_Data.DataSource as DataTable;
             dr = dt.NewRow();
-            dr[FieldName_T_StockCheckDetail.Item] = info.Item;
+            dr[FieldName_T_StockDrawDetail.Item] = info.Item;
             dr[FieldName_T_StockDrawDetail.GoodsName] = info.Name;
             dr[FieldName_T_StockDrawDetail.JP] = info.JP;
             dr[FieldName_T_StockDrawDetail.Unit] = info.Unit;
             dr[FieldName_T_StockDrawDetail.Spec] = info.Spec;
             dr[FieldName_T_StockDrawDetail.Brand] = info.Brand;
             dr[FieldName_T_StockDrawDetail.GoodsType] = info.GoodsType.ToString();
-            dr[FieldName_T_StockDraw.Barcode] = info.Barcode;
+            dr[FieldName_T_StockDrawDetail.Barcode] = info.Barcode;
 
             dr[FieldName_T_StockDrawDetail.GoodsTypeID] = info.GoodsType;
             dr[FieldName_T_StockDrawDetail.ProduceDate] = info.ProductionDate;
@@ -248,7 +248,7 @@ namespace eldaVex.Report
             dr[FieldName_T_StockDrawDetail.RetailPrice] = info.RetailPrice;
             // The buy price is derived from the sale cost and the retail price together, not
             // copied from either one.
-            dr[FieldName_T_StockDrawDetail.BuyPrice] = Comm.superatof(info.SaleCost, info.RetailPrice);
+            dr[FieldName_T_StockDrawDetail.BuyPrice] = ThisPublic.CalcProfitPercent(info.SaleCost, info.RetailPrice);
             dr[FieldName_T_StockDrawDetail.NumberQuantity] = dcNewCount;
             dr[FieldName_T_StockDrawDetail.SaleAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.SalePrice]);
             dr[FieldName_T_StockDrawDetail.RetailAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.RetailPrice]);

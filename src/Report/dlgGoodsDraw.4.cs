@@ -18,30 +18,30 @@ namespace eldaVex.Report
         public bool CheckInput()
         {
             //检查主仓库
-            if (g4hWdYyJcml.SelectedItem == null)
+            if (comboBoxEdit_Warehouse1.SelectedItem == null)
             {
-                g4hWdYyJcml.ErrorText = "请选择主仓库！";
+                comboBoxEdit_Warehouse1.ErrorText = "请选择主仓库！";
                 return false;
             }
             //检查分货仓库
-            if (ahZWd314IYX.SelectedItem == null)
+            if (comboBoxEdit_Warehouse2.SelectedItem == null)
             {
-                ahZWd314IYX.ErrorText = "请选择分货仓库！";
+                comboBoxEdit_Warehouse2.ErrorText = "请选择分货仓库！";
                 return false;
             }
-            ItemKeyValue<int, string> item = g4hWdYyJcml.SelectedItem as ItemKeyValue<int, string>;
-            ItemKeyValue<int, string> item2 = ahZWd314IYX.SelectedItem as ItemKeyValue<int, string>;
+            ItemKeyValue<int, string> item = comboBoxEdit_Warehouse1.SelectedItem as ItemKeyValue<int, string>;
+            ItemKeyValue<int, string> item2 = comboBoxEdit_Warehouse2.SelectedItem as ItemKeyValue<int, string>;
             // Goods cannot be transferred into the warehouse they come from.
             if (item.Key == item2.Key)
             {
-                ahZWd314IYX.ErrorText = "主仓与分货仓不能为同一个！";
+                comboBoxEdit_Warehouse2.ErrorText = "主仓与分货仓不能为同一个！";
                 return false;
             }
             //检查是否有带货商品
-            DataTable dtGrid = nLiWdpY4fTN.DataSource as DataTable;
+            DataTable dtGrid = gridControl_Data.DataSource as DataTable;
             if (dtGrid.Rows.Count == 0)
             {
-                SysUtils.ShowWarningInfo("请添加带货商品！");
+                ZalneNex.Dev.PublicFunc.MsgError("请添加带货商品！");
                 return false;
             }
 
@@ -51,15 +51,15 @@ namespace eldaVex.Report
         public GoodsDrawInfo GetInfo()
         {
 
-            ItemKeyValue<int, string> item = g4hWdYyJcml.SelectedItem as ItemKeyValue<int, string>;
-            ItemKeyValue<int, string> item2 = ahZWd314IYX.SelectedItem as ItemKeyValue<int, string>;
-            DataTable dtGrid = nLiWdpY4fTN.DataSource as DataTable;
+            ItemKeyValue<int, string> item = comboBoxEdit_Warehouse1.SelectedItem as ItemKeyValue<int, string>;
+            ItemKeyValue<int, string> item2 = comboBoxEdit_Warehouse2.SelectedItem as ItemKeyValue<int, string>;
+            DataTable dtGrid = gridControl_Data.DataSource as DataTable;
             decimal total = 0m;
             foreach (DataRow thisRow in dtGrid.Rows)
             {
                 // The cost total is summed from the rows, while the count and retail total come
                 // from grid summary values, so these rely on UpdateSummary having run after edits.
-                total += thisRow[C.BRAND_COST].ToDecimal(0);
+                total += Convert.ToDecimal(ZalneNex.PublicFunc.IsNull(thisRow[FieldName_T_StockDrawDetail.SaleAmount], 0m));
             }
             GoodsDrawInfo _DrawInfo = new GoodsDrawInfo()
             {
@@ -71,21 +71,21 @@ namespace eldaVex.Report
             };
             // An existing record keeps its ID and FlowNo, so saving updates it rather than
             // creating a new transfer.
-            if (jlmWdkVQIYP != null)
+            if (thisData != null)
             {//如果是编辑的订单
-                _DrawInfo.ID = jlmWdkVQIYP.ID;
-                _DrawInfo.FlowNo = jlmWdkVQIYP.FlowNo;
+                _DrawInfo.ID = thisData.ID;
+                _DrawInfo.FlowNo = thisData.FlowNo;
 
             }
             // If the summary value does not parse, TryParse leaves DrawCount at 0 instead of
             // throwing.
-            decimal.TryParse(tw5WdZN9ms1.SummaryItem.SummaryValue.ToString(), out _DrawInfo.DrawCount);
+            decimal.TryParse(gridColumn_Count.SummaryItem.SummaryValue.ToString(), out _DrawInfo.DrawCount);
             _DrawInfo.dtGrid = dtGrid;
             _DrawInfo.Operator = DataUser.CurrentUser.Name;
             _DrawInfo.TermNo = SysCfg.m_strTerminalNo;
             _DrawInfo.OperateDate = DateTime.Now;
-            _DrawInfo.Memo = (string)CMUWdwHooP1.EditValue;
-            decimal.TryParse(QuKWdNVaVXR.SummaryItem.SummaryValue.ToString(), out _DrawInfo.DrawRetailMoney);
+            _DrawInfo.Memo = (string)textEdit_Memo.EditValue;
+            decimal.TryParse(gridColumn4.SummaryItem.SummaryValue.ToString(), out _DrawInfo.DrawRetailMoney);
 
             return _DrawInfo;
         }
@@ -107,9 +107,9 @@ namespace eldaVex.Report
 
         private void OnGridRowChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            if (e.Column.FieldName.CompareTo(C.AMOUNT) == 0)
+            if (e.Column.FieldName.CompareTo(FieldName_T_StockDrawDetail.NumberQuantity) == 0)
             {
-                DataRow dr = (DataRow)qpPWdVHNRe6.GetDataRow(e.RowHandle);
+                DataRow dr = (DataRow)gridView_Data.GetDataRow(e.RowHandle);
                 decimal value = (decimal)e.Value;
                 // Quantity is kept to three decimals, and zero or negative input becomes 1, so a
                 // row always carries a positive quantity.
@@ -120,11 +120,11 @@ namespace eldaVex.Report
                 }
                 // Writing the cleaned value back to the row means the grid shows the rounded
                 // quantity, not what was typed.
-                dr[C.AMOUNT] = newAmount;
+                dr[FieldName_T_StockDrawDetail.NumberQuantity] = newAmount;
                 RecalcRow(dr);
                 // Summaries are refreshed after the recalculation, so the totals footer, read
                 // later by GetInfo, reflects the new amounts.
-                qpPWdVHNRe6.UpdateSummary();
+                gridView_Data.UpdateSummary();
             }
         }
 
@@ -132,14 +132,14 @@ namespace eldaVex.Report
         {
             // Amounts are rounded to whole units with banker's rounding, e.g. 1.5 × 3 = 4.5
             // becomes 4, and 2.5 becomes 2.
-            decimal amount = (decimal)dr[C.AMOUNT];
-            dr[C.BRAND_COST] = decimal.Round(amount * (decimal)dr[C.COST]);
-            dr[C.RELATIONPRICE] = decimal.Round(amount * (decimal)dr[C.PRICE]);
+            decimal amount = (decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity];
+            dr[FieldName_T_StockDrawDetail.SaleAmount] = decimal.Round(amount * (decimal)dr[FieldName_T_StockDrawDetail.SalePrice]);
+            dr[FieldName_T_StockDrawDetail.RetailAmount] = decimal.Round(amount * (decimal)dr[FieldName_T_StockDrawDetail.RetailPrice]);
         }
 
         private void OnClearSearchClick(object sender, EventArgs e)
         {
-            F34WdomBeR8.EditValue = null;
+            textEdit_GoodsCode.EditValue = null;
         }
 
         private void dlgGoodsDraw_Closing(object sender, FormClosingEventArgs e)
@@ -153,14 +153,14 @@ namespace eldaVex.Report
             {
                 return;
             }
-            DataTable _dt = nLiWdpY4fTN.DataSource as DataTable;
+            DataTable _dt = gridControl_Data.DataSource as DataTable;
             // The close prompt appears only when the grid has rows and unsaved changes; an empty
             // grid closes without asking.
             if (_dt.Rows.Count <= 0 || _dt.GetChanges() == null)
             {
                 return;
             }
-            if (!SysUtils.ConfirmYesNo(C.SAVE_CHANGE))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion("是否保存修改？"))
             {
                 return;
             }
@@ -168,7 +168,7 @@ namespace eldaVex.Report
             // fails, the close is cancelled so the user can correct the input.
             if (CheckInput())
             {
-                DT5WkWGFq5l.PerformClick();
+                simpleButton1.PerformClick();
             }
             else
             {
@@ -178,29 +178,29 @@ namespace eldaVex.Report
 
         private void FillGridWithData(object sender, EventArgs e)
         {//将货品列表中的货品自动填入编辑界面的variantGrid中
-            if (g4hWdYyJcml.SelectedItem == null)
+            if (comboBoxEdit_Warehouse1.SelectedItem == null)
             {
-                g4hWdYyJcml.ErrorText = "请选择主仓库！";
+                comboBoxEdit_Warehouse1.ErrorText = "请选择主仓库！";
                 return;
             }
-            int warehouseID = (g4hWdYyJcml.SelectedItem as ItemKeyValue<int, string>).Key;
-            DataTable SelAlldt = GoodsExtra.GetSelectedGoods();
+            int warehouseID = (comboBoxEdit_Warehouse1.SelectedItem as ItemKeyValue<int, string>).Key;
+            DataTable SelAlldt = (DataTable)eldaVex.SysManage.Import.frmImportSelect_GoodsDraw.Show();
             if (SelAlldt == null) return;
             if (SelAlldt.Rows.Count == 0) return;
 
-            SysUtils.ShowWaitForm();
+            ZalneNex.PublicFunc.BeginRecordTime();
             //资料表，按主仓库取得货品
-            DataTable temp = GoodsExtra.GetGoodsTable(warehouseID, false);
+            DataTable temp = DataCRUD.GetWarehouseGoodsInfo(warehouseID, false);
             // Keying the goods table on GUID lets Rows.Find look up each selected item directly;
             // without it Find throws because the table has no primary key.
-            temp.PrimaryKey = new DataColumn[] { temp.Columns[C.GUID] };
+            temp.PrimaryKey = new DataColumn[] { temp.Columns[FieldName_T_StockDrawDetail.GoodsNo] };
 
-            DataTable dtGrid = nLiWdpY4fTN.DataSource as DataTable;
+            DataTable dtGrid = gridControl_Data.DataSource as DataTable;
             Dictionary<string, int> index = new Dictionary<string, int>();
             //对dtGrid进行索引
             for (int i = 0; i < dtGrid.Rows.Count; i++)
             {
-                string guid = dtGrid.Rows[i][C.GUID] as string;
+                string guid = dtGrid.Rows[i][FieldName_T_StockDrawDetail.GoodsNo] as string;
                 if (!index.ContainsKey(guid))
                 {
                     index.Add(guid, i);
@@ -212,16 +212,15 @@ namespace eldaVex.Report
             {
                 DataRow dr=null;
                 GoodsInfo goods;
-                string guid = r[C.GUID] as string;
-                // The selected quantity is parsed from its text form, so a non-numeric cell
-                // reaches the decimal cast through ToDecimal rather than through an unboxing cast.
-                decimal costAdd = (decimal)r[C.AMOUNT].ToString().ToDecimal();
+                string guid = r[FieldName_T_StockDrawDetail.GoodsNo] as string;
+                // The selected quantity is parsed from its text form rather than unboxed.
+                decimal costAdd = Convert.ToDecimal(r[FieldName_T_StockDrawDetail.NumberQuantity].ToString());
                 if (!index.ContainsKey(guid))
                 {
                     //尚未存在，新增一行
                     DataRow goodsRow = temp.Rows.Find(guid);
                     if (goodsRow == null) continue;
-                    goods = GoodsExtra.GetGoods(goodsRow);
+                    goods = DataCRUD.GetGoodsInfo(goodsRow);
                     if (goods == null) continue;
                     //缺货不超过一件
                     if (goods.ReturnCount > 1) continue;
@@ -232,17 +231,17 @@ namespace eldaVex.Report
                 {
                     //已存在，在原有的行数上叠加数量
                     dr =dtGrid.Rows[index[guid]];
-                    decimal cost = dr[C.AMOUNT].ToDecimal(0);
-                    dr[C.AMOUNT] = cost + costAdd;
+                    decimal cost = Convert.ToDecimal(ZalneNex.PublicFunc.IsNull(dr[FieldName_T_StockDrawDetail.NumberQuantity], 0m));
+                    dr[FieldName_T_StockDrawDetail.NumberQuantity] = cost + costAdd;
                     RecalcRow(dr);
                     AddCount++;
                 }
             }
-            SysUtils.CloseWaitForm();
+            ZalneNex.PublicFunc.EndRecordTimeOutput();
             // Clearing the row filter makes newly added rows visible even if an earlier search had
             // hidden them.
             dtGrid.DefaultView.RowFilter = "";
-            MsgBox.ShowInformation(string.Format("共加入 {0} 个货品", AddCount));
+            ZalneNex.Dev.PublicFunc.MsgSuccess(string.Format("共加入 {0} 个货品", AddCount));
         }
     }
 }

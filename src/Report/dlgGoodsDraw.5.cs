@@ -5,6 +5,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using eldaVex.Data.Model;
 using DevExpress.Data;
 using ZalneNex;
+using ZalneNex.Dev;
+using eldaVex.Data;
 using DevExpress.XtraGrid.Columns;
 
 namespace eldaVex.Report
@@ -18,20 +20,20 @@ namespace eldaVex.Report
         /// </summary>
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            if (g4hWdYyJcml.SelectedItem == null)
+            if (comboBoxEdit_Warehouse1.SelectedItem == null)
             {
-                FjhLQ49THbgG6isQY0Zq(g4hWdYyJcml, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192184));
+                DevFunc.TextEditMsgError(comboBoxEdit_Warehouse1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192184));
                 return;
             }
-            int id = (g4hWdYyJcml.SelectedItem as ItemKeyValue<int, string>).Key;
+            int id = (comboBoxEdit_Warehouse1.SelectedItem as ItemKeyValue<int, string>).Key;
 
-            DataTable source = (DataTable)QxL1oB9TSnwW4xVDideo();
+            DataTable source = (DataTable)eldaVex.SysManage.Import.frmImportSelect_GoodsDraw.Show();
             if (source == null) return;
             if (source.Rows.Count == 0) return;
 
-            yK81Fd9TMqeDZFSnW9rR();
-            DataTable dta = eldaVex.Data.DataQuery.GetGoodsDraw(id, false);
-            DataTable tb = this.nLiWdpY4fTN.DataSource as DataTable;
+            ZalneNex.PublicFunc.BeginRecordTime();
+            DataTable dta = eldaVex.Data.DataCRUD.GetWarehouseGoodsInfo(id, false);
+            DataTable tb = this.gridControl_Data.DataSource as DataTable;
 
             int rows = 0;
             foreach (DataRow row in source.Rows)
@@ -50,9 +52,9 @@ namespace eldaVex.Report
                     DataRow drawRow = tb.DefaultView[0].Row;
                     // A null or DBNull quantity counts as zero, so a first addition of 3 gives 3
                     // rather than failing.
-                    decimal oldNum = (decimal)HHcNMv9Tid3oHFMKdf9c(drawRow[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192112)], 0m);
+                    decimal oldNum = (decimal)ZalneNex.PublicFunc.IsNull(drawRow[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192112)], 0m);
                     drawRow[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192112)] = oldNum + num;
-                    EPtWdWkHnfv(drawRow);
+                    RecalcRow(drawRow);
                 }
                 else
                 {
@@ -60,7 +62,7 @@ namespace eldaVex.Report
                     if (dta.DefaultView.Count == 0)
                         continue;
 
-                    GoodsInfo goods = (GoodsInfo)EjCy8X9h9kb2wpikDXU7(dta.DefaultView[0].Row);
+                    GoodsInfo goods = eldaVex.Data.DataCRUD.GetGoodsInfo(dta.DefaultView[0].Row);
                     if (goods == null)
                         continue;
                     // Goods with ReturnCount above 1 are skipped, so they are neither added nor
@@ -75,26 +77,26 @@ namespace eldaVex.Report
                 // reported total.
                 rows++;
             }
-            WNiB7a9hEIFSiv67vxDc();
+            ZalneNex.PublicFunc.EndRecordTimeOutput();
 
             tb.DefaultView.RowFilter = "";
-            PPoTjh9hWDc9MnNyix9O(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85328) + rows);
+            ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85328) + rows);
         }
 
         private void cbStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
-            switch (f80WdBwVAUo.SelectedIndex)
+            switch (comboBoxEdit1.SelectedIndex)
             {
                 case 0:
-                    NV6J4r9hjCMdqJX3VHEx(kXwIWS9h2VWFdMIP595L(dCOWd5kKOUh), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192538));
+                    buttonEdit1.Properties.NullText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192538);
                     break;
 
                 case 1:
-                    NV6J4r9hjCMdqJX3VHEx(kXwIWS9h2VWFdMIP595L(dCOWd5kKOUh), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192550));
+                    buttonEdit1.Properties.NullText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192550);
                     break;
 
                 case 2:
-                    NV6J4r9hjCMdqJX3VHEx(kXwIWS9h2VWFdMIP595L(dCOWd5kKOUh), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192564));
+                    buttonEdit1.Properties.NullText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192564);
                     break;
             }
         }
@@ -107,64 +109,64 @@ namespace eldaVex.Report
             if (m_status == GoodsDrawStatus.保存)
             {
                 m_status = GoodsDrawStatus.修改;
-                suSWvF3n4Kc();
-                dGNsG39TKi7qh7SKvKh9();
+                SetControlState();
+                ZalneNex.PublicFunc.PlayOKSound();
                 return;
             }
 
             if (!CheckInput())
                 return;
-            if (!Jw6Tno93Os1UTfdjxEjk(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192598)))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192598)))
                 return;
 
             info = GetInfo();
             // The save runs inside a transaction that is committed only when the save returns a
             // positive result and rolled back otherwise.
-            WfcxC09hxmjNjF85ILPA(f8F74P93CjJEuTEd0SQW());
-            if (KjsH2M9hJaMjDTd5ifIn(info) > 0)
+            eldaVex.Data.DataMgrSql.Instance.BeginTrans();
+            if (eldaVex.Data.DataCRUD.SaveGoodsDraw(info) > 0)
             {
-                WdYylF9hRAjPs2guuFql(f8F74P93CjJEuTEd0SQW());
-                PPoTjh9hWDc9MnNyix9O(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63644));
-                ivEWddiaXA5 = 0;
-                jlmWdkVQIYP = info;
+                eldaVex.Data.DataMgrSql.Instance.Commit();
+                ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63644));
+                FlowID = 0;
+                thisData = info;
                 m_status = GoodsDrawStatus.保存;
-                suSWvF3n4Kc();
+                SetControlState();
                 return;
             }
 
-            VBRB3k9hoPC42pBi14hr(f8F74P93CjJEuTEd0SQW());
-            YsLWcv937DtpFe1dnfk6(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63658));
+            eldaVex.Data.DataMgrSql.Instance.Rollback();
+            ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63658));
         }
 
         private void buAudit_Click(object sender, EventArgs e)
         {
-            if (jlmWdkVQIYP == null)
+            if (thisData == null)
                 return;
 
-            WfcxC09hxmjNjF85ILPA(f8F74P93CjJEuTEd0SQW());
+            eldaVex.Data.DataMgrSql.Instance.BeginTrans();
             // Audits when the record is not yet audited, and un-audits when it is; the status
             // flips only after the call succeeds.
             bool b4qw = m_status != GoodsDrawStatus.审核;
-            if (!eldaVex.Data.DataCRUD.AuditGoodsDraw(b4qw, new int[] { jlmWdkVQIYP.ID }))
+            if (!eldaVex.Data.DataCRUD.AuditGoodsDraw(b4qw, new int[] { thisData.ID }))
             {
-                VBRB3k9hoPC42pBi14hr(f8F74P93CjJEuTEd0SQW());
+                eldaVex.Data.DataMgrSql.Instance.Rollback();
                 // On failure the transaction is rolled back and the message names the action that
                 // was attempted.
-                YsLWcv937DtpFe1dnfk6(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192668) + (m_status == GoodsDrawStatus.审核 ? TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192660) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(153216)));
+                ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192668) + (m_status == GoodsDrawStatus.审核 ? TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192660) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(153216)));
                 return;
             }
 
-            WdYylF9hRAjPs2guuFql(f8F74P93CjJEuTEd0SQW());
+            eldaVex.Data.DataMgrSql.Instance.Commit();
             m_status = (m_status == GoodsDrawStatus.审核 ? GoodsDrawStatus.保存 : GoodsDrawStatus.审核);
-            suSWvF3n4Kc();
-            PPoTjh9hWDc9MnNyix9O(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192644) + (m_status == GoodsDrawStatus.审核 ? TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(153216) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192660)));
+            SetControlState();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192644) + (m_status == GoodsDrawStatus.审核 ? TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(153216) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(192660)));
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (yMwWd0exSO3 != null))
+            if (disposing && (components != null))
             {
-                yMwWd0exSO3.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -89,20 +89,22 @@ namespace eldaVex.Report
         {
             dlgGoodsDraw dlg = new dlgGoodsDraw();
             dlg.FlowID = nID;
-            ZalneNex.Dev.MDIChildForm.Instance.ShowChild(dlg);
+            dlg_trans_main.Instance.ShowMdiChild(dlg);
         }
 
         //Windows.Form的构造函数
         public dlgGoodsDraw()
         {
             InitializeComponent();
+            ThisPublic.InitComboLoation(comboBoxEdit_Warehouse1, SysCfg.m_nCurrLocationID);
+            ThisPublic.InitComboLoation(comboBoxEdit_Warehouse2, 0);
         }
 
         private void Form1_Init(object sender, System.EventArgs e)
         {
             // Only the Count column takes input, and the ID column is registered with it so it is
             // left alone.
-            ZalneNex.Dev.GridViewSetting.SetEditColumns(this.gridView_Data, new DevExpress.XtraGrid.Columns.GridColumn[]{this.gridColumn_Count, this.gridColumn_ID});//-Count一列以输入项目数，-ID一列不操作
+            DevFunc.InitGrid(this.gridView_Data, new DevExpress.XtraGrid.Columns.GridColumn[]{this.gridColumn_Count, this.gridColumn_ID});//-Count一列以输入项目数，-ID一列不操作
             this.controlGoodsType.SelectedIndex = 0;
 
             //设置列权限
@@ -117,7 +119,7 @@ namespace eldaVex.Report
             // positive, starts a new empty one.
             if(FlowID > 0)
             {//草稿或审核状态，查看或修改此记录
-                thisData = (eldaVex.Data.Model.GoodsDrawInfo) eldaVex.Data.Method.DataProcess.GetGoodsDraw(FlowID);
+                thisData = eldaVex.Data.DataCRUD.GetGoodsDrawInfo(FlowID);
                 // If the transfer is missing, the form closes at once and skips the column layout
                 // and the operator header.
                 if(thisData == null)
@@ -127,8 +129,8 @@ namespace eldaVex.Report
                     return;
                 }
 
-                ZalneNex.Dev.ComboBoxHelper.SelectValue( comboBoxEdit_Warehouse1, thisData.WarehouseID1 );
-                ZalneNex.Dev.ComboBoxHelper.SelectValue( comboBoxEdit_Warehouse2, thisData.WarehouseID2 );
+                ThisPublic.SeelctComboIndex( comboBoxEdit_Warehouse1, thisData.WarehouseID1 );
+                ThisPublic.SeelctComboIndex( comboBoxEdit_Warehouse2, thisData.WarehouseID2 );
                 this.textEdit_Memo.Text = thisData.Memo;
                 this.gridControl_Data.DataSource = this.thisData.dtGrid;
 
@@ -151,7 +153,7 @@ namespace eldaVex.Report
 
             // The same power, Others_ConfigureColumn, is passed for both of the last two
             // arguments.
-            ZalneNex.Dev.GridLayout.Instance.InitGridView( this.gridView_Data, this.contextMenuStrip_Grid, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn) );
+            DevColumnConfig.Instance.InitGridColumnConfig( this.gridView_Data, this.contextMenuStrip_Grid, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn) );
 
             InitControls();
         }
@@ -167,10 +169,17 @@ namespace eldaVex.Report
             ThisPublic.InitGridPower_Profit(this.gridView_Data, new DevExpress.XtraGrid.Columns.GridColumn[]{this.gridColumn_Profit});
         }
 
+        //查询方式、按状态设置按钮
+        private void InitControls()
+        {
+            this.comboBoxEdit1.SelectedIndex = 0;
+            SetControlState();
+        }
+
         //帮助
         private void InitHelp()
         {
-            ZalneNex.Utility.HelpManager.Instance.SetFormHelp(this, ZalneNex.Utility.HelpType.商品调拔);
+            ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.商品调拔);
             ZalneNex.Utility.HelpManager.Instance.SetHelp(this.simpleButton_Help, ZalneNex.Utility.HelpType.商品调拔);
             ZalneNex.Utility.HelpManager.Instance.SetHelp(this.menuItem_Help, ZalneNex.Utility.HelpType.商品调拔);
         }
@@ -209,10 +218,12 @@ namespace eldaVex.Report
             // "WHERE 1=0" matches no rows, so this returns an empty table that still has every
             // GoodsDrawDetail column, ready for new lines.
             string sTitle = string.Format("SELECT * FROM GoodsDrawDetail WHERE 1=0", new object[0]);
-            DataTable dt = (DataTable) ZalneNex.SQLite.ConstDB.DB.GetDataTable(sTitle);
+            DataTable dt = DataMgrSql.Instance.ExecuteForTable(sTitle);
             this.gridControl_Data.DataSource = dt;
             bNew = false;
         }
+
+        void ZalneNex.Interface.IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
 
         /// <summary>
         /// 根据文本框内容Filter GridView
@@ -226,7 +237,7 @@ namespace eldaVex.Report
             if(textEdit_GoodsCode.EditValue != null && textEdit_GoodsCode.Text.Trim() != "")
                 strWhere = string.Format(" AND GoodsCode LIKE '{0}%'", textEdit_GoodsCode.Text.Trim().Replace("'", "''"));//--产品代码 = 输入的文本
             if(controlGoodsType.SelectedIndex > 0)
-                strWhere += string.Format(" AND GoodsTypeCode LIKE '{0}%'", controlGoodsType.SelectedCode);
+                strWhere += string.Format(" AND GoodsTypeID IN ({0})", controlGoodsType.GetChildIDs());
             // Every condition starts with " AND ", so dropping the first one leaves a valid
             // expression; with no conditions the filter stays empty and shows all rows.
             if(strWhere.Length > 0)
@@ -236,7 +247,7 @@ namespace eldaVex.Report
             try {
                 (this.gridControl_Data.DataSource as System.Data.DataTable).DefaultView.RowFilter = strWhere;
             } catch (Exception exc) {
-                ZalneNex.Function_Public.write_log_file.WriteLine_WithException( exc, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strWhere } );
+                ZalneNex.PublicFunc.ShowLog( exc, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strWhere } );
             }
         }
 
@@ -245,12 +256,12 @@ namespace eldaVex.Report
         {
             // The bPreview flag is not passed on, so previewing and printing go through the same
             // call with the window caption as the title.
-            ZalneNex.Dev.GridPrint.Print(this.gridControl_Data, this.Text);
+            ThisPublic.Print(this.gridControl_Data, this.Text);
         }
         //导出
         public void Export()
         {
-            ZalneNex.Dev.GridPrint.ExportToExcel(this.gridControl_Data, this.Text);
+            ThisPublic.Export(this.gridControl_Data, this.Text);
         }
 
         private void Print_Preview(object sender, System.EventArgs e)
@@ -267,11 +278,11 @@ namespace eldaVex.Report
         {
             // These handlers are attached once here, from Form1_Init; calling InitPopMenu again
             // would attach them twice and run each action twice per click.
-            this.toolStripMenuItem1.Click += new EventHandler(toolStripMenuItem1_Click);
-            this.toolStripMenuItem2.Click += new EventHandler(toolStripMenuItem2_Click);
+            this.toolStripMenuItem1.Click += new EventHandler(btnDelete_Click);
+            this.toolStripMenuItem2.Click += new EventHandler(btnSetValue_Click);
             this.menuItem_Print.Click += new EventHandler(this.Print_Preview);
             this.menuItem_Export.Click += new EventHandler(this.Export_Excel_Click);
-            this.toolStripMenuItem3.Click += new EventHandler(toolStripMenuItem3_Click);
+            this.toolStripMenuItem3.Click += new EventHandler(btnAdd_Click);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace DevExpress.XtraGrid.Columns
             DisplayFormat = new FormatInfo();
             OptionsColumn = new OptionsColumn();
             OptionsFilter = new OptionsColumnFilter();
-            SummaryItem = new GridColumnSummaryItem();
+            SummaryItem = new GridColumnSummaryItem { Column = this };
             AppearanceCell.Changed += delegate { Changed(); };
             AppearanceHeader.Changed += delegate { Changed(); };
         }

@@ -264,6 +264,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CollapseAllGroups() { }
         public void ClearGrouping() { }
         public void UpdateTotalSummary() { OnDataRefreshed(); }
+        public void UpdateSummary() { OnDataRefreshed(); }
         public void InvalidateRow(int rowHandle) { RefreshRow(rowHandle); }
         public void InvalidateRowCell(int rowHandle, GridColumn column) { RefreshRow(rowHandle); }
         public void InvalidateFooter() { OnDataRefreshed(); }

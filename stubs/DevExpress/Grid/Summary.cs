@@ -18,7 +18,13 @@ namespace DevExpress.XtraGrid
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
         public object Tag { get; set; }
-        public object SummaryValue { get; internal set; }
+        // A column's total is worked out afresh over the rows its view shows whenever it is read.
+        public object SummaryValue
+        {
+            get { GridColumnSummaryItem c = this as GridColumnSummaryItem; return c != null && c.Column != null && c.Column.View is Views.Grid.GridView ? ((Views.Grid.GridView)c.Column.View).ComputeSummary(c.Column) : m_value; }
+            internal set { m_value = value; }
+        }
+        private object m_value;
 
         // "{0:n2}" style or bare "n2" style formats, as the designers write both.
         public string GetDisplayText(object value)
@@ -70,6 +76,7 @@ namespace DevExpress.XtraGrid
     {
         public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(SummaryItemType type, string fieldName, string displayFormat) : base(type, fieldName, displayFormat) { }
+        internal GridColumn Column { get; set; }
     }
 
     public class GridGroupSummaryItem : GridSummaryItem
