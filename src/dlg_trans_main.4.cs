@@ -256,7 +256,7 @@ namespace eldaVex
         /// </summary>
         public void 调拔统计()
         {
-            ShowMdiChild(typeof(Report.dlgGoodsOutDetail));
+            ShowMdiChild(typeof(Report.dlgGoodsDrawList));
         }
         /// <summary>
         /// 收银台

@@ -18,6 +18,11 @@ namespace eldaVex.Properties
         public static string Msg_EditTo { get { return " 改为 "; } }
         public static string Msg_NameIsExist { get { return "名称已存在"; } }
         public static string Msg_NameNotEmpty { get { return "名称不能为空"; } }
+        public static string CustomDate { get { return "自定义"; } }
+        public static string SelectGoodsToReview { get { return "请选择要查看的记录"; } }
+        public static string SelectedGoodsInvalid { get { return "所选单据"; } }
+        public static string CanNotDelete { get { return "已审核，不能删除"; } }
+        public static string DeleteFailed { get { return "删除失败"; } }
         public static string Msg_ResourceNoExists { get { return "记录不存在"; } }
         /// <summary>供应商列表（Report.dlgCustomerList4）的查询：列名即列表的字段，UseFlag 为整数</summary>
         public static string SupplierQuery { get { return "SELECT ID AS SupplierId, CardNo AS SupplierNo, Type AS SupplierType, Name AS SupplierName, Contact, Tel AS Phone, Phone AS Mobile, Address AS SupplierAddress, '' AS Fax, Email, '' AS BusinessScope, Bank, AccountNo AS Account, NULL AS FirstDate, '' AS Operator, Memo AS Remark, Status AS UseFlag FROM Supplier ORDER BY ID"; } }

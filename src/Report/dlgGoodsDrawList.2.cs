@@ -25,69 +25,69 @@ namespace eldaVex.Report
             DateTime now = new DateTime();
             // The flag's state on entry is kept and restored only if it was set, so this handler
             // never switches it on when it started off.
-            bool bLoaded = USnlcAfPHI;
+            bool bLoaded = m_bLoaded;
             if (bLoaded)
-                USnlcAfPHI = false;
+                m_bLoaded = false;
 
-            string strDateStep = VILl9b12Rb.Text;
-            if (Resources.Today == strDateStep)
+            string strDateStep = cbDateRange.Text;
+            if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848) == strDateStep)
             {
                 //　[今天销售]
-                qInlHHJywt.EditValue = DateTime.Now.Date;
+                dtBegin.EditValue = DateTime.Now.Date;
                 // The end is the last second of today: for the current date the range runs from
                 // 00:00:00 to 23:59:59.
-                nlvliDcOOp.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                dtEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
             }
-            else if (Resources.Last30Days == strDateStep)
+            else if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856) == strDateStep)
             {
                 //　[最近30天]
-                qInlHHJywt.EditValue = DateTime.Now.AddDays(-30).Date;
-                nlvliDcOOp.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                dtBegin.EditValue = DateTime.Now.AddDays(-30).Date;
+                dtEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
             }
-            else if (Resources.CurrentMonSales == strDateStep)
+            else if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868) == strDateStep)
             {
                 //　[本月销售]
                 now = DateTime.Now;
-                qInlHHJywt.EditValue = now.ToString(@"yyyy-MM-01 00:00:00").ToDateTime().Date;
+                dtBegin.EditValue = DateTime.Parse(now.ToString(@"yyyy-MM-01 00:00:00")).Date;
                 // Start of month plus one month minus one second gives the month end, e.g. March 1
                 // 00:00:00 becomes March 31 23:59:59.
-                nlvliDcOOp.EditValue = qInlHHJywt.DateTime.AddMonths(1).AddSeconds(-1);
+                dtEnd.EditValue = dtBegin.DateTime.AddMonths(1).AddSeconds(-1);
             }
-            else if (Resources.BeforeMonSales == strDateStep)
+            else if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876) == strDateStep)
             {   
                 //　[上月销售]
                 now = DateTime.Now;
                 // This shifts back one month before taking the first day, so January maps to
                 // December of the previous year.
-                qInlHHJywt.EditValue = now.AddMonths(-1).ToString(@"yyyy-MM-01 00:00:00").ToDateTime();
-                nlvliDcOOp.EditValue = qInlHHJywt.DateTime.AddMonths(1).AddSeconds(-1);
+                dtBegin.EditValue = DateTime.Parse(now.AddMonths(-1).ToString(@"yyyy-MM-01 00:00:00"));
+                dtEnd.EditValue = dtBegin.DateTime.AddMonths(1).AddSeconds(-1);
             }
-            else if (Resources.CurrentSeaSales == strDateStep)
+            else if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884) == strDateStep)
             {
                 //　[本季销售]               
                 int i = (DateTime.Now.Month - 1) / 3 * 3 + 1;   //求出本季第一月                 
                 // The quarter's first month comes from integer division, e.g. August gives
                 // (8-1)/3*3+1 = 7, so the range is July 1 00:00:00 to September 30 23:59:59.
-                qInlHHJywt.EditValue = DateTime.Now.ToString(@"yyyy-" + i.ToString() + @"-01 00:00:00").ToDateTime(); 
-                nlvliDcOOp.EditValue = qInlHHJywt.DateTime.AddMonths(3).AddSeconds(-1);
+                dtBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(@"yyyy-" + i.ToString() + @"-01 00:00:00")); 
+                dtEnd.EditValue = dtBegin.DateTime.AddMonths(3).AddSeconds(-1);
             }
-            else if (Resources.CurrentYearSales == strDateStep)
+            else if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892) == strDateStep)
             {
                 //　本年销售               
-                qInlHHJywt.EditValue = DateTime.Now.ToString(@"yyyy-01-01 00:00:00").ToDateTime();
+                dtBegin.EditValue = DateTime.Parse(DateTime.Now.ToString(@"yyyy-01-01 00:00:00"));
                 // For the year the range is January 1 00:00:00 to December 31 23:59:59.
-                nlvliDcOOp.EditValue = qInlHHJywt.DateTime.AddYears(1).AddSeconds(-1);
+                dtEnd.EditValue = dtBegin.DateTime.AddYears(1).AddSeconds(-1);
             }
 
             // 自定义时间范围时才允许修改日期
-            bool bCustom = string.Equals(VILl9b12Rb.Text, Resources.CustomDate);
+            bool bCustom = string.Equals(cbDateRange.Text, Properties.Resources.CustomDate);
             // With a preset range the date editors are locked so the preset bounds cannot be
             // edited by hand.
-            qInlHHJywt.Enabled = bCustom;
-            nlvliDcOOp.Enabled = bCustom;
+            dtBegin.Enabled = bCustom;
+            dtEnd.Enabled = bCustom;
 
             if (bLoaded)
-                USnlcAfPHI = true;
+                m_bLoaded = true;
 
             // The list is refreshed on every change of range, including a change to the custom
             // range.
@@ -101,18 +101,18 @@ namespace eldaVex.Report
         {
             // The flag stays cleared while every filter is reset and is set again before the
             // single refresh below.
-            USnlcAfPHI = false;
-            oe2lgnPl1u.Text = "";
-            wXXlXQ9C4t.Text = "";
-            lvYEOdCK88.Text = "";
-            kHFECIYTMY.Text = "";
-            jlREPrMdi4.Checked = true;
-            pdkEhS7vXg.Checked = true;
-            QC3lB55ZBL.Text = "";
+            m_bLoaded = false;
+            txtGoodsNo.Text = "";
+            cbOutLocation.Text = "";
+            cbInLocation.Text = "";
+            cbStatus.Text = "";
+            chkYes.Checked = true;
+            chkNo.Checked = true;
+            txtBillNo.Text = "";
             // Resetting the range to custom leaves the date editors enabled, with their current
             // values, for manual entry.
-            VILl9b12Rb.SelectedItem = Resources.CustomDate;
-            USnlcAfPHI = true;
+            cbDateRange.SelectedItem = Properties.Resources.CustomDate;
+            m_bLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -136,7 +136,7 @@ namespace eldaVex.Report
         {
             // Passing 0 instead of an existing GoodsDrawMainID opens the detail dialog for a new
             // record.
-            new dlgGoodsDrawInfo(0).ShowDialog();
+            dlgGoodsDraw.Show(0);
         }
 
         /// <summary>
@@ -161,11 +161,11 @@ namespace eldaVex.Report
         private void ShowFocusedGoodsDraw()
         {
             // With no focused row nothing is opened.
-            DataRow dr = X3dlZgP22Z.GetFocusedDataRow();
+            DataRow dr = gridView1.GetFocusedDataRow();
             if (dr != null)
             {
                 // The ID column must hold an int, otherwise this cast throws.
-                new dlgGoodsDrawInfo((int)dr["GoodsDrawMainID"]).ShowDialog();
+                dlgGoodsDraw.Show((int)dr["GoodsDrawMainID"]);
             }
         }
 
@@ -179,23 +179,23 @@ namespace eldaVex.Report
         private void toolda_Delete(object sender, EventArgs e)
         {
             // Deletion needs at least one selected row.
-            if (X3dlZgP22Z.SelectedRowsCount == 0)
+            if (gridView1.SelectedRowsCount == 0)
             {
-                XtraMessageBox.Show(Resources.SelectGoodsToReview);
+                XtraMessageBox.Show(Properties.Resources.SelectGoodsToReview);
                 return;
             }
 
             // The edit-permission check runs before the confirmation, so a user without permission
             // is never asked.
-            if (!Program.MainForm.CanEditData())
+            if (!dlg_trans_main.Instance.CanUse())
                 return;
 
             // Anything other than Yes, including closing the box, cancels the delete.
-            if (XtraMessageBox.Show(Resources.ConfirmDelete, this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (XtraMessageBox.Show(Properties.Resources.Msg_Confirm_Delete, this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
 
             int iState = 0;
-            int[] index = this.X3dlZgP22Z.GetSelectedRows();
+            int[] index = this.gridView1.GetSelectedRows();
             int i;
             List<int> lstIndex = new List<int>();
             // Every selected row is checked before anything is deleted, so a single row with
@@ -203,12 +203,12 @@ namespace eldaVex.Report
             // removed.
             for (i = 0; i < index.Length; i++)
             {
-                DataRow dr = X3dlZgP22Z.GetDataRow(index[i]);
+                DataRow dr = gridView1.GetDataRow(index[i]);
                 iState = (int)dr["GoodsDrawState"];
 
                 if (iState == 1)
                 {
-                    XtraMessageBox.Show(Resources.SelectedGoodsInvalid + @"[" + dr["GoodsDrawCode"] + @"]" + Resources.CanNotDelete);
+                    XtraMessageBox.Show(Properties.Resources.SelectedGoodsInvalid + @"[" + dr["GoodsDrawCode"] + @"]" + Properties.Resources.CanNotDelete);
                     return;
                 }
 
@@ -217,19 +217,19 @@ namespace eldaVex.Report
 
             // All selected IDs are deleted in one transaction, so a failed delete rolls back and
             // leaves no partial removal behind.
-            DataCRUD.Database.BeginTransaction();
+            DataMgrSql.Instance.BeginTrans();
             if (!DataCRUD.DeleteGoodsDrawInfo(lstIndex.ToArray()))
             {
-                DataCRUD.Database.Rollback();
-                XtraMessageBox.Show(Resources.DeleteFailed);
+                DataMgrSql.Instance.Rollback();
+                XtraMessageBox.Show(Properties.Resources.DeleteFailed);
                 return;
             }
-            DataCRUD.Database.Commit();
+            DataMgrSql.Instance.Commit();
 
             // The main form is refreshed only after the commit, so the list never shows rows from
             // an uncommitted delete.
-            Program.MainForm.RefreshData();
-            Program.ShowTip(Resources.DeleteSuccess);
+            dlg_trans_main.Instance.RefreshAllForm();
+            ZalneNex.Dev.PublicFunc.MsgSuccess(Properties.Resources.Msg_DataDelete_OK);
         }
         #endregion
 
@@ -248,7 +248,7 @@ namespace eldaVex.Report
         /// </summary>
         public void Print(bool bPreview)
         {
-            ReportHelper.Print(this.QELlJpmwij, this.Text);
+            ThisPublic.Print(this.gridControl1, this.Text);
         }
 
         #endregion
@@ -268,7 +268,7 @@ namespace eldaVex.Report
         /// </summary>
         public void Export()
         {
-            ReportHelper.Export(this.QELlJpmwij, this.Text);
+            ThisPublic.Export(this.gridControl1, this.Text);
         }      
 
         #endregion
@@ -280,7 +280,7 @@ namespace eldaVex.Report
         /// </summary>
         private void miColumns_Click(object sender, EventArgs e)
         {
-            X3dlZgP22Z.ShowCustomization();
+            gridView1.ShowCustomization();
         }
 
         #endregion
@@ -292,12 +292,12 @@ namespace eldaVex.Report
         /// </summary>
         public void InitPopMenu()
         {            
-            this.poflNfEAf6.Click += new System.EventHandler(this.miNew_Click);
-            this.oPrlrbWPFY.Click += new System.EventHandler(this.miGet_Click);
-            this.aTolRYeO54.Click += new System.EventHandler(this.toolda_Delete);
-            this.kYHlfuGqjV.Click += new System.EventHandler(this.printButton_Click);
-            this.H76lDTrVLM.Click += new System.EventHandler(this.exportButton_Click);
-            this.TRsll2o6wj.Click += new System.EventHandler(this.miColumns_Click);
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.miNew_Click);
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.miGet_Click);
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolda_Delete);
+            this.toolStripMenuItem4.Click += new System.EventHandler(this.printButton_Click);
+            this.toolStripMenuItem5.Click += new System.EventHandler(this.exportButton_Click);
+            this.toolStripMenuItem6.Click += new System.EventHandler(this.miColumns_Click);
         }
 
         private void panelControl_Paint(object sender, PaintEventArgs e)
@@ -310,9 +310,9 @@ namespace eldaVex.Report
         protected override void Dispose(bool disposing)
         {
             // Only the field checked here is disposed explicitly; the base class handles the rest.
-            if (disposing && (jQKlq5FOFF != null))
+            if (disposing && (components != null))
             {
-                jQKlq5FOFF.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

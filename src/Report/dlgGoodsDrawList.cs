@@ -108,18 +108,18 @@ namespace eldaVex.Report
         {
             // The grid is set up with no special columns; auto width is switched on afterwards so
             // it overrides whatever the helper sets.
-            WinFormHelper.InitGridView(gridView1, new GridColumn[0]);
+            ThisPublic.InitGridView(gridView1, new GridColumn[0]);
             gridView1.OptionsView.ColumnAutoWidth = true;
-            cbOutLocation.InitLookup();
-            cbInLocation.InitLookup();
-            WinFormHelper.BindSearchEditors(new BaseEdit[] { txtGoodsNo, cbOutLocation, cbInLocation, cbStatus, txtBillNo });
+            ThisPublic.InitComboLoation(cbOutLocation, 0);
+            ThisPublic.InitComboLoation(cbInLocation, 0);
+            ThisPublic.InitEnterKeyMove(new BaseEdit[] { txtGoodsNo, cbOutLocation, cbInLocation, cbStatus, txtBillNo });
             // Permission rules for the count and cost columns are applied before the column
             // configuration menu is built, so that menu reflects them.
             InitGridPower();
             this.InitPopMenu();
             InitHelp();
-            GridConfigManager.Instance.InitConfigMenu(gridView1, contextMenuStrip1, this.Name,
-                SysCfg.HasPower(PowerType.Others_ConfigureColumn), SysCfg.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView1, contextMenuStrip1, this.Name,
+                ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
             // The flag is set only after every control is initialised, and the first refresh
             // follows immediately so the grid is filled once with the final settings.
             m_bLoaded = true;
@@ -131,9 +131,9 @@ namespace eldaVex.Report
         /// </summary>
         private void InitHelp()
         {
-            HelpManager.Instance.SetFormHelp(this, HelpType.调拔统计);
-            HelpManager.Instance.SetControlHelp(btnHelp, HelpType.调拔统计);
-            HelpManager.Instance.SetControlHelp(miHelp, HelpType.调拔统计);
+            HelpManager.Instance.SetHelp(this, HelpType.调拔统计);
+            HelpManager.Instance.SetHelp(btnHelp, HelpType.调拔统计);
+            HelpManager.Instance.SetHelp(miHelp, HelpType.调拔统计);
             cbDateRange.Focus();
         }
 
@@ -157,34 +157,36 @@ namespace eldaVex.Report
             // querying.
             if (!m_bLoaded)
                 return;
-            PosPub.StartWait(gridView1);
-            string strCondition = String.Format(StringResource.Get(152516));
+            DevGrid.BeginRefresh(gridView1);
+            string strCondition = String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(152516));
             //只允许查看自己门店的调拔信息
             if (SysCfg.m_nCurrLocationID > 0)
             {
                 // Only a positive current location ID restricts the list to that store; zero or
                 // negative leaves the query without a store clause.
-                strCondition = PosPub.AddAnd(strCondition) + String.Format(StringResource.Get(152678), SysCfg.m_nCurrLocationID);
+                strCondition = ThisPublic.AddAnd(strCondition) + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(152678), SysCfg.m_nCurrLocationID);
             }
 
             // The date clause is added only when the range combo is not on the item with resource
             // 9646. That item is added last in InitData at index 6, and SetBillDate selects it
             // when no start date is given, so the query then covers all dates.
-            if (this.cbDateRange.Text != StringResource.Get(9646))
+            if (this.cbDateRange.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646))
             {
-                strCondition = PosPub.AddAnd(strCondition) + String.Format(StringResource.Get(9654), PosPub.GetDateRangeText(dtBegin, dtEnd));
+                strCondition = ThisPublic.AddAnd(strCondition) + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9654), ThisPublic.GetDateCondition(dtBegin, dtEnd));
             }
-            strCondition += StringResource.Get(152716);
+            strCondition += TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(152716);
 
             //数据结果集
-            DataTable dt = DbManager.Instance.GetDataTable(strCondition);
+            DataTable dt = DataMgrSql.Instance.ExecuteForTable(strCondition);
             //绑定数据结果集
             gridControl1.DataSource = dt;
             // The row filter is reapplied after rebinding because a new DataTable starts with an
             // empty DefaultView filter.
             Filter();
-            PosPub.StopWait();
+            DevGrid.EndRefresh();
         }
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
+
         /// <summary>
         /// 设置单据时间
         /// </summary>
@@ -221,35 +223,35 @@ namespace eldaVex.Report
             string strCondition = "";
 
             if (this.txtGoodsNo.Text.Trim() != "")
-                strCondition += String.Format(StringResource.Get(17152), EscapeFilterValue(this.txtGoodsNo.Text.Trim()));
+                strCondition += String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17152), EscapeFilterValue(this.txtGoodsNo.Text.Trim()));
 
             #region 条件
             if (this.cbOutLocation.Text.Trim() != "")
-                strCondition += String.Format(StringResource.Get(9744), EscapeFilterValue(this.cbOutLocation.Text.Trim()));
+                strCondition += String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9744), EscapeFilterValue(this.cbOutLocation.Text.Trim()));
 
             if (this.cbInLocation.Text.Trim() != "")
-                strCondition += String.Format(StringResource.Get(152788), EscapeFilterValue(this.cbInLocation.Text.Trim()));
+                strCondition += String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(152788), EscapeFilterValue(this.cbInLocation.Text.Trim()));
 
             if (this.cbStatus.Text.Trim() != "")
-                strCondition += String.Format(StringResource.Get(152838), EscapeFilterValue(this.cbStatus.Text.Trim()));
+                strCondition += String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(152838), EscapeFilterValue(this.cbStatus.Text.Trim()));
             #endregion
 
             // The confirmed filter applies only when exactly one of the two boxes is ticked; both
             // ticked or neither ticked means no restriction, so the XOR stands in for "show all".
             if (this.chkYes.Checked ^ this.chkNo.Checked)
             {
-                strCondition += String.Format(StringResource.Get(20252), this.chkYes.Checked ? 1 : 0);
+                strCondition += String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(20252), this.chkYes.Checked ? 1 : 0);
             }
 
             if (this.txtBillNo.Text.Trim() != "")
-                strCondition += String.Format(StringResource.Get(9800), EscapeFilterValue(this.txtBillNo.Text.Trim()));
+                strCondition += String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9800), EscapeFilterValue(this.txtBillNo.Text.Trim()));
 
             if (strCondition.Length > 0)
             {
                 // Every appended filter piece is assumed to begin with the same connector text as
                 // resource 3880, so the leading connector is cut off here. An empty condition
                 // skips this, which leaves RowFilter empty and shows every row.
-                strCondition = strCondition.Remove(0, StringResource.Get(3880).Length);
+                strCondition = strCondition.Remove(0, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(3880).Length);
             }
             // A RowFilter that fails to parse is logged with the condition text and the previous
             // filter stays in force, so the dialog keeps running on bad input.
@@ -259,7 +261,7 @@ namespace eldaVex.Report
             }
             catch (System.Exception ex)
             {
-                PosPub.WriteLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strCondition });
+                ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strCondition });
             }
         }
 
@@ -283,14 +285,14 @@ namespace eldaVex.Report
             dtBegin.EditValueChanged += new EventHandler(RefreshTheData);
             dtEnd.EditValueChanged += new EventHandler(RefreshTheData);
             cbDateRange.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            cbDateRange.Properties.Items.Add(StringResource.Get(9848));
-            cbDateRange.Properties.Items.Add(StringResource.Get(9856));
-            cbDateRange.Properties.Items.Add(StringResource.Get(9868));
-            cbDateRange.Properties.Items.Add(StringResource.Get(9876));
-            cbDateRange.Properties.Items.Add(StringResource.Get(9884));
-            cbDateRange.Properties.Items.Add(StringResource.Get(9892));
-            cbDateRange.Properties.Items.Add(StringResource.Get(9646));
-            cbDateRange.SelectedIndexChanged += new EventHandler(cbDateRange_SelectedIndexChanged);
+            cbDateRange.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
+            cbDateRange.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
+            cbDateRange.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
+            cbDateRange.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
+            cbDateRange.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
+            cbDateRange.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
+            cbDateRange.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+            cbDateRange.SelectedIndexChanged += new EventHandler(cboDateStep_SelectedIndexChanged);
             // Choosing index 1 runs the range handler, which fills the date editors for the
             // default range. The guard keeps this from querying before Load.
             cbDateRange.SelectedIndex = 1;
