@@ -249,14 +249,14 @@ namespace eldaVex
         /// </summary>
         public void 商品调拔()
         {
-            Basic.dlgGoodsOut.Show(0, 0);
+            Report.dlgGoodsDraw.Show(0);
         }
         /// <summary>
         /// 调拔统计
         /// </summary>
         public void 调拔统计()
         {
-            ShowMdiChild(typeof(Report.dlgGoodsOutDetail));
+            ShowMdiChild(typeof(Report.dlgGoodsDrawList));
         }
         /// <summary>
         /// 收银台
