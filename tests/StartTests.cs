@@ -159,30 +159,11 @@ namespace eldaVex.Tests
 
         // Items that open no form of their own: window navigation, exit, date format, skins/language, help and web pages.
         private static readonly string[] NoForm = { "重新登录", "退出", "刷新", "上一窗口", "下一窗口", "日期格式", "皮肤", "语言", "帮助", "官方网站", "留言反馈", "退出系统" };
-<<<<<<< HEAD
         // Items whose form still fails as it loads: a table or view under a hidden name, a missing resource, or a printer
         // the test machine lacks (the README's item table names each and why).
         private static readonly string[] Pending = {
             "商品出库", "出库", "商品入库", "入库", "商品调拔", "增加会员", "新会员", "会员浏览", "生日提醒", "会员充值", "收支明细", "商品拆装", "收款", "客户列表", "库存变动明细",
-            "销售划卡统计", "销售明细单", "商品销售报表", "商品报表", "充值统计", "积分历史" };
-=======
-        // Items whose form still fails as it loads (named in the README with the reason): a table or view under a hidden
-        // name (goods out s70716, member s275038, unbox s198996, register s176088, customer list s154638, movement detail
-<<<<<<< HEAD
-<<<<<<< HEAD
-        // s78730, member consumption detail s217484; V_PayStatistical, V_OrderDetail) or a missing resource (the sales report's DataSourceSchema).
-        private static readonly string[] Pending = { "商品出库", "出库", "商品调拔", "增加会员", "新会员", "会员浏览", "生日提醒", "会员充值", "收支明细", "消费明细",
-=======
-        // s78730, transfer list s152516; V_PayStatistical, V_OrderDetail) or a missing resource (the sales report's DataSourceSchema).
-        private static readonly string[] Pending = { "商品出库", "出库", "调拔统计", "增加会员", "新会员", "会员浏览", "生日提醒", "会员充值", "收支明细",
->>>>>>> rep3
-            "商品拆装", "收款", "客户列表", "库存变动明细", "销售划卡统计", "销售明细单", "商品销售报表" };
->>>>>>> mem2
-=======
-        // s78730, sales list s133922, sales by category s59160; V_PayStatistical, V_OrderDetail) or a missing resource (the sales report's DataSourceSchema).
-        private static readonly string[] Pending = { "商品出库", "出库", "商品调拔", "增加会员", "新会员", "会员浏览", "生日提醒", "会员充值", "收支明细",
-            "商品拆装", "收款", "客户列表", "库存变动明细", "销售划卡统计", "销售明细单", "商品销售报表", "销售统计", "销售分类统计" };
->>>>>>> rep1
+            "销售划卡统计", "销售明细单", "商品销售报表", "商品报表", "充值统计", "积分历史", "消费明细", "调拔统计", "销售统计", "销售分类统计" };
 
         [Fact]
         public void EveryRibbonItemOpensItsForm()
