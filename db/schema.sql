@@ -198,6 +198,10 @@ CREATE VIEW Member AS SELECT * FROM T_Member
 GO
 CREATE VIEW DataMember AS SELECT ID, Point, Receivables, CardMoney FROM T_Member
 GO
+-- the member list (dlgMemberList) reads members under these names; IsCustomer/AMTypeCode: Status (1 正常, 0 停用)
+CREATE VIEW MemberList AS SELECT ID AS vipId, CardNo AS MemberCode, CardNo AS CardSID, Name AS NameC, Type AS CategoryName, Tel AS MobilePhone,
+ JP AS Code, Status AS IsCustomer, Status AS AMTypeCode, Point AS ScoreBalance, Balance, Birthday, OperateDate FROM T_Member
+GO
 CREATE TABLE MemberRechargeInfo (
  ID int IDENTITY(1,1) PRIMARY KEY,
  MemberID int NOT NULL DEFAULT 0, FlowNo nvarchar(50) NULL, RechargeMoney decimal(18,2) NULL DEFAULT 0, PayMoney decimal(18,2) NULL DEFAULT 0,
@@ -423,7 +427,11 @@ CREATE TABLE t_db_goodsdrawdetail (
  DrawID int NOT NULL, ProdSysID int NULL DEFAULT 0, ProdName nvarchar(200) NULL, SyncWholeID int NULL DEFAULT 0, Weight decimal(18,3) NULL DEFAULT 0,
  Price decimal(18,2) NULL DEFAULT 0, AmtMoney decimal(18,2) NULL DEFAULT 0, CostPrice decimal(18,2) NULL DEFAULT 0, CostMoney decimal(18,2) NULL DEFAULT 0,
  CreateDate datetime NULL DEFAULT GetDate(), LogicDelFlag int NULL DEFAULT 0, UpdateDate datetime NULL, CreateUser nvarchar(50) NULL, CompanyID int NULL DEFAULT 0,
- UpdateUser nvarchar(50) NULL, Memo nvarchar(500) NULL
+ UpdateUser nvarchar(50) NULL, Memo nvarchar(500) NULL,
+ GoodsNo nvarchar(50) NULL, Barcode nvarchar(50) NULL, Item nvarchar(100) NULL, JP nvarchar(100) NULL, Unit nvarchar(20) NULL, Spec nvarchar(100) NULL,
+ Brand nvarchar(100) NULL, GoodsType nvarchar(100) NULL, GoodsTypeID int NULL DEFAULT 0, ProduceDate datetime NULL, BatchNumber nvarchar(50) NULL,
+ Remark1 nvarchar(200) NULL, Remark2 nvarchar(200) NULL, Remark3 nvarchar(200) NULL, Remark4 nvarchar(200) NULL, Remark5 nvarchar(200) NULL, Remark6 nvarchar(200) NULL,
+ ShelfLife int NULL DEFAULT 0, SupplierID int NULL DEFAULT 0, BuyPrice decimal(18,2) NULL DEFAULT 0
 )
 GO
 CREATE TABLE hj_cashier (
@@ -465,12 +473,18 @@ CREATE VIEW TGoodsInfo AS SELECT * FROM GoodsInfo
 GO
 CREATE VIEW TGoodsMultiCode AS SELECT GoodsID, GoodsNo AS Barcode FROM hdGoodsMultiCode
 GO
+-- (an audited transfer, t_db_goodsdraw Status 1, moves its lines' count out of WarehouseID1 into WarehouseID2)
 CREATE PROCEDURE RecalcGoodsAccount @IDs nvarchar(4000), @WarehouseID int, @SettleType int AS
  UPDATE GWarehouseGoods SET StockQuantity =
   IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = GWarehouseGoods.GoodsID AND i.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID1 = GWarehouseGoods.WarehouseID), 0)
+  + IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID2 = GWarehouseGoods.WarehouseID), 0)
  WHERE (@WarehouseID = 0 OR WarehouseID = @WarehouseID) AND CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
+ -- the goods' average cost over all its goods-in (kept when it has none), also for goods no warehouse holds any more
+ UPDATE hdGoods SET AvgCost = IsNull((SELECT SUM(i.GoodsInMoney) / NULLIF(SUM(i.GoodsInCount), 0) FROM goodsin i WHERE i.GoodsID = hdGoods.GoodsID), AvgCost)
+ WHERE CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
 GO
 -- The whole stock recalculated (RecalcGoodsAccount for every goods); the cost type is taken as RecalcGoodsAccount takes its settle type
 CREATE PROCEDURE proc_Recal_GoodsInfoClass @nCOST_per_type int = 0 AS
@@ -597,6 +611,30 @@ CREATE VIEW SalesMember AS SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END AS 
  CAST(0 AS decimal(18,2)) AS ExpendGiftBalance, CardMoney AS ExpendBalance FROM DataPosInfo
 GO
 
+-- Member consumption by day (dlgMemberConsume): the member's sales, returns and recharges of a location and a date range
+-- ('yyyy-MM-dd'); an empty member number lists every member. Status 0 (停用) reads as the stopped card "2".
+CREATE VIEW q_member_info AS SELECT m.CardNo AS member_no, CAST(l.ID AS nvarchar(20)) AS org_no, m.Name AS member_name,
+ CASE WHEN m.Status = 0 THEN 2 ELSE 1 END AS m_status, m.Memo AS memo FROM T_Member m CROSS JOIN Location l
+GO
+CREATE FUNCTION dbo.sp_rpt_mcard_consume_mc_info(@card_no nvarchar(50), @org_no nvarchar(20), @date_from nvarchar(10), @date_to nvarchar(10),
+ @trans_type nvarchar(20), @employee_no nvarchar(50), @member_no nvarchar(50)) RETURNS TABLE AS RETURN
+ (SELECT CONVERT(varchar(10), p.OperateDate, 120) AS a_date, CONVERT(varchar(8), p.OperateDate, 108) AS time,
+   CASE WHEN p.Type = 1 THEN N'退货' ELSE N'销售' END AS trans_type_name, CAST(l.ID AS nvarchar(20)) AS org_no, l.Name AS org_name,
+   CASE WHEN p.Type = 1 THEN 'R' ELSE 'S' END AS trans_type, '' AS trans_subtype, p.Operator AS employee_no, p.Operator AS employee_name,
+   p.FlowNo AS tran_desc, p.TermNo AS member_pos_no, m.CardNo AS member_no, m.Name AS member_name, p.Receivables AS total, p.DetailCost AS cost,
+   p.DetailProfit AS profit, CASE WHEN p.Receivables = 0 THEN 0 ELSE p.DetailProfit * 100 / p.Receivables END AS profit_percent,
+   p.Point AS bonus_got_disp, CAST(0 AS decimal(18,2)) AS bonus_used_disp, p.OperateDate AS initial_time, p.FlowNo AS transaction_bill
+  FROM DataPosInfo p JOIN T_Member m ON m.ID = p.MemberID JOIN Location l ON l.ID = p.WarehouseID
+  WHERE CAST(l.ID AS nvarchar(20)) = @org_no AND CONVERT(varchar(10), p.OperateDate, 120) BETWEEN @date_from AND @date_to
+   AND (IsNull(@member_no, '') = '' OR m.CardNo = @member_no)
+  UNION ALL
+  SELECT CONVERT(varchar(10), r.OperateDate, 120), CONVERT(varchar(8), r.OperateDate, 108), N'充值', CAST(l.ID AS nvarchar(20)), l.Name,
+   'C', '', r.Operator, r.Operator, r.FlowNo, r.TermNo, m.CardNo, m.Name, r.RechargeMoney, 0, 0, 0, 0, 0, r.OperateDate, r.FlowNo
+  FROM MemberRechargeInfo r JOIN T_Member m ON m.ID = r.MemberID JOIN Location l ON l.Name = r.WarehouseName
+  WHERE CAST(l.ID AS nvarchar(20)) = @org_no AND CONVERT(varchar(10), r.OperateDate, 120) BETWEEN @date_from AND @date_to
+   AND (IsNull(@member_no, '') = '' OR m.CardNo = @member_no))
+GO
+
 -- Member discount tiers
 CREATE TABLE MEMBER_DISCOUNT (
  ID int IDENTITY(1,1) PRIMARY KEY, EXT_ID int NULL, FROM_SPEND decimal(18,2) NULL DEFAULT 0, DISC_RATE decimal(18,2) NULL DEFAULT 0,
@@ -676,4 +714,10 @@ CREATE PROCEDURE DMANA_S_GetDayItemAmount @LocationID int, @Expand nvarchar(4000
   + ' FROM PosStatDayGoods JOIN GoodsItem ON GoodsItem.ID = PosStatDayGoods.GoodsID WHERE 1 = 1' + @Expand
   + ' GROUP BY ' + @fields + ' ORDER BY SUM(PosStatDayGoods.Count) DESC'
  EXEC sp_executesql @sql
+GO
+-- Barcode label print queue (条码打印): labels, barcode, goods code, by weight, plain paper, time, location
+CREATE TABLE TblOrderBackup (
+ OrderQty int NOT NULL DEFAULT 0, BarcodeID nvarchar(50) NULL, ItemNo nvarchar(50) NULL, isByWeight bit NOT NULL DEFAULT 0,
+ isWhitePaper bit NOT NULL DEFAULT 0, OrderDate datetime NULL, LocationID int NULL
+)
 GO
