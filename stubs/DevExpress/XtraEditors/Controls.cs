@@ -311,6 +311,7 @@ namespace DevExpress.XtraEditors
             m_split.Orientation = Orientation.Vertical;
             m_split.Panel1.Controls.Add(Panel1);
             m_split.Panel2.Controls.Add(Panel2);
+            m_split.SizeChanged += delegate { ApplyPosition(); };
             Controls.Add(m_split);
         }
 
@@ -320,10 +321,21 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { }
 
+        // A position the split can't take yet (set before the control has its size) is taken once it is big enough.
+        private int m_nPendingPosition = -1;
+
         public int SplitterPosition
         {
             get { return m_split.SplitterDistance; }
-            set { try { m_split.SplitterDistance = value; } catch (ArgumentException) { } }
+            set { m_nPendingPosition = value; ApplyPosition(); }
+        }
+
+        private void ApplyPosition()
+        {
+            int nSize = m_split.Orientation == Orientation.Vertical ? m_split.Width : m_split.Height;
+            if (m_nPendingPosition < 0 || nSize <= m_nPendingPosition + m_split.SplitterWidth + m_split.Panel2MinSize) return;
+            try { m_split.SplitterDistance = m_nPendingPosition; } catch (ArgumentException) { }
+            m_nPendingPosition = -1;
         }
 
         // Horizontal: the panels stand side by side.
