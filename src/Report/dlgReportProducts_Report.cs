@@ -4,7 +4,7 @@ using DevExpress.XtraReports.UI;
 namespace eldaVex.Report
 {
     /// <summary>
-    /// 商品报表：标题、列头，每个商品一行（编号、条码、名称、规格、单位、零售价、库存），页脚页码
+    /// 商品报表：每页标题和列头，每个商品一行（编号、条码、名称、规格、单位、零售价、库存），页脚页码
     /// </summary>
     public class dlgReportProducts_Report : XtraReport
     {
@@ -13,17 +13,16 @@ namespace eldaVex.Report
             string[] fields = { "GoodsNo", "Barcode", "Name", "Spec", "Unit", "RetailPrice", "StockQuantity" };
             string[] captions = { "商品编号", "条码", "商品名称", "规格", "单位", "零售价", "库存" };
 
-            ReportHeaderBand header = new ReportHeaderBand();
-            header.Height = 40;
+            PageHeaderBand pageHeader = new PageHeaderBand();
+            pageHeader.Height = 65;
             XRLabel title = new XRLabel();
             title.Text = "商品报表";
             title.Font = new Font("Tahoma", 14F, FontStyle.Bold);
             title.Size = new Size(650, 30);
-            header.Controls.Add(title);
-
-            PageHeaderBand pageHeader = new PageHeaderBand();
-            pageHeader.Height = 25;
-            pageHeader.Controls.Add(Row(captions, null));
+            pageHeader.Controls.Add(title);
+            XRTable columns = Row(captions, null);
+            columns.Location = new Point(0, 40);
+            pageHeader.Controls.Add(columns);
 
             DetailBand detail = new DetailBand();
             detail.Height = 25;
@@ -35,7 +34,6 @@ namespace eldaVex.Report
             page.Size = new Size(650, 20);
             footer.Controls.Add(page);
 
-            Bands.Add(header);
             Bands.Add(pageHeader);
             Bands.Add(detail);
             Bands.Add(footer);
