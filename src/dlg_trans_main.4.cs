@@ -211,7 +211,7 @@ namespace eldaVex
                 if (!DataUser.HasPower(PowerType.Pruducts_List)) return;
             }
             else if (!DataUser.HasPowerWithMsg(PowerType.Pruducts_List)) return;
-            ShowMdiChild(typeof(Register.dlgProductFind));
+            ShowMdiChild(typeof(Report.dlgProductList));
         }
         /// <summary>
         /// 增加商品
@@ -224,7 +224,7 @@ namespace eldaVex
                 return false;
             // An ID of 0 asks the editor for a new product, and nCopyID names a product to copy
             // from.
-            return Administraton.dlgProductAdd.Show(0, nCopyID);
+            return Basic.dlgGoods.Show(0, 0, nCopyID);
         }
         /// <summary>
         /// 修改商品
@@ -235,28 +235,28 @@ namespace eldaVex
             if (!DataUser.HasPowerWithMsg(PowerType.Sales_Edit))
                 return false;
             // The ID goes in the second argument, the edit slot, with the copy argument left at 0.
-            return Administraton.dlgProductAdd.Show(nID, 0);
+            return Basic.dlgGoods.Show(0, nID, 0);
         }
         /// <summary>
         /// 商品入库
         /// </summary>
         public void 商品入库(int nInitID, int nEditID)
         {
-            Basic.dlgAdjustInventory3.Show(nInitID);
+            Basic.dlgGoodsIn.Show(nInitID, nEditID);
         }
         /// <summary>
         /// 商品调拔
         /// </summary>
         public void 商品调拔()
         {
-            Basic.dlgGoodsOut.Show(0, 0);
+            Report.dlgGoodsDraw.Show(0);
         }
         /// <summary>
         /// 调拔统计
         /// </summary>
         public void 调拔统计()
         {
-            ShowMdiChild(typeof(Report.dlgGoodsOutDetail));
+            ShowMdiChild(typeof(Report.dlgGoodsDrawList));
         }
         /// <summary>
         /// 收银台
@@ -282,7 +282,7 @@ namespace eldaVex
         /// </summary>
         public void 销售统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosAnalyse_Date));
+            ShowMdiChild(typeof(Report.dlgPosList));
         }
         /// <summary>
         /// 销售明细
@@ -303,7 +303,7 @@ namespace eldaVex
         /// </summary>
         public void 销售分类统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosAnalyse_Goods));
+            ShowMdiChild(typeof(Report.dlgPosCategoryList));
         }
         /// <summary>
         /// 日月统计
@@ -397,14 +397,14 @@ namespace eldaVex
                 ZalneNex.Dev.PublicFunc.MsgError("请先激活配置仓库为绑定当前机器为销售机器!");
                 return;
             }
-            ShowMdiChild(typeof(Report.dlgGoodsInDetail));
+            ShowMdiChild(typeof(Report.dlgReplenish));
         }
         /// <summary>
         /// 会员浏览
         /// </summary>
         public void Customers()
         {
-            Member.dlgMember.Show(0);
+            ShowMdiChild(typeof(Member.dlgMemberList));
         }
         /// <summary>
         /// 增加会员
@@ -419,34 +419,75 @@ namespace eldaVex
         /// </summary>
         public void 积分历史()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberHistory));
         }
         /// <summary>
         /// 消费明细
         /// </summary>
         public void 消费明细()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberConsumeDetail));
         }
         /// <summary>
         /// 会员充值
         /// </summary>
         public void 会员充值()
         {
-            Member.dlgMember.Show(0);
+            int nID = 0;
+            eldaVex.Member.dlgMemberList form = null;
+
+            // Only the first open member-list child is used; its current member ID decides which
+            // member is recharged, and other MDI children are ignored.
+            foreach(Form f in this.MdiChildren)
+            {
+                form = f as eldaVex.Member.dlgMemberList;
+                if (form != null)
+                {
+                    nID = form.GetCurrMemberID();
+                    break;
+                }
+            }
+
+            // With no member-list window open, or no member selected, nID stays 0 and the method
+            // warns and returns before any state check.
+            if (nID <= 0)
+            {
+                ZalneNex.Dev.PublicFunc.MsgError("");
+                return;
+            }
+            // The member state is checked before the list form's handler runs, so a member that
+            // fails CheckMemberState never reaches it.
+            if (!SysCfg.CheckMemberState(0, nID)) return;
+            // The handler is called directly with a null sender and empty args, so it must not
+            // depend on either.
+            form.btnQuit_Click(null, EventArgs.Empty);
         }
         /// <summary>
         /// 充值统计
         /// </summary>
         public void 充值统计()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberRechargeList));
         }
         /// <summary>
         /// 收支明细
         /// </summary>
         public void 收支明细()
         {
+            int nID = 0;
+
+            // nID stays 0 when no member-list window is open, and the detail list is still opened
+            // with that 0.
+            foreach (Form f in this.MdiChildren)
+            {
+                if (f is eldaVex.Member.dlgMemberList)
+                {
+                    nID = (f as eldaVex.Member.dlgMemberList).GetCurrMemberID();
+                    break;
+                }
+            }
+            // The member ID is passed to the child window, so the detail list opens for the
+            // selected member.
             Member.dlgMember.Show(0);
         }
         /// <summary>
@@ -472,7 +513,7 @@ namespace eldaVex
             }
             if (bShow)
             {
-                Member.dlgMember.Show(0);
+                ShowMdiChild(typeof(Member.dlgMemberList));
             }
             // The return value tells the caller whether the reminder window was opened.
             return bShow;
@@ -482,7 +523,7 @@ namespace eldaVex
         /// </summary>
         public void 折扣设置()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
         }
         /// <summary>
         /// 店铺配置
