@@ -9,6 +9,7 @@ namespace eldaVex.Member
     public partial class dlgMemberList
     {
         private ToolStripMenuItem wr3hm2rLb4, Kc0huuvTUR, rgxhpgpWJb;
+        private SimpleButton sbClear;
 
         private void InitializeComponent()
         {
@@ -22,7 +23,7 @@ namespace eldaVex.Member
             this.lblCardNo = new LabelControl(); this.lblKeyword = new LabelControl(); this.lblScore = new LabelControl();
             this.btnQuery = new SimpleButton(); this.btnAdd = new SimpleButton(); this.btnEdit = new SimpleButton();
             this.btnDelete = new SimpleButton(); this.btnRecharge = new SimpleButton(); this.btnScore = new SimpleButton();
-            this.btnHelp = new SimpleButton();
+            this.btnHelp = new SimpleButton(); this.sbClear = new SimpleButton();
             this.contextMenu = new ContextMenuStrip(this.components);
             this.menuView = new ToolStripMenuItem(); this.menuScore = new ToolStripMenuItem(); this.menuRecharge = new ToolStripMenuItem();
             this.wr3hm2rLb4 = new ToolStripMenuItem(); this.menuAdd = new ToolStripMenuItem(); this.menuEdit = new ToolStripMenuItem();
@@ -63,7 +64,8 @@ namespace eldaVex.Member
             this.AddButton(this.btnDelete, "删除", 3, this.toolStripMenuItem1_Click);
             this.AddButton(this.btnRecharge, "充值", 4, this.btnQuit_Click);
             this.AddButton(this.btnScore, "清除积分", 5, this.btnClear_Click);
-            this.AddButton(this.btnHelp, "帮助", 6, null);
+            this.AddButton(this.sbClear, "清空条件", 6, this.sbClear_Click);
+            this.AddButton(this.btnHelp, "帮助", 7, null);
 
             this.menuView.Text = "消费明细"; this.menuScore.Text = "积分历史"; this.menuRecharge.Text = "充值记录";
             this.wr3hm2rLb4.Text = "清除积分"; this.menuAdd.Text = "增加会员"; this.menuEdit.Text = "修改会员";
