@@ -211,7 +211,7 @@ namespace eldaVex
                 if (!DataUser.HasPower(PowerType.Pruducts_List)) return;
             }
             else if (!DataUser.HasPowerWithMsg(PowerType.Pruducts_List)) return;
-            ShowMdiChild(typeof(Register.dlgProductFind));
+            ShowMdiChild(typeof(Report.dlgProductList));
         }
         /// <summary>
         /// 增加商品
@@ -224,7 +224,7 @@ namespace eldaVex
                 return false;
             // An ID of 0 asks the editor for a new product, and nCopyID names a product to copy
             // from.
-            return Administraton.dlgProductAdd.Show(0, nCopyID);
+            return Basic.dlgGoods.Show(0, 0, nCopyID);
         }
         /// <summary>
         /// 修改商品
@@ -235,28 +235,28 @@ namespace eldaVex
             if (!DataUser.HasPowerWithMsg(PowerType.Sales_Edit))
                 return false;
             // The ID goes in the second argument, the edit slot, with the copy argument left at 0.
-            return Administraton.dlgProductAdd.Show(nID, 0);
+            return Basic.dlgGoods.Show(0, nID, 0);
         }
         /// <summary>
         /// 商品入库
         /// </summary>
         public void 商品入库(int nInitID, int nEditID)
         {
-            Basic.dlgAdjustInventory3.Show(nInitID);
+            Basic.dlgGoodsIn.Show(nInitID, nEditID);
         }
         /// <summary>
         /// 商品调拔
         /// </summary>
         public void 商品调拔()
         {
-            Basic.dlgGoodsOut.Show(0, 0);
+            Report.dlgGoodsDraw.Show(0);
         }
         /// <summary>
         /// 调拔统计
         /// </summary>
         public void 调拔统计()
         {
-            ShowMdiChild(typeof(Report.dlgGoodsOutDetail));
+            ShowMdiChild(typeof(Report.dlgGoodsDrawList));
         }
         /// <summary>
         /// 收银台
@@ -282,7 +282,7 @@ namespace eldaVex
         /// </summary>
         public void 销售统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosAnalyse_Date));
+            ShowMdiChild(typeof(Report.dlgPosList));
         }
         /// <summary>
         /// 销售明细
@@ -303,7 +303,7 @@ namespace eldaVex
         /// </summary>
         public void 销售分类统计()
         {
-            ShowMdiChild(typeof(Report.dlgPosAnalyse_Goods));
+            ShowMdiChild(typeof(Report.dlgPosCategoryList));
         }
         /// <summary>
         /// 日月统计
@@ -397,7 +397,7 @@ namespace eldaVex
                 ZalneNex.Dev.PublicFunc.MsgError("请先激活配置仓库为绑定当前机器为销售机器!");
                 return;
             }
-            ShowMdiChild(typeof(Report.dlgGoodsInDetail));
+            ShowMdiChild(typeof(Report.dlgReplenish));
         }
         /// <summary>
         /// 会员浏览
@@ -426,7 +426,7 @@ namespace eldaVex
         /// </summary>
         public void 消费明细()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberConsumeDetail));
         }
         /// <summary>
         /// 会员充值
@@ -523,7 +523,7 @@ namespace eldaVex
         /// </summary>
         public void 折扣设置()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Member.dlgMemberDiscountSetup));
         }
         /// <summary>
         /// 店铺配置

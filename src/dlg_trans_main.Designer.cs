@@ -91,7 +91,7 @@ namespace eldaVex
 
 		private void OpenChildForm3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(typeof(Register.dlgProductFind), new object[0]);
+			ShowMdiChild(typeof(Report.dlgReportProducts), new object[0]);
 		}
 
 		private void OpenChildForm4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -101,7 +101,7 @@ namespace eldaVex
 
 		private void RunCommandC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			Administraton.dlgProductAdd.Show(0, 0);
+			商品增加(0);
 		}
 
 		private void OpenChildForm5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -149,7 +149,7 @@ namespace eldaVex
 		{
 			switch (e.Index) {
 				case 0:
-					ShowMdiChild(typeof(Register.dlgProductFind), new object[0]);
+					ShowMdiChild(typeof(Report.dlgGoodsView), new object[0]);
 					break;
 				case 1:
 					new Report.dlgReportSalesProduct_Report().ShowPreview();
