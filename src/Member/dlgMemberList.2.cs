@@ -230,10 +230,9 @@ namespace eldaVex.Member
                 return;
             }
             // The two MinValue dates go with PerVipId, so the history is scoped by member rather
-            // than by date. The same applies to the two handlers below.
-            // until dlgMemberConsumeDetail is in the build (helper mem2), the main window's item; then:
-            //dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.PerVipId, (int)drCurrent["vipId"]);
-            dlg_trans_main.Instance.消费明细();
+            // than by date. The two handlers below pass the member as dqtIntValue, the type the history
+            // and recharge lists filter their member on.
+            dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.PerVipId, (int)drCurrent["vipId"]);
         }
 
         private void sbTranHis_Click(object sender, EventArgs e)
