@@ -116,6 +116,10 @@ namespace eldaVex.Tests
             Assert.Equal("V003", row["会员卡号"]);
             Assert.Equal(50m, row["操作金额"]);
             recharges.Close();
+
+            // and its 收支明细 the balance sheet of that member
+            dlg_trans_main.Instance.收支明细();
+            Assert.Single(dlg_trans_main.Instance.MdiChildren.OfType<dlgMemberBalanceSheet>());
             list.Close();
         }
     }
