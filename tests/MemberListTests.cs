@@ -122,5 +122,18 @@ namespace eldaVex.Tests
             Assert.Single(dlg_trans_main.Instance.MdiChildren.OfType<dlgMemberBalanceSheet>());
             list.Close();
         }
+
+        [Fact]
+        public void RechargeRefusedForASwitchedOffMember()
+        {
+            DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "V005", Name = "孙七", Status = 0, Birthday = DateTime.Today });
+            dlgMemberList list = OpenFromMain<dlgMemberList>(m => m.Customers());
+            Loaded(list, "m_IsLoaded");
+            list.RefreshTheData(null, EventArgs.Empty);
+            Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1").FocusedRowHandle = 0;
+            RegisterTests.Answer(() => dlg_trans_main.Instance.会员充值());
+            Assert.Empty(dlg_trans_main.Instance.MdiChildren.OfType<dlgMemberRechargeList>());
+            list.Close();
+        }
     }
 }
