@@ -82,6 +82,10 @@ namespace eldaVex.Tests
             Ctl<SimpleButton>(dlg, "btnClear").PerformClick();
             Assert.Equal("张", Ctl<LabelControl>(dlg, "lblMember").Text);
             Assert.Equal(3, view.RowCount);
+            DataMgrSql.Instance.ExecuteNonQuery("update T_Member set Status = 0");   // a disabled member: a stopped card
+            Ctl<TextEdit>(dlg, "seMemberNo").Text = "M011";
+            Ctl<SimpleButton>(dlg, "btnClear").PerformClick();
+            Assert.Equal("已停卡", Ctl<LabelControl>(dlg, "lblMemberMemo").Text);
 
             Ctl<TextEdit>(dlg, "seMemberNo").Text = "M99";             // no such member: an empty list
             ((ZalneNex.Interface.IRefresh)dlg).OnRefresh(null, EventArgs.Empty);
