@@ -26,9 +26,9 @@ CREATE TABLE Ini (
  Name nvarchar(100) NOT NULL PRIMARY KEY, Value nvarchar(4000) NULL
 )
 GO
-CREATE TABLE CompInfo (
- ID int IDENTITY(1,1) PRIMARY KEY, LastGoodsNo int NOT NULL DEFAULT 0, LastBarCodeNo int NOT NULL DEFAULT 0
-)
+-- The goods and barcode counters: DataCRUD saves them as Ini settings and reads them from CompInfo
+CREATE VIEW CompInfo AS SELECT CAST(IsNull((SELECT Value FROM Ini WHERE Name = 'LastGoodsNo'), '0') AS int) AS LastGoodsNo,
+ CAST(IsNull((SELECT Value FROM Ini WHERE Name = 'LastBarCodeNo'), '0') AS int) AS LastBarCodeNo
 GO
 CREATE TABLE sys_config (
  ID int IDENTITY(1,1) PRIMARY KEY, suitecode nvarchar(100) NOT NULL, val nvarchar(1000) NULL, defaultval nvarchar(1000) NULL, warehouseid int NOT NULL DEFAULT 0
@@ -197,6 +197,10 @@ GO
 CREATE VIEW Member AS SELECT * FROM T_Member
 GO
 CREATE VIEW DataMember AS SELECT ID, Point, Receivables, CardMoney FROM T_Member
+GO
+-- the member list (dlgMemberList) reads members under these names; IsCustomer/AMTypeCode: Status (1 正常, 0 停用)
+CREATE VIEW MemberList AS SELECT ID AS vipId, CardNo AS MemberCode, CardNo AS CardSID, Name AS NameC, Type AS CategoryName, Tel AS MobilePhone,
+ JP AS Code, Status AS IsCustomer, Status AS AMTypeCode, Point AS ScoreBalance, Balance, Birthday, OperateDate FROM T_Member
 GO
 CREATE TABLE MemberRechargeInfo (
  ID int IDENTITY(1,1) PRIMARY KEY,
@@ -423,7 +427,11 @@ CREATE TABLE t_db_goodsdrawdetail (
  DrawID int NOT NULL, ProdSysID int NULL DEFAULT 0, ProdName nvarchar(200) NULL, SyncWholeID int NULL DEFAULT 0, Weight decimal(18,3) NULL DEFAULT 0,
  Price decimal(18,2) NULL DEFAULT 0, AmtMoney decimal(18,2) NULL DEFAULT 0, CostPrice decimal(18,2) NULL DEFAULT 0, CostMoney decimal(18,2) NULL DEFAULT 0,
  CreateDate datetime NULL DEFAULT GetDate(), LogicDelFlag int NULL DEFAULT 0, UpdateDate datetime NULL, CreateUser nvarchar(50) NULL, CompanyID int NULL DEFAULT 0,
- UpdateUser nvarchar(50) NULL, Memo nvarchar(500) NULL
+ UpdateUser nvarchar(50) NULL, Memo nvarchar(500) NULL,
+ GoodsNo nvarchar(50) NULL, Barcode nvarchar(50) NULL, Item nvarchar(100) NULL, JP nvarchar(100) NULL, Unit nvarchar(20) NULL, Spec nvarchar(100) NULL,
+ Brand nvarchar(100) NULL, GoodsType nvarchar(100) NULL, GoodsTypeID int NULL DEFAULT 0, ProduceDate datetime NULL, BatchNumber nvarchar(50) NULL,
+ Remark1 nvarchar(200) NULL, Remark2 nvarchar(200) NULL, Remark3 nvarchar(200) NULL, Remark4 nvarchar(200) NULL, Remark5 nvarchar(200) NULL, Remark6 nvarchar(200) NULL,
+ ShelfLife int NULL DEFAULT 0, SupplierID int NULL DEFAULT 0, BuyPrice decimal(18,2) NULL DEFAULT 0
 )
 GO
 CREATE TABLE hj_cashier (
@@ -451,13 +459,13 @@ CREATE VIEW GoodsInfo AS SELECT g.ID, g.GoodsID, g.WarehouseID, g.GoodsNo, g.Ima
  g.ShelfLife, g.ShelfLifeAlarm, g.UseStockAlarm, g.StockAlarm, g.UseDiscountAuto, g.UseDiscountManual, g.UnBox, g.ProductionDate, g.JP, g.MemberPrice, g.Item,
  g.Barcode, g.Brand, g.Spec, g.Unit, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, g.TaxRate, g.SupplierID, g.SupplierName, g.TaxType,
  g.UseIntegral, g.IntegralPrice, g.ProfitRate, g.UseShelfLifeAlarm, g.MultiCodeStr, g.StockMoney,
- IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInCount,
- IsNull((SELECT SUM(i.GoodsInMoney) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInMoney,
- IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS GoodsOutCount,
- IsNull((SELECT SUM(o.GoodsOutMoney) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS GoodsOutMoney,
- IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailCount,
- IsNull((SELECT SUM(d.RetailMoney) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailMoney,
- IsNull((SELECT SUM(d.DetailProfit) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailProfit,
+ CAST(IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsInCount,
+ CAST(IsNull((SELECT SUM(i.GoodsInMoney) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsInMoney,
+ CAST(IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsOutCount,
+ CAST(IsNull((SELECT SUM(o.GoodsOutMoney) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsOutMoney,
+ CAST(IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS RetailCount,
+ CAST(IsNull((SELECT SUM(d.RetailMoney) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS RetailMoney,
+ CAST(IsNull((SELECT SUM(d.DetailProfit) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS RetailProfit,
  CAST(NULL AS datetime) AS OperateDate, CAST(NULL AS nvarchar(50)) AS Operator, 0 AS BillTypeID, 0 AS SaleBillID
  FROM GWarehouseGoods g
 GO
@@ -465,12 +473,18 @@ CREATE VIEW TGoodsInfo AS SELECT * FROM GoodsInfo
 GO
 CREATE VIEW TGoodsMultiCode AS SELECT GoodsID, GoodsNo AS Barcode FROM hdGoodsMultiCode
 GO
+-- (an audited transfer, t_db_goodsdraw Status 1, moves its lines' count out of WarehouseID1 into WarehouseID2)
 CREATE PROCEDURE RecalcGoodsAccount @IDs nvarchar(4000), @WarehouseID int, @SettleType int AS
  UPDATE GWarehouseGoods SET StockQuantity =
   IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = GWarehouseGoods.GoodsID AND i.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID1 = GWarehouseGoods.WarehouseID), 0)
+  + IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID2 = GWarehouseGoods.WarehouseID), 0)
  WHERE (@WarehouseID = 0 OR WarehouseID = @WarehouseID) AND CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
+ -- the goods' average cost over all its goods-in (kept when it has none), also for goods no warehouse holds any more
+ UPDATE hdGoods SET AvgCost = IsNull((SELECT SUM(i.GoodsInMoney) / NULLIF(SUM(i.GoodsInCount), 0) FROM goodsin i WHERE i.GoodsID = hdGoods.GoodsID), AvgCost)
+ WHERE CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
 GO
 -- The whole stock recalculated (RecalcGoodsAccount for every goods); the cost type is taken as RecalcGoodsAccount takes its settle type
 CREATE PROCEDURE proc_Recal_GoodsInfoClass @nCOST_per_type int = 0 AS
@@ -674,8 +688,6 @@ GO
 INSERT INTO T_Users (Name, Pswd, Type, Memo, UserPermission, Warehouse, LastWarehouseID, LastLoginID, UseQuestion, Question, Answer, UseVisible)
  VALUES (N'admin', '21232f297a57a5a743894a0e4a801fc3', N'管理员', N'', N'', N'1', 1, 1, 0, N'', N'', 1)
 GO
-INSERT INTO CompInfo (LastGoodsNo, LastBarCodeNo) VALUES (0, 0)
-GO
 INSERT INTO Ini (Name, Value) VALUES (N'Version', N'1.10')
 GO
 INSERT INTO SCSysConfigs (ExpirationDaysAlarm) VALUES (0)
@@ -702,4 +714,10 @@ CREATE PROCEDURE DMANA_S_GetDayItemAmount @LocationID int, @Expand nvarchar(4000
   + ' FROM PosStatDayGoods JOIN GoodsItem ON GoodsItem.ID = PosStatDayGoods.GoodsID WHERE 1 = 1' + @Expand
   + ' GROUP BY ' + @fields + ' ORDER BY SUM(PosStatDayGoods.Count) DESC'
  EXEC sp_executesql @sql
+GO
+-- Barcode label print queue (条码打印): labels, barcode, goods code, by weight, plain paper, time, location
+CREATE TABLE TblOrderBackup (
+ OrderQty int NOT NULL DEFAULT 0, BarcodeID nvarchar(50) NULL, ItemNo nvarchar(50) NULL, isByWeight bit NOT NULL DEFAULT 0,
+ isWhitePaper bit NOT NULL DEFAULT 0, OrderDate datetime NULL, LocationID int NULL
+)
 GO
