@@ -488,7 +488,7 @@ namespace eldaVex
             }
             // The member ID is passed to the child window, so the detail list opens for the
             // selected member.
-            Member.dlgMember.Show(0);
+            ShowMdiChild(typeof(Member.dlgMemberBalanceSheet), nID);
         }
         /// <summary>
         /// 会员配置

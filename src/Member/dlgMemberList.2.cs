@@ -231,9 +231,7 @@ namespace eldaVex.Member
             }
             // The two MinValue dates go with PerVipId, so the history is scoped by member rather
             // than by date. The same applies to the two handlers below.
-            // until dlgMemberConsumeDetail is in the build (helper mem2), the main window's item; then:
-            //dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.PerVipId, (int)drCurrent["vipId"]);
-            dlg_trans_main.Instance.消费明细();
+            dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.PerVipId, (int)drCurrent["vipId"]);
         }
 
         private void sbTranHis_Click(object sender, EventArgs e)

@@ -194,10 +194,8 @@ namespace eldaVex.Member
             DataRow dr = gridView.GetFocusedDataRow();
             if (dr == null)
                 return;
-            // until dlgMemberConsumeDetail is in the build (helper mem2), the main window's item; then:
-            //dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.会员编号卡号电话,
-            //    (int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186594)]);
-            dlg_trans_main.Instance.消费明细();
+            dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.会员编号卡号电话,
+                (int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186594)]);
         }
 
         /// <summary>
