@@ -49,12 +49,14 @@ namespace eldaVex.Member
         #region IPrint
         public void Print(bool bPreview)
         {
+            ThisPublic.Print(sGridControl, this.Text);
         }
         #endregion
 
         #region IExport
         public void Export()
         {
+            ThisPublic.Export(sGridControl, this.Text);
         }
         #endregion
 
