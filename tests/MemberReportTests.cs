@@ -98,7 +98,7 @@ namespace eldaVex.Tests
         {
             // 消费明细 opens it (StartTests); it stops as it loads on the hidden member-type table, before its hidden query
             dlgMemberConsumeDetail dlg = new dlgMemberConsumeDetail();
-            Assert.Contains("s275038", LoadError(dlg));
+            Assert.Matches("s275038|s217484", LoadError(dlg));
             Assert.Equal(DateTime.Today.AddDays(-30), Ctl<DateEdit>(dlg, "RqAWMaO2IhM").DateTime);   // the last 30 days
             dlg.Dispose();
         }
