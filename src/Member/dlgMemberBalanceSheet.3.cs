@@ -214,15 +214,13 @@ namespace eldaVex.Member
         }
 
         /// <summary>
-        /// 充值单据：nDeleteID 大于 0 时确认后删除；否则修改，本程序的充值在主窗口“会员充值”中进行。
-        /// 数据有变化时返回 true。
+        /// 充值单据：nDeleteID 大于 0 时确认后删除，否则在充值窗口中修改 nEditID。数据有变化时返回 true。
         /// </summary>
         private static bool EditRecharge(int nEditID, int nDeleteID)
         {
             if (nDeleteID > 0)
                 return ZalneNex.Dev.PublicFunc.MsgQuestion("确定删除这条记录吗？") && eldaVex.Data.DataCRUD.DeleteMemberRechargeInfo(nDeleteID);
-            dlg_trans_main.Instance.会员充值();
-            return true;
+            return dlgMemberRechargeModify.ShowModify(nEditID, 0);
         }
 
         private void OnMemberChanged(object e, System.EventArgs f)
