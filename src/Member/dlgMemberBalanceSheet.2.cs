@@ -55,7 +55,8 @@ namespace eldaVex.Member
         {
             ZalneNex.Dev.DevFunc.InitGrid(anFWhTFiXmV, new DevExpress.XtraGrid.Columns.GridColumn[0]);
             anFWhTFiXmV.OptionsView.ShowAutoFilterRow = true;
-            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.MemberQuery(nekWh8XHb7G);
+            // the member is chosen by its ID (RefreshTheData reads an int), not by the card number the query lists by
+            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.MemberQuery(nekWh8XHb7G).ValueMember = "ID";
 
             QrCWh2dyrd9.Properties.Items.AddRange(new string[] { "", TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19608), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19616), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19624) });
             QrCWh2dyrd9.SelectedIndex = 0;
