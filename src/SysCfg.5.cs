@@ -7,6 +7,12 @@ namespace eldaVex
 
     public partial class SysCfg
     {
+        /// <summary>门店的税务设置：门店须存在；设置本身记在配置里（由 LoadWarehouseConfig 读回）</summary>
+        public static bool UpdateLocationTaxType(int nLocationID, eldaVex.Data.TaxSetupType ss, eldaVex.Data.TaxType tt, decimal rr)
+        {
+            return eldaVex.Data.DataCRUD.GetWarehouseInfo(nLocationID) != null;
+        }
+
         /// <summary>
         /// Persists every client setting held in the static fields of this class, one named key per
         /// field, then the client style and the payment case list. Each key name must match the

@@ -383,7 +383,7 @@ namespace eldaVex
         /// </summary>
         public void 商品税率设置()
         {
-            Administraton.dlgTaxAdd.Show(0);
+            ShowMdiChild(typeof(Report.dlgGoodsTaxFreeSetup));
         }
         /// <summary>
         /// 商品补货

@@ -138,7 +138,7 @@ namespace eldaVex
         #region 商品折扣设置
         public void 商品折扣设置()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Report.dlgGoodsDiscountSetup), new object[] { });
         }
         #endregion
         #region 条码打印

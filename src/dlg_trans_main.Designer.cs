@@ -197,7 +197,7 @@ namespace eldaVex
 
 		private void SetupGeneral_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new POS.dlgPosSetup());
+			showDialog(new global::eldaVex.Report.dlgMaLingConfig());
 		}
 
 		private void DataProcess_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)

@@ -53,6 +53,25 @@ namespace eldaVex.Tests
             return ((DataTable)Ctl<GridControl>(form, strGrid).DataSource).DefaultView.Cast<DataRowView>().Select(v => v.Row).ToArray();
         }
 
+        // Runs a step whose message boxes are answered (closed) as they come; returns their texts.
+        private static string[] Answering(Action step)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible).ToArray())
+                {
+                    texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    f.Close();
+                }
+            };
+            closer.Start();
+            try { step(); }
+            finally { closer.Stop(); }
+            return texts.ToArray();
+        }
+
         private static GoodsInfo Goods(string strName, decimal dcCount, decimal dcStockAlarm)
         {
             GoodsInfo g = new GoodsInfo { GoodsNo = strName, Barcode = strName, Name = strName, WarehouseID = 1, GoodsInCount = dcCount, GoodsPrice = 2, GoodsInMoney = 2 * dcCount,
@@ -89,6 +108,127 @@ namespace eldaVex.Tests
                 Call(dlg, "lblAdd_Click");
                 Assert.Equal("糖", (string)Shown(dlg, "gridGoods").Single()["Name"]);
                 Assert.Equal("茶", (string)Shown(dlg, "gridPoints").Single()["Name"]);
+            }
+        }
+
+        [Fact]
+        public void TaxFreeSetupSavesGoodsTaxAndReadsItBack()
+        {
+            Goods("1001", 2, 0);
+            Goods("1002", 2, 0);
+            using (dlgGoodsTaxFreeSetup dlg = Open(new dlgGoodsTaxFreeSetup()))
+            {
+                Assert.Equal(2, Shown(dlg, "gridLeft").Length);
+                Shown(dlg, "gridLeft").Single(r => (string)r["Name"] == "1001")["FCheck"] = true;
+                Ctl<CalcEdit>(dlg, "calcOption").Value = 5;
+                Call(dlg, "lblMoveUpper_Click");
+                Assert.Single(Answering(() => Call(dlg, "buttonOK_Click")));
+            }
+            DataRow g = DataMgrSql.Instance.ExecuteForTable("SELECT TaxFreeSequence, BondQuantity FROM GWarehouseGoods WHERE Barcode = '1001'").Rows[0];
+            Assert.Equal(1, Convert.ToInt32(g["TaxFreeSequence"]));
+            Assert.Equal(0.05m, Convert.ToDecimal(g["BondQuantity"]));
+            using (dlgGoodsTaxFreeSetup dlg = Open(new dlgGoodsTaxFreeSetup()))
+            {
+                DataRow r = Shown(dlg, "gridRight").Single();
+                Assert.Equal(5m, Convert.ToDecimal(r["FBondQuantity"]));
+                Assert.Equal("1002", (string)Shown(dlg, "gridLeft").Single()["Name"]);
+            }
+        }
+
+        [Fact]
+        public void TaxRateSetupSavesTheStoreRateForTheTill()
+        {
+            SysCfg.m_tssUnifiedTaxType = TaxSetupType.统一不用;
+            try
+            {
+                using (dlgGoodsTaxFreeSetup dlg = Open(new dlgGoodsTaxFreeSetup()))
+                {
+                    Ctl<CheckEdit>(dlg, "chkTopSecond").Checked = true;
+                    Ctl<CalcEdit>(dlg, "calcTop").Value = 6;
+                    Answering(() => Call(dlg, "btnSave_Click"));
+                }
+                // what the till's ticket prints from
+                Assert.Equal(TaxSetupType.统一税率, SysCfg.m_tssUnifiedTaxType);
+                Assert.Equal(0.06m, SysCfg.m_dcUnifiedTaxRate);
+                using (dlgGoodsTaxFreeSetup dlg = Open(new dlgGoodsTaxFreeSetup()))
+                {
+                    Assert.True(Ctl<CheckEdit>(dlg, "chkTopSecond").Checked);
+                    Assert.Equal(6m, Ctl<CalcEdit>(dlg, "calcTop").Value);
+                }
+                var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+                Assert.Equal("600", config.AppSettings.Settings["m_dcUnifiedTaxRate"].Value);
+            }
+            finally
+            {
+                // the settings went to the test assembly's config, which the other test classes read
+                var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+                foreach (string k in new[] { "m_tssUnifiedTaxType", "m_dtUnifiedTaxType", "m_dcUnifiedTaxRate" }) config.AppSettings.Settings.Remove(k);
+                config.Save(System.Configuration.ConfigurationSaveMode.Modified);
+                SysCfg.m_tssUnifiedTaxType = TaxSetupType.统一不用;
+                SysCfg.m_dcUnifiedTaxRate = 0;
+            }
+        }
+
+        [Fact]
+        public void GoodsDiscountSetupPricesTheTickedGoods()
+        {
+            Goods("茶", 2, 0);
+            Goods("糖", 2, 0);
+            using (dlgGoodsDiscountSetup dlg = Open(new dlgGoodsDiscountSetup()))
+            {
+                Shown(dlg, "gridGoods").Single(r => (string)r["Name"] == "茶")["Selected"] = true;
+                Ctl<CheckEdit>(dlg, "checkDiscount").Checked = true;
+                Ctl<CheckEdit>(dlg, "checkDiscountRate").Checked = true;
+                Ctl<CalcEdit>(dlg, "calcDiscountRate").Value = 85;
+                Ctl<CheckEdit>(dlg, "checkMemberDiscount").Checked = false;
+                Call(dlg, "btnAdd_Click");
+                Assert.Equal("糖", (string)Shown(dlg, "gridGoods").Single()["Name"]);
+                DataRow r = Shown(dlg, "gridSetup").Single();
+                Assert.Equal(2.55m, (decimal)r["DiscountPrice"]);   // 85% of 3.00
+                Assert.Equal(3m, (decimal)r["MemberPrice"]);        // member price not set: the goods' own
+                Ctl<TextEdit>(dlg, "textSetupFind").Text = "nothing";
+                Assert.Empty(Shown(dlg, "gridSetup"));
+            }
+        }
+
+        [Fact]
+        public void RoundingSettingIsSavedAndUsedByTheDiscount()
+        {
+            Goods("茶", 2, 0);
+            try
+            {
+                using (dlgGoodsDiscountSetup dlg = Open(new dlgGoodsDiscountSetup()))
+                {
+                    // the grids' menu item opens the rounding dialog; one decimal, cut off
+                    var driver = new Timer { Interval = 200 };
+                    driver.Tick += delegate
+                    {
+                        dlgMaLingConfig c = Application.OpenForms.OfType<dlgMaLingConfig>().FirstOrDefault(x => x.Visible);
+                        if (c == null) return;
+                        driver.Stop();
+                        Ctl<ComboBoxEdit>(c, "m_comboCountType").SelectedItem = DecimalCountType.一位;
+                        Ctl<ComboBoxEdit>(c, "m_comboHandleType").SelectedItem = DecimalHandleType.舍去;
+                        Ctl<SimpleButton>(c, "m_btnSave").PerformClick();
+                    };
+                    driver.Start();
+                    Call(dlg, "editItem_Click");
+                    driver.Stop();
+                }
+                typeof(dlgGoodsDiscountSetup).GetField("m_dcCountType", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, DecimalCountType.二位);
+                using (dlgGoodsDiscountSetup dlg = Open(new dlgGoodsDiscountSetup()))
+                {
+                    Shown(dlg, "gridGoods").Single()["Selected"] = true;
+                    Ctl<CheckEdit>(dlg, "checkDiscount").Checked = true;
+                    Ctl<CheckEdit>(dlg, "checkDiscountRate").Checked = true;
+                    Ctl<CalcEdit>(dlg, "calcDiscountRate").Value = 85;
+                    Call(dlg, "btnAdd_Click");
+                    Assert.Equal(2.5m, (decimal)Shown(dlg, "gridSetup").Single()["DiscountPrice"]);   // 2.55 cut to one decimal
+                }
+            }
+            finally
+            {
+                new ZalneNex.Utility.Ini().WriteInt("Setup", "GoodsDecimalCountTypeSetting", (int)DecimalCountType.二位);
+                new ZalneNex.Utility.Ini().WriteInt("Setup", "GoodsDecimalHandleTypeSetting", (int)DecimalHandleType.四舍五入);
             }
         }
     }

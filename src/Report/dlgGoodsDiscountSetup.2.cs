@@ -43,19 +43,19 @@ namespace eldaVex.Report
             bool isAllowDis = false;
             bool isAllowMemberDis = false;
 
-            if (VZtWeXr1Fo5.Checked)
+            if (checkDiscount.Checked)
             {
                 isChangePrice = true;
-                if (g1VWeUIG4uY.Checked)
+                if (checkDiscountRate.Checked)
                 {
                     isPricePercent = true;
-                    discount = Convert.ToDecimal(pYhWepDviGm.Value);
+                    discount = Convert.ToDecimal(calcDiscountRate.Value);
 
                     // Only a percentage above zero is accepted; the checks return before any row
                     // is touched, so a bad value leaves both lists unchanged.
                     if (discount <= 0)
                     {
-                        pYhWepDviGm.ErrorText = SysCfg.Localization.Name == "zh-CN" ? "同价加价不能为零" : "Price along can't be zero.";
+                        calcDiscountRate.ErrorText = !ZalneNex.PublicFunc.m_bIsEnglish ? "同价加价不能为零" : "Price along can't be zero.";
                         return;
                     }
                 }
@@ -64,35 +64,35 @@ namespace eldaVex.Report
                     // In amount mode the value is subtracted from each price; only the above-zero
                     // check is made, so an amount larger than a price can still give a negative
                     // result.
-                    disVal = Convert.ToDecimal(P6PWeTmOe18.Value);
+                    disVal = Convert.ToDecimal(calcDiscountPrice.Value);
                     if (disVal <= 0)
                     {
-                        P6PWeTmOe18.ErrorText = SysCfg.Localization.Name == "zh-CN" ? "总金额买满不能为零" : "Total value can't be zero.";
+                        calcDiscountPrice.ErrorText = !ZalneNex.PublicFunc.m_bIsEnglish ? "总金额买满不能为零" : "Total value can't be zero.";
                         return;
                     }
                 }
             }
 
-            if (VcaWejX9Iso.Checked)
+            if (checkMemberDiscount.Checked)
             {
                 isChangeMemberPrice = true;
-                if (DBiWeck8OtK.Checked)
+                if (checkMemberRate.Checked)
                 {
                     isMemberPricePercent = true;
-                    memberDiscount = Convert.ToDecimal(RvkWjxsnt55.Value);
+                    memberDiscount = Convert.ToDecimal(calcMemberRate.Value);
 
                     if (memberDiscount <= 0)
                     {
-                        RvkWjxsnt55.ErrorText = SysCfg.Localization.Name == "zh-CN" ? "同价加价不能为零" : "Price along can't be zero.";
+                        calcMemberRate.ErrorText = !ZalneNex.PublicFunc.m_bIsEnglish ? "同价加价不能为零" : "Price along can't be zero.";
                         return;
                     }
                 }
                 else
                 {
-                    memberDisVal = Convert.ToDecimal(PTZWet31QHe.Value);
+                    memberDisVal = Convert.ToDecimal(calcMemberPrice.Value);
                     if (memberDisVal <= 0)
                     {
-                        PTZWet31QHe.ErrorText = SysCfg.Localization.Name == "zh-CN" ? "总金额买满不能为零" : "Total value can't be zero.";
+                        calcMemberPrice.ErrorText = !ZalneNex.PublicFunc.m_bIsEnglish ? "总金额买满不能为零" : "Total value can't be zero.";
                         return;
                     }
                 }
@@ -100,18 +100,18 @@ namespace eldaVex.Report
 
             // The two flag boxes are read only when this option is ticked; otherwise they are
             // ignored.
-            if (HvOWeffLs3r.Checked)
+            if (checkOther.Checked)
             {
                 bIsApplyOnTotal = true;
-                isAllowDis = BQ3Wj39WF2n.Checked;
-                isAllowMemberDis = PEuWeMsDbj3.Checked;
+                isAllowDis = checkOption2.Checked;
+                isAllowMemberDis = checkOption1.Checked;
             }
 
             // Clears the focused row before rows are edited and removed.
-            x6GWj27fTLu.FocusedRowHandle = -1;
+            viewGoods.FocusedRowHandle = -1;
 
-            DataTable dtLeft = X5EWjmnbBBZ.DataSource as DataTable;
-            DataTable dtRight = l4EWed7onj2.DataSource as DataTable;
+            DataTable dtLeft = gridGoods.DataSource as DataTable;
+            DataTable dtRight = gridSetup.DataSource as DataTable;
 
             bool isAdded = false;
             // Walks backwards because each moved row is removed from dtLeft; a forward loop would
@@ -120,7 +120,7 @@ namespace eldaVex.Report
             {
                 DataRow dr = dtLeft.Rows[k];
 
-                var cbSelected = (bool)dr[PelvarenPosDbDbConst.MOBILEPOS_C_BM];
+                var cbSelected = (bool)dr["Selected"];
                 if (!cbSelected)
                 {
                     continue;
@@ -128,28 +128,28 @@ namespace eldaVex.Report
 
                 // The tick is cleared before the copy so the row arrives unticked in the other
                 // list.
-                dr[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = false;
+                dr["Selected"] = false;
 
                 if (isChangePrice)
                 {
-                    decimal price = (decimal)dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIPRICE];
+                    decimal price = (decimal)dr["Price"];
                     if (isPricePercent)
                     {
                         // Percent mode treats the input as a percentage of the price, so 80 on a
                         // price of 25.00 gives 20.00, and 120 raises it to 30.00.
-                        dr[PelvarenPosDbDbConst.MOBILEPOS_C_VAL] = DecimalUtil.ConvertTo((price * discount) / 100, m_dcCountType, m_dcHandleType);
+                        dr["DiscountPrice"] = ThisPublic.RoundMoney((price * discount) / 100, m_dcCountType, m_dcHandleType);
                     }
                     else
                     {
                         //按金额打折
-                        dr[PelvarenPosDbDbConst.MOBILEPOS_C_VAL] = DecimalUtil.ConvertTo(price - disVal, SysCfg.m_PosDecimalCount, SysCfg.m_PosDecimalType);
+                        dr["DiscountPrice"] = ThisPublic.RoundMoney(price - disVal, SysCfg.m_PosDecimalCount, SysCfg.m_PosDecimalType);
                     }
                 }
                 else
                 {
                     // Without a price change, the value column is reset from the goods' own
                     // amount, so a row moved back and forth does not keep an old adjusted price.
-                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_VAL] = dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIAMT];
+                    dr["DiscountPrice"] = dr["OldDiscountPrice"];
                 }
 
                 if (isChangeMemberPrice)
@@ -157,33 +157,33 @@ namespace eldaVex.Report
                     // The member price is derived from the new price just written above, not from
                     // the original price, so a 10.00 amount cut after an 80 percent price cut on
                     // 50.00 gives 30.00.
-                    decimal newPrice = (decimal)dr[PelvarenPosDbDbConst.MOBILEPOS_C_VAL];
+                    decimal newPrice = (decimal)dr["DiscountPrice"];
                     if (isMemberPricePercent)
                     {
-                        dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIDIS] = DecimalUtil.ConvertTo((newPrice * memberDiscount) / 100, m_dcCountType, m_dcHandleType);
+                        dr["MemberPrice"] = ThisPublic.RoundMoney((newPrice * memberDiscount) / 100, m_dcCountType, m_dcHandleType);
                     }
                     else
                     {
-                        dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIDIS] = DecimalUtil.ConvertTo(newPrice - memberDisVal, m_dcCountType, m_dcHandleType);
+                        dr["MemberPrice"] = ThisPublic.RoundMoney(newPrice - memberDisVal, m_dcCountType, m_dcHandleType);
                     }
                 }
                 else
                 {
                     // Without a member price change, the member price is reset from the goods' own
                     // stored value.
-                    dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIDIS] = dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_BUSIREALIZEDIS];
+                    dr["MemberPrice"] = dr["OldMemberPrice"];
                 }
 
                 if (bIsApplyOnTotal)
                 {
-                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_ISDIS] = isAllowDis;
-                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_ISMEMBERDIS] = isAllowMemberDis;
+                    dr["IsDiscount"] = isAllowDis;
+                    dr["IsMemberDiscount"] = isAllowMemberDis;
                 }
                 else
                 {
                     // Without the flag option, the row keeps the discount flags it already had.
-                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_ISDIS] = dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_ISDIS];
-                    dr[PelvarenPosDbDbConst.MOBILEPOS_C_ISMEMBERDIS] = dr[PelvarenPosDbDbConst.MOBILEPOS_ACBS_ISMEMBERDIS];
+                    dr["IsDiscount"] = dr["OldIsDiscount"];
+                    dr["IsMemberDiscount"] = dr["OldIsMemberDiscount"];
                 }
 
                 // ImportRow copies the row with its values, so the right table gets the adjusted
@@ -196,7 +196,7 @@ namespace eldaVex.Report
             // The message is shown only when no row was ticked, since any move sets isAdded.
             if (!isAdded)
             {
-                XtraMessageBox.Show(PelvarenStringTable.STRMSG_SELECT_ADD);
+                XtraMessageBox.Show(!ZalneNex.PublicFunc.m_bIsEnglish ? "请选择需要添加的行" : "Please select the line to be added.");
             }
         }
 
@@ -207,10 +207,10 @@ namespace eldaVex.Report
         /// <param name="e">参数</param>
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            e8aWekbLwK9.FocusedRowHandle = -1;
+            viewSetup.FocusedRowHandle = -1;
 
-            DataTable dtLeft = X5EWjmnbBBZ.DataSource as DataTable;
-            DataTable dtRight = l4EWed7onj2.DataSource as DataTable;
+            DataTable dtLeft = gridGoods.DataSource as DataTable;
+            DataTable dtRight = gridSetup.DataSource as DataTable;
 
             bool isRemoved = false;
             // Walks backwards because rows are removed from dtRight as they are moved.
@@ -218,13 +218,13 @@ namespace eldaVex.Report
             {
                 DataRow dr = dtRight.Rows[k];
 
-                var cbSelected = (bool)dr[PelvarenPosDbDbConst.MOBILEPOS_C_BM];
+                var cbSelected = (bool)dr["Selected"];
                 if (!cbSelected)
                 {
                     continue;
                 }
 
-                dr[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = false;
+                dr["Selected"] = false;
                 // Rows moved back keep the values set when they were added; no reset is done here.
                 dtLeft.ImportRow(dr);
                 dtRight.Rows.Remove(dr);
@@ -233,7 +233,7 @@ namespace eldaVex.Report
 
             if (!isRemoved)
             {
-                XtraMessageBox.Show(SysCfg.Localization.Name == "zh-CN" ? "请选择需要删除的行" : "Please select the line to be deleted.");
+                XtraMessageBox.Show(!ZalneNex.PublicFunc.m_bIsEnglish ? "请选择需要删除的行" : "Please select the line to be deleted.");
             }
         }
 
@@ -246,7 +246,7 @@ namespace eldaVex.Report
         {
             // The context menu is shared by both grids; its source control picks which grid's
             // selected rows are ticked.
-            setCheck(true, (svvWjfbH9aC.SourceControl == X5EWjmnbBBZ));
+            setCheck(true, (contextMenuGrid.SourceControl == gridGoods));
         }
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace eldaVex.Report
         /// <param name="e">参数</param>
         private void NegAllBtnClick(object sender, EventArgs e)
         {
-            setCheck(false, (svvWjfbH9aC.SourceControl == X5EWjmnbBBZ));
+            setCheck(false, (contextMenuGrid.SourceControl == gridGoods));
         }
 
         /// <summary>
@@ -269,11 +269,11 @@ namespace eldaVex.Report
             int[] rows;
             DataRow dataRow;
             GridView gridView;
-            gridView = x6GWj27fTLu;
+            gridView = viewGoods;
             // Any source other than the left grid is treated as the right grid.
             if (!isData1)
             {
-                gridView = e8aWekbLwK9;
+                gridView = viewSetup;
             }
             rows = gridView.GetSelectedRows();
 
@@ -281,7 +281,7 @@ namespace eldaVex.Report
             // happens until at least one row is highlighted.
             if (rows.Length == 0)
             {
-                XtraMessageBox.Show(PelvarenStringTable.STRMSG_SELECT_ROW);
+                XtraMessageBox.Show(!ZalneNex.PublicFunc.m_bIsEnglish ? "请先选择行" : "Please select the lines first.");
                 return;
             }
 
@@ -289,7 +289,7 @@ namespace eldaVex.Report
             for (; i < rows.Length; i++)
             {
                 dataRow = (DataRow)gridView.GetDataRow(rows[i]);
-                dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = chk;
+                dataRow["Selected"] = chk;
             }
         }
 
@@ -300,15 +300,15 @@ namespace eldaVex.Report
         /// <param name="e">参数</param>
         private void dgvClickHandle(object sender, EventArgs e)
         {
-            DataRow dataRow = (DataRow)x6GWj27fTLu.GetFocusedDataRow();
+            DataRow dataRow = (DataRow)viewGoods.GetFocusedDataRow();
             if (dataRow == null)
             {
                 return;
             }
 
             // A click toggles the focused row's tick; with no focused row nothing happens.
-            bool blValue = (bool)dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM];
-            dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = !blValue;
+            bool blValue = (bool)dataRow["Selected"];
+            dataRow["Selected"] = !blValue;
         }
 
         /// <summary>
@@ -318,14 +318,14 @@ namespace eldaVex.Report
         /// <param name="e">参数</param>
         private void dgvRightClickHandle(object sender, EventArgs e)
         {
-            DataRow dataRow = (DataRow)e8aWekbLwK9.GetFocusedDataRow();
+            DataRow dataRow = (DataRow)viewSetup.GetFocusedDataRow();
             if (dataRow == null)
             {
                 return;
             }
 
-            bool blValue = (bool)dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM];
-            dataRow[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = !blValue;
+            bool blValue = (bool)dataRow["Selected"];
+            dataRow["Selected"] = !blValue;
         }
 
         private void gridView_CustomColumnDisplayText(object sender, EventArgs e)
@@ -334,12 +334,12 @@ namespace eldaVex.Report
 
         private void CheckedAllChanged(object sender, EventArgs e)
         {
-            DataTable dt = X5EWjmnbBBZ.DataSource as DataTable;
+            DataTable dt = gridGoods.DataSource as DataTable;
             // Goes through the default view, so only rows in the left list's current view follow
             // the check-all box.
             foreach (DataRowView row in dt.DefaultView)
             {
-                row[PelvarenPosDbDbConst.MOBILEPOS_C_BM] = Cg2WeQ9P27W.Checked;
+                row["Selected"] = checkGoodsAll.Checked;
             }
         }
     }

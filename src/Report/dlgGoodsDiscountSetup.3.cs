@@ -25,10 +25,10 @@ namespace eldaVex.Report
 
         private void chkSelectAll_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable m = l4EWed7onj2.DataSource as DataTable;
+            DataTable m = gridSetup.DataSource as DataTable;
             foreach (DataRowView o in m.DefaultView)
             {
-                o[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)] = SnSWeCc1lKP.Checked;
+                o[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)] = checkSetupAll.Checked;
             }
         }
 
@@ -39,7 +39,7 @@ namespace eldaVex.Report
                 return;
             }
             aevWe44yrUZ = true;
-            DataRow m = e8aWekbLwK9.GetDataRow(e.RowHandle);
+            DataRow m = viewSetup.GetDataRow(e.RowHandle);
             if (e.Column.FieldName == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(222694) && e.Value is decimal)
             {
                 decimal o = (decimal)e.Value;
@@ -52,13 +52,13 @@ namespace eldaVex.Report
                     m[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(222694)] = o.ToString();
                 }
             }
-            e8aWekbLwK9.UpdateCurrentRow();
+            viewSetup.UpdateCurrentRow();
             aevWe44yrUZ = false;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            DataTable m = l4EWed7onj2.DataSource as DataTable;
+            DataTable m = gridSetup.DataSource as DataTable;
             if (m.Rows.Count == 0)
             {
                 XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63266));
@@ -77,64 +77,64 @@ namespace eldaVex.Report
                 bl[5] = SysCfg.m_nCurrLocationID == 0 ? "" : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(226272) + SysCfg.m_nCurrLocationID;
                 o.Append(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(225788), bl));
             }
-            DBAccess.SysDbConn.BeginTransaction();
-            if (DBAccess.SysDbConn.ExecSql(o.ToString(), new SqlParameter[0]) <= 0)
+            DataMgrSql.Instance.BeginTrans();
+            if (DataMgrSql.Instance.ExecuteNonQuery(o.ToString(), new SqlParameter[0]) <= 0)
             {
-                DBAccess.SysDbConn.RollbackTransaction();
+                DataMgrSql.Instance.Rollback();
                 XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63658));
                 return;
             }
-            DBAccess.SysDbConn.CommitTransaction();
+            DataMgrSql.Instance.Commit();
             XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63644));
         }
 
         private void chkGroupA_CheckedChanged(object sender, EventArgs e)
         {
-            DBiWeck8OtK.Enabled = VcaWejX9Iso.Checked;
-            RvkWjxsnt55.Enabled = VcaWejX9Iso.Checked;
-            PBEWeGepqNR.Enabled = VcaWejX9Iso.Checked;
-            PTZWet31QHe.Enabled = VcaWejX9Iso.Checked;
+            checkMemberRate.Enabled = checkMemberDiscount.Checked;
+            calcMemberRate.Enabled = checkMemberDiscount.Checked;
+            checkMemberPrice.Enabled = checkMemberDiscount.Checked;
+            calcMemberPrice.Enabled = checkMemberDiscount.Checked;
         }
 
         private void chkValueA1_CheckedChanged(object sender, EventArgs e)
         {
-            RvkWjxsnt55.Properties.ReadOnly = !DBiWeck8OtK.Checked;
+            calcMemberRate.Properties.ReadOnly = !checkMemberRate.Checked;
         }
 
         private void chkValueA2_CheckedChanged(object sender, EventArgs e)
         {
-            PTZWet31QHe.Properties.ReadOnly = !PBEWeGepqNR.Checked;
+            calcMemberPrice.Properties.ReadOnly = !checkMemberPrice.Checked;
         }
 
         private void chkGroupB_CheckedChanged(object sender, EventArgs e)
         {
-            g1VWeUIG4uY.Enabled = VZtWeXr1Fo5.Checked;
-            pYhWepDviGm.Enabled = VZtWeXr1Fo5.Checked;
-            YA1WegpHLpp.Enabled = VZtWeXr1Fo5.Checked;
-            P6PWeTmOe18.Enabled = VZtWeXr1Fo5.Checked;
+            checkDiscountRate.Enabled = checkDiscount.Checked;
+            calcDiscountRate.Enabled = checkDiscount.Checked;
+            checkDiscountPrice.Enabled = checkDiscount.Checked;
+            calcDiscountPrice.Enabled = checkDiscount.Checked;
         }
 
         private void chkValueB1_CheckedChanged(object sender, EventArgs e)
         {
-            pYhWepDviGm.Properties.ReadOnly = !g1VWeUIG4uY.Checked;
+            calcDiscountRate.Properties.ReadOnly = !checkDiscountRate.Checked;
         }
 
         private void chkValueB2_CheckedChanged(object sender, EventArgs e)
         {
-            P6PWeTmOe18.Properties.ReadOnly = !YA1WegpHLpp.Checked;
+            calcDiscountPrice.Properties.ReadOnly = !checkDiscountPrice.Checked;
         }
 
         private void chkMain_CheckedChanged(object sender, EventArgs e)
         {
-            BQ3Wj39WF2n.Enabled = HvOWeffLs3r.Checked;
-            PEuWeMsDbj3.Enabled = HvOWeffLs3r.Checked;
+            checkOption2.Enabled = checkOther.Checked;
+            checkOption1.Enabled = checkOther.Checked;
         }
 
         private void editItem_Click(object sender, EventArgs e)
         {
-            if (MVikQNEFAbG2OorLPqtw())
+            if (dlgMaLingConfig.Show())
             {
-                ISpWjA9cjTb();
+                SetSetting();
             }
         }
     }

@@ -54,6 +54,7 @@ namespace eldaVex.Report {
             this.contextMenuGrid = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuItemCheckAll = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemUncheckAll = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemRounding = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.menuItemClose = new System.Windows.Forms.ToolStripMenuItem();
             this.viewSetup = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -186,6 +187,7 @@ namespace eldaVex.Report {
             this.contextMenuGrid.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuItemCheckAll,
             this.menuItemUncheckAll,
+            this.menuItemRounding,
             this.menuSeparator,
             this.menuItemClose});
             this.contextMenuGrid.Name = "contextMenuGrid";
@@ -196,14 +198,21 @@ namespace eldaVex.Report {
             this.menuItemCheckAll.Name = "menuItemCheckAll";
             this.menuItemCheckAll.Size = new System.Drawing.Size(112, 22);
             this.menuItemCheckAll.Text = "Check all";
-            this.menuItemCheckAll.Click += new System.EventHandler(this.menuItemCheckAll_Click);
+            this.menuItemCheckAll.Click += new System.EventHandler(this.AllBtnClick);
             // 
             // menuItemUncheckAll
             // 
             this.menuItemUncheckAll.Name = "menuItemUncheckAll";
             this.menuItemUncheckAll.Size = new System.Drawing.Size(112, 22);
             this.menuItemUncheckAll.Text = "Uncheck all";
-            this.menuItemUncheckAll.Click += new System.EventHandler(this.menuItemUncheckAll_Click);
+            this.menuItemUncheckAll.Click += new System.EventHandler(this.NegAllBtnClick);
+            // 
+            // menuItemRounding
+            // 
+            this.menuItemRounding.Name = "menuItemRounding";
+            this.menuItemRounding.Size = new System.Drawing.Size(112, 22);
+            this.menuItemRounding.Text = "Rounding...";
+            this.menuItemRounding.Click += new System.EventHandler(this.editItem_Click);
             // 
             // menuSeparator
             // 
@@ -234,7 +243,7 @@ namespace eldaVex.Report {
             this.viewSetup.OptionsView.ColumnAutoWidth = false;
             this.viewSetup.OptionsView.EnableAppearanceEvenRow = true;
             this.viewSetup.OptionsView.ShowGroupPanel = false;
-            this.viewSetup.DoubleClick += new System.EventHandler(this.viewSetup_DoubleClick);
+            this.viewSetup.DoubleClick += new System.EventHandler(this.dgvRightClickHandle);
             // 
             // colSetupSelect
             // 
@@ -389,7 +398,7 @@ namespace eldaVex.Report {
             this.buttonOK.SuperTip = superToolTip2;
             this.buttonOK.TabIndex = 1;
             this.buttonOK.Text = "OK";
-            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
+            this.buttonOK.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // labelNote
             // 
@@ -440,17 +449,16 @@ namespace eldaVex.Report {
             // 
             // comboSetupType
             // 
-            this.comboSetupType.ControlID = 0;
+            this.comboSetupType.ID = 0;
             this.comboSetupType.EditValue = "0";
             this.comboSetupType.EnterMoveNextControl = true;
-            this.comboSetupType.Level = 0;
             this.comboSetupType.Location = new System.Drawing.Point(286, 8);
             this.comboSetupType.Name = "comboSetupType";
             this.comboSetupType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.comboSetupType.Size = new System.Drawing.Size(105, 21);
             this.comboSetupType.TabIndex = 39;
-            this.comboSetupType.EditValueChanged += new System.EventHandler(this.comboSetupType_EditValueChanged);
+            this.comboSetupType.EditValueChanged += new System.EventHandler(this.goodsTypeRight_Changed);
             // 
             // labelSetupType
             // 
@@ -471,8 +479,7 @@ namespace eldaVex.Report {
             superToolTip3.Items.Add(toolTipItem3);
             this.textSetupFind.SuperTip = superToolTip3;
             this.textSetupFind.TabIndex = 1;
-            this.textSetupFind.EditValueChanged += new System.EventHandler(this.textSetupFind_EditValueChanged);
-            this.textSetupFind.Enter += new System.EventHandler(this.textSetupFind_Enter);
+            this.textSetupFind.EditValueChanged += new System.EventHandler(this.bt_SearchRight_Click);
             // 
             // labelSetupFind
             // 
@@ -502,7 +509,7 @@ namespace eldaVex.Report {
             this.checkSetupAll.SuperTip = superToolTip4;
             this.checkSetupAll.TabIndex = 0;
             this.checkSetupAll.TabStop = false;
-            this.checkSetupAll.CheckedChanged += new System.EventHandler(this.checkSetupAll_CheckedChanged);
+            this.checkSetupAll.CheckedChanged += new System.EventHandler(this.chkSelectAll_CheckedChanged);
             // 
             // groupGoods
             // 
@@ -546,8 +553,8 @@ namespace eldaVex.Report {
             this.viewGoods.OptionsView.ColumnAutoWidth = false;
             this.viewGoods.OptionsView.EnableAppearanceEvenRow = true;
             this.viewGoods.OptionsView.ShowGroupPanel = false;
-            this.viewGoods.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.viewGoods_CellValueChanged);
-            this.viewGoods.DoubleClick += new System.EventHandler(this.viewGoods_DoubleClick);
+            this.viewSetup.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView_CellValueChanged);
+            this.viewGoods.DoubleClick += new System.EventHandler(this.dgvClickHandle);
             // 
             // colGoodsSelect
             // 
@@ -683,7 +690,7 @@ namespace eldaVex.Report {
             this.checkGoodsAll.SuperTip = superToolTip5;
             this.checkGoodsAll.TabIndex = 0;
             this.checkGoodsAll.TabStop = false;
-            this.checkGoodsAll.CheckedChanged += new System.EventHandler(this.checkGoodsAll_CheckedChanged);
+            this.checkGoodsAll.CheckedChanged += new System.EventHandler(this.CheckedAllChanged);
             // 
             // panelGoodsSearch
             // 
@@ -699,17 +706,16 @@ namespace eldaVex.Report {
             // 
             // comboGoodsType
             // 
-            this.comboGoodsType.ControlID = 0;
+            this.comboGoodsType.ID = 0;
             this.comboGoodsType.EditValue = "0";
             this.comboGoodsType.EnterMoveNextControl = true;
-            this.comboGoodsType.Level = 0;
             this.comboGoodsType.Location = new System.Drawing.Point(288, 8);
             this.comboGoodsType.Name = "comboGoodsType";
             this.comboGoodsType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.comboGoodsType.Size = new System.Drawing.Size(105, 21);
             this.comboGoodsType.TabIndex = 39;
-            this.comboGoodsType.EditValueChanged += new System.EventHandler(this.comboGoodsType_EditValueChanged);
+            this.comboGoodsType.EditValueChanged += new System.EventHandler(this.goodsType_Changed);
             // 
             // labelGoodsType
             // 
@@ -730,8 +736,7 @@ namespace eldaVex.Report {
             superToolTip6.Items.Add(toolTipItem6);
             this.textGoodsFind.SuperTip = superToolTip6;
             this.textGoodsFind.TabIndex = 1;
-            this.textGoodsFind.EditValueChanged += new System.EventHandler(this.textGoodsFind_EditValueChanged);
-            this.textGoodsFind.Enter += new System.EventHandler(this.textGoodsFind_Enter);
+            this.textGoodsFind.EditValueChanged += new System.EventHandler(this.bt_Search_Click);
             // 
             // labelGoodsFind
             // 
@@ -777,7 +782,7 @@ namespace eldaVex.Report {
             superToolTip7.Items.Add(toolTipItem7);
             this.labelApply.SuperTip = superToolTip7;
             this.labelApply.TabIndex = 1;
-            this.labelApply.Click += new System.EventHandler(this.labelApply_Click);
+            this.labelApply.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // labelRemove
             // 
@@ -793,7 +798,7 @@ namespace eldaVex.Report {
             superToolTip8.Items.Add(toolTipItem8);
             this.labelRemove.SuperTip = superToolTip8;
             this.labelRemove.TabIndex = 2;
-            this.labelRemove.Click += new System.EventHandler(this.labelRemove_Click);
+            this.labelRemove.Click += new System.EventHandler(this.btnRemove_Click);
             // 
             // panelOptions
             // 
@@ -855,7 +860,7 @@ namespace eldaVex.Report {
             superToolTip11.Items.Add(toolTipItem11);
             this.checkDiscount.SuperTip = superToolTip11;
             this.checkDiscount.TabIndex = 0;
-            this.checkDiscount.CheckedChanged += new System.EventHandler(this.checkDiscount_CheckedChanged);
+            this.checkDiscount.CheckedChanged += new System.EventHandler(this.chkGroupB_CheckedChanged);
             // 
             // calcDiscountPrice
             // 
@@ -889,7 +894,7 @@ namespace eldaVex.Report {
             superToolTip13.Items.Add(toolTipItem13);
             this.checkOther.SuperTip = superToolTip13;
             this.checkOther.TabIndex = 0;
-            this.checkOther.CheckedChanged += new System.EventHandler(this.checkOther_CheckedChanged);
+            this.checkOther.CheckedChanged += new System.EventHandler(this.chkMain_CheckedChanged);
             // 
             // checkMemberDiscount
             // 
@@ -902,7 +907,7 @@ namespace eldaVex.Report {
             superToolTip14.Items.Add(toolTipItem14);
             this.checkMemberDiscount.SuperTip = superToolTip14;
             this.checkMemberDiscount.TabIndex = 0;
-            this.checkMemberDiscount.CheckedChanged += new System.EventHandler(this.checkMemberDiscount_CheckedChanged);
+            this.checkMemberDiscount.CheckedChanged += new System.EventHandler(this.chkGroupA_CheckedChanged);
             // 
             // calcDiscountRate
             // 
@@ -957,7 +962,7 @@ namespace eldaVex.Report {
             this.checkDiscountPrice.SuperTip = superToolTip17;
             this.checkDiscountPrice.TabIndex = 4;
             this.checkDiscountPrice.TabStop = false;
-            this.checkDiscountPrice.CheckedChanged += new System.EventHandler(this.checkDiscountPrice_CheckedChanged);
+            this.checkDiscountPrice.CheckedChanged += new System.EventHandler(this.chkValueB2_CheckedChanged);
             // 
             // calcMemberRate
             // 
@@ -991,7 +996,7 @@ namespace eldaVex.Report {
             superToolTip19.Items.Add(toolTipItem19);
             this.checkDiscountRate.SuperTip = superToolTip19;
             this.checkDiscountRate.TabIndex = 1;
-            this.checkDiscountRate.CheckedChanged += new System.EventHandler(this.checkDiscountRate_CheckedChanged);
+            this.checkDiscountRate.CheckedChanged += new System.EventHandler(this.chkValueB1_CheckedChanged);
             // 
             // checkMemberPrice
             // 
@@ -1005,7 +1010,7 @@ namespace eldaVex.Report {
             this.checkMemberPrice.SuperTip = superToolTip20;
             this.checkMemberPrice.TabIndex = 4;
             this.checkMemberPrice.TabStop = false;
-            this.checkMemberPrice.CheckedChanged += new System.EventHandler(this.checkMemberPrice_CheckedChanged);
+            this.checkMemberPrice.CheckedChanged += new System.EventHandler(this.chkValueA2_CheckedChanged);
             // 
             // labelDiscountUnit
             // 
@@ -1027,7 +1032,7 @@ namespace eldaVex.Report {
             superToolTip21.Items.Add(toolTipItem21);
             this.checkMemberRate.SuperTip = superToolTip21;
             this.checkMemberRate.TabIndex = 1;
-            this.checkMemberRate.CheckedChanged += new System.EventHandler(this.checkMemberRate_CheckedChanged);
+            this.checkMemberRate.CheckedChanged += new System.EventHandler(this.chkValueA1_CheckedChanged);
             // 
             // labelDiscountPercent
             // 
@@ -1067,7 +1072,6 @@ namespace eldaVex.Report {
             superToolTip22.Items.Add(toolTipItem22);
             this.labelHelp.SuperTip = superToolTip22;
             this.labelHelp.TabIndex = 8;
-            this.labelHelp.Click += new System.EventHandler(this.labelHelp_Click);
             // 
             // dlgGoodsDiscountSetup
             // 
@@ -1132,5 +1136,79 @@ namespace eldaVex.Report {
             ((System.ComponentModel.ISupportInitialize)(this.checkMemberRate.Properties)).EndInit();
             this.ResumeLayout(false);
         }
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraGrid.GridControl gridSetup;
+        private System.Windows.Forms.ContextMenuStrip contextMenuGrid;
+        private System.Windows.Forms.ToolStripMenuItem menuItemCheckAll;
+        private System.Windows.Forms.ToolStripMenuItem menuItemUncheckAll;
+        private System.Windows.Forms.ToolStripMenuItem menuItemRounding;
+        private System.Windows.Forms.ToolStripSeparator menuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem menuItemClose;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewSetup;
+        private DevExpress.XtraGrid.Columns.GridColumn colSetupSelect;
+        private DevExpress.XtraGrid.Columns.GridColumn colSetupCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colSetupName;
+        private DevExpress.XtraGrid.Columns.GridColumn colSetupType;
+        private DevExpress.XtraGrid.Columns.GridColumn colSetupPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colSetupMemberPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colSetupDiscountPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colSetupDiscountRate;
+        private DevExpress.XtraGrid.Columns.GridColumn colSetupMemo;
+        private DevExpress.XtraEditors.GroupControl groupBottom;
+        private DevExpress.XtraEditors.SimpleButton buttonClose;
+        private DevExpress.XtraEditors.SimpleButton buttonOK;
+        private DevExpress.XtraEditors.LabelControl labelNote;
+        private DevExpress.XtraEditors.SplitContainerControl splitContainer;
+        private DevExpress.XtraEditors.GroupControl groupSetup;
+        private DevExpress.XtraEditors.PanelControl panelSetupSearch;
+        private ZalneNex.Dev.Temp.ControlGoodsType comboSetupType;
+        private DevExpress.XtraEditors.LabelControl labelSetupType;
+        private DevExpress.XtraEditors.TextEdit textSetupFind;
+        private DevExpress.XtraEditors.LabelControl labelSetupFind;
+        private DevExpress.XtraEditors.PanelControl panelSetupBottom;
+        private DevExpress.XtraEditors.CheckEdit checkSetupAll;
+        private DevExpress.XtraEditors.GroupControl groupGoods;
+        private DevExpress.XtraGrid.GridControl gridGoods;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewGoods;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsSelect;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsName;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsType;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsMemberPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsDiscountPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsDiscountRate;
+        private DevExpress.XtraGrid.Columns.GridColumn colGoodsMemo;
+        private DevExpress.XtraEditors.PanelControl panelGoodsBottom;
+        private DevExpress.XtraEditors.CheckEdit checkGoodsAll;
+        private DevExpress.XtraEditors.PanelControl panelGoodsSearch;
+        private ZalneNex.Dev.Temp.ControlGoodsType comboGoodsType;
+        private DevExpress.XtraEditors.LabelControl labelGoodsType;
+        private DevExpress.XtraEditors.TextEdit textGoodsFind;
+        private DevExpress.XtraEditors.LabelControl labelGoodsFind;
+        private DevExpress.XtraEditors.GroupControl groupOptions;
+        private DevExpress.XtraEditors.PanelControl panelMove;
+        private DevExpress.XtraEditors.LabelControl labelApply;
+        private DevExpress.XtraEditors.LabelControl labelRemove;
+        private DevExpress.XtraEditors.PanelControl panelOptions;
+        private DevExpress.XtraEditors.CheckEdit checkOption2;
+        private DevExpress.XtraEditors.CheckEdit checkOption1;
+        private DevExpress.XtraEditors.CheckEdit checkDiscount;
+        private DevExpress.XtraEditors.CalcEdit calcDiscountPrice;
+        private DevExpress.XtraEditors.CheckEdit checkOther;
+        private DevExpress.XtraEditors.CheckEdit checkMemberDiscount;
+        private DevExpress.XtraEditors.CalcEdit calcDiscountRate;
+        private DevExpress.XtraEditors.CalcEdit calcMemberPrice;
+        private DevExpress.XtraEditors.CheckEdit checkDiscountPrice;
+        private DevExpress.XtraEditors.CalcEdit calcMemberRate;
+        private DevExpress.XtraEditors.CheckEdit checkDiscountRate;
+        private DevExpress.XtraEditors.CheckEdit checkMemberPrice;
+        private DevExpress.XtraEditors.LabelControl labelDiscountUnit;
+        private DevExpress.XtraEditors.CheckEdit checkMemberRate;
+        private DevExpress.XtraEditors.LabelControl labelDiscountPercent;
+        private DevExpress.XtraEditors.LabelControl labelMemberUnit;
+        private DevExpress.XtraEditors.LabelControl labelMemberPercent;
+        private DevExpress.XtraEditors.LabelControl labelHelp;
     }
 }

@@ -27,13 +27,13 @@ namespace eldaVex.Report
     {
         private void ReadSetting()
         {
-            int value = ZalneNex.XmlUtil.GetSetting(SysCfg.SetupFile, ConstSettingTypes.GoodsDecimalCountTypeSetting, (int)m_dcCountType);
+            int value = new Ini().ReadInt("Setup", "GoodsDecimalCountTypeSetting", (int)m_dcCountType);
             // Only values 0 to 2 are taken from the file. Anything else keeps the current rounding
             // count type.
             if (value >= 0 && value <= 2)
                 m_dcCountType = (DecimalCountType)value;
 
-            value = ZalneNex.XmlUtil.GetSetting(SysCfg.SetupFile, ConstSettingTypes.GoodsDecimalHandleTypeSetting, (int)m_dcHandleType);
+            value = new Ini().ReadInt("Setup", "GoodsDecimalHandleTypeSetting", (int)m_dcHandleType);
             // The same 0 to 2 range check applies to the rounding handle type.
             if (value >= 0 && value <= 2)
                 m_dcHandleType = (DecimalHandleType)value;
@@ -41,8 +41,8 @@ namespace eldaVex.Report
 
         private void SetSetting()
         {
-            ZalneNex.XmlUtil.SetSetting(SysCfg.SetupFile, ConstSettingTypes.GoodsDecimalCountTypeSetting, (int)m_dcCountType);
-            ZalneNex.XmlUtil.SetSetting(SysCfg.SetupFile, ConstSettingTypes.GoodsDecimalHandleTypeSetting, (int)m_dcHandleType);
+            new Ini().WriteInt("Setup", "GoodsDecimalCountTypeSetting", (int)m_dcCountType);
+            new Ini().WriteInt("Setup", "GoodsDecimalHandleTypeSetting", (int)m_dcHandleType);
         }
 
         public dlgGoodsDiscountSetup()
@@ -52,12 +52,12 @@ namespace eldaVex.Report
 
         private void dlgGoodsDiscountSetup_Load(object sender, EventArgs e)
         {
-            x6GWj27fTLu.InitGridView();
-            x6GWj27fTLu.OptionsSelection.MultiSelect = true;
-            e8aWekbLwK9.InitGridView();
-            e8aWekbLwK9.OptionsSelection.MultiSelect = true;
-            V25Weug8prZ.LoadData(0);
-            YdTWe7NtlBw.LoadData(0);
+            ThisPublic.InitGridView(viewGoods);
+            viewGoods.OptionsSelection.MultiSelect = true;
+            ThisPublic.InitGridView(viewSetup);
+            viewSetup.OptionsSelection.MultiSelect = true;
+            comboGoodsType.InitTreeListData();
+            comboSetupType.InitTreeListData();
 
             ReadSetting();
             InitHelp();
@@ -70,9 +70,9 @@ namespace eldaVex.Report
 
         private void InitHelp()
         {
-            ZalneNex.Utility.HelpBase.ShowHelpTips(this.helpProvider1, this, HelpType.商品折扣设置);
-            ZalneNex.Utility.HelpBase.ShowHelpTips(this.helpProvider1, this.x2ZWe6tuiQi, HelpType.商品折扣设置);
-            ZalneNex.Utility.HelpBase.ShowHelpTips(this.helpProvider1, this.luAWj4Liunr, HelpType.商品折扣设置);
+            HelpManager.Instance.SetHelp(this, HelpType.商品折扣设置);
+            HelpManager.Instance.SetHelp(this.groupGoods, HelpType.商品折扣设置);
+            HelpManager.Instance.SetHelp(this.groupSetup, HelpType.商品折扣设置);
         }
 
         public void RefreshTheData(object sender, EventArgs e)
@@ -93,11 +93,11 @@ namespace eldaVex.Report
             {
                 sql = string.Format(ConstGoodsDiscountSetupSqlstr.GetGoodsDiscount, 1);
             }
-            dt = sqlHelper.GetDataTable(sql);
-            X5EWjmnbBBZ.DataSource = dt;
-            // The right grid gets its own copy so that each grid's DefaultView.RowFilter can
-            // filter its side without touching the other.
-            l4EWed7onj2.DataSource = dt.Copy();
+            dt = DataMgrSql.Instance.ExecuteForTable(sql);
+            gridGoods.DataSource = dt;
+            // The right grid gets the same columns but no rows, so ImportRow can move rows both
+            // ways and each grid's DefaultView.RowFilter filters its side only.
+            gridSetup.DataSource = dt.Clone();
 
             Filter();
         }
@@ -108,16 +108,16 @@ namespace eldaVex.Report
                 return;
 
             string filter = "";
-            if (V25Weug8prZ.SelectedCount > 0)
+            if (comboGoodsType.ID > 0)
             {
-                filter = filter + string.Format(" and GoodsTypeID in ({0})", V25Weug8prZ.SelectedIDsString);
+                filter = filter + string.Format(" and GoodsTypeID in ({0})", comboGoodsType.GetChildIDs());
             }
-            if (GewWjYkH1gp.EditValue != null && GewWjYkH1gp.Text.Trim() != "")
+            if (textGoodsFind.EditValue != null && textGoodsFind.Text.Trim() != "")
             {
                 // Quotes are doubled so that the search text stays inside the like literal and
                 // cannot end it early. Code, CodeID, txm and Name are joined, so a match may run
                 // across the join of two fields.
-                filter = filter + string.Format(" and Code + CodeID + txm + Name like '%{0}%'", GewWjYkH1gp.Text.Trim().Replace("'", "''"));
+                filter = filter + string.Format(" and Code + CodeID + txm + Name like '%{0}%'", textGoodsFind.Text.Trim().Replace("'", "''"));
             }
             if (filter.Length > 0)
             {
@@ -130,11 +130,11 @@ namespace eldaVex.Report
             // the grid keeps its previous filter.
             try
             {
-                (X5EWjmnbBBZ.DataSource as DataTable).DefaultView.RowFilter = filter;
+                (gridGoods.DataSource as DataTable).DefaultView.RowFilter = filter;
             }
             catch (Exception ee)
             {
-                ZalneNex.ExceptionUtil.ShowForDevUsers(ee, System.Reflection.MethodBase.GetCurrentMethod(), filter);
+                ZalneNex.PublicFunc.ShowLog(ee, System.Reflection.MethodBase.GetCurrentMethod(), filter);
             }
         }
 
@@ -148,13 +148,13 @@ namespace eldaVex.Report
                 return;
 
             string filter = "";
-            if (YdTWe7NtlBw.SelectedCount > 0)
+            if (comboSetupType.ID > 0)
             {
-                filter = filter + string.Format(" and GoodsTypeID in ({0})", YdTWe7NtlBw.SelectedIDsString);
+                filter = filter + string.Format(" and GoodsTypeID in ({0})", comboSetupType.GetChildIDs());
             }
-            if (IfCWevqmxHE.EditValue != null && IfCWevqmxHE.Text.Trim() != "")
+            if (textSetupFind.EditValue != null && textSetupFind.Text.Trim() != "")
             {
-                filter = filter + string.Format(" and Code + CodeID + txm + Name like '%{0}%'", IfCWevqmxHE.Text.Trim().Replace("'", "''"));
+                filter = filter + string.Format(" and Code + CodeID + txm + Name like '%{0}%'", textSetupFind.Text.Trim().Replace("'", "''"));
             }
             if (filter.Length > 0)
             {
@@ -163,11 +163,11 @@ namespace eldaVex.Report
             }
             try
             {
-                (l4EWed7onj2.DataSource as DataTable).DefaultView.RowFilter = filter;
+                (gridSetup.DataSource as DataTable).DefaultView.RowFilter = filter;
             }
             catch (Exception ee)
             {
-                ZalneNex.ExceptionUtil.ShowForDevUsers(ee, System.Reflection.MethodBase.GetCurrentMethod(), filter);
+                ZalneNex.PublicFunc.ShowLog(ee, System.Reflection.MethodBase.GetCurrentMethod(), filter);
             }
         }
 
@@ -180,7 +180,7 @@ namespace eldaVex.Report
         {
             // Only the search box is cleared here. The grid is filtered again on the next search
             // or goods type change.
-            GewWjYkH1gp.EditValue = null;
+            textGoodsFind.EditValue = null;
         }
 
         private void bt_SearchRight_Click(object sender, EventArgs e)
@@ -190,7 +190,7 @@ namespace eldaVex.Report
 
         private void bt_ClearRight_Click(object sender, EventArgs e)
         {
-            IfCWevqmxHE.EditValue = null;
+            textSetupFind.EditValue = null;
         }
 
         private void goodsType_Changed(object sender, EventArgs e)

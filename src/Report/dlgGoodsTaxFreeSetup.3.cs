@@ -198,14 +198,14 @@ namespace eldaVex.Report
             this.menuItem1.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60996);
             this.menuItem1.Size = new System.Drawing.Size(112, 22);
             this.menuItem1.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61010);
-            this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+            this.menuItem1.Click += new System.EventHandler(this.miCheck_Click);
             // 
             // menuItem2
             // 
             this.menuItem2.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61026);
             this.menuItem2.Size = new System.Drawing.Size(112, 22);
             this.menuItem2.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61040);
-            this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
+            this.menuItem2.Click += new System.EventHandler(this.miUnCheck_Click);
             // 
             // menuSeparator
             // 
@@ -234,7 +234,7 @@ namespace eldaVex.Report
             this.viewLeft.OptionsView.ColumnAutoWidth = false;
             this.viewLeft.OptionsView.ShowFooter = true;
             this.viewLeft.OptionsView.ShowGroupPanel = false;
-            this.viewLeft.DoubleClick += new System.EventHandler(this.viewLeft_DoubleClick);
+            this.viewLeft.DoubleClick += new System.EventHandler(this.gridViewCategory_DoubleClick);
             // 
             // colLeft1
             // 
@@ -364,7 +364,7 @@ namespace eldaVex.Report
             this.chkTopFifth.SuperTip = superToolTip1;
             this.chkTopFifth.TabIndex = 1;
             this.chkTopFifth.TabStop = false;
-            this.chkTopFifth.CheckedChanged += new System.EventHandler(this.chkTopFifth_CheckedChanged);
+            this.chkTopFifth.CheckedChanged += new System.EventHandler(this.chkSeparate_CheckedChanged);
             // 
             // pnlTopSecond
             // 
@@ -392,7 +392,7 @@ namespace eldaVex.Report
             this.chkTopSecond.SuperTip = superToolTip2;
             this.chkTopSecond.TabIndex = 1;
             this.chkTopSecond.TabStop = false;
-            this.chkTopSecond.CheckedChanged += new System.EventHandler(this.chkTopSecond_CheckedChanged);
+            this.chkTopSecond.CheckedChanged += new System.EventHandler(this.chkUnifiedRate_CheckedChanged);
             // 
             // lblTopFirst
             // 
@@ -474,7 +474,7 @@ namespace eldaVex.Report
             superToolTip6.Items.Add(toolTipItem6);
             this.chkTopFirst.SuperTip = superToolTip6;
             this.chkTopFirst.TabIndex = 1;
-            this.chkTopFirst.CheckedChanged += new System.EventHandler(this.chkTopFirst_CheckedChanged);
+            this.chkTopFirst.CheckedChanged += new System.EventHandler(this.checkShowAll_CheckedChanged);
             // 
             // btnApply
             // 
@@ -487,7 +487,7 @@ namespace eldaVex.Report
             this.btnApply.SuperTip = superToolTip7;
             this.btnApply.TabIndex = 1;
             this.btnApply.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(196114);
-            this.btnApply.Click += new System.EventHandler(this.btnApply_Click);
+            this.btnApply.Click += new System.EventHandler(this.buttonOK_Click);
             // 
             // splitMain
             // 
@@ -530,17 +530,15 @@ namespace eldaVex.Report
             // 
             // ctlGoodsTypeLeft
             // 
-            this.ctlGoodsTypeLeft.DisplayLevel = 0;
             this.ctlGoodsTypeLeft.EditValue = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43700);
             this.ctlGoodsTypeLeft.EnterMoveNextControl = true;
-            this.ctlGoodsTypeLeft.GoodsLevel = 0;
             this.ctlGoodsTypeLeft.Location = new System.Drawing.Point(286, 8);
             this.ctlGoodsTypeLeft.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144100);
             this.ctlGoodsTypeLeft.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.ctlGoodsTypeLeft.Size = new System.Drawing.Size(105, 21);
             this.ctlGoodsTypeLeft.TabIndex = 37;
-            this.ctlGoodsTypeLeft.EditValueChanged += new System.EventHandler(this.ctlGoodsTypeLeft_EditValueChanged);
+            this.ctlGoodsTypeLeft.EditValueChanged += new System.EventHandler(this.buttonRefresh_Click);
             // 
             // lblLeftSecond
             // 
@@ -561,8 +559,7 @@ namespace eldaVex.Report
             superToolTip8.Items.Add(toolTipItem8);
             this.txtLeftSearch.SuperTip = superToolTip8;
             this.txtLeftSearch.TabIndex = 1;
-            this.txtLeftSearch.EditValueChanged += new System.EventHandler(this.txtLeftSearch_EditValueChanged);
-            this.txtLeftSearch.Enter += new System.EventHandler(this.txtLeftSearch_Enter);
+            this.txtLeftSearch.EditValueChanged += new System.EventHandler(this.buttonRefresh_Click);
             // 
             // lblLeftFirst
             // 
@@ -592,7 +589,7 @@ namespace eldaVex.Report
             this.chkLeftBottom.SuperTip = superToolTip9;
             this.chkLeftBottom.TabIndex = 0;
             this.chkLeftBottom.TabStop = false;
-            this.chkLeftBottom.CheckedChanged += new System.EventHandler(this.chkLeftBottom_CheckedChanged);
+            this.chkLeftBottom.CheckedChanged += new System.EventHandler(this.checkParent_CheckedChanged);
             // 
             // grpGridRight
             // 
@@ -634,8 +631,8 @@ namespace eldaVex.Report
             this.viewRight.OptionsView.ColumnAutoWidth = false;
             this.viewRight.OptionsView.ShowFooter = true;
             this.viewRight.OptionsView.ShowGroupPanel = false;
-            this.viewRight.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.viewRight_CellValueChanged);
-            this.viewRight.DoubleClick += new System.EventHandler(this.viewRight_DoubleClick);
+            this.viewRight.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridViewGoods_CellValueChanged);
+            this.viewRight.DoubleClick += new System.EventHandler(this.gridViewGoods_DoubleClick);
             // 
             // colRight1
             // 
@@ -752,7 +749,7 @@ namespace eldaVex.Report
             this.chkRightBottom.SuperTip = superToolTip10;
             this.chkRightBottom.TabIndex = 0;
             this.chkRightBottom.TabStop = false;
-            this.chkRightBottom.CheckedChanged += new System.EventHandler(this.chkRightBottom_CheckedChanged);
+            this.chkRightBottom.CheckedChanged += new System.EventHandler(this.checkChild_CheckedChanged);
             // 
             // pnlRightFilter
             // 
@@ -768,17 +765,15 @@ namespace eldaVex.Report
             // 
             // ctlGoodsTypeRight
             // 
-            this.ctlGoodsTypeRight.DisplayLevel = 0;
             this.ctlGoodsTypeRight.EditValue = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43700);
             this.ctlGoodsTypeRight.EnterMoveNextControl = true;
-            this.ctlGoodsTypeRight.GoodsLevel = 0;
             this.ctlGoodsTypeRight.Location = new System.Drawing.Point(288, 7);
             this.ctlGoodsTypeRight.Name = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144520);
             this.ctlGoodsTypeRight.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.ctlGoodsTypeRight.Size = new System.Drawing.Size(105, 21);
             this.ctlGoodsTypeRight.TabIndex = 37;
-            this.ctlGoodsTypeRight.EditValueChanged += new System.EventHandler(this.ctlGoodsTypeRight_EditValueChanged);
+            this.ctlGoodsTypeRight.EditValueChanged += new System.EventHandler(this.buttonCancel_Click);
             // 
             // lblRightSecond
             // 
@@ -799,8 +794,7 @@ namespace eldaVex.Report
             superToolTip11.Items.Add(toolTipItem11);
             this.txtRightSearch.SuperTip = superToolTip11;
             this.txtRightSearch.TabIndex = 1;
-            this.txtRightSearch.EditValueChanged += new System.EventHandler(this.txtRightSearch_EditValueChanged);
-            this.txtRightSearch.Enter += new System.EventHandler(this.txtRightSearch_Enter);
+            this.txtRightSearch.EditValueChanged += new System.EventHandler(this.buttonCancel_Click);
             // 
             // lblRightFirst
             // 
@@ -861,7 +855,7 @@ namespace eldaVex.Report
             superToolTip13.Items.Add(toolTipItem13);
             this.lblMoveLower.SuperTip = superToolTip13;
             this.lblMoveLower.TabIndex = 2;
-            this.lblMoveLower.Click += new System.EventHandler(this.lblMoveLower_Click);
+            this.lblMoveLower.Click += new System.EventHandler(this.buttonRemove_Click);
             // 
             // pnlOptions
             // 
@@ -890,7 +884,7 @@ namespace eldaVex.Report
             superToolTip14.Items.Add(toolTipItem14);
             this.chkOption3.SuperTip = superToolTip14;
             this.chkOption3.TabIndex = 4;
-            this.chkOption3.CheckedChanged += new System.EventHandler(this.chkOption3_CheckedChanged);
+            this.chkOption3.CheckedChanged += new System.EventHandler(this.chkGoodsTax_CheckedChanged);
             // 
             // lblOption1
             // 
@@ -992,7 +986,7 @@ namespace eldaVex.Report
             this.btnConfirm.SuperTip = superToolTip20;
             this.btnConfirm.TabIndex = 26;
             this.btnConfirm.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(54760);
-            this.btnConfirm.Click += new System.EventHandler(this.btnConfirm_Click);
+            this.btnConfirm.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // dlgGoodsTaxFreeSetup
             // 
@@ -1061,5 +1055,74 @@ namespace eldaVex.Report
             ((System.ComponentModel.ISupportInitialize)(this.chkOption4.Properties)).EndInit();
             this.ResumeLayout(false);
         }
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraGrid.GridControl gridLeft;
+        private System.Windows.Forms.ContextMenuStrip cmsGrid;
+        private System.Windows.Forms.ToolStripMenuItem menuItem1;
+        private System.Windows.Forms.ToolStripMenuItem menuItem2;
+        private System.Windows.Forms.ToolStripSeparator menuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem menuItem3;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewLeft;
+        private DevExpress.XtraGrid.Columns.GridColumn colLeft1;
+        private DevExpress.XtraGrid.Columns.GridColumn colLeft2;
+        private DevExpress.XtraGrid.Columns.GridColumn colLeft3;
+        private DevExpress.XtraGrid.Columns.GridColumn colLeft4;
+        private DevExpress.XtraGrid.Columns.GridColumn colLeft5;
+        private DevExpress.XtraGrid.Columns.GridColumn colLeft6;
+        private DevExpress.XtraGrid.Columns.GridColumn colLeft7;
+        private DevExpress.XtraEditors.GroupControl grpTop;
+        private DevExpress.XtraEditors.PanelControl pnlTopThird;
+        private DevExpress.XtraEditors.CheckEdit chkTopFifth;
+        private DevExpress.XtraEditors.PanelControl pnlTopSecond;
+        private DevExpress.XtraEditors.CheckEdit chkTopSecond;
+        private DevExpress.XtraEditors.LabelControl lblTopFirst;
+        private DevExpress.XtraEditors.LabelControl lblTopSecond;
+        private DevExpress.XtraEditors.CheckEdit chkTopThird;
+        private DevExpress.XtraEditors.CalcEdit calcTop;
+        private DevExpress.XtraEditors.CheckEdit chkTopFourth;
+        private DevExpress.XtraEditors.PanelControl pnlTopFirst;
+        private DevExpress.XtraEditors.CheckEdit chkTopFirst;
+        private DevExpress.XtraEditors.SimpleButton btnApply;
+        private DevExpress.XtraEditors.SplitContainerControl splitMain;
+        private DevExpress.XtraEditors.GroupControl grpGridLeft;
+        private DevExpress.XtraEditors.PanelControl pnlLeftFilter;
+        private ZalneNex.Dev.Temp.ControlGoodsType ctlGoodsTypeLeft;
+        private DevExpress.XtraEditors.LabelControl lblLeftSecond;
+        private DevExpress.XtraEditors.TextEdit txtLeftSearch;
+        private DevExpress.XtraEditors.LabelControl lblLeftFirst;
+        private DevExpress.XtraEditors.PanelControl pnlLeftBottom;
+        private DevExpress.XtraEditors.CheckEdit chkLeftBottom;
+        private DevExpress.XtraEditors.GroupControl grpGridRight;
+        private DevExpress.XtraGrid.GridControl gridRight;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewRight;
+        private DevExpress.XtraGrid.Columns.GridColumn colRight1;
+        private DevExpress.XtraGrid.Columns.GridColumn colRight2;
+        private DevExpress.XtraGrid.Columns.GridColumn colRight3;
+        private DevExpress.XtraGrid.Columns.GridColumn colRight4;
+        private DevExpress.XtraGrid.Columns.GridColumn colRight5;
+        private DevExpress.XtraGrid.Columns.GridColumn colRight6;
+        private DevExpress.XtraGrid.Columns.GridColumn colRight7;
+        private DevExpress.XtraEditors.PanelControl pnlRightBottom;
+        private DevExpress.XtraEditors.CheckEdit chkRightBottom;
+        private DevExpress.XtraEditors.PanelControl pnlRightFilter;
+        private ZalneNex.Dev.Temp.ControlGoodsType ctlGoodsTypeRight;
+        private DevExpress.XtraEditors.LabelControl lblRightSecond;
+        private DevExpress.XtraEditors.TextEdit txtRightSearch;
+        private DevExpress.XtraEditors.LabelControl lblRightFirst;
+        private DevExpress.XtraEditors.GroupControl grpOptions;
+        private DevExpress.XtraEditors.PanelControl pnlMove;
+        private DevExpress.XtraEditors.LabelControl lblMoveUpper;
+        private DevExpress.XtraEditors.LabelControl lblMoveLower;
+        private DevExpress.XtraEditors.PanelControl pnlOptions;
+        private DevExpress.XtraEditors.CheckEdit chkOption3;
+        private DevExpress.XtraEditors.LabelControl lblOption1;
+        private DevExpress.XtraEditors.LabelControl lblOption2;
+        private DevExpress.XtraEditors.CheckEdit chkOption1;
+        private DevExpress.XtraEditors.CheckEdit chkOption2;
+        private DevExpress.XtraEditors.CalcEdit calcOption;
+        private DevExpress.XtraEditors.CheckEdit chkOption4;
+        private DevExpress.XtraEditors.LabelControl lblTopIcon;
+        private DevExpress.XtraEditors.SimpleButton btnConfirm;
     }
 }

@@ -15,10 +15,10 @@ namespace eldaVex.Report
 
         private void SetSelectedRowsChecked(bool bCheck, bool bCategory)
         {
-            DevExpress.XtraGrid.Views.Grid.GridView view = YKCWkSNF5Pw;
+            DevExpress.XtraGrid.Views.Grid.GridView view = viewLeft;
 
             if (!bCategory)
-                view = fdcWLAQPQo5;
+                view = viewRight;
 
             int[] rows = view.GetSelectedRows();
 
@@ -41,15 +41,15 @@ namespace eldaVex.Report
 
         private void miCheck_Click(object sender, EventArgs e)
         {
-            // The context menu applies to the category grid when it was opened from B5BWk25gaYw,
+            // The context menu applies to the category grid when it was opened from gridLeft,
             // and to the goods grid otherwise.
-            bool bCategory = pNmWkD7DxWm.SourceControl == B5BWk25gaYw;
+            bool bCategory = cmsGrid.SourceControl == gridLeft;
             SetSelectedRowsChecked(true, bCategory);
         }
 
         private void miUnCheck_Click(object sender, EventArgs e)
         {
-            bool bCategory = pNmWkD7DxWm.SourceControl == B5BWk25gaYw;
+            bool bCategory = cmsGrid.SourceControl == gridLeft;
             SetSelectedRowsChecked(false, bCategory);
         }
 
@@ -61,10 +61,10 @@ namespace eldaVex.Report
         {
             // Clear the focused row first so the grid does not keep focus on a row that is about
             // to be removed.
-            fdcWLAQPQo5.FocusedRowHandle = -1;
+            viewRight.FocusedRowHandle = -1;
 
-            DataTable dtList = B5BWk25gaYw.DataSource as DataTable;
-            DataTable dtSelected = ImBWLPeAaX9.DataSource as DataTable;
+            DataTable dtList = gridLeft.DataSource as DataTable;
+            DataTable dtSelected = gridRight.DataSource as DataTable;
 
             bool bMoved = false;
 
@@ -91,7 +91,7 @@ namespace eldaVex.Report
 
         private void gridViewCategory_DoubleClick(object sender, EventArgs e)
         {
-            DataRow dr = YKCWkSNF5Pw.GetFocusedDataRow();
+            DataRow dr = viewLeft.GetFocusedDataRow();
 
             if (dr == null)
                 return;
@@ -102,7 +102,7 @@ namespace eldaVex.Report
 
         private void gridViewGoods_DoubleClick(object sender, EventArgs e)
         {
-            DataRow dr = fdcWLAQPQo5.GetFocusedDataRow();
+            DataRow dr = viewRight.GetFocusedDataRow();
 
             if (dr == null)
                 return;
@@ -113,21 +113,21 @@ namespace eldaVex.Report
 
         private void checkParent_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable dt = B5BWk25gaYw.DataSource as DataTable;
+            DataTable dt = gridLeft.DataSource as DataTable;
             // Only rows visible through the default view are changed, so a filtered grid leaves
             // hidden rows as they were.
             foreach (DataRowView dr in dt.DefaultView)
             {
-                dr["FCheck"] = pgiWkzss8sk.Checked;
+                dr["FCheck"] = chkLeftBottom.Checked;
             }
         }
 
         private void checkChild_CheckedChanged(object sender, EventArgs e)
         {
-            DataTable dt = ImBWLPeAaX9.DataSource as DataTable;
+            DataTable dt = gridRight.DataSource as DataTable;
             foreach (DataRowView dr in dt.DefaultView)
             {
-                dr["FCheck"] = CBcWLW7wxet.Checked;
+                dr["FCheck"] = chkRightBottom.Checked;
             }
         }
 
@@ -143,7 +143,7 @@ namespace eldaVex.Report
 
             AGeWk7c4Ssl = true;
 
-            DataRow dr = fdcWLAQPQo5.GetDataRow(e.RowHandle);
+            DataRow dr = viewRight.GetDataRow(e.RowHandle);
 
             if (e.Column.FieldName == "FBondQuantity" && e.Value is decimal)
             {
@@ -157,14 +157,14 @@ namespace eldaVex.Report
                     dr["FBondQuantity"] = Math.Round(dValue, 2);
             }
 
-            fdcWLAQPQo5.RefreshData();
+            viewRight.RefreshData();
 
             AGeWk7c4Ssl = false;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            DataTable dt = ImBWLPeAaX9.DataSource as DataTable;
+            DataTable dt = gridRight.DataSource as DataTable;
 
             // An empty list returns early, because an empty batch would otherwise be run.
             if (dt.Rows.Count == 0)
@@ -207,19 +207,19 @@ namespace eldaVex.Report
                 }
             }
 
-            BaseHelper.getDb().BeginTransaction();
+            eldaVex.Data.DataMgrSql.Instance.BeginTrans();
 
             // ExecuteNonQuery returns the total rows changed by the whole batch, so a result of
             // zero or less rolls back everything; a batch that changes at least one row commits
             // even if some statements matched nothing.
-            if (BaseHelper.getDb().ExecuteNonQuery(sbSQL.ToString(), new SqlParameter[0]) <= 0)
+            if (eldaVex.Data.DataMgrSql.Instance.ExecuteNonQuery(sbSQL.ToString(), new SqlParameter[0]) <= 0)
             {
-                BaseHelper.getDb().Rollback();
+                eldaVex.Data.DataMgrSql.Instance.Rollback();
                 MessageBox.Show("儲存失敗");
                 return;
             }
 
-            BaseHelper.getDb().Commit();
+            eldaVex.Data.DataMgrSql.Instance.Commit();
             XtraMessageBox.Show("儲存成功");
         }
 
@@ -239,17 +239,17 @@ namespace eldaVex.Report
         /// </summary>
         private void checkShowAll_CheckedChanged(object sender, EventArgs e)
         {
-            if (fBQWLtFcNcC.Checked)
+            if (chkTopFirst.Checked)
             {
-                NMUWLMbYaKE.Checked = false;
-                MraWLZq9DVq.Checked = false;
+                chkTopSecond.Checked = false;
+                chkTopFifth.Checked = false;
                 return;
             }
 
-            if (NMUWLMbYaKE.Checked || MraWLZq9DVq.Checked)
+            if (chkTopSecond.Checked || chkTopFifth.Checked)
                 return;
 
-            fBQWLtFcNcC.Checked = true;
+            chkTopFirst.Checked = true;
         }
 
         #endregion
