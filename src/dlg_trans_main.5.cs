@@ -125,7 +125,7 @@ namespace eldaVex
 
         public void 盘点统计()
         {
-            ShowMdiChild(typeof(Report.dlgReportInventoryCurrent), new object[] { });
+            ShowMdiChild(typeof(Report.dlgReportInventoryDifference), new object[] { });
         }
         #endregion
         #region 商品积分设置

@@ -8,6 +8,7 @@ using DevExpress.XtraPrinting.Preview;
 using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Dev.Temp;
+using eldaVex.Data;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -111,9 +112,7 @@ namespace eldaVex.Report
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public dlgReportInventoryDifference()
 		{
-			W7yY1yl3H0d4XVYCVvAT();
-			fFydkIl3ZeIi4bSeYtj0(this);
-			this.NWPaaeu7Hq();
+			this.InitializeComponent();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -121,25 +120,25 @@ namespace eldaVex.Report
 		{
 			// Load wires the date helper and filter controls, binds the preview to the report's
 			// printing system and renders the first result with the initial filter values.
-			EheuURl3ax4d0mCBVLZJ(this.dockPanel1);
-			this.dateEditHelper = (DevDateEdit)agds8Hl34HJlwgxbMW7J(this.dateFrom, this.dateTo, this.cmbPeriod, null);
-			tX45T5l37eGJmHDUwgG3(this.dateEditHelper, false);
-			sQtfnAl3AgXpOj13UavA(this.controlGoodsType1, 0);
+			ThisPublic.InitReportDockPanel(this.dockPanel1);
+			this.dateEditHelper = new DevDateEdit(this.dateFrom, this.dateTo, this.cmbPeriod, null);
+			this.dateEditHelper.AutoRefresh = false;
+			this.controlGoodsType1.EditID = 0;
 			this.cmbCategory.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-			e2Pf46l3DL1kEP17Fvfd(this.cmbCategory, 0, true);
+			ThisPublic.InitComboLoation(this.cmbCategory, 0, true);
 			BaseEdit[] array = new BaseEdit[]
 			{
 				this.txtCode,
 				this.txtName
 			};
-			P2ZJVil3uawQ6YxNP9OE(array);
+			DevBaseEdit.DobleClickClear(array);
 			this.report = new dlgReportInventoryDifference_Report();
-			Nrqoqsl3LjlV0hJD5JAg(this.report);
-			MmwavUl3ifSLjWtDvhXj(this.printControl1, false);
+			ThisPublic.InitReport(this.report);
+			this.printControl1.ShowPageMargins = false;
 			// The preview must use the report's own printing system, or CreateDocument would
 			// render into a system the control does not show.
 			this.printControl1.PrintingSystem = this.report.PrintingSystem;
-			xkUbckl38EBcOsnDXuiA(this.report, false);
+			this.report.RequestParameters = false;
 			// The data source is assigned before CreateDocument so the first preview already holds
 			// data.
 			this.report.DataSource = this.GetData();
@@ -152,14 +151,14 @@ namespace eldaVex.Report
 			// The start date stays empty when no date range is taken from the editors, while the
 			// end date defaults to the current time.
 			string dateFromText = "";
-			DateTime now = CKumXBl3KNo0NDC8J2HG();
+			DateTime now = DateTime.Now;
 			string dateToText = now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17518));
 			string categoryFilter = "";
 			// Only when the period selection differs from one particular value are the date
 			// editors read; otherwise the defaults above stay in place.
 			if (this.cmbPeriod.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(27906))
 			{
-				iS5DGel3QaNT6iRrs7iI(this.dateFrom, this.dateTo);
+				DevDateEdit.FormatBetweenDateTime(this.dateFrom, this.dateTo);
 				// The casts assume both date editors hold a DateTime; a null EditValue here throws
 				// rather than falling back to the defaults.
 				DateTime fromDate = (DateTime)this.dateFrom.EditValue;
@@ -179,9 +178,9 @@ namespace eldaVex.Report
 			string where = "";
 			// The goods-type value is read twice, once for the test and once for formatting, so
 			// both reads must agree for the condition to match what was tested.
-			if (XOZZOml3sKHmrTTRQgEX(this.controlGoodsType1) > 0)
+			if (this.controlGoodsType1.ID > 0)
 			{
-				where += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(148656), XOZZOml3sKHmrTTRQgEX(this.controlGoodsType1));
+				where += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(148656), this.controlGoodsType1.ID);
 			}
 			// Doubling single quotes keeps the typed code inside its SQL string literal; code and
 			// name are the only free-text inputs built into the query.
@@ -203,7 +202,7 @@ namespace eldaVex.Report
 			// The template takes three slots: the category filter, the same filter with a
 			// substring replaced, and the combined conditions.
 			string sql = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(148816), categoryFilter, categoryFilter.Replace(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(151090), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(151116)), where);
-			DataTable result = (DataTable)F4jCfLl3mNbMWYeR8Yt9(puiGKFl3hvCbyVEVB9P2(), sql);
+			DataTable result = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql);
 			// The report parameters are set after the query, so a failing query leaves the
 			// previous date texts on the report.
 			this.report.Parameters[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(71248)].Value = dateFromText;
