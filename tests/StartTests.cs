@@ -161,9 +161,9 @@ namespace eldaVex.Tests
         private static readonly string[] NoForm = { "重新登录", "退出", "刷新", "上一窗口", "下一窗口", "日期格式", "皮肤", "语言", "帮助", "官方网站", "留言反馈", "退出系统" };
         // Items whose form still fails as it loads (named in the README with the reason): a table or view under a hidden
         // name (goods out s70716, member s275038, unbox s198996, register s176088, customer list s154638, movement detail
-        // s78730, transfer list s152516, stock difference s148816; V_PayStatistical, V_OrderDetail) or a missing resource (the sales report's DataSourceSchema).
+        // s78730, transfer list s152516, stock difference s148816; V_PayStatistical, V_OrderDetail).
         private static readonly string[] Pending = { "商品出库", "出库", "调拔统计", "盘点统计", "增加会员", "新会员", "会员浏览", "生日提醒", "会员充值", "收支明细",
-            "商品拆装", "收款", "客户列表", "库存变动明细", "销售划卡统计", "销售明细单", "商品销售报表" };
+            "商品拆装", "收款", "客户列表", "库存变动明细", "销售划卡统计", "销售明细单" };
 
         [Fact]
         public void EveryRibbonItemOpensItsForm()
