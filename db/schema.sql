@@ -492,6 +492,8 @@ CREATE PROCEDURE proc_Recal_GoodsInfoClass @nCOST_per_type int = 0 AS
   IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = GWarehouseGoods.GoodsID AND i.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID1 = GWarehouseGoods.WarehouseID), 0)
+  + IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID2 = GWarehouseGoods.WarehouseID), 0)
 GO
 -- Boxes (BID) and the goods they open into, with the goods' price
 CREATE TABLE GoodsUnbox (

@@ -81,6 +81,38 @@ namespace eldaVex.Tests
             GoodsIn("橡皮", 2, 1, b.GoodsID);
             Transfer();
             Assert.Equal(new[] { 8m, 3m, 9m, 2m }, new[] { Stock(a, 1), Stock(a, 2), Stock(b, 1), Stock(b, 2) });
+
+            // a store's stock worked out afresh keeps the approved transfer
+            Assert.True(DataCRUD.RecalcGoodsAccount(2));
+            Assert.Equal(new[] { 3m, 2m }, new[] { Stock(a, 2), Stock(b, 2) });
+
+            // the saved bill opens again with its lines, approved
+            using (dlgGoodsDraw dlg = new dlgGoodsDraw())
+            {
+                typeof(dlgGoodsDraw).GetField("FlowID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select max(ID) from t_db_goodsdraw")));
+                dlg.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { 2m, 1m }, ((DataTable)Ctl<GridControl>(dlg, "gridControl_Data").DataSource).Rows.Cast<DataRow>().Select(r => (decimal)r["Weight"]).ToArray());
+                Assert.Equal(GoodsDrawStatus.审核, dlg.m_status);
+                Assert.False(Ctl<SimpleButton>(dlg, "simpleButton1").Enabled);
+            }
+        }
+
+        [Fact]
+        public void TransferRefusesTheSameStoreOnBothSides()
+        {
+            GoodsIn("铅笔", 1, 10);
+            using (dlgGoodsDraw dlg = new dlgGoodsDraw())
+            {
+                dlg.Show();
+                Application.DoEvents();
+                ThisPublic.SeelctComboIndex(Ctl<ComboBoxEdit>(dlg, "comboBoxEdit_Warehouse2"), 1);
+                ButtonEdit scan = Ctl<ButtonEdit>(dlg, "buttonEdit1");
+                scan.Text = "铅笔";
+                Call(dlg, "Barcode_Scaner_OnBarcodeScaner", scan, new KeyEventArgs(Keys.Return));
+                Assert.False(dlg.CheckInput());
+                Assert.Empty(DataMgrSql.Instance.ExecuteForTable("select * from t_db_goodsdraw").Rows);
+            }
         }
     }
 }

@@ -50,7 +50,9 @@ namespace eldaVex.BusinessLogic
         // 货品账目
         public const string Goods_Account = "update GWarehouseGoods set StockQuantity = IsNull((select sum(i.GoodsInCount) from goodsin i where i.GoodsID=GWarehouseGoods.GoodsID and i.WarehouseID=GWarehouseGoods.WarehouseID),0)"
             + " - IsNull((select sum(o.GoodsOutCount) from goodsout o where o.GoodsID=GWarehouseGoods.GoodsID and o.WarehouseID=GWarehouseGoods.WarehouseID),0)"
-            + " - IsNull((select sum(d.Count) from DataPosDetail d where d.GoodsID=GWarehouseGoods.GoodsID and d.WarehouseID=GWarehouseGoods.WarehouseID),0) where WarehouseID=@WarehouseID";
+            + " - IsNull((select sum(d.Count) from DataPosDetail d where d.GoodsID=GWarehouseGoods.GoodsID and d.WarehouseID=GWarehouseGoods.WarehouseID),0)"
+            + " - IsNull((select sum(t.Weight) from t_db_goodsdrawdetail t join t_db_goodsdraw h on h.ID=t.DrawID where h.Status=1 and t.ProdSysID=GWarehouseGoods.GoodsID and h.WarehouseID1=GWarehouseGoods.WarehouseID),0)"
+            + " + IsNull((select sum(t.Weight) from t_db_goodsdrawdetail t join t_db_goodsdraw h on h.ID=t.DrawID where h.Status=1 and t.ProdSysID=GWarehouseGoods.GoodsID and h.WarehouseID2=GWarehouseGoods.WarehouseID),0) where WarehouseID=@WarehouseID";
         public const string Goods_Discount_Tax_Account = "exec RecalcGoodsAccount '{0}', 0, @SettleType";
         public const string Goods_Discount = "update GWarehouseGoods set UseDiscountAuto={1}, MemberPrice={2} where GoodsNo='{0}'";
         public const string Goods_Discount_Tax = "update GWarehouseGoods set TaxType={0}, TaxRate={1} where WarehouseID={2}";
