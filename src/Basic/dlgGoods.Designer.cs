@@ -118,6 +118,7 @@ namespace eldaVex.Basic
             for (int i = 0; i < checks.Length; i++)
             {
                 checks[i].SetBounds(330 + (i % 2) * 140, 12 + (12 + i / 2) * 28, 130, 22);
+                ((DevExpress.XtraEditors.BaseEdit)checks[i]).EnterMoveNextControl = true;
                 this.Controls.Add(checks[i]);
             }
             this.btnHelp.Location = new System.Drawing.Point(12, 484);
@@ -140,7 +141,6 @@ namespace eldaVex.Basic
             // 
             // dlgGoods
             // 
-            this.AcceptButton = this.btnSave;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(632, 516);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -161,6 +161,8 @@ namespace eldaVex.Basic
             label.Text = strCaption;
             label.Location = new System.Drawing.Point(12 + col * 320, 16 + row * 28);
             edit.SetBounds(124 + col * 320, 12 + row * 28, 186, 22);
+            // 回车移到下一个编辑框（窗体的 KeyDown 再选中其内容）
+            ((DevExpress.XtraEditors.BaseEdit)edit).EnterMoveNextControl = true;
             this.Controls.Add(label);
             this.Controls.Add(edit);
         }

@@ -134,6 +134,7 @@ namespace eldaVex.Basic
             for (int i = 0; i < checks.Length; i++)
             {
                 checks[i].SetBounds(12 + (i % 5) * 124, 12 + 17 * 28 + (i / 5) * 26, 120, 22);
+                ((DevExpress.XtraEditors.BaseEdit)checks[i]).EnterMoveNextControl = true;
                 this.Controls.Add(checks[i]);
             }
             this.labControlText.Location = new System.Drawing.Point(12, 560);
@@ -177,6 +178,8 @@ namespace eldaVex.Basic
             label.Text = strCaption;
             label.Location = new System.Drawing.Point(12 + col * 320, 16 + row * 28);
             edit.SetBounds(124 + col * 320, 12 + row * 28, 186, 22);
+            // 回车移到下一个编辑框（窗体的 KeyDown 再选中其内容）
+            ((DevExpress.XtraEditors.BaseEdit)edit).EnterMoveNextControl = true;
             this.Controls.Add(label);
             this.Controls.Add(edit);
         }
