@@ -246,6 +246,37 @@ namespace eldaVex.Tests
             Assert.Equal(0, Query("select * from goodsin").Rows.Count);
         }
 
+        // A stock-in keeps the product's cost price when the stock rows' own ids differ from the goods ids (a product
+        // stocked in a second location first).
+        [Fact]
+        public void StockInKeepsTheCostPrice()
+        {
+            DataMgrSql.Instance.ExecuteNonQuery("insert into Location (Name, Name_Site2, Country, Memo) values (N'分店', N'', N'', N'')");
+            AddProduct("G800", "面粉", 8m);
+            Action<string, int> stockIn = (no, location) => Modal(() => dlgGoodsIn.Show(0, 0), f =>
+            {
+                Ctl<Control>(f, "btnGoodsNo").Text = no;
+                ComboBoxEdit warehouse = Ctl<ComboBoxEdit>(f, "cmbWarehouse");
+                warehouse.SelectedItem = warehouse.Properties.Items.Cast<ZalneNex.ItemKeyValue<int, string>>().First(i => i.Key == location);
+                Ctl<CalcEdit>(f, "calcGoodsPrice").Value = 6m;
+                Ctl<CalcEdit>(f, "calcGoodsInCount").Value = 1m;
+                Click(f, "btnSave_Click");
+            });
+            System.Threading.ThreadExceptionEventHandler onError = (o, e) => { };
+            Application.ThreadException += onError;
+            stockIn("G800", 2);
+            Modal(() => dlgGoods.Show(0, 0, 0), f =>
+            {
+                Ctl<Control>(f, "txtGoodsNo").Text = "G801";
+                Ctl<Control>(f, "txtName").Text = "白糖";
+                Ctl<CalcEdit>(f, "calcSaleCost").Value = 5m;
+                Save(f);
+            });
+            stockIn("G801", 1);
+            Application.ThreadException -= onError;
+            Assert.Equal(5m, Convert.ToDecimal(Goods("G801")["SaleCost"]));
+        }
+
         [Fact]
         public void StockInBillOfTwoGoodsRaisesTheStock()
         {

@@ -181,7 +181,7 @@ namespace eldaVex.Data
             if (nID == 0)
                 return dcLatestCost;
 
-            string sqlQuery = string.Format("SELECT SaleCost FROM dbo.{0} WHERE ID={1} AND WarehouseID={2}",
+            string sqlQuery = string.Format("SELECT SaleCost FROM dbo.{0} WHERE GoodsID={1} AND WarehouseID={2}",
                 SysCfg.Ac_AccountTable, nID, WarehouseID);
 
             object oRetVal = SqlHelper.ExecuteScalar(MyGlobal.WorkingSqlConnString, sqlQuery);
