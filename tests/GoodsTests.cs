@@ -12,7 +12,7 @@ using Xunit;
 
 namespace eldaVex.Tests
 {
-    /// <summary>The goods editor (add, edit, copy) and the goods stock-in, opened as the main window opens them, against the SQL Server stand-in.</summary>
+    /// <summary>The goods editor (add, edit, copy) and the goods stock-in, opened through the main window's methods its items call, against the SQL Server stand-in.</summary>
     public class GoodsTests : IClassFixture<SqlServerFixture>
     {
         public GoodsTests(SqlServerFixture server)
@@ -115,7 +115,7 @@ namespace eldaVex.Tests
         {
             bool bResult = true;
             string strError = null;
-            var boxes = Modal(() => bResult = dlgGoods.Show(0, 0, 0), f =>
+            var boxes = Modal(() => bResult = dlg_trans_main.Instance.商品增加(0), f =>
             {
                 Ctl<Control>(f, "txtName").Text = "可乐";
                 Click(f, "btnSave_Click");
@@ -127,6 +127,7 @@ namespace eldaVex.Tests
             });
             Assert.Equal("s129868", strError);
             Assert.Single(boxes);
+            Assert.False(bResult);   // an added product leaves the editor open for the next one
             DataRow r = Goods("G100");
             Assert.Equal("可乐", r["Name"]);
             Assert.Equal(3.5m, Convert.ToDecimal(r["RetailPrice"]));
@@ -140,7 +141,7 @@ namespace eldaVex.Tests
             int nID = (int)Goods("G200")["GoodsID"];
             string strLoaded = null;
             bool bSaved = false;
-            Modal(() => bSaved = dlgGoods.Show(0, nID, 0), f =>
+            Modal(() => bSaved = dlg_trans_main.Instance.商品修改(nID), f =>
             {
                 strLoaded = Ctl<Control>(f, "txtName").Text;
                 Ctl<Control>(f, "txtName").Text = "全麦面包";
@@ -157,7 +158,7 @@ namespace eldaVex.Tests
         {
             AddProduct("G300", "牛奶", 6m);
             string strCopied = null;
-            Modal(() => dlgGoods.Show(0, 0, (int)Goods("G300")["GoodsID"]), f =>
+            Modal(() => dlg_trans_main.Instance.商品增加((int)Goods("G300")["GoodsID"]), f =>
             {
                 strCopied = Ctl<Control>(f, "txtName").Text;
                 Ctl<Control>(f, "txtGoodsNo").Text = "G301";
@@ -286,7 +287,7 @@ namespace eldaVex.Tests
             var errors = new List<string>();
             System.Threading.ThreadExceptionEventHandler onError = (o, e) => errors.Add(e.Exception.Message);
             Application.ThreadException += onError;
-            Modal(() => dlgGoodsIn.Show(0, 0), f =>
+            Modal(() => dlg_trans_main.Instance.商品入库(0, 0), f =>
             {
                 foreach (var line in new[] { Tuple.Create("G400", 5m), Tuple.Create("G401", 3m) })
                 {
