@@ -36,7 +36,7 @@ namespace eldaVex.Tests
             var main = (dlg_trans_main)dlg_trans_main.Instance;
             SysCfg.m_bShowGoodsViewOnStart = false;
             RegisterTests.Answer(main.Show);
-            main.条码打印();
+            RegisterTests.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Items.Cast<DevExpress.XtraBars.BarItem>().First(i => i.Caption == "条码打印").PerformClick();
             dlgBarcodePrint form = main.MdiChildren.OfType<dlgBarcodePrint>().Single();
             Application.DoEvents();
             DataTable goods = (DataTable)RegisterTests.Get<GridControl>(form, "gridGoods").DataSource;
