@@ -383,7 +383,7 @@ namespace eldaVex
         /// </summary>
         public void 商品税率设置()
         {
-            Administraton.dlgTaxAdd.Show(0);
+            ShowMdiChild(typeof(Report.dlgGoodsTaxFreeSetup));
         }
         /// <summary>
         /// 商品补货
@@ -488,7 +488,7 @@ namespace eldaVex
             }
             // The member ID is passed to the child window, so the detail list opens for the
             // selected member.
-            Member.dlgMember.Show(0);
+            ShowMdiChild(typeof(Member.dlgMemberBalanceSheet), nID);
         }
         /// <summary>
         /// 会员配置
