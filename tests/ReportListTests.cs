@@ -124,5 +124,24 @@ namespace eldaVex.Tests
                 Assert.Equal("笔", view.GetRowCellValue(0, "Name"));
             }
         }
+    
+        [Fact]
+        public void GoodsQueryDialogFiltersTheGoodsView()
+        {
+            GoodsIn("茶", 5);
+            GoodsIn("糖", 2);
+            using (dlgGoodsView dlg = Open(new dlgGoodsView()))
+            {
+                GridView view = Ctl<GridView>(dlg, "Qk7UYmPvQ7");
+                RegisterTests.Drive(() => Call(dlg, "PNiU7tD6JA", dlg, EventArgs.Empty), q =>
+                {
+                    Ctl<CheckEdit>(q, "checkEdit9").Checked = true;   // stock from
+                    Ctl<CalcEdit>(q, "calcEdit9").Text = "3";
+                    Ctl<SimpleButton>(q, "simpleButton1").PerformClick();
+                });
+                Assert.Equal("茶", view.GetRowCellValue(0, "Name"));
+                Assert.Equal(1, view.RowCount);
+            }
+        }
     }
 }

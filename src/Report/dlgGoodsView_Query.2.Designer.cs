@@ -129,7 +129,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit4);
             this.labelControl3.Location = new System.Drawing.Point(10, 89);
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "平均成本";
+            this.labelControl3.Text = "会员价";
             this.groupControl1.Controls.Add(this.labelControl3);
             this.checkEdit5.Location = new System.Drawing.Point(90, 86);
             this.checkEdit5.Name = "checkEdit5";
@@ -153,7 +153,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit6);
             this.labelControl4.Location = new System.Drawing.Point(10, 118);
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "最新进价";
+            this.labelControl4.Text = "积分价";
             this.groupControl1.Controls.Add(this.labelControl4);
             this.checkEdit7.Location = new System.Drawing.Point(90, 115);
             this.checkEdit7.Name = "checkEdit7";
@@ -177,7 +177,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit8);
             this.labelControl5.Location = new System.Drawing.Point(10, 147);
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "销售成本";
+            this.labelControl5.Text = "库存";
             this.groupControl1.Controls.Add(this.labelControl5);
             this.checkEdit9.Location = new System.Drawing.Point(90, 144);
             this.checkEdit9.Name = "checkEdit9";
@@ -201,7 +201,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit10);
             this.labelControl6.Location = new System.Drawing.Point(10, 176);
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "库存";
+            this.labelControl6.Text = "报警库存";
             this.groupControl1.Controls.Add(this.labelControl6);
             this.checkEdit11.Location = new System.Drawing.Point(90, 173);
             this.checkEdit11.Name = "checkEdit11";
@@ -225,7 +225,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit12);
             this.labelControl7.Location = new System.Drawing.Point(10, 205);
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "库存金额";
+            this.labelControl7.Text = "保税数量";
             this.groupControl1.Controls.Add(this.labelControl7);
             this.checkEdit13.Location = new System.Drawing.Point(90, 202);
             this.checkEdit13.Name = "checkEdit13";
@@ -248,7 +248,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit14);
             this.labelControl8.Location = new System.Drawing.Point(10, 234);
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "毛利率";
+            this.labelControl8.Text = "保质期";
             this.groupControl1.Controls.Add(this.labelControl8);
             this.checkEdit15.Location = new System.Drawing.Point(90, 231);
             this.checkEdit15.Name = "checkEdit15";
@@ -270,7 +270,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit16);
             this.labelControl9.Location = new System.Drawing.Point(10, 263);
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "报警库存";
+            this.labelControl9.Text = "保质期报警";
             this.groupControl1.Controls.Add(this.labelControl9);
             this.checkEdit17.Location = new System.Drawing.Point(90, 260);
             this.checkEdit17.Name = "checkEdit17";
@@ -292,7 +292,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit18);
             this.labelControl10.Location = new System.Drawing.Point(10, 292);
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "保税数量";
+            this.labelControl10.Text = "免税序号";
             this.groupControl1.Controls.Add(this.labelControl10);
             this.checkEdit19.Location = new System.Drawing.Point(90, 289);
             this.checkEdit19.Name = "checkEdit19";
@@ -314,7 +314,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit20);
             this.labelControl11.Location = new System.Drawing.Point(10, 321);
             this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Text = "保质期";
+            this.labelControl11.Text = "类别";
             this.groupControl1.Controls.Add(this.labelControl11);
             this.checkEdit21.Location = new System.Drawing.Point(90, 318);
             this.checkEdit21.Name = "checkEdit21";
@@ -336,7 +336,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit22);
             this.labelControl12.Location = new System.Drawing.Point(10, 350);
             this.labelControl12.Name = "labelControl12";
-            this.labelControl12.Text = "税率";
+            this.labelControl12.Text = "拆装数";
             this.groupControl1.Controls.Add(this.labelControl12);
             this.checkEdit23.Location = new System.Drawing.Point(90, 347);
             this.checkEdit23.Name = "checkEdit23";
@@ -358,7 +358,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.calcEdit24);
             this.labelControl13.Location = new System.Drawing.Point(10, 379);
             this.labelControl13.Name = "labelControl13";
-            this.labelControl13.Text = "保质期报警";
+            this.labelControl13.Text = "经营";
             this.groupControl1.Controls.Add(this.labelControl13);
             this.checkEdit25.Location = new System.Drawing.Point(90, 376);
             this.checkEdit25.Name = "checkEdit25";
@@ -372,7 +372,7 @@ namespace eldaVex.Report
             this.groupControl1.Controls.Add(this.checkEdit26);
             this.labelControl14.Location = new System.Drawing.Point(10, 408);
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "税种";
+            this.labelControl14.Text = "积分";
             this.groupControl1.Controls.Add(this.labelControl14);
             this.checkEdit27.Location = new System.Drawing.Point(90, 405);
             this.checkEdit27.Name = "checkEdit27";

@@ -46,110 +46,110 @@ namespace eldaVex.Report
 
             if (checkEdit5.Checked)
             {
-                strWhere = strWhere + string.Format(" And [AvgCost] >= {0}", calcEdit5.Text);
+                strWhere = strWhere + string.Format(" And [MemberPrice] >= {0}", calcEdit5.Text);
             }
             if (checkEdit6.Checked)
             {
-                strWhere = strWhere + string.Format(" And [AvgCost] <= {0}", calcEdit6.Text);
+                strWhere = strWhere + string.Format(" And [MemberPrice] <= {0}", calcEdit6.Text);
             }
-            setFilter(strWhere, "AvgCost");
+            setFilter(strWhere, "MemberPrice");
             strWhere = "";
 
             if (checkEdit7.Checked)
             {
-                strWhere = strWhere + string.Format(" And [LatestCost] >= {0}", calcEdit7.Text);
+                strWhere = strWhere + string.Format(" And [IntegralPrice] >= {0}", calcEdit7.Text);
             }
             if (checkEdit8.Checked)
             {
-                strWhere = strWhere + string.Format(" And [LatestCost] <= {0}", calcEdit8.Text);
+                strWhere = strWhere + string.Format(" And [IntegralPrice] <= {0}", calcEdit8.Text);
             }
-            setFilter(strWhere, "LatestCost");
+            setFilter(strWhere, "IntegralPrice");
             strWhere = "";
 
             if (checkEdit9.Checked)
             {
-                strWhere = strWhere + string.Format(" And [SaleCost] >= {0}", calcEdit9.Text);
+                strWhere = strWhere + string.Format(" And [StockQuantity] >= {0}", calcEdit9.Text);
             }
             if (checkEdit10.Checked)
             {
-                strWhere = strWhere + string.Format(" And [SaleCost] <= {0}", calcEdit10.Text);
-            }
-            setFilter(strWhere, "SaleCost");
-            strWhere = "";
-
-            if (checkEdit11.Checked)
-            {
-                strWhere = strWhere + string.Format(" And [StockQuantity] >= {0}", calcEdit11.Text);
-            }
-            if (checkEdit12.Checked)
-            {
-                strWhere = strWhere + string.Format(" And [StockQuantity] <= {0}", calcEdit12.Text);
+                strWhere = strWhere + string.Format(" And [StockQuantity] <= {0}", calcEdit10.Text);
             }
             setFilter(strWhere, "StockQuantity");
             strWhere = "";
 
-            if (checkEdit13.Checked)
+            if (checkEdit11.Checked)
             {
-                strWhere = strWhere + string.Format(" And [StockMoney] >= {0}", calcEdit13.Text);
+                strWhere = strWhere + string.Format(" And [StockAlarm] >= {0}", calcEdit11.Text);
             }
-            if (checkEdit14.Checked)
+            if (checkEdit12.Checked)
             {
-                strWhere = strWhere + string.Format(" And [StockMoney] <= {0}", calcEdit14.Text);
-            }
-            setFilter(strWhere, "StockMoney");
-            strWhere = "";
-
-            if (checkEdit15.Checked)
-            {
-                strWhere = strWhere + string.Format(" And [ProfitRate] >= {0}", calcEdit15.Text);
-            }
-            if (checkEdit16.Checked)
-            {
-                strWhere = strWhere + string.Format(" And [ProfitRate] <= {0}", calcEdit16.Text);
-            }
-            setFilter(strWhere, "ProfitRate");
-            strWhere = "";
-
-            if (checkEdit17.Checked)
-            {
-                strWhere = strWhere + string.Format(" And [StockAlarm] >= {0}", calcEdit17.Text);
-            }
-            if (checkEdit18.Checked)
-            {
-                strWhere = strWhere + string.Format(" And [StockAlarm] <= {0}", calcEdit18.Text);
+                strWhere = strWhere + string.Format(" And [StockAlarm] <= {0}", calcEdit12.Text);
             }
             setFilter(strWhere, "StockAlarm");
             strWhere = "";
 
-            if (checkEdit19.Checked)
+            if (checkEdit13.Checked)
             {
-                strWhere = strWhere + string.Format(" And [BondQuantity] >= {0}", calcEdit19.Text);
+                strWhere = strWhere + string.Format(" And [BondQuantity] >= {0}", calcEdit13.Text);
             }
-            if (checkEdit20.Checked)
+            if (checkEdit14.Checked)
             {
-                strWhere = strWhere + string.Format(" And [BondQuantity] <= {0}", calcEdit20.Text);
+                strWhere = strWhere + string.Format(" And [BondQuantity] <= {0}", calcEdit14.Text);
             }
             setFilter(strWhere, "BondQuantity");
             strWhere = "";
 
-            if (checkEdit21.Checked)
+            if (checkEdit15.Checked)
             {
-                strWhere = strWhere + string.Format(" And [ShelfLife] >= {0}", calcEdit21.Text);
+                strWhere = strWhere + string.Format(" And [ShelfLife] >= {0}", calcEdit15.Text);
             }
-            if (checkEdit22.Checked)
+            if (checkEdit16.Checked)
             {
-                strWhere = strWhere + string.Format(" And [ShelfLife] <= {0}", calcEdit22.Text);
+                strWhere = strWhere + string.Format(" And [ShelfLife] <= {0}", calcEdit16.Text);
             }
             setFilter(strWhere, "ShelfLife");
             strWhere = "";
 
+            if (checkEdit17.Checked)
+            {
+                strWhere = strWhere + string.Format(" And [ShelfLifeAlarm] >= {0}", calcEdit17.Text);
+            }
+            if (checkEdit18.Checked)
+            {
+                strWhere = strWhere + string.Format(" And [ShelfLifeAlarm] <= {0}", calcEdit18.Text);
+            }
+            setFilter(strWhere, "ShelfLifeAlarm");
+            strWhere = "";
+
+            if (checkEdit19.Checked)
+            {
+                strWhere = strWhere + string.Format(" And [TaxFreeSequence] >= {0}", calcEdit19.Text);
+            }
+            if (checkEdit20.Checked)
+            {
+                strWhere = strWhere + string.Format(" And [TaxFreeSequence] <= {0}", calcEdit20.Text);
+            }
+            setFilter(strWhere, "TaxFreeSequence");
+            strWhere = "";
+
+            if (checkEdit21.Checked)
+            {
+                strWhere = strWhere + string.Format(" And [GoodsType] >= {0}", calcEdit21.Text);
+            }
+            if (checkEdit22.Checked)
+            {
+                strWhere = strWhere + string.Format(" And [GoodsType] <= {0}", calcEdit22.Text);
+            }
+            setFilter(strWhere, "GoodsType");
+            strWhere = "";
+
             if (checkEdit23.Checked)
             {
-                strWhere = strWhere + string.Format(" And [TaxRate] >= {0}", calcEdit23.Text);
+                strWhere = strWhere + string.Format(" And [UnBox] >= {0}", calcEdit23.Text);
             }
             if (checkEdit24.Checked)
             {
-                strWhere = strWhere + string.Format(" And [TaxRate] <= {0}", calcEdit24.Text);
+                strWhere = strWhere + string.Format(" And [UnBox] <= {0}", calcEdit24.Text);
             }
             // The closing text is added only when some condition was collected. Otherwise an
             // unticked group would stop being empty and would no longer clear its column.
@@ -157,7 +157,7 @@ namespace eldaVex.Report
             {
                 strWhere = strWhere + string.Format("");
             }
-            setFilter(strWhere, "TaxRate");
+            setFilter(strWhere, "UnBox");
             strWhere = "";
 
             // Group 13 adds a condition only when exactly one of its two boxes is ticked. With
@@ -167,14 +167,14 @@ namespace eldaVex.Report
             {
                 if (checkEdit25.Checked)
                 {
-                    strWhere = strWhere + string.Format(" And [ShelfLifeAlarm] > 0");
+                    strWhere = strWhere + string.Format(" And [SaleStatus] = 1");
                 }
                 else
                 {
-                    strWhere = strWhere + string.Format(" And [ShelfLifeAlarm] = 0");
+                    strWhere = strWhere + string.Format(" And [SaleStatus] = 0");
                 }
             }
-            setFilter(strWhere, "ShelfLifeAlarm");
+            setFilter(strWhere, "SaleStatus");
             strWhere = "";
 
             // Same either-or rule as group 13: both or neither ticked clears this column's filter.
@@ -182,14 +182,14 @@ namespace eldaVex.Report
             {
                 if (checkEdit27.Checked)
                 {
-                    strWhere = strWhere + string.Format(" And [TaxType] = 1");
+                    strWhere = strWhere + string.Format(" And [UseIntegral] = 1");
                 }
                 else
                 {
-                    strWhere = strWhere + string.Format(" And [TaxType] = 0");
+                    strWhere = strWhere + string.Format(" And [UseIntegral] = 0");
                 }
             }
-            setFilter(strWhere, "TaxType");
+            setFilter(strWhere, "UseIntegral");
         }
 
         /// <summary>

@@ -149,11 +149,12 @@ namespace DevExpress.Xpo
     }
 
     /// <summary>The rows of one table or view, read when first asked for and again on Reload.</summary>
-    public class XPServerCollectionSource : Component, IBindingList, ITypedList
+    public class XPServerCollectionSource : Component, IBindingListView, ITypedList
     {
         readonly List<XPDataTableObject> m_rows = new List<XPDataTableObject>();
         bool m_loaded;
         string m_filter = "";
+        string m_viewFilter;
         PropertyDescriptor m_sortProperty;
         ListSortDirection m_sortDirection;
 
@@ -196,8 +197,30 @@ namespace DevExpress.Xpo
                         m_rows.Add(new XPDataTableObject(Session, ObjectClassInfo, values));
                     }
             }
+            if (!string.IsNullOrEmpty(m_viewFilter)) ApplyViewFilter();
             if (m_sortProperty != null) Sort();
         }
+
+        // The grid's column filters (criteria text close to DataView.RowFilter) are applied to the rows read.
+        void ApplyViewFilter()
+        {
+            DataTable t = ObjectClassInfo.Schema.Clone();
+            t.Constraints.Clear();
+            foreach (DataColumn c in t.Columns) { c.AllowDBNull = true; c.ReadOnly = false; c.AutoIncrement = false; }
+            var byRow = new Dictionary<DataRow, XPDataTableObject>();
+            foreach (XPDataTableObject o in m_rows) byRow[t.Rows.Add(o.Values)] = o;
+            DataRow[] kept = t.Select(m_viewFilter);
+            m_rows.Clear();
+            foreach (DataRow r in kept) m_rows.Add(byRow[r]);
+        }
+
+        // IBindingListView: filtering only (sorting stays one column)
+        public string Filter { get => m_viewFilter; set { m_viewFilter = value; if (m_loaded) Reload(); } }
+        public void RemoveFilter() { Filter = null; }
+        public bool SupportsFiltering => true;
+        public bool SupportsAdvancedSorting => false;
+        public ListSortDescriptionCollection SortDescriptions => null;
+        public void ApplySort(ListSortDescriptionCollection sorts) => throw new NotSupportedException();
 
         List<XPDataTableObject> Rows { get { Load(); return m_rows; } }
 
