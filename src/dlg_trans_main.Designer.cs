@@ -91,7 +91,7 @@ namespace eldaVex
 
 		private void OpenChildForm3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ShowMdiChild(typeof(Register.dlgProductFind), new object[0]);
+			ShowMdiChild(typeof(Report.dlgReportProducts), new object[0]);
 		}
 
 		private void OpenChildForm4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -101,7 +101,7 @@ namespace eldaVex
 
 		private void RunCommandC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			Administraton.dlgProductAdd.Show(0, 0);
+			商品增加(0);
 		}
 
 		private void OpenChildForm5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -197,7 +197,7 @@ namespace eldaVex
 
 		private void SetupGeneral_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new POS.dlgPosSetup());
+			showDialog(new global::eldaVex.Report.dlgMaLingConfig());
 		}
 
 		private void DataProcess_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
