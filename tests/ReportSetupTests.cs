@@ -231,5 +231,22 @@ namespace eldaVex.Tests
                 new ZalneNex.Utility.Ini().WriteInt("Setup", "GoodsDecimalHandleTypeSetting", (int)DecimalHandleType.四舍五入);
             }
         }
+
+        [Fact]
+        public void ReplenishBooksTheListIntoStock()
+        {
+            Goods("茶", 2, 10);
+            using (dlgReplenish dlg = Open(new dlgReplenish()))
+            {
+                Shown(dlg, "gcSource").Single()["iskArt"] = true;
+                Call(dlg, "btnAdd_Click");
+                Assert.Empty(Shown(dlg, "gcSource"));
+                Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["fQty"]));
+                Assert.Single(Answering(() => Call(dlg, "execute")));
+            }
+            Assert.Equal(10m, Convert.ToDecimal(DataMgrSql.Instance.ExecuteForTable("SELECT StockQuantity FROM GWarehouseGoods WHERE Name = N'茶'").Rows[0][0]));
+            using (dlgReplenish dlg = Open(new dlgReplenish()))
+                Assert.Empty(Shown(dlg, "gcSource"));
+        }
     }
 }

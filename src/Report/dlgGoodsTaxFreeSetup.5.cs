@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using eldaVex;
-using eldaVex.Shop;
 using ZalneNex;
-using eldaVex.SQLite;
-using eldaVex.Report.Temp;
 using ZalneNex.Dev.Temp;
 
 namespace eldaVex.Report

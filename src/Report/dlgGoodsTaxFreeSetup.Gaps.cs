@@ -9,11 +9,6 @@ namespace eldaVex.Report
         private bool AGeWk7c4Ssl;
         private bool emLWkoUZoWk;
 
-        public dlgGoodsTaxFreeSetup()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// 门店的税务方式照当前设置勾上；左边是未设税的商品（FTaxFreeType 为 0），右边是已设的，
         /// 税率在表格里按百分数显示，库里按小数存

@@ -324,7 +324,7 @@ namespace SqlServerStandIn
             {
                 decl[i] = r.GetDataTypeName(i);
                 names[i] = r.GetName(i);
-                if (items == null || i >= items.Count) { if (string.IsNullOrEmpty(decl[i])) decl[i] = colType(names[i]); continue; }
+                if (items == null || i >= items.Count) { if (string.IsNullOrEmpty(decl[i])) { var nm = names[i]; decl[i] = t.Where(x => m_cols.ContainsKey(x.S)).Select(x => m_cols[x.S].TryGetValue(nm, out var ty) ? ty : null).FirstOrDefault(x => x != null); } continue; }
                 var e = TSql.StripAlias(items[i], out var alias);
                 var f = e.Count > 2 && e[0].U == "DBO" ? e.GetRange(2, e.Count - 2) : e;
                 var udf = f.Count > 1 && f[1].Is("(") ? Udf(f[0].S) : null;
