@@ -534,7 +534,7 @@ BEGIN
  RETURN (SELECT IsNull(SUM(StockQuantity), 0) FROM GWarehouseGoods WHERE GoodsID = @GoodsID AND WarehouseID = @LocationID)
 END
 GO
-CREATE VIEW TGoods AS SELECT ID, GoodsID, TaxFreeSequence AS FTaxFreeSequence, BondQuantity AS FBondQuantity, WarehouseID AS FLocationID, Barcode AS FBarcode FROM GWarehouseGoods
+CREATE VIEW TGoods AS SELECT ID, GoodsID, TaxFreeSequence AS FTaxFreeSequence, BondQuantity AS FBondQuantity, WarehouseID AS FLocationID, GoodsID AS FBarcode FROM GWarehouseGoods
 GO
 CREATE VIEW PORM_Goods AS SELECT g.*, g.WarehouseID AS nLocationID, CAST(0 AS bit) AS 选择, CAST(0 AS bit) AS 所有人积分, g.IntegralPrice AS 积分数, g.GoodsType AS 商品类型, g.GoodsNo AS 商品编码 FROM GWarehouseGoods g
 GO

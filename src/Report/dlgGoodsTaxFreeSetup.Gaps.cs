@@ -27,7 +27,7 @@ namespace eldaVex.Report
             splitMain.Enabled = chkTopFifth.Checked;
 
             ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.税率设置);
-            string sql = "SELECT CAST(0 AS bit) AS FCheck, CAST(Barcode AS int) AS FBarcode, GoodsNo, Name, GoodsType AS GoodsTypeID, RetailPrice, TaxFreeSequence AS FTaxFreeType,"
+            string sql = "SELECT CAST(0 AS bit) AS FCheck, GoodsID AS FBarcode, GoodsNo, Name, GoodsType AS GoodsTypeID, RetailPrice, TaxFreeSequence AS FTaxFreeType,"
                 + " BondQuantity * 100 AS FBondQuantity, BondQuantity * 100 AS FOrgBondQuantity FROM GWarehouseGoods WHERE WarehouseID = " + SysCfg.m_nLoginLocationID;
             gridLeft.DataSource = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql + " AND TaxFreeSequence = 0");
             gridRight.DataSource = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql + " AND TaxFreeSequence <> 0");
