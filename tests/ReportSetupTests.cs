@@ -86,11 +86,16 @@ namespace eldaVex.Tests
             Goods("茶", 2, 10);     // 8 short
             Goods("糖", 20, 10);    // above its limit
             Goods("盐", 1, 0);      // no limit set
+            Goods("醋", 0.5m, 5);   // almost out
             using (dlgReplenish dlg = Open(new dlgReplenish()))
             {
-                DataRow r = Shown(dlg, "gcSource").Single();
-                Assert.Equal("茶", r["Name"]);
+                DataRow r = Shown(dlg, "gcSource").Single(x => (string)x["Name"] == "茶");
                 Assert.Equal(8m, Convert.ToDecimal(r["qty"]));
+                Assert.Equal(2, Shown(dlg, "gcSource").Length);
+                // a stock limit of 0 is taken as 1: only the goods with less than one left
+                Ctl<CalcEdit>(dlg, "calcSourceLimit").Value = 0;
+                Assert.Equal(1m, Ctl<CalcEdit>(dlg, "calcSourceLimit").Value);
+                Assert.Equal("醋", (string)Shown(dlg, "gcSource").Single()["Name"]);
                 Ctl<TextEdit>(dlg, "txtSourceFilter").Text = "nothing";
                 Assert.Empty(Shown(dlg, "gcSource"));
             }
