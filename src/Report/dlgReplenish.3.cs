@@ -37,9 +37,9 @@ namespace eldaVex.Report {
             eldaVex.Data.ThisPublic.Export(gcTarget, Text);
         }
         /// <summary>
-        /// Books each row with a non-zero fQty (the quantity times the rate) into the warehouse, stopping at the first failed
-        /// IoADD. Rows booked before a failure are not rolled back, so a failure leaves a partial
-        /// restock.
+        /// Books each row with a non-zero fQty (the quantity times the rate) into the warehouse,
+        /// stopping at the first failed AddLib. Rows booked before a failure are not rolled back,
+        /// so a failure leaves a partial restock.
         /// </summary>
         void execute(object sender, EventArgs e) {
             DataTable dt = gcTarget.DataSource as DataTable;
@@ -60,8 +60,8 @@ namespace eldaVex.Report {
                 nNu++;
             }
             string msg;
-            // The success message, StockOpr and disabling the button run only when every row
-            // succeeded; nNu counts the rows booked, not the summed quantity.
+            // The success message, the stock recalculation and disabling the button run only when
+            // every row succeeded; nNu counts the rows booked, not the summed quantity.
             if (bRes){
                 msg = string.Format("成功补货{0}件！", nNu);
                 ZalneNex.Dev.PublicFunc.MsgInformation(msg);
