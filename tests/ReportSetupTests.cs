@@ -253,5 +253,24 @@ namespace eldaVex.Tests
             using (dlgReplenish dlg = Open(new dlgReplenish()))
                 Assert.Empty(Shown(dlg, "gcSource"));
         }
+
+        [Fact]
+        public void ReplenishListIsSavedAndReadBack()
+        {
+            Goods("茶", 2, 10);
+            using (dlgReplenish dlg = Open(new dlgReplenish()))
+            {
+                Shown(dlg, "gcSource").Single()["iskArt"] = true;
+                Call(dlg, "btnAdd_Click");
+                Answering(() => Call(dlg, "btnSave_Click"));
+            }
+            for (int i = 0; i < 2; i++)   // saving the read-back list again replaces it
+                using (dlgReplenish dlg = Open(new dlgReplenish()))
+                {
+                    Assert.Empty(Shown(dlg, "gcSource"));
+                    Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["fQty"]));
+                    Answering(() => Call(dlg, "btnSave_Click"));
+                }
+        }
     }
 }

@@ -119,7 +119,7 @@ namespace eldaVex.NETDAO
 {
     public static class Sys_goodsbalanceDAO
     {
-        public static string sqlDeleteByWarehouseID(int nWarehouseID) { return "delete from Sys_Goodsbalance where warehouseid = " + nWarehouseID; }
+        public static string sqlDeleteByWarehouseID(int nWarehouseID) { return "delete from t_replenish where WarehouseID = " + nWarehouseID; }
     }
 
     public static class replenishDAO
