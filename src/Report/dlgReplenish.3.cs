@@ -37,9 +37,9 @@ namespace eldaVex.Report {
             eldaVex.Data.ThisPublic.Export(gcTarget, Text);
         }
         /// <summary>
-        /// Books each row with a non-zero 数量 into the warehouse, stopping at the first failed
-        /// IoADD. Rows booked before a failure are not rolled back, so a failure leaves a partial
-        /// restock.
+        /// Books each row with a non-zero fQty (the quantity times the rate) into the warehouse,
+        /// stopping at the first failed AddLib. Rows booked before a failure are not rolled back,
+        /// so a failure leaves a partial restock.
         /// </summary>
         void execute(object sender, EventArgs e) {
             DataTable dt = gcTarget.DataSource as DataTable;
@@ -49,7 +49,7 @@ namespace eldaVex.Report {
             foreach (DataRow dr in dt.Rows) {
                 // The casts assume the table columns are typed decimal, int and string; a DBNull
                 // or other type throws here.
-                nQty = (decimal)dr["数量"];
+                nQty = (decimal)dr["fQty"];
                 if (nQty == 0)
                     continue;
                 nProId = (int)dr["ProId"];
@@ -60,8 +60,8 @@ namespace eldaVex.Report {
                 nNu++;
             }
             string msg;
-            // The success message, StockOpr and disabling the button run only when every row
-            // succeeded; nNu counts the rows booked, not the summed quantity.
+            // The success message, the stock recalculation and disabling the button run only when
+            // every row succeeded; nNu counts the rows booked, not the summed quantity.
             if (bRes){
                 msg = string.Format("成功补货{0}件！", nNu);
                 ZalneNex.Dev.PublicFunc.MsgInformation(msg);
