@@ -296,7 +296,7 @@ namespace eldaVex
         /// </summary>
         public void 销售分析()
         {
-            ShowMdiChild(typeof(Report.dlgPosAnalyse_Goods));
+            ShowMdiChild(typeof(Report.dlgReportSalesProduct));
         }
         /// <summary>
         /// 销售分类统计

@@ -152,7 +152,7 @@ namespace eldaVex
 					ShowMdiChild(typeof(Report.dlgGoodsView), new object[0]);
 					break;
 				case 1:
-					new Report.dlgReportSalesProduct_Report().ShowPreview();
+					ShowMdiChild(typeof(Report.dlgReportSalesProduct), new object[0]);
 					break;
 				case 2:
 					ShowMdiChild(typeof(Administraton.dlgSaleDetail), new object[0]);
@@ -167,7 +167,7 @@ namespace eldaVex
 					Register.dlgSale.Show(0);
 					break;
 				case 1:
-					new Report.dlgReportSalesProduct_Report().ShowPreview();
+					ShowMdiChild(typeof(Report.dlgReportSalesProduct), new object[0]);
 					break;
 				case 2:
 					ShowMdiChild(typeof(Administraton.dlgSaleDetail), new object[0]);

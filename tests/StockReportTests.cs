@@ -98,6 +98,40 @@ namespace eldaVex.Tests
             }
         }
 
+        // A till sale of the given goods (one line each: goods, count, price), saved as the till saves it (Money in hundredths).
+        private static void Sale(params Tuple<GoodsInfo, decimal, decimal>[] lines)
+        {
+            DataTable d = new DataTable();
+            foreach (string c in new[] { "DetailNo", "BatchNo", "Unit", "UnitRate", "BillCount", "FrontCount", "tbmCode", "Cost", "RetailMoney", "Discount", "Profit", "DetailMoney",
+                "Vat", "VatRate", "DetailProfit", "Content", "ArriveDate", "UnitName", "VatPricePre", "VatPrice", "Spec", "Barcode", "Tax", "WithTax", "RetailPrice", "DetailPrice", "RetailDiscount", "MemberPrice", "Memo" })
+                d.Columns.Add(c);
+            d.Columns.Add("GoodsID", typeof(int));
+            d.Columns.Add("Count", typeof(decimal));
+            d.Columns.Add("Price", typeof(decimal));
+            d.Columns.Add("Money", typeof(decimal));
+            foreach (var l in lines)
+                d.Rows.Add(d.NewRow().ItemArray.Take(29).Concat(new object[] { l.Item1.GoodsID, l.Item2, l.Item3, l.Item2 * l.Item3 * 100 }).ToArray());
+            decimal dcMoney = lines.Sum(l => l.Item2 * l.Item3);
+            Assert.True(DataCRUD.SavePosInfo(new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1,
+                RetailCount = lines.Sum(l => l.Item2), RetailMoney = dcMoney, Receivables = dcMoney, DataPosDetail = d, TermNo = "T1", Guide = "", Memo = "" }) > 0);
+        }
+
+        [Fact]
+        public void SalesByProductReportTotalsTheSales()
+        {
+            GoodsInfo a = GoodsIn("钢笔", 1, 10), b = GoodsIn("墨水", 1, 10);
+            Sale(Tuple.Create(a, 2m, 5m), Tuple.Create(b, 1m, 3m));
+            Sale(Tuple.Create(a, 1m, 5m));
+            dlgReportSalesProduct.IsInitReport = true;   // the paper set-up asks the printers, which this machine lacks
+            using (dlgReportSalesProduct dlg = new dlgReportSalesProduct())
+            {
+                dlg.Show();
+                Application.DoEvents();
+                DataTable dt = ((DataSet)Ctl<DevExpress.XtraReports.UI.XtraReport>(dlg, "Report2011").DataSource).Tables["Product"];
+                Assert.Equal(new[] { "墨水:1:3", "钢笔:3:15" }, dt.Rows.Cast<DataRow>().Select(r => r["PRODUCT_CODE"] + ":" + Convert.ToDecimal(r["QUANTITY"]).ToString("0") + ":" + Convert.ToDecimal(r["AMOUNT"]).ToString("0")).OrderBy(x => x).ToArray());
+            }
+        }
+
         [Fact]
         public void TransferRefusesTheSameStoreOnBothSides()
         {

@@ -174,6 +174,15 @@ namespace eldaVex.Data
 
         public static bool Confirm(string strMsg) { return ShowConfirm(strMsg); }
 
+        /// <summary>报表窗体当前的状态（Search、Print 等），报表窗体读它决定按键的处理</summary>
+        public static string ReportState { get; set; } = "";
+
+        /// <summary>报表窗体进入 strState 状态</summary>
+        public static void DelegateState(string strState) { ReportState = strState; }
+
+        /// <summary>报表窗体的快捷键名：F1..F12，按住 Ctrl 时前加 "RControl+"</summary>
+        public static string SetKeyMessage(KeyEventArgs e, Form form, bool bNoState) { return (e.Control ? "RControl+" : "") + e.KeyCode; }
+
         /// <summary>前台启动时的外设：顾客显示屏清屏</summary>
         public static void InitDevices() { eldaVex.POS.Print.DisplayHandler.SendData(eldaVex.POS.Print.DisplayHandler.DisplayCommand.dcCls, 0M, 0M); }
     }

@@ -28,7 +28,7 @@ namespace eldaVex.Report
         {
             // In design mode this returns early, so the dock panel is not initialized inside the
             // designer.
-            if (mf.IsDesignMode) return;
+            if (this.DesignMode) return;
             ThisPublic.InitReportDockPanel((DevExpress.XtraBars.Docking.DockPanel)sender);
         }
 
@@ -43,7 +43,6 @@ namespace eldaVex.Report
             this.StartPosition = FormStartPosition.Manual;
             this.Location = _BasePos;
             
-            mf.ReportEvent                  += eldaVex_ReportEvent;            
             ReportDockPanel.GotFocus        += GotFocusReportDockPanel;
 
             dateViewC.SelectedText = "전체";
@@ -54,14 +53,13 @@ namespace eldaVex.Report
 
         private void InitReport()
         {
-            if (mf.IsDesignMode == true) return;
+            if (this.DesignMode == true) return;
 
-            DevDateEdit.SetDateCombo(FromDate, ToDate, comboFromDate, (o, e) =>
+            DevDateEdit dateHelper = new DevDateEdit(FromDate, ToDate, comboFromDate, (o, e) =>
                 {
                 });
 
-            FromDate.FireEvent = false;
-            ToDate.FireEvent = false;
+            dateHelper.AutoRefresh = false;
 
             clientCodeEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             catCodeEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
@@ -79,7 +77,7 @@ namespace eldaVex.Report
             }
 
             // 장소리스트.
-            ThisPublic.InitComboLoation(comboLocation, mf.DefaultSiteID, true);
+            ThisPublic.InitComboLoation(comboLocation, SysCfg.m_nCurrLocationID, true);
 
             ThisPublic.InitReport(Report2011);
 
@@ -105,11 +103,11 @@ namespace eldaVex.Report
             // Excel file name carries the report title.
             if (eventname == "Excel")
             {
-                printControlService.ExportToXls(DateTime.Now.ToString("yyyyMMddhhmmss")+ "_영업일기_품목별보고서" + ".xls");
+                printControlService.PrintingSystem.ExportToXls(DateTime.Now.ToString("yyyyMMddhhmmss")+ "_영업일기_품목별보고서" + ".xls");
             }
             if (eventname == "EMail")
             {
-                printControlService.ExportToXls(DateTime.Now.ToString("yyyyMMddhhmmss") + ".xls");
+                printControlService.PrintingSystem.ExportToXls(DateTime.Now.ToString("yyyyMMddhhmmss") + ".xls");
             }
         }
 
@@ -189,7 +187,7 @@ namespace eldaVex.Report
                         comboDateType.EditValue   = "일별";
                         ToDate.EditValue = dr.Today;
                         FromDate.EditValue = dr.Week_First;
-                        clientCodeEdit.EditValue = mf.LoginInfo.ClientCode;
+                        clientCodeEdit.EditValue = SysCfg.m_nCurrLocationID.ToString();
                         break;
                     }
                 case "RControl+F10":
@@ -211,7 +209,7 @@ namespace eldaVex.Report
 
                         ToDate.EditValue = dr.Today;
                         FromDate.EditValue = dr.Month_First;
-                        clientCodeEdit.EditValue = mf.LoginInfo.ClientCode;
+                        clientCodeEdit.EditValue = SysCfg.m_nCurrLocationID.ToString();
                         break;
                     }
                 case "RControl+F11":
@@ -248,7 +246,7 @@ namespace eldaVex.Report
 
                         ToDate.EditValue   = dr.Today;
                         FromDate.EditValue = dr.Month_First;
-                        clientCodeEdit.EditValue = mf.LoginInfo.ClientCode;
+                        clientCodeEdit.EditValue = SysCfg.m_nCurrLocationID.ToString();
                         break;
                     }
                 case "RControl+F12":
@@ -333,6 +331,7 @@ namespace eldaVex.Report
 
         private void dlgReportSalesProduct_Load(object sender, EventArgs e)
         {
+            ElseStateSetting("Search");
         }
 
         public static Object SqlDs { get; set; }
