@@ -95,7 +95,12 @@ namespace eldaVex.Tests
                 Assert.Equal(new[] { 2m, 1m }, ((DataTable)Ctl<GridControl>(dlg, "gridControl_Data").DataSource).Rows.Cast<DataRow>().Select(r => (decimal)r["Weight"]).ToArray());
                 Assert.Equal(GoodsDrawStatus.审核, dlg.m_status);
                 Assert.False(Ctl<SimpleButton>(dlg, "simpleButton1").Enabled);
+
+                // taking the approval back returns the goods to the first store
+                RegisterTests.Answer(() => Call(dlg, "buAudit_Click", dlg, EventArgs.Empty));
+                Assert.Equal(GoodsDrawStatus.保存, dlg.m_status);
             }
+            Assert.Equal(new[] { 10m, 1m, 10m, 1m }, new[] { Stock(a, 1), Stock(a, 2), Stock(b, 1), Stock(b, 2) });
         }
 
         // A till sale of the given goods (one line each: goods, count, price), saved as the till saves it (Money in hundredths).
