@@ -134,6 +134,10 @@ namespace eldaVex.Tests
                 Application.DoEvents();
                 DataTable dt = ((DataSet)Ctl<DevExpress.XtraReports.UI.XtraReport>(dlg, "Report2011").DataSource).Tables["Product"];
                 Assert.Equal(new[] { "墨水:1:3", "钢笔:3:15" }, dt.Rows.Cast<DataRow>().Select(r => r["PRODUCT_CODE"] + ":" + Convert.ToDecimal(r["QUANTITY"]).ToString("0") + ":" + Convert.ToDecimal(r["AMOUNT"]).ToString("0")).OrderBy(x => x).ToArray());
+                string strFile = System.IO.Path.GetTempFileName();
+                Ctl<DevExpress.XtraReports.UI.XtraReport>(dlg, "Report2011").ExportToText(strFile);
+                Assert.Contains("Total\t4.000\t18.00", System.IO.File.ReadAllText(strFile));   // the printed report's total line
+                System.IO.File.Delete(strFile);
                 Ctl<ButtonEdit>(dlg, "prodCodeEdit").Text = "nothing";
                 object sum = Ctl<object>(dlg, "sumSales");
                 sum.GetType().GetMethod("SetDataFilters").Invoke(sum, null);
