@@ -52,8 +52,8 @@ namespace eldaVex.Tests
             return Convert.ToDecimal(DataMgrSql.Instance.ExecuteScale(string.Format("select StockQuantity from GWarehouseGoods where GoodsID = {0} and WarehouseID = {1}", g.GoodsID, nWarehouseID)));
         }
 
-        // A bill moving 2 pens and 1 eraser from the first store to the second, scanned, saved and approved in the bill window.
-        private static void Transfer()
+        // A bill moving 2 pens and 1 eraser from the first store to the second, scanned, saved and (bApprove) approved in the bill window.
+        private static void Transfer(bool bApprove = true)
         {
             using (dlgGoodsDraw dlg = new dlgGoodsDraw())
             {
@@ -68,8 +68,17 @@ namespace eldaVex.Tests
                 }
                 Assert.Equal(2, ((DataTable)Ctl<GridControl>(dlg, "gridControl_Data").DataSource).Rows.Count);
                 RegisterTests.Answer(() => Call(dlg, "pgbtnSave_Click", dlg, EventArgs.Empty), DialogResult.Yes);
-                RegisterTests.Answer(() => Call(dlg, "buAudit_Click", dlg, EventArgs.Empty));
+                if (bApprove) RegisterTests.Answer(() => Call(dlg, "buAudit_Click", dlg, EventArgs.Empty));
             }
+        }
+
+        private static dlgGoodsDraw OpenLast()
+        {
+            dlgGoodsDraw dlg = new dlgGoodsDraw();
+            typeof(dlgGoodsDraw).GetField("FlowID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select max(ID) from t_db_goodsdraw")));
+            dlg.Show();
+            Application.DoEvents();
+            return dlg;
         }
 
         [Fact]
@@ -87,11 +96,8 @@ namespace eldaVex.Tests
             Assert.Equal(new[] { 3m, 2m }, new[] { Stock(a, 2), Stock(b, 2) });
 
             // the saved bill opens again with its lines, approved
-            using (dlgGoodsDraw dlg = new dlgGoodsDraw())
+            using (dlgGoodsDraw dlg = OpenLast())
             {
-                typeof(dlgGoodsDraw).GetField("FlowID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select max(ID) from t_db_goodsdraw")));
-                dlg.Show();
-                Application.DoEvents();
                 Assert.Equal(new[] { 2m, 1m }, ((DataTable)Ctl<GridControl>(dlg, "gridControl_Data").DataSource).Rows.Cast<DataRow>().Select(r => (decimal)r["Weight"]).ToArray());
                 Assert.Equal(GoodsDrawStatus.审核, dlg.m_status);
                 Assert.False(Ctl<SimpleButton>(dlg, "simpleButton1").Enabled);
@@ -143,6 +149,18 @@ namespace eldaVex.Tests
                 sum.GetType().GetMethod("SetDataFilters").Invoke(sum, null);
                 Assert.Empty(((DataSet)Ctl<DevExpress.XtraReports.UI.XtraReport>(dlg, "Report2011").DataSource).Tables["Product"].Rows);
             }
+        }
+
+        [Fact]
+        public void ADraftTransferSavedAgainKeepsItsLines()
+        {
+            DataMgrSql.Instance.ExecuteNonQuery("insert into Location(Name) values(N'分店')");
+            GoodsIn("铅笔", 1, 10);
+            GoodsIn("橡皮", 1, 10);
+            Transfer(false);
+            using (dlgGoodsDraw dlg = OpenLast())
+                RegisterTests.Answer(() => Call(dlg, "pgbtnSave_Click", dlg, EventArgs.Empty), DialogResult.Yes);
+            Assert.Equal(2, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select count(*) from t_db_goodsdrawdetail")));
         }
 
         [Fact]

@@ -76,6 +76,8 @@ namespace eldaVex.Data
             {
                 return 0;
             }
+            // A bill saved again replaces its lines with the grid's.
+            DataMgrSql.Instance.ExecuteNonQuery("delete from t_db_goodsdrawdetail where DrawID = @ID", new SqlParameter[] { new SqlParameter("@ID", info.ID) });
 
             #region 执行SQL操作
             ZalneNex.Db.DbFunc.SqlParameterInit();
