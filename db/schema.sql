@@ -473,8 +473,13 @@ CREATE VIEW TGoodsInfo AS SELECT * FROM GoodsInfo
 GO
 CREATE VIEW TGoodsMultiCode AS SELECT GoodsID, GoodsNo AS Barcode FROM hdGoodsMultiCode
 GO
--- (an audited transfer, t_db_goodsdraw Status 1, moves its lines' count out of WarehouseID1 into WarehouseID2)
+-- (an audited transfer, t_db_goodsdraw Status 1, moves its lines' count out of WarehouseID1 into WarehouseID2; goods the
+-- receiving store did not carry yet get their row there first)
 CREATE PROCEDURE RecalcGoodsAccount @IDs nvarchar(4000), @WarehouseID int, @SettleType int AS
+ INSERT INTO GWarehouseGoods (GoodsID, WarehouseID, GoodsNo, Barcode, Name, JP, Spec, Item, Unit, Brand, GoodsType, LatestCost, SaleCost, AvgCost, RetailPrice, MemberPrice)
+  SELECT DISTINCT g.GoodsID, h.WarehouseID2, g.GoodsNo, g.Barcode, g.Name, g.JP, g.Spec, g.Item, g.Unit, g.Brand, g.GoodsType, g.LatestCost, g.SaleCost, g.AvgCost, g.RetailPrice, g.MemberPrice
+  FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID JOIN hdGoods g ON g.GoodsID = t.ProdSysID
+  WHERE h.Status = 1 AND NOT EXISTS (SELECT * FROM GWarehouseGoods w WHERE w.GoodsID = t.ProdSysID AND w.WarehouseID = h.WarehouseID2)
  UPDATE GWarehouseGoods SET StockQuantity =
   IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = GWarehouseGoods.GoodsID AND i.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)

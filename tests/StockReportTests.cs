@@ -86,14 +86,13 @@ namespace eldaVex.Tests
         {
             DataMgrSql.Instance.ExecuteNonQuery("insert into Location(Name) values(N'分店')");
             GoodsInfo a = GoodsIn("铅笔", 1, 10), b = GoodsIn("橡皮", 1, 10);
-            GoodsIn("铅笔", 2, 1, a.GoodsID);
-            GoodsIn("橡皮", 2, 1, b.GoodsID);
+            GoodsIn("铅笔", 2, 1, a.GoodsID);   // the second store carries the pens already, not the erasers
             Transfer();
-            Assert.Equal(new[] { 8m, 3m, 9m, 2m }, new[] { Stock(a, 1), Stock(a, 2), Stock(b, 1), Stock(b, 2) });
+            Assert.Equal(new[] { 8m, 3m, 9m, 1m }, new[] { Stock(a, 1), Stock(a, 2), Stock(b, 1), Stock(b, 2) });
 
             // a store's stock worked out afresh keeps the approved transfer
             Assert.True(DataCRUD.RecalcGoodsAccount(2));
-            Assert.Equal(new[] { 3m, 2m }, new[] { Stock(a, 2), Stock(b, 2) });
+            Assert.Equal(new[] { 3m, 1m }, new[] { Stock(a, 2), Stock(b, 2) });
 
             // the saved bill opens again with its lines, approved
             using (dlgGoodsDraw dlg = OpenLast())
@@ -106,7 +105,7 @@ namespace eldaVex.Tests
                 RegisterTests.Answer(() => Call(dlg, "buAudit_Click", dlg, EventArgs.Empty));
                 Assert.Equal(GoodsDrawStatus.保存, dlg.m_status);
             }
-            Assert.Equal(new[] { 10m, 1m, 10m, 1m }, new[] { Stock(a, 1), Stock(a, 2), Stock(b, 1), Stock(b, 2) });
+            Assert.Equal(new[] { 10m, 1m, 10m, 0m }, new[] { Stock(a, 1), Stock(a, 2), Stock(b, 1), Stock(b, 2) });
         }
 
         // A till sale of the given goods (one line each: goods, count, price), saved as the till saves it (Money in hundredths).
