@@ -158,8 +158,13 @@ namespace eldaVex.Tests
             GoodsIn("橡皮", 1, 10);
             Transfer(false);
             using (dlgGoodsDraw dlg = OpenLast())
+            {
+                ButtonEdit scan = Ctl<ButtonEdit>(dlg, "buttonEdit1");
+                scan.Text = "铅笔";   // one more pen: it joins the pens' line
+                Call(dlg, "Barcode_Scaner_OnBarcodeScaner", scan, new KeyEventArgs(Keys.Return));
                 RegisterTests.Answer(() => Call(dlg, "pgbtnSave_Click", dlg, EventArgs.Empty), DialogResult.Yes);
-            Assert.Equal(2, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select count(*) from t_db_goodsdrawdetail")));
+            }
+            Assert.Equal(new[] { 3m, 1m }, DataMgrSql.Instance.ExecuteForTable("select Weight from t_db_goodsdrawdetail order by ID").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])).ToArray());
         }
 
         [Fact]

@@ -100,6 +100,8 @@ namespace eldaVex.Data
             ZalneNex.Db.DbFunc.SqlParameterAdd("CompanyID", 0);
             ZalneNex.Db.DbFunc.SqlParameterAdd("UpdateUser", "");
             ZalneNex.Db.DbFunc.SqlParameterAdd("Memo", "");
+            ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsNo", "");
+            ZalneNex.Db.DbFunc.SqlParameterAdd("Barcode", "");
 
             // Rebuilds the field and value lists from the detail parameters, replacing the header
             // lists built earlier.
@@ -141,6 +143,8 @@ namespace eldaVex.Data
                 paras[i++].Value = dr["CompanyID"];
                 paras[i++].Value = dr["UpdateUser"];
                 paras[i++].Value = dr["Memo"];
+                paras[i++].Value = dr["GoodsNo"];
+                paras[i++].Value = dr["Barcode"];
                 cmd.ExecuteNonQuery();
             }
             return info.ID;
