@@ -171,14 +171,20 @@ namespace eldaVex.Tests
         public void TransferRefusesTheSameStoreOnBothSides()
         {
             GoodsIn("铅笔", 1, 10);
+            GoodsIn("橡皮", 1, 10);
             using (dlgGoodsDraw dlg = new dlgGoodsDraw())
             {
                 dlg.Show();
                 Application.DoEvents();
                 ThisPublic.SeelctComboIndex(Ctl<ComboBoxEdit>(dlg, "comboBoxEdit_Warehouse2"), 1);
                 ButtonEdit scan = Ctl<ButtonEdit>(dlg, "buttonEdit1");
-                scan.Text = "铅笔";
-                Call(dlg, "Barcode_Scaner_OnBarcodeScaner", scan, new KeyEventArgs(Keys.Return));
+                foreach (string strCode in new[] { "铅笔", "橡皮" })
+                {
+                    scan.Text = strCode;
+                    Call(dlg, "Barcode_Scaner_OnBarcodeScaner", scan, new KeyEventArgs(Keys.Return));
+                }
+                RegisterTests.Answer(() => Call(dlg, "btnDelete_Click", dlg, EventArgs.Empty), DialogResult.Yes);   // the focused line goes
+                Assert.Single(((DataTable)Ctl<GridControl>(dlg, "gridControl_Data").DataSource).Rows);
                 Assert.False(dlg.CheckInput());
                 Assert.Empty(DataMgrSql.Instance.ExecuteForTable("select * from t_db_goodsdraw").Rows);
             }
