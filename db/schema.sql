@@ -444,6 +444,10 @@ CREATE TABLE hj_cashier (
 GO
 CREATE VIEW t_sys_cashierinfo AS SELECT * FROM hj_cashier
 GO
+-- (the cash-out sums the shift's takings by pay type, one row per till sale)
+CREATE VIEW BIZ_CAS_PAYMENT AS SELECT WarehouseID AS LOC_CODE, Operator AS OPRCODE, CONVERT(varchar(10), OperateDate, 120) AS OPRDATE,
+ Receivables AS PRICE, PayTypeID AS PAYTYPE FROM DataPosInfo
+GO
 
 -- Goods with their stock figures, as the goods lists read them
 CREATE VIEW GoodsInfo AS SELECT g.ID, g.GoodsID, g.WarehouseID, g.GoodsNo, g.ImageName, g.MultiCode, g.Name, g.Status, g.GoodsType, g.LatestCost AS GoodsPrice,

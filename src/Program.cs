@@ -67,6 +67,7 @@ namespace eldaVex
 				return;
 			}
 
+			AutoBackup.Instance.Start();
 			if (SysCfg.m_bIsPos)
 			{
 				// Text-render painting is forced only while the till screen runs and is switched
@@ -81,6 +82,7 @@ namespace eldaVex
 			{
 				Application.Run(dlg_trans_main);
 			}
+			AutoBackup.Instance.Stop();
 		}
 
 		public static void InitCulture()

@@ -125,6 +125,10 @@ namespace eldaVex
             // The argument string is stored as read, with no quoting or splitting applied here.
             m_CashDrawer_DriverFileArg = ini.ReadString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503554), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(503836), m_CashDrawer_DriverFileArg);
 
+            // Written by dlgIPConfig.
+            m_strServerIP = ini.ReadString("Server", "IP", m_strServerIP);
+            m_nServerPort = ini.ReadInteger("Server", "Port", m_nServerPort);
+
             // Taken from the machine, not from the file, so it always overwrites any earlier
             // value. The configurable display name is m_strPosName, gated by m_bUsePosName.
             m_strTerminalName = System.Environment.MachineName;

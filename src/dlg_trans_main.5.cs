@@ -37,6 +37,22 @@ namespace eldaVex
         }
         #endregion
 
+        #region 重新登录
+        // The login dialog again (not the first login); on OK the operator shown in the status bar
+        // follows the new user.
+        private void ReLogin_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            dlg_trans_login dlg = new dlg_trans_login();
+            dlg.FirstLogin = false;
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                dLGWRV84uTx.Caption = string.Format("{0}：{1}",
+                    eldaVex.Translate.TranslateBase.Instance.TranslateText(this, eldaVex.Translate.TranslateVariable.str_trans_operator, "Operator"),
+                    Dv.DataUser.CurrentUser.Name);
+            }
+        }
+        #endregion
+
         #region 数据检查
         public void DataCheck()
         {

@@ -55,7 +55,7 @@ namespace eldaVex
             AddButton(group, "修改密码", btnChangePassword_ItemClick);
             AddButton(group, "用户管理", btnUsers_ItemClick);
             AddButton(group, "店铺配置", btnShopConfig_ItemClick);
-            this.GH3WR3FAlLV = AddButton(group, "重新登录", null);
+            this.GH3WR3FAlLV = AddButton(group, "重新登录", ReLogin_ItemClick);
             AddButton(group, "退出", btnExit_ItemClick);
             group = AddGroup(page, "窗口");
             AddButton(group, "刷新", btnRefresh_ItemClick);

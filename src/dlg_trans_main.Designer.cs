@@ -177,7 +177,7 @@ namespace eldaVex
 
 		private void SetupReceipt_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new POS.dlgPosSetup());
+			showDialog(new global::eldaVex.Setup.dlgSetupReceipt());
 		}
 
 		private void SetupCashDrawer_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -197,7 +197,7 @@ namespace eldaVex
 
 		private void SetupGeneral_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new POS.dlgPosSetup());
+			showDialog(new global::eldaVex.SysManage.dlgConfig());
 		}
 
 		private void DataProcess_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)

@@ -353,7 +353,9 @@ namespace eldaVex.Tests
                 Click(f, "btnOK_Click");
             });
             Assert.Equal("COM3", SysCfg.Instance.m_ReceiptPrinter_Name);
-            Assert.Equal(15, new ZalneNex.Utility.Ini().ReadInteger("Receipt_Printer", "Margin_Left", 0));
+            SysCfg.m_ReportPrinter_Margin_Left = 0;
+            SysCfg.LoadConfig();
+            Assert.Equal(15, SysCfg.m_ReportPrinter_Margin_Left);
         }
         [Fact]
         public void InitialiseDatabaseRecreatesTheTables()

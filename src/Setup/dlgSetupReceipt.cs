@@ -66,6 +66,8 @@ namespace eldaVex.Setup
         string m_strLogoNotUse;
         LangManage	m_langManage = null;
         private SysCfg m_cfg = null;
+        // the static settings this dialog changes, as they were when it opened (restored on Cancel)
+        object[] m_Saved;
         private bool m_bOpen = false;		// set once the dialog has loaded the current settings
 
 		public dlgSetupReceipt()
@@ -264,7 +266,7 @@ namespace eldaVex.Setup
 			// lblHelp
 			// 
 			this.lblHelp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.lblHelp.Appearance.Image = Resources.Help;
+			this.lblHelp.Appearance.Image = Properties.Resources.Help;
 			this.lblHelp.Appearance.Options.UseImage = true;
 			this.lblHelp.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
 			this.lblHelp.ImageAlignToText = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
@@ -782,6 +784,10 @@ namespace eldaVex.Setup
             // back; this must run before the edit handlers below are attached and before m_bOpen
             // is set.
             m_cfg = ZalneNex.PublicFunc.DeepClone(SysCfg.Instance) as SysCfg;
+            m_Saved = new object[] { SysCfg.Bill_Header, SysCfg.Bill_Footer, SysCfg.m_nPrintLenCharCount, SysCfg.m_bPrintDefaultFont,
+                SysCfg.m_ReceiptPrinter_DefaultFontSize, SysCfg.m_ReceiptPrinter_DefaultFontBold,
+                SysCfg.m_ReceiptPrinter_CustomFont_Info_Name, SysCfg.m_ReceiptPrinter_CustomFont_Info_Size, SysCfg.m_ReceiptPrinter_CustomFont_Info_Bold,
+                SysCfg.m_ReceiptPrinter_CustomFont_Footer_Name, SysCfg.m_ReceiptPrinter_CustomFont_Footer_Size, SysCfg.m_ReceiptPrinter_CustomFont_Footer_Bold };
 
             lblPrinter.Text = SysCfg.Instance.m_ReceiptPrinter_Name;
             lblLogo.Text = SysCfg.Instance.m_ReceiptPrint_UseLogo ? m_strLogoSelect : m_strLogoNotUse;
@@ -1077,11 +1083,23 @@ namespace eldaVex.Setup
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // Cancel rolls back by swapping in the snapshots taken on load, because changeFont and
-            // the logo buttons write straight into the live SysCfg and LangManage while the dialog
-            // is open.
+            // Cancel rolls back by swapping in the snapshots taken on load (the instance, the language
+            // settings and the static fields), because changeFont and the logo buttons write
+            // straight into the live SysCfg and LangManage while the dialog is open.
             SysCfg.Instance = m_cfg;
 			LangManage.Instance = m_langManage;
+            SysCfg.Bill_Header = (string)m_Saved[0];
+            SysCfg.Bill_Footer = (string)m_Saved[1];
+            SysCfg.m_nPrintLenCharCount = (int)m_Saved[2];
+            SysCfg.m_bPrintDefaultFont = (bool)m_Saved[3];
+            SysCfg.m_ReceiptPrinter_DefaultFontSize = (decimal)m_Saved[4];
+            SysCfg.m_ReceiptPrinter_DefaultFontBold = (bool)m_Saved[5];
+            SysCfg.m_ReceiptPrinter_CustomFont_Info_Name = (string)m_Saved[6];
+            SysCfg.m_ReceiptPrinter_CustomFont_Info_Size = (decimal)m_Saved[7];
+            SysCfg.m_ReceiptPrinter_CustomFont_Info_Bold = (bool)m_Saved[8];
+            SysCfg.m_ReceiptPrinter_CustomFont_Footer_Name = (string)m_Saved[9];
+            SysCfg.m_ReceiptPrinter_CustomFont_Footer_Size = (decimal)m_Saved[10];
+            SysCfg.m_ReceiptPrinter_CustomFont_Footer_Bold = (bool)m_Saved[11];
         }
 	}
 }

@@ -106,7 +106,13 @@ namespace eldaVex.SysManage
                         // The start time is reset before backing up, so the next interval is
                         // measured from when this backup began, not when it ended.
                         __dStart = DateTime.Now;
-                        DataMgrSql.Instance.BackupDb(DataMgr.Instance.GetBackupPath());
+                        // The backup runs on a connection of its own: the program's one connection
+                        // belongs to the window thread, and sharing it from here blocks both.
+                        ZalneNex.Db.SqlConn conn = new ZalneNex.Db.SqlConn();
+                        if (conn.InitDb(SysCfg.m_SQLConnType == 1 ? SysCfg.m_SQLInstance + "," + SysCfg.m_SQLPort : SysCfg.m_SQLInstance,
+                            SysCfg.m_SQLDbName, SysCfg.m_SQLUser, SysCfg.m_SQLPswd, SysCfg.m_SQLConnType == 0))
+                            conn.BackupDb(DataMgr.Instance.GetBackupPath());
+                        conn.CloseDb();
                     }
                     if (SysCfg.m_bAutoCleanBackupFile)
                     {

@@ -12,23 +12,23 @@ namespace eldaVex.SysManage
 	{
 		/// <summary>
 		/// Locks the CalcEdits in all three containers; SetCountEditable only touches two, so
-		/// vgDWUHPMhIG's fields stay locked once this runs.
+		/// grpLeft's fields stay locked once this runs.
 		/// </summary>
 		private void SetAllReadOnly()
 		{
-			foreach (Control control in ((Control.ControlCollection)this.vgDWUHPMhIG.Controls)) {
+			foreach (Control control in ((Control.ControlCollection)this.grpLeft.Controls)) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
 					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = true;
 				}
 			}
 
-			foreach (Control control in ((Control.ControlCollection)this.XZeW5Fi7YLW.Controls)) {
+			foreach (Control control in ((Control.ControlCollection)this.grpMiddle.Controls)) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
 					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = true;
 				}
 			}
 
-			foreach (Control control in ((Control.ControlCollection)this.sXBW5JHAXMg.Controls)) {
+			foreach (Control control in ((Control.ControlCollection)this.grpRight.Controls)) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
 					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = true;
 				}
@@ -37,20 +37,20 @@ namespace eldaVex.SysManage
 
 		private void SetCountEditable(bool e)
 		{
-			foreach (Control control in ((Control.ControlCollection)this.sXBW5JHAXMg.Controls)) {
+			foreach (Control control in ((Control.ControlCollection)this.grpRight.Controls)) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
 					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = !e;
 				}
 			}
 
-			foreach (Control control in ((Control.ControlCollection)this.XZeW5Fi7YLW.Controls)) {
+			foreach (Control control in ((Control.ControlCollection)this.grpMiddle.Controls)) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
 					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = !e;
 				}
 			}
 
 			// This control follows the editable state of the count fields.
-			this.VvnW5kTdBoI.Enabled = e;
+			this.btnOk.Enabled = e;
 		}
 
 		private void OnAmountChanged(object e, EventArgs f)
@@ -81,29 +81,29 @@ namespace eldaVex.SysManage
 		{
 			// Reset first, because every change sums all fields again from scratch rather than
 			// adding a difference.
-			this.hKgWU8ITJ2X = (decimal) 0;
+			this.m_decCashOut = (decimal) 0;
 			// These fields are added as amounts as they stand, with no denomination factor.
-			this.hKgWU8ITJ2X += this.wKJW5ZgflnE.Value;
-			this.hKgWU8ITJ2X += this.GbAWwcgbd8q.Value;
+			this.m_decCashOut += this.calcMiddleTotal.Value;
+			this.m_decCashOut += this.calcMiddle15.Value;
 			// new decimal(lo, mid, hi, negative, scale) equals lo / 10^scale, so this factor is
 			// 0.5 and 4 pieces add 2.0; scale 2 gives 0.01 and 0.05 below.
-			this.hKgWU8ITJ2X += this.rEDW5TkBdbj.Value * new decimal(5, 0, 0, false, 1);
-			this.hKgWU8ITJ2X += this.mapW5wRUf4a.Value * new decimal(2);
-			this.hKgWU8ITJ2X += this.UnNW55gW0UF.Value * new decimal(10);
-			this.hKgWU8ITJ2X += this.nf7W5gfimwb.Value * new decimal(1);
-			this.hKgWU8ITJ2X += this.wgbW57IBS4p.Value * new decimal(5);
-			this.hKgWU8ITJ2X += this.yugW523QWOt.Value * new decimal(100);
-			this.hKgWU8ITJ2X += this.N6IW5XHBtiJ.Value * new decimal(1, 0, 0, false, 2);
-			this.hKgWU8ITJ2X += this.qoyW5p8HXcU.Value * new decimal(2, 0, 0, false, 1);
-			this.hKgWU8ITJ2X += this.A4dW5oqZBwE.Value * new decimal(20);
-			this.hKgWU8ITJ2X += this.XtSW5mEim6n.Value * new decimal(50);
-			this.hKgWU8ITJ2X += this.WRTW5U03Nt2.Value * new decimal(5, 0, 0, false, 2);
-			this.hKgWU8ITJ2X += this.UGDW5uuCL05.Value * new decimal(1, 0, 0, false, 1);
-			this.hKgWU8ITJ2X += this.B8xWwqGDBiT.Value;
-			this.hKgWU8ITJ2X += this.xAFWwMliJDs.Value;
-			this.GtvW5NyXg98.Text = this.hKgWU8ITJ2X.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(37176));
+			this.m_decCashOut += this.calcMiddle8.Value * new decimal(5, 0, 0, false, 1);
+			this.m_decCashOut += this.calcMiddle6.Value * new decimal(2);
+			this.m_decCashOut += this.calcMiddle4.Value * new decimal(10);
+			this.m_decCashOut += this.calcMiddle7.Value * new decimal(1);
+			this.m_decCashOut += this.calcMiddle5.Value * new decimal(5);
+			this.m_decCashOut += this.calcMiddle1.Value * new decimal(100);
+			this.m_decCashOut += this.calcMiddle12.Value * new decimal(1, 0, 0, false, 2);
+			this.m_decCashOut += this.calcMiddle9.Value * new decimal(2, 0, 0, false, 1);
+			this.m_decCashOut += this.calcMiddle3.Value * new decimal(20);
+			this.m_decCashOut += this.calcMiddle2.Value * new decimal(50);
+			this.m_decCashOut += this.calcMiddle11.Value * new decimal(5, 0, 0, false, 2);
+			this.m_decCashOut += this.calcMiddle10.Value * new decimal(1, 0, 0, false, 1);
+			this.m_decCashOut += this.calcMiddle14.Value;
+			this.m_decCashOut += this.calcMiddle13.Value;
+			this.lblMiddleResult.Text = this.m_decCashOut.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(37176));
 			// The same total goes both to the formatted text and to a numeric value.
-			this.SL8WwWhhtoj.Value = this.hKgWU8ITJ2X;
+			this.calcRight10.Value = this.m_decCashOut;
 		}
 	}
 }

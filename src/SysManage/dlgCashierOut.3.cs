@@ -6,44 +6,43 @@ using DevExpress.XtraEditors;
 
 using eldaVex.Data;
 using eldaVex.Data.Model;
-using eldaVex.Data.Services;
-using eldaVex.Print;
+using ZalneNex.Dev;
+using ZalneNex.Utility;
 
 namespace eldaVex.SysManage
 {
     public partial class dlgCashierOut : DevExpress.XtraEditors.XtraForm
     {
-        private void dlgOpenDrawer_Load(object sender, EventArgs e)
+        private void btnVerify_Click(object sender, EventArgs e)
         {
             // Inputs stay disabled until every check below passes, so each early return leaves
             // them disabled and m_user unchanged.
-            EFnWU7SFk3m(false);
+            SetCountEditable(false);
 
             string msg = "授权密码不正确";
-            if (WinFormMsg.CheckEmpty(QQMWUiQOsw4, msg))
+            if (DevFunc.TextEditMsgEmpty(txtCashierCode, msg))
             {
                 return;
             }
 
-            UserInfo user = DataService.GetUser(0L, QQMWUiQOsw4.Text);
+            UserInfo user = DataCRUD.GetUserInfo(0L, txtCashierCode.Text);
             if (user == null)
             {
-                toFWUEeJ9NJ.ErrorText = msg;
+                txtPassword.ErrorText = msg;
                 return;
             }
 
-            // Only the entered password is trimmed before the exact, case-sensitive comparison
-            // with the stored value.
-            if (toFWUEeJ9NJ.Text.Trim() != user.Pswd)
+            // Only the entered password is trimmed; its hash is compared with the stored one.
+            if (MD5Hashing.HashString(txtPassword.Text.Trim()) != user.Pswd)
             {
-                toFWUEeJ9NJ.ErrorText = msg;
+                txtPassword.ErrorText = msg;
                 return;
             }
 
-            viNWU4mGVro = DataService.GetCashier(SysCfg.m_nCurrLocationID, user.Name);
-            if (viNWU4mGVro == null)
+            m_cashier = DataCRUD.GetCashierInfo(SysCfg.m_nCurrLocationID, user.Name);
+            if (m_cashier == null)
             {
-                toFWUEeJ9NJ.ErrorText = "未找到当班记录";
+                txtPassword.ErrorText = "未找到当班记录";
                 return;
             }
 
@@ -59,9 +58,9 @@ namespace eldaVex.SysManage
             // string literal.
             string sql = string.Format(
                 "SELECT * FROM BIZ_CAS_PAYMENT WHERE LOC_CODE = '{0}' AND OPRCODE = '{1}' AND OPRDATE = '{2}'",
-                SysCfg.m_nCurrLocationID, (viNWU4mGVro.Operator ?? "").Replace("'", "''"),
-                DataService.FormatOperateDate(viNWU4mGVro.OperateDate, DateTime.Now));
-            DataTable pys = bll.GetLocalData(sql);
+                SysCfg.m_nCurrLocationID, (m_cashier.Operator ?? "").Replace("'", "''"),
+                m_cashier.OperateDate.ToString("yyyy-MM-dd"));
+            DataTable pys = DataMgrSql.Instance.ExecuteForTable(sql);
             foreach (DataRow dr in pys.Rows)
             {
                 // These casts throw if PRICE is not a decimal or PAYTYPE not an int, including
@@ -97,66 +96,66 @@ namespace eldaVex.SysManage
                 }
             }
 
-            dt2WwpPlAHD.Visible = true;
-            dt2WwpPlAHD.Text = viNWU4mGVro.OperateDate.ToString("G");
-            RJ7WwTrK5R9.Visible = true;
-            RJ7WwTrK5R9.Text = DateTime.Now.ToString("G");
+            lblInfoValue1.Visible = true;
+            lblInfoValue1.Text = m_cashier.OperateDate.ToString("G");
+            lblInfoValue2.Visible = true;
+            lblInfoValue2.Text = DateTime.Now.ToString("G");
 
             // The starting amount is the cash taken into the drawer at the start of the shift.
-            viNWU4mGVro.Summary_Starting = viNWU4mGVro.CashIn_Amount;
-            viNWU4mGVro.Summary_ShouldHave = viNWU4mGVro.Summary_Starting + cash + cheque
+            m_cashier.Summary_Starting = m_cashier.CashIn_Amount;
+            m_cashier.Summary_ShouldHave = m_cashier.Summary_Starting + cash + cheque
                     + voucher + card + other + other;
 
-            hMPW5bYU1K2.Value = viNWU4mGVro.CashIn_100;
-            F05W5edNkOM.Value = viNWU4mGVro.CashIn_50;
-            xeeW5VBbckW.Value = viNWU4mGVro.CashIn_20;
-            oOfW5MPtUh6.Value = viNWU4mGVro.CashIn_10;
-            QesW5jVdoh4.Value = viNWU4mGVro.CashIn_5;
-            suvW5ttlXqK.Value = viNWU4mGVro.CashIn_2;
-            FUDW5cL4ds3.Value = viNWU4mGVro.CashIn_1;
-            TvNW5IhOqu9.Value = viNWU4mGVro.CashIn_050;
-            EanW5K0u5RR.Value = viNWU4mGVro.CashIn_020;
-            EXcW5G6c69u.Value = viNWU4mGVro.CashIn_010;
-            UVwW5q97Q7b.Value = viNWU4mGVro.CashIn_005;
-            DNPW51QDFEX.Value = viNWU4mGVro.CashIn_001;
+            calcLeft1.Value = m_cashier.CashIn_100;
+            calcLeft2.Value = m_cashier.CashIn_50;
+            calcLeft3.Value = m_cashier.CashIn_20;
+            calcLeft4.Value = m_cashier.CashIn_10;
+            calcLeft5.Value = m_cashier.CashIn_5;
+            calcLeft6.Value = m_cashier.CashIn_2;
+            calcLeft7.Value = m_cashier.CashIn_1;
+            calcLeft8.Value = m_cashier.CashIn_050;
+            calcLeft9.Value = m_cashier.CashIn_020;
+            calcLeft10.Value = m_cashier.CashIn_010;
+            calcLeft11.Value = m_cashier.CashIn_005;
+            calcLeft12.Value = m_cashier.CashIn_001;
 
-            S3kW501y0N3.Value = viNWU4mGVro.CashIn_Other;
+            calcLeftTotal.Value = m_cashier.CashIn_Other;
 
-            rshW5vAiaYL.Text = viNWU4mGVro.CashIn_Amount.ToString("c");
-            cPAWwslbJ68.Value = viNWU4mGVro.Summary_Starting;
+            lblLeftResult.Text = m_cashier.CashIn_Amount.ToString("c");
+            calcRight1.Value = m_cashier.Summary_Starting;
 
-            wDeWwOZWOY4.Value = cash;
-            MJPW5zcABsH.Value = cheque;
-            mSZWw6c35Qy.Value = voucher;
-            i7aWwCmSxxt.Value = card;
-            pISWwQqN42C.Value = other;
-            SlyW53Ww5sc.Value = debt;
-            JjFW5yyG4ZY.Value = free;
+            calcRight2.Value = cash;
+            calcRight3.Value = cheque;
+            calcRight4.Value = voucher;
+            calcRight5.Value = card;
+            calcRight6.Value = other;
+            calcRight7.Value = debt;
+            calcRight8.Value = free;
 
-            C4DW5x4Exyi.Value = viNWU4mGVro.Summary_ShouldHave;
+            calcRight9.Value = m_cashier.Summary_ShouldHave;
             // The counted total starts at zero; the over/short figure is only recalculated when
             // ceCashCheque_Closed fires.
-            SL8WwWhhtoj.Value = 0;
+            calcRight10.Value = 0;
 
-            // m_user is set only after the whole load succeeds, and sbtnOK_Click refuses to save
+            // m_user is set only after the whole load succeeds, and btnOk_Click refuses to save
             // while it is null.
             m_user = user;
-            EFnWU7SFk3m(true);
+            SetCountEditable(true);
         }
 
-        private void sbtnOK_Click(object sender, EventArgs e)
+        private void btnOk_Click(object sender, EventArgs e)
         {
             if (m_user == null)
             {
-                QQMWUiQOsw4.ErrorText = "收银员不存在";
+                txtCashierCode.ErrorText = "收银员不存在";
                 return;
             }
 
             CashierInfo cashier = GetInputData();
             // A save result of zero or less counts as failure and the dialog stays open.
-            if (DataService.SaveCashierOut(cashier) <= 0)
+            if (DataCRUD.SaveCashierInfo(cashier) <= 0)
             {
-                WinFormMsg.ShowErrorMsg("保存失败");
+                PublicFunc.MsgError("保存失败");
                 return;
             }
             DialogResult = DialogResult.OK;
@@ -168,44 +167,45 @@ namespace eldaVex.SysManage
         private CashierInfo GetInputData()
         {
             // This fills in and returns the same shift object loaded at login rather than a copy.
-            viNWU4mGVro.Type = 1;
+            m_cashier.Type = 1;
+            m_cashier.CashOut_OperateDate = DateTime.Now;
 
             // Convert.ToInt32 rounds halves to even, so 2.5 becomes 2 and 3.5 becomes 4, and it
             // throws on values outside the int range.
-            viNWU4mGVro.CashOut_100 = System.Convert.ToInt32(this.yugW523QWOt.Value);
-            viNWU4mGVro.CashOut_50 = System.Convert.ToInt32(this.XtSW5mEim6n.Value);
-            viNWU4mGVro.CashOut_20 = System.Convert.ToInt32(this.A4dW5oqZBwE.Value);
-            viNWU4mGVro.CashOut_10 = System.Convert.ToInt32(this.UnNW55gW0UF.Value);
-            viNWU4mGVro.CashOut_5 = System.Convert.ToInt32(this.wgbW57IBS4p.Value);
-            viNWU4mGVro.CashOut_2 = System.Convert.ToInt32(this.mapW5wRUf4a.Value);
-            viNWU4mGVro.CashOut_1 = System.Convert.ToInt32(this.nf7W5gfimwb.Value);
-            viNWU4mGVro.CashOut_050 = System.Convert.ToInt32(this.rEDW5TkBdbj.Value);
-            viNWU4mGVro.CashOut_020 = System.Convert.ToInt32(this.qoyW5p8HXcU.Value);
-            viNWU4mGVro.CashOut_010 = System.Convert.ToInt32(this.UGDW5uuCL05.Value);
-            viNWU4mGVro.CashOut_005 = System.Convert.ToInt32(this.WRTW5U03Nt2.Value);
-            viNWU4mGVro.CashOut_001 = System.Convert.ToInt32(this.N6IW5XHBtiJ.Value);
+            m_cashier.CashOut_100 = System.Convert.ToInt32(this.calcMiddle1.Value);
+            m_cashier.CashOut_50 = System.Convert.ToInt32(this.calcMiddle2.Value);
+            m_cashier.CashOut_20 = System.Convert.ToInt32(this.calcMiddle3.Value);
+            m_cashier.CashOut_10 = System.Convert.ToInt32(this.calcMiddle4.Value);
+            m_cashier.CashOut_5 = System.Convert.ToInt32(this.calcMiddle5.Value);
+            m_cashier.CashOut_2 = System.Convert.ToInt32(this.calcMiddle6.Value);
+            m_cashier.CashOut_1 = System.Convert.ToInt32(this.calcMiddle7.Value);
+            m_cashier.CashOut_050 = System.Convert.ToInt32(this.calcMiddle8.Value);
+            m_cashier.CashOut_020 = System.Convert.ToInt32(this.calcMiddle9.Value);
+            m_cashier.CashOut_010 = System.Convert.ToInt32(this.calcMiddle10.Value);
+            m_cashier.CashOut_005 = System.Convert.ToInt32(this.calcMiddle11.Value);
+            m_cashier.CashOut_001 = System.Convert.ToInt32(this.calcMiddle12.Value);
 
-            viNWU4mGVro.CashOut_Voucher = B8xWwqGDBiT.Value;
-            viNWU4mGVro.CashOut_Other = wKJW5ZgflnE.Value;
-            viNWU4mGVro.CashOut_Cheque = xAFWwMliJDs.Value;
-            viNWU4mGVro.CashOut_Card = GbAWwcgbd8q.Value;
+            m_cashier.CashOut_Voucher = calcMiddle14.Value;
+            m_cashier.CashOut_Other = calcMiddleTotal.Value;
+            m_cashier.CashOut_Cheque = calcMiddle13.Value;
+            m_cashier.CashOut_Card = calcMiddle15.Value;
 
-            viNWU4mGVro.CashOut_Amount = hKgWU8ITJ2X;
-            viNWU4mGVro.Memo = (string)w9rWwj9EyIj.Text;
+            m_cashier.CashOut_Amount = m_decCashOut;
+            m_cashier.Memo = (string)memoRemark.Text;
 
-            viNWU4mGVro.Summary_Have = this.SL8WwWhhtoj.Value;
-            viNWU4mGVro.Summary_OverShort = this.a7dW5Yr36EF.Value;
+            m_cashier.Summary_Have = this.calcRight10.Value;
+            m_cashier.Summary_OverShort = this.calcRight11.Value;
 
-            return viNWU4mGVro;
+            return m_cashier;
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                if (MDiWUroatQg != null)
+                if (components != null)
                 {
-                    MDiWUroatQg.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);
@@ -214,12 +214,12 @@ namespace eldaVex.SysManage
 
         private void ceCashCheque_Closed(object sender, EventArgs e)
         {
-            if (viNWU4mGVro != null)
+            if (m_cashier != null)
             {
                 // Over/short is the counted total minus the expected total. For example, 980
                 // counted against 1000 expected gives -20, a shortage. Nothing is computed before
                 // a shift record has been loaded.
-                a7dW5Yr36EF.Value = SL8WwWhhtoj.Value - viNWU4mGVro.Summary_ShouldHave;
+                calcRight11.Value = calcRight10.Value - m_cashier.Summary_ShouldHave;
             }
         }
 

@@ -83,15 +83,15 @@ namespace eldaVex.SysManage
             LoadFontNames(cboInfoFont);
 
             chkPrintDefaultFont.Checked = SysCfg.m_bPrintDefaultFont;
-            cboDefaultFont.Text = SysCfg.m_strPrintFont_Default_Name;
+            cboDefaultFont.Text = SysCfg.Instance.m_strPrintFont_Default_Name;
             // The custom-font box is always the opposite of the default-font box.
             chkPrintCustomFont.Checked = !SysCfg.m_bPrintDefaultFont;
 
             txtDefaultPrinterFont.Value = SysCfg.m_ReceiptPrinter_DefaultFontSize;
 
-            cboTitleFont.Text = SysCfg.m_ReceiptPrinter_CustomFont_Title_Name;
-            txtTitleFontSize.Value = SysCfg.m_ReceiptPrinter_CustomFont_Title_Size;
-            chkTitleFontBold.Checked = SysCfg.m_ReceiptPrinter_CustomFont_Title_Bold;
+            cboTitleFont.Text = SysCfg.Instance.m_ReceiptPrinter_CustomFont_Title_Name;
+            txtTitleFontSize.Value = SysCfg.Instance.m_ReceiptPrinter_CustomFont_Title_Size;
+            chkTitleFontBold.Checked = SysCfg.Instance.m_ReceiptPrinter_CustomFont_Title_Bold;
 
             cboInfoFont.Text = SysCfg.m_ReceiptPrinter_CustomFont_Info_Name;
             txtInfoFontSize.Value = SysCfg.m_ReceiptPrinter_CustomFont_Info_Size;
@@ -115,11 +115,11 @@ namespace eldaVex.SysManage
             // Called with a null sender to apply the page-closing settings once during load.
             OnClosePage(null, EventArgs.Empty);
 
-            eldaVex.POS.Print.LangManage.Instance.Load();
+            eldaVex.POS.Print.LangManage.Instance.LoadConfig();
             chkUseLang.Checked = eldaVex.POS.Print.LangManage.Instance.m_bUseLang;
             // The dialog edits a clone of the language settings, so the shared instance stays
             // unchanged until it is written back.
-            m_LangManage = (eldaVex.POS.Print.LangManage)eldaVex.POS.Print.LangManage.Instance.Clone();
+            m_LangManage = (eldaVex.POS.Print.LangManage)ZalneNex.PublicFunc.DeepClone(eldaVex.POS.Print.LangManage.Instance);
 
             cboComPort.Properties.Items.AddRange(new string[] { "", "", "", "", "" });
             // The list holds the fixed entries first, then the detected COM ports, then the

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
-using eldaVex.Menu.Entity;
 using eldaVex.POS.Print;
 using ZalneNex;
-using ZalneNex.Ui;
 
 namespace eldaVex.SysManage
 {

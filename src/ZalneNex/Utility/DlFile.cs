@@ -21,6 +21,24 @@ namespace ZalneNex.Utility
             File.WriteAllText(strFileName, sb.ToString(), Encoding.ASCII);
         }
 
+        /// <summary>复制文件（目标已有时覆盖），失败返回 false</summary>
+        public static bool Copy(string strSrc, string strDest)
+        {
+            try
+            {
+                File.Copy(strSrc, strDest, true);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+            catch (System.UnauthorizedAccessException)
+            {
+                return false;
+            }
+        }
+
         /// <summary>建目录（已有时不动）</summary>
         public static void CreateDir(string strPath)
         {
