@@ -26,9 +26,9 @@ CREATE TABLE Ini (
  Name nvarchar(100) NOT NULL PRIMARY KEY, Value nvarchar(4000) NULL
 )
 GO
-CREATE TABLE CompInfo (
- ID int IDENTITY(1,1) PRIMARY KEY, LastGoodsNo int NOT NULL DEFAULT 0, LastBarCodeNo int NOT NULL DEFAULT 0
-)
+-- The goods and barcode counters: DataCRUD saves them as Ini settings and reads them from CompInfo
+CREATE VIEW CompInfo AS SELECT CAST(IsNull((SELECT Value FROM Ini WHERE Name = 'LastGoodsNo'), '0') AS int) AS LastGoodsNo,
+ CAST(IsNull((SELECT Value FROM Ini WHERE Name = 'LastBarCodeNo'), '0') AS int) AS LastBarCodeNo
 GO
 CREATE TABLE sys_config (
  ID int IDENTITY(1,1) PRIMARY KEY, suitecode nvarchar(100) NOT NULL, val nvarchar(1000) NULL, defaultval nvarchar(1000) NULL, warehouseid int NOT NULL DEFAULT 0
@@ -197,6 +197,10 @@ GO
 CREATE VIEW Member AS SELECT * FROM T_Member
 GO
 CREATE VIEW DataMember AS SELECT ID, Point, Receivables, CardMoney FROM T_Member
+GO
+-- the member list (dlgMemberList) reads members under these names; IsCustomer/AMTypeCode: Status (1 正常, 0 停用)
+CREATE VIEW MemberList AS SELECT ID AS vipId, CardNo AS MemberCode, CardNo AS CardSID, Name AS NameC, Type AS CategoryName, Tel AS MobilePhone,
+ JP AS Code, Status AS IsCustomer, Status AS AMTypeCode, Point AS ScoreBalance, Balance, Birthday, OperateDate FROM T_Member
 GO
 CREATE TABLE MemberRechargeInfo (
  ID int IDENTITY(1,1) PRIMARY KEY,
@@ -423,7 +427,11 @@ CREATE TABLE t_db_goodsdrawdetail (
  DrawID int NOT NULL, ProdSysID int NULL DEFAULT 0, ProdName nvarchar(200) NULL, SyncWholeID int NULL DEFAULT 0, Weight decimal(18,3) NULL DEFAULT 0,
  Price decimal(18,2) NULL DEFAULT 0, AmtMoney decimal(18,2) NULL DEFAULT 0, CostPrice decimal(18,2) NULL DEFAULT 0, CostMoney decimal(18,2) NULL DEFAULT 0,
  CreateDate datetime NULL DEFAULT GetDate(), LogicDelFlag int NULL DEFAULT 0, UpdateDate datetime NULL, CreateUser nvarchar(50) NULL, CompanyID int NULL DEFAULT 0,
- UpdateUser nvarchar(50) NULL, Memo nvarchar(500) NULL
+ UpdateUser nvarchar(50) NULL, Memo nvarchar(500) NULL,
+ GoodsNo nvarchar(50) NULL, Barcode nvarchar(50) NULL, Item nvarchar(100) NULL, JP nvarchar(100) NULL, Unit nvarchar(20) NULL, Spec nvarchar(100) NULL,
+ Brand nvarchar(100) NULL, GoodsType nvarchar(100) NULL, GoodsTypeID int NULL DEFAULT 0, ProduceDate datetime NULL, BatchNumber nvarchar(50) NULL,
+ Remark1 nvarchar(200) NULL, Remark2 nvarchar(200) NULL, Remark3 nvarchar(200) NULL, Remark4 nvarchar(200) NULL, Remark5 nvarchar(200) NULL, Remark6 nvarchar(200) NULL,
+ ShelfLife int NULL DEFAULT 0, SupplierID int NULL DEFAULT 0, BuyPrice decimal(18,2) NULL DEFAULT 0
 )
 GO
 CREATE TABLE hj_cashier (
@@ -455,13 +463,13 @@ CREATE VIEW GoodsInfo AS SELECT g.ID, g.GoodsID, g.WarehouseID, g.GoodsNo, g.Ima
  g.ShelfLife, g.ShelfLifeAlarm, g.UseStockAlarm, g.StockAlarm, g.UseDiscountAuto, g.UseDiscountManual, g.UnBox, g.ProductionDate, g.JP, g.MemberPrice, g.Item,
  g.Barcode, g.Brand, g.Spec, g.Unit, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, g.TaxRate, g.SupplierID, g.SupplierName, g.TaxType,
  g.UseIntegral, g.IntegralPrice, g.ProfitRate, g.UseShelfLifeAlarm, g.MultiCodeStr, g.StockMoney,
- IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInCount,
- IsNull((SELECT SUM(i.GoodsInMoney) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS GoodsInMoney,
- IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS GoodsOutCount,
- IsNull((SELECT SUM(o.GoodsOutMoney) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS GoodsOutMoney,
- IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailCount,
- IsNull((SELECT SUM(d.RetailMoney) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailMoney,
- IsNull((SELECT SUM(d.DetailProfit) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS RetailProfit,
+ CAST(IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsInCount,
+ CAST(IsNull((SELECT SUM(i.GoodsInMoney) FROM goodsin i WHERE i.GoodsID = g.GoodsID AND i.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsInMoney,
+ CAST(IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsOutCount,
+ CAST(IsNull((SELECT SUM(o.GoodsOutMoney) FROM goodsout o WHERE o.GoodsID = g.GoodsID AND o.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS GoodsOutMoney,
+ CAST(IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS RetailCount,
+ CAST(IsNull((SELECT SUM(d.RetailMoney) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS RetailMoney,
+ CAST(IsNull((SELECT SUM(d.DetailProfit) FROM DataPosDetail d WHERE d.GoodsID = g.GoodsID AND d.WarehouseID = g.WarehouseID), 0) AS decimal(18,3)) AS RetailProfit,
  CAST(NULL AS datetime) AS OperateDate, CAST(NULL AS nvarchar(50)) AS Operator, 0 AS BillTypeID, 0 AS SaleBillID
  FROM GWarehouseGoods g
 GO
@@ -469,12 +477,18 @@ CREATE VIEW TGoodsInfo AS SELECT * FROM GoodsInfo
 GO
 CREATE VIEW TGoodsMultiCode AS SELECT GoodsID, GoodsNo AS Barcode FROM hdGoodsMultiCode
 GO
+-- (an audited transfer, t_db_goodsdraw Status 1, moves its lines' count out of WarehouseID1 into WarehouseID2)
 CREATE PROCEDURE RecalcGoodsAccount @IDs nvarchar(4000), @WarehouseID int, @SettleType int AS
  UPDATE GWarehouseGoods SET StockQuantity =
   IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = GWarehouseGoods.GoodsID AND i.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID1 = GWarehouseGoods.WarehouseID), 0)
+  + IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID2 = GWarehouseGoods.WarehouseID), 0)
  WHERE (@WarehouseID = 0 OR WarehouseID = @WarehouseID) AND CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
+ -- the goods' average cost over all its goods-in (kept when it has none), also for goods no warehouse holds any more
+ UPDATE hdGoods SET AvgCost = IsNull((SELECT SUM(i.GoodsInMoney) / NULLIF(SUM(i.GoodsInCount), 0) FROM goodsin i WHERE i.GoodsID = hdGoods.GoodsID), AvgCost)
+ WHERE CharIndex(',' + CAST(GoodsID AS nvarchar(20)) + ',', ',' + @IDs + ',') > 0
 GO
 -- The whole stock recalculated (RecalcGoodsAccount for every goods); the cost type is taken as RecalcGoodsAccount takes its settle type
 CREATE PROCEDURE proc_Recal_GoodsInfoClass @nCOST_per_type int = 0 AS
@@ -482,6 +496,8 @@ CREATE PROCEDURE proc_Recal_GoodsInfoClass @nCOST_per_type int = 0 AS
   IsNull((SELECT SUM(i.GoodsInCount) FROM goodsin i WHERE i.GoodsID = GWarehouseGoods.GoodsID AND i.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(o.GoodsOutCount) FROM goodsout o WHERE o.GoodsID = GWarehouseGoods.GoodsID AND o.WarehouseID = GWarehouseGoods.WarehouseID), 0)
   - IsNull((SELECT SUM(d.Count) FROM DataPosDetail d WHERE d.GoodsID = GWarehouseGoods.GoodsID AND d.WarehouseID = GWarehouseGoods.WarehouseID), 0)
+  - IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID1 = GWarehouseGoods.WarehouseID), 0)
+  + IsNull((SELECT SUM(t.Weight) FROM t_db_goodsdrawdetail t JOIN t_db_goodsdraw h ON h.ID = t.DrawID WHERE h.Status = 1 AND t.ProdSysID = GWarehouseGoods.GoodsID AND h.WarehouseID2 = GWarehouseGoods.WarehouseID), 0)
 GO
 -- Boxes (BID) and the goods they open into, with the goods' price
 CREATE TABLE GoodsUnbox (
@@ -601,6 +617,30 @@ CREATE VIEW SalesMember AS SELECT CASE WHEN Type = 1 THEN 4011 ELSE 4004 END AS 
  CAST(0 AS decimal(18,2)) AS ExpendGiftBalance, CardMoney AS ExpendBalance FROM DataPosInfo
 GO
 
+-- Member consumption by day (dlgMemberConsume): the member's sales, returns and recharges of a location and a date range
+-- ('yyyy-MM-dd'); an empty member number lists every member. Status 0 (停用) reads as the stopped card "2".
+CREATE VIEW q_member_info AS SELECT m.CardNo AS member_no, CAST(l.ID AS nvarchar(20)) AS org_no, m.Name AS member_name,
+ CASE WHEN m.Status = 0 THEN 2 ELSE 1 END AS m_status, m.Memo AS memo FROM T_Member m CROSS JOIN Location l
+GO
+CREATE FUNCTION dbo.sp_rpt_mcard_consume_mc_info(@card_no nvarchar(50), @org_no nvarchar(20), @date_from nvarchar(10), @date_to nvarchar(10),
+ @trans_type nvarchar(20), @employee_no nvarchar(50), @member_no nvarchar(50)) RETURNS TABLE AS RETURN
+ (SELECT CONVERT(varchar(10), p.OperateDate, 120) AS a_date, CONVERT(varchar(8), p.OperateDate, 108) AS time,
+   CASE WHEN p.Type = 1 THEN N'退货' ELSE N'销售' END AS trans_type_name, CAST(l.ID AS nvarchar(20)) AS org_no, l.Name AS org_name,
+   CASE WHEN p.Type = 1 THEN 'R' ELSE 'S' END AS trans_type, '' AS trans_subtype, p.Operator AS employee_no, p.Operator AS employee_name,
+   p.FlowNo AS tran_desc, p.TermNo AS member_pos_no, m.CardNo AS member_no, m.Name AS member_name, p.Receivables AS total, p.DetailCost AS cost,
+   p.DetailProfit AS profit, CASE WHEN p.Receivables = 0 THEN 0 ELSE p.DetailProfit * 100 / p.Receivables END AS profit_percent,
+   p.Point AS bonus_got_disp, CAST(0 AS decimal(18,2)) AS bonus_used_disp, p.OperateDate AS initial_time, p.FlowNo AS transaction_bill
+  FROM DataPosInfo p JOIN T_Member m ON m.ID = p.MemberID JOIN Location l ON l.ID = p.WarehouseID
+  WHERE CAST(l.ID AS nvarchar(20)) = @org_no AND CONVERT(varchar(10), p.OperateDate, 120) BETWEEN @date_from AND @date_to
+   AND (IsNull(@member_no, '') = '' OR m.CardNo = @member_no)
+  UNION ALL
+  SELECT CONVERT(varchar(10), r.OperateDate, 120), CONVERT(varchar(8), r.OperateDate, 108), N'充值', CAST(l.ID AS nvarchar(20)), l.Name,
+   'C', '', r.Operator, r.Operator, r.FlowNo, r.TermNo, m.CardNo, m.Name, r.RechargeMoney, 0, 0, 0, 0, 0, r.OperateDate, r.FlowNo
+  FROM MemberRechargeInfo r JOIN T_Member m ON m.ID = r.MemberID JOIN Location l ON l.Name = r.WarehouseName
+  WHERE CAST(l.ID AS nvarchar(20)) = @org_no AND CONVERT(varchar(10), r.OperateDate, 120) BETWEEN @date_from AND @date_to
+   AND (IsNull(@member_no, '') = '' OR m.CardNo = @member_no))
+GO
+
 -- Member discount tiers
 CREATE TABLE MEMBER_DISCOUNT (
  ID int IDENTITY(1,1) PRIMARY KEY, EXT_ID int NULL, FROM_SPEND decimal(18,2) NULL DEFAULT 0, DISC_RATE decimal(18,2) NULL DEFAULT 0,
@@ -654,8 +694,6 @@ GO
 INSERT INTO T_Users (Name, Pswd, Type, Memo, UserPermission, Warehouse, LastWarehouseID, LastLoginID, UseQuestion, Question, Answer, UseVisible)
  VALUES (N'admin', '21232f297a57a5a743894a0e4a801fc3', N'管理员', N'', N'', N'1', 1, 1, 0, N'', N'', 1)
 GO
-INSERT INTO CompInfo (LastGoodsNo, LastBarCodeNo) VALUES (0, 0)
-GO
 INSERT INTO Ini (Name, Value) VALUES (N'Version', N'1.10')
 GO
 INSERT INTO SCSysConfigs (ExpirationDaysAlarm) VALUES (0)
@@ -682,4 +720,10 @@ CREATE PROCEDURE DMANA_S_GetDayItemAmount @LocationID int, @Expand nvarchar(4000
   + ' FROM PosStatDayGoods JOIN GoodsItem ON GoodsItem.ID = PosStatDayGoods.GoodsID WHERE 1 = 1' + @Expand
   + ' GROUP BY ' + @fields + ' ORDER BY SUM(PosStatDayGoods.Count) DESC'
  EXEC sp_executesql @sql
+GO
+-- Barcode label print queue (条码打印): labels, barcode, goods code, by weight, plain paper, time, location
+CREATE TABLE TblOrderBackup (
+ OrderQty int NOT NULL DEFAULT 0, BarcodeID nvarchar(50) NULL, ItemNo nvarchar(50) NULL, isByWeight bit NOT NULL DEFAULT 0,
+ isWhitePaper bit NOT NULL DEFAULT 0, OrderDate datetime NULL, LocationID int NULL
+)
 GO

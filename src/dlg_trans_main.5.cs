@@ -141,7 +141,7 @@ namespace eldaVex
 
         public void 盘点统计()
         {
-            ShowMdiChild(typeof(Report.dlgReportInventoryCurrent), new object[] { });
+            ShowMdiChild(typeof(Report.dlgReportInventoryDifference), new object[] { });
         }
         #endregion
         #region 商品积分设置
@@ -154,13 +154,13 @@ namespace eldaVex
         #region 商品折扣设置
         public void 商品折扣设置()
         {
-            showDialog(new SysManage.dlgMemberConfig());
+            ShowMdiChild(typeof(Report.dlgGoodsDiscountSetup), new object[] { });
         }
         #endregion
         #region 条码打印
         public void 条码打印()
         {
-            ShowMdiChild(typeof(Register.dlgProductFind), new object[] { });
+            ShowMdiChild(typeof(Basic.dlgBarcodePrint), new object[] { });
         }
         #endregion
 

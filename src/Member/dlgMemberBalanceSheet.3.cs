@@ -16,26 +16,27 @@ namespace eldaVex.Member
             {
                 fYPWhl89aRd = false;
             }
-            switch ((string)CGpSk29dlXceZmYt2HqI(hffWhvs7mMP))
+            // The cases follow the order of the period list Init fills (the items are hidden strings).
+            switch (hffWhvs7mMP.SelectedIndex)
             {
-                case "今日":
+                case 0:
                     jJXWhk5aOJE.DateTime = cVgWhdVQKF7.DateTime = DateTime.Now;
                     break;
-                case "最近30天":
+                case 1:
                     jJXWhk5aOJE.DateTime = DateTime.Now.AddDays(-30);
                     cVgWhdVQKF7.DateTime = DateTime.Now;
                     break;
-                case "本月":
-                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-"));
+                case 2:
+                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
                     // The end date is the start plus one month minus one day, which is the last
                     // day of that month. A start of 1 Feb 2024 gives 29 Feb 2024.
                     cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(1).AddDays(-1);
                     break;
-                case "上月":
-                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-"));
+                case 3:
+                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
                     cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(1).AddDays(-1);
                     break;
-                case "本周":
+                case 4:
                     {
                         // This rounds the current month down to the first month of its quarter.
                         // May gives (5-1)/3*3+1 = 4, so the range runs from 1 Apr to 30 Jun.
@@ -45,17 +46,18 @@ namespace eldaVex.Member
                         cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(3).AddDays(-1);
                     }
                     break;
-                case "本季度":
+                case 5:
                     // The range is the whole current calendar year, from 1 Jan to 31 Dec.
                     jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-1-1"));
                     cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddYears(1).AddDays(-1);
                     break;
-                // Any other text, such as a custom period, leaves both dates as the user set them.
+                // No item selected leaves both dates as the user set them.
                 default:
                     break;
             }
-            r5KHPo9di3cZDac5H0ft(jJXWhk5aOJE, LdQwkc9d9yj6SBA23Njr(CGpSk29dlXceZmYt2HqI(hffWhvs7mMP), "本年度"));
-            r5KHPo9di3cZDac5H0ft(cVgWhdVQKF7, LdQwkc9d9yj6SBA23Njr(CGpSk29dlXceZmYt2HqI(hffWhvs7mMP), "本年度"));
+            // The last item (index 6) means all records: no date limit.
+            jJXWhk5aOJE.Enabled = hffWhvs7mMP.SelectedIndex != 6;
+            cVgWhdVQKF7.Enabled = hffWhvs7mMP.SelectedIndex != 6;
             // The flag is set again only if it was set on entry.
             if (refreshEnabled)
             {
@@ -79,7 +81,7 @@ namespace eldaVex.Member
             fYPWhl89aRd = false;
             QrCWh2dyrd9.SelectedIndex = 0;
             WfPWhmv6JuB.Value = 0M;
-            hffWhvs7mMP.Text = "本年度";
+            hffWhvs7mMP.SelectedIndex = 6;
             fYPWhl89aRd = true;
             RefreshTheData(null, System.EventArgs.Empty);
         }
@@ -90,13 +92,13 @@ namespace eldaVex.Member
         /// </summary>
         private void OnIncludeOptionChanged(object e, System.EventArgs f)
         {
-            if (KGBLwM9doebBmxmdWm7E(aqUWhrcbo4U) || KGBLwM9doebBmxmdWm7E(T18Wh4Wropq))
+            if (aqUWhrcbo4U.Checked || T18Wh4Wropq.Checked)
             {
                 Filter();
             }
             else
             {
-                aaydO79d8Lj4Z6N6q7rd(T18Wh4Wropq, true);
+                T18Wh4Wropq.Checked = true;
             }
         }
 
@@ -105,13 +107,13 @@ namespace eldaVex.Member
         /// </summary>
         private void OnIncludeOtherOptionChanged(object e, System.EventArgs f)
         {
-            if (KGBLwM9doebBmxmdWm7E(aqUWhrcbo4U) || KGBLwM9doebBmxmdWm7E(T18Wh4Wropq))
+            if (aqUWhrcbo4U.Checked || T18Wh4Wropq.Checked)
             {
                 Filter();
             }
             else
             {
-                aaydO79d8Lj4Z6N6q7rd(aqUWhrcbo4U, true);
+                aqUWhrcbo4U.Checked = true;
             }
         }
 
@@ -120,24 +122,24 @@ namespace eldaVex.Member
             System.Data.DataRow m;
             int o;
             // Nothing happens when no grid row is focused.
-            if ((m = (System.Data.DataRow)Vy9SuL9dcVE4MsLgmfRc(anFWhTFiXmV)) == null)
+            if ((m = anFWhTFiXmV.GetFocusedDataRow()) == null)
             {
                 return;
             }
-            if (!xRmS5L9dbIHoLBuWlFeN(Osa7Bh9UrTJjAXesPNpN()))
+            if (!dlg_trans_main.Instance.CanUse())
             {
                 return;
             }
             // Entries whose caption marks them as deleted cannot be edited. The user gets a
             // message and no dialog opens.
-            if (pjtfGH9dURqpci2SUnOL(jXFAJI9dKHvRFRGeb2dT(m, "DeletedCaption").ToString(), "已删除"))
+            if (m["DeletedCaption"].ToString() == "已删除")
             {
-                KZVIMC9ddyX099VQ76ZW("已删除记录，无法修改！"); return;
+                ZalneNex.Dev.PublicFunc.MsgError("已删除记录，无法修改！"); return;
             }
             // The cast to int throws if the column holds DBNull or a value of another type.
-            o = (int)jXFAJI9dKHvRFRGeb2dT(m, ") DanJuIndex");
+            o = (int)m[") DanJuIndex"];
             // The grid is reloaded only when the call returns true.
-            if (K4LVNX9dQIVKadjJKvVO(o, 0))
+            if (EditRecharge(o, 0))
             {
                 RefreshTheData(null, System.EventArgs.Empty);
             }
@@ -148,15 +150,15 @@ namespace eldaVex.Member
             System.Data.DataRow m;
             int o;
             // With no row focused, the user sees a message and nothing is deleted.
-            if ((m = (System.Data.DataRow)Vy9SuL9dcVE4MsLgmfRc(anFWhTFiXmV)) == null)
+            if ((m = anFWhTFiXmV.GetFocusedDataRow()) == null)
             {
-                KZVIMC9ddyX099VQ76ZW("不能删除与交易有关的的记录！");
+                ZalneNex.Dev.PublicFunc.MsgError("不能删除与交易有关的的记录！");
                 return;
             }
-            o = (int)jXFAJI9dKHvRFRGeb2dT(m, ") DanJuIndex");
+            o = (int)m[") DanJuIndex"];
             // The arguments are passed in the opposite order from OnEditClick. The grid is
             // reloaded only when the call returns true.
-            if (K4LVNX9dQIVKadjJKvVO(0, o))
+            if (EditRecharge(0, o))
             {
                 RefreshTheData(null, System.EventArgs.Empty);
             }
@@ -167,12 +169,12 @@ namespace eldaVex.Member
         /// </summary>
         public void Print(bool bPreview)
         {
-            XUQOpe9dC7LjFXddH2sr(HZHWhwl63Zp, CGpSk29dlXceZmYt2HqI(this));
+            eldaVex.Data.ThisPublic.Print(HZHWhwl63Zp, this.Text);
         }
 
         public void Export()
         {
-            tuHMH29dPYtyV2Nsrftu(HZHWhwl63Zp, CGpSk29dlXceZmYt2HqI(this));
+            eldaVex.Data.ThisPublic.Export(HZHWhwl63Zp, this.Text);
         }
 
         private void OnPrintClick(object e, System.EventArgs f)
@@ -191,16 +193,16 @@ namespace eldaVex.Member
         /// </summary>
         public void InitPopMenu()
         {
-            CZut7Q9dgfyT7QrvdlMN(KfRWhGs2JIb, new System.EventHandler(OnDeleteClick));
-            CZut7Q9dgfyT7QrvdlMN(GLOWhVP6lF3, new System.EventHandler(OnEditClick));
-            CZut7Q9dgfyT7QrvdlMN(qGKWhee1llT, new System.EventHandler(OnPrintClick));
-            CZut7Q9dgfyT7QrvdlMN(SEYWhJbEtVc, new System.EventHandler(OnExportClick));
-            CZut7Q9dgfyT7QrvdlMN(Fs5WhRl1Xyj, new System.EventHandler(OnGridOptionsClick));
+            KfRWhGs2JIb.Click += new System.EventHandler(OnDeleteClick);
+            GLOWhVP6lF3.Click += new System.EventHandler(OnEditClick);
+            qGKWhee1llT.Click += new System.EventHandler(OnPrintClick);
+            SEYWhJbEtVc.Click += new System.EventHandler(OnExportClick);
+            Fs5WhRl1Xyj.Click += new System.EventHandler(OnGridOptionsClick);
         }
 
         private void OnGridOptionsClick(object e, System.EventArgs f)
         {
-            MOLpBE9drx2csopDoooO(anFWhTFiXmV);
+            eldaVex.Data.ThisPublic.Copy(anFWhTFiXmV);
         }
 
         /// <summary>
@@ -208,7 +210,17 @@ namespace eldaVex.Member
         /// </summary>
         private void OnGridDoubleClick(object e, System.EventArgs f)
         {
-            c8M6vI9ds397gwoWYD9T(GLOWhVP6lF3);
+            GLOWhVP6lF3.PerformClick();
+        }
+
+        /// <summary>
+        /// 充值单据：nDeleteID 大于 0 时确认后删除，否则在充值窗口中修改 nEditID。数据有变化时返回 true。
+        /// </summary>
+        private static bool EditRecharge(int nEditID, int nDeleteID)
+        {
+            if (nDeleteID > 0)
+                return ZalneNex.Dev.PublicFunc.MsgQuestion("确定删除这条记录吗？") && eldaVex.Data.DataCRUD.DeleteMemberRechargeInfo(nDeleteID);
+            return dlgMemberRechargeModify.ShowModify(nEditID, 0);
         }
 
         private void OnMemberChanged(object e, System.EventArgs f)
@@ -217,7 +229,7 @@ namespace eldaVex.Member
             // int. Clearing the selection does not reload the grid.
             if (fYPWhl89aRd)
             {
-                if (oyfsR39UOGPSC5vQ240o(nekWh8XHb7G) is int)
+                if (nekWh8XHb7G.EditValue is int)
                 {
                     RefreshTheData(null, System.EventArgs.Empty);
                 }
@@ -235,7 +247,7 @@ namespace eldaVex.Member
 
         internal static void DisposeForm(object e, bool f)
         {
-            ((DevExpress.XtraEditors.XtraForm)e).Dispose(f);
+            ((dlgMemberBalanceSheet)e).Dispose(f);
         }
 
         internal static bool AlwaysTrue()
