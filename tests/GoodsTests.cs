@@ -198,6 +198,27 @@ namespace eldaVex.Tests
             Assert.Equal(new[] { "690001", "690002" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[0]).Where(c => c != "690000").ToArray());
         }
 
+        // A picture chosen for a product (the image dialog's choice) is stored with it and shown when it is edited.
+        [Fact]
+        public void ProductPictureSavedAndShownOnEdit()
+        {
+            string strFile = System.IO.Path.GetTempPath() + Guid.NewGuid().ToString("N") + ".png";
+            using (var bmp = new System.Drawing.Bitmap(4, 4))
+                bmp.Save(strFile, System.Drawing.Imaging.ImageFormat.Png);
+            Modal(() => dlg_trans_main.Instance.商品增加(0), f =>
+            {
+                Ctl<Control>(f, "txtGoodsNo").Text = "G900";
+                Ctl<Control>(f, "txtName").Text = "盐";
+                dlgGoodsImage.m_strNewImagePath = strFile;
+                dlgGoodsImage.m_bModified = true;
+                Save(f);
+            });
+            System.Drawing.Image shown = null;
+            Modal(() => dlg_trans_main.Instance.商品修改((int)Goods("G900")["GoodsID"]), f => shown = Ctl<ImageEdit>(f, "picGoods").Image);
+            Assert.NotNull(shown);
+            Assert.Equal(4, shown.Width);
+        }
+
         // The number and barcode buttons give the next counters; saving a product under them moves both counters on.
         [Fact]
         public void GeneratedNumberAndBarcodeAdvanceOnSave()

@@ -138,7 +138,7 @@ namespace eldaVex.Basic
                 dlgGoodsImage.m_strImageName = _info.ImageName;
                 if (!string.IsNullOrEmpty(dlgGoodsImage.m_strImageName))
                 {
-                    string strImagePath = (string)Administraton.dlgProductAdd.GetAttatchFile(_info.GoodsID, _info.ImageName, _info.ImageData);
+                    string strImagePath = (string)dlgGoodsImage.GetAttatchFile(_info.GoodsID, _info.ImageName, _info.ImageData);
                     // An empty path means no image file could be produced, so the picture box
                     // stays empty.
                     if (strImagePath != "")

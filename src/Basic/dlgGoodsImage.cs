@@ -14,6 +14,18 @@ namespace eldaVex.Basic
         public static Image m_ImageSave;
         public static bool m_bModified;
 
+        /// <summary>商品的图片写到临时文件，返回文件名（名称以 strFile 结尾）；oData 为空时从库里读，没有图片时返回 ""</summary>
+        public static string GetAttatchFile(int nGoodsID, string strFile, byte[] oData)
+        {
+            if (oData == null)
+                oData = eldaVex.Data.DataCRUD.GetImageData(nGoodsID);
+            if (oData == null)
+                return "";
+            string strFileName = Path.GetTempPath() + System.DateTime.Now.Ticks.ToString() + strFile;
+            File.WriteAllBytes(strFileName, oData);
+            return strFileName;
+        }
+
         /// <summary>选图片文件；选了返回 true</summary>
         public static bool Show(params object[] args)
         {

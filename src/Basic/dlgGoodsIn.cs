@@ -238,7 +238,7 @@ namespace eldaVex.Basic
                 // image editor is left empty.
                 if (!string.IsNullOrEmpty(dlgGoodsImage.m_strImageName))
                 {
-                    string strImagePath = (String)Administraton.dlgProductAdd.GetAttatchFile(m_ItemIE.GoodsID, m_ItemIE.ImageName, m_ItemIE.ImageData);
+                    string strImagePath = (String)dlgGoodsImage.GetAttatchFile(m_ItemIE.GoodsID, m_ItemIE.ImageName, m_ItemIE.ImageData);
                     dlgGoodsImage.m_strImagePath = strImagePath;
                     dlgGoodsImage.m_ImageSave = (Image)Image.FromFile(strImagePath);
                     imgGoods.Image = dlgGoodsImage.m_ImageSave;

@@ -128,6 +128,12 @@ namespace eldaVex.Data
                 return 0;
             }
 
+            // A picture chosen in the goods editor is stored with the product.
+            if (SaveImageData(info) <= 0)
+            {
+                return 0;
+            }
+
             // The product id is returned only after the sync succeeds; otherwise 0.
             nResult = SyncGoodsData(info.GoodsID, 0) ? 1 : 0;
             if (nResult > 0)
