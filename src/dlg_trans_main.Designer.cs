@@ -101,7 +101,7 @@ namespace eldaVex
 
 		private void RunCommandC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			商品增加(0);
+			Administraton.dlgProductAdd.Show(0, 0);
 		}
 
 		private void OpenChildForm5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

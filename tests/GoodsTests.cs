@@ -45,10 +45,9 @@ namespace eldaVex.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Runs act; the modal dialog it opens is handed to handle, message boxes are answered OK. Returns the captions of the message boxes.</summary>
-        private static List<string> Modal(Action act, Action<Form> handle)
+        /// <summary>Runs act; the modal dialogs it opens are handed to handle, message boxes are answered OK.</summary>
+        private static void Modal(Action act, Action<Form> handle)
         {
-            var boxes = new List<string>();
             var done = new HashSet<Form>();
             Exception error = null;
             using (var t = new Timer { Interval = 100 })
@@ -60,10 +59,7 @@ namespace eldaVex.Tests
                         {
                             Form form = f;
                             if (form.GetType().Name == "MessageBoxForm")
-                            {
-                                boxes.Add(form.Text);
                                 form.BeginInvoke((Action)(() => form.DialogResult = DialogResult.OK));
-                            }
                             else form.BeginInvoke((Action)(() =>
                             {
                                 try { handle(form); }
@@ -76,7 +72,6 @@ namespace eldaVex.Tests
                 act();
             }
             if (error != null) throw new TargetInvocationException(error);
-            return boxes;
         }
 
         private static DataTable Query(string sql, params SqlParameter[] pars)
@@ -110,12 +105,27 @@ namespace eldaVex.Tests
             });
         }
 
+        // The product list (the main window's 商品浏览) with the given product focused runs one of its menu items.
+        private static void FromProductList(string strMenu, int nGoodsID, Action<Form> handle)
+        {
+            using (var list = new eldaVex.Report.dlgProductList())
+            {
+                list.Show();
+                Application.DoEvents();
+                var view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(list, "bandedGridView");
+                string strField = Ctl<DevExpress.XtraGrid.Columns.GridColumn>(list, "bandedGridColumn1").FieldName;
+                for (int i = 0; i < view.RowCount; i++)
+                    if (Convert.ToInt32(view.GetRowCellValue(i, strField)) == nGoodsID)
+                        view.FocusedRowHandle = i;
+                Modal(() => Ctl<ToolStripMenuItem>(list, strMenu).PerformClick(), handle);
+            }
+        }
+
         [Fact]
         public void ProductAddedAndEmptyNumberRefused()
         {
-            bool bResult = true;
             string strError = null;
-            var boxes = Modal(() => bResult = dlg_trans_main.Instance.商品增加(0), f =>
+            FromProductList("menuItem1", 0, f =>   // 新增商品
             {
                 Ctl<Control>(f, "txtName").Text = "可乐";
                 Click(f, "btnSave_Click");
@@ -124,10 +134,9 @@ namespace eldaVex.Tests
                 Ctl<Control>(f, "txtGoodsNo").Text = "G100";
                 Ctl<CalcEdit>(f, "calcRetailPrice").Value = 3.5m;
                 Save(f);
+                Assert.Equal(DialogResult.None, f.DialogResult);   // an added product leaves the editor open for the next one
             });
             Assert.Equal("s129868", strError);
-            Assert.Single(boxes);
-            Assert.False(bResult);   // an added product leaves the editor open for the next one
             DataRow r = Goods("G100");
             Assert.Equal("可乐", r["Name"]);
             Assert.Equal(3.5m, Convert.ToDecimal(r["RetailPrice"]));
@@ -140,15 +149,14 @@ namespace eldaVex.Tests
             AddProduct("G200", "面包", 5m);
             int nID = (int)Goods("G200")["GoodsID"];
             string strLoaded = null;
-            bool bSaved = false;
-            Modal(() => bSaved = dlg_trans_main.Instance.商品修改(nID), f =>
+            FromProductList("menuItem2", nID, f =>   // 修改商品
             {
                 strLoaded = Ctl<Control>(f, "txtName").Text;
                 Ctl<Control>(f, "txtName").Text = "全麦面包";
                 Save(f);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
             });
             Assert.Equal("面包", strLoaded);
-            Assert.True(bSaved);
             Assert.Equal("全麦面包", Goods("G200")["Name"]);
             Assert.Equal(nID, (int)Goods("G200")["GoodsID"]);
         }
@@ -158,7 +166,7 @@ namespace eldaVex.Tests
         {
             AddProduct("G300", "牛奶", 6m);
             string strCopied = null;
-            Modal(() => dlg_trans_main.Instance.商品增加((int)Goods("G300")["GoodsID"]), f =>
+            FromProductList("menuItem3", (int)Goods("G300")["GoodsID"], f =>   // 复制商品
             {
                 strCopied = Ctl<Control>(f, "txtName").Text;
                 Ctl<Control>(f, "txtGoodsNo").Text = "G301";

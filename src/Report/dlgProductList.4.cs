@@ -32,7 +32,7 @@ namespace eldaVex.Report
 
         private void NewGoodsInfo()
         {
-            if (dlgProductAdd.Show(0, 0))
+            if (Basic.dlgGoods.Show(0, 0, 0))
                 RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -80,7 +80,7 @@ namespace eldaVex.Report
 
                 // Passing 0 with an existing ID opens the editor seeded from that goods item, so
                 // the list reloads only when the dialog reports a save.
-                if (dlgProductAdd.Show(0, nGoodsID))
+                if (Basic.dlgGoods.Show(0, 0, nGoodsID))
                     RefreshTheData(null, EventArgs.Empty);
             }
             else

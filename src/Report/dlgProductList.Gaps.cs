@@ -105,7 +105,7 @@ namespace eldaVex.Report
 
         private void EditGoodsInfo(int nGoodsID)
         {
-            if (dlgProductAdd.Show(nGoodsID, 0))
+            if (Basic.dlgGoods.Show(0, nGoodsID, 0))
                 RefreshTheData(null, EventArgs.Empty);
         }
 
