@@ -421,4 +421,12 @@ namespace eldaVex.Data
         NotVisible = 0,
         Visible
     }
+
+    /// <summary>会员充值统计（dlgMemberRechargeList）按金额筛选时的操作类型</summary>
+    public enum OperationType
+    {
+        Recharge,
+        RechargeFrozen,
+        RechargeLost
+    }
 }

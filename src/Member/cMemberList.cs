@@ -20,14 +20,3 @@ namespace eldaVex.Member
         public const string AMTypeCode = "AMTypeCode";
     }
 }
-
-namespace eldaVex.Data
-{
-    /// <summary>会员充值统计（dlgMemberRechargeList）按金额筛选时的操作类型</summary>
-    public enum OperationType
-    {
-        Recharge,
-        RechargeFrozen,
-        RechargeLost
-    }
-}
