@@ -240,8 +240,8 @@ namespace eldaVex.Report
             this.gridBand4.Caption = "资料";
             this.gridBand5.Caption = "其他";
             this.gridBand6.Caption = "自定义";
-            this.bandedGridColumn1.Caption = "编号ID";
-            this.bandedGridColumn1.FieldName = "ID";
+            this.bandedGridColumn1.Caption = "商品ID";
+            this.bandedGridColumn1.FieldName = "GoodsID";
             this.bandedGridColumn1.Name = "bandedGridColumn1";
             this.bandedGridColumn1.Visible = false;
             this.gridBand1.Columns.Add(this.bandedGridColumn1);
