@@ -57,7 +57,7 @@ namespace eldaVex.Tests
 
         private static int Status(string strName)
         {
-            return Convert.ToInt32(DataMgrSql.Instance.ExecuteForTable("select SaleStatus from GWarehouseGoods where Name = N'" + strName + "'").Rows[0][0]);
+            return Convert.ToInt32(DataMgrSql.Instance.ExecuteForTable("select SaleStatus from GWarehouseGoods where Name = @Name", new[] { new System.Data.SqlClient.SqlParameter("@Name", strName) }).Rows[0][0]);
         }
 
         [Fact]
@@ -90,7 +90,7 @@ namespace eldaVex.Tests
                 Assert.Equal(1, view.RowCount);
             }
         }
-    
+
         [Fact]
         public void ProductListListsFiltersStopsStartsAndDeletes()
         {
@@ -124,7 +124,7 @@ namespace eldaVex.Tests
                 Assert.Equal("笔", view.GetRowCellValue(0, "Name"));
             }
         }
-    
+
         [Fact]
         public void GoodsQueryDialogFiltersTheGoodsView()
         {
