@@ -83,6 +83,12 @@ namespace eldaVex.Tests
                 RegisterTests.Answer(() => Call(dlg, "mnitemGoodsStop_Click", dlg, EventArgs.Empty), DialogResult.Yes);
                 Assert.Equal((int)InfoStatus.停用, Status("糖"));
 
+                // the goods' base data changed: sync brings it to the store's row
+                DataMgrSql.Instance.ExecuteNonQuery("update hdGoods set Spec = N'袋' where Name = N'糖'");
+                view.FocusedRowHandle = 0;
+                Call(dlg, "mnitemSyncGoods_Click", dlg, EventArgs.Empty);
+                Assert.Equal("袋", view.GetRowCellValue(0, "Spec"));
+
                 view.SelectRow(0);
                 RegisterTests.Answer(() => Call(dlg, "mitemDeleteTable_Click", dlg, EventArgs.Empty), DialogResult.Yes);
                 Ctl<TextEdit>(dlg, "iwM5Ivg5tO").Text = "";
