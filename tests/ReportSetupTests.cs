@@ -86,11 +86,16 @@ namespace eldaVex.Tests
             Goods("茶", 2, 10);     // 8 short
             Goods("糖", 20, 10);    // above its limit
             Goods("盐", 1, 0);      // no limit set
+            Goods("醋", 0.5m, 5);   // almost out
             using (dlgReplenish dlg = Open(new dlgReplenish()))
             {
-                DataRow r = Shown(dlg, "gcSource").Single();
-                Assert.Equal("茶", r["Name"]);
+                DataRow r = Shown(dlg, "gcSource").Single(x => (string)x["Name"] == "茶");
                 Assert.Equal(8m, Convert.ToDecimal(r["qty"]));
+                Assert.Equal(2, Shown(dlg, "gcSource").Length);
+                // a stock limit of 0 is taken as 1: only the goods with less than one left
+                Ctl<CalcEdit>(dlg, "calcSourceLimit").Value = 0;
+                Assert.Equal(1m, Ctl<CalcEdit>(dlg, "calcSourceLimit").Value);
+                Assert.Equal("醋", (string)Shown(dlg, "gcSource").Single()["Name"]);
                 Ctl<TextEdit>(dlg, "txtSourceFilter").Text = "nothing";
                 Assert.Empty(Shown(dlg, "gcSource"));
             }
@@ -230,6 +235,42 @@ namespace eldaVex.Tests
                 new ZalneNex.Utility.Ini().WriteInt("Setup", "GoodsDecimalCountTypeSetting", (int)DecimalCountType.二位);
                 new ZalneNex.Utility.Ini().WriteInt("Setup", "GoodsDecimalHandleTypeSetting", (int)DecimalHandleType.四舍五入);
             }
+        }
+
+        [Fact]
+        public void ReplenishBooksTheListIntoStock()
+        {
+            Goods("茶", 2, 10);
+            using (dlgReplenish dlg = Open(new dlgReplenish()))
+            {
+                Shown(dlg, "gcSource").Single()["iskArt"] = true;
+                Call(dlg, "btnAdd_Click");
+                Assert.Empty(Shown(dlg, "gcSource"));
+                Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["fQty"]));
+                Assert.Single(Answering(() => Call(dlg, "execute")));
+            }
+            Assert.Equal(10m, Convert.ToDecimal(DataMgrSql.Instance.ExecuteForTable("SELECT StockQuantity FROM GWarehouseGoods WHERE Name = N'茶'").Rows[0][0]));
+            using (dlgReplenish dlg = Open(new dlgReplenish()))
+                Assert.Empty(Shown(dlg, "gcSource"));
+        }
+
+        [Fact]
+        public void ReplenishListIsSavedAndReadBack()
+        {
+            Goods("茶", 2, 10);
+            using (dlgReplenish dlg = Open(new dlgReplenish()))
+            {
+                Shown(dlg, "gcSource").Single()["iskArt"] = true;
+                Call(dlg, "btnAdd_Click");
+                Answering(() => Call(dlg, "btnSave_Click"));
+            }
+            for (int i = 0; i < 2; i++)   // saving the read-back list again replaces it
+                using (dlgReplenish dlg = Open(new dlgReplenish()))
+                {
+                    Assert.Empty(Shown(dlg, "gcSource"));
+                    Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["fQty"]));
+                    Answering(() => Call(dlg, "btnSave_Click"));
+                }
         }
     }
 }

@@ -9,11 +9,6 @@ namespace eldaVex.Report
         private bool AGeWk7c4Ssl;
         private bool emLWkoUZoWk;
 
-        public dlgGoodsTaxFreeSetup()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// 门店的税务方式照当前设置勾上；左边是未设税的商品（FTaxFreeType 为 0），右边是已设的，
         /// 税率在表格里按百分数显示，库里按小数存
@@ -32,7 +27,7 @@ namespace eldaVex.Report
             splitMain.Enabled = chkTopFifth.Checked;
 
             ZalneNex.Utility.HelpManager.Instance.SetHelp(this, ZalneNex.Utility.HelpType.税率设置);
-            string sql = "SELECT CAST(0 AS bit) AS FCheck, CAST(Barcode AS int) AS FBarcode, GoodsNo, Name, GoodsType AS GoodsTypeID, RetailPrice, TaxFreeSequence AS FTaxFreeType,"
+            string sql = "SELECT CAST(0 AS bit) AS FCheck, GoodsID AS FBarcode, GoodsNo, Name, GoodsType AS GoodsTypeID, RetailPrice, TaxFreeSequence AS FTaxFreeType,"
                 + " BondQuantity * 100 AS FBondQuantity, BondQuantity * 100 AS FOrgBondQuantity FROM GWarehouseGoods WHERE WarehouseID = " + SysCfg.m_nLoginLocationID;
             gridLeft.DataSource = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql + " AND TaxFreeSequence = 0");
             gridRight.DataSource = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql + " AND TaxFreeSequence <> 0");
