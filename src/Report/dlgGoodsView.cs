@@ -72,7 +72,7 @@ namespace eldaVex.Report
             iTswcd6iWf.EditValueChanged += new EventHandler(SyiUyCjuvq);
 
             Rhn5bVAlKB.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378);
-            YTs5tbrFLY.SelectedIndex = -1;
+            YTs5tbrFLY.SelectedIndex = YTs5tbrFLY.Properties.Items.Count > 0 ? 0 : -1;
 
             var ctlArr = new DevExpress.XtraEditors.BaseEdit[9] { iTswcd6iWf, d0y5qA2oDw,
                 C8B5a6Kqoj, iwM5Ivg5tO, uHc51rHJm6, CtMwgtPUgc, EoEwTYE5MS, YTs5tbrFLY, Rhn5bVAlKB };

@@ -117,7 +117,7 @@ namespace eldaVex.Report
             InitPopMenu();
             ThisPublic.InitComboBox(this.cmbPosType);
             ThisPublic.InitComboBasicData(this.cmbSort, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(133922));
-            DevBaseEdit.DobleClickClear(new BaseEdit[]
+            ThisPublic.InitEnterKeyMove(new BaseEdit[]
             {
                 this.cmbPosType,
                 this.txtMachineCode,
