@@ -149,5 +149,26 @@ namespace eldaVex.Tests
                 Assert.Equal(1, view.RowCount);
             }
         }
+    
+        [Fact]
+        public void ProductListCategoryTakesItsSubcategories()
+        {
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GoodsType(ID, ParentID, Name) values(1, -1, N'全部')");
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GoodsType(ID, ParentID, Name) values(2, 1, N'饮料')");
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GoodsType(ID, ParentID, Name) values(3, 2, N'茶饮')");
+            GoodsIn("绿茶", 4);
+            GoodsIn("盐", 6);
+            DataMgrSql.Instance.ExecuteNonQuery("update GWarehouseGoods set GoodsType = 3 where Name = N'绿茶'");
+            using (dlgProductList dlg = Open(new dlgProductList()))
+            {
+                GridView view = Ctl<GridView>(dlg, "bandedGridView");
+                DevExpress.XtraTreeList.TreeList tree = Ctl<DevExpress.XtraTreeList.TreeList>(dlg, "treeList");
+                tree.FocusedNode = tree.Nodes[0].Nodes[0];   // 饮料, with 茶饮 under it
+                Assert.Equal("绿茶", view.GetRowCellValue(0, "Name"));
+                Assert.Equal(1, view.RowCount);
+                tree.FocusedNode = tree.Nodes[0];
+                Assert.Equal(2, view.RowCount);
+            }
+        }
     }
 }
