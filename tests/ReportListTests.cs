@@ -82,6 +82,9 @@ namespace eldaVex.Tests
                 view.SelectRow(0);
                 RegisterTests.Answer(() => Call(dlg, "mnitemGoodsStop_Click", dlg, EventArgs.Empty), DialogResult.Yes);
                 Assert.Equal((int)InfoStatus.停用, Status("糖"));
+                view.FocusedRowHandle = 0;
+                RegisterTests.Answer(() => Call(dlg, "mnitemSetStatus_Click", dlg, EventArgs.Empty), DialogResult.Yes);   // toggles
+                Assert.Equal((int)InfoStatus.正常, Status("糖"));
 
                 // the goods' base data changed: sync brings it to the store's row
                 DataMgrSql.Instance.ExecuteNonQuery("update hdGoods set Spec = N'袋' where Name = N'糖'");

@@ -111,6 +111,9 @@ namespace eldaVex.Report
             if (objTable != null)
             {
                 int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
+                // 修改后重读这一行
+                if (eldaVex.Administraton.dlgProductAdd.Show(nid, 0))
+                    objTable.Reload();
             }
         }
 
@@ -120,6 +123,10 @@ namespace eldaVex.Report
             if (objTable != null)
             {
                 int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
+                // 只删当前这一个商品
+                Qk7UYmPvQ7.ClearSelection();
+                Qk7UYmPvQ7.SelectRow(Qk7UYmPvQ7.FocusedRowHandle);
+                mitemDeleteTable_Click(sender, e);
             }
         }
 
@@ -129,6 +136,10 @@ namespace eldaVex.Report
             if (objTable != null)
             {
                 int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
+                // 当前商品在正常经营和暂时停用之间切换
+                Qk7UYmPvQ7.ClearSelection();
+                Qk7UYmPvQ7.SelectRow(Qk7UYmPvQ7.FocusedRowHandle);
+                SetGoodsStatus(eldaVex.Data.DataConvert.ToInt(objTable.GetMemberValue("SaleStatus"), 0) == (int)eldaVex.Data.InfoStatus.正常 ? eldaVex.Data.InfoStatus.停用 : eldaVex.Data.InfoStatus.正常);
             }
         }
 
