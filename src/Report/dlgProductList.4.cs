@@ -149,6 +149,7 @@ namespace eldaVex.Report
 
         private void barManageFactory_ItemClick(object sender, EventArgs e)
         {
+            dlg_trans_main.Instance.供应商管理();
         }
 
         private void ShowGoodsHelp()
