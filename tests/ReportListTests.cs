@@ -57,7 +57,7 @@ namespace eldaVex.Tests
 
         private static int Status(string strName)
         {
-            return Convert.ToInt32(DataMgrSql.Instance.ExecuteForTable("select SaleStatus from GWarehouseGoods where Name = N'" + strName + "'").Rows[0][0]);
+            return Convert.ToInt32(DataMgrSql.Instance.ExecuteForTable("select SaleStatus from GWarehouseGoods where Name = @Name", new[] { new System.Data.SqlClient.SqlParameter("@Name", strName) }).Rows[0][0]);
         }
 
         [Fact]
@@ -82,6 +82,15 @@ namespace eldaVex.Tests
                 view.SelectRow(0);
                 RegisterTests.Answer(() => Call(dlg, "mnitemGoodsStop_Click", dlg, EventArgs.Empty), DialogResult.Yes);
                 Assert.Equal((int)InfoStatus.停用, Status("糖"));
+                view.FocusedRowHandle = 0;
+                RegisterTests.Answer(() => Call(dlg, "mnitemSetStatus_Click", dlg, EventArgs.Empty), DialogResult.Yes);   // toggles
+                Assert.Equal((int)InfoStatus.正常, Status("糖"));
+
+                // the goods' base data changed: sync brings it to the store's row
+                DataMgrSql.Instance.ExecuteNonQuery("update hdGoods set Spec = N'袋' where Name = N'糖'");
+                view.FocusedRowHandle = 0;
+                Call(dlg, "mnitemSyncGoods_Click", dlg, EventArgs.Empty);
+                Assert.Equal("袋", view.GetRowCellValue(0, "Spec"));
 
                 view.SelectRow(0);
                 RegisterTests.Answer(() => Call(dlg, "mitemDeleteTable_Click", dlg, EventArgs.Empty), DialogResult.Yes);
@@ -90,7 +99,7 @@ namespace eldaVex.Tests
                 Assert.Equal(1, view.RowCount);
             }
         }
-    
+
         [Fact]
         public void ProductListListsFiltersStopsStartsAndDeletes()
         {
@@ -124,7 +133,7 @@ namespace eldaVex.Tests
                 Assert.Equal("笔", view.GetRowCellValue(0, "Name"));
             }
         }
-    
+
         [Fact]
         public void GoodsQueryDialogFiltersTheGoodsView()
         {
@@ -141,6 +150,27 @@ namespace eldaVex.Tests
                 });
                 Assert.Equal("茶", view.GetRowCellValue(0, "Name"));
                 Assert.Equal(1, view.RowCount);
+            }
+        }
+    
+        [Fact]
+        public void ProductListCategoryTakesItsSubcategories()
+        {
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GoodsType(ID, ParentID, Name) values(1, -1, N'全部')");
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GoodsType(ID, ParentID, Name) values(2, 1, N'饮料')");
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GoodsType(ID, ParentID, Name) values(3, 2, N'茶饮')");
+            GoodsIn("绿茶", 4);
+            GoodsIn("盐", 6);
+            DataMgrSql.Instance.ExecuteNonQuery("update GWarehouseGoods set GoodsType = 3 where Name = N'绿茶'");
+            using (dlgProductList dlg = Open(new dlgProductList()))
+            {
+                GridView view = Ctl<GridView>(dlg, "bandedGridView");
+                DevExpress.XtraTreeList.TreeList tree = Ctl<DevExpress.XtraTreeList.TreeList>(dlg, "treeList");
+                tree.FocusedNode = tree.Nodes[0].Nodes[0];   // 饮料, with 茶饮 under it
+                Assert.Equal("绿茶", view.GetRowCellValue(0, "Name"));
+                Assert.Equal(1, view.RowCount);
+                tree.FocusedNode = tree.Nodes[0];
+                Assert.Equal(2, view.RowCount);
             }
         }
     }
