@@ -345,6 +345,7 @@ namespace eldaVex.Report
             this.btnAction3.SuperTip = superToolTip3;
             this.btnAction3.TabIndex = 4;
             this.btnAction3.Text = "Action 3";
+            this.btnAction3.Click += new System.EventHandler(this.Print);
             // 
             // btnOk
             // 
