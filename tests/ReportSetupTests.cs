@@ -246,7 +246,7 @@ namespace eldaVex.Tests
                 Shown(dlg, "gcSource").Single()["iskArt"] = true;
                 Call(dlg, "btnAdd_Click");
                 Assert.Empty(Shown(dlg, "gcSource"));
-                Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["fQty"]));
+                Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["amount"]));
                 Assert.Single(Answering(() => Call(dlg, "execute")));
             }
             Assert.Equal(10m, Convert.ToDecimal(DataMgrSql.Instance.ExecuteForTable("SELECT StockQuantity FROM GWarehouseGoods WHERE Name = N'茶'").Rows[0][0]));
@@ -261,6 +261,7 @@ namespace eldaVex.Tests
             using (dlgReplenish dlg = Open(new dlgReplenish()))
             {
                 Shown(dlg, "gcSource").Single()["iskArt"] = true;
+                Ctl<CalcEdit>(dlg, "calcQuantity").Value = 2;   // twice what is short
                 Call(dlg, "btnAdd_Click");
                 Answering(() => Call(dlg, "btnSave_Click"));
             }
@@ -268,7 +269,7 @@ namespace eldaVex.Tests
                 using (dlgReplenish dlg = Open(new dlgReplenish()))
                 {
                     Assert.Empty(Shown(dlg, "gcSource"));
-                    Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["fQty"]));
+                    Assert.Equal(16m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["amount"]));
                     Answering(() => Call(dlg, "btnSave_Click"));
                 }
         }

@@ -44,9 +44,9 @@ namespace eldaVex.Report
                     // the replenish list.
                     dr["iskArt"] = false;
                     dr["fSkuRate"] = rate;
-                    // fQty is the row quantity times the rate, e.g. qty 12 at rate 1.5 gives fQty
+                    // amount is the row quantity times the rate, e.g. qty 12 at rate 1.5 gives amount
                     // 18.
-                    dr["fQty"] = Convert.ToDecimal((decimal)dr["qty"] * (decimal)dr["fSkuRate"]);
+                    dr["amount"] = Convert.ToDecimal((decimal)dr["qty"] * (decimal)dr["fSkuRate"]);
                     dt2.ImportRow(dr);
                     dt1.Rows.Remove(dr);
                     moved = true;
@@ -226,8 +226,8 @@ namespace eldaVex.Report
 
                 dr[e.Column.FieldName] = num;
 
-                // fQty is recomputed from the stored qty and fSkuRate after either one changes.
-                dr["fQty"] = Convert.ToDecimal((decimal)dr["qty"] * (decimal)dr["fSkuRate"]);
+                // amount is recomputed from the stored qty and fSkuRate after either one changes.
+                dr["amount"] = Convert.ToDecimal((decimal)dr["qty"] * (decimal)dr["fSkuRate"]);
 
                 if (!Modify)
                 {

@@ -37,7 +37,7 @@ namespace eldaVex.Report {
             eldaVex.Data.ThisPublic.Export(gcTarget, Text);
         }
         /// <summary>
-        /// Books each row with a non-zero fQty (the quantity times the rate) into the warehouse,
+        /// Books each row with a non-zero amount (the quantity times the rate) into the warehouse,
         /// stopping at the first failed AddLib. Rows booked before a failure are not rolled back,
         /// so a failure leaves a partial restock.
         /// </summary>
@@ -49,7 +49,7 @@ namespace eldaVex.Report {
             foreach (DataRow dr in dt.Rows) {
                 // The casts assume the table columns are typed decimal, int and string; a DBNull
                 // or other type throws here.
-                nQty = (decimal)dr["fQty"];
+                nQty = (decimal)dr["amount"];
                 if (nQty == 0)
                     continue;
                 nProId = (int)dr["ProId"];

@@ -711,7 +711,7 @@ namespace eldaVex.Report
             this.colTarget7.Caption = "Field8";
             this.colTarget7.DisplayFormat.FormatString = "N2";
             this.colTarget7.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colTarget7.FieldName = "fQty";
+            this.colTarget7.FieldName = "amount";
             this.colTarget7.Name = "colTarget7";
             this.colTarget7.Visible = true;
             this.colTarget7.VisibleIndex = 7;

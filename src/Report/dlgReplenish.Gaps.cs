@@ -27,7 +27,7 @@ namespace eldaVex.Report
 
             public static string View_SuppliersAndProductsSQL(int nTrue, int nWarehouseID)
             {
-                return string.Format(Columns + "g.StockAlarm - g.StockQuantity AS qty, g.StockAlarm - g.StockQuantity AS fQty,"
+                return string.Format(Columns + "g.StockAlarm - g.StockQuantity AS qty,"
                     + " g.StockAlarm - g.StockQuantity AS amount, {2} AS operatorID, CAST('' AS nvarchar(500)) AS remark" + From
                     + " WHERE 1 = {0} AND g.WarehouseID = {1} AND g.UseStockAlarm > 0 AND g.StockQuantity < g.StockAlarm"
                     + " AND NOT EXISTS (SELECT * FROM t_replenish r WHERE r.WarehouseID = g.WarehouseID AND r.PLU = g.GoodsID)",
@@ -36,7 +36,7 @@ namespace eldaVex.Report
 
             public static string GetView_SuppliersAndInventory(int nWarehouseID)
             {
-                return string.Format(Columns + "r.amount AS qty, r.amount AS fQty, r.amount, r.operatorID, r.remark"
+                return string.Format(Columns + "r.amount AS qty, r.amount, r.operatorID, r.remark"
                     + " FROM t_replenish r JOIN GWarehouseGoods g ON g.GoodsID = r.PLU AND g.WarehouseID = r.WarehouseID"
                     + " LEFT JOIN GoodsType t ON t.ID = g.GoodsType LEFT JOIN Location l ON l.ID = g.WarehouseID WHERE r.WarehouseID = {0}", nWarehouseID);
             }
