@@ -137,7 +137,15 @@ namespace eldaVex.Tests
                 DataRow r = Shown(dlg, "gridRight").Single();
                 Assert.Equal(5m, Convert.ToDecimal(r["FBondQuantity"]));
                 Assert.Equal("1002", (string)Shown(dlg, "gridLeft").Single()["Name"]);
+                // back again as tax-free (no rate): saving clears it
+                r["FCheck"] = true;
+                Call(dlg, "buttonRemove_Click");
+                Shown(dlg, "gridLeft").Single(x => (string)x["Name"] == "1001")["FCheck"] = true;
+                Ctl<CheckEdit>(dlg, "chkOption1").Checked = true;
+                Call(dlg, "lblMoveUpper_Click");
+                Assert.Single(Answering(() => Call(dlg, "buttonOK_Click")));
             }
+            Assert.Equal(0, Convert.ToInt32(DataMgrSql.Instance.ExecuteForTable("SELECT TaxFreeSequence FROM GWarehouseGoods WHERE Barcode = '1001'").Rows[0][0]));
         }
 
         [Fact]

@@ -58,7 +58,7 @@ namespace eldaVex.Report
             (grid.DataSource as DataTable).DefaultView.RowFilter = strFilter;
         }
 
-        /// <summary>勾选的商品移到右边：选了设税率的按 价内(1)/价外(2) 和税率，否则为免税(3)</summary>
+        /// <summary>勾选的商品移到右边，税种同 TaxType：设税率的为 价内税(1)/价外税(2) 加税率，否则为免税(0，保存时清掉)</summary>
         private void lblMoveUpper_Click(object sender, EventArgs e)
         {
             viewLeft.FocusedRowHandle = -1;
@@ -71,7 +71,7 @@ namespace eldaVex.Report
                 if (!(bool)dr["FCheck"])
                     continue;
                 dr["FCheck"] = false;
-                dr["FTaxFreeType"] = chkOption3.Checked ? (chkOption2.Checked ? 1 : 2) : 3;
+                dr["FTaxFreeType"] = chkOption3.Checked ? (int)(chkOption2.Checked ? eldaVex.Data.TaxType.价内税 : eldaVex.Data.TaxType.价外税) : (int)eldaVex.Data.TaxType.免税;
                 dr["FBondQuantity"] = chkOption3.Checked ? calcOption.Value : 0M;
                 dtSelected.ImportRow(dr);
                 dtList.Rows.Remove(dr);
