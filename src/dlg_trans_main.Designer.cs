@@ -152,7 +152,7 @@ namespace eldaVex
 					ShowMdiChild(typeof(Report.dlgGoodsView), new object[0]);
 					break;
 				case 1:
-					new Report.dlgReportSalesProduct_Report().ShowPreview();
+					ShowMdiChild(typeof(Report.dlgReportSalesProduct), new object[0]);
 					break;
 				case 2:
 					ShowMdiChild(typeof(Administraton.dlgSaleDetail), new object[0]);
@@ -167,7 +167,7 @@ namespace eldaVex
 					Register.dlgSale.Show(0);
 					break;
 				case 1:
-					new Report.dlgReportSalesProduct_Report().ShowPreview();
+					ShowMdiChild(typeof(Report.dlgReportSalesProduct), new object[0]);
 					break;
 				case 2:
 					ShowMdiChild(typeof(Administraton.dlgSaleDetail), new object[0]);
@@ -177,7 +177,7 @@ namespace eldaVex
 
 		private void SetupReceipt_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new POS.dlgPosSetup());
+			showDialog(new global::eldaVex.Setup.dlgSetupReceipt());
 		}
 
 		private void SetupCashDrawer_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -197,7 +197,7 @@ namespace eldaVex
 
 		private void SetupGeneral_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			showDialog(new global::eldaVex.Report.dlgMaLingConfig());
+			showDialog(new global::eldaVex.SysManage.dlgConfig());
 		}
 
 		private void DataProcess_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)

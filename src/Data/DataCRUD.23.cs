@@ -76,6 +76,8 @@ namespace eldaVex.Data
             {
                 return 0;
             }
+            // A bill saved again replaces its lines with the grid's.
+            DataMgrSql.Instance.ExecuteNonQuery("delete from t_db_goodsdrawdetail where DrawID = @ID", new SqlParameter[] { new SqlParameter("@ID", info.ID) });
 
             #region 执行SQL操作
             ZalneNex.Db.DbFunc.SqlParameterInit();
@@ -98,6 +100,8 @@ namespace eldaVex.Data
             ZalneNex.Db.DbFunc.SqlParameterAdd("CompanyID", 0);
             ZalneNex.Db.DbFunc.SqlParameterAdd("UpdateUser", "");
             ZalneNex.Db.DbFunc.SqlParameterAdd("Memo", "");
+            ZalneNex.Db.DbFunc.SqlParameterAdd("GoodsNo", "");
+            ZalneNex.Db.DbFunc.SqlParameterAdd("Barcode", "");
 
             // Rebuilds the field and value lists from the detail parameters, replacing the header
             // lists built earlier.
@@ -139,6 +143,8 @@ namespace eldaVex.Data
                 paras[i++].Value = dr["CompanyID"];
                 paras[i++].Value = dr["UpdateUser"];
                 paras[i++].Value = dr["Memo"];
+                paras[i++].Value = dr["GoodsNo"];
+                paras[i++].Value = dr["Barcode"];
                 cmd.ExecuteNonQuery();
             }
             return info.ID;
