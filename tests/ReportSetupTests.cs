@@ -137,7 +137,15 @@ namespace eldaVex.Tests
                 DataRow r = Shown(dlg, "gridRight").Single();
                 Assert.Equal(5m, Convert.ToDecimal(r["FBondQuantity"]));
                 Assert.Equal("1002", (string)Shown(dlg, "gridLeft").Single()["Name"]);
+                // back again as tax-free (no rate): saving clears it
+                r["FCheck"] = true;
+                Call(dlg, "buttonRemove_Click");
+                Shown(dlg, "gridLeft").Single(x => (string)x["Name"] == "1001")["FCheck"] = true;
+                Ctl<CheckEdit>(dlg, "chkOption1").Checked = true;
+                Call(dlg, "lblMoveUpper_Click");
+                Assert.Single(Answering(() => Call(dlg, "buttonOK_Click")));
             }
+            Assert.Equal(0, Convert.ToInt32(DataMgrSql.Instance.ExecuteForTable("SELECT TaxFreeSequence FROM GWarehouseGoods WHERE Barcode = '1001'").Rows[0][0]));
         }
 
         [Fact]
@@ -246,7 +254,7 @@ namespace eldaVex.Tests
                 Shown(dlg, "gcSource").Single()["iskArt"] = true;
                 Call(dlg, "btnAdd_Click");
                 Assert.Empty(Shown(dlg, "gcSource"));
-                Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["fQty"]));
+                Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["amount"]));
                 Assert.Single(Answering(() => Call(dlg, "execute")));
             }
             Assert.Equal(10m, Convert.ToDecimal(DataMgrSql.Instance.ExecuteForTable("SELECT StockQuantity FROM GWarehouseGoods WHERE Name = N'茶'").Rows[0][0]));
@@ -261,6 +269,7 @@ namespace eldaVex.Tests
             using (dlgReplenish dlg = Open(new dlgReplenish()))
             {
                 Shown(dlg, "gcSource").Single()["iskArt"] = true;
+                Ctl<CalcEdit>(dlg, "calcQuantity").Value = 2;   // twice what is short
                 Call(dlg, "btnAdd_Click");
                 Answering(() => Call(dlg, "btnSave_Click"));
             }
@@ -268,7 +277,7 @@ namespace eldaVex.Tests
                 using (dlgReplenish dlg = Open(new dlgReplenish()))
                 {
                     Assert.Empty(Shown(dlg, "gcSource"));
-                    Assert.Equal(8m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["fQty"]));
+                    Assert.Equal(16m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["amount"]));
                     Answering(() => Call(dlg, "btnSave_Click"));
                 }
         }
