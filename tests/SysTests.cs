@@ -187,7 +187,7 @@ namespace eldaVex.Tests
                 for (var until = DateTime.Now.AddSeconds(10); DateTime.Now < until && (File.Exists(old) || Directory.GetFiles(SysCfg.m_strBackupPath).Length == 0); )
                     Thread.Sleep(200);
             }
-            finally { SysManage.AutoBackup.Instance.Stop(); }
+            finally { SysManage.AutoBackup.Instance.Stop(); SysCfg.m_bUseBackupTiming = false; SysCfg.m_bAutoCleanBackupFile = false; }
             Assert.False(File.Exists(old));
             Assert.NotEmpty(Directory.GetFiles(SysCfg.m_strBackupPath, DataConst.DB_BACKUP_FILE_PREFIX + "*"));
         }
