@@ -145,6 +145,7 @@ namespace eldaVex.Tests
             Assert.Equal("COM2", SysCfg.m_CashDrawer_Port);
             Assert.Equal(6701, SysCfg.m_nServerPort);
         }
+
         [Fact]
         public void SystemParameterSavedFromTheMainWindowAndReadBackAfterARestart()
         {
@@ -164,6 +165,7 @@ namespace eldaVex.Tests
             var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
             Assert.Equal("8", config.AppSettings.Settings["ScaleBarGoodsLen"].Value);
         }
+
         [Fact]
         public void CashOutCountedAfterTheCashInAndSaved()
         {
@@ -192,6 +194,20 @@ namespace eldaVex.Tests
             Assert.Equal(2, c.CashOut_100);
             Assert.Equal(210m, c.CashOut_Amount);
             Assert.Equal(210m, c.Summary_Have);
+        }
+
+        [Fact]
+        public void UpdateReminderTurnedOffIsStored()
+        {
+            SysCfg.m_bUpdateInform = true;
+            using (var dlg = new ZalneNex.Msg.dlgMsgUpdate())
+            {
+                dlg.Show();
+                var chk = (DevExpress.XtraEditors.CheckEdit)Field<Control>(dlg, "checkEdit_UpdateInform");
+                chk.Checked = !chk.Checked;
+            }
+            var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+            Assert.Equal("0", config.AppSettings.Settings["UpdateInform"].Value);
         }
     }
 }

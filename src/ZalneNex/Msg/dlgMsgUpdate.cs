@@ -260,7 +260,7 @@ namespace ZalneNex.Msg
 			// Each change of the checkbox writes the flag and saves the configuration right away,
 			// so the preference is stored even if the dialog is then closed by other means.
 			eldaVex.SysCfg.m_bUpdateInform = false;
-			eldaVex.SysCfg.SaveConfig();
+			eldaVex.SysCfg.SaveWarehouseConfig();
 		}
 
 		//DevExpress
