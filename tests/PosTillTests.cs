@@ -70,7 +70,7 @@ namespace eldaVex.Tests
 
         static string Printed(string strPort)
         {
-            for (int i = 0; i < 400 && DevicePorts.Written(strPort).Length == 0; i++) System.Threading.Thread.Sleep(50);
+            for (int i = 0; i < 400 && DevicePorts.Written(strPort).Length == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             return System.Text.Encoding.Default.GetString(DevicePorts.Written(strPort));
         }
 
