@@ -160,9 +160,18 @@ namespace eldaVex.Tests
                     Ctl<CalcEdit>(dlg, "calcTop").Value = 6;
                     Answering(() => Call(dlg, "btnSave_Click"));
                 }
-                // what the till's ticket prints from
+                // what the till's ticket prints from: its tax line
                 Assert.Equal(TaxSetupType.统一税率, SysCfg.m_tssUnifiedTaxType);
                 Assert.Equal(0.06m, SysCfg.m_dcUnifiedTaxRate);
+                GoodsInfo g = Goods("茶", 5, 0);
+                DataTable d = DataMgrSql.Instance.ExecuteForTable("select * from DataPosDetail where 1=0");
+                d.Rows.Add(d.NewRow());
+                d.Rows[0]["GoodsID"] = g.GoodsID; d.Rows[0]["Name"] = "茶"; d.Rows[0]["Count"] = 1M; d.Rows[0]["Price"] = 3M; d.Rows[0]["Money"] = 300M;
+                PosInfo p = new PosInfo { FlowNo = DataCRUD.GetNewFlowNo("DataPosInfo"), OperateDate = DateTime.Now, Operator = "admin", WarehouseID = 1, TermNo = "T1",
+                    Guide = "", Memo = "", RetailCount = 1, RetailMoney = 3, Receivables = 3, Cash = 3, ReceiveMoney = 3, DataPosDetail = d };
+                Assert.True(DataCRUD.SavePosInfo(p) > 0);
+                SysCfg.m_bUsePrinter = true;
+                Assert.Contains("6.00% ", eldaVex.POS.Print.TicketBuilderPOS.GetTicketPOS(p.ID));
                 using (dlgGoodsTaxFreeSetup dlg = Open(new dlgGoodsTaxFreeSetup()))
                 {
                     Assert.True(Ctl<CheckEdit>(dlg, "chkTopSecond").Checked);
@@ -179,6 +188,7 @@ namespace eldaVex.Tests
                 config.Save(System.Configuration.ConfigurationSaveMode.Modified);
                 SysCfg.m_tssUnifiedTaxType = TaxSetupType.统一不用;
                 SysCfg.m_dcUnifiedTaxRate = 0;
+                SysCfg.m_bUsePrinter = false;
             }
         }
 
