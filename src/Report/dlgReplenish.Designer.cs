@@ -221,7 +221,7 @@ namespace eldaVex.Report
             this.colSourceID.AppearanceHeader.Options.UseTextOptions = true;
             this.colSourceID.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.colSourceID.Caption = "ID";
-            this.colSourceID.FieldName = "ID";
+            this.colSourceID.FieldName = "iskArt";
             this.colSourceID.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
             this.colSourceID.Name = "colSourceID";
             this.colSourceID.Visible = true;
@@ -621,7 +621,7 @@ namespace eldaVex.Report
             this.colTargetID.AppearanceHeader.Options.UseTextOptions = true;
             this.colTargetID.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.colTargetID.Caption = "ID";
-            this.colTargetID.FieldName = "ID";
+            this.colTargetID.FieldName = "iskArt";
             this.colTargetID.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
             this.colTargetID.Name = "colTargetID";
             this.colTargetID.Visible = true;
