@@ -15,6 +15,7 @@ namespace eldaVex.Tests
     {
         public BarcodeTests(SqlServerFixture server)
         {
+            Assert.NotNull(SysCfg.Instance);   // the settings as the program has them after start (loaded once, before the test's own)
             new RegisterTests(server);
             SysCfg.m_nCurrLocationID = 1;
             dlg_trans_main.Instance = new dlg_trans_main();
