@@ -21,6 +21,9 @@ namespace eldaVex.Tests
 
         public SqlServerFixture()
         {
+            // each test class starts with the program's settings file as a first start has it: none (a class before it
+            // may have saved printers, devices or a connection there)
+            File.Delete(ZalneNex.Utility.Ini.IniAppPath() + "Config.ini");
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             Port = ((IPEndPoint)l.LocalEndpoint).Port;
