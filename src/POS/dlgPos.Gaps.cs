@@ -284,16 +284,17 @@ namespace eldaVex.POS
             CalTotalMoney();
         }
 
-        private void SetConnectState(bool bConnect)
-        {
-            SysCfg.m_bConnected = bConnect;
-        }
-
+        // Ctrl+L：锁定（隐到托盘）与解锁来回切换
         private void RegisterHotKeys(bool bRegister)
         {
             m_hotKey.WindowHandle = Handle;
             if (bRegister)
+            {
+                m_hotKey.UnregisterHotKey(Keys.L);
+                m_hotKey.CustMODKEY(RegisterHotKeyClass.MODKEY.MOD_CONTROL);
+                m_hotKey.HotKeyPressed += delegate { Lock(!Visible); };
                 m_hotKey.RegisterHotKey();
+            }
             else
                 m_hotKey.UnregisterHotKey();
         }
@@ -418,7 +419,7 @@ namespace eldaVex.POS
 
         private void InitTray()
         {
-            notifyIcon.DoubleClick += delegate { Show(); WindowState = FormWindowState.Normal; Activate(); };
+            notifyIcon.DoubleClick += delegate { Lock(true); };
         }
 
         private void InitPanels()
@@ -457,14 +458,58 @@ namespace eldaVex.POS
             SysCfg.m_bPosFullScreen = mG1CCnlcxQX.Checked;
         }
 
-        /// <summary>锁屏：隐到托盘，双击托盘图标回来</summary>
+        //锁定界面
         public void Lock(bool bShow)
         {
-            notifyIcon.Visible = true;
-            if (bShow)
-                Show();
-            else
-                Hide();
+            // Hiding leaves the program running in the tray; showing again asks for a password
+            // only when the lock setting is on.
+            if (!bShow)
+            {
+                notifyIcon.ShowBalloonTip(100, "Sales", "The program keeps running in the tray.", ToolTipIcon.Info);
+                Visible = false;
+                return;
+            }
+
+            // An already visible window is just maximized, with no password check.
+            if (Visible)
+            {
+                WindowState = FormWindowState.Maximized;
+                return;
+            }
+
+            if (!SysCfg.m_bPosLock)
+            {
+                Visible = true;
+                return;
+            }
+
+            if (CashFlowManager.SysManage.dlgLock.ShowLock(null))
+            {
+                Visible = true;
+            }
+        }
+
+        private void itemLock_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Lock(false);
+        }
+
+        //密码设置
+        private void itemSetPwd_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            SysManage.User.dlgUser.Show(DataUser.CurrentUser.ID);
+        }
+
+        //重新登陆
+        private void itemReLogin_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            SysManage.dlg_trans_login dlg = new SysManage.dlg_trans_login();
+            dlg.FirstLogin = false;
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467902) + ThisPublic.GetUserName();
+            }
         }
 
         public void CloseMemberPanel()
@@ -472,14 +517,161 @@ namespace eldaVex.POS
             txtMember.Visible = false;
         }
 
-        public void Connection_StateChange(object sender, StateChangeEventArgs e)
-        {
-            SetConnectState(e.CurrentState == ConnectionState.Open);
-        }
+        private System.Threading.Thread SvJCOM8mQds;
+        private bool lONCOtpXC5K;
+        private DelegateSetConnectState tKGCOqG9sk4;
 
+        //启动数据库线程
         public void InitDbThread()
         {
-            SetConnectState(DataMgrSql.Instance.Connection.State == ConnectionState.Open);
+            // The check runs on a background thread so it never blocks the UI and does not keep
+            // the process alive on exit.
+            this.SvJCOM8mQds = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(InitDb)); //实例化启动数据库线程
+            this.SvJCOM8mQds.IsBackground = true;
+            this.SvJCOM8mQds.Start();
+        }
+
+        //数据库连接状态变化事件
+        public void Connection_StateChange(object sender, StateChangeEventArgs e)
+        {
+            ZalneNex.PublicFunc.ShowLog(new string[] { "POS.Connection_StateChange" + " Changed to:" + e.CurrentState });
+
+            // An Open state clears the drop flag, so a link that comes back within the grace
+            // period cancels the pending offline switch.
+            if (e.CurrentState == ConnectionState.Open)
+            {
+                lONCOtpXC5K = false;
+            }
+            else  //Open之外的所有状态
+            {
+                // A drop is only flagged while the screen believes it is online; once offline,
+                // further state changes are ignored here.
+                if (SysCfg.m_bConnected)
+                {
+                    ZalneNex.PublicFunc.ShowLog(new string[] { "POS.Connection_StateChange" + " Closed, state:" + e.CurrentState });
+                    lONCOtpXC5K = true;
+                }
+            }
+        }
+
+        //检查数据库连接状态
+        private void InitDb(object objParam)
+        {
+            // Counts one-second ticks while a drop is flagged and the screen is still online.
+            int iWait = 0;
+
+            while (true)
+            {
+                if (SysCfg.m_bConnected && lONCOtpXC5K)
+                {
+                    iWait++;
+
+                    // The screen goes offline only after more than 30 consecutive flagged ticks
+                    // (about 31 seconds), so short blips are ridden out.
+                    if (iWait > 30)
+                    {
+                        ZalneNex.PublicFunc.ShowLog(new string[] { "InitDB: " + "Connection is closed, set state false" });
+
+                        if (tKGCOqG9sk4 == null)
+                        {
+                            tKGCOqG9sk4 += new DelegateSetConnectState(SetConnStateMethod);
+                        }
+
+                        // Invoke runs the state change on the UI thread, which owns the status bar
+                        // item and the dialogs.
+                        this.Invoke(tKGCOqG9sk4, new object[] { false });
+
+                        // Resetting both the counter and the flag means one drop triggers one
+                        // offline switch.
+                        iWait = 0;
+                        lONCOtpXC5K = false;
+                    }
+                }
+                else
+                {
+                    // Any tick without a flagged drop restarts the grace period from zero.
+                    iWait = 0;
+                }
+
+                System.Threading.Thread.Sleep(1000);
+            }
+        }
+
+        //连接状态变化
+        private void SetConnStateMethod(bool bState)
+        {
+            // Repeated calls with the same state do nothing, so the reconnect dialog is not
+            // stacked.
+            if (SysCfg.m_bConnected == bState)
+            {
+                return;
+            }
+
+            // The flag is set before the offline steps, so the watcher and the state-change
+            // handler stop reacting to this drop.
+            SysCfg.m_bConnected = bState;
+            this.UajC6igHxOi.Caption = bState ? "数据库在线" : "数据库离线";
+
+            if (bState)
+            {
+                ((DevExpress.Utils.ToolTipItem)this.UajC6igHxOi.SuperTip.Items[0]).Text = "数据库在线,连接正常";
+                return;
+            }
+
+            DisConnectServer();
+
+            string caption = "数据库连接已断开";
+            notifyIcon.ShowBalloonTip(100, SysCfg.AppCaption, caption, System.Windows.Forms.ToolTipIcon.Error);
+
+            ((DevExpress.Utils.ToolTipItem)this.UajC6igHxOi.SuperTip.Items[0]).Text = "数据库离线";
+
+            ZalneNex.PublicFunc.ShowLog(new string[] { "SetConnStateMethod" + " false -> ShowReconnect" });
+
+            ShowReconnect();
+        }
+
+        // 断开与服务器的连接（同主窗口掉线时）
+        private void DisConnectServer()
+        {
+            if (m_netClient != null)
+            {
+                m_netClient.SendConnectClose();
+                m_netClient.Disconnect();
+                m_netClient.Exit();
+            }
+        }
+
+        //显示重连数据库窗口
+        public void ShowReconnect()
+        {
+            ZalneNex.PublicFunc.ShowLog(new string[] { "ShowReconnect start" });
+
+            SysManage.dlgReconnect dlgConn = new SysManage.dlgReconnect();
+
+            DialogResult dr = dlgConn.ShowDialog();
+
+            if (dr == DialogResult.OK)
+            {
+                ReconnectOK(dlgConn);
+            }
+        }
+
+        //重连数据库成功
+        public void ReconnectOK(SysManage.dlgReconnect dlg)
+        {
+            string caption = string.Empty;
+
+            // The connected client is taken over from the dialog and gets the connect handler
+            // before the screen is marked online.
+            m_netClient = dlg.m_client;
+            m_netClient.ConnectEventHandler += new NetConnect.Net.NetClient.ConnectServerEventDelegate(m_client_ConnectEventHandler);
+
+            SetConnStateMethod(true);
+
+            ZalneNex.PublicFunc.ShowLog(new string[] { "ReconnectOK" });
+
+            caption = "数据库连接正常";
+            notifyIcon.ShowBalloonTip(100, SysCfg.AppCaption, caption, System.Windows.Forms.ToolTipIcon.Info);
         }
     }
 }

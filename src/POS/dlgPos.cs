@@ -105,7 +105,7 @@ namespace eldaVex.POS
                 DataMgrSql.Instance.Connection.StateChange += new StateChangeEventHandler(Connection_StateChange);
                 // The connection starts as shown connected. Only a later cetDisconnected event
                 // sets it to false.
-                SetConnectState(true);
+                SetConnStateMethod(true);
                 InitDbThread();
                 ThisPublic.InitDevices();
             }
@@ -254,7 +254,7 @@ namespace eldaVex.POS
                 // The handler is attached lazily on the first disconnect so that Invoke always has
                 // a non-null delegate to call.
                 if (m_eSetConnectState == null)
-                    m_eSetConnectState += new DelegateSetConnectState(SetConnectState);
+                    m_eSetConnectState += new DelegateSetConnectState(SetConnStateMethod);
                 this.Invoke(m_eSetConnectState, new object[] { false });
             }
         }
