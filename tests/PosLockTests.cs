@@ -107,5 +107,34 @@ namespace eldaVex.Tests
             SysCfg.m_bConnected = true;
             frm.Dispose();
         }
+
+        [Fact]
+        public void WeightFromTheScaleBecomesTheLinesCount()
+        {
+            DataCRUD.SaveGoodsIn(new eldaVex.Data.Model.GoodsInfo { GoodsNo = "肉", Name = "肉", WarehouseID = 1, GoodsInCount = 20, GoodsPrice = 1, GoodsInMoney = 20, RetailPrice = 30M });
+            // the scale on COM6 sends its frame (head 0x11, 12 chars, tail 0x13, digits at 3-5 and 7-9): 12.500
+            System.IO.Directory.CreateDirectory(eldaVex.Devices.DevicePorts.Folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(eldaVex.Devices.DevicePorts.Folder, "COM6.in"), "\x11+012.500kg\x13");
+            SysCfg.m_WeidhtScale_Use = true;
+            SysCfg.m_WeidhtScale_Port = "COM6";
+            try
+            {
+                dlgPos frm = OpenTill();
+                DevExpress.XtraEditors.ButtonEdit txtCode = Field<DevExpress.XtraEditors.ButtonEdit>(frm, "txtCode");
+                Action<string> scan = s => { txtCode.Text = s; typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtCode, new object[] { new KeyEventArgs(Keys.Return) }); };
+                scan("肉");
+                for (int i = 0; i < 40 && Field<decimal>(frm, "MWBCOJicv2a") == 0; i++) System.Threading.Thread.Sleep(100);
+                scan("*" + typeof(SysCfg).Assembly.GetType("TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh").GetMethod("DxGCM4awJtG").Invoke(null, new object[] { 43774 }));   // the weight command's hidden keyword
+                System.Data.DataTable dt = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource;
+                Assert.Equal(1, dt.Rows.Count);
+                Assert.Equal(12.5M, (decimal)dt.Rows[0]["Count"]);
+                Assert.Equal(375M, (decimal)dt.Rows[0]["DetailMoney"]);
+                frm.Dispose();
+            }
+            finally
+            {
+                SysCfg.m_WeidhtScale_Use = false;
+            }
+        }
     }
 }

@@ -411,10 +411,61 @@ namespace eldaVex.POS
                 Global.PrintRetail(m_nLocalID);
         }
 
-        // 输入框里的指令（/ // * + -）是另一版的 HandleInputCommand（dlgPos.3，用隐藏列名，不在编译里）；这一版的输入都当货品编码
+        // 输入框里的指令（/ // * + -）是另一版的 HandleInputCommand（dlgPos.3，用隐藏列名，不在编译里）；这一版只收
+        // 它的称重指令（* 加固定的参数：秤上的重量填为当前行的数量），其余输入都当货品编码
         private bool cuJCQr0hXkO(string s)
         {
-            return false;
+            if (s != "*" + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43774))
+                return false;
+            DataRow row = gvOrder.GetFocusedDataRow();
+            if (row == null)
+            {
+                return false;
+            }
+            // The weight command fails when the scale is disabled in the config.
+            if (!SysCfg.m_WeidhtScale_Use)
+            {
+                return false;
+            }
+            SetGoodsCount(row, MWBCOJicv2a);
+            return true;
+        }
+
+        private SerialControlScale syeCOZtUDbD;
+        private decimal MWBCOJicv2a;
+
+        //秤的相关操作
+        private void OpenScale(bool bOpen)
+        {
+            // The scale object is made once and its weight handler attached once, so later opens
+            // do not add handlers twice.
+            if (syeCOZtUDbD == null)
+            {
+                syeCOZtUDbD = new SerialControlScale();
+                syeCOZtUDbD.eReceiveWeight += new SerialControlScale.DelegateReceiveWeight(scale_ReceiveWeight);
+            }
+            // Opening needs both the scale setting and bOpen; any other call closes the port.
+            if (SysCfg.m_WeidhtScale_Use && bOpen)
+            {
+                if (syeCOZtUDbD.Open())
+                {
+                    syeCOZtUDbD.Start = true;
+                }
+                else
+                {
+                    // A failed open is only logged; the scale stays disabled and the dialog
+                    // carries on.
+                    ZalneNex.PublicFunc.ShowLog(new string[] { "Open scale failed: " + SysCfg.m_WeidhtScale_Port });
+                }
+                return;
+            }
+            syeCOZtUDbD.Close();
+        }
+
+        private void scale_ReceiveWeight(decimal weight)
+        {
+            // The latest weight is stored here; the weight command puts it into the sale.
+            MWBCOJicv2a = weight;
         }
 
         private void InitTray()

@@ -145,6 +145,7 @@ namespace eldaVex.POS
             txtMember.ButtonClick += new ButtonPressedEventHandler(beCard_ButtonClick);
             txtCode.Focus();
             RegisterHotKeys(true);
+            OpenScale(true);
             InitCategories();
             LoadData();
             wacWarehouseInfo = (WarehouseInfo)ThisPublic.GetPOSLocation(SysCfg.m_nLoginLocationID);
@@ -235,6 +236,7 @@ namespace eldaVex.POS
             // Hot keys are released on every close that gets this far, including non-POS mode.
             // This mirrors RegisterHotKeys(true) in Load.
             RegisterHotKeys(false);
+            OpenScale(false);
         }
 
         protected override void WndProc(ref Message m)
