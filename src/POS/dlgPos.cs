@@ -105,7 +105,7 @@ namespace eldaVex.POS
                 DataMgrSql.Instance.Connection.StateChange += new StateChangeEventHandler(Connection_StateChange);
                 // The connection starts as shown connected. Only a later cetDisconnected event
                 // sets it to false.
-                SetConnectState(true);
+                SetConnStateMethod(true);
                 InitDbThread();
                 ThisPublic.InitDevices();
             }
@@ -145,6 +145,7 @@ namespace eldaVex.POS
             txtMember.ButtonClick += new ButtonPressedEventHandler(beCard_ButtonClick);
             txtCode.Focus();
             RegisterHotKeys(true);
+            OpenScale(true);
             InitCategories();
             LoadData();
             wacWarehouseInfo = (WarehouseInfo)ThisPublic.GetPOSLocation(SysCfg.m_nLoginLocationID);
@@ -235,6 +236,7 @@ namespace eldaVex.POS
             // Hot keys are released on every close that gets this far, including non-POS mode.
             // This mirrors RegisterHotKeys(true) in Load.
             RegisterHotKeys(false);
+            OpenScale(false);
         }
 
         protected override void WndProc(ref Message m)
@@ -254,7 +256,7 @@ namespace eldaVex.POS
                 // The handler is attached lazily on the first disconnect so that Invoke always has
                 // a non-null delegate to call.
                 if (m_eSetConnectState == null)
-                    m_eSetConnectState += new DelegateSetConnectState(SetConnectState);
+                    m_eSetConnectState += new DelegateSetConnectState(SetConnStateMethod);
                 this.Invoke(m_eSetConnectState, new object[] { false });
             }
         }
