@@ -139,6 +139,9 @@ namespace eldaVex
             AddButton(group, "交班统计", btnShiftStats_ItemClick);
             AddButton(group, "收银台", delegate { 收银台(); });
             AddButton(group, "退货", delegate { 退货(""); });
+            // cash in and out of the drawer: their list (dlgCashierList) is not in the build
+            AddButton(group, "现金存入", delegate { SysManage.dlgCashierIn.Show(0); });
+            AddButton(group, "现金取出", delegate { SysManage.dlgCashierOut.ShowWindow(); });
             group = AddGroup(page, "报表");
             AddList(group, "商品与销售", new string[] { "商品查询", "商品销售报表", "销售明细单" }, FormList1_ItemClick);
             AddList(group, "收款与销售", new string[] { "收款", "商品销售报表", "销售明细单" }, FormList2_ItemClick);
