@@ -174,6 +174,8 @@ namespace eldaVex
             AddButton(group, "充值统计", btnChargeStats_ItemClick);
             AddButton(group, "积分历史", btnPointHistory_ItemClick);
             AddButton(group, "消费明细", btnConsumeDetail_ItemClick);
+            // member consumption by day: nothing else opens it; it joins the window as a tab by itself
+            AddButton(group, "会员消费", delegate { new Member.dlgMemberConsume(); });
             AddButton(group, "收支明细", btnInOutDetail_ItemClick);
 
             // 帮助
