@@ -11,8 +11,7 @@ using Xunit;
 
 namespace eldaVex.Tests
 {
-    // The dialogs that wait for ThisPublic, dlg_trans_main, POS.Print and Administraton.dlgCategories to be in the
-    // build (then this file comes into the test build too: see eldaVex.Tests.csproj).
+    // The dialogs that go through ThisPublic, dlg_trans_main, POS.Print and Administraton.dlgCategories.
     public partial class BasicMemberTests
     {
         // Runs the action, closing each message box it shows (they are modal); returns their texts.
