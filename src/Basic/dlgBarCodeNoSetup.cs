@@ -9,24 +9,34 @@ namespace eldaVex.Basic
     {
         public static bool Show()
         {
+            decimal dPrefix = DataCRUD.GetBarCodePrifix();
+            if (!AskNumber("条码前缀", ref dPrefix))
+                return false;
+            SysCfg.m_nBarCodePrefix = (int)dPrefix;
+            DataCRUD.SaveBarCodePrifix();
+            return true;
+        }
+
+        /// <summary>一个数字的小对话框（条码前缀、商品编号）：确定时返回 true，数字在 dValue 里</summary>
+        internal static bool AskNumber(string strTitle, ref decimal dValue)
+        {
             using (XtraForm dlg = new XtraForm())
             {
-                CalcEdit calcPrefix = new CalcEdit();
+                CalcEdit calcValue = new CalcEdit();
                 SimpleButton btnOK = new SimpleButton();
-                dlg.Text = "条码前缀";
+                dlg.Text = strTitle;
                 dlg.ClientSize = new System.Drawing.Size(240, 80);
                 dlg.StartPosition = FormStartPosition.CenterParent;
-                calcPrefix.SetBounds(12, 12, 216, 22);
-                calcPrefix.Value = DataCRUD.GetBarCodePrifix();
+                calcValue.SetBounds(12, 12, 216, 22);
+                calcValue.Value = dValue;
                 btnOK.SetBounds(138, 44, 90, 26);
                 btnOK.Text = "确定";
                 btnOK.DialogResult = DialogResult.OK;
-                dlg.Controls.Add(calcPrefix);
+                dlg.Controls.Add(calcValue);
                 dlg.Controls.Add(btnOK);
                 if (dlg.ShowDialog() != DialogResult.OK)
                     return false;
-                SysCfg.m_nBarCodePrefix = (int)calcPrefix.Value;
-                DataCRUD.SaveBarCodePrifix();
+                dValue = calcValue.Value;
                 return true;
             }
         }
