@@ -35,21 +35,6 @@ namespace eldaVex.Tests
 
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
-        private static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        private static void Click(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, All).Invoke(o, new object[] { o, EventArgs.Empty });
-        }
-
         /// <summary>Runs act; each modal form it opens is handed to handle (message boxes are answered Yes).</summary>
         private static List<string> Modal(Action act, Action<Form> handle)
         {
@@ -81,13 +66,6 @@ namespace eldaVex.Tests
             return seen;
         }
 
-        private static bool Wait(Func<bool> done)
-        {
-            for (var until = DateTime.Now.AddSeconds(20); DateTime.Now < until && !done(); Thread.Sleep(50))
-                Application.DoEvents();
-            return done();
-        }
-
         [Fact]
         public void ReceiptLayoutSavedAndTestPrinted()
         {
@@ -97,10 +75,10 @@ namespace eldaVex.Tests
             SysCfg.Instance.m_ReceiptPrinter_Name = "LPT4";
             Modal(() => new Setup.dlgSetupReceipt().ShowDialog(), f =>
             {
-                Field<Control>(f, "txtHeader").Text = "Corner Shop";
-                Click(f, "btnPrintTest_Click");
-                Assert.True(Wait(() => Encoding.Default.GetString(Devices.DevicePorts.Written("LPT4")).Contains("Corner Shop")));
-                Click(f, "btnSave_Click");
+                SysTests.Field<Control>(f, "txtHeader").Text = "Corner Shop";
+                SysTests.Click(f, "btnPrintTest_Click");
+                Assert.True(SysTests.Wait(() => Encoding.Default.GetString(Devices.DevicePorts.Written("LPT4")).Contains("Corner Shop")));
+                SysTests.Click(f, "btnSave_Click");
             });
             // what the next start reads (Mono keeps appSettings cached within one process)
             var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
@@ -115,10 +93,10 @@ namespace eldaVex.Tests
             SysCfg.m_nPrintLenCharCount = 32;
             Modal(() => new Setup.dlgSetupReceipt().ShowDialog(), f =>
             {
-                Field<Control>(f, "txtHeader").Text = "New header";
-                ((DevExpress.XtraEditors.SpinEdit)Field<Control>(f, "scnLenChar")).Value = 40;
+                SysTests.Field<Control>(f, "txtHeader").Text = "New header";
+                ((DevExpress.XtraEditors.SpinEdit)SysTests.Field<Control>(f, "scnLenChar")).Value = 40;
                 Assert.Equal("New header", SysCfg.Bill_Header);
-                Click(f, "btnCancel_Click");
+                SysTests.Click(f, "btnCancel_Click");
                 f.DialogResult = DialogResult.Cancel;
             });
             Assert.Equal("Old header", SysCfg.Bill_Header);
@@ -131,13 +109,13 @@ namespace eldaVex.Tests
             SysCfg.m_CashDrawer_Port = "COM1";
             Modal(() => new Setup.dlgSetupCashDrawer().ShowDialog(), f =>
             {
-                Field<Control>(f, "cmbPort").Text = "COM2";
-                Click(f, "btnOK_Click");
+                SysTests.Field<Control>(f, "cmbPort").Text = "COM2";
+                SysTests.Click(f, "btnOK_Click");
             });
             Modal(() => SysManage.dlgIPConfig.Show(), f =>
             {
-                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "ServerPort")).Value = 6701;
-                Click(f, "btnOk_Click");
+                ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "ServerPort")).Value = 6701;
+                SysTests.Click(f, "btnOk_Click");
             });
             SysCfg.m_CashDrawer_Port = "";
             SysCfg.m_nServerPort = 0;
@@ -154,10 +132,10 @@ namespace eldaVex.Tests
             Modal(() => dlg_trans_main.Instance.GetType().GetMethod("SetupGeneral_ItemClick", All).Invoke(dlg_trans_main.Instance, new object[] { null, null }), f =>
             {
                 Assert.IsType<SysManage.dlgConfig>(f);
-                Assert.Equal("T1", Field<Control>(f, "txtTerminalNo").Text);
-                Field<Control>(f, "txtTerminalNo").Text = "T9";
-                ((DevExpress.XtraEditors.SpinEdit)Field<Control>(f, "cboScaleBarGoodsLen")).Value = 8;
-                Click(f, "btnOK_Click");
+                Assert.Equal("T1", SysTests.Field<Control>(f, "txtTerminalNo").Text);
+                SysTests.Field<Control>(f, "txtTerminalNo").Text = "T9";
+                ((DevExpress.XtraEditors.SpinEdit)SysTests.Field<Control>(f, "cboScaleBarGoodsLen")).Value = 8;
+                SysTests.Click(f, "btnOK_Click");
             });
             SysCfg.m_strTerminalNo = "";
             SysCfg.LoadConfig();
@@ -172,22 +150,22 @@ namespace eldaVex.Tests
             SysCfg.m_nCurrLocationID = 1;
             Modal(() => SysManage.dlgCashierIn.Show(0), f =>
             {
-                Field<Control>(f, "txtPassword").Text = "admin";
-                Click(f, "btnVerify_Click");
-                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "calc100")).Value = 2;
-                Click(f, "btnAdd_Click");
+                SysTests.Field<Control>(f, "txtPassword").Text = "admin";
+                SysTests.Click(f, "btnVerify_Click");
+                ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calc100")).Value = 2;
+                SysTests.Click(f, "btnAdd_Click");
             });
             DataMgrSql.Instance.ExecuteNonQuery("insert into DataPosInfo(FlowNo, OperateDate, Operator, WarehouseID, PayTypeID, Receivables) values('S1', GetDate(), 'admin', 1, 0, 16)");
             Modal(() => SysManage.dlgCashierOut.ShowWindow(), f =>
             {
-                Field<Control>(f, "txtCashierCode").Text = "admin";
-                Field<Control>(f, "txtPassword").Text = "admin";
-                Click(f, "btnVerify_Click");
-                Assert.Equal(216m, ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "calcRight9")).Value);   // should have: float + takings
-                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "calcMiddle1")).Value = 2;
-                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "calcMiddle4")).Value = 1;
-                Assert.Equal(-6m, ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "calcRight11")).Value);  // over/short
-                Click(f, "btnOk_Click");
+                SysTests.Field<Control>(f, "txtCashierCode").Text = "admin";
+                SysTests.Field<Control>(f, "txtPassword").Text = "admin";
+                SysTests.Click(f, "btnVerify_Click");
+                Assert.Equal(216m, ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcRight9")).Value);   // should have: float + takings
+                ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcMiddle1")).Value = 2;
+                ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcMiddle4")).Value = 1;
+                Assert.Equal(-6m, ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcRight11")).Value);  // over/short
+                SysTests.Click(f, "btnOk_Click");
             });
             var c = DataCRUD.GetCashierInfo(1, "admin");
             Assert.Equal(1, c.Type);
@@ -203,7 +181,7 @@ namespace eldaVex.Tests
             using (var dlg = new ZalneNex.Msg.dlgMsgUpdate())
             {
                 dlg.Show();
-                var chk = (DevExpress.XtraEditors.CheckEdit)Field<Control>(dlg, "checkEdit_UpdateInform");
+                var chk = (DevExpress.XtraEditors.CheckEdit)SysTests.Field<Control>(dlg, "checkEdit_UpdateInform");
                 chk.Checked = !chk.Checked;
             }
             var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);

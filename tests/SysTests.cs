@@ -34,7 +34,7 @@ namespace eldaVex.Tests
 
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
-        private static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {
@@ -44,7 +44,7 @@ namespace eldaVex.Tests
             throw new MissingFieldException(name);
         }
 
-        private static void Click(object o, string handler)
+        internal static void Click(object o, string handler)
         {
             Type t = o.GetType();
             while (t.GetMethod(handler, All) == null) t = t.BaseType;
@@ -281,7 +281,7 @@ namespace eldaVex.Tests
             Assert.Equal(9, SysCfg.m_nBirthdayDaysAlarm);
             Assert.Equal("VIP", SysCfg.m_strMemberCodeTag);
         }
-        private static bool Wait(Func<bool> done)
+        internal static bool Wait(Func<bool> done)
         {
             for (var until = DateTime.Now.AddSeconds(20); DateTime.Now < until && !done(); Thread.Sleep(50))
                 Application.DoEvents();
