@@ -13,7 +13,7 @@ namespace ZalneNex.SysPara
             settings.Remove(strKey);
             settings.Add(strKey, Convert.ToString(objValue));
             config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
+            Dev.AppCfg.m_Config = null;
         }
     }
 }
