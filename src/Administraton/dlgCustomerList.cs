@@ -108,7 +108,7 @@ namespace eldaVex.Administraton
             this.InitPopMenu();
             // Permissions are applied after InitPopMenu wires the menu handlers, so they act on a
             // fully built menu.
-            DevColumnConfig.Instance.InitGridColumnConfig(gridView, OperateMenu, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView, OperateMenu, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             // The flag is set before the first refresh because RefreshTheData and Filter return at
             // once while it is false, so the initial load would otherwise show an empty grid.
             this.loaded = true;

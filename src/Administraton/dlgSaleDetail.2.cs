@@ -63,8 +63,8 @@ namespace eldaVex.Administraton
             eldaVex.Data.ThisPublic.InitGridView(gridView, true, true, true);
             InitGridPower();
             ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenuStrip, this.Name,
-                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
-                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+                eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
+                eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
             hK9WCWaSFaT();
 
             // Refreshes are allowed only after the grid, menus and filters are ready, so the one

@@ -62,7 +62,7 @@ namespace eldaVex.Administraton {
             ThisPublic.InitGridView(LLgCKdhrowT, true, true, true);
             LLgCKdhrowT.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
             InitGridPower();
-            DevColumnConfig.Instance.InitGridColumnConfig(LLgCKdhrowT, gLcCIYuF538, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(LLgCKdhrowT, gLcCIYuF538, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             // Events are enabled only after the grid, columns and range are set up. The next line
             // then runs the single initial refresh.
             IdxCKxixsqW.Enabled = true;

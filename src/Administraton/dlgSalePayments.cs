@@ -82,7 +82,7 @@ namespace eldaVex.Administraton
             this.m3iWbamIaNV.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(dlgDetailQuery_CustomDrawCell);
             Column_DoubleClick();
 
-            DevColumnConfig.Instance.InitGridColumnConfig(m3iWbamIaNV, dTmWbuogvmO, this.Text, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(m3iWbamIaNV, dTmWbuogvmO, this.Text, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
 
             // The helper and refresh flag are enabled only after the grid, columns and lookups are
             // set up, then the first query runs.

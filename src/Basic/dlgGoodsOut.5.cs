@@ -42,8 +42,8 @@ namespace eldaVex.Basic
             this.txtSupplier.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(txtSupplier_ButtonClick);
 
             //成本价精度=保留整数
-            this.txtCostPrice.Properties.Precision = ThisPublic.MoneyRoundInt;
-            this.txtOutPrice.Properties.Precision = ThisPublic.MoneyRoundInt;
+            this.txtCostPrice.Properties.Precision = ThisPublic.MoneyRound;
+            this.txtOutPrice.Properties.Precision = ThisPublic.MoneyRound;
 
             // Quantity and sale price share the cost check on leave and the stock refresh on
             // Enter.
@@ -164,7 +164,7 @@ namespace eldaVex.Basic
 
             // The item is looked up by the code chosen in the multi-code dialog within the current
             // warehouse.
-            SetFormFromRow(DataCRUD.GetGoodsInfo(ThisPublic.CurrentWarehouseID, dlgGoodsQuery.ConstQueryByGoodsNo, dlgMultiCode.NewCode));
+            SetFormFromRow(DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, dlgGoodsQuery.ConstQueryByGoodsNo, dlgMultiCode.NewCode));
         }
         void btnPresent_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
@@ -242,7 +242,7 @@ namespace eldaVex.Basic
         {
             if (e.KeyCode != Keys.Enter) return;
 
-            ReFreshNum(ThisPublic.CurrentGoodsID, ThisPublic.CurrentWarehouseID);
+            ReFreshNum(ThisPublic.CurrentGoodsID, SysCfg.m_nLoginLocationID);
         }
 
         void txtSupplier_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -294,7 +294,7 @@ namespace eldaVex.Basic
         {
             dlgGoodsQuery frm = new dlgGoodsQuery();
 
-            DataRow[] rows = DataCRUD.QueryGoodsInfoEx(ThisPublic.CurrentWarehouseID, ThisConst.QueryByBarcode, "");
+            DataRow[] rows = DataCRUD.QueryGoodsInfoEx(SysCfg.m_nLoginLocationID, ThisConst.QueryByBarcode, "");
 
             DataRow row = frm.Show(rows);
 
@@ -361,7 +361,7 @@ namespace eldaVex.Basic
             row.UnitTypeNum1 = 1;//售价对应最小单位数量
 
             row.GoodsID = ThisPublic.CurrentGoodsID;
-            row.WarehouseID = ThisPublic.CurrentWarehouseID;
+            row.WarehouseID = SysCfg.m_nLoginLocationID;
 
             row.GoodsNo = txtBarcode.Text == "" ? ThisConst.ConstMulSign : txtBarcode.Text;
             row.GoodsName = txtGoodsName.Text;
@@ -478,7 +478,7 @@ namespace eldaVex.Basic
 
             // After a successful save, stock is refreshed and the barcode is cleared and focused
             // so the next item can be scanned.
-            ReFreshNum(ThisPublic.CurrentGoodsID, ThisPublic.CurrentWarehouseID);
+            ReFreshNum(ThisPublic.CurrentGoodsID, SysCfg.m_nLoginLocationID);
             
             this.txtBarcode.Text = "";
             txtBarcode.Focus();

@@ -18,28 +18,12 @@ namespace eldaVex.Data
         /// <summary>税收方式的说明（下拉项）</summary>
         public static string[] ConstTaxDesc = Enum.GetNames(typeof(TaxType));
 
-        /// <summary>当前仓库（登录的门店）</summary>
-        public static int CurrentWarehouseID { get { return SysCfg.m_nLoginLocationID; } }
-
         /// <summary>金额的小数位数</summary>
         public static int MoneyRound { get { return (int)SysCfg.m_GoodsDecimalCount; } }
-        public static int MoneyRoundInt { get { return MoneyRound; } }
-
-        public static bool HasPower(PowerType ptType) { return DataUser.HasPower(ptType); }
-        public static bool HasRight(PowerType ptType) { return DataUser.HasPower(ptType); }
-        public static bool GetPower(PowerType ptType) { return DataUser.HasPower(ptType); }
-        public static bool Get_Role_PowerFlag(PowerType ptType) { return DataUser.HasPower(ptType); }
 
         public static string GetUserName() { return DataUser.CurrentUser == null ? "" : DataUser.CurrentUser.Name; }
 
-        public static void WriteLog(LogType ltType, string strDesc) { DataCRUD.SaveLog(ltType, strDesc); }
-
-        public static object IsNull(object obj, object objDefault) { return ZalneNex.PublicFunc.IsNull(obj, objDefault); }
-
         public static bool CheckIsTrue(bool bValue) { return bValue; }
-
-        /// <summary>条件后面接 " and"（同 DataXPO.StrcatWhere）</summary>
-        public static string AddAnd(string strSql) { return DataXPO.StrcatWhere(strSql); }
 
         /// <summary>两个过滤条件以 and 连起来</summary>
         public static string AddCriteria(string strCriteria, string strAdd)
@@ -48,25 +32,6 @@ namespace eldaVex.Data
         }
 
         public static DateTime GetToday() { return DateTime.Today; }
-
-        public static void Beep() { ZalneNex.PublicFunc.PlayErrorSound(); }
-
-        public static bool ShowConfirm(string strMsg) { return ZalneNex.Dev.PublicFunc.MsgQuestion(strMsg); }
-
-        /// <summary>前台实收金额按收银的小数设置取整</summary>
-        public static decimal RoundRealMoney(decimal dcMoney) { return GetPosShoudPay(dcMoney); }
-
-        /// <summary>折扣率（%）：现价对原价</summary>
-        public static decimal CalcDiscountRate(decimal dcCurrPrice, decimal dcOriginalPrice) { return GetDiscountRate(dcCurrPrice, dcOriginalPrice); }
-
-        /// <summary>前台所在仓库的资料</summary>
-        public static object GetPOSLocation(int nWarehouseID) { return DataCRUD.GetWarehouseInfo(nWarehouseID); }
-
-        /// <summary>退出前的备份提醒</summary>
-        public static DialogResult ShowBackupAlarm() { return dlgBackupConfirm.DoBackup(); }
-
-        /// <summary>按类型备份数据库</summary>
-        public static bool AutoBackup(BackupType btType) { return dlgBackup.BackupDb(btType); }
 
         /// <summary>列表的外观：隔行颜色、分组栏、自动筛选行；colMoney 中的列按收银金额的小数位显示</summary>
         public static void InitGridView(GridView view, bool bEvenRow, bool bGroupPanel, bool bAutoFilter, params GridColumn[] colMoney)
@@ -82,20 +47,6 @@ namespace eldaVex.Data
         }
 
         public static void InitGridView(GridView view, params GridColumn[] colMoney) { InitGridView(view, true, false, false, colMoney); }
-
-        /// <summary>列表重新取数后恢复当前行（DevGrid.BeginRefresh 记下的位置）</summary>
-        public static void RefreshStatus() { DevGrid.EndRefresh(); }
-
-        /// <summary>列表的列显示设置（右键菜单“显示列”，按窗体名保存）</summary>
-        public static DevColumnConfig GetLayoutConfig() { return DevColumnConfig.Instance; }
-
-        public static void InitGridLayout(DevColumnConfig config, GridView view, GridControl grid, string strKey, bool bConfigure, bool bSave)
-        {
-            config.InitGridColumnConfig(view, grid.ContextMenuStrip, strKey, bConfigure, bSave);
-        }
-
-        /// <summary>收银员（用户）下拉列表</summary>
-        public static void InitCashierList(ComboBoxEdit combo) { InitOperatorComboInfo(combo); }
 
         /// <summary>只能从列表中选择、不能输入的下拉框</summary>
         public static void InitComboBox(ComboBoxEdit combo) { combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor; }
@@ -131,9 +82,6 @@ namespace eldaVex.Data
             combo.Properties.Items.AddRange(new string[] { "", "=", ">", ">=", "<", "<=" });
         }
 
-        /// <summary>两个日期框之间的时间段（SQL 的 BETWEEN 两端）</summary>
-        public static string GetDateCondition(DateEdit dtFrom, DateEdit dtTo) { return DevDateEdit.FormatBetweenDateTime(dtFrom, dtTo); }
-
         /// <summary>前台改数量：负库存不许卖时，数量不能超过本店库存</summary>
         public static bool CheckStock(System.Data.DataRow dr, decimal dcCount)
         {
@@ -168,11 +116,6 @@ namespace eldaVex.Data
                 return frm.ShowDialog() == DialogResult.OK ? edt.Value : dcCount;
             }
         }
-
-        /// <summary>售价列随售价权限</summary>
-        public static void InitGridPower_Price(GridView gridView, params GridColumn[] gridCols) { InitGridPower_OutPrice(gridView, gridCols); }
-
-        public static bool Confirm(string strMsg) { return ShowConfirm(strMsg); }
 
         /// <summary>报表窗体当前的状态（Search、Print 等），报表窗体读它决定按键的处理</summary>
         public static string ReportState { get; set; } = "";

@@ -72,7 +72,7 @@ namespace eldaVex.Member
 
             // The saved control layout is keyed by the form name plus the text of the control
             // found as _templateType; Find(...)[0] throws if no such control exists.
-            DevColumnConfig.Instance.InitGridColumnConfig(sGridView, sGridControl.ContextMenuStrip, this.Name + this.tabPageView.Controls.Find(_templateType, true)[0].Text, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(sGridView, sGridControl.ContextMenuStrip, this.Name + this.tabPageView.Controls.Find(_templateType, true)[0].Text, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
 
             // Show tip
             ZalneNex.Dev.Help.TipManager.SetTipInfo(this);

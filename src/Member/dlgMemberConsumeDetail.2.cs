@@ -85,7 +85,7 @@ namespace eldaVex.Member
             this.InitPopMenu();
             this.InitHelp();
 
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(GIAWqx02hsr, y64WMLGIJLv, this.Name, eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(GIAWqx02hsr, y64WMLGIJLv, this.Name, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 
             // The flag is set only after columns, permissions and layout are in place, and the
             // first load is then run directly.

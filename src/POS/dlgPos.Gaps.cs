@@ -94,7 +94,7 @@ namespace eldaVex.POS
             }
             if (goods == null)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 txtCode.ErrorText = string.Format("No goods found: {0}", s);
                 txtCode.SelectAll();
                 return;
@@ -183,7 +183,7 @@ namespace eldaVex.POS
             decimal dbCash;
             if (!decimal.TryParse(txtSigning.Text.Trim(), out dbCash) || dbCash < m_dbReceiveMoney)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 txtSigning.ErrorText = m_dbReceiveMoney.ToString("N2");
                 txtSigning.SelectAll();
                 return false;
@@ -276,7 +276,7 @@ namespace eldaVex.POS
             _memberInfo = s == "" ? null : DataCRUD.GetMemberInfo(0, s);
             if (s != "" && _memberInfo == null)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 txtMember.SelectAll();
             }
             foreach (DataRow dr in (gcOrder.DataSource as DataTable).Rows)
@@ -380,7 +380,7 @@ namespace eldaVex.POS
             PosInfo info = DataCRUD.GetPosInfo_Rest(strFlowNo);
             if (info == null || info.DataPosDetail == null)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
             ClearPos();

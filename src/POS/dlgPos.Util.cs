@@ -176,7 +176,7 @@ namespace eldaVex.POS
             if (dr == null)
                 return;
 
-            if (bConfirm && !lib.Confirm(""))
+            if (bConfirm && !ZalneNex.Dev.PublicFunc.MsgQuestion(""))
                 return;
 
             // Totals are recomputed after the delete so they no longer include the removed row.

@@ -148,15 +148,15 @@ namespace eldaVex.POS
             OpenScale(true);
             InitCategories();
             LoadData();
-            wacWarehouseInfo = (WarehouseInfo)ThisPublic.GetPOSLocation(SysCfg.m_nLoginLocationID);
+            wacWarehouseInfo = (WarehouseInfo)DataCRUD.GetWarehouseInfo(SysCfg.m_nLoginLocationID);
             if (wacWarehouseInfo != null)
                 bsiWarehouse.Caption = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467962) + wacWarehouseInfo.Name;
             // Clears the customer display with zero values so that no previous sale stays visible.
             DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcCls, new object[] { 0m, 0m });
             // The same right, Others_ConfigureColumn, controls both of the layout flags passed
             // next.
-            bool bIsPLUCategoryMode = ThisPublic.HasRight(PowerType.Others_ConfigureColumn);
-            ThisPublic.InitGridLayout(ThisPublic.GetLayoutConfig(), gvOrder, gcOrder, this.Name, bIsPLUCategoryMode, bIsPLUCategoryMode);
+            bool bIsPLUCategoryMode = DataUser.HasPower(PowerType.Others_ConfigureColumn);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gvOrder, gcOrder.ContextMenuStrip, this.Name, bIsPLUCategoryMode, bIsPLUCategoryMode);
             InitStatus();
         }
 
@@ -181,8 +181,8 @@ namespace eldaVex.POS
             // from Windows shutdown or Application.Exit skip this prompt.
             if (gvOrder.RowCount > 0 && e.CloseReason == CloseReason.UserClosing)
             {
-                ThisPublic.Beep();
-                if (!ThisPublic.ShowConfirm(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467978)))
+                ZalneNex.PublicFunc.PlayErrorSound();
+                if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467978)))
                 {
                     e.Cancel = true;
                     return;
@@ -196,7 +196,7 @@ namespace eldaVex.POS
                     // confirmation. AutoBackup is not called on this path.
                     if (SysCfg.m_bExitBackup && SysCfg.m_bExitBackupAlarm)
                     {
-                        if (ThisPublic.ShowBackupAlarm() == DialogResult.Cancel)
+                        if (dlgBackupConfirm.DoBackup() == DialogResult.Cancel)
                         {
                             e.Cancel = true;
                             return;
@@ -204,14 +204,14 @@ namespace eldaVex.POS
                     }
                     else
                     {
-                        if (!ThisPublic.ShowConfirm(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(273382) + ThisPublic.GetUserName()))
+                        if (!ZalneNex.Dev.PublicFunc.MsgQuestion(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(273382) + ThisPublic.GetUserName()))
                         {
                             e.Cancel = true;
                             return;
                         }
                         if (SysCfg.m_bExitBackup)
                         {
-                            ThisPublic.AutoBackup(BackupType.Exit);
+                            dlgBackup.BackupDb(BackupType.Exit);
                         }
                     }
                 }
@@ -221,7 +221,7 @@ namespace eldaVex.POS
                 // disposed.
                 notifyIcon.Dispose();
                 SaveState();
-                ThisPublic.WriteLog(LogType.Logoff, "");
+                DataCRUD.SaveLog(LogType.Logoff, "");
                 // The -= works even though a new delegate instance is created. Delegate removal
                 // matches on target and method, not on the instance.
                 DataMgrSql.Instance.Connection.StateChange -= new StateChangeEventHandler(Connection_StateChange);

@@ -100,7 +100,7 @@ namespace eldaVex.POS
             switch (disType)
             {
                 case DiscountType.dtDiscountPrice:
-                    dr[DataCol.sDisRate] = ThisPublic.CalcDiscountRate((decimal)dr[DataCol.m_dcDisPrice], (decimal)dr[DataCol.m_dcPrice]);
+                    dr[DataCol.sDisRate] = ThisPublic.GetDiscountRate((decimal)dr[DataCol.m_dcDisPrice], (decimal)dr[DataCol.m_dcPrice]);
                     dr[DataCol.sRealMoney] = ThisPublic.RoundMoney((decimal)dr[DataCol.m_dcDisPrice] * dcQty);
                     break;
                 case DiscountType.dtMoney:
@@ -122,7 +122,7 @@ namespace eldaVex.POS
             }
 
             // This rounding applies on top of the per-case rounding, whatever the discount type.
-            dr[DataCol.sRealMoney] = ThisPublic.RoundRealMoney((decimal)dr[DataCol.sRealMoney]);
+            dr[DataCol.sRealMoney] = ThisPublic.GetPosShoudPay((decimal)dr[DataCol.sRealMoney]);
             dr[DataCol.m_dcOrgMoney] = ThisPublic.RoundMoney((decimal)dr[DataCol.m_dcPrice] * dcQty);
             // The discount is the original amount minus the amount actually charged. For example,
             // price 10 × qty 3 = 30, charged 27, so the discount is 3.

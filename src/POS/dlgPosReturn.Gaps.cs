@@ -22,7 +22,7 @@ namespace eldaVex.POS
             m_OrgInfo = DataCRUD.GetPosInfo(strFlowNo.Trim());
             if (m_OrgInfo == null)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 edtRefNo.ErrorText = strFlowNo;
                 edtRefNo.SelectAll();
                 return;
@@ -98,7 +98,7 @@ namespace eldaVex.POS
                     continue;
                 if (dbReturn > (decimal)dr["Count"])
                 {
-                    ThisPublic.Beep();
+                    ZalneNex.PublicFunc.PlayErrorSound();
                     return;
                 }
                 DataRow r = dtReturn.NewRow();
@@ -116,7 +116,7 @@ namespace eldaVex.POS
             }
             if (dtReturn.Rows.Count == 0)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
             PosInfo info = new PosInfo();
@@ -139,7 +139,7 @@ namespace eldaVex.POS
             if (DataCRUD.SavePosInfo(info) <= 0)
             {
                 DbFunc.Db.Rollback();
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
             DbFunc.Db.Commit();
@@ -206,7 +206,7 @@ namespace eldaVex.POS
         {
             public static void SetColumnVisible(GridView view, ContextMenuStrip menu, string strKey, bool bConfigure, bool bSave)
             {
-                ThisPublic.InitGridLayout(ThisPublic.GetLayoutConfig(), view, view.GridControl, strKey, bConfigure, bSave);
+                ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(view, view.GridControl.ContextMenuStrip, strKey, bConfigure, bSave);
             }
         }
     }

@@ -226,7 +226,7 @@ namespace eldaVex.POS
             // through this form's closing.
             this.FormClosing += new FormClosingEventHandler(this.dlgPosReturn_FormClosing);
             // Price and amount columns in the goods grid follow the user's price permission.
-            eldaVex.Data.ThisPublic.InitGridPower_Price(this.gvGoods, new GridColumn[] { this.colPrice, this.colAmount });
+            eldaVex.Data.ThisPublic.InitGridPower_OutPrice(this.gvGoods, new GridColumn[] { this.colPrice, this.colAmount });
             this.cmbType.Text = "";
             GridColumn[] cols = new GridColumn[2];
             cols[0] = this.colCount;
@@ -251,7 +251,7 @@ namespace eldaVex.POS
             this.chkOption2.Checked = false;
             // The same power flag is passed for both configuration arguments, so a user without
             // column-configuration rights gets neither option.
-            bool bPowerOnly = eldaVex.Data.ThisPublic.HasRight(PowerType.Others_ConfigureColumn);
+            bool bPowerOnly = eldaVex.Data.DataUser.HasPower(PowerType.Others_ConfigureColumn);
             POSPub.ColumnSetting.SetColumnVisible(this.gvGoods, this.menuColumn, this.Name, bPowerOnly, bPowerOnly);
             this.InitHelp();
             this.SwitchScale(true);

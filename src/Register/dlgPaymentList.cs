@@ -119,8 +119,8 @@ namespace eldaVex.Register
             gvMain.CustomDrawCell += new RowCellCustomDrawEventHandler( gvMain_CustomDrawCell );
             SetReposPictureEdit();
             DevColumnConfig.Instance.InitGridColumnConfig( gvMain, cmsMain, Name,
-                                     ThisPublic.HasPower( PowerType.Others_ConfigureColumn ),
-                                     ThisPublic.HasPower( PowerType.Others_ConfigureColumn ) );
+                                     DataUser.HasPower( PowerType.Others_ConfigureColumn ),
+                                     DataUser.HasPower( PowerType.Others_ConfigureColumn ) );
             // The order matters: turn auto-refresh on, then open the IS_INITFORM guard, then run
             // the first query once explicitly.
             m_dateEdit.AutoRefresh = true;

@@ -131,7 +131,7 @@ namespace eldaVex.Register
             if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.o05CMDfjjOW(596)) {
                 return;
             }
-            if (!ThisPublic.HasPower(eldaVex.Data.PowerType.Movement_Delete)) {
+            if (!DataUser.HasPower(eldaVex.Data.PowerType.Movement_Delete)) {
                 return;
             }
             // An empty selection shows a message and returns instead of calling the delete with no

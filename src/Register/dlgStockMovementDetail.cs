@@ -83,8 +83,8 @@ namespace eldaVex.Register
                 gridView,
                 contextMenu,
                 this.Name,
-                ThisPublic.HasPower(PowerType.Others_ConfigureColumn),
-                ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
+                DataUser.HasPower(PowerType.Others_ConfigureColumn),
+                DataUser.HasPower(PowerType.Others_ConfigureColumn));
 
             BindNavBarLinks();
 
@@ -172,19 +172,19 @@ namespace eldaVex.Register
             {
                 case DetailQueryType.dqtGoodsID:
 
-                    sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80250) + qefTg6c1xv[0];
+                    sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80250) + qefTg6c1xv[0];
 
                     break;
 
                 case DetailQueryType.dqtGoodsType:
 
-                    sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80290) + qefTg6c1xv[0];
+                    sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80290) + qefTg6c1xv[0];
 
                     break;
 
                 case DetailQueryType.dqtPosID:
 
-                    sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80336) + qefTg6c1xv[0];
+                    sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80336) + qefTg6c1xv[0];
 
                     break;
             }
@@ -192,13 +192,13 @@ namespace eldaVex.Register
             // A location id of zero or less means no location restriction.
             if (SysCfg.m_nCurrLocationID > 0)
             {
-                sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80378) + SysCfg.m_nCurrLocationID;
+                sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80378) + SysCfg.m_nCurrLocationID;
             }
 
             // When the range selector shows this particular text, no date condition is added.
             if (cboFilter1.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(27906))
             {
-                sql = ThisPublic.AddAnd(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80422)
+                sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80422)
                     + DevDateEdit.FormatBetweenDateTime(dateFrom, dateTo);
             }
 
@@ -210,7 +210,7 @@ namespace eldaVex.Register
 
             gridControl.DataSource = list;
 
-            ThisPublic.RefreshStatus();
+            ZalneNex.Dev.DevGrid.EndRefresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

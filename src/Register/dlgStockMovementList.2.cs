@@ -68,7 +68,7 @@ namespace eldaVex.Register
             ThisPublic.InitGridView(this.DfuW8tFd0DQ, true, true, true);
             this.DfuW8tFd0DQ.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
             this.InitIconColumn();
-            DevColumnConfig.Instance.InitGridColumnConfig(this.DfuW8tFd0DQ, this.G4NW8L6Pk4c, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(this.DfuW8tFd0DQ, this.G4NW8L6Pk4c, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             this.PqxW8FU3hnc.Enabled = true;
             // The flag is set only after the columns, icon column and editors are ready;
             // RefreshTheData returns early until then.

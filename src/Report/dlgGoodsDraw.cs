@@ -153,7 +153,7 @@ namespace eldaVex.Report
 
             // The same power, Others_ConfigureColumn, is passed for both of the last two
             // arguments.
-            DevColumnConfig.Instance.InitGridColumnConfig( this.gridView_Data, this.contextMenuStrip_Grid, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn) );
+            DevColumnConfig.Instance.InitGridColumnConfig( this.gridView_Data, this.contextMenuStrip_Grid, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn) );
 
             InitControls();
         }

@@ -119,7 +119,7 @@ namespace eldaVex.Report
             this.InitPopMenu();
             InitHelp();
             DevColumnConfig.Instance.InitGridColumnConfig(gridView1, contextMenuStrip1, this.Name,
-                ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
+                DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             // The flag is set only after every control is initialised, and the first refresh
             // follows immediately so the grid is filled once with the final settings.
             m_bLoaded = true;
@@ -164,7 +164,7 @@ namespace eldaVex.Report
             {
                 // Only a positive current location ID restricts the list to that store; zero or
                 // negative leaves the query without a store clause.
-                strCondition = ThisPublic.AddAnd(strCondition) + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(152678), SysCfg.m_nCurrLocationID);
+                strCondition = DataXPO.StrcatWhere(strCondition) + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(152678), SysCfg.m_nCurrLocationID);
             }
 
             // The date clause is added only when the range combo is not on the item with resource
@@ -172,7 +172,7 @@ namespace eldaVex.Report
             // when no start date is given, so the query then covers all dates.
             if (this.cbDateRange.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646))
             {
-                strCondition = ThisPublic.AddAnd(strCondition) + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9654), ThisPublic.GetDateCondition(dtBegin, dtEnd));
+                strCondition = DataXPO.StrcatWhere(strCondition) + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9654), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dtBegin, dtEnd));
             }
             strCondition += TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(152716);
 

@@ -90,7 +90,7 @@ namespace eldaVex.Report
             foreach (DevExpress.XtraEditors.BaseEdit edit in mc) edit.EnterMoveNextControl = true;
             InitPopMenu();
             InitHelpType();
-            DevColumnConfig.Instance.InitGridColumnConfig(MrAWTY3BN8h, kAxWpKb7UIH, Name, ThisPublic.Get_Role_PowerFlag(PowerType.Others_ConfigureColumn), ThisPublic.Get_Role_PowerFlag(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(MrAWTY3BN8h, kAxWpKb7UIH, Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             P5ZWgslqXHR = true;
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -171,7 +171,7 @@ namespace eldaVex.Report
             }
             dgsCollect.Session.DropIdentityMap();
             dgsCollect.Reload();
-            ThisPublic.RefreshStatus();
+            ZalneNex.Dev.DevGrid.EndRefresh();
         }
 
         #region unboundCol

@@ -29,7 +29,7 @@ namespace eldaVex.Report
             initCmd();
             // VkgF2VG4bC is passed twice here and also in the call above.
             ThisPublic.InitGridPower_Count(new GridColumn[] { this.VkgF2VG4bC, this.vj8yPV6vt4, this.VkgF2VG4bC, this.ULqFmBJVuo });
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(xXqFnCNey4, tcKFymgNsW, this.Name, ThisPublic.GetPower(PowerType.Others_ConfigureColumn), ThisPublic.GetPower(PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(xXqFnCNey4, tcKFymgNsW, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             isLoaded = true;
             // Called once by hand so the first load applies the current filter text.
             textChange(null, EventArgs.Empty);

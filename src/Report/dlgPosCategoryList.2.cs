@@ -83,7 +83,7 @@ namespace eldaVex.Report
 
             if (BPWtMNMd14.Text != GetText(9646))
             {
-                cal = cal.Trim() + string.Format(GetText(9654), eldaVex.Data.ThisPublic.GetDateCondition(this.NMQtGYg7DD, this.MFjttcwRYv));
+                cal = cal.Trim() + string.Format(GetText(9654), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(this.NMQtGYg7DD, this.MFjttcwRYv));
             }
             // The prefix is added only when a date condition exists; the shop condition below is
             // appended without it.

@@ -165,8 +165,8 @@ namespace eldaVex.Report
                 {
                     // A missing summary value counts as zero, so an empty grid falls into the
                     // zero-revenue branch instead of failing on the cast.
-                    decimal revenue = (decimal)ThisPublic.IsNull(rYqWtNLLw6I.SummaryItem.SummaryValue, new decimal(0));
-                    decimal profit = (decimal)ThisPublic.IsNull(aOaWtl0G15y.SummaryItem.SummaryValue, new decimal(0));
+                    decimal revenue = (decimal)ZalneNex.PublicFunc.IsNull(rYqWtNLLw6I.SummaryItem.SummaryValue, new decimal(0));
+                    decimal profit = (decimal)ZalneNex.PublicFunc.IsNull(aOaWtl0G15y.SummaryItem.SummaryValue, new decimal(0));
                     if (revenue != 0)
                     {
                         // The total is (revenue - profit) / revenue, formatted to two decimals:

@@ -148,11 +148,11 @@ namespace eldaVex.Report
             eldaVex.Data.ThisPublic.InitEnterKeyMove(ar);
 
             ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gvSource, cmsSource, this.Name + "_Allot",
-                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
-                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+                eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
+                eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
             ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gvTarget, cmsTarget, this.Name + "_Inventory",
-                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
-                eldaVex.Data.ThisPublic.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+                eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
+                eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 
             int nSplitterPosition = new Ini().ReadInt("Replenish", "SplitterPosition", 0);
             // A stored value of zero or less means no layout has been saved yet, so the designer

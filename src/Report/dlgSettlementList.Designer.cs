@@ -171,7 +171,7 @@ namespace eldaVex.Report
 				this.bandedGridColumn5
 			};
 			eldaVex.Data.ThisPublic.InitGridPower_Count(countColumns);
-			eldaVex.Data.ThisPublic.InitCashierList(this.cmbCashier);
+			eldaVex.Data.ThisPublic.InitOperatorComboInfo(this.cmbCashier);
 			DevExpress.XtraEditors.BaseEdit[] edits = new DevExpress.XtraEditors.BaseEdit[]
 			{
 				this.txtFilter,
@@ -212,7 +212,7 @@ namespace eldaVex.Report
 			}
 			if (this.cmbType.Text != "")
 			{
-				sql = sql + string.Format(" AND OperateDate BETWEEN {0}", eldaVex.Data.ThisPublic.GetDateCondition(this.dedStartTime, this.dedEndTime));
+				sql = sql + string.Format(" AND OperateDate BETWEEN {0}", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(this.dedStartTime, this.dedEndTime));
 			}
 			sql = sql + " ORDER BY OperateDate";
 			System.Data.DataTable table = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql);

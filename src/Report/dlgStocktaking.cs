@@ -162,7 +162,7 @@ namespace eldaVex.Report
 
             // The layout is set up after the data source is bound, so saved column settings apply
             // to the bound columns.
-            GridLayoutHelper.Instance.InitGridLayout(gridView_DetailGrid, contextMenu, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
+            GridLayoutHelper.Instance.InitGridLayout(gridView_DetailGrid, contextMenu, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             LoadLayout();
         }
 
