@@ -64,7 +64,7 @@ namespace eldaVex.Data
 
         public static bool SaveRecordTag(params int[] nIDs)
         {
-            string strIDs = IntArrayToString(nIDs);
+            string strIDs = DbFunc.CombineIntArray(nIDs);
             return SaveRecordTag(strIDs);
         }
         /*********************************************************************
@@ -213,7 +213,7 @@ namespace eldaVex.Data
         public static bool DeleteGoodsInfo(int nWarehouseID, params int[] nIDs)
         {
             // An empty ID list returns false without touching the database.
-            string strIDs = IntArrayToString(nIDs);
+            string strIDs = DbFunc.CombineIntArray(nIDs);
             if (strIDs == "")
                 return false;
 
@@ -319,7 +319,7 @@ namespace eldaVex.Data
         public static bool SetGoodsStatus(int nWarehouseID, InfoStatus ssType, params int[] nIDs)
         {
             string sqlQuery;
-            string strIDs = IntArrayToString(nIDs);
+            string strIDs = DbFunc.CombineIntArray(nIDs);
 
             if (strIDs == "")
                 return false;

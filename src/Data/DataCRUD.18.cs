@@ -241,10 +241,10 @@ namespace eldaVex.Data
             // The parameter list is started before the adds and read back by ReturnSqlParameters
             // after them, so keep this order.
             DbFunc.SqlParameterInit();
-            SqlParameterizeAdd(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186594), (object) info.MemberID);
+            DbFunc.SqlParameterAdd(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186594), (object) info.MemberID);
             // The date is passed as formatted text, not as a DateTime parameter. It uses the same
             // format string as GetMemberBalance.
-            SqlParameterizeAdd(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12060), info.OperateDate.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12018)));
+            DbFunc.SqlParameterAdd(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12060), info.OperateDate.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12018)));
             DataTable di = (DataTable) DbFunc.SqlExecuteToDataTable(DbFunc.GetConnctionString(), sql, DbFunc.ReturnSqlParameters());
             if (di.Rows.Count <= 0)
             {

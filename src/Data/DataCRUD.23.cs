@@ -217,7 +217,7 @@ namespace eldaVex.Data
         /// <returns>true |false</returns>
         public static bool DeleteGoodsDrawInfo(params int[] nIDs)
         {
-            string strIds = StringFormt(nIDs);
+            string strIds = DbFunc.CombineIntArray(nIDs);
             // An empty id string means nothing to delete, which counts as success.
             if (strIds.Equals(""))
             {

@@ -128,14 +128,14 @@ namespace eldaVex.Data
             // statement built below and PrepareParameters both read that state, so this call must
             // come first.
             DbFunc.SqlParameterInit();
-            SetCommonField(Tb_Warehouse.ID, info.ID);
-            SetCommonField(Tb_Warehouse.Name, info.Name);
-            SetCommonField(Tb_Warehouse.JP, info.JP);
-            SetCommonField(Tb_Warehouse.Memo, info.Memo);
-            SetCommonField(Tb_Warehouse.PersonInCharge, info.PersonInCharge);
-            SetCommonField(Tb_Warehouse.Location, info.Location);
-            SetCommonField(Tb_Warehouse.Status, info.Status);
-            SetCommonField(Tb_Warehouse.Contact, info.Contact);
+            DbFunc.SqlParameterAdd(Tb_Warehouse.ID, info.ID);
+            DbFunc.SqlParameterAdd(Tb_Warehouse.Name, info.Name);
+            DbFunc.SqlParameterAdd(Tb_Warehouse.JP, info.JP);
+            DbFunc.SqlParameterAdd(Tb_Warehouse.Memo, info.Memo);
+            DbFunc.SqlParameterAdd(Tb_Warehouse.PersonInCharge, info.PersonInCharge);
+            DbFunc.SqlParameterAdd(Tb_Warehouse.Location, info.Location);
+            DbFunc.SqlParameterAdd(Tb_Warehouse.Status, info.Status);
+            DbFunc.SqlParameterAdd(Tb_Warehouse.Contact, info.Contact);
             ZalneNex.Db.DbFunc.SqlParameterSql(ref sql1, ref sql2, ref sql3, new string[] { Tb_Warehouse.ID });
             sql = string.Format("INSERT OR REPLACE INTO " + Tb_Warehouse.TableName + "({0}) VALUES({1})", sql1, sql2, sql3, 1);
             oID = _Query.Run(sql, FormMain.PrepareParameters());

@@ -193,7 +193,7 @@ namespace eldaVex.Data
 
         public static bool DeleteTaxes(params int[] nIDs)
         {
-            string strIDs = NumItemValueCat( nIDs );
+            string strIDs = ZalneNex.Db.DbFunc.CombineIntArray( nIDs );
             //
             if( strIDs == "" )
             {

@@ -19,10 +19,10 @@ namespace eldaVex.Data
             string strValueList = "";
             string strSetList = "";
             DbFunc.SqlParameterInit();
-            Apd("ID", info.ID);
-            Apd("Name", info.Name);
-            Apd("Name_Site2", info.Address);
-            Apd("Memo", info.Memo);
+            DbFunc.SqlParameterAdd("ID", info.ID);
+            DbFunc.SqlParameterAdd("Name", info.Name);
+            DbFunc.SqlParameterAdd("Name_Site2", info.Address);
+            DbFunc.SqlParameterAdd("Memo", info.Memo);
             // ID goes in as a parameter so the batch can branch on @ID. It is passed as the
             // excluded column, which keeps it out of the generated field, value and set lists.
             DbFunc.SqlParameterSql(ref strFieldList, ref strValueList, ref strSetList, new string[]{ "ID" });
@@ -47,7 +47,7 @@ namespace eldaVex.Data
         public static bool DeleteLocations(params int[] nIDs)
         {
             string strIDList = "";
-            strIDList = GetIDList(nIDs);
+            strIDList = DbFunc.CombineIntArray(nIDs);
             // An empty ID list has nothing to delete and counts as success. This skips building an
             // "in ()" clause.
             if (strIDList == "")
@@ -89,10 +89,10 @@ namespace eldaVex.Data
         {
             LocationInfo info = new LocationInfo();
             // A database NULL in ID makes the int cast throw.
-            info.ID = (int)GetFieldValue(obj, "ID");
-            info.Name = GetFieldValue(obj, "Name") as string;
-            info.Address = GetFieldValue(obj, "Name_Site2") as string;
-            info.Memo = GetFieldValue(obj, "Memo") as string;
+            info.ID = (int)DbFunc.GetCommonField(obj, "ID");
+            info.Name = DbFunc.GetCommonField(obj, "Name") as string;
+            info.Address = DbFunc.GetCommonField(obj, "Name_Site2") as string;
+            info.Memo = DbFunc.GetCommonField(obj, "Memo") as string;
             return info;
         }
 
@@ -118,13 +118,13 @@ namespace eldaVex.Data
         {
             CategoryInfo info = (CategoryInfo)oInfo;
             DbFunc.SqlParameterInit();
-            Apd("Name", info.Name);
-            Apd("ParentID", info.ParentID);
-            Apd("OrderNo", info.OrderNo);
-            Apd("ParentName", info.ParentName);
-            Apd("InCatalogue", info.InCatalogue);
-            Apd("FullName", info.FullName);
-            Apd("ID", info.ID);
+            DbFunc.SqlParameterAdd("Name", info.Name);
+            DbFunc.SqlParameterAdd("ParentID", info.ParentID);
+            DbFunc.SqlParameterAdd("OrderNo", info.OrderNo);
+            DbFunc.SqlParameterAdd("ParentName", info.ParentName);
+            DbFunc.SqlParameterAdd("InCatalogue", info.InCatalogue);
+            DbFunc.SqlParameterAdd("FullName", info.FullName);
+            DbFunc.SqlParameterAdd("ID", info.ID);
             return DbFunc.GetSqlParameters();
         }
 
@@ -198,15 +198,15 @@ namespace eldaVex.Data
         public static CategoryInfo GetCategoryInfo(DataRow dr)
         {
             CategoryInfo info = new CategoryInfo();
-            info.ID = (int)GetFieldValue(dr, "ID");
-            info.Name = GetFieldValue(dr, "Name") as string;
+            info.ID = (int)DbFunc.GetCommonField(dr, "ID");
+            info.Name = DbFunc.GetCommonField(dr, "Name") as string;
             // ParentID, OrderNo and InCatalogue are cast to int directly, so a NULL in any of them
             // throws.
-            info.ParentID = (int)GetFieldValue(dr, "ParentID");
-            info.ParentName = GetFieldValue(dr, "ParentName") as string;
-            info.OrderNo = (int)GetFieldValue(dr, "OrderNo");
-            info.InCatalogue = (int)GetFieldValue(dr, "InCatalogue");
-            info.FullName = GetFieldValue(dr, "FullName") as string;
+            info.ParentID = (int)DbFunc.GetCommonField(dr, "ParentID");
+            info.ParentName = DbFunc.GetCommonField(dr, "ParentName") as string;
+            info.OrderNo = (int)DbFunc.GetCommonField(dr, "OrderNo");
+            info.InCatalogue = (int)DbFunc.GetCommonField(dr, "InCatalogue");
+            info.FullName = DbFunc.GetCommonField(dr, "FullName") as string;
             return info;
         }
 

@@ -124,49 +124,49 @@ namespace eldaVex.Data
 
             #region 设置参数
             DbFunc.SqlParameterInit();
-            SqlParameterCreate("GoodsType", info.GoodsType);
-            SqlParameterCreate("No", info.GoodsNo);
-            SqlParameterCreate("Barcode", info.Barcode);
-            SqlParameterCreate("Name", info.Name);
-            SqlParameterCreate("JP", info.JP);
-            SqlParameterCreate("Spec", info.Spec);
-            SqlParameterCreate("Item", info.Item);
-            SqlParameterCreate("Unit", info.Unit);
-            SqlParameterCreate("Brand", info.Brand);
-            SqlParameterCreate("AvgCost", info.AvgCost);
-            SqlParameterCreate("LatestCost", info.LatestCost);
-            SqlParameterCreate("SaleCost", info.SaleCost);
-            SqlParameterCreate("TagPrice", info.TagPrice);
-            SqlParameterCreate("RetailPrice", info.RetailPrice);
-            SqlParameterCreate("ProfitRate", info.ProfitRate);
-            SqlParameterCreate("MemberPrice", info.MemberPrice);
-            SqlParameterCreate("UseIntegral", info.UseIntegral);
-            SqlParameterCreate("IntegralPrice", info.IntegralPrice);
-            SqlParameterCreate("UseDiscountManual", info.UseDiscountManual);
-            SqlParameterCreate("UseDiscountAuto", info.UseDiscountAuto);
-            SqlParameterCreate("ProductionDate", info.ProductionDate);
-            SqlParameterCreate("UseShelfLife", info.UseShelfLife);
-            SqlParameterCreate("ShelfLife", info.ShelfLife);
-            SqlParameterCreate("ExpirationDate", info.ExpirationDate);
-            SqlParameterCreate("UseShelfLifeAlarm", info.UseShelfLifeAlarm);
-            SqlParameterCreate("ShelfLifeAlarm", info.ShelfLifeAlarm);
-            SqlParameterCreate("Productionbatch", info.Productionbatch);
-            SqlParameterCreate("UseStockAlarm", info.UseStockAlarm);
-            SqlParameterCreate("StockAlarm", info.StockAlarm);
-            SqlParameterCreate("UnBox", info.UnBox);
-            SqlParameterCreate("Status", info.Status);
-            SqlParameterCreate("TaxType", info.TaxType);
-            SqlParameterCreate("CustomField1", info.CustomField1);
-            SqlParameterCreate("CustomField2", info.CustomField2);
-            SqlParameterCreate("CustomField3", info.CustomField3);
-            SqlParameterCreate("CustomField4", info.CustomField4);
-            SqlParameterCreate("MultiCode", info.MultiCode);
-            SqlParameterCreate("MultiCodeStr", info.MultiCodeStr);
-            SqlParameterCreate("SupplierID", info.SupplierID);
-            SqlParameterCreate("SupplierName", info.SupplierName);
-            SqlParameterCreate("Memo", info.Memo);
-            SqlParameterCreate("GoodsId", info.GoodsID);
-            SqlParameterCreate("WarehouseID", info.WarehouseID);
+            DbFunc.SqlParameterAdd("GoodsType", info.GoodsType);
+            DbFunc.SqlParameterAdd("No", info.GoodsNo);
+            DbFunc.SqlParameterAdd("Barcode", info.Barcode);
+            DbFunc.SqlParameterAdd("Name", info.Name);
+            DbFunc.SqlParameterAdd("JP", info.JP);
+            DbFunc.SqlParameterAdd("Spec", info.Spec);
+            DbFunc.SqlParameterAdd("Item", info.Item);
+            DbFunc.SqlParameterAdd("Unit", info.Unit);
+            DbFunc.SqlParameterAdd("Brand", info.Brand);
+            DbFunc.SqlParameterAdd("AvgCost", info.AvgCost);
+            DbFunc.SqlParameterAdd("LatestCost", info.LatestCost);
+            DbFunc.SqlParameterAdd("SaleCost", info.SaleCost);
+            DbFunc.SqlParameterAdd("TagPrice", info.TagPrice);
+            DbFunc.SqlParameterAdd("RetailPrice", info.RetailPrice);
+            DbFunc.SqlParameterAdd("ProfitRate", info.ProfitRate);
+            DbFunc.SqlParameterAdd("MemberPrice", info.MemberPrice);
+            DbFunc.SqlParameterAdd("UseIntegral", info.UseIntegral);
+            DbFunc.SqlParameterAdd("IntegralPrice", info.IntegralPrice);
+            DbFunc.SqlParameterAdd("UseDiscountManual", info.UseDiscountManual);
+            DbFunc.SqlParameterAdd("UseDiscountAuto", info.UseDiscountAuto);
+            DbFunc.SqlParameterAdd("ProductionDate", info.ProductionDate);
+            DbFunc.SqlParameterAdd("UseShelfLife", info.UseShelfLife);
+            DbFunc.SqlParameterAdd("ShelfLife", info.ShelfLife);
+            DbFunc.SqlParameterAdd("ExpirationDate", info.ExpirationDate);
+            DbFunc.SqlParameterAdd("UseShelfLifeAlarm", info.UseShelfLifeAlarm);
+            DbFunc.SqlParameterAdd("ShelfLifeAlarm", info.ShelfLifeAlarm);
+            DbFunc.SqlParameterAdd("Productionbatch", info.Productionbatch);
+            DbFunc.SqlParameterAdd("UseStockAlarm", info.UseStockAlarm);
+            DbFunc.SqlParameterAdd("StockAlarm", info.StockAlarm);
+            DbFunc.SqlParameterAdd("UnBox", info.UnBox);
+            DbFunc.SqlParameterAdd("Status", info.Status);
+            DbFunc.SqlParameterAdd("TaxType", info.TaxType);
+            DbFunc.SqlParameterAdd("CustomField1", info.CustomField1);
+            DbFunc.SqlParameterAdd("CustomField2", info.CustomField2);
+            DbFunc.SqlParameterAdd("CustomField3", info.CustomField3);
+            DbFunc.SqlParameterAdd("CustomField4", info.CustomField4);
+            DbFunc.SqlParameterAdd("MultiCode", info.MultiCode);
+            DbFunc.SqlParameterAdd("MultiCodeStr", info.MultiCodeStr);
+            DbFunc.SqlParameterAdd("SupplierID", info.SupplierID);
+            DbFunc.SqlParameterAdd("SupplierName", info.SupplierName);
+            DbFunc.SqlParameterAdd("Memo", info.Memo);
+            DbFunc.SqlParameterAdd("GoodsId", info.GoodsID);
+            DbFunc.SqlParameterAdd("WarehouseID", info.WarehouseID);
             #endregion
 
             #region 设置sql
@@ -192,7 +192,7 @@ BEGIN
 END
 ".FormatEx(strFields, strValues, strSets);
 
-            var id = Appconn.ExecSqlScalar(strSql, SqlParams);
+            var id = Appconn.ExecSqlScalar(strSql, DbFunc.SqlParameterGet());
             // Any scalar that is not an int leaves nResult at 0, which is reported as failure.
             if (id is int)
                 nResult = (int)id;

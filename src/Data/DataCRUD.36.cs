@@ -106,20 +106,20 @@ namespace eldaVex.Data {
         /// </summary>
         public static eldaVex.Data.Model.MovementInfo GetMovementInfo(System.Data.DataRow dr) {
             Data.Model.MovementInfo loI = new eldaVex.Data.Model.MovementInfo();
-            loI.ID = (int)DataCRUD.IsNull(dr["ID"], 0);
-            loI.Type = (int)DataCRUD.IsNull(dr["Type"], 0);
-            loI.SubType = (int)DataCRUD.IsNull(dr["SubType"], 0);
-            loI.LocationID1 = (int)DataCRUD.IsNull(dr["LocationID1"], 0);
-            loI.LocationID2 = (int)DataCRUD.IsNull(dr["LocationID2"], 0);
+            loI.ID = (int)ZalneNex.Db.DbFunc.IsNull(dr["ID"], 0);
+            loI.Type = (int)ZalneNex.Db.DbFunc.IsNull(dr["Type"], 0);
+            loI.SubType = (int)ZalneNex.Db.DbFunc.IsNull(dr["SubType"], 0);
+            loI.LocationID1 = (int)ZalneNex.Db.DbFunc.IsNull(dr["LocationID1"], 0);
+            loI.LocationID2 = (int)ZalneNex.Db.DbFunc.IsNull(dr["LocationID2"], 0);
             loI.Ticket = (int)dr["Ticket"];
             loI.Operator = dr["Operator"] as string;
             loI.OperateDate = (DateTime)dr["OperateDate"];
-            loI.Count = (decimal)DataCRUD.IsNull(dr["Count"], new decimal());
-            loI.Total = (decimal)DataCRUD.IsNull(dr["Total"], new decimal());
+            loI.Count = (decimal)ZalneNex.Db.DbFunc.IsNull(dr["Count"], new decimal());
+            loI.Total = (decimal)ZalneNex.Db.DbFunc.IsNull(dr["Total"], new decimal());
             loI.Memo = dr["Memo"] as string;
             string sql = string.Format("SELECT*FROM[MovementInfo]WHERE[ID]={0}", loI.ID);
             loI.ProductDetail = Db.ExecuteDataTable(sql);
-            loI.Tag = (int)DataCRUD.IsNull(dr["Tag"], 0);
+            loI.Tag = (int)ZalneNex.Db.DbFunc.IsNull(dr["Tag"], 0);
             return loI;
         }
 

@@ -164,8 +164,6 @@ namespace eldaVex.Data
             return SaveGoodsInOut(info, bNeedRecalc);
         }
 
-        private static string NumItemValueCat(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
-
         /// <summary>删除套餐/组合中的子产品：从所属的上级产品的链接中去掉</summary>
         private static bool DeleteChildProducts(string strIDs, int nKind)
         {
@@ -176,10 +174,6 @@ namespace eldaVex.Data
         {
             return DataMgrSql.Instance.ExecuteNonQuery(string.Format("delete from ProductLink where Node in ({0}) or ID in ({0})", strIDs)) >= 0;
         }
-
-        private static void SqlParameterizeAdd(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
-
-        public static object IsNull(object obj, object objDefault) { return DbFunc.IsNull(obj, objDefault); }
 
         /// <summary>XPO 的默认会话（事务：BeginTransaction/CommitTransaction/RollbackTransaction）</summary>
         public static DevExpress.Xpo.Session Session { get { return DevExpress.Xpo.XpoDefault.Session; } }
@@ -253,15 +247,6 @@ namespace eldaVex.Data
             return info != null && info.ReturnCount == 0 ? info : null;
         }
 
-        private static void Apd(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
-        private static void SqlParameterCreate(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
-        private static void SetCommonField(string strName, object objValue) { DbFunc.SqlParameterAdd(strName, objValue); }
-        private static SqlParameter[] SqlParams { get { return DbFunc.SqlParameterGet(); } }
-
-        private static object GetFieldValue(object obj, string strField) { return DbFunc.IsNull(((DataRow)obj)[strField], null); }
-        private static string GetIDList(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
-        private static string StringFormt(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
-        private static string IntArrayToString(int[] nIDs) { return DbFunc.CombineIntArray(nIDs); }
         private static decimal DecimalToSql(decimal dcValue) { return Math.Round(dcValue, 4); }
     }
 }
