@@ -305,12 +305,6 @@ namespace eldaVex.POS
             ZalneNex.PublicFunc.ShowLog(new string[] { s });
         }
 
-        // F8：删除当前行
-        private void cuqHjhWTMqL36gZa3SjA(bool bConfirm)
-        {
-            DeleteGoods(bConfirm);
-        }
-
         // F12：备注（当前单的备注随单保存；上一单的备注对话框自己存）
         private void ot8CQFa8RDQ()
         {
@@ -320,22 +314,12 @@ namespace eldaVex.POS
    
         // F9 开钱箱（管理员密码）
         private bool cgHCO1b9TNu = true;
-        private void or070uWTSqkOJhR965cp(bool bManual)
-        {
-            dlgCashBoxVerify.Show(bManual);
-        }
 
         // F5 货品列表
         private void w9ITkcWT1Ylob1nslPcs(Control control)
         {
             control.Visible = true;
             control.Select();
-        }
-
-        // F7 改数量
-        private void Dg9CW4AQFop()
-        {
-            ModifyGoodsCount();
         }
 
         // 单行折扣：输入该行优惠后的金额

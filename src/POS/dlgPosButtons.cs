@@ -139,13 +139,13 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                     gcOrder.Focus();
                     break;
                 case Keys.F7:
-                    Dg9CW4AQFop();
+                    ModifyGoodsCount();
                     break;
                 case Keys.F8:
-                    cuqHjhWTMqL36gZa3SjA(true);
+                    DeleteGoods(true);
                     break;
                 case Keys.F9:
-                    or070uWTSqkOJhR965cp(cgHCO1b9TNu);
+                    dlgCashBoxVerify.Show(cgHCO1b9TNu);
                     break;
                 case Keys.F12:
                     ot8CQFa8RDQ();

@@ -201,13 +201,5 @@ namespace eldaVex.POS
         {
             ctl.Font = new System.Drawing.Font(ctl.Font.FontFamily, 12F);
         }
-
-        public static class ColumnSetting
-        {
-            public static void SetColumnVisible(GridView view, ContextMenuStrip menu, string strKey, bool bConfigure, bool bSave)
-            {
-                ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(view, view.GridControl.ContextMenuStrip, strKey, bConfigure, bSave);
-            }
-        }
     }
 }

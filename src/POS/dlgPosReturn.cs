@@ -252,7 +252,7 @@ namespace eldaVex.POS
             // The same power flag is passed for both configuration arguments, so a user without
             // column-configuration rights gets neither option.
             bool bPowerOnly = eldaVex.Data.DataUser.HasPower(PowerType.Others_ConfigureColumn);
-            POSPub.ColumnSetting.SetColumnVisible(this.gvGoods, this.menuColumn, this.Name, bPowerOnly, bPowerOnly);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.gvGoods, this.menuColumn, this.Name, bPowerOnly, bPowerOnly);
             this.InitHelp();
             this.SwitchScale(true);
             this.LoadSetting();
