@@ -225,7 +225,7 @@ namespace eldaVex.Report
 
         private void barMenuSearch_ItemClick(object sender, EventArgs e)
         {
-            SearchGoods();
+            RefreshTheData(null, EventArgs.Empty);
         }
 
         private void InitNavBarEvents()
@@ -251,7 +251,7 @@ namespace eldaVex.Report
 
         private void OnEditGoodsInfo(object sender, NavBarLinkEventArgs e)
         {
-            EditFocusedGoods();
+            barMenuEdit_ItemClick(null, EventArgs.Empty);
         }
 
         void navBarItemPrint_LinkClicked(object sender, NavBarLinkEventArgs e)

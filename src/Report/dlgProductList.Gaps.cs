@@ -109,16 +109,6 @@ namespace eldaVex.Report
                 RefreshTheData(null, EventArgs.Empty);
         }
 
-        private void EditFocusedGoods()
-        {
-            barMenuEdit_ItemClick(null, EventArgs.Empty);
-        }
-
-        private void SearchGoods()
-        {
-            RefreshTheData(null, EventArgs.Empty);
-        }
-
         private void treeList_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
             RefreshTheData(null, EventArgs.Empty);
