@@ -32,24 +32,24 @@ namespace eldaVex.Tests
             DevicePorts.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "till-devices-" + Guid.NewGuid().ToString("N"));
         }
 
-        static T Find<T>(Form form, string strName) where T : Control
+        internal static T Find<T>(Form form, string strName) where T : Control
         {
             return (T)form.Controls.Find(strName, true)[0];
         }
 
-        static void Call(object obj, string strMethod, params object[] args)
+        internal static void Call(object obj, string strMethod, params object[] args)
         {
             obj.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, args);
         }
 
-        static void Scan(dlgPos frm, string strCode)
+        internal static void Scan(dlgPos frm, string strCode)
         {
             ButtonEdit txtCode = Find<ButtonEdit>(frm, "txtCode");
             txtCode.Text = strCode;
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtCode, new object[] { new KeyEventArgs(Keys.Return) });
         }
 
-        static GoodsInfo Goods(string strName, decimal dcPrice)
+        internal static GoodsInfo Goods(string strName, decimal dcPrice)
         {
             GoodsInfo g = new GoodsInfo { GoodsNo = strName, Name = strName, WarehouseID = 1, GoodsInCount = 10, GoodsPrice = 1, GoodsInMoney = 10, RetailPrice = dcPrice };
             DataCRUD.SaveGoodsIn(g);
@@ -57,7 +57,7 @@ namespace eldaVex.Tests
         }
 
         /// <summary>Closes the next modal dialog of type T (or named strType) after filling it</summary>
-        static void OnDialog<T>(Action<T> fill, string strType = null) where T : Form
+        internal static void OnDialog<T>(Action<T> fill, string strType = null) where T : Form
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += delegate
@@ -68,7 +68,7 @@ namespace eldaVex.Tests
             t.Start();
         }
 
-        static string Printed(string strPort)
+        internal static string Printed(string strPort)
         {
             for (int i = 0; i < 400 && DevicePorts.Written(strPort).Length == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             return System.Text.Encoding.Default.GetString(DevicePorts.Written(strPort));

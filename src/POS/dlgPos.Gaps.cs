@@ -411,24 +411,105 @@ namespace eldaVex.POS
                 Global.PrintRetail(m_nLocalID);
         }
 
-        // 输入框里的指令（/ // * + -）是另一版的 HandleInputCommand（dlgPos.3，用隐藏列名，不在编译里）；这一版只收
-        // 它的称重指令（* 加固定的参数：秤上的重量填为当前行的数量），其余输入都当货品编码
+        // 输入框里的指令（HandleInputCommand，dlgPos.3，那一版不在编译里）：* 加固定参数读秤上的重量为当前行数量，
+        // * 单独开特殊商品对话框、* 加金额直接加特殊商品行，+n / -n 改当前行数量；返回 false 的都当货品编码去找。
+        // 它的 / 指令（行折扣率、行折扣额）写的行列名是隐藏的字串（dlgPos.3.cs:71-72、85-86），这里没有
         private bool cuJCQr0hXkO(string s)
         {
-            if (s != "*" + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43774))
-                return false;
+            char prefix = s[0];
+            string argument = s.Substring(1);
             DataRow row = gvOrder.GetFocusedDataRow();
-            if (row == null)
+            switch (prefix)
             {
-                return false;
+                case '*':
+                    if (argument == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43774))
+                    {
+                        if (row == null)
+                        {
+                            return false;
+                        }
+                        // The weight command fails when the scale is disabled in the config.
+                        if (!SysCfg.m_WeidhtScale_Use)
+                        {
+                            return false;
+                        }
+                        SetGoodsCount(row, MWBCOJicv2a);
+                        return true;
+                    }
+                    decimal cost = 0, money = 0, point = 0;
+                    // A bare "*" opens the special goods dialog, and cancelling it fails the command.
+                    if (argument == "")
+                    {
+                        if (!dlgAddSpecialGoods.Show(0, 0, 0))
+                        {
+                            return false;
+                        }
+                        cost = dlgAddSpecialGoods.m_dbCost;
+                        money = dlgAddSpecialGoods.m_dbMoney;
+                        point = dlgAddSpecialGoods.m_dbPoint;
+                    }
+                    else if (!decimal.TryParse(argument, out money))
+                    {
+                        return false;
+                    }
+                    // Zero or negative money is rejected on both paths.
+                    if (money <= 0)
+                    {
+                        return false;
+                    }
+                    AddSpecialGoods(cost, money, point);
+                    return true;
+
+                case '+':
+                case '-':
+                    if (row == null)
+                    {
+                        return false;
+                    }
+                    // A bare "+" or "-" falls back to a fixed default quantity string.
+                    if (argument == "")
+                    {
+                        argument = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(36710);
+                    }
+                    decimal quantity;
+                    if (!decimal.TryParse(argument, out quantity))
+                    {
+                        return false;
+                    }
+                    // "-" negates the parsed number, so "-3" passes -3 and "--3" passes +3.
+                    if (prefix == '-')
+                    {
+                        quantity = decimal.Negate(quantity);
+                    }
+                    AddGoodsCount(row, quantity);
+                    return true;
+
+                default:
+                    return false;
             }
-            // The weight command fails when the scale is disabled in the config.
-            if (!SysCfg.m_WeidhtScale_Use)
-            {
-                return false;
-            }
-            SetGoodsCount(row, MWBCOJicv2a);
-            return true;
+        }
+
+        /// <summary>特殊商品行（* 指令）：不是货品（货品号 0，见 ThisPublic.IsSpecialGoods），数量 1 不能改，金额、成本、积分照输入</summary>
+        private void AddSpecialGoods(decimal cost, decimal money, decimal point)
+        {
+            DataTable dt = gcOrder.DataSource as DataTable;
+            DataRow dr = dt.NewRow();
+            dr["GoodsID"] = 0;
+            dr[iField.count] = 1M;
+            dr[iField.orgPrice] = dr[iField.curPrice] = dr[iField.memberPrice] = money;
+            dr[iField.costMoney] = cost;
+            dr[iField.drv] = 100M;
+            dr[iField.dct] = (int)DiscountType.dtNoDiscount;
+            dr[iField.isProm] = 0;
+            dr[iField.editCount] = 0;
+            dr[iField.promMoney] = 0M;
+            dr[iField.useIntegral] = 0;
+            dr[iField.integralPrice] = 0M;
+            dt.Rows.Add(dr);
+            CalRowMoney(dr, false);
+            dr[iField.point] = point;
+            gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.Count - 1);
+            CalTotalMoney();
         }
 
         private SerialControlScale syeCOZtUDbD;

@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using eldaVex;
+using eldaVex.Data;
+using eldaVex.Data.Model;
+using eldaVex.Devices;
+using eldaVex.POS;
+using eldaVex.POS.Print;
+using Xunit;
+
+namespace eldaVex.Tests
+{
+    /// <summary>The till's other jobs: the slips the receipt printer prints, the till's commands and dialogs</summary>
+    public class PosJobsTests : IClassFixture<SqlServerFixture>
+    {
+        public PosJobsTests(SqlServerFixture server)
+        {
+            SysCfg.m_SQLInstance = "127.0.0.1";
+            SysCfg.m_SQLPort = server.Port;
+            SysCfg.m_SQLConnType = 1;
+            SysCfg.m_SQLUser = SqlServerFixture.User;
+            SysCfg.m_SQLPswd = SqlServerFixture.Password;
+            SysCfg.m_SQLDbName = "Jobs" + Guid.NewGuid().ToString("N");
+            SysCfg.m_bConnected = true;
+            Assert.True(DataMgrSql.Instance.OpenDb());
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "admin"));
+            SysCfg.m_nLoginLocationID = 1;
+            SysCfg.m_bIsPos = false;
+            SysCfg.m_bIsTrial = false;
+            dlg_trans_main.Instance = new dlg_trans_main();   // the receipt printer asks the main window's licence check
+            DevicePorts.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jobs-devices-" + Guid.NewGuid().ToString("N"));
+            SysCfg.m_bUsePrinter = true;
+            SysCfg.Instance.m_ReceiptPrinter_Name = "LPT1";
+            SysCfg.m_strPrinterPort = "LPT1";
+        }
+
+        static string Printed(string strPort) { return PosTillTests.Printed(strPort); }
+        static T Find<T>(Form form, string strName) where T : Control { return PosTillTests.Find<T>(form, strName); }
+
+        static dlgPos OpenTill()
+        {
+            dlgPos frm = new dlgPos();
+            ((Form)frm).Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        static DataTable Lines(dlgPos frm)
+        {
+            return (DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource;
+        }
+
+        [Fact]
+        public void TestPrintGoesToTheNamedPort()
+        {
+            PrinterHandler.DoPrintTest("打印测试", "LPT2");
+            string s = Printed("LPT2");
+            Assert.Contains("打印测试", s);
+            Assert.EndsWith("\x1bi", s);
+        }
+
+        [Fact]
+        public void ReceiptPreviewDrawsTheSampleTicket()
+        {
+            using (Bitmap bmp = new Bitmap(300, 600))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 280, 580), new Rectangle(0, 0, 300, 600), new PageSettings());
+                PrinterHandler.DoPrintPOS_Preview(e);
+            }
+            Assert.Contains("42.72", TicketBase.m_strInfo);
+        }
+
+        [Fact]
+        public void ShiftSettlementSlipIsPrinted()
+        {
+            int nID = DataCRUD.SaveSettlement(new SettlementInfo { WarehouseID = 1, FlowNo = "B20261213", Operator = "admin", OperateDate = DateTime.Now,
+                OnTime = DateTime.Now.AddHours(-8), OffTime = DateTime.Now, SaleCash = 120, Memo = "" });
+            PrinterHandler.DoPrintSettlement(nID);
+            string s = Printed("LPT1");
+            Assert.Contains("B20261213", s);
+            Assert.Contains("120", s);
+        }
+
+        [Fact]
+        public void MemberRechargeSlipIsPrinted()
+        {
+            int nMember = DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "R001", Name = "李四" });
+            int nID = DataCRUD.SaveMemberRechargeInfo(new MemberRechargeInfo { MemberID = nMember, FlowNo = DataCRUD.GetNewFlowNo("MemberRechargeInfo"), RechargeMoney = 50, PayMoney = 50, PayType = "现金" });
+            PrinterHandler.DoPrintRecharge(nID);
+            string s = Printed("LPT1");
+            Assert.Contains("R001", s);
+            Assert.Contains("50.00", s);
+        }
+    
+        [Fact]
+        public void SpecialGoodsOpenFromTheTillAndAddTheirLine()
+        {
+            dlgPos frm = OpenTill();
+            PosTillTests.OnDialog<dlgAddSpecialGoods>(d => { Find<CalcEdit>(d, "edtMoney").Value = 12; Find<CalcEdit>(d, "edtCost").Value = 5; Find<SimpleButton>(d, "btnOkNoPrint").PerformClick(); });
+            PosTillTests.Scan(frm, "*");
+            DataTable dt = Lines(frm);
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal(0, dt.Rows[0]["GoodsID"]);
+            Assert.Equal(12M, (decimal)dt.Rows[0]["DetailMoney"]);
+            Assert.Equal("12.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void TypedCommandsChangeTheCountOrAddAPricedLine()
+        {
+            PosTillTests.Goods("枣", 2M);
+            dlgPos frm = OpenTill();
+            PosTillTests.Scan(frm, "枣");
+            PosTillTests.Scan(frm, "+3");
+            DataTable dt = Lines(frm);
+            Assert.Equal(4M, (decimal)dt.Rows[0]["Count"]);
+            PosTillTests.Scan(frm, "-2");
+            Assert.Equal(2M, (decimal)dt.Rows[0]["Count"]);
+            PosTillTests.Scan(frm, "*7.5");
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal("11.50", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            frm.Dispose();
+        }
+    }
+}
