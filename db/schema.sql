@@ -183,7 +183,7 @@ CREATE VIEW PosDetail AS SELECT ID, BillID AS PosID, WarehouseID, GoodsID, Unit,
  Tax, WithTax, BrandName, CategoryName, SupplyName, CategoryID, MemberPrice, Memo FROM DataPosDetail
 GO
 
--- Members (T_Member; Member and DataMember read it under other names)
+-- Members (T_Member; Member and DataMember read it under other names; the till takes card payments off DataMember.CardMoney, the balance)
 CREATE TABLE T_Member (
  ID int IDENTITY(1,1) PRIMARY KEY,
  CardNo nvarchar(50) NULL, Name nvarchar(100) NULL, JP nvarchar(100) NULL, Type nvarchar(50) NULL, Birthday datetime NULL, IDNumber nvarchar(50) NULL,
@@ -196,7 +196,7 @@ CREATE TABLE T_Member (
 GO
 CREATE VIEW Member AS SELECT * FROM T_Member
 GO
-CREATE VIEW DataMember AS SELECT ID, Point, Receivables, CardMoney FROM T_Member
+CREATE VIEW DataMember AS SELECT ID, Point, Receivables, Balance AS CardMoney FROM T_Member
 GO
 -- the member list (dlgMemberList) reads members under these names; IsCustomer/AMTypeCode: Status (1 正常, 0 停用)
 CREATE VIEW MemberList AS SELECT ID AS vipId, CardNo AS MemberCode, CardNo AS CardSID, Name AS NameC, Type AS CategoryName, Tel AS MobilePhone,

@@ -128,5 +128,59 @@ namespace eldaVex.Tests
             Assert.Equal("11.50", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
             frm.Dispose();
         }
+    
+        [Fact]
+        public void CardPaymentFromTheTillSavesTheBankAmount()
+        {
+            PosTillTests.Goods("柿", 10M);
+            SysCfg.m_bUseUnionPay = true;
+            try
+            {
+                dlgPos frm = OpenTill();
+                string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
+                PosTillTests.Scan(frm, "柿");
+                PosTillTests.OnDialog<dlgUnionPay>(d => { Find<CalcEdit>(d, "calcPayment2").Value = 10; Find<SimpleButton>(d, "btnOK").PerformClick(); });
+                frm.UnionPayIndependent();
+                PosInfo info = DataCRUD.GetPosInfo(strFlowNo);
+                Assert.Equal(10M, info.Bank);
+                Assert.Equal(0M, info.Cash);
+                frm.Dispose();
+            }
+            finally
+            {
+                SysCfg.m_bUseUnionPay = false;
+            }
+        }
+
+        [Fact]
+        public void MemberBalanceMakesUpTheCashShortfall()
+        {
+            PosTillTests.Goods("柚", 10M);
+            int nMember = DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "C050", Name = "王五", InitBalance = 50, Balance = 50 });
+            Assert.Equal(50M, DataCRUD.GetMemberInfo(0, "C050").Balance);
+            SysCfg.m_bUseUnionPay = true;
+            SysCfg.m_bUsePrinter = false;   // a member's lines on the receipt are read by hidden SQL (DataCRUD.GetMemberPoint)
+            try
+            {
+                dlgPos frm = OpenTill();
+                string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
+                Find<ButtonEdit>(frm, "txtMember").Text = "C050";
+                PosTillTests.Call(frm, "txtMember_KeyDown", frm, new KeyEventArgs(Keys.Return));
+                PosTillTests.Scan(frm, "柚");
+                Find<TextEdit>(frm, "txtSigning").Text = "4";
+                Find<SimpleButton>(frm, "G22CCTRN6lX").PerformClick();
+                PosInfo info = DataCRUD.GetPosInfo(strFlowNo);
+                Assert.Equal(6M, info.CardMoney);
+                Assert.Equal(44M, DataCRUD.GetMemberInfo(0, "C050").Balance);
+                // a later recharge recounts the balance with what the card paid
+                DataCRUD.SaveMemberRechargeInfo(new MemberRechargeInfo { MemberID = nMember, FlowNo = DataCRUD.GetNewFlowNo("MemberRechargeInfo"), RechargeMoney = 10, PayMoney = 10, PayType = "现金" });
+                Assert.Equal(54M, DataCRUD.GetMemberInfo(0, "C050").Balance);
+                frm.Dispose();
+            }
+            finally
+            {
+                SysCfg.m_bUseUnionPay = false;
+            }
+        }
     }
 }

@@ -71,11 +71,12 @@ namespace eldaVex.Data
             return RestoreMember(nMemberID);
         }
 
-        /// <summary>按充值记录重算会员余额：期初余额 + 充值合计</summary>
+        /// <summary>按充值记录重算会员余额：期初余额 + 充值合计 - 收银时用卡付的</summary>
         private static bool UpdateMemberBalance(int nMemberID)
         {
             return DataMgrSql.Instance.ExecuteNonQuery("update T_Member set "
-                + "Balance=IsNull(InitBalance,0)+IsNull((select sum(RechargeMoney) from MemberRechargeInfo where MemberID=@ID),0) where ID=@ID",
+                + "Balance=IsNull(InitBalance,0)+IsNull((select sum(RechargeMoney) from MemberRechargeInfo where MemberID=@ID),0)"
+                + "-IsNull((select sum(CardMoney) from DataPosInfo where MemberID=@ID),0) where ID=@ID",
                 new[] { new SqlParameter("@ID", nMemberID) }) > 0;
         }
 
