@@ -229,10 +229,10 @@ namespace eldaVex.Member
             {
                 return;
             }
-            // The two MinValue dates go with PerVipId, so the history is scoped by member rather
-            // than by date. The two handlers below pass the member as dqtIntValue, the type the history
-            // and recharge lists filter their member on.
-            dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.PerVipId, (int)drCurrent["vipId"]);
+            // The two MinValue dates go with the member, so the detail is scoped by member rather
+            // than by date. This and the two handlers below pass the member as dqtIntValue, the type
+            // the detail, history and recharge lists filter their member on.
+            dlgMemberConsumeDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtIntValue, (int)drCurrent["vipId"]);
         }
 
         private void sbTranHis_Click(object sender, EventArgs e)
