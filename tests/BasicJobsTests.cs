@@ -182,5 +182,35 @@ namespace eldaVex.Tests
                 Assert.IsType<NullReferenceException>(Record.Exception(() => RegisterTests.Click(form, "yTxWo87xefI")).InnerException);
             }
         }
+
+        [Fact]
+        public void SettlementSavedThenExportedAsItsTicket()
+        {
+            string strFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".rtf");
+            RegisterTests.Drive(() => dlg_trans_main.Instance.交班结算(), f =>
+            {
+                RegisterTests.Get<TextEdit>(f, "tbWorkNo").Text = "admin";
+                RegisterTests.Answer(() => RegisterTests.Get<SimpleButton>(f, "cmdOK").PerformClick());
+                RegisterTests.Answer(() => RegisterTests.Get<SimpleButton>(f, "cmdSave").PerformClick());
+                // the save dialog (Mono's own form): the file name typed in, then its save button
+                using (var t = new Timer { Interval = 100 })
+                {
+                    t.Tick += delegate
+                    {
+                        Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x != f && x.Modal && x.Visible);
+                        if (save == null) return;
+                        t.Stop();
+                        save.Controls.OfType<ComboBox>().Single(c => c.Text.StartsWith("admin_")).Text = strFile;
+                        save.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    };
+                    t.Start();
+                    RegisterTests.Get<SimpleButton>(f, "cmdExport").PerformClick();
+                }
+                f.Close();
+            });
+            Assert.StartsWith(@"{\rtf1", System.IO.File.ReadAllText(strFile));
+            Assert.Contains("admin", System.IO.File.ReadAllText(strFile));
+            System.IO.File.Delete(strFile);
+        }
     }
 }
