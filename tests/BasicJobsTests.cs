@@ -118,8 +118,8 @@ namespace eldaVex.Tests
         {
             DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "V001", Name = "张三", Status = 1, Birthday = DateTime.Today, InitPoint = 5, Point = 5 });
             dlgMemberList list = MemberList();
-            Assert.Matches("s344136", Fails(list, "toolStripMenuItem1_Click"));   // DataCRUD.18.cs:96
-            Assert.Matches("s344496", Fails(list, "btnClear_Click"));             // DataCRUD.18.cs:119
+            Assert.Matches("s344136", Fails(list, "toolStripMenuItem1_Click"));   // DataCRUD.18.cs:94
+            Assert.Matches("s344496", Fails(list, "btnClear_Click"));             // DataCRUD.18.cs:118
             Assert.Equal(5m, DataCRUD.GetMemberInfo((int)RegisterTests.Get<GridView>(list, "gridView1").GetFocusedDataRow()["vipId"]).Point);
         }
 
@@ -145,7 +145,7 @@ namespace eldaVex.Tests
             Assert.Equal(new[] { "Invalid object name 's275038'." }, errors);   // dlgMemberHistory.cs:112
             Assert.Equal(nID, RegisterTests.Get<object[]>(history, "m_args").Single());
             RegisterTests.Set(history, "m_bLoaded", true);
-            Assert.Matches("s15010", Record.Exception(() => history.RefreshTheData(null, EventArgs.Empty)).Message);   // dlgMemberHistory.cs:150
+            Assert.Matches("s15010", Record.Exception(() => history.RefreshTheData(null, EventArgs.Empty)).Message);   // dlgMemberHistory.cs:152
         }
 
         [Fact]
@@ -154,7 +154,7 @@ namespace eldaVex.Tests
             int nID = DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "V003", Name = "王五", Status = 1, Birthday = DateTime.Today });
             Assert.True(DataCRUD.SaveMemberRechargeInfo(new eldaVex.Data.Model.MemberRechargeInfo { MemberID = nID, FlowNo = DataCRUD.GetNewFlowNo("MemberRechargeInfo"),
                 RechargeMoney = 20, PayMoney = 20, PayType = "现金", WarehouseName = "总店", OperateDate = DateTime.Now, Operator = "admin" }) > 0);
-            Assert.Equal(new[] { "Invalid object name 's187374'." }, Errors(() => { dlg_trans_main.Instance.充值统计(); Application.DoEvents(); }));   // the recharge types, dlgMemberRechargeList.cs:140
+            Assert.Equal(new[] { "Invalid object name 's187374'." }, Errors(() => { dlg_trans_main.Instance.充值统计(); Application.DoEvents(); }));   // the recharge types, dlgMemberRechargeList.cs:91
             dlgMemberRechargeList recharges = dlg_trans_main.Instance.MdiChildren.OfType<dlgMemberRechargeList>().Single();
             RegisterTests.Set(recharges, "b会员", true);
             RegisterTests.Get<ComboBoxEdit>(recharges, "cmbPeriod").SelectedItem = "全部";   // all dates; it refreshes
@@ -162,8 +162,8 @@ namespace eldaVex.Tests
             view.FocusedRowHandle = 0;
             view.SelectRow(0);
             Assert.Equal(1, view.RowCount);
-            Assert.Matches("s9980", Fails(recharges, "poptoolStripMenuEdit"));   // dlgMemberRechargeList.2.cs:229
-            Assert.Matches("s9980", Fails(recharges, "poptoolStrip_Delete"));    // dlgMemberRechargeList.2.cs:256
+            Assert.Matches("s9980", Fails(recharges, "poptoolStripMenuEdit"));   // dlgMemberRechargeList.2.cs:231
+            Assert.Matches("s9980", Fails(recharges, "poptoolStrip_Delete"));    // dlgMemberRechargeList.2.cs:259
             Assert.Equal(20m, DataCRUD.GetMemberInfo(nID).Balance);
         }
 
@@ -178,7 +178,7 @@ namespace eldaVex.Tests
                 ((DataTable)RegisterTests.Get<DevExpress.XtraGrid.GridControl>(form, "gridGoods").DataSource).Rows[0]["CheckBox"] = true;
                 RegisterTests.Click(form, "btnAdd_Click");
                 Assert.Single(((DataTable)RegisterTests.Get<DevExpress.XtraGrid.GridControl>(form, "gridPrint").DataSource).Rows);
-                // the queue's columns are renamed to the label's fields, both named through hidden ids (dlgBarcodePrint.2.cs:28)
+                // the queue's columns are renamed to the label's fields, both named through hidden ids (dlgBarcodePrint.2.cs:29)
                 Assert.IsType<NullReferenceException>(Record.Exception(() => RegisterTests.Click(form, "yTxWo87xefI")).InnerException);
             }
         }
