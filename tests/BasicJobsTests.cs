@@ -149,7 +149,7 @@ namespace eldaVex.Tests
         }
 
         [Fact]
-        public void RechargeEditAndDeleteStopOnTheirHiddenIdColumn()
+        public void RechargeAddEditAndDeleteStopOnTheirHiddenIdColumns()
         {
             int nID = DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "V003", Name = "王五", Status = 1, Birthday = DateTime.Today });
             Assert.True(DataCRUD.SaveMemberRechargeInfo(new eldaVex.Data.Model.MemberRechargeInfo { MemberID = nID, FlowNo = DataCRUD.GetNewFlowNo("MemberRechargeInfo"),
@@ -162,6 +162,7 @@ namespace eldaVex.Tests
             view.FocusedRowHandle = 0;
             view.SelectRow(0);
             Assert.Equal(1, view.RowCount);
+            Assert.Matches("s186594", Fails(recharges, "poptoolStripMenuAdd"));   // the member of the row, dlgMemberRechargeList.2.cs:213
             Assert.Matches("s9980", Fails(recharges, "poptoolStripMenuEdit"));   // dlgMemberRechargeList.2.cs:231
             Assert.Matches("s9980", Fails(recharges, "poptoolStrip_Delete"));    // dlgMemberRechargeList.2.cs:259
             Assert.Equal(20m, DataCRUD.GetMemberInfo(nID).Balance);
