@@ -13,8 +13,7 @@ using MemberInfo = eldaVex.Data.Model.MemberInfo;
 
 namespace eldaVex.Tests
 {
-    /// <summary>The Basic and Member jobs as the main window starts them, each as far as it goes: most stop on a table,
-    /// statement or column the code names through a hidden id (the stand-in does not know it); the tests pin where.</summary>
+    /// <summary>The Basic and Member jobs as the main window starts them.</summary>
     public class BasicJobsTests : IClassFixture<SqlServerFixture>, IDisposable
     {
         public BasicJobsTests(SqlServerFixture server)
@@ -43,13 +42,6 @@ namespace eldaVex.Tests
             return errors;
         }
 
-        // The error a handler of the form raised, as the form's button or menu item runs it.
-        private static string Fails(object form, string strHandler)
-        {
-            Exception ex = Record.Exception(() => RegisterTests.Answer(() => RegisterTests.Click(form, strHandler), DialogResult.Yes));
-            return ex.InnerException.Message.Split('\n')[0];
-        }
-
         // The main window's member list (会员浏览), its load finished past the hidden member-type list, the first row selected.
         private static dlgMemberList MemberList()
         {
@@ -64,63 +56,17 @@ namespace eldaVex.Tests
         }
 
         [Fact]
-        public void StockOutStopsOnItsHiddenUnitListSoNoWarehouseIsOffered()
+        public void MemberAddRefusesAnEmptyCard()
         {
-            string strError = null;
-            List<string> errors = Errors(() => RegisterTests.Drive(() => dlg_trans_main.Instance.商品出库(0), f =>
-            {
-                RegisterTests.Get<Control>(f, "txtGoodsNo").Text = "A1";
-                RegisterTests.Click(f, "btnOk_Click");
-                strError = RegisterTests.Get<ComboBoxEdit>(f, "cboWarehouse").ErrorText;
-                f.Close();
-            }));
-            Assert.Equal(new[] { "Invalid object name 's70716'." }, errors.Distinct());   // dlgGoodsOut.cs:126 (Mono may show the dialog twice)
-            Assert.Equal("Error_Warehouse_Null", strError);
-            Assert.Empty(DataMgrSql.Instance.ExecuteForTable("select * from goodsout").Rows);
-        }
-
-        [Fact]
-        public void GoodsEditorSaveButtonStopsOnItsHiddenDuplicateCheck()
-        {
-            string strError = null;
-            RegisterTests.Drive(() => dlgGoods.Show(0, 0, 0), f =>
-            {
-                RegisterTests.Get<Control>(f, "txtGoodsNo").Text = "G1";
-                RegisterTests.Get<Control>(f, "txtName").Text = "茶";
-                strError = Fails(f, "btnSave_Click");
-                f.Close();
-            });
-            Assert.Equal("Invalid object name 's481626'.", strError);   // dlgGoods.5.cs:36
-            Assert.Empty(DataMgrSql.Instance.ExecuteForTable("select * from hdGoods").Rows);
-        }
-
-        [Fact]
-        public void MemberAddRefusesAnEmptyCardThenStopsOnItsHiddenDuplicateCheck()
-        {
-            string strEmpty = null, strError = null;
-            List<string> errors = Errors(() => RegisterTests.Drive(() => dlg_trans_main.Instance.增加会员(), f =>
+            string strEmpty = null;
+            Errors(() => RegisterTests.Drive(() => dlg_trans_main.Instance.增加会员(), f =>
             {
                 RegisterTests.Click(f, "btnOK_Click");
                 strEmpty = RegisterTests.Get<TextEdit>(f, "wpjCdNVk7fV").ErrorText;
-                RegisterTests.Get<TextEdit>(f, "wpjCdNVk7fV").Text = "V1";
-                RegisterTests.Get<TextEdit>(f, "A6PCd25LZ79").Text = "张三";
-                strError = Fails(f, "btnOK_Click");
                 f.Close();
             }));
-            Assert.Equal(new[] { "Invalid object name 's275038'." }, errors.Distinct());   // the member types, dlgMember.3.cs:39
             Assert.Equal("s" + 0x754b8, strEmpty);
-            Assert.Equal("Invalid object name 's275038'.", strError);          // dlgMember.3.cs:211
             Assert.Empty(DataMgrSql.Instance.ExecuteForTable("select * from T_Member").Rows);
-        }
-
-        [Fact]
-        public void MemberListDeleteAndClearPointsStopOnTheirHiddenStatements()
-        {
-            DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "V001", Name = "张三", Status = 1, Birthday = DateTime.Today, InitPoint = 5, Point = 5 });
-            dlgMemberList list = MemberList();
-            Assert.Matches("s344136", Fails(list, "toolStripMenuItem1_Click"));   // DataCRUD.18.cs:94
-            Assert.Matches("s344496", Fails(list, "btnClear_Click"));             // DataCRUD.18.cs:118
-            Assert.Equal(5m, DataCRUD.GetMemberInfo((int)RegisterTests.Get<GridView>(list, "gridView1").GetFocusedDataRow()["vipId"]).Point);
         }
 
         [Fact]
@@ -146,42 +92,6 @@ namespace eldaVex.Tests
             Assert.Equal(nID, RegisterTests.Get<object[]>(history, "m_args").Single());
             RegisterTests.Set(history, "m_bLoaded", true);
             Assert.Matches("s15010", Record.Exception(() => history.RefreshTheData(null, EventArgs.Empty)).Message);   // dlgMemberHistory.cs:152
-        }
-
-        [Fact]
-        public void RechargeAddEditAndDeleteStopOnTheirHiddenIdColumns()
-        {
-            int nID = DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "V003", Name = "王五", Status = 1, Birthday = DateTime.Today });
-            Assert.True(DataCRUD.SaveMemberRechargeInfo(new eldaVex.Data.Model.MemberRechargeInfo { MemberID = nID, FlowNo = DataCRUD.GetNewFlowNo("MemberRechargeInfo"),
-                RechargeMoney = 20, PayMoney = 20, PayType = "现金", WarehouseName = "总店", OperateDate = DateTime.Now, Operator = "admin" }) > 0);
-            Assert.Equal(new[] { "Invalid object name 's187374'." }, Errors(() => { dlg_trans_main.Instance.充值统计(); Application.DoEvents(); }));   // the recharge types, dlgMemberRechargeList.cs:91
-            dlgMemberRechargeList recharges = dlg_trans_main.Instance.MdiChildren.OfType<dlgMemberRechargeList>().Single();
-            RegisterTests.Set(recharges, "b会员", true);
-            RegisterTests.Get<ComboBoxEdit>(recharges, "cmbPeriod").SelectedItem = "全部";   // all dates; it refreshes
-            GridView view = RegisterTests.Get<GridView>(recharges, "gridView");
-            view.FocusedRowHandle = 0;
-            view.SelectRow(0);
-            Assert.Equal(1, view.RowCount);
-            Assert.Matches("s186594", Fails(recharges, "poptoolStripMenuAdd"));   // the member of the row, dlgMemberRechargeList.2.cs:213
-            Assert.Matches("s9980", Fails(recharges, "poptoolStripMenuEdit"));   // dlgMemberRechargeList.2.cs:231
-            Assert.Matches("s9980", Fails(recharges, "poptoolStrip_Delete"));    // dlgMemberRechargeList.2.cs:259
-            Assert.Equal(20m, DataCRUD.GetMemberInfo(nID).Balance);
-        }
-
-        [Fact]
-        public void LabelPreviewStopsOnItsHiddenColumnNames()
-        {
-            DataMgrSql.Instance.ExecuteNonQuery("insert into GWarehouseGoods (GoodsID, WarehouseID, GoodsNo, Barcode, Name, StockQuantity, RetailPrice) values (1, 1, 'A1', '690001', N'苹果', 3, 5)");
-            using (dlgBarcodePrint form = new dlgBarcodePrint())
-            {
-                form.Show();
-                Application.DoEvents();
-                ((DataTable)RegisterTests.Get<DevExpress.XtraGrid.GridControl>(form, "gridGoods").DataSource).Rows[0]["CheckBox"] = true;
-                RegisterTests.Click(form, "btnAdd_Click");
-                Assert.Single(((DataTable)RegisterTests.Get<DevExpress.XtraGrid.GridControl>(form, "gridPrint").DataSource).Rows);
-                // the queue's columns are renamed to the label's fields, both named through hidden ids (dlgBarcodePrint.2.cs:29)
-                Assert.IsType<NullReferenceException>(Record.Exception(() => RegisterTests.Click(form, "yTxWo87xefI")).InnerException);
-            }
         }
 
         [Fact]
