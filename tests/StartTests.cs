@@ -158,11 +158,12 @@ namespace eldaVex.Tests
         }
 
         // Items that open no form of their own: window navigation, exit, date format, skins/language, help and web pages.
-        private static readonly string[] NoForm = { "重新登录", "退出", "刷新", "上一窗口", "下一窗口", "日期格式", "皮肤", "语言", "帮助", "官方网站", "留言反馈", "退出系统" };
+        private static readonly string[] NoForm = { "重新登录", "退出", "刷新", "上一窗口", "下一窗口", "日期格式", "皮肤", "语言", "帮助", "官方网站", "留言反馈", "退出系统",
+            "会员充值" };   // recharges the member selected in an open member list, warns without one
         // Items whose form still fails as it loads: a table or view under a hidden name, a missing resource, or a printer
         // the test machine lacks (the README's item table names each and why).
         private static readonly string[] Pending = {
-            "商品出库", "出库", "商品入库", "入库", "增加会员", "新会员", "会员浏览", "生日提醒", "会员充值", "收支明细", "商品拆装", "收款", "客户列表", "库存变动明细",
+            "商品出库", "出库", "商品入库", "入库", "增加会员", "新会员", "会员浏览", "生日提醒", "收支明细", "商品拆装", "收款", "客户列表", "库存变动明细",
             "销售划卡统计", "销售明细单", "商品报表", "销售分析", "商品销售报表", "充值统计", "积分历史", "消费明细", "调拔统计", "盘点统计", "销售统计", "销售分类统计" };
 
         [Fact]
