@@ -182,5 +182,50 @@ namespace eldaVex.Tests
                 SysCfg.m_bUseUnionPay = false;
             }
         }
+    
+        [Fact]
+        public void TillOptionsHideTheMemberBox()
+        {
+            dlgPos frm = OpenTill();
+            try
+            {
+                Assert.True(Find<ButtonEdit>(frm, "txtMember").Visible);
+                PosTillTests.OnDialog<dlgPosSetup>(d => { Find<CheckEdit>(d, "chkUseMemberInPos").Checked = false; Find<SimpleButton>(d, "btnOk").PerformClick(); });
+                ((DevExpress.XtraBars.BarButtonItem)typeof(dlgPos).GetField("itemOption", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm)).PerformClick();
+                Assert.False(SysCfg.m_bUseMemberInPos);
+                Assert.False(Find<ButtonEdit>(frm, "txtMember").Visible);
+            }
+            finally
+            {
+                SysCfg.m_bUseMemberInPos = true;
+                SysCfg.SaveConfig();
+                frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LastReceiptIsPrintedAgain()
+        {
+            PosTillTests.Goods("栗", 6M);
+            SysCfg.m_bManualPrint = true;
+            try
+            {
+                dlgPos frm = OpenTill();
+                string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
+                PosTillTests.Scan(frm, "栗");
+                Find<TextEdit>(frm, "txtSigning").Text = "10";
+                Find<SimpleButton>(frm, "G22CCTRN6lX").PerformClick();
+                Assert.Empty(DevicePorts.Written("LPT1"));
+                PosTillTests.Call(frm, "dlgPos_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.D3));
+                string s = Printed("LPT1");
+                Assert.Contains(strFlowNo, s);
+                Assert.Contains("栗", s);
+                frm.Dispose();
+            }
+            finally
+            {
+                SysCfg.m_bManualPrint = false;
+            }
+        }
     }
 }

@@ -26,6 +26,7 @@ namespace eldaVex.POS
             this.itemLock = new DevExpress.XtraBars.BarButtonItem();
             this.itemReLogin = new DevExpress.XtraBars.BarButtonItem();
             this.itemSetPwd = new DevExpress.XtraBars.BarButtonItem();
+            this.itemOption = new DevExpress.XtraBars.BarButtonItem();
             this.panelTop = new DevExpress.XtraEditors.PanelControl();
             this.panelPay = new DevExpress.XtraEditors.PanelControl();
             this.lblRetailCount = new DevExpress.XtraEditors.LabelControl();
@@ -68,10 +69,10 @@ namespace eldaVex.POS
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Bars.Add(this.barStatus);
             this.barManager1.StatusBar = this.barStatus;
-            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.bsiWarehouse, this.bbiPosFunction1, this.bbiPosFunction2, this.mG1CCnlcxQX, this.UajC6igHxOi, this.itemLock, this.itemReLogin, this.itemSetPwd });
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.bsiWarehouse, this.bbiPosFunction1, this.bbiPosFunction2, this.mG1CCnlcxQX, this.UajC6igHxOi, this.itemLock, this.itemReLogin, this.itemSetPwd, this.itemOption });
             this.barStatus.BarName = "Status";
             this.barStatus.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
-            this.barStatus.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.bsiWarehouse), new DevExpress.XtraBars.LinkPersistInfo(this.bbiPosFunction1), new DevExpress.XtraBars.LinkPersistInfo(this.bbiPosFunction2), new DevExpress.XtraBars.LinkPersistInfo(this.mG1CCnlcxQX), new DevExpress.XtraBars.LinkPersistInfo(this.UajC6igHxOi), new DevExpress.XtraBars.LinkPersistInfo(this.itemLock), new DevExpress.XtraBars.LinkPersistInfo(this.itemReLogin), new DevExpress.XtraBars.LinkPersistInfo(this.itemSetPwd) });
+            this.barStatus.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.bsiWarehouse), new DevExpress.XtraBars.LinkPersistInfo(this.bbiPosFunction1), new DevExpress.XtraBars.LinkPersistInfo(this.bbiPosFunction2), new DevExpress.XtraBars.LinkPersistInfo(this.mG1CCnlcxQX), new DevExpress.XtraBars.LinkPersistInfo(this.UajC6igHxOi), new DevExpress.XtraBars.LinkPersistInfo(this.itemLock), new DevExpress.XtraBars.LinkPersistInfo(this.itemReLogin), new DevExpress.XtraBars.LinkPersistInfo(this.itemSetPwd), new DevExpress.XtraBars.LinkPersistInfo(this.itemOption) });
             this.bbiPosFunction1.Caption = "F9";
             this.bbiPosFunction2.Caption = "Ctrl+3";
             this.mG1CCnlcxQX.Caption = "F11";
@@ -84,6 +85,8 @@ namespace eldaVex.POS
             this.itemReLogin.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.itemReLogin_ItemClick);
             this.itemSetPwd.Caption = "修改密码";
             this.itemSetPwd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.itemSetPwd_ItemClick);
+            this.itemOption.Caption = "收银选项";
+            this.itemOption.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EnterMemberID_ItemClick);
             this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelTop.Height = 40;
             this.lblRetailCount.Location = new System.Drawing.Point(8, 8);
@@ -243,6 +246,7 @@ namespace eldaVex.POS
         private DevExpress.XtraBars.BarButtonItem itemLock;
         private DevExpress.XtraBars.BarButtonItem itemReLogin;
         private DevExpress.XtraBars.BarButtonItem itemSetPwd;
+        private DevExpress.XtraBars.BarButtonItem itemOption;
         private DevExpress.XtraEditors.PanelControl panelTop;
         private DevExpress.XtraEditors.PanelControl panelPay;
         private DevExpress.XtraEditors.LabelControl lblRetailCount;

@@ -644,6 +644,15 @@ namespace eldaVex.POS
             }
         }
 
+        //会员按钮：收银选项（dlgPos.9 的 dlgPosOption 即 dlgPosSetup）；确定后会员框随“收银用会员”显示
+        private void EnterMemberID_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (dlgPosSetup.Show())
+            {
+                txtMember.Visible = SysCfg.m_bUseMemberInPos;
+            }
+        }
+
         public void CloseMemberPanel()
         {
             txtMember.Visible = false;
