@@ -227,5 +227,27 @@ namespace eldaVex.Tests
                 SysCfg.m_bManualPrint = false;
             }
         }
+    
+        [Fact]
+        public void ScaleBarcodeGivesTheWeighedLine()
+        {
+            PosTillTests.Goods("2000001", 20M);
+            SysCfg.m_bUseScaleBar = true; SysCfg.m_bUseScaleBar_Weight = true; SysCfg.m_bUseScaleBar_Price = false; SysCfg.m_bUseScaleBar_Money = false;
+            SysCfg.m_nScaleBarGoodsLen = 7; SysCfg.m_nScaleBarWeightPos = 8; SysCfg.m_nScaleBarWeightLen = 5;
+            try
+            {
+                dlgPos frm = OpenTill();
+                PosTillTests.Scan(frm, "2000001012505");
+                DataTable dt = Lines(frm);
+                Assert.Equal(1, dt.Rows.Count);
+                Assert.Equal(1.25M, (decimal)dt.Rows[0]["Count"]);
+                Assert.Equal("25.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+                frm.Dispose();
+            }
+            finally
+            {
+                SysCfg.m_bUseScaleBar = false;
+            }
+        }
     }
 }

@@ -79,6 +79,16 @@ namespace eldaVex.POS
         private void stjCWE3fPoC(string s)
         {
             GoodsInfo goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, s);
+            // 称重条码：前几位是货品的编号或条码，其后是重量、单价或金额（GetNewRow，dlgPos.6）
+            if (goods == null && DataCRUD.GetScaleBarNo(s) != "")
+            {
+                goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, DataCRUD.GetScaleBarNo(s));
+                if (goods != null && goods.ReturnCount <= 1)
+                {
+                    AddScaleBarLine(s, goods);
+                    return;
+                }
+            }
             if (goods == null || goods.ReturnCount > 1)
             {
                 DataTable dtFound = DataMgrSql.Instance.ExecuteForTable("select * from GetWarehouseGoods where WarehouseID=@WarehouseID and (GoodsNo like @Text or Barcode like @Text or Name like @Text or JP like @Text)",
@@ -134,6 +144,159 @@ namespace eldaVex.POS
             Cal_Discount(dr, false);
             gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.Count - 1);
             CalTotalMoney();
+        }
+
+        /// <summary>称重条码的一行：数量、单价、金额按条码里的重量、单价、金额和设置算（GetNewRow 的称重部分，dlgPos.6）</summary>
+        private void AddScaleBarLine(string inputCode, GoodsInfo goods)
+        {
+            decimal num = new decimal(1);
+            decimal orgPrice = goods.RetailPrice;
+            decimal price = goods.RetailPrice;
+            decimal amount = goods.RetailPrice;
+            decimal memberPrice = goods.MemberPrice;
+            DiscountType discountType = DiscountType.dtDiscountPrice;
+            decimal scalePrice;
+            decimal scaleWeight;
+            decimal scaleMoney;
+            if (!DataCRUD.GetScaleBarWeight(inputCode, out scalePrice, out scaleWeight, out scaleMoney))
+            {
+                return;
+            }
+
+            if (SysCfg.m_bUseScaleBar_Money)
+            {
+                amount = scaleMoney;
+                if (SysCfg.m_bUseScaleBar_Price)
+                {
+                    price = scalePrice;
+                    if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                    {
+                        orgPrice = scalePrice;
+                        memberPrice = scalePrice;
+                    }
+                    if (SysCfg.m_bUseScaleBar_Weight)
+                    {
+                        num = scaleWeight;
+                    }
+                    else
+                    {
+                        // A zero scale price would divide by zero, so the scan is dropped.
+                        if (price == 0M)
+                        {
+                            txtCode.Text = "";
+                            return;
+                        }
+                        // Quantity is amount over price, truncated to three decimals; the line is
+                        // then marked dtMoney so the scanned amount stays fixed.
+                        num = Floor(decimal.Divide(amount, price), 3);
+                        discountType = DiscountType.dtMoney;
+                    }
+                }
+                else if (SysCfg.m_bUseScaleBar_Weight)
+                {
+                    num = scaleWeight;
+                    if (num == 0M)
+                    {
+                        txtCode.Text = "";
+                        return;
+                    }
+                    price = DioHelper.r2(decimal.Divide(amount, num));
+                    if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                    {
+                        orgPrice = price;
+                        memberPrice = price;
+                    }
+                    discountType = DiscountType.dtMoney;
+                }
+                else if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                {
+                    num = new decimal(1);
+                    price = amount;
+                    orgPrice = price;
+                    memberPrice = price;
+                    discountType = DiscountType.dtDiscountPrice;
+                }
+                else
+                {
+                    num = Floor(decimal.Divide(amount, price), 3);
+                    discountType = DiscountType.dtMoney;
+                }
+            }
+            else
+            {
+                // Without an amount, the code must give a price or a weight; with neither, the
+                // scan is rejected.
+                if (SysCfg.m_bUseScaleBar_Price)
+                {
+                    price = scalePrice;
+                    if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                    {
+                        orgPrice = price;
+                        memberPrice = price;
+                    }
+                }
+                else if (!SysCfg.m_bUseScaleBar_Weight)
+                {
+                    txtCode.Text = "";
+                    return;
+                }
+
+                if (SysCfg.m_bUseScaleBar_Weight)
+                {
+                    num = scaleWeight;
+                    amount = DioHelper.r2(decimal.Multiply(num, price));
+                }
+                else
+                {
+                    num = new decimal(1);
+                    amount = price;
+                    if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                    {
+                        orgPrice = price;
+                        memberPrice = price;
+                    }
+                }
+            }
+
+            DataTable dt = gcOrder.DataSource as DataTable;
+            DataRow dr = dt.NewRow();
+            dr["GoodsID"] = goods.GoodsID;
+            dr["Name"] = goods.Name;
+            // The full scanned code is kept as the line's barcode.
+            dr["Barcode"] = inputCode;
+            dr["Spec"] = goods.Spec;
+            dr["Unit"] = goods.Unit;
+            dr[iField.count] = num;
+            dr[iField.orgPrice] = orgPrice;
+            dr[iField.curPrice] = price;
+            dr[iField.memberPrice] = memberPrice;
+            dr[iField.amount] = amount;
+            dr[iField.costMoney] = goods.SaleCost;
+            dr[iField.drv] = 100M;
+            dr[iField.dct] = (int)discountType;
+            dr[iField.isProm] = goods.UseDiscountAuto;
+            dr[iField.editCount] = 1;
+            dr[iField.promMoney] = 0M;
+            dr[iField.useIntegral] = goods.UseIntegral;
+            dr[iField.integralPrice] = goods.IntegralPrice;
+            dr[iField.stockQty] = goods.StockQuantity;
+            dr["Memo"] = goods.Memo;
+            // The quantity check runs before the row is added, so a rejected scan leaves the grid untouched.
+            if (!ThisPublic.CheckStock(dr, num))
+            {
+                txtCode.Text = "";
+                return;
+            }
+            dt.Rows.Add(dr);
+            CalRowMoney(dr, true);
+            txtCode.Text = "";
+            gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.Count - 1);
+        }
+
+        private static decimal Floor(decimal d, int nDigits)
+        {
+            decimal dcScale = (decimal)Math.Pow(10, nDigits);
+            return decimal.Floor(d * dcScale) / dcScale;
         }
 
         /// <summary>按数量、现价（或折扣率）算出一行的金额、折扣、利润和积分</summary>
