@@ -249,5 +249,22 @@ namespace eldaVex.Tests
                 SysCfg.m_bUseScaleBar = false;
             }
         }
+    
+        [Fact]
+        public void F8DeletesTheFocusedLineAfterAsking()
+        {
+            PosTillTests.Goods("桔", 1M); PosTillTests.Goods("橙", 2M);
+            dlgPos frm = OpenTill();
+            PosTillTests.Scan(frm, "桔");
+            PosTillTests.Scan(frm, "橙");
+            ((DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").MainView).FocusedRowHandle = 0;
+            PosTillTests.OnDialog<Form>(f => f.DialogResult = DialogResult.Yes, "MessageBoxForm");
+            PosTillTests.Call(frm, "dlgPos_KeyDown", frm, new KeyEventArgs(Keys.F8));
+            DataTable dt = Lines(frm);
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("橙", dt.Rows[0]["Name"]);
+            Assert.Equal("2.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            frm.Dispose();
+        }
     }
 }
