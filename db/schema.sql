@@ -549,6 +549,12 @@ CREATE VIEW TGoods AS SELECT ID, GoodsID, TaxFreeSequence AS FTaxFreeSequence, B
 GO
 CREATE VIEW PORM_Goods AS SELECT g.*, g.WarehouseID AS nLocationID, CAST(0 AS bit) AS 选择, CAST(0 AS bit) AS 所有人积分, g.IntegralPrice AS 积分数, g.GoodsType AS 商品类型, g.GoodsNo AS 商品编码 FROM GWarehouseGoods g
 GO
+-- A goods' batches (places) the till offers in a sale line's batch combo (dlgPos: DBQuerysProvider.FindGoodsGrids)
+CREATE TABLE GoodsGrids (
+ ID int IDENTITY(1,1) PRIMARY KEY, GoodsID int NOT NULL DEFAULT 0, Place nvarchar(50) NOT NULL DEFAULT '',
+ InputTime datetime NOT NULL DEFAULT GetDate(), Quan int NOT NULL DEFAULT 0, OutTime datetime NOT NULL DEFAULT GetDate()
+)
+GO
 CREATE VIEW GoodsBatchs AS SELECT ID, GoodsID, WarehouseID AS LocationID, GoodsInCount AS Quantity, ExpirationDate, Productionbatch FROM goodsin
 GO
 CREATE VIEW view_GoodsBatchs AS SELECT i.ID, i.GoodsID, i.WarehouseID AS LocationID, i.GoodsInCount AS Quantity, i.ExpirationDate, g.GoodsType AS SPCateID,

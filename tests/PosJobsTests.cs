@@ -266,5 +266,30 @@ namespace eldaVex.Tests
             Assert.Equal("2.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
             frm.Dispose();
         }
+    
+        [Fact]
+        public void BatchIsChosenInTheLinesCombo()
+        {
+            PosTillTests.Goods("甲", 1M); PosTillTests.Goods("乙", 1M);
+            int nGoods = PosTillTests.Goods("丙", 3M).GoodsID;
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GoodsGrids (GoodsID, Place, InputTime, Quan, OutTime) values (@ID, 'A-01', '2026-12-01', 5, '2027-01-01')",
+                new[] { new System.Data.SqlClient.SqlParameter("@ID", nGoods) });
+            dlgPos frm = OpenTill();
+            PosTillTests.Scan(frm, "丙");
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").MainView;
+            view.FocusedRowHandle = 0;
+            view.FocusedColumn = view.Columns["Place"];
+            view.ShowEditor();
+            Application.DoEvents();
+            ComboBoxEdit combo = (ComboBoxEdit)view.ActiveEditor;
+            Assert.Equal(1, combo.Properties.Items.Count);
+            combo.SelectedIndex = 0;
+            view.CloseEditor();
+            DataRow dr = Lines(frm).Rows[0];
+            Assert.Equal("A-01", dr["Place"]);
+            Assert.Equal(5, dr["Quan"]);
+            Assert.Equal(new DateTime(2027, 1, 1), dr["OutTime"]);
+            frm.Dispose();
+        }
     }
 }

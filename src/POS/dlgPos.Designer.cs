@@ -49,6 +49,7 @@ namespace eldaVex.POS
             this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colCount = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colGiftCount = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.jv8CO6H41Du = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colPrice = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colAmount = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colOrderCustom1 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -155,8 +156,10 @@ namespace eldaVex.POS
             this.gcOrder.Name = "gcOrder";
             this.gcOrder.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvOrder });
             this.gvOrder.GridControl = this.gcOrder;
-            this.gvOrder.OptionsBehavior.Editable = false;
-            this.gvOrder.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colName, this.colCount, this.colGiftCount, this.colPrice, this.colAmount, this.colOrderCustom1, this.colOrderCustom2, this.colOrderCustom3, this.colOrderCustom4 });
+            this.gvOrder.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colName, this.colCount, this.colGiftCount, this.colPrice, this.colAmount, this.colOrderCustom1, this.colOrderCustom2, this.colOrderCustom3, this.colOrderCustom4, this.jv8CO6H41Du });
+            // only the batch column is edited in the grid (its combo)
+            foreach (DevExpress.XtraGrid.Columns.GridColumn col in new DevExpress.XtraGrid.Columns.GridColumn[] { this.colName, this.colCount, this.colGiftCount, this.colPrice, this.colAmount, this.colOrderCustom1, this.colOrderCustom2, this.colOrderCustom3, this.colOrderCustom4 })
+                col.OptionsColumn.AllowEdit = false;
             this.colName.FieldName = "Name";
             this.colName.Caption = "Name";
             this.colName.Visible = true;
@@ -193,6 +196,10 @@ namespace eldaVex.POS
             this.colOrderCustom4.Caption = "Memo";
             this.colOrderCustom4.Visible = true;
             this.colOrderCustom4.VisibleIndex = 8;
+            this.jv8CO6H41Du.FieldName = "Place";
+            this.jv8CO6H41Du.Caption = "Place";
+            this.jv8CO6H41Du.Visible = true;
+            this.jv8CO6H41Du.VisibleIndex = 9;
             this.gcItems.Location = new System.Drawing.Point(176, 40);
             this.gcItems.Size = new System.Drawing.Size(520, 240);
             this.gcItems.MainView = this.gvItems;
@@ -269,6 +276,7 @@ namespace eldaVex.POS
         private DevExpress.XtraGrid.Columns.GridColumn colName;
         private DevExpress.XtraGrid.Columns.GridColumn colCount;
         private DevExpress.XtraGrid.Columns.GridColumn colGiftCount;
+        private DevExpress.XtraGrid.Columns.GridColumn jv8CO6H41Du;
         private DevExpress.XtraGrid.Columns.GridColumn colPrice;
         private DevExpress.XtraGrid.Columns.GridColumn colAmount;
         private DevExpress.XtraGrid.Columns.GridColumn colOrderCustom1;

@@ -70,6 +70,11 @@ namespace eldaVex.POS
             dt.Columns.Add(iField.useIntegral, typeof(int));
             dt.Columns.Add(iField.integralPrice, typeof(decimal));
             dt.Columns.Add(iField.stockQty, typeof(decimal));
+            // 批次（货位）：行里选的批次和它的入库时间、数量、出库时间
+            dt.Columns.Add("Place", typeof(string));
+            dt.Columns.Add("InputTime", typeof(DateTime));
+            dt.Columns.Add("Quan", typeof(int));
+            dt.Columns.Add("OutTime", typeof(DateTime));
             gcOrder.DataSource = dt;
             lblRetailCount.Text = DataCRUD.GetNewFlowNo("DataPosInfo");
         }
@@ -719,9 +724,80 @@ namespace eldaVex.POS
 
         private void InitPanels()
         {
+            InitComboColumn(gvOrder);
             gcItems.BringToFront();
             gcItems.Visible = false;
             gcItems.DoubleClick += delegate { DataRow dr = gvItems.GetFocusedDataRow(); if (dr != null) stjCWE3fPoC(dr["GoodsNo"].ToString()); gcItems.Visible = false; txtCode.Focus(); };
+        }
+
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox N15COeMIgVF;
+
+        // 行里的批次下拉（dlgPos.11 的 InitComboColumn 和它的两个处理，接到这一版的收银明细）
+        private void InitComboColumn(GridView gridView)
+        {
+            N15COeMIgVF = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            // The larger dropdown font applies only to the form named dlgPos, not to forms
+            // deriving from it with other names.
+            if (this.Name == "dlgPos")
+            {
+                N15COeMIgVF.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 14f);
+                N15COeMIgVF.AppearanceDropDown.Options.UseFont = true;
+            }
+            N15COeMIgVF.AutoHeight = false;
+            N15COeMIgVF.Name = "repositoryItemComboBox1";
+            jv8CO6H41Du.ColumnEdit = N15COeMIgVF;
+            // With the text editor hidden, a batch can only be picked from the list, never typed.
+            N15COeMIgVF.TextEditStyle = TextEditStyles.HideTextEditor;
+            gvOrder.ShownEditor += new EventHandler(gridView_ShownEditor);
+            N15COeMIgVF.SelectedIndexChanged += new EventHandler(repositoryItemComboBox1_SelectedIndexChanged);
+        }
+
+        private void repositoryItemComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComboBoxEdit combox = sender as ComboBoxEdit;
+            GridsControl gridValue;
+            gridValue = combox.SelectedItem as GridsControl;
+            // Picking a batch copies its input time, quantity and out time into the focused sale
+            // row; the combo item itself holds the batch.
+            gvOrder.SetRowCellValue(gvOrder.FocusedRowHandle, "InputTime", gridValue.InputTime);
+            gvOrder.SetRowCellValue(gvOrder.FocusedRowHandle, "Quan", gridValue.QUAN);
+            gvOrder.SetRowCellValue(gvOrder.FocusedRowHandle, "OutTime", gridValue.OutTime);
+        }
+
+        private void gridView_ShownEditor(object sender, EventArgs e)
+        {
+            GridView view = sender as GridView;
+            int nGoodsId;
+            ComboBoxEdit combox;
+            System.Data.DataTable dt;
+            // Only the Place column gets batch items, rebuilt each time its editor opens so they
+            // match that row's goods.
+            if (view.FocusedColumn.FieldName != "Place")
+            {
+                return;
+            }
+            nGoodsId = (int)ZalneNex.PublicFunc.IsNull(view.GetRowCellValue(view.FocusedRowHandle, "GoodsId"), 0);
+            // Goods ids of 2 or less, including a missing id read as 0, get no batch lookup.
+            if (nGoodsId <= 2)
+            {
+                return;
+            }
+            combox = (ComboBoxEdit)view.ActiveEditor;
+            // Old items are cleared before the lookup, so goods with no batches show an empty list
+            // instead of another row's batches.
+            combox.Properties.Items.Clear();
+            dt = (System.Data.DataTable)DBQuerysProvider.FindGoodsGrids(nGoodsId);
+            if (dt.Rows.Count == 0)
+            {
+                return;
+            }
+            foreach (System.Data.DataRow dataRow in dt.Rows)
+            {
+                combox.Properties.Items.Add(new GridsControl((System.DateTime)dataRow["InputTime"],
+                    (int)dataRow["Quan"],
+                    (System.DateTime)dataRow["OutTime"],
+                    (string)dataRow["Place"]));
+            }
         }
 
         /// <summary>F5 的货品列表：本门店的货品</summary>
