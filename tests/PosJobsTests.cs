@@ -291,5 +291,32 @@ namespace eldaVex.Tests
             Assert.Equal(new DateTime(2027, 1, 1), dr["OutTime"]);
             frm.Dispose();
         }
+    
+        [Fact]
+        public void RoundingDropsTheDecimalsOfWhatIsDue()
+        {
+            PosTillTests.Goods("李子", 3.5M);
+            SysCfg.m_PosDecimalCount = DecimalCountType.零位;
+            SysCfg.m_PosDecimalType = DecimalHandleType.舍去;
+            try
+            {
+                dlgPos frm = OpenTill();
+                string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
+                PosTillTests.Scan(frm, "李子");
+                PosTillTests.Scan(frm, "+2");
+                Assert.Equal("10.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+                Find<TextEdit>(frm, "txtSigning").Text = "10";
+                Find<SimpleButton>(frm, "G22CCTRN6lX").PerformClick();
+                PosInfo info = DataCRUD.GetPosInfo(strFlowNo);
+                Assert.Equal(10M, info.Receivables);
+                Assert.Equal(0.5M, info.Preferential);
+                frm.Dispose();
+            }
+            finally
+            {
+                SysCfg.m_PosDecimalCount = DecimalCountType.二位;
+                SysCfg.m_PosDecimalType = DecimalHandleType.四舍五入;
+            }
+        }
     }
 }
