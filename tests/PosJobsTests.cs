@@ -318,5 +318,30 @@ namespace eldaVex.Tests
                 SysCfg.m_PosDecimalType = DecimalHandleType.四舍五入;
             }
         }
+    
+        [Fact]
+        public void ClosingTheTillInTillModeAsksThenLogsOff()
+        {
+            SysCfg.m_bIsPos = true;
+            SysCfg.m_bPosCloseHide = false;
+            SysCfg.m_bExitBackup = false;
+            try
+            {
+                dlgPos frm = OpenTill();
+                PosTillTests.OnDialog<Form>(f => f.DialogResult = DialogResult.No, "MessageBoxForm");
+                frm.Close();
+                Assert.True(frm.Visible);
+                PosTillTests.OnDialog<Form>(f => f.DialogResult = DialogResult.Yes, "MessageBoxForm");
+                frm.Close();
+                Assert.True(frm.IsDisposed);
+                Assert.Equal(ConnectionState.Closed, DataMgrSql.Instance.Connection.State);
+                Assert.True(DataMgrSql.Instance.OpenDb());
+                Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select count(*) from t_sys_log where OPERATETYPE='Logoff' and PLATFORM=1")));
+            }
+            finally
+            {
+                SysCfg.m_bIsPos = false;
+            }
+        }
     }
 }
