@@ -136,7 +136,7 @@ namespace eldaVex
         #region 盘点统计
         public void 库存盘点()
         {
-            Basic.dlgAdjustInventory3.Show(0);
+            ShowMdiChild(typeof(Report.dlgStocktaking), new object[] { });
         }
 
         public void 盘点统计()

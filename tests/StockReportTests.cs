@@ -132,7 +132,6 @@ namespace eldaVex.Tests
             GoodsInfo a = GoodsIn("钢笔", 1, 10), b = GoodsIn("墨水", 1, 10);
             Sale(Tuple.Create(a, 2m, 5m), Tuple.Create(b, 1m, 3m));
             Sale(Tuple.Create(a, 1m, 5m));
-            dlgReportSalesProduct.IsInitReport = true;   // the paper set-up asks the printers, which this machine lacks
             using (dlgReportSalesProduct dlg = new dlgReportSalesProduct())
             {
                 dlg.Show();

@@ -100,6 +100,13 @@ namespace eldaVex.Data
         /// <summary>只能从列表中选择、不能输入的下拉框</summary>
         public static void InitComboBox(ComboBoxEdit combo) { combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor; }
 
+        /// <summary>表格里只有所给的列可以编辑</summary>
+        public static void SetEditColumns(GridView view, params GridColumn[] cols)
+        {
+            foreach (GridColumn col in view.Columns)
+                col.OptionsColumn.AllowEdit = Array.IndexOf(cols, col) >= 0;
+        }
+
         /// <summary>明细表格刷新前：第一可见列固定在左边，横向滚动时不移走</summary>
         public static void InitFixCol(GridView view)
         {

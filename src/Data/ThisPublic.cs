@@ -1099,7 +1099,7 @@ namespace eldaVex.Data
             }
             else
             {
-                report.Margins = doc.DefaultPageSettings.Margins;
+                report.Margins = doc.PrinterSettings.IsValid ? doc.DefaultPageSettings.Margins : new Margins();   // Mono asks the printer for these defaults and stops when there is none
             }
 
             // Custom paper needs an explicit size, since PaperKind alone does not carry the

@@ -29,7 +29,7 @@ namespace eldaVex.Report
         /// <summary>
         /// Shared bold font used for non-zero cells in the custom-drawn column.
         /// </summary>
-        Font fReadOnly = new Font(SysFunc.GetString(528), 9, FontStyle.Bold);//自定义列字体
+        Font fReadOnly = new Font(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(528), 9, FontStyle.Bold);//自定义列字体
 
         #endregion
 
@@ -103,7 +103,7 @@ namespace eldaVex.Report
             
             dlg.nID = nID;
  
-            FormManager.Instance.ShowDialog(dlg);
+            dlg.ShowDialog();
         }
 
         #region 构造
@@ -123,7 +123,7 @@ namespace eldaVex.Report
             // The first quantity column is editable only when the configuration allows editing
             // during a count; the grid-wide Editable flag is applied later.
             gridColumn_QtyCol1.OptionsColumn.AllowEdit = SysCfg.m_bEditWhenStocktaking;
-            controlGoodsType.InitData(0);
+            controlGoodsType.InitTreeListData();
             InitPopMenu();
 
             dlgCustomField.InitCustomFieldCols(gridView_DetailGrid, new GridColumn[] { gridColumn_Field1, gridColumn_Field2, gridColumn_Field3, gridColumn_Field4 });
@@ -132,7 +132,7 @@ namespace eldaVex.Report
             // An id of zero means "open the current count", taken from the system setting.
             if (nID == 0)
             {
-                nID = SysCfg.m_nCurrStocktakingID;
+                nID = DataCRUD.GetTempStocktaking();
             }
 
             // Set before loading data, because RefreshTheData and Filter both return at once while
@@ -143,7 +143,7 @@ namespace eldaVex.Report
             // queried through RefreshTheData.
             if (nID > 0)
             {
-                m_info = (StocktakingInfo)StocktakingInfo.GetInfo(nID);
+                m_info = DataCRUD.GetStocktakingInfo(nID);
 
                 gridControl_Grid.DataSource = m_info.dtGrid;
 
@@ -162,7 +162,7 @@ namespace eldaVex.Report
 
             // The layout is set up after the data source is bound, so saved column settings apply
             // to the bound columns.
-            GridLayoutHelper.Instance.InitGridLayout(gridView_DetailGrid, contextMenu, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView_DetailGrid, contextMenu, this.Name, ThisPublic.HasPower(PowerType.Others_ConfigureColumn), ThisPublic.HasPower(PowerType.Others_ConfigureColumn));
             LoadLayout();
         }
 
@@ -172,7 +172,7 @@ namespace eldaVex.Report
 
             // Only the one named column is drawn specially; non-decimal values, including DBNull,
             // keep the default look.
-            if (e.Column.FieldName != SysFunc.GetString(82968))
+            if (e.Column.FieldName != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(82968))
                 return;
 
             if (!(e.CellValue is decimal))
@@ -217,7 +217,7 @@ namespace eldaVex.Report
             // The SQL text is built with string.Format and the arguments 1 and locid, so its
             // placeholders must stay in step with that argument order.
             sqlselect = string.Format("NIPgDLijpmRkIDr64PqjnoctMuB+B2RTwHCX3SsjPkCubpRCQLTPK1Pgnq3PpFyld7iIY/6Pl64fRn8ScDPSSwm25tL/vfKLlm4lcW1f87Tp6yBpmBwLU6v5XUoBnldBZtD5B+CU4+kB79NJToV11VLJYlpa7hbJENZAADGEcEFrN8iH3dKc6PjIA+3ofrrVzOY+pfD2k3eKmlGUsokapYKb7PyEgjyINX/vOl6SHhJ81OBKYfDIFYzlW1QYD8kGy1pCAD7ftQlQniy2tfJQHgncIxnWkTYaVW7y7pv8be7UFQefϘ爰爵牵爳爴犀父犻爸爹狁犲ύ痋痵εTlZ78YxAjhmlt9w5bJ.JS5mwm6Kefmnjoigq4BmpN6KX4+fqMA4nnY/XMa9DtSCllh/H/ipmp3uqe66Zng88gz6/i6LTaPyPqFU8LJ7VBWarvhQTgFtMMqWNJPxtrT4oHLmmKzOXRRNDDk6Zoh1fY11Manz", 1, locid);
-            dt = (DataTable)DBLib.GetDataTable(GlobalConnection.Connection, sqlselect);
+            dt = DataMgrSql.Instance.ExecuteForTable(sqlselect);
 
             gridControl_Grid.DataSource = dt;
 
@@ -225,6 +225,8 @@ namespace eldaVex.Report
             // conditions are applied again after each reload.
             Filter();
         }
+
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
 
         protected void Filter()
         {
@@ -248,7 +250,7 @@ namespace eldaVex.Report
 
             // SelectedTypeIDs goes into the IN list as it stands, so it must already be a
             // comma-separated list of ids.
-            if (controlGoodsType.SelectedCount > 0) sFilter += string.Format(" AND (all_id in ({0}))", controlGoodsType.SelectedTypeIDs);
+            if (controlGoodsType.SelectedIndex > 0) sFilter += string.Format(" AND (all_id in ({0}))", controlGoodsType.GetChildIDs());
 
             if (sFilter.Length > 0)
             {
@@ -266,7 +268,7 @@ namespace eldaVex.Report
             {
                 // A filter that DataView cannot parse is shown to the user together with the
                 // filter text, and the grid keeps its previous filter.
-                MsgBox.ShowException(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { sFilter });
+                ZalneNex.PublicFunc.ShowLog(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { sFilter });
             }
         }
 
@@ -275,13 +277,13 @@ namespace eldaVex.Report
         public void Print(bool bPreview)
         {
             #region 打印
-            PrintHelper.PrintDevGrid(gridControl_Grid, this.Text);
+            ThisPublic.Print(gridControl_Grid, this.Text);
             #endregion
         }
 
         public void Export()
         {
-            ZalneNex.Utility.ExcelHelper.ExportGridToExcel(gridControl_Grid, this.Text);
+            ThisPublic.Export(gridControl_Grid, this.Text);
         }
 
         #endregion
@@ -317,13 +319,13 @@ namespace eldaVex.Report
             // is never changed.
             if (!gridView_DetailGrid.OptionsBehavior.Editable)
             {
-                MsgBox.Show(SysFunc.GetString(84952));
+                XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(84952));
                 return;
             }
 
             if (gridView_DetailGrid.SelectedRowsCount == 0)
             {
-                MsgBox.Show(SysFunc.GetString(85008));
+                XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85008));
                 return;
             }
 
@@ -333,11 +335,11 @@ namespace eldaVex.Report
             foreach (int rowHandle in rows)
             {
                 row = gridView_DetailGrid.GetDataRow(rowHandle);
-                row[SysFunc.GetString(85038)] = DBNull.Value;
-                row[SysFunc.GetString(85076)] = DBNull.Value;
-                row[SysFunc.GetString(82968)] = DBNull.Value;
-                row[SysFunc.GetString(85104)] = DBNull.Value;
-                row[SysFunc.GetString(60592)] = DBNull.Value;
+                row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85038)] = DBNull.Value;
+                row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85076)] = DBNull.Value;
+                row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(82968)] = DBNull.Value;
+                row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85104)] = DBNull.Value;
+                row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60592)] = DBNull.Value;
             }
         }
         #endregion
@@ -348,14 +350,14 @@ namespace eldaVex.Report
         /// </summary>
         private void SetTopMemo()
         {
-            groupControl_Main.Text = string.Format(SysFunc.GetString(82992), m_info.WarehouseName, m_info.FlowNo, m_info.Operator);
+            groupControl_Main.Text = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(82992), m_info.WarehouseName, m_info.FlowNo, m_info.Operator);
         }
 
         private void InitHelp()
         {
-            HelpHelper.Instance.SetFormHelp(this, HelpType.库存盘点);
-            HelpHelper.Instance.SetControlHelp(btnHelp, HelpType.库存盘点);
-            HelpHelper.Instance.SetControlHelp(menuHelp, HelpType.库存盘点);
+            HelpManager.Instance.SetHelp(this, HelpType.库存盘点);
+            HelpManager.Instance.SetHelp(btnHelp, HelpType.库存盘点);
+            HelpManager.Instance.SetHelp(menuHelp, HelpType.库存盘点);
         }
         #endregion
     }
