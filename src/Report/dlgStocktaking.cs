@@ -129,7 +129,7 @@ namespace eldaVex.Report
             dlgCustomField.InitCustomFieldCols(gridView_DetailGrid, new GridColumn[] { gridColumn_Field1, gridColumn_Field2, gridColumn_Field3, gridColumn_Field4 });
             InitHelp();
 
-            // An id of zero means "open the current count", taken from the system setting.
+            // An id of zero means "open the current count", the latest one saved.
             if (nID == 0)
             {
                 nID = DataCRUD.GetTempStocktaking();
@@ -248,8 +248,8 @@ namespace eldaVex.Report
                 sFilter += string.Format(" AND gdStockQty <>0");
             }
 
-            // SelectedTypeIDs goes into the IN list as it stands, so it must already be a
-            // comma-separated list of ids.
+            // GetChildIDs gives the chosen category and its subcategories as a comma-separated
+            // list of ids for the IN list.
             if (controlGoodsType.SelectedIndex > 0) sFilter += string.Format(" AND (all_id in ({0}))", controlGoodsType.GetChildIDs());
 
             if (sFilter.Length > 0)
