@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Text;
@@ -342,6 +343,35 @@ namespace eldaVex.Tests
             {
                 SysCfg.m_bIsPos = false;
             }
+        }
+    
+        [Fact]
+        public void ReloginFromTheTillLogsInAgain()
+        {
+            // the login reads the SQL settings from Config.ini over the ones in use: with none there it keeps this test's server
+            System.IO.File.Delete(ZalneNex.Utility.Ini.IniAppPath() + "Config.ini");
+            dlgPos frm = OpenTill();
+            string strText = frm.Text;
+            bool bLoggedIn = false;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is eldaVex.SysManage.dlg_trans_login && f.Visible && !(Application.OpenForms.Cast<Form>().Any(x => x is SplashWindow.SplashDlg && x.Visible)))
+                    {
+                        t.Stop();
+                        Find<TextEdit>(f, "m_teUserPassword").Text = "admin";
+                        Find<SimpleButton>(f, "btnOk").PerformClick();
+                        bLoggedIn = f.DialogResult == DialogResult.OK;
+                        return;
+                    }
+            };
+            t.Start();
+            ((DevExpress.XtraBars.BarButtonItem)typeof(dlgPos).GetField("itemReLogin", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm)).PerformClick();
+            Assert.True(bLoggedIn);
+            Assert.NotEqual(strText, frm.Text);
+            Assert.EndsWith("admin", frm.Text);
+            frm.Dispose();
         }
     }
 }
