@@ -183,7 +183,7 @@ CREATE VIEW PosDetail AS SELECT ID, BillID AS PosID, WarehouseID, GoodsID, Unit,
  Tax, WithTax, BrandName, CategoryName, SupplyName, CategoryID, MemberPrice, Memo FROM DataPosDetail
 GO
 
--- Members (T_Member; Member and DataMember read it under other names)
+-- Members (T_Member; Member and DataMember read it under other names; the till takes card payments off DataMember.CardMoney, the balance)
 CREATE TABLE T_Member (
  ID int IDENTITY(1,1) PRIMARY KEY,
  CardNo nvarchar(50) NULL, Name nvarchar(100) NULL, JP nvarchar(100) NULL, Type nvarchar(50) NULL, Birthday datetime NULL, IDNumber nvarchar(50) NULL,
@@ -196,7 +196,7 @@ CREATE TABLE T_Member (
 GO
 CREATE VIEW Member AS SELECT * FROM T_Member
 GO
-CREATE VIEW DataMember AS SELECT ID, Point, Receivables, CardMoney FROM T_Member
+CREATE VIEW DataMember AS SELECT ID, Point, Receivables, Balance AS CardMoney FROM T_Member
 GO
 -- the member list (dlgMemberList) reads members under these names; IsCustomer/AMTypeCode: Status (1 正常, 0 停用)
 CREATE VIEW MemberList AS SELECT ID AS vipId, CardNo AS MemberCode, CardNo AS CardSID, Name AS NameC, Type AS CategoryName, Tel AS MobilePhone,
@@ -548,6 +548,12 @@ GO
 CREATE VIEW TGoods AS SELECT ID, GoodsID, TaxFreeSequence AS FTaxFreeSequence, BondQuantity AS FBondQuantity, WarehouseID AS FLocationID, GoodsID AS FBarcode FROM GWarehouseGoods
 GO
 CREATE VIEW PORM_Goods AS SELECT g.*, g.WarehouseID AS nLocationID, CAST(0 AS bit) AS 选择, CAST(0 AS bit) AS 所有人积分, g.IntegralPrice AS 积分数, g.GoodsType AS 商品类型, g.GoodsNo AS 商品编码 FROM GWarehouseGoods g
+GO
+-- A goods' batches (places) the till offers in a sale line's batch combo (dlgPos: DBQuerysProvider.FindGoodsGrids)
+CREATE TABLE GoodsGrids (
+ ID int IDENTITY(1,1) PRIMARY KEY, GoodsID int NOT NULL DEFAULT 0, Place nvarchar(50) NOT NULL DEFAULT '',
+ InputTime datetime NOT NULL DEFAULT GetDate(), Quan int NOT NULL DEFAULT 0, OutTime datetime NOT NULL DEFAULT GetDate()
+)
 GO
 CREATE VIEW GoodsBatchs AS SELECT ID, GoodsID, WarehouseID AS LocationID, GoodsInCount AS Quantity, ExpirationDate, Productionbatch FROM goodsin
 GO
