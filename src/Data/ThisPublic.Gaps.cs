@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using ZalneNex.Dev;
-using eldaVex.SysManage;
 
 namespace eldaVex.Data
 {
