@@ -60,7 +60,9 @@ namespace eldaVex.Tests
             dlg_trans_login login = NewLogin();
             Drive(delegate
             {
-                if (!login.Visible || Application.OpenForms.OfType<SplashDlg>().Any(f => f.Visible))
+                // the login is ready once its Load has filled the users: Load runs after the splash's modal loop returns,
+                // and that loop still fires timers after the splash is hidden
+                if (!login.Visible || Field<ComboBoxEdit>(login, "cboUser").Properties.Items.Count == 0)
                     return false;
                 strUsers = string.Join(",", Field<ComboBoxEdit>(login, "cboUser").Properties.Items.Cast<object>());
                 strLocations = string.Join(",", Field<ComboBoxEdit>(login, "cboLocation").Properties.Items.Cast<object>());
@@ -101,7 +103,7 @@ namespace eldaVex.Tests
                     return false;
                 }
                 dlg_trans_login login = Application.OpenForms.OfType<dlg_trans_login>().FirstOrDefault();
-                if (login != null && login.Visible && !Application.OpenForms.OfType<SplashDlg>().Any(f => f.Visible))
+                if (login != null && login.Visible && Field<ComboBoxEdit>(login, "cboUser").Properties.Items.Count > 0)
                 {
                     Field<TextEdit>(login, "m_teUserPassword").Text = "admin";
                     Field<SimpleButton>(login, "btnOk").PerformClick();
