@@ -139,7 +139,8 @@ namespace eldaVex
             AddButton(group, "交班统计", btnShiftStats_ItemClick);
             AddButton(group, "收银台", delegate { 收银台(); });
             AddButton(group, "退货", delegate { 退货(""); });
-            // cash in and out of the drawer: their list (dlgCashierList) is not in the build
+            // cash in and out of the drawer, and their list (which opens both too)
+            AddButton(group, "收银记录", delegate { SysManage.dlgCashierList.ShowDetail(DateTime.MinValue, DateTime.MinValue, eldaVex.Data.DetailQueryType.dqtNone); });
             AddButton(group, "现金存入", delegate { SysManage.dlgCashierIn.Show(0); });
             AddButton(group, "现金取出", delegate { SysManage.dlgCashierOut.ShowWindow(); });
             group = AddGroup(page, "报表");

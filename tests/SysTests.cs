@@ -55,7 +55,7 @@ namespace eldaVex.Tests
         /// Runs act; each modal window it opens is handed to handle (message boxes, and dialogs when handle is null,
         /// are answered with reply). Returns the type and caption of each.
         /// </summary>
-        private static List<string> Modal(Action act, Action<Form> handle = null, DialogResult reply = DialogResult.Yes)
+        internal static List<string> Modal(Action act, Action<Form> handle = null, DialogResult reply = DialogResult.Yes)
         {
             var seen = new List<string>();
             var done = new HashSet<Form>();
@@ -84,7 +84,7 @@ namespace eldaVex.Tests
             return seen;
         }
 
-        private static DataTable Query(string sql)
+        internal static DataTable Query(string sql)
         {
             return DataMgrSql.Instance.ExecuteForTable(sql);
         }
@@ -191,7 +191,7 @@ namespace eldaVex.Tests
             Assert.False(File.Exists(old));
             Assert.NotEmpty(Directory.GetFiles(SysCfg.m_strBackupPath, DataConst.DB_BACKUP_FILE_PREFIX + "*"));
         }
-        private static string Xls(params string[][] rows)
+        internal static string Xls(params string[][] rows)
         {
             string file = Path.Combine(Path.GetTempPath(), "sysimp" + Guid.NewGuid().ToString("N") + ".xls");
             var wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
@@ -207,7 +207,7 @@ namespace eldaVex.Tests
         }
 
         // In an import form: picks the file and presses Import (answering its question), then waits for the background import.
-        private static void Import(Form dlg, string file)
+        internal static void Import(Form dlg, string file)
         {
             var ok = Field<Control>(dlg, "btnok");
             var msg = Field<Control>(dlg, "labelControl13");

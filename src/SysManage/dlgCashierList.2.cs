@@ -3,14 +3,11 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Views;
-using DevExpress.Xpo;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraReports.UI;
 using eldaVex;
 using eldaVex.Data;
-using eldaVex.Data.PrintBill;
-using eldaVex.Data.PrintBill.Ticket;
-using eldaVex.Data.LogData;
+using eldaVex.POS.Print;
+using ZalneNex.Dev;
 using ZalneNex.Utility;
 using ZalneNex.Interface;
 using DevExpress.XtraEditors;
@@ -25,17 +22,17 @@ namespace eldaVex.SysManage
         private void pto_query_click(object sender, EventArgs e)
         {
             // 重置查询条件
-            tjyDFfpt7b = false;
-            // Filter-change handlers return early while tjyDFfpt7b is false, so clearing the three
+            isLoaded = false;
+            // Filter-change handlers return early while isLoaded is false, so clearing the three
             // text boxes here does not re-apply a per-column filter for each box before the single
             // refresh below.
-            lSk8MIPPcS.ClearColumnsFilter();
-            iFA8WEfgvx.Text = "";
-            vRd8obScbV.Text = "";
-            n3i8TNIjO5.Text = "";
+            dlgCashierList_GridView.ClearColumnsFilter();
+            txt_Cashier.Text = "";
+            cmB_CashierType.Text = "";
+            txt_NoHandleCount.Text = "";
             // The reset puts the selector on index 1, not index 0.
-            r8i8QlGZFi.SelectedIndex = 1;
-            tjyDFfpt7b = true;
+            cmB_Cashier.SelectedIndex = 1;
+            isLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -45,14 +42,14 @@ namespace eldaVex.SysManage
         private void postcImage_click(object sender, EventArgs e)
         {
             // 重置查询条件，选择最后一项
-            tjyDFfpt7b = false;
-            lSk8MIPPcS.ClearColumnsFilter();
-            iFA8WEfgvx.Text = "";
-            vRd8obScbV.Text = "";
+            isLoaded = false;
+            dlgCashierList_GridView.ClearColumnsFilter();
+            txt_Cashier.Text = "";
+            cmB_CashierType.Text = "";
             // Unlike the reset button, this picks the last item in the selector and leaves the
-            // n3i8TNIjO5 filter text as it is.
-            r8i8QlGZFi.SelectedIndex = r8i8QlGZFi.Properties.Items.Count - 1;
-            tjyDFfpt7b = true;
+            // txt_NoHandleCount filter text as it is.
+            cmB_Cashier.SelectedIndex = cmB_Cashier.Properties.Items.Count - 1;
+            isLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -61,15 +58,15 @@ namespace eldaVex.SysManage
         #region InitPopMenu
         public void InitPopMenu()
         {
-            this.pj48ddM3MY.Click += new EventHandler(bto_edit_click);
-            this.huv8EbvMmw.Click += new EventHandler(tsmi_printTicket_click);
-            this.a5K8LW8IMf.Click += new EventHandler(sto_outBill_click);
-            this.OmW8bnaOqF.Click += new EventHandler(sto_inBill_click);
-            this.s6A80k73ki.Click += new EventHandler(yto_delete_click);
-            this.QOy8qSeV2N.Click += new EventHandler(tsicsalelist_Click);
-            this.oy08IDIv9G.Click += new EventHandler(ptClick);
-            this.Y6W8KopNMl.Click += new EventHandler(pt2Click);
-            this.cjk8Zb9ZqY.Click += new EventHandler(tsmi_columns_click);
+            this.toolStripMenuItem3.Click += new EventHandler(bto_edit_click);
+            this.toolStripMenuItem5.Click += new EventHandler(tsmi_printTicket_click);
+            this.toolStripMenuItem2.Click += new EventHandler(sto_outBill_click);
+            this.toolStripMenuItem1.Click += new EventHandler(sto_inBill_click);
+            this.toolStripMenuItem4.Click += new EventHandler(yto_delete_click);
+            this.toolStripMenuItem9.Click += new EventHandler(tsicsalelist_Click);
+            this.toolStripMenuItem6.Click += new EventHandler(ptClick);
+            this.toolStripMenuItem7.Click += new EventHandler(pt2Click);
+            this.toolStripMenuItem8.Click += new EventHandler(tsmi_columns_click);
         }
         #endregion
 
@@ -101,17 +98,12 @@ namespace eldaVex.SysManage
 
         private void tsmi_columns_click(object sender, EventArgs e)
         {
-            lSk8MIPPcS.ShowCustomization();
+            dlgCashierList_GridView.ShowCustomization();
         }
 
         private void btn_add_click(object sender, EventArgs e)
         {
             AddCashier();
-        }
-
-        private void btn_detail_click(object sender, EventArgs e)
-        {
-            ShowCashierDetail();
         }
 
         private void ptClick(object sender, EventArgs e)
@@ -129,7 +121,7 @@ namespace eldaVex.SysManage
             ShowHelpVideo();
         }
 
-        private void gvList_DoubleClick(object sender, EventArgs e)
+        private void dlgCashierList_GridView_DoubleClick(object sender, EventArgs e)
         {
             EditPayment();
         }
@@ -143,7 +135,7 @@ namespace eldaVex.SysManage
         #region AddIncome / AddExpense
         private void AddIncome()
         {
-            if (dlgCashierEdit.EditIncome(0))
+            if (dlgCashierIn.Show(0))
             {
                 // The list reloads only when the editor reports a save; Id 0 opens the editor for
                 // a new record.
@@ -153,7 +145,7 @@ namespace eldaVex.SysManage
 
         private void AddExpense()
         {
-            if (dlgCashierEdit.EditExpense(0))
+            if (dlgCashierOut.ShowWindow() == DialogResult.OK)
             {
                 RefreshTheData(null, EventArgs.Empty);
             }
@@ -164,46 +156,45 @@ namespace eldaVex.SysManage
         private void EditPayment()
         {
             // Without the Payments_List power the call returns silently and no message is shown.
-            if (!PosAccount.PosPowerInfo.HavePower(PowerType.Payments_List))
+            if (!DataUser.HasPower(PowerType.Payments_List))
                 return;
 
-            DataRow row = (DataRow)lSk8MIPPcS.GetFocusedRow();
+            DataRow row = dlgCashierList_GridView.GetFocusedDataRow();
             if (row == null)
                 return;
 
-            int iId = (int)row["Id"];
+            int iId = (int)row["ID"];
             int iType = (int)row["Type"];
             // Any non-zero Type opens the income editor and only 0 opens the expense editor, so
             // AddIncome and AddExpense rely on the same split.
             if (iType != 0)
-                dlgCashierEdit.EditIncome(iId);
+                dlgCashierIn.Show(iId);
             else
-                dlgCashierEdit.EditExpense(iId);
+                dlgCashierOut.ShowWindow();
         }
         #endregion
 
         #region PrintTicket
         private void PrintTicket()
         {
-            DevExpress.Xpo.Metadata.XPDataTableObject job =
-                lSk8MIPPcS.GetRow(lSk8MIPPcS.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+            DataRow job = dlgCashierList_GridView.GetFocusedDataRow();
             if (job == null)
             {
-                POSMessageBox.PosMsgInfo("Please select a record.");
+                PublicFunc.MsgError("Please select a record.");
                 return;
             }
 
             // The record check comes first, so a missing selection is reported even when the
             // operator may not operate.
-            if (!PosAccount.Current.CanOperate())
+            if (!dlg_trans_main.Instance.CanUse())
                 return;
 
-            int iId = (int)job.GetMemberValue("Id");
-            string strNumber = job.GetMemberValue("Number") as string;
+            int iId = (int)job["ID"];
+            string strNumber = job["SerialNo"] as string;
 
             //记录log
-            LogHelper.LogWrite(LogType.PrintTicket, strNumber);
-            PrintTicketHelper.ReprintTicket_Direct(iId);
+            DataCRUD.SaveLog(LogType.PrintTicket, strNumber);
+            PrinterHandler.DoPrintPOS(iId);
         }
         #endregion
 
@@ -211,93 +202,70 @@ namespace eldaVex.SysManage
         #region textEdit_BillNo_EditTextChaned
         private void textEdit_BillNo_EditTextChaned(object sender, EventArgs e)
         {
-            if (!tjyDFfpt7b)
+            if (!isLoaded)
                 return;
 
-            GvUtility.GrdFiterByText(lSk8MIPPcS, iFA8WEfgvx, "BillNumber", new string[] { "BillNumber" });
+            DevGrid.SetFilterInfo(dlgCashierList_GridView, txt_Cashier, "SerialNo", new string[] { "SerialNo" });
         }
         #endregion
 
         #region textEdit_User_EditTextChaned
         private void textEdit_User_EditTextChaned(object sender, EventArgs e)
         {
-            if (!tjyDFfpt7b)
+            if (!isLoaded)
                 return;
 
-            GvUtility.GrdFiterByText(lSk8MIPPcS, vRd8obScbV, "cUserID", new string[] { "cUserID"});
+            DevGrid.SetFilterInfo(dlgCashierList_GridView, cmB_CashierType, "Operator", new string[] { "Operator"});
         }
         #endregion
 
         private void txt_billNo_TextChanged(object sender, EventArgs e)
         {
-            if (!tjyDFfpt7b)
+            if (!isLoaded)
                 return;
 
-            GvUtility.GrdFiterByText(lSk8MIPPcS, n3i8TNIjO5, "BillId", new string[] { "BillId" });
+            DevGrid.SetFilterInfo(dlgCashierList_GridView, txt_NoHandleCount, "ID", new string[] { "ID" });
         }
         #endregion
 
         #region Event_Method
         private void EditCashier()
         {
-            object objId = lSk8MIPPcS.GetFocusedRowCellValue("Id");
+            object objId = dlgCashierList_GridView.GetFocusedRowCellValue("ID");
             // Returns quietly when no row is focused or the Id cell does not hold an int.
             if (!(objId is int))
                 return;
 
-            if (dlgCashierEdit.ShowEdit((int)objId))
+            if (dlgCashierIn.Show((int)objId))
             {
-                PosAccount.Current.RefreshCashInfo();
+                RefreshTheData(null, EventArgs.Empty);
             }
         }
 
         private void AddCashier()
         {
-            if (dlgCashierEdit.ShowEdit(0))
+            if (dlgCashierIn.Show(0))
             {
-                PosAccount.Current.RefreshCashInfo();
-            }
-        }
-
-        private void ShowCashierDetail()
-        {
-            DataRow row = (DataRow)lSk8MIPPcS.GetFocusedRow();
-            if (row == null)
-                return;
-
-            // Type 1 records have no detail table, so the detail dialog is not opened for them.
-            if ((int)row["Type"] == 1)
-            {
-                POSMessageBox.PosMsgInfo("This record has no details.");
-                return;
-            }
-
-            DataTable dtDetail = CashierData.GetDetailTable((int)row["Id"]);
-            if (dtDetail == null)
-                return;
-
-            if (dlgCashierDetail.ShowDetail(dtDetail, (int)row["PayType"]))
-            {
-                PosAccount.Current.RefreshCashInfo();
+                RefreshTheData(null, EventArgs.Empty);
             }
         }
 
         private void DeleteCashierList()
         {
-            if (lSk8MIPPcS.RowCount == 0)
+            if (dlgCashierList_GridView.RowCount == 0)
             {
-                POSMessageBox.PosMsgInfo("There is no record to delete.");
+                PublicFunc.MsgError("There is no record to delete.");
                 return;
             }
 
-            if (!PosAccount.Current.CanOperate())
+            if (!dlg_trans_main.Instance.CanUse())
                 return;
 
             ///<--确认删除
-            if (!POSMessageBox.PosMsgConfirm("Delete the selected records?"))
+            if (!PublicFunc.MsgQuestion("Delete the selected records?"))
                 return;
 
-            int[] rowhandles = lSk8MIPPcS.GetSelectedRows();
+            int[] rowhandles = dlgCashierList_GridView.GetSelectedRows();
             // Throws if nothing is selected even though RowCount is non-zero, because the array
             // would be empty.
             int iFirstRow = rowhandles[0];
@@ -307,7 +275,7 @@ namespace eldaVex.SysManage
 
             foreach (int iRow in rowhandles)
             {
-                object objId = lSk8MIPPcS.GetRowCellValue(iRow, "Id");
+                object objId = dlgCashierList_GridView.GetRowCellValue(iRow, "ID");
                 if (!(objId is int))
                     continue;
 
@@ -330,32 +298,32 @@ namespace eldaVex.SysManage
 
             // The delete and its log entry share one transaction, so a failed delete is rolled
             // back and nothing is logged.
-            Session.DefaultSession.BeginTransaction();
-            if (!CashierData.DeleteByIds(strIdList))
+            DataMgrSql.Instance.BeginTrans();
+            if (!DataCRUD.DeleteCashier(strIdList))
             {
-                Session.DefaultSession.RollbackTransaction();
-                POSMessageBox.PosMsgInfo("Failed to delete the records.");
+                DataMgrSql.Instance.Rollback();
+                PublicFunc.MsgError("Failed to delete the records.");
                 return;
             }
 
             // The log is written before the commit, so it is part of the same transaction.
-            LogHelper.LogWrite(LogType.DeleteSale, strLog);
-            Session.DefaultSession.CommitTransaction();
-            PosAccount.Current.RefreshCashInfo();
+            DataCRUD.SaveLog(LogType.DeleteSale, strLog);
+            DataMgrSql.Instance.Commit();
+            RefreshTheData(null, EventArgs.Empty);
             // Moves focus to the row above the first selected row; when that row was the top row,
             // the handle becomes -1.
-            lSk8MIPPcS.FocusedRowHandle = iFirstRow - 1;
-            POSMessageBox.PosMsgOk("The records have been deleted.");
+            dlgCashierList_GridView.FocusedRowHandle = iFirstRow - 1;
+            PublicFunc.MsgSuccess("The records have been deleted.");
         }
 
         private void ShowHelpVideo()
         {
-            ZalneNex.Utility.MVedioInfo.ShowHelp(Form.ActiveForm, this, ZalneNex.Utility.HelpType.销售统计);
+            HelpManager.Instance.ShowHelp(this, HelpType.销售统计);
         }
 
         public void Export()
         {
-            ZalneNex.Utility.PrintPreview.Export_Standard(this.uv48Jn2l1y, this.Name);
+            ThisPublic.Export(this.dlgCashierList_Grid, this.Text);
         }
 
         /// <summary>
@@ -363,7 +331,7 @@ namespace eldaVex.SysManage
         /// </summary>
         public void Print(bool bPreview)
         {
-            ZalneNex.Utility.PrintPreview.Print_Standard(this.uv48Jn2l1y, this.Name);
+            ThisPublic.Print(this.dlgCashierList_Grid, this.Text);
         }
         #endregion
         #endregion

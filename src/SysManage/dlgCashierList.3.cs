@@ -12,44 +12,44 @@ namespace eldaVex.SysManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AttachNavBarLinkHandlers()
         {
-            this.aaD8fOVIWG.LinkClicked += new NavBarLinkEventHandler(this.FirstItem_LinkClicked);
-            this.leJ8D35VBX.LinkClicked += new NavBarLinkEventHandler(this.SecondItem_LinkClicked);
-            this.eWh88v6ubX.LinkClicked += new NavBarLinkEventHandler(this.ThirdItem_LinkClicked);
-            this.zMW8iImfyP.LinkClicked += new NavBarLinkEventHandler(this.FourthItem_LinkClicked);
-            this.NHm84fN8GK.LinkClicked += new NavBarLinkEventHandler(this.FifthItem_LinkClicked);
-            this.Vsm8r5Y6vq.LinkClicked += new NavBarLinkEventHandler(this.PrintItem_LinkClicked);
-            this.mH18B4d8gK.LinkClicked += new NavBarLinkEventHandler(this.ExportItem_LinkClicked);
-            this.Vfu8l7AKvp.LinkClicked += new NavBarLinkEventHandler(this.SixthItem_LinkClicked);
+            this.navBarItem1.LinkClicked += new NavBarLinkEventHandler(this.FirstItem_LinkClicked);
+            this.navBarItem2.LinkClicked += new NavBarLinkEventHandler(this.SecondItem_LinkClicked);
+            this.navBarItem3.LinkClicked += new NavBarLinkEventHandler(this.ThirdItem_LinkClicked);
+            this.navBarItem4.LinkClicked += new NavBarLinkEventHandler(this.FourthItem_LinkClicked);
+            this.navBarItem5.LinkClicked += new NavBarLinkEventHandler(this.FifthItem_LinkClicked);
+            this.navBarItem6.LinkClicked += new NavBarLinkEventHandler(this.PrintItem_LinkClicked);
+            this.navBarItem7.LinkClicked += new NavBarLinkEventHandler(this.ExportItem_LinkClicked);
+            this.navBarItem8.LinkClicked += new NavBarLinkEventHandler(this.SixthItem_LinkClicked);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FirstItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            this.msODw7wbpO();
+            this.AddIncome();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SecondItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            this.WsWDuC4E9c();
+            this.AddExpense();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ThirdItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            this.LjqD562wNg();
+            this.EditPayment();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FourthItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            this.pwYDUdoIl7();
+            this.DeleteCashierList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FifthItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            this.K6MDfihbsp();
+            this.PrintTicket();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -71,7 +71,7 @@ namespace eldaVex.SysManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SixthItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            this.ryqDDcoyF9();
+            this.ShowHelpVideo();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -79,9 +79,9 @@ namespace eldaVex.SysManage
         {
             // The container is only released on an explicit Dispose, not from the finalizer, and
             // may be null when the form never created any components.
-            if (disposing && this.w2PDznOQ2K != null)
+            if (disposing && this.components != null)
             {
-                this.w2PDznOQ2K.Dispose();
+                this.components.Dispose();
             }
             // Called after the component container is released, so the base form still tears down
             // its own handle and controls; skipping this call would leak them.

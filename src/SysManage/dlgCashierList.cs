@@ -14,15 +14,12 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UserDesigner;
 using ZalneNex.Data;
-using ZalneNex.GraphicExtended.Report;
 using eldaVex.Data;
 using ZalneNex;
-using ZalneNex.GraphicExtended;
 using ZalneNex.Dev;
 using ZalneNex.Db;
 using ZalneNex.Interface;
 using ZalneNex.Utility;
-using eldaVex.Data.DetailQuerys;
 
 namespace eldaVex.SysManage
 {
@@ -102,7 +99,7 @@ namespace eldaVex.SysManage
             // Load, after isLoaded is set.
             frmTmp.RefreshDetailData(dt1, dt2, dqtType, args);
 
-            Program.ShowForm(Program.MainForm, frmTmp);
+            dlg_trans_main.Instance.ShowMdiChild(frmTmp);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -111,10 +108,10 @@ namespace eldaVex.SysManage
             InitializeComponent();
             // The helper links the two date editors to the range combo and calls RefreshTheData
             // whenever the range changes.
-            devDateEdit = (DevDateEdit)Utility.AssignDate(dt_PosDate1, dtp_PosDate2, cmB_Cashier, new EventHandler(this.RefreshTheData));
-            // Both date editors stay active while the form is being built. Load switches to
-            // single-date mode at the end of setup.
-            devDateEdit.OnlyOneDate(false);
+            devDateEdit = new DevDateEdit(dt_PosDate1, dtp_PosDate2, cmB_Cashier, new EventHandler(this.RefreshTheData));
+            // Date changes start no query while the form is being built. Load turns the refresh
+            // on at the end of setup.
+            devDateEdit.AutoRefresh = false;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -128,13 +125,13 @@ namespace eldaVex.SysManage
         {
             InitControls();
             InitPopMenu();
-            Utility.LoadCashierTypes(cmB_CashierType);
+            ThisPublic.InitOperatorComboInfo(cmB_CashierType);
 
             BaseEdit[] editors = new BaseEdit[] { cmB_CashierType, txt_Cashier, txt_NoHandleCount };
-            Utility.InitFilterEdits(editors);
+            DevBaseEdit.DobleClickClear(editors);
 
             InitGridSummary();
-            MyHelper.SetGridStyle(dlgCashierList_GridView, true, true, true);
+            DevFunc.InitGrid(dlgCashierList_GridView, true, true, true);
 
             dlgCashierList_GridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(dlgCashierList_GridView_CustomDrawCell);
             dlgCashierList_GridView.DoubleClick += new EventHandler(dlgCashierList_GridView_DoubleClick);
@@ -142,12 +139,12 @@ namespace eldaVex.SysManage
             InitCustomColumns();
             // The same permission is passed for both flags, so a user either gets both
             // column-configuration abilities or neither.
-            MyHelper.LoadGridConfig(Program.CurrentUser, dlgCashierList_GridView, popMenu, this.Name,
-                Program.HasPower(PowerType.Others_ConfigureColumn), Program.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(dlgCashierList_GridView, popMenu, this.Name,
+                DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
 
             // This is set before isLoaded so that the change does not trigger a query. The single
             // explicit refresh that follows then loads the data.
-            devDateEdit.OnlyOneDate(true);
+            devDateEdit.AutoRefresh = true;
             isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -155,8 +152,17 @@ namespace eldaVex.SysManage
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitControls()
         {
-            Utility.HelpToolEx(DxHideLocalModule.UserInfo, this, HelpType.销售统计);
-            Utility.LoadDateRangeItems(cmB_Cashier);
+            HelpManager.Instance.Add(this, HelpType.销售统计);
+        }
+
+        // 存入、取出金额列的合计
+        private void InitGridSummary()
+        {
+            foreach (GridColumn column in new GridColumn[] { gridColumn5, gridColumn7 })
+            {
+                column.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+                column.SummaryItem.DisplayFormat = "{0:N2}";
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -173,8 +179,8 @@ namespace eldaVex.SysManage
             // The column has no backing field. Its cell values come only from the
             // CustomUnboundColumnData handler.
             column.UnboundType = DevExpress.Data.UnboundColumnType.Object;
-            column.FieldName = EncStrings.Get(77200);
-            column.Caption = EncStrings.Get(127492);
+            column.FieldName = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77200);
+            column.Caption = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(127492);
             // Min, max and width are all equal, so the icon column cannot be resized.
             column.Width = 30;
             column.MinWidth = 30;
@@ -184,7 +190,7 @@ namespace eldaVex.SysManage
             column.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 
             pictureEdit = new RepositoryItemPictureEdit();
-            pictureEdit.NullText = EncStrings.Get(26278);
+            pictureEdit.NullText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26278);
             pictureEdit.ShowMenu = false;
             column.ColumnEdit = pictureEdit;
 
@@ -197,12 +203,12 @@ namespace eldaVex.SysManage
             // A negative list index means a row that is not backed by the data source, so no icon
             // is supplied for it.
             if (0 > e.ListSourceRowIndex) return;
-            if (e.Column.FieldName != EncStrings.Get(77226))    //报警列
+            if (e.Column.FieldName != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77226))    //报警列
                 return;
             // Only reads are served; writes to this unbound column are ignored, so the column
             // cannot store values.
             if (!e.IsGetData) return;
-            object value = dlgCashierList_GridView.GetRowCellValue(e.ListSourceRowIndex, EncStrings.Get(21868));
+            object value = dlgCashierList_GridView.GetRowCellValue(e.ListSourceRowIndex, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
             // The icon is shown only when the status value is a boxed int equal to 0. A null,
             // DBNull or any other numeric type leaves the cell empty, which then displays the
             // picture editor's null text.
@@ -215,12 +221,14 @@ namespace eldaVex.SysManage
         {
             // Negative handles are group or special rows; they keep their default colour.
             if (0 > e.RowHandle) return;
-            object value = dlgCashierList_GridView.GetRowCellValue(e.RowHandle, EncStrings.Get(144800));
+            object value = dlgCashierList_GridView.GetRowCellValue(e.RowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144800));
             // A value of exactly 1 boxed as int turns the whole row magenta; any other type or
             // value keeps the normal style.
             if ((value is int) && (((int)value) == 1))
                 e.Appearance.BackColor = Color.FromArgb(255, 128, 255);
         }
+
+        void IRefresh.OnRefresh(object sender, EventArgs e) { RefreshTheData(sender, e); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RefreshTheData(object sender, EventArgs e)
@@ -239,20 +247,20 @@ namespace eldaVex.SysManage
 
             // Filters are appended in order: detail type, then store, then date range, then the
             // trailing clause. AddSqlAnd joins each one onto the previous text.
-            sSql = string.Format(EncStrings.Get(144810));
+            sSql = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144810));
             dqType = argType;
             // Types other than the three listed add no filter and never read refreshParam. For the
             // listed types, refreshParam must hold at least one element, or indexing it throws.
             switch (dqType)
             {
                 case DetailQueryType.dqtGoodsType:
-                    sSql = Utility.AddSqlAnd(sSql) + string.Format(EncStrings.Get(80290), refreshParam[0]);
+                    sSql = DbFunc.StrcatWhere(sSql) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80290), refreshParam[0]);
                     break;
                 case DetailQueryType.dqtGoodsID:
-                    sSql = Utility.AddSqlAnd(sSql) + string.Format(EncStrings.Get(80250), refreshParam[0]);
+                    sSql = DbFunc.StrcatWhere(sSql) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80250), refreshParam[0]);
                     break;
                 case DetailQueryType.dqtPosID:
-                    sSql = Utility.AddSqlAnd(sSql) + string.Format(EncStrings.Get(128662), refreshParam[0]);
+                    sSql = DbFunc.StrcatWhere(sSql) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(128662), refreshParam[0]);
                     break;
             }
 
@@ -260,16 +268,16 @@ namespace eldaVex.SysManage
             // listed.
             if (SysCfg.m_nCurrLocationID > 0)
             {
-                sSql = Utility.AddSqlAnd(sSql) + string.Format(EncStrings.Get(128688), SysCfg.m_nCurrLocationID);
+                sSql = DbFunc.StrcatWhere(sSql) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(128688), SysCfg.m_nCurrLocationID);
             }
 
             // The last item in the date-range list means no date limit. Any other choice adds the
             // range taken from the two date editors.
             if (cmB_Cashier.SelectedIndex != cmB_Cashier.Properties.Items.Count - 1)
-                sSql = Utility.AddSqlAnd(sSql) + string.Format(EncStrings.Get(16728), Utility.GetDateRangeSql(dt_PosDate1, dtp_PosDate2));
+                sSql = DbFunc.StrcatWhere(sSql) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16728), DevDateEdit.FormatBetweenDateTime(dt_PosDate1, dtp_PosDate2));
 
-            sSql = sSql + EncStrings.Get(9690);
-            dt = Program.Db.GetDataTable(sSql);
+            sSql = sSql + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9690);
+            dt = DataMgrSql.Instance.ExecuteForTable(sSql);
             // The table is bound before the loop runs, so the cleared cells go through the same
             // bound table the grid shows.
             dlgCashierList_Grid.DataSource = dt;
@@ -279,12 +287,12 @@ namespace eldaVex.SysManage
             // throws here and stops the loop partway.
             foreach (DataRow dr in dt.Rows)
             {
-                if ((int)dr[EncStrings.Get(21868)] != 0)
+                if ((int)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868)] != 0)
                     continue;
 
-                dr[EncStrings.Get(145026)] = DBNull.Value;
-                dr[EncStrings.Get(145068)] = DBNull.Value;
-                dr[EncStrings.Get(145108)] = DBNull.Value;
+                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145026)] = DBNull.Value;
+                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145068)] = DBNull.Value;
+                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145108)] = DBNull.Value;
             }
 
             // Pending messages are pumped so the grid repaints before control returns.
