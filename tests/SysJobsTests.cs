@@ -51,5 +51,39 @@ namespace eldaVex.Tests
             Assert.Equal(40m, DataCRUD.GetCashierInfo(1, "admin").CashIn_Amount);
             main.Dispose();
         }
+        [Fact]
+        public void GoodsImportedFromExcel()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string file = SysTests.Xls(new[] { "商品代码", "商品名称", "零售价", "入库数量" }, new[] { "G01", "可乐", "3.5", "12" });
+            SysTests.Modal(() => dlg_trans_main.Instance.导入商品信息(), f => { SysTests.Import(f, file); f.Close(); });
+            DataRow r = SysTests.Query("select * from GoodsInfo").Rows.Cast<DataRow>().Single();
+            Assert.Equal("可乐", r["Name"]);
+            Assert.Equal(12m, Convert.ToDecimal(r["StockQuantity"]));
+        }
+        [Fact]
+        public void GoodsTransferLinesImportedFromExcel()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string file = SysTests.Xls(new[] { "******GoodsDraw＿Ｇｏｏｄｓ＿Ｎａｍｅ＿All＿＿＿＿＿＿＿＿＿＿＿", "******GoodsDraw＿Ｃｏｍｍｉｓｓｉｏｎ＿All＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿＿" },
+                new[] { "G01", "2.5" });
+            DataTable dt = null;
+            SysTests.Modal(() => dt = (DataTable)SysManage.Import.frmImportSelect_GoodsDraw.Show(), f => { SysTests.Import(f, file); f.Close(); });
+            Assert.Equal("G01|2.5", dt.Rows[0][0] + "|" + dt.Rows[0][1]);
+        }
+        [Fact]
+        public void MemberImportStopsOnTheHiddenMemberTableAndLeavesNothing()
+        {
+            // the card check (DataCRUD.IsMemberExist) names its table by a hidden id: the import stops there,
+            // reports it, undoes its transaction and can be closed
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string file = SysTests.Xls(new[] { "客户卡号", "Name", "Type" }, new[] { "M01", "张三", "普通" });
+            string msg = null;
+            SysTests.Modal(() => dlg_trans_main.Instance.导入会员信息(), f => { SysTests.Import(f, file); msg = SysTests.Field<Control>(f, "labelControl13").Text; f.Close(); });
+            Assert.Contains("s275038", msg);
+            DataMgrSql.Instance.BeginTrans();   // no transaction left open (a second one would be refused)
+            DataMgrSql.Instance.Commit();
+            Assert.Empty(SysTests.Query("select * from T_Member").Rows);
+        }
     }
 }

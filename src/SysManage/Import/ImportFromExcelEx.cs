@@ -107,12 +107,18 @@ namespace eldaVex.SysManage.Import
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             MsgInfo m;
-            // Only a cancelled run is reported here. A normal finish posts complete from DoWork,
-            // and error paths have already posted errorData.
+            // A cancelled run and a run stopped by an exception are reported here. A normal finish
+            // posts complete from DoWork, and its own error paths have already posted errorData.
             if (e.Cancelled)        // 如果用户取消线程
             {
                 m = new MsgInfo(MsgType.complete, 0, "用户中断，进度停止，当前导入条目数：");
                 DoPostMessage(m);
+            }
+            else if (e.Error != null)
+            {
+                // the import's transaction is undone, as DoImport does on its own failures
+                eldaVex.Data.DataMgrSql.Instance.Rollback();
+                DoPostMessage(new MsgInfo(MsgType.errorData, 0, e.Error.Message));
             }
         }
         /// <summary>
