@@ -412,7 +412,6 @@ namespace eldaVex
         public HW_ID()
         {
             InitializeRuntime();
-            Ya4hJClG9uLcuQMtdyob(this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetWmiId0Proxy()
@@ -648,7 +647,6 @@ namespace eldaVex
             public DiskInfo()
             {
                 InitializeRuntime();
-                rD8H5DlGoj0945ycGHsA(this);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetOsVersion()
