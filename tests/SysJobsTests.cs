@@ -85,5 +85,59 @@ namespace eldaVex.Tests
             DataMgrSql.Instance.Commit();
             Assert.Empty(SysTests.Query("select * from T_Member").Rows);
         }
+        [Fact]
+        public void DataCheckPassesAndAsksForANewLogin()
+        {
+            SysCfg.m_bConfigLock = true;   // offered only then
+            try
+            {
+                var seen = SysTests.Modal(() => dlg_trans_main.Instance.DataCheck(), f =>
+                {
+                    if (f is ZalneNex.Dev.Utility.dlgBackWorker) SysTests.Click(f, "simpleButton执行_Click");
+                    else if (f is SysManage.dlg_trans_login) f.DialogResult = DialogResult.Cancel;   // the new login (its splash closes itself)
+                });
+                Assert.StartsWith("dlgBackWorker:数据检查", seen[0]);
+                Assert.Contains(seen, x => x.StartsWith("dlg_trans_login"));
+            }
+            finally { SysCfg.m_bConfigLock = false; }
+        }
+
+        [Fact]
+        public void WelcomePageOpensInTheMainWindow()
+        {
+            var main = dlg_trans_main.Instance;
+            SysCfg.m_bShowGoodsViewOnStart = false;
+            RegisterTests.Answer(main.Show);
+            SysTests.Field<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Items.Cast<DevExpress.XtraBars.BarItem>().First(i => i.Caption == "欢迎使用").PerformClick();
+            Assert.Equal(System.Drawing.Color.FromArgb(196, 215, 242), main.MdiChildren.OfType<dlgWelcome>().Single().BackColor);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void LanguageChosenInTheTranslatorTranslatesTheMainWindow()
+        {
+            string dir = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Translate");
+            System.IO.Directory.CreateDirectory(dir);
+            string lang = System.IO.Path.Combine(dir, "systest.lang");
+            System.IO.File.WriteAllText(lang, "[dlg]\nstr=Kassierer\n_trans_LANG=Deutsch");
+            try
+            {
+                SysTests.Modal(() => SysTests.Field<DevExpress.XtraBars.Ribbon.RibbonControl>(dlg_trans_main.Instance, "ribbonControl").Items
+                    .Cast<DevExpress.XtraBars.BarItem>().First(i => i.Caption == "翻译").PerformClick(), f =>
+                {
+                    var cbo = SysTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cboLang");
+                    cbo.SelectedItem = cbo.Properties.Items.Cast<ZalneNex.Utility.KeyValuePairEx<string, string>>().First(k => k.Key == "systest");
+                    SysTests.Click(f, "btnDefault_Click");
+                    f.Close();
+                });
+                Assert.Equal("Kassierer", Translate.TranslateBase.Instance.TranslateText(dlg_trans_main.Instance, Translate.TranslateVariable.str_trans_operator, "Operator"));
+            }
+            finally
+            {
+                System.IO.File.Delete(lang);
+                System.IO.File.Delete(System.IO.Path.Combine(dir, "default.ini"));
+                Translate.TranslateBase.Instance.Reload();
+            }
+        }
     }
 }
