@@ -573,6 +573,21 @@ CREATE VIEW SaleDetail AS SELECT d.ID, d.BillID AS POSID, h.FlowNo, h.OperateDat
  d.Profit, d.DetailProfit, d.VatRate, d.Tax, d.WithTax, d.VatPrice, g.CustomField1, g.CustomField2, g.CustomField3, g.CustomField4, g.SupplierName, d.State
  FROM DataPosDetail d JOIN DataPosInfo h ON h.ID = d.BillID LEFT JOIN hdGoods g ON g.GoodsID = d.GoodsID LEFT JOIN GoodsType t ON t.ID = g.GoodsType
 GO
+-- dlgSaleDetail (销售明细单): the till's sales (DataPosInfo) and their lines under the names the report reads
+CREATE VIEW V_OrderHead AS SELECT ID AS OrderID, 0 AS IsPrinted, OperateDate AS OrderTime, OperateDate AS ClosingDate, MemberID AS DinnerID,
+ 0 AS ProductCategoryId, Type AS DeskType FROM DataPosInfo
+GO
+CREATE VIEW V_OrderDetail AS SELECT d.BillID AS OrderID, h.OperateDate AS UpdDate, d.GoodsID, d.BillID AS PosID, g.GoodsType, h.Type AS SalesTypeID,
+ d.Count AS Weighting, d.Price AS SalesPrice, d.Cost AS SalesCost, d.Discount AS DiscnountTag, d.RetailPrice AS AdjustPrice, d.RetailPrice AS UnitPrice,
+ h.TermNo AS CameFrom, h.Operator AS OperatorID, h.WarehouseID AS LocationID, h.Operator AS UpdOper, g.Name AS GoodsName, d.Name AS 昵称,
+ d.Count AS SaleNum, d.Money AS SaleAmt, d.Price AS PerSaleMoney, g.PictureName AS Picture
+ FROM DataPosDetail d JOIN DataPosInfo h ON h.ID = d.BillID LEFT JOIN hdGoods g ON g.GoodsID = d.GoodsID
+GO
+-- dlgSalePayments (销售划卡统计): one row per till sale with its payment
+CREATE VIEW V_PayStatistical AS SELECT ID, ID AS SaleID, FlowNo AS GroupTicketNumber, PayTypeID AS PayTypesId, Operator AS UserName, Operator AS SaleCrUserName,
+ Memo, CASE WHEN RetailCount = 1 THEN 2 ELSE 3 END AS IsSingle, Type AS Status, Tag AS 控制项, WarehouseID AS 餐厅编号, ID AS 餐厅, 0 AS 类别编号, 0 AS 商品编号,
+ N'' AS 商品名称, OperateDate, Receivables FROM DataPosInfo
+GO
 CREATE TABLE SCSysConfigs (
  ID int IDENTITY(1,1) PRIMARY KEY, ExpirationDaysAlarm int NOT NULL DEFAULT 0
 )

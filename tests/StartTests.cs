@@ -163,7 +163,7 @@ namespace eldaVex.Tests
         // the test machine lacks (the README's item table names each and why).
         private static readonly string[] Pending = {
             "商品出库", "出库", "商品入库", "入库", "增加会员", "新会员", "会员浏览", "生日提醒", "会员充值", "收支明细", "商品拆装", "收款", "客户列表", "库存变动明细",
-            "销售划卡统计", "销售明细单", "商品报表", "销售分析", "商品销售报表", "充值统计", "积分历史", "消费明细", "调拔统计", "盘点统计", "销售统计", "销售分类统计" };
+            "商品报表", "销售分析", "商品销售报表", "充值统计", "积分历史", "消费明细", "调拔统计", "盘点统计", "销售统计", "销售分类统计" };
 
         [Fact]
         public void EveryRibbonItemOpensItsForm()

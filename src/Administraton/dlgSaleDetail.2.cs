@@ -193,12 +193,13 @@ namespace eldaVex.Administraton
                 return;
 
             strSql = @"
-SELECT isnull(tc.GoodsName,昵称) GoodsName,tc.SaleNum, tc.SaleAmt, tc.PerSaleMoney AVGAmt
+SELECT isnull(tc.GoodsName,昵称) GoodsName,tc.SaleNum, tc.SaleAmt, tc.PerSaleMoney AVGAmt, tc.Picture
   FROM (
 SELECT V_OrderHead.OrderID, V_OrderHead.IsPrinted, V_OrderHead.OrderTime, V_OrderDetail.UpdDate, V_OrderDetail.GoodsID, V_OrderDetail.PosID, V_OrderDetail.GoodsType, 
        V_OrderDetail.SalesTypeID, V_OrderDetail.Weighting, V_OrderDetail.SalesPrice, V_OrderDetail.SalesCost, V_OrderDetail.DiscnountTag, V_OrderDetail.AdjustPrice,
        V_OrderDetail.UnitPrice, V_OrderDetail.CameFrom, V_OrderDetail.OperatorID, V_OrderDetail.LocationID, V_OrderDetail.UpdOper, V_OrderHead.ClosingDate, 
-       V_OrderHead.DinnerID, V_OrderHead.ProductCategoryId, V_OrderHead.DeskType
+       V_OrderHead.DinnerID, V_OrderHead.ProductCategoryId, V_OrderHead.DeskType,
+       V_OrderDetail.GoodsName, V_OrderDetail.昵称, V_OrderDetail.SaleNum, V_OrderDetail.SaleAmt, V_OrderDetail.PerSaleMoney, V_OrderDetail.Picture
   FROM V_OrderDetail INNER JOIN V_OrderHead ON V_OrderDetail.OrderID = V_OrderHead.OrderID
  where 1 = 1
 ";
@@ -231,12 +232,12 @@ SELECT V_OrderHead.OrderID, V_OrderHead.IsPrinted, V_OrderHead.OrderTime, V_Orde
             if (comboBoxEdit2.Text != "全部")
             {
                 strSql = strSql + string.Format(@"
-   AND {0}", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateEdit1, dateEdit2));
+   AND V_OrderHead.OrderTime BETWEEN {0}", ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateEdit1, dateEdit2));
             }
             strSql = strSql + @"
     ) AS tC 
        WHERE (1 = 1)
-    GROUP BY tc.GoodsName,tC.GoodsID,tc.昵称,tc.SaleNum, tc.SaleAmt, tc.PerSaleMoney
+    GROUP BY tc.GoodsName,tC.GoodsID,tc.昵称,tc.SaleNum, tc.SaleAmt, tc.PerSaleMoney, tc.Picture
 
 ";
 

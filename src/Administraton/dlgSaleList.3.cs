@@ -56,7 +56,7 @@ namespace eldaVex.Administraton
                 return;
             saleId = (int)row[Xpos.Name.Ticket.SaleNoId];
 
-            dlgSalePayments.ShowDetail(DateTime.MinValue, DateTime.MinValue, eldaVex.Data.DetailQueryType.FromSaleBatch, saleId);
+            dlgSalePayments.ShowDetail(DateTime.MinValue, DateTime.MinValue, eldaVex.Data.DetailQueryType.dqtPosID, saleId);
         }
 
 
@@ -76,7 +76,7 @@ namespace eldaVex.Administraton
 
             saleId = (int)row[Xpos.Name.Ticket.SaleNoId];
 
-            dlgSaleDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, eldaVex.Data.DetailQueryType.FromSaleBatch, saleId);
+            dlgSaleDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, eldaVex.Data.DetailQueryType.dqtPosID, saleId);
         }
 
 

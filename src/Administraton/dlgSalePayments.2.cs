@@ -68,7 +68,7 @@ namespace eldaVex.Administraton
             ID = (int)r["ID"];
 
             // MinValue dates are passed together with the ID, which narrows the list to this sale.
-            dlgSaleList.ShowDetail(DateTime.MinValue, DateTime.MinValue,  DetailQueryType.SaleCrTime, ID);
+            dlgSaleList.ShowDetail(DateTime.MinValue, DateTime.MinValue,  DetailQueryType.dqtPosID, ID);
         }
 
         private void PrintPreviewMenuItem_Click(object sender, EventArgs e)
@@ -88,7 +88,7 @@ namespace eldaVex.Administraton
             ID = (int)r["ID"];
 
             // Same call pattern as the sale list, opening the detail view instead.
-            dlgSaleDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.SaleCrTime, ID);
+            dlgSaleDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtPosID, ID);
         }
 
         private void PrintTicketMenuItem_Click(object sender, EventArgs e)

@@ -227,7 +227,7 @@ namespace eldaVex.Administraton
             // Every period item except the last adds a date range taken from the two date editors.
             if (jpRWbJTg5pd.SelectedIndex != jpRWbJTg5pd.Properties.Items.Count - 1)
             {
-                sSql = sSql.Trim() + string.Format("  AND {0} ", FormatBetweenDateTime(R5iWbpoIpjo, zKXWbTDM52J));
+                sSql = sSql.Trim() + string.Format("  AND OperateDate BETWEEN {0} ", FormatBetweenDateTime(R5iWbpoIpjo, zKXWbTDM52J));
             }
             // Appended after the filters so ORDER BY stays the final clause.
             sSql = sSql + " ORDER BY \"餐厅编号\",\"类别编号\",\"商品名称\"";

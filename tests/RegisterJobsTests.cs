@@ -1,0 +1,64 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using eldaVex.Administraton;
+using eldaVex.Data;
+using eldaVex.Register;
+using Xunit;
+using static eldaVex.Tests.RegisterTests;
+
+namespace eldaVex.Tests
+{
+    /// <summary>The register's and administration's remaining jobs (sale reports, tender, refund, lists), each from its form's own handlers.</summary>
+    public class RegisterJobsTests : IClassFixture<SqlServerFixture>
+    {
+        public RegisterJobsTests(SqlServerFixture server)
+        {
+            new RegisterTests(server);
+            dlg_trans_main.Instance = new dlg_trans_main();
+        }
+
+        private static void Sql(string sql) { DataMgrSql.Instance.ExecuteNonQuery(sql); }
+
+        private static DataTable Rows(object form, string grid) { return (DataTable)Get<GridControl>(form, grid).DataSource; }
+
+        // One till sale of today: two cans of 可乐 at 3.
+        private static int TillSale()
+        {
+            Sql("insert into hdGoods(Name, GoodsNo, RetailPrice) values(N'可乐', '001', 3)");
+            Sql("insert into DataPosInfo(FlowNo, Operator, WarehouseID, RetailCount, Receivables, PayTypeID) values('F1', 'admin', " + SysCfg.m_nCurrLocationID + ", 2, 6, 1)");
+            int id = Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select max(ID) from DataPosInfo"));
+            Sql("insert into DataPosDetail(BillID, WarehouseID, GoodsID, Count, Price, Money) values(" + id + ", " + SysCfg.m_nCurrLocationID + ", 1, 2, 3, 6)");
+            return id;
+        }
+
+        [Fact]
+        public void SaleDetailListsTheLinesOfTodaysSales()
+        {
+            TillSale();
+            using (var dlg = new dlgSaleDetail())
+            {
+                dlg.Show();
+                DataRow row = Rows(dlg, "gridControl").Rows.Cast<DataRow>().Single();
+                Assert.Equal("可乐", row["GoodsName"]);
+                Assert.Equal(6m, Convert.ToDecimal(row["SaleAmt"]));
+            }
+        }
+
+        [Fact]
+        public void SalePaymentsListTagsAndOpensTheSale()
+        {
+            int id = TillSale();
+            using (var dlg = new dlgSalePayments())
+            {
+                dlg.Show();
+                DataRow row = Rows(dlg, "sckWb9YgpsB").Rows.Cast<DataRow>().Single();
+                Assert.Equal(id, Convert.ToInt32(row["ID"]));
+                Click(dlg, "TagFocusedMenuItem_Click");
+                Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select Tag from DataPosInfo")));
+            }
+        }
+    }
+}
