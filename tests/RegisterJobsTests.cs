@@ -60,5 +60,38 @@ namespace eldaVex.Tests
                 Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select Tag from DataPosInfo")));
             }
         }
+
+        [Fact]
+        public void RegisterToolsButtonOpensTheDrawer()
+        {
+            Devices.DevicePorts.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reg-devices-" + Guid.NewGuid().ToString("N"));
+            SysCfg.m_CashDrawer_Port = "COM5";
+            using (var dlg = new dlgSale())
+            {
+                ((Form)dlg).Show();
+                Click(dlg, "Tools_Click");
+                Assert.True(SysTests.Wait(() => Devices.DevicePorts.Written("COM5").Length == 5));
+            }
+        }
+
+        [Fact]
+        public void PaymentListEditsTheFocusedPayment()
+        {
+            DataCRUD.SaveCustomerInfo(new Data.Model.CustomerInfo { Name = "王五", Visible = 1 });
+            Sql("insert into PaymentInfo (Amount, CustomerID, LocationID, Operator) values (50, 1, " + SysCfg.m_nCurrLocationID + ", 'admin')");
+            var list = new dlgPaymentList();
+            list.Show();
+            Click(list, "ResetFilter_Click");
+            Drive(() => Click(list, "EditMenuItem_Click"), f =>
+            {
+                Get<DevExpress.XtraEditors.CalcEdit>(f, "calcAmount").Value = 0;
+                Click(f, "btnOK_Click");   // no amount: refused, the dialog stays
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Get<DevExpress.XtraEditors.CalcEdit>(f, "calcAmount").Value = 70;
+                Click(f, "btnOK_Click");
+            });
+            DataRow row = DataMgrSql.Instance.ExecuteForTable("select * from PaymentInfo").Rows.Cast<DataRow>().Single();
+            Assert.Equal(70m, (decimal)row["Amount"]);
+        }
     }
 }

@@ -187,7 +187,7 @@ namespace eldaVex.Data
             DbFunc.SqlParameterSql(ref cols, ref vals, ref sets, "ID");
 
             //动态SQL
-            sql = String.Format("insert into [PaymentInfo] ({0}) values({1}) select cast(@@IDENTITY as int)", cols, vals, sets);
+            sql = String.Format("if @ID = 0\r\nbegin\r\n  insert into [PaymentInfo] ({0}) values({1})\r\n  set @ID = @@IDENTITY\r\nend\r\nelse\r\n  update [PaymentInfo] set {2} where ID = @ID\r\nselect cast(@ID as int)", cols, vals, sets);
 
             //执行
             object obj = DbHelper.ExecuteScalar(_connStr, sql, DbFunc.SqlParameterGet());
