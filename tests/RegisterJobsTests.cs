@@ -93,5 +93,51 @@ namespace eldaVex.Tests
             DataRow row = DataMgrSql.Instance.ExecuteForTable("select * from PaymentInfo").Rows.Cast<DataRow>().Single();
             Assert.Equal(70m, (decimal)row["Amount"]);
         }
+
+        // A small picture file, dropped on a dialog as the user drags it from the desktop.
+        private static void DropPicture(Form dlg, string handler)
+        {
+            string png = System.IO.Path.GetTempFileName() + ".png";
+            using (var bmp = new System.Drawing.Bitmap(4, 4)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var data = new DataObject(DataFormats.FileDrop, new[] { png });
+            Call(dlg, handler, dlg, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+
+        [Fact]
+        public void CustomerEditKeepsItsPicture()
+        {
+            var add = new dlgCustomerAdd();
+            add.Show();
+            Get<DevExpress.XtraEditors.TextEdit>(add, "hG5W7xX0a8D").Text = "李四";
+            DropPicture(add, "dlgCustomerAdd_DragDrop");
+            Click(add, "btnOK_Click");
+            int id = dlgCustomerAdd.SucceedID;
+            var edit = new dlgCustomerAdd { EditID = id };
+            edit.Show();
+            Get<DevExpress.XtraEditors.TextEdit>(edit, "hG5W7xX0a8D").Text = "李四四";
+            Click(edit, "btnOK_Click");
+            Data.Model.CustomerInfo info = DataCRUD.GetCustomerInfo(id);
+            Assert.Equal("李四四", info.Name);
+            Assert.NotNull(DataCRUD.GetCustomerImageData(id));
+            Assert.NotEmpty(info.ImageName);
+        }
+
+        [Fact]
+        public void NewProductDoesNotTakeTheLastDialogsPicture()
+        {
+            var add = new dlgProductAdd();
+            add.Show();
+            Get<DevExpress.XtraEditors.TextEdit>(add, "TextLimitOne").Text = "可乐";
+            Get<DevExpress.XtraEditors.TextEdit>(add, "txtRefer").Text = "P1";
+            DropPicture(add, "picImage_DragDrop");
+            Click(add, "btnExec_Click");
+            var next = new dlgProductAdd();
+            next.Show();
+            Get<DevExpress.XtraEditors.TextEdit>(next, "TextLimitOne").Text = "雪碧";
+            Get<DevExpress.XtraEditors.TextEdit>(next, "txtRefer").Text = "P2";
+            Click(next, "btnExec_Click");
+            Assert.NotNull(DataMgrSql.Instance.ExecuteScale("select buttonImageData from Product where Reference = 'P1'") as byte[]);
+            Assert.Null(DataMgrSql.Instance.ExecuteScale("select buttonImageData from Product where Reference = 'P2'") as byte[]);
+        }
     }
 }

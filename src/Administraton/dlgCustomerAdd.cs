@@ -103,7 +103,7 @@ namespace eldaVex.Administraton
                     if (strFile != "")
                     {
                         this.wPmWmI0FPP2.Image = System.Drawing.Image.FromFile(strFile);
-                        m_strImagePath = strFile;
+                        m_strImagePath = m_strNewImagePath = strFile;
                     }
                 }
             }
@@ -280,6 +280,9 @@ namespace eldaVex.Administraton
             // The image counts as modified whenever the path loaded at open differs from the one
             // chosen since, including when the new path is empty.
             oCustomer.ImageModified = m_strImagePath != m_strNewImagePath;
+            // The save writes ImageName with the other fields, so an unchanged picture keeps its stored name.
+            if (!oCustomer.ImageModified && WtRWmf3IVWS != null)
+                oCustomer.ImageName = WtRWmf3IVWS.ImageName;
 
             // Image bytes are only read for a non-empty new path; clearing the picture sets
             // ImageModified without ImageName or ImageData.

@@ -128,9 +128,10 @@ namespace eldaVex.Administraton
             speStock.Properties.ReadOnly = true;
             colorGoods2.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(OnColorButtonClick);
             colorGoods.EditValueChanged += new EventHandler(OnColorChanged);
-            // SucceedID is static and shared by all instances, so it is reset every time a dialog
-            // is shown. Otherwise it would still hold the ID from an earlier save.
+            // SucceedID and the picture paths are static and shared by all instances, so they are
+            // reset every time a dialog is shown. Otherwise they would still hold an earlier dialog's.
             SucceedID = 0;
+            m_strImagePath = m_strNewImagePath = "";
 
             if (m_bIsEdit)
             {
@@ -197,7 +198,7 @@ namespace eldaVex.Administraton
                         // the file written by GetAttatchFile stays locked while the picture is
                         // shown.
                         pcbIcon.Image = Image.FromFile(strImageFile);
-                        m_strImagePath = strImageFile;
+                        m_strImagePath = m_strNewImagePath = strImageFile;
                     }
                     // On a copy the picture file is moved into m_strNewImagePath and
                     // m_strImagePath is cleared, so the copied picture is handled as a new image
