@@ -139,5 +139,27 @@ namespace eldaVex.Tests
             Assert.NotNull(DataMgrSql.Instance.ExecuteScale("select buttonImageData from Product where Reference = 'P1'") as byte[]);
             Assert.Null(DataMgrSql.Instance.ExecuteScale("select buttonImageData from Product where Reference = 'P2'") as byte[]);
         }
+
+        [Fact]
+        public void CategoryTreeRenamesAndDeletesMovingItsGoodsUp()
+        {
+            Sql("insert into GoodsType(ID, ParentID, Name) values(1, -1, N'全部')");
+            Sql("insert into GoodsType(ID, ParentID, Name, FullName) values(2, 1, N'饮料', N'饮料')");
+            Sql("insert into GoodsType(ID, ParentID, Name, FullName) values(3, 1, N'零食', N'零食')");
+            Sql("insert into hdGoods(Name, GoodsType) values(N'薯片', 3)");
+            using (var dlg = new dlgCategories88())
+            {
+                ((Form)dlg).Show();
+                var tree = Get<DevExpress.XtraTreeList.TreeList>(dlg, "treeList");
+                tree.FocusedNode = tree.Nodes[0].Nodes[0];
+                Get<DevExpress.XtraEditors.TextEdit>(dlg, "textName").Text = "酒水";
+                Click(dlg, "btnModify_Click");
+                tree.FocusedNode = tree.Nodes[0].Nodes[1];
+                Answer(() => Click(dlg, "btnDelete_Click"), DialogResult.Yes);
+                Answer(() => Click(dlg, "sbtnSave_Click"));
+            }
+            Assert.Equal(new[] { "全部", "酒水" }, DataMgrSql.Instance.ExecuteForTable("select Name from GoodsType order by ID").Rows.Cast<DataRow>().Select(r => (string)r["Name"]).ToArray());
+            Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select GoodsType from hdGoods")));
+        }
     }
 }

@@ -182,10 +182,12 @@ namespace DevExpress.XtraTreeList.Nodes
             n.UpdateText();
         }
 
-        // Removing a node of a bound tree deletes its row and its descendants' rows.
+        // Removing a node of a bound tree deletes its row and its descendants' rows; a node of a lower level
+        // (the tree's Nodes.Remove of a focused child) is removed from the collection that holds it.
         public void Remove(TreeListNode node)
         {
-            if (node == null || !m_list.Contains(node)) return;
+            if (node == null) return;
+            if (!m_list.Contains(node)) { if (node.Owner != this) node.Owner.Remove(node); return; }
             if (node.m_row != null) m_tree.DeleteBoundNode(node);
             if (m_list.Contains(node)) Detach(node);
         }
