@@ -161,5 +161,28 @@ namespace eldaVex.Tests
             Assert.Equal(new[] { "全部", "酒水" }, DataMgrSql.Instance.ExecuteForTable("select Name from GoodsType order by ID").Rows.Cast<DataRow>().Select(r => (string)r["Name"]).ToArray());
             Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select GoodsType from hdGoods")));
         }
+
+        [Fact]
+        public void CategoryRenamedWithItsSubcategoryFullName()
+        {
+            var parent = new dlgCategoryAdd();
+            parent.Show();
+            Get<DevExpress.XtraEditors.TextEdit>(parent, "txtName").Text = "饮料";
+            Click(parent, "btnOK_Click");
+            int id = dlgCategoryAdd.SucceedID;
+            var child = new dlgCategoryAdd();
+            Set(child, "m_nParentID", id);
+            child.Show();
+            Get<DevExpress.XtraEditors.TextEdit>(child, "txtName").Text = "果汁";
+            Click(child, "btnOK_Click");
+            int childID = dlgCategoryAdd.SucceedID;
+            var edit = new dlgCategoryAdd { EditID = id };
+            edit.Show();
+            Get<DevExpress.XtraEditors.TextEdit>(edit, "txtName").Text = "酒水";
+            Answer(() => Click(edit, "btnOK_Click"));
+            Assert.Equal(DialogResult.OK, edit.DialogResult);
+            Assert.Equal("酒水", DataCRUD.GetCategoryInfo(id).Name);
+            Assert.Contains("酒水", DataCRUD.GetCategoryInfo(childID).FullName);
+        }
     }
 }

@@ -63,7 +63,7 @@ namespace eldaVex.Administraton
         {
             DataRow r;
             int ID;            
-            r = (DataRow)m3iWbamIaNV.GetFocusedRow();
+            r = m3iWbamIaNV.GetFocusedDataRow();
             if (r == null) return;
             ID = (int)r["ID"];
 
@@ -83,7 +83,7 @@ namespace eldaVex.Administraton
             DataRow r;
             int ID;
 
-            r = (DataRow)m3iWbamIaNV.GetFocusedRow();
+            r = m3iWbamIaNV.GetFocusedDataRow();
             if (r == null) return;
             ID = (int)r["ID"];
 
@@ -124,7 +124,7 @@ namespace eldaVex.Administraton
             int SaleId;
             string Memo;
 
-            r = (DataRow)m3iWbamIaNV.GetFocusedRow();
+            r = m3iWbamIaNV.GetFocusedDataRow();
             if (r == null) return;
 
             SaleId = (int)r["ID"];
@@ -330,7 +330,7 @@ namespace eldaVex.Administraton
             int saleId;
             DataTable pays;
 
-            r = (DataRow)m3iWbamIaNV.GetFocusedRow();
+            r = m3iWbamIaNV.GetFocusedDataRow();
             if (r == null) return;
 
             status = (int)r["Status"];

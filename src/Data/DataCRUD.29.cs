@@ -169,10 +169,10 @@ namespace eldaVex.Data
         {
             // Swaps the leading '{0}' prefix of ParentName and FullName for '{1}' and keeps the
             // tail. With old "Food" and new "Meals", a FullName of "Food/Hot/Soup" becomes
-            // "Meals/Hot/Soup". Rows listed in strIDs are left out.
+            // "Meals/Hot/Soup". Only the rows listed in strIDs (the subcategories) are changed.
             string strSql = "update Category set ParentName='{1}'+right(ParentName,len(ParentName)-len('{0}'))," +
                 " FullName='{1}'+right(FullName,len(FullName)-len('{0}'))" +
-                " where ParentName like '{0}%' and ID not in ({2})";
+                " where ParentName like '{0}%' and ID in ({2})";
             // Every ID in strIDs passes through int.Parse before it reaches the SQL text. A
             // non-numeric entry throws FormatException and no statement is run.
             strSql = string.Format(strSql, EscapeSqlText(strOldFull), EscapeSqlText(strNewFull), NormalizeIDList(strIDs));
@@ -213,9 +213,11 @@ namespace eldaVex.Data
         public static string GetCategoryIDs(int nID)
         {
             string strSql = string.Format("select id from category where parentid={0} or id={0}", nID);
-            // ExecuteScalar reads only the first column of the first row, and the cast gives null
-            // if that id is not a string.
-            return SqlLogMgr.ExecuteScalar(Data.Properties.Settings.Default.CONN_DB, strSql) as string;
+            // The caller reads this category's ID first, then its subcategories' IDs, comma separated.
+            string strIDs = nID.ToString();
+            foreach (DataRow dr in DataMgrSql.Instance.ExecuteForTable(strSql).Rows)
+                if ((int)dr[0] != nID) strIDs += "," + dr[0];
+            return strIDs;
         }
 
         /// <summary>
