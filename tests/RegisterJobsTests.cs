@@ -48,7 +48,7 @@ namespace eldaVex.Tests
         }
 
         [Fact]
-        public void SalePaymentsListTagsAndOpensTheSale()
+        public void SalePaymentsListTagsAndSetsTheMemo()
         {
             int id = TillSale();
             using (var dlg = new dlgSalePayments())
@@ -58,6 +58,12 @@ namespace eldaVex.Tests
                 Assert.Equal(id, Convert.ToInt32(row["ID"]));
                 Click(dlg, "TagFocusedMenuItem_Click");
                 Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select Tag from DataPosInfo")));
+                Drive(() => Click(dlg, "MemoMenuItem_Click"), f =>
+                {
+                    Get<DevExpress.XtraEditors.MemoEdit>(f, "txtMemo").Text = "已核对";
+                    Click(f, "btnOK_Click");
+                });
+                Assert.Equal("已核对", DataMgrSql.Instance.ExecuteScale("select Memo from DataPosInfo"));
             }
         }
 
