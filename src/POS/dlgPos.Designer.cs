@@ -26,6 +26,7 @@ namespace eldaVex.POS
             this.itemLock = new DevExpress.XtraBars.BarButtonItem();
             this.itemReLogin = new DevExpress.XtraBars.BarButtonItem();
             this.itemSetPwd = new DevExpress.XtraBars.BarButtonItem();
+            this.itemOption = new DevExpress.XtraBars.BarButtonItem();
             this.panelTop = new DevExpress.XtraEditors.PanelControl();
             this.panelPay = new DevExpress.XtraEditors.PanelControl();
             this.lblRetailCount = new DevExpress.XtraEditors.LabelControl();
@@ -48,6 +49,7 @@ namespace eldaVex.POS
             this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colCount = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colGiftCount = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.jv8CO6H41Du = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colPrice = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colAmount = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colOrderCustom1 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -68,10 +70,10 @@ namespace eldaVex.POS
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Bars.Add(this.barStatus);
             this.barManager1.StatusBar = this.barStatus;
-            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.bsiWarehouse, this.bbiPosFunction1, this.bbiPosFunction2, this.mG1CCnlcxQX, this.UajC6igHxOi, this.itemLock, this.itemReLogin, this.itemSetPwd });
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.bsiWarehouse, this.bbiPosFunction1, this.bbiPosFunction2, this.mG1CCnlcxQX, this.UajC6igHxOi, this.itemLock, this.itemReLogin, this.itemSetPwd, this.itemOption });
             this.barStatus.BarName = "Status";
             this.barStatus.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
-            this.barStatus.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.bsiWarehouse), new DevExpress.XtraBars.LinkPersistInfo(this.bbiPosFunction1), new DevExpress.XtraBars.LinkPersistInfo(this.bbiPosFunction2), new DevExpress.XtraBars.LinkPersistInfo(this.mG1CCnlcxQX), new DevExpress.XtraBars.LinkPersistInfo(this.UajC6igHxOi), new DevExpress.XtraBars.LinkPersistInfo(this.itemLock), new DevExpress.XtraBars.LinkPersistInfo(this.itemReLogin), new DevExpress.XtraBars.LinkPersistInfo(this.itemSetPwd) });
+            this.barStatus.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.bsiWarehouse), new DevExpress.XtraBars.LinkPersistInfo(this.bbiPosFunction1), new DevExpress.XtraBars.LinkPersistInfo(this.bbiPosFunction2), new DevExpress.XtraBars.LinkPersistInfo(this.mG1CCnlcxQX), new DevExpress.XtraBars.LinkPersistInfo(this.UajC6igHxOi), new DevExpress.XtraBars.LinkPersistInfo(this.itemLock), new DevExpress.XtraBars.LinkPersistInfo(this.itemReLogin), new DevExpress.XtraBars.LinkPersistInfo(this.itemSetPwd), new DevExpress.XtraBars.LinkPersistInfo(this.itemOption) });
             this.bbiPosFunction1.Caption = "F9";
             this.bbiPosFunction2.Caption = "Ctrl+3";
             this.mG1CCnlcxQX.Caption = "F11";
@@ -84,6 +86,8 @@ namespace eldaVex.POS
             this.itemReLogin.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.itemReLogin_ItemClick);
             this.itemSetPwd.Caption = "修改密码";
             this.itemSetPwd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.itemSetPwd_ItemClick);
+            this.itemOption.Caption = "收银选项";
+            this.itemOption.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EnterMemberID_ItemClick);
             this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelTop.Height = 40;
             this.lblRetailCount.Location = new System.Drawing.Point(8, 8);
@@ -152,8 +156,10 @@ namespace eldaVex.POS
             this.gcOrder.Name = "gcOrder";
             this.gcOrder.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvOrder });
             this.gvOrder.GridControl = this.gcOrder;
-            this.gvOrder.OptionsBehavior.Editable = false;
-            this.gvOrder.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colName, this.colCount, this.colGiftCount, this.colPrice, this.colAmount, this.colOrderCustom1, this.colOrderCustom2, this.colOrderCustom3, this.colOrderCustom4 });
+            this.gvOrder.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colName, this.colCount, this.colGiftCount, this.colPrice, this.colAmount, this.colOrderCustom1, this.colOrderCustom2, this.colOrderCustom3, this.colOrderCustom4, this.jv8CO6H41Du });
+            // only the batch column is edited in the grid (its combo)
+            foreach (DevExpress.XtraGrid.Columns.GridColumn col in new DevExpress.XtraGrid.Columns.GridColumn[] { this.colName, this.colCount, this.colGiftCount, this.colPrice, this.colAmount, this.colOrderCustom1, this.colOrderCustom2, this.colOrderCustom3, this.colOrderCustom4 })
+                col.OptionsColumn.AllowEdit = false;
             this.colName.FieldName = "Name";
             this.colName.Caption = "Name";
             this.colName.Visible = true;
@@ -190,6 +196,10 @@ namespace eldaVex.POS
             this.colOrderCustom4.Caption = "Memo";
             this.colOrderCustom4.Visible = true;
             this.colOrderCustom4.VisibleIndex = 8;
+            this.jv8CO6H41Du.FieldName = "Place";
+            this.jv8CO6H41Du.Caption = "Place";
+            this.jv8CO6H41Du.Visible = true;
+            this.jv8CO6H41Du.VisibleIndex = 9;
             this.gcItems.Location = new System.Drawing.Point(176, 40);
             this.gcItems.Size = new System.Drawing.Size(520, 240);
             this.gcItems.MainView = this.gvItems;
@@ -243,6 +253,7 @@ namespace eldaVex.POS
         private DevExpress.XtraBars.BarButtonItem itemLock;
         private DevExpress.XtraBars.BarButtonItem itemReLogin;
         private DevExpress.XtraBars.BarButtonItem itemSetPwd;
+        private DevExpress.XtraBars.BarButtonItem itemOption;
         private DevExpress.XtraEditors.PanelControl panelTop;
         private DevExpress.XtraEditors.PanelControl panelPay;
         private DevExpress.XtraEditors.LabelControl lblRetailCount;
@@ -265,6 +276,7 @@ namespace eldaVex.POS
         private DevExpress.XtraGrid.Columns.GridColumn colName;
         private DevExpress.XtraGrid.Columns.GridColumn colCount;
         private DevExpress.XtraGrid.Columns.GridColumn colGiftCount;
+        private DevExpress.XtraGrid.Columns.GridColumn jv8CO6H41Du;
         private DevExpress.XtraGrid.Columns.GridColumn colPrice;
         private DevExpress.XtraGrid.Columns.GridColumn colAmount;
         private DevExpress.XtraGrid.Columns.GridColumn colOrderCustom1;

@@ -70,6 +70,11 @@ namespace eldaVex.POS
             dt.Columns.Add(iField.useIntegral, typeof(int));
             dt.Columns.Add(iField.integralPrice, typeof(decimal));
             dt.Columns.Add(iField.stockQty, typeof(decimal));
+            // 批次（货位）：行里选的批次和它的入库时间、数量、出库时间
+            dt.Columns.Add("Place", typeof(string));
+            dt.Columns.Add("InputTime", typeof(DateTime));
+            dt.Columns.Add("Quan", typeof(int));
+            dt.Columns.Add("OutTime", typeof(DateTime));
             gcOrder.DataSource = dt;
             lblRetailCount.Text = DataCRUD.GetNewFlowNo("DataPosInfo");
         }
@@ -79,6 +84,16 @@ namespace eldaVex.POS
         private void stjCWE3fPoC(string s)
         {
             GoodsInfo goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, s);
+            // 称重条码：前几位是货品的编号或条码，其后是重量、单价或金额（GetNewRow，dlgPos.6）
+            if (goods == null && DataCRUD.GetScaleBarNo(s) != "")
+            {
+                goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, DataCRUD.GetScaleBarNo(s));
+                if (goods != null && goods.ReturnCount <= 1)
+                {
+                    AddScaleBarLine(s, goods);
+                    return;
+                }
+            }
             if (goods == null || goods.ReturnCount > 1)
             {
                 DataTable dtFound = DataMgrSql.Instance.ExecuteForTable("select * from GetWarehouseGoods where WarehouseID=@WarehouseID and (GoodsNo like @Text or Barcode like @Text or Name like @Text or JP like @Text)",
@@ -134,6 +149,159 @@ namespace eldaVex.POS
             Cal_Discount(dr, false);
             gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.Count - 1);
             CalTotalMoney();
+        }
+
+        /// <summary>称重条码的一行：数量、单价、金额按条码里的重量、单价、金额和设置算（GetNewRow 的称重部分，dlgPos.6）</summary>
+        private void AddScaleBarLine(string inputCode, GoodsInfo goods)
+        {
+            decimal num = new decimal(1);
+            decimal orgPrice = goods.RetailPrice;
+            decimal price = goods.RetailPrice;
+            decimal amount = goods.RetailPrice;
+            decimal memberPrice = goods.MemberPrice;
+            DiscountType discountType = DiscountType.dtDiscountPrice;
+            decimal scalePrice;
+            decimal scaleWeight;
+            decimal scaleMoney;
+            if (!DataCRUD.GetScaleBarWeight(inputCode, out scalePrice, out scaleWeight, out scaleMoney))
+            {
+                return;
+            }
+
+            if (SysCfg.m_bUseScaleBar_Money)
+            {
+                amount = scaleMoney;
+                if (SysCfg.m_bUseScaleBar_Price)
+                {
+                    price = scalePrice;
+                    if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                    {
+                        orgPrice = scalePrice;
+                        memberPrice = scalePrice;
+                    }
+                    if (SysCfg.m_bUseScaleBar_Weight)
+                    {
+                        num = scaleWeight;
+                    }
+                    else
+                    {
+                        // A zero scale price would divide by zero, so the scan is dropped.
+                        if (price == 0M)
+                        {
+                            txtCode.Text = "";
+                            return;
+                        }
+                        // Quantity is amount over price, truncated to three decimals; the line is
+                        // then marked dtMoney so the scanned amount stays fixed.
+                        num = Floor(decimal.Divide(amount, price), 3);
+                        discountType = DiscountType.dtMoney;
+                    }
+                }
+                else if (SysCfg.m_bUseScaleBar_Weight)
+                {
+                    num = scaleWeight;
+                    if (num == 0M)
+                    {
+                        txtCode.Text = "";
+                        return;
+                    }
+                    price = DioHelper.r2(decimal.Divide(amount, num));
+                    if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                    {
+                        orgPrice = price;
+                        memberPrice = price;
+                    }
+                    discountType = DiscountType.dtMoney;
+                }
+                else if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                {
+                    num = new decimal(1);
+                    price = amount;
+                    orgPrice = price;
+                    memberPrice = price;
+                    discountType = DiscountType.dtDiscountPrice;
+                }
+                else
+                {
+                    num = Floor(decimal.Divide(amount, price), 3);
+                    discountType = DiscountType.dtMoney;
+                }
+            }
+            else
+            {
+                // Without an amount, the code must give a price or a weight; with neither, the
+                // scan is rejected.
+                if (SysCfg.m_bUseScaleBar_Price)
+                {
+                    price = scalePrice;
+                    if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                    {
+                        orgPrice = price;
+                        memberPrice = price;
+                    }
+                }
+                else if (!SysCfg.m_bUseScaleBar_Weight)
+                {
+                    txtCode.Text = "";
+                    return;
+                }
+
+                if (SysCfg.m_bUseScaleBar_Weight)
+                {
+                    num = scaleWeight;
+                    amount = DioHelper.r2(decimal.Multiply(num, price));
+                }
+                else
+                {
+                    num = new decimal(1);
+                    amount = price;
+                    if (SysCfg.m_bUseScaleBarPriceAsDetailPrice)
+                    {
+                        orgPrice = price;
+                        memberPrice = price;
+                    }
+                }
+            }
+
+            DataTable dt = gcOrder.DataSource as DataTable;
+            DataRow dr = dt.NewRow();
+            dr["GoodsID"] = goods.GoodsID;
+            dr["Name"] = goods.Name;
+            // The full scanned code is kept as the line's barcode.
+            dr["Barcode"] = inputCode;
+            dr["Spec"] = goods.Spec;
+            dr["Unit"] = goods.Unit;
+            dr[iField.count] = num;
+            dr[iField.orgPrice] = orgPrice;
+            dr[iField.curPrice] = price;
+            dr[iField.memberPrice] = memberPrice;
+            dr[iField.amount] = amount;
+            dr[iField.costMoney] = goods.SaleCost;
+            dr[iField.drv] = 100M;
+            dr[iField.dct] = (int)discountType;
+            dr[iField.isProm] = goods.UseDiscountAuto;
+            dr[iField.editCount] = 1;
+            dr[iField.promMoney] = 0M;
+            dr[iField.useIntegral] = goods.UseIntegral;
+            dr[iField.integralPrice] = goods.IntegralPrice;
+            dr[iField.stockQty] = goods.StockQuantity;
+            dr["Memo"] = goods.Memo;
+            // The quantity check runs before the row is added, so a rejected scan leaves the grid untouched.
+            if (!ThisPublic.CheckStock(dr, num))
+            {
+                txtCode.Text = "";
+                return;
+            }
+            dt.Rows.Add(dr);
+            CalRowMoney(dr, true);
+            txtCode.Text = "";
+            gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.Count - 1);
+        }
+
+        private static decimal Floor(decimal d, int nDigits)
+        {
+            decimal dcScale = (decimal)Math.Pow(10, nDigits);
+            return decimal.Floor(d * dcScale) / dcScale;
         }
 
         /// <summary>按数量、现价（或折扣率）算出一行的金额、折扣、利润和积分</summary>
@@ -411,24 +579,105 @@ namespace eldaVex.POS
                 Global.PrintRetail(m_nLocalID);
         }
 
-        // 输入框里的指令（/ // * + -）是另一版的 HandleInputCommand（dlgPos.3，用隐藏列名，不在编译里）；这一版只收
-        // 它的称重指令（* 加固定的参数：秤上的重量填为当前行的数量），其余输入都当货品编码
+        // 输入框里的指令（HandleInputCommand，dlgPos.3，那一版不在编译里）：* 加固定参数读秤上的重量为当前行数量，
+        // * 单独开特殊商品对话框、* 加金额直接加特殊商品行，+n / -n 改当前行数量；返回 false 的都当货品编码去找。
+        // 它的 / 指令（行折扣率、行折扣额）写的行列名是隐藏的字串（dlgPos.3.cs:71-72、85-86），这里没有
         private bool cuJCQr0hXkO(string s)
         {
-            if (s != "*" + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43774))
-                return false;
+            char prefix = s[0];
+            string argument = s.Substring(1);
             DataRow row = gvOrder.GetFocusedDataRow();
-            if (row == null)
+            switch (prefix)
             {
-                return false;
+                case '*':
+                    if (argument == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(43774))
+                    {
+                        if (row == null)
+                        {
+                            return false;
+                        }
+                        // The weight command fails when the scale is disabled in the config.
+                        if (!SysCfg.m_WeidhtScale_Use)
+                        {
+                            return false;
+                        }
+                        SetGoodsCount(row, MWBCOJicv2a);
+                        return true;
+                    }
+                    decimal cost = 0, money = 0, point = 0;
+                    // A bare "*" opens the special goods dialog, and cancelling it fails the command.
+                    if (argument == "")
+                    {
+                        if (!dlgAddSpecialGoods.Show(0, 0, 0))
+                        {
+                            return false;
+                        }
+                        cost = dlgAddSpecialGoods.m_dbCost;
+                        money = dlgAddSpecialGoods.m_dbMoney;
+                        point = dlgAddSpecialGoods.m_dbPoint;
+                    }
+                    else if (!decimal.TryParse(argument, out money))
+                    {
+                        return false;
+                    }
+                    // Zero or negative money is rejected on both paths.
+                    if (money <= 0)
+                    {
+                        return false;
+                    }
+                    AddSpecialGoods(cost, money, point);
+                    return true;
+
+                case '+':
+                case '-':
+                    if (row == null)
+                    {
+                        return false;
+                    }
+                    // A bare "+" or "-" falls back to a fixed default quantity string.
+                    if (argument == "")
+                    {
+                        argument = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(36710);
+                    }
+                    decimal quantity;
+                    if (!decimal.TryParse(argument, out quantity))
+                    {
+                        return false;
+                    }
+                    // "-" negates the parsed number, so "-3" passes -3 and "--3" passes +3.
+                    if (prefix == '-')
+                    {
+                        quantity = decimal.Negate(quantity);
+                    }
+                    AddGoodsCount(row, quantity);
+                    return true;
+
+                default:
+                    return false;
             }
-            // The weight command fails when the scale is disabled in the config.
-            if (!SysCfg.m_WeidhtScale_Use)
-            {
-                return false;
-            }
-            SetGoodsCount(row, MWBCOJicv2a);
-            return true;
+        }
+
+        /// <summary>特殊商品行（* 指令）：不是货品（货品号 0，见 ThisPublic.IsSpecialGoods），数量 1 不能改，金额、成本、积分照输入</summary>
+        private void AddSpecialGoods(decimal cost, decimal money, decimal point)
+        {
+            DataTable dt = gcOrder.DataSource as DataTable;
+            DataRow dr = dt.NewRow();
+            dr["GoodsID"] = 0;
+            dr[iField.count] = 1M;
+            dr[iField.orgPrice] = dr[iField.curPrice] = dr[iField.memberPrice] = money;
+            dr[iField.costMoney] = cost;
+            dr[iField.drv] = 100M;
+            dr[iField.dct] = (int)DiscountType.dtNoDiscount;
+            dr[iField.isProm] = 0;
+            dr[iField.editCount] = 0;
+            dr[iField.promMoney] = 0M;
+            dr[iField.useIntegral] = 0;
+            dr[iField.integralPrice] = 0M;
+            dt.Rows.Add(dr);
+            CalRowMoney(dr, false);
+            dr[iField.point] = point;
+            gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.Count - 1);
+            CalTotalMoney();
         }
 
         private SerialControlScale syeCOZtUDbD;
@@ -475,9 +724,80 @@ namespace eldaVex.POS
 
         private void InitPanels()
         {
+            InitComboColumn(gvOrder);
             gcItems.BringToFront();
             gcItems.Visible = false;
             gcItems.DoubleClick += delegate { DataRow dr = gvItems.GetFocusedDataRow(); if (dr != null) stjCWE3fPoC(dr["GoodsNo"].ToString()); gcItems.Visible = false; txtCode.Focus(); };
+        }
+
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox N15COeMIgVF;
+
+        // 行里的批次下拉（dlgPos.11 的 InitComboColumn 和它的两个处理，接到这一版的收银明细）
+        private void InitComboColumn(GridView gridView)
+        {
+            N15COeMIgVF = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            // The larger dropdown font applies only to the form named dlgPos, not to forms
+            // deriving from it with other names.
+            if (this.Name == "dlgPos")
+            {
+                N15COeMIgVF.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 14f);
+                N15COeMIgVF.AppearanceDropDown.Options.UseFont = true;
+            }
+            N15COeMIgVF.AutoHeight = false;
+            N15COeMIgVF.Name = "repositoryItemComboBox1";
+            jv8CO6H41Du.ColumnEdit = N15COeMIgVF;
+            // With the text editor hidden, a batch can only be picked from the list, never typed.
+            N15COeMIgVF.TextEditStyle = TextEditStyles.HideTextEditor;
+            gvOrder.ShownEditor += new EventHandler(gridView_ShownEditor);
+            N15COeMIgVF.SelectedIndexChanged += new EventHandler(repositoryItemComboBox1_SelectedIndexChanged);
+        }
+
+        private void repositoryItemComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComboBoxEdit combox = sender as ComboBoxEdit;
+            GridsControl gridValue;
+            gridValue = combox.SelectedItem as GridsControl;
+            // Picking a batch copies its input time, quantity and out time into the focused sale
+            // row; the combo item itself holds the batch.
+            gvOrder.SetRowCellValue(gvOrder.FocusedRowHandle, "InputTime", gridValue.InputTime);
+            gvOrder.SetRowCellValue(gvOrder.FocusedRowHandle, "Quan", gridValue.QUAN);
+            gvOrder.SetRowCellValue(gvOrder.FocusedRowHandle, "OutTime", gridValue.OutTime);
+        }
+
+        private void gridView_ShownEditor(object sender, EventArgs e)
+        {
+            GridView view = sender as GridView;
+            int nGoodsId;
+            ComboBoxEdit combox;
+            System.Data.DataTable dt;
+            // Only the Place column gets batch items, rebuilt each time its editor opens so they
+            // match that row's goods.
+            if (view.FocusedColumn.FieldName != "Place")
+            {
+                return;
+            }
+            nGoodsId = (int)ZalneNex.PublicFunc.IsNull(view.GetRowCellValue(view.FocusedRowHandle, "GoodsId"), 0);
+            // Goods ids of 2 or less, including a missing id read as 0, get no batch lookup.
+            if (nGoodsId <= 2)
+            {
+                return;
+            }
+            combox = (ComboBoxEdit)view.ActiveEditor;
+            // Old items are cleared before the lookup, so goods with no batches show an empty list
+            // instead of another row's batches.
+            combox.Properties.Items.Clear();
+            dt = (System.Data.DataTable)DBQuerysProvider.FindGoodsGrids(nGoodsId);
+            if (dt.Rows.Count == 0)
+            {
+                return;
+            }
+            foreach (System.Data.DataRow dataRow in dt.Rows)
+            {
+                combox.Properties.Items.Add(new GridsControl((System.DateTime)dataRow["InputTime"],
+                    (int)dataRow["Quan"],
+                    (System.DateTime)dataRow["OutTime"],
+                    (string)dataRow["Place"]));
+            }
         }
 
         /// <summary>F5 的货品列表：本门店的货品</summary>
@@ -560,6 +880,15 @@ namespace eldaVex.POS
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(467902) + ThisPublic.GetUserName();
+            }
+        }
+
+        //会员按钮：收银选项（dlgPos.9 的 dlgPosOption 即 dlgPosSetup）；确定后会员框随“收银用会员”显示
+        private void EnterMemberID_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (dlgPosSetup.Show())
+            {
+                txtMember.Visible = SysCfg.m_bUseMemberInPos;
             }
         }
 
