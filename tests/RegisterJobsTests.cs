@@ -45,6 +45,16 @@ namespace eldaVex.Tests
                 Assert.Equal("可乐", row["GoodsName"]);
                 Assert.Equal(6m, Convert.ToDecimal(row["SaleAmt"]));
             }
+            // the product list's drill-down: the lines of one product only
+            Sql("insert into DataPosDetail(BillID, WarehouseID, GoodsID, Count, Price, Money, Name) values(1, 1, 2, 1, 4, 4, N'面包')");
+            int nRows = -1;
+            Drive(() => dlgSaleDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtGoodsID, 2), f =>
+            {
+                nRows = Rows(f, "gridControl").Rows.Count;
+                Assert.Equal("面包", Rows(f, "gridControl").Rows[0]["GoodsName"]);
+                f.Close();
+            });
+            Assert.Equal(1, nRows);
         }
 
         [Fact]

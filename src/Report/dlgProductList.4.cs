@@ -49,7 +49,7 @@ namespace eldaVex.Report
                 int nGoodsID = ((int)obj);
                 // DateTime.MinValue for both bounds is passed as the range together with a
                 // goods-ID query.
-                Register.dlgStockMovementDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.GoodsID, nGoodsID);
+                Register.dlgStockMovementDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtGoodsID, nGoodsID);
             }
         }
 
@@ -59,7 +59,7 @@ namespace eldaVex.Report
             if (obj is int)
             {
                 int nGoodsID = ((int)obj);
-                Administraton.dlgSaleDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.GoodsID, nGoodsID);
+                Administraton.dlgSaleDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtGoodsID, nGoodsID);
             }
         }
 
