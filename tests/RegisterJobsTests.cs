@@ -157,24 +157,33 @@ namespace eldaVex.Tests
         }
 
         [Fact]
-        public void CategoryTreeRenamesAndDeletesMovingItsGoodsUp()
+        public void CategoryTreeRenamesMovesAndDeletesMovingItsGoodsUp()
         {
             Sql("insert into GoodsType(ID, ParentID, Name) values(1, -1, N'全部')");
             Sql("insert into GoodsType(ID, ParentID, Name, FullName) values(2, 1, N'饮料', N'饮料')");
-            Sql("insert into GoodsType(ID, ParentID, Name, FullName) values(3, 1, N'零食', N'零食')");
-            Sql("insert into hdGoods(Name, GoodsType) values(N'薯片', 3)");
+            Sql("insert into GoodsType(ID, ParentID, Name, FullName) values(3, 1, N'果汁', N'果汁')");
+            Sql("insert into GoodsType(ID, ParentID, Name, FullName) values(4, 1, N'零食', N'零食')");
+            Sql("insert into hdGoods(Name, GoodsType) values(N'薯片', 4)");
             using (var dlg = new dlgCategories88())
             {
                 ((Form)dlg).Show();
                 var tree = Get<DevExpress.XtraTreeList.TreeList>(dlg, "treeList");
-                tree.FocusedNode = tree.Nodes[0].Nodes[0];
+                Func<string, DevExpress.XtraTreeList.Nodes.TreeListNode> node = name =>
+                    tree.Nodes[0].Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().First(n => n.GetDisplayText("Name") == name);
+                tree.FocusedNode = node("饮料");
                 Get<DevExpress.XtraEditors.TextEdit>(dlg, "textName").Text = "酒水";
                 Click(dlg, "btnModify_Click");
-                tree.FocusedNode = tree.Nodes[0].Nodes[1];
+                // 果汁 dragged onto 酒水
+                var target = (TreeNode)typeof(DevExpress.XtraTreeList.Nodes.TreeListNode).GetProperty("TreeNode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(node("酒水"));
+                System.Drawing.Point p = target.TreeView.PointToScreen(new System.Drawing.Point(target.Bounds.X + 5, target.Bounds.Y + 5));
+                Call(tree, "OnDragDrop", new DragEventArgs(new DataObject(node("果汁")), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                tree.FocusedNode = node("零食");
                 Answer(() => Click(dlg, "btnDelete_Click"), DialogResult.Yes);
                 Answer(() => Click(dlg, "sbtnSave_Click"));
             }
-            Assert.Equal(new[] { "全部", "酒水" }, DataMgrSql.Instance.ExecuteForTable("select Name from GoodsType order by ID").Rows.Cast<DataRow>().Select(r => (string)r["Name"]).ToArray());
+            DataTable types = DataMgrSql.Instance.ExecuteForTable("select * from GoodsType order by ID");
+            Assert.Equal(new[] { "全部", "酒水", "果汁" }, types.Rows.Cast<DataRow>().Select(r => (string)r["Name"]).ToArray());
+            Assert.Equal(2, (int)types.Rows[2]["ParentID"]);
             Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select GoodsType from hdGoods")));
         }
 
