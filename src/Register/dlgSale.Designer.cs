@@ -969,6 +969,5 @@ namespace eldaVex.Register
         private DevExpress.XtraEditors.ComboBoxEdit comboCategory;
         private DevExpress.XtraEditors.LabelControl labelCategoryRight;
         private DevExpress.XtraEditors.LabelControl labelCategoryLeft;
-        private System.Drawing.Size ClientSize;
     }
 }
