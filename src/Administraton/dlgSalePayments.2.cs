@@ -63,12 +63,12 @@ namespace eldaVex.Administraton
         {
             DataRow r;
             int ID;            
-            r = (DataRow)m3iWbamIaNV.GetFocusedRow();
+            r = m3iWbamIaNV.GetFocusedDataRow();
             if (r == null) return;
             ID = (int)r["ID"];
 
             // MinValue dates are passed together with the ID, which narrows the list to this sale.
-            dlgSaleList.ShowDetail(DateTime.MinValue, DateTime.MinValue,  DetailQueryType.SaleCrTime, ID);
+            dlgSaleList.ShowDetail(DateTime.MinValue, DateTime.MinValue,  DetailQueryType.dqtPosID, ID);
         }
 
         private void PrintPreviewMenuItem_Click(object sender, EventArgs e)
@@ -83,12 +83,12 @@ namespace eldaVex.Administraton
             DataRow r;
             int ID;
 
-            r = (DataRow)m3iWbamIaNV.GetFocusedRow();
+            r = m3iWbamIaNV.GetFocusedDataRow();
             if (r == null) return;
             ID = (int)r["ID"];
 
             // Same call pattern as the sale list, opening the detail view instead.
-            dlgSaleDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.SaleCrTime, ID);
+            dlgSaleDetail.ShowDetail(DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtPosID, ID);
         }
 
         private void PrintTicketMenuItem_Click(object sender, EventArgs e)
@@ -124,7 +124,7 @@ namespace eldaVex.Administraton
             int SaleId;
             string Memo;
 
-            r = (DataRow)m3iWbamIaNV.GetFocusedRow();
+            r = m3iWbamIaNV.GetFocusedDataRow();
             if (r == null) return;
 
             SaleId = (int)r["ID"];
@@ -330,7 +330,7 @@ namespace eldaVex.Administraton
             int saleId;
             DataTable pays;
 
-            r = (DataRow)m3iWbamIaNV.GetFocusedRow();
+            r = m3iWbamIaNV.GetFocusedDataRow();
             if (r == null) return;
 
             status = (int)r["Status"];
