@@ -139,5 +139,23 @@ namespace eldaVex.Tests
                 Translate.TranslateBase.Instance.Reload();
             }
         }
+        [Fact]
+        public void AttachOfADataFileRefusedWhileTheDatabaseIsInUse()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sysatt" + Guid.NewGuid().ToString("N") + ".mdf");
+            System.IO.File.WriteAllText(file, "");
+            System.IO.Directory.CreateDirectory(ZalneNex.Utility.App.GetAppDBPath());
+            var msgs = SysTests.Modal(() =>
+            {
+                using (var dlg = new SysManage.dlgBackup())
+                {
+                    dlg.Show();
+                    SysTests.Field<Control>(dlg, "txtFileRestoreSelected").Text = file;
+                    SysTests.Click(dlg, "btnRestoreDb_Click");
+                }
+            });
+            Assert.Equal(2, msgs.Count);   // "restore? (a backup first)", then "in use, cannot attach": no restart
+            Assert.True(DataMgrSql.Instance.IsOpened);
+        }
     }
 }
