@@ -157,5 +157,38 @@ namespace eldaVex.Tests
             Assert.Equal(2, msgs.Count);   // "restore? (a backup first)", then "in use, cannot attach": no restart
             Assert.True(DataMgrSql.Instance.IsOpened);
         }
+        [Fact]
+        public void UpdateCheckAgainstTheSameVersionOnlineSaysUpToDate()
+        {
+            // for the length of the check, the update page (setting UpdateUrl, this machine) offers the version that runs
+            var web = new System.Net.HttpListener();
+            web.Prefixes.Add("http://127.0.0.1:8082/Update/");
+            web.Start();
+            web.BeginGetContext(ar =>
+            {
+                var ctx = web.EndGetContext(ar);
+                byte[] body = System.Text.Encoding.Default.GetBytes("[ServerInfo]\r\nVersion=" + SysCfg.AssemblyVersion + "\r\nDate=2026-01-01\r\n"
+                    + "DownloadLink1=http://127.0.0.1/full\r\nDownloadLink2=http://127.0.0.1/patch\r\nMoreInfoLink=http://127.0.0.1/info\r\n");
+                ctx.Response.ContentType = "text/plain";
+                ctx.Response.ContentLength64 = body.Length;
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }, null);
+            Environment.SetEnvironmentVariable("TEMP", System.IO.Path.GetTempPath());   // where the checker keeps the page
+            try
+            {
+                using (var upd = new SysManage.dlgUpdate())
+                {
+                    upd.Show();
+                    var title = SysTests.Field<Control>(upd, "lblTitle");
+                    string first = title.Text;
+                    for (var until = DateTime.Now.AddSeconds(20); DateTime.Now < until && title.Text == first; Thread.Sleep(50))
+                        Application.DoEvents();
+                    Assert.StartsWith("目前程序版本已是新的！", title.Text);
+                    Assert.Equal("http://127.0.0.1/full", SysTests.Field<Control>(upd, "normalHLink").Text);
+                }
+            }
+            finally { web.Close(); }
+        }
     }
 }
