@@ -325,7 +325,8 @@ namespace eldaVex.Tests
             {
                 var info = Field<Control>(f, "m_lblInfo");
                 Assert.True(Wait(() => info.Text == "無法與服務器連接."), info.Text);
-                f.DialogResult = DialogResult.Cancel;
+                // its Cancel button: it also stops the countdown that would start a new connection every 11 s from then on
+                Click(f, "OnCancelResumePos");
             });
         }
         [Fact]
