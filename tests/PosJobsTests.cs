@@ -100,9 +100,10 @@ namespace eldaVex.Tests
         }
     
         [Fact]
-        public void SpecialGoodsOpenFromTheTillAndAddTheirLine()
+        public void SpecialGoodsOpenFromTheTillAndTheirLineIsSold()
         {
             dlgPos frm = OpenTill();
+            string strFlowNo = Find<LabelControl>(frm, "lblRetailCount").Text;
             PosTillTests.OnDialog<dlgAddSpecialGoods>(d => { Find<CalcEdit>(d, "edtMoney").Value = 12; Find<CalcEdit>(d, "edtCost").Value = 5; Find<SimpleButton>(d, "btnOkNoPrint").PerformClick(); });
             PosTillTests.Scan(frm, "*");
             DataTable dt = Lines(frm);
@@ -110,6 +111,9 @@ namespace eldaVex.Tests
             Assert.Equal(0, dt.Rows[0]["GoodsID"]);
             Assert.Equal(12M, (decimal)dt.Rows[0]["DetailMoney"]);
             Assert.Equal("12.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            Find<TextEdit>(frm, "txtSigning").Text = "12";
+            Find<SimpleButton>(frm, "G22CCTRN6lX").PerformClick();
+            Assert.Equal(12M, DataCRUD.GetPosInfo(strFlowNo).Cash);   // the sale of a special line is saved
             frm.Dispose();
         }
 
