@@ -109,7 +109,7 @@ namespace eldaVex.POS
             }
             if (goods == null)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 txtCode.ErrorText = string.Format("No goods found: {0}", s);
                 txtCode.SelectAll();
                 return;
@@ -351,7 +351,7 @@ namespace eldaVex.POS
             decimal dbCash;
             if (!decimal.TryParse(txtSigning.Text.Trim(), out dbCash) || dbCash < m_dbReceiveMoney)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 txtSigning.ErrorText = m_dbReceiveMoney.ToString("N2");
                 txtSigning.SelectAll();
                 return false;
@@ -444,7 +444,7 @@ namespace eldaVex.POS
             _memberInfo = s == "" ? null : DataCRUD.GetMemberInfo(0, s);
             if (s != "" && _memberInfo == null)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 txtMember.SelectAll();
             }
             foreach (DataRow dr in (gcOrder.DataSource as DataTable).Rows)
@@ -473,12 +473,6 @@ namespace eldaVex.POS
             ZalneNex.PublicFunc.ShowLog(new string[] { s });
         }
 
-        // F8：删除当前行
-        private void cuqHjhWTMqL36gZa3SjA(bool bConfirm)
-        {
-            DeleteGoods(bConfirm);
-        }
-
         // F12：备注（当前单的备注随单保存；上一单的备注对话框自己存）
         private void ot8CQFa8RDQ()
         {
@@ -488,22 +482,12 @@ namespace eldaVex.POS
    
         // F9 开钱箱（管理员密码）
         private bool cgHCO1b9TNu = true;
-        private void or070uWTSqkOJhR965cp(bool bManual)
-        {
-            dlgCashBoxVerify.Show(bManual);
-        }
 
         // F5 货品列表
         private void w9ITkcWT1Ylob1nslPcs(Control control)
         {
             control.Visible = true;
             control.Select();
-        }
-
-        // F7 改数量
-        private void Dg9CW4AQFop()
-        {
-            ModifyGoodsCount();
         }
 
         // 单行折扣：输入该行优惠后的金额
@@ -548,7 +532,7 @@ namespace eldaVex.POS
             PosInfo info = DataCRUD.GetPosInfo_Rest(strFlowNo);
             if (info == null || info.DataPosDetail == null)
             {
-                ThisPublic.Beep();
+                ZalneNex.PublicFunc.PlayErrorSound();
                 return;
             }
             ClearPos();
