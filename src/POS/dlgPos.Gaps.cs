@@ -716,7 +716,7 @@ namespace eldaVex.POS
 
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox N15COeMIgVF;
 
-        // 行里的批次下拉（dlgPos.11 的 InitComboColumn 和它的两个处理，接到这一版的收银明细）
+        // 行里的批次下拉（InitComboColumn 和它的两个处理，从 dlgPos.11 移来，接到这一版的收银明细）
         private void InitComboColumn(GridView gridView)
         {
             N15COeMIgVF = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
