@@ -75,11 +75,6 @@ namespace eldaVex.POS
             SetMemberInfo(null);
         }
 
-        public void CloseMemberPanel()
-        {
-            pXjCC3YnXo3.Visible = false;
-        }
-
         private void txtMember_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
@@ -274,37 +269,6 @@ namespace eldaVex.POS
             }
 
             jyWCCWmihU0(true);
-        }
-
-        //锁定界面
-        public void Lock(bool bShow)
-        {
-            // Hiding leaves the program running in the tray; showing again asks for a password
-            // only when the lock setting is on.
-            if (!bShow)
-            {
-                VTgC6qkYyPh.ShowBalloonTip(100, "Sales", "The program keeps running in the tray.", ToolTipIcon.Info);
-                Visible = false;
-                return;
-            }
-
-            // An already visible window is just maximized, with no password check.
-            if (Visible)
-            {
-                WindowState = FormWindowState.Maximized;
-                return;
-            }
-
-            if (!SysCfg.m_bPosLock)
-            {
-                Visible = true;
-                return;
-            }
-
-            if (Lib.CheckPassword(null))
-            {
-                Visible = true;
-            }
         }
 
         private void btnLock_Click(object sender, EventArgs e)
