@@ -124,19 +124,29 @@ namespace eldaVex.POS
                     CalTotalMoney();
                     return;
                 }
-            DataRow dr = dt.NewRow();
+            DataRow dr = NewGoodsRow(goods, goods.Barcode, 1M, goods.RetailPrice, goods.RetailPrice, goods.MemberPrice, DiscountType.dtNoDiscount);
+            dt.Rows.Add(dr);
+            Cal_Discount(dr, false);
+            gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.Count - 1);
+            CalTotalMoney();
+        }
+
+        /// <summary>货品的新一行（还没加进收银单）：条码、数量、原价、现价、会员价和优惠方式按给的，其余取货品的</summary>
+        private DataRow NewGoodsRow(GoodsInfo goods, string barcode, decimal num, decimal orgPrice, decimal price, decimal memberPrice, DiscountType discountType)
+        {
+            DataRow dr = (gcOrder.DataSource as DataTable).NewRow();
             dr["GoodsID"] = goods.GoodsID;
             dr["Name"] = goods.Name;
-            dr["Barcode"] = goods.Barcode;
+            dr["Barcode"] = barcode;
             dr["Spec"] = goods.Spec;
             dr["Unit"] = goods.Unit;
-            dr[iField.count] = 1M;
-            dr[iField.orgPrice] = goods.RetailPrice;
-            dr[iField.curPrice] = goods.RetailPrice;
-            dr[iField.memberPrice] = goods.MemberPrice;
+            dr[iField.count] = num;
+            dr[iField.orgPrice] = orgPrice;
+            dr[iField.curPrice] = price;
+            dr[iField.memberPrice] = memberPrice;
             dr[iField.costMoney] = goods.SaleCost;
             dr[iField.drv] = 100M;
-            dr[iField.dct] = (int)DiscountType.dtNoDiscount;
+            dr[iField.dct] = (int)discountType;
             dr[iField.isProm] = goods.UseDiscountAuto;
             dr[iField.editCount] = 1;
             dr[iField.point] = 0M;
@@ -145,10 +155,7 @@ namespace eldaVex.POS
             dr[iField.integralPrice] = goods.IntegralPrice;
             dr[iField.stockQty] = goods.StockQuantity;
             dr["Memo"] = goods.Memo;
-            dt.Rows.Add(dr);
-            Cal_Discount(dr, false);
-            gvOrder.FocusedRowHandle = gvOrder.GetRowHandle(dt.Rows.Count - 1);
-            CalTotalMoney();
+            return dr;
         }
 
         /// <summary>称重条码的一行：数量、单价、金额按条码里的重量、单价、金额和设置算（GetNewRow 的称重部分，dlgPos.6）</summary>
@@ -264,28 +271,9 @@ namespace eldaVex.POS
             }
 
             DataTable dt = gcOrder.DataSource as DataTable;
-            DataRow dr = dt.NewRow();
-            dr["GoodsID"] = goods.GoodsID;
-            dr["Name"] = goods.Name;
             // The full scanned code is kept as the line's barcode.
-            dr["Barcode"] = inputCode;
-            dr["Spec"] = goods.Spec;
-            dr["Unit"] = goods.Unit;
-            dr[iField.count] = num;
-            dr[iField.orgPrice] = orgPrice;
-            dr[iField.curPrice] = price;
-            dr[iField.memberPrice] = memberPrice;
+            DataRow dr = NewGoodsRow(goods, inputCode, num, orgPrice, price, memberPrice, discountType);
             dr[iField.amount] = amount;
-            dr[iField.costMoney] = goods.SaleCost;
-            dr[iField.drv] = 100M;
-            dr[iField.dct] = (int)discountType;
-            dr[iField.isProm] = goods.UseDiscountAuto;
-            dr[iField.editCount] = 1;
-            dr[iField.promMoney] = 0M;
-            dr[iField.useIntegral] = goods.UseIntegral;
-            dr[iField.integralPrice] = goods.IntegralPrice;
-            dr[iField.stockQty] = goods.StockQuantity;
-            dr["Memo"] = goods.Memo;
             // The quantity check runs before the row is added, so a rejected scan leaves the grid untouched.
             if (!ThisPublic.CheckStock(dr, num))
             {
