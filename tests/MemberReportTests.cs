@@ -170,7 +170,7 @@ namespace eldaVex.Tests
             Application.DoEvents();
             dlgMemberDiscountSetup dlg = dlg_trans_main.Instance.MdiChildren.OfType<dlgMemberDiscountSetup>().Single();
             DataTable left = (DataTable)Ctl<GridControl>(dlg, "gridItems").DataSource, right = (DataTable)Ctl<GridControl>(dlg, "gridDiscounts").DataSource;
-            Assert.Equal(2, left.Rows.Count);
+            Assert.Equal(3, left.Rows.Count);   // with the till's special goods
 
             left.Select("ItemName = '可乐'")[0]["fldDiscountItemMember"] = true;
             Ctl<CheckEdit>(dlg, "chkApplyDiscount").Checked = true;
@@ -179,7 +179,7 @@ namespace eldaVex.Tests
             DataRow moved = right.Rows.Cast<DataRow>().Single();
             Assert.Equal("可乐", moved["ItemName"]);
             Assert.Equal(0.85m, moved["fldDiscountItemDiscount"]);
-            Assert.Single(left.Rows.Cast<DataRow>());
+            Assert.Equal(2, left.Rows.Count);
 
             Ctl<ComboBoxEdit>(dlg, "cboItemsCategory").Text = "ItemName";   // searched in the item names
             Ctl<TextEdit>(dlg, "txtItemsSearch").Text = "雪";

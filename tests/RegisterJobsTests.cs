@@ -184,7 +184,7 @@ namespace eldaVex.Tests
             DataTable types = DataMgrSql.Instance.ExecuteForTable("select * from GoodsType order by ID");
             Assert.Equal(new[] { "全部", "酒水", "果汁" }, types.Rows.Cast<DataRow>().Select(r => (string)r["Name"]).ToArray());
             Assert.Equal(2, (int)types.Rows[2]["ParentID"]);
-            Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select GoodsType from hdGoods")));
+            Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select GoodsType from hdGoods where Name=N'薯片'")));
         }
 
         [Fact]
