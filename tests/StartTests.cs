@@ -182,17 +182,18 @@ namespace eldaVex.Tests
                 SysCfg.m_bConfigLock = true;   // initialisation and data check are offered only then
                 var opened = new System.Collections.Generic.List<Form>();
                 string strError = null;
-                // each form an item opens is noted and closed (the modal ones from inside the click), message boxes too
-                Func<bool> closeNew = delegate
+                // each form an item opens is noted and closed (the modal ones from inside the click, message boxes too;
+                // the others once the click is over, so that no window is closed while its Load still runs)
+                Func<bool, bool> closeNew = delegate (bool bModalOnly)
                 {
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != main && x.Visible && !opened.Contains(x));
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != main && x.Visible && !opened.Contains(x) && (x.Modal || !bModalOnly));
                     if (f == null) return false;
                     if (f.GetType().Name != "MessageBoxForm") opened.Add(f);
                     f.Close();
                     return true;
                 };
                 var closer = new Timer { Interval = 300 };
-                closer.Tick += delegate { closeNew(); };
+                closer.Tick += delegate { closeNew(true); };
                 System.Threading.ThreadExceptionEventHandler onError = (o, e) => strError = e.Exception.Message;
                 Application.ThreadException += onError;
                 closer.Start();
@@ -210,7 +211,7 @@ namespace eldaVex.Tests
                                 else typeof(DevExpress.XtraBars.BarListItem).GetMethod("OnListItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { i });
                             }
                             catch (Exception ex) { strError = (ex.InnerException ?? ex).Message; }
-                            while (closeNew()) Application.DoEvents();
+                            while (closeNew(false)) Application.DoEvents();
                             string strLeaf = list == null ? link.Item.Caption : list.Strings[i];
                             if ((strError != null || opened.Count == 0) && !Pending.Contains(strLeaf))
                                 bad.Add(page.Text + "/" + link.Item.Caption + "/" + strLeaf + ": " + (strError ?? "no form"));
