@@ -714,7 +714,7 @@ GO
 CREATE TABLE 导购员 (ID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NULL)
 GO
 
--- First start: one location, the administrator, the special goods (ID 1, password "admin" as MD5Hashing.HashString gives it), counters, database version
+-- First start: one location, the administrator (ID 1, password "admin" as MD5Hashing.HashString gives it), the special goods, counters, database version
 INSERT INTO Location (Name, Name_Site2, Country, Memo) VALUES (N'总店', N'', N'', N'')
 GO
 INSERT INTO T_Users (Name, Pswd, Type, Memo, UserPermission, Warehouse, LastWarehouseID, LastLoginID, UseQuestion, Question, Answer, UseVisible)
@@ -722,7 +722,7 @@ INSERT INTO T_Users (Name, Pswd, Type, Memo, UserPermission, Warehouse, LastWare
 GO
 INSERT INTO Ini (Name, Value) VALUES (N'Version', N'1.10')
 GO
--- The till's special goods (its * lines): goods number 0, which ThisPublic.IsSpecialGoods knows by its id
+-- The till's special goods (its * lines): goods id 0, which ThisPublic.IsSpecialGoods knows by its id
 INSERT INTO hdGoods (GoodsID, GoodsNo, Name) VALUES (0, N'mmvtscz', N'')
 GO
 INSERT INTO SCSysConfigs (ExpirationDaysAlarm) VALUES (0)
