@@ -242,5 +242,22 @@ namespace eldaVex.Tests
                 Assert.Equal("盐", (string)Shown(dlg, "gridGoods").Single()["Name"]);
             }
         }
+
+        [Fact]
+        public void ProductsReportPrintsTheStoresGoods()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            GoodsIn("笔", 10, DateTime.Today.AddYears(1));
+            GoodsIn("纸", 4, DateTime.Today.AddYears(1));
+            using (dlgReportProducts dlg = Open(new dlgReportProducts()))   // its paper set-up runs on a machine with no printer
+            {
+                string strFile = System.IO.Path.GetTempFileName();
+                Ctl<DevExpress.XtraReports.UI.XtraReport>(dlg, "X1I7ZewxTs").ExportToText(strFile);
+                string[] lines = System.IO.File.ReadAllLines(strFile);
+                System.IO.File.Delete(strFile);
+                Assert.Contains("笔\t笔\t笔\t\t\t3.00\t10.000", lines);
+                Assert.Contains("纸\t纸\t纸\t\t\t3.00\t4.000", lines);
+            }
+        }
     }
 }
