@@ -85,9 +85,10 @@ namespace eldaVex.POS
         {
             GoodsInfo goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, s);
             // 称重条码：前几位是货品的编号或条码，其后是重量、单价或金额（GetNewRow，dlgPos.6）
-            if (goods == null && DataCRUD.GetScaleBarNo(s) != "")
+            string strScaleNo = goods == null ? DataCRUD.GetScaleBarNo(s) : "";
+            if (strScaleNo != "")
             {
-                goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, DataCRUD.GetScaleBarNo(s));
+                goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, strScaleNo);
                 if (goods != null && goods.ReturnCount <= 1)
                 {
                     AddScaleBarLine(s, goods);
