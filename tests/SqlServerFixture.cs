@@ -21,9 +21,10 @@ namespace eldaVex.Tests
 
         public SqlServerFixture()
         {
-            // each test class starts with the program's settings file as a first start has it: none (a class before it
-            // may have saved printers, devices or a connection there)
+            // each test class starts with the program's settings as a first start has them: no settings file and the
+            // appSettings the build gives (a class before it may have saved printers, devices, receipts or a connection)
             File.Delete(ZalneNex.Utility.Ini.IniAppPath() + "Config.ini");
+            File.Copy(Find("tests/App.config"), AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, true);
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             Port = ((IPEndPoint)l.LocalEndpoint).Port;
