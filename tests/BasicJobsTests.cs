@@ -31,8 +31,9 @@ namespace eldaVex.Tests
                 f.Dispose();
         }
 
-        // The first lines of the errors the forms' events raised while act ran.
-        private static List<string> Errors(Action act)
+        // The first lines of the errors the forms' events raised while act ran (with an error handler as a running program has;
+        // Mono's default one ends the program).
+        internal static List<string> Errors(Action act)
         {
             var errors = new List<string>();
             System.Threading.ThreadExceptionEventHandler onError = (o, e) => errors.Add(e.Exception.Message.Split('\n')[0]);

@@ -18,17 +18,6 @@ namespace eldaVex.Tests
             SysCfg.m_nCurrLocationID = 1;
         }
 
-        // Runs act with an error handler as a running program has (Mono's default one ends the program); returns the error's message.
-        private static string Caught(Action act)
-        {
-            string strError = null;
-            ThreadExceptionEventHandler onError = (o, e) => strError = e.Exception.Message;
-            Application.ThreadException += onError;
-            try { act(); }
-            finally { Application.ThreadException -= onError; }
-            return strError;
-        }
-
         [Fact]
         public void CashierListOpensFromTheRibbonAndItsMenuCountsACashIn()
         {
@@ -36,7 +25,7 @@ namespace eldaVex.Tests
             SysCfg.m_bShowGoodsViewOnStart = false;
             RegisterTests.Answer(main.Show);
             // the list's query is a hidden string (s144810): its load stops there, the list stays open
-            Assert.Contains("s144810", Caught(() => SysTests.Field<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Items
+            Assert.Contains("Incorrect syntax near 's144810'.", BasicJobsTests.Errors(() => SysTests.Field<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Items
                 .Cast<DevExpress.XtraBars.BarItem>().First(i => i.Caption == "收银记录").PerformClick()));
             var list = main.MdiChildren.OfType<SysManage.dlgCashierList>().Single();
             var menu = SysTests.Field<ContextMenuStrip>(list, "popMenu");
