@@ -9,7 +9,7 @@ namespace eldaVex.Tests
 {
     /// <summary>
     /// Starts the SQL Server stand-in (stubs/SqlServer, built with the tests) on a free loopback port with
-    /// a temporary data folder, and stops it after the tests.
+    /// a temporary data folder holding the shop database MSCF, as the README starts it, and stops it after the tests.
     /// </summary>
     public sealed class SqlServerFixture : IDisposable
     {
@@ -30,7 +30,7 @@ namespace eldaVex.Tests
             Port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
 
-            var args = string.Format("{0} {1} {2} \"{3}\" \"{4}\"", Port, User, Password, m_dataDir, SchemaFile);
+            var args = string.Format("{0} {1} {2} \"{3}\" \"{4}\" MSCF", Port, User, Password, m_dataDir, SchemaFile);
             var exe = Find("stubs/SqlServer/bin/Debug/net48/SqlServer.exe", "SqlServer/debug/SqlServer.exe");
             var mono = Type.GetType("Mono.Runtime") != null;
             m_server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + args : args) { UseShellExecute = false });

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using eldaVex.SysManage;
-using ZalneNex.Db;
 using Xunit;
 
 namespace eldaVex.Tests
@@ -34,13 +33,10 @@ namespace eldaVex.Tests
             timer.Start();
         }
 
-        // The connection wizard, as a user fills it in: a SQL login for 127.0.0.1 with a port, then the shop database.
+        // The connection wizard, as a user fills it in: a SQL login for 127.0.0.1 with a port, then the shop database
+        // that the stand-in holds from its start.
         private void SaveSqlLogin()
         {
-            SqlConn shop = new SqlConn();
-            Assert.True(shop.InitDb("127.0.0.1," + m_server.Port, "MSCF", SqlServerFixture.User, SqlServerFixture.Password, false));
-            shop.CloseDb();
-
             using (dlgConfigDatabase wizard = new dlgConfigDatabase())
             {
                 DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");

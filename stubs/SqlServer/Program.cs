@@ -1,6 +1,7 @@
 // Stands in for Microsoft SQL Server, which cannot run here: listens on 127.0.0.1, speaks the TDS
 // protocol of System.Data.SqlClient and hands each statement on to SQLite (one file per database).
-// Usage: mono SqlServer.exe [port=1433] [user=sa] [password=sa] [datadir=./data] [schema.sql]
+// Usage: mono SqlServer.exe [port=1433] [user=sa] [password=sa] [datadir=./data] [schema.sql] [database …]
+// Each database named after the schema file is held from the start (made from the schema if it does not exist yet).
 using System;
 using System.IO;
 using System.Net;
@@ -23,6 +24,7 @@ namespace SqlServerStandIn
             Directory.CreateDirectory(DataDir);
             Functions.Register();
             Engine.PrepareTemplate();
+            for (var i = 5; i < args.Length; i++) new Engine(args[i]).Close();
 
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();

@@ -134,6 +134,17 @@ namespace ZalneNex.Reg
             }
         }
 
+        /// <summary>
+        /// A byte as two hex digits, the form TeaCipher.Decrypt reads back.
+        /// </summary>
+        public static string FormatLibrary_3
+        {
+            get
+            {
+                return "X2";
+            }
+        }
+
         public static int SERVER_NOLIMIT_COUNT
         {
             get
