@@ -344,10 +344,11 @@ namespace eldaVex.Administraton
             else
                 fullName = string.Format("{0}-{1}", parentName, fullName);
 
-            // Only the dragged node's names are rewritten here. Its children keep their previous
-            // FullName values.
+            // The dragged node's names are rewritten here, and its descendants follow from the
+            // new FullName.
             dragNode.SetValue("ParentName", parentName);
             dragNode.SetValue("FullName", fullName);
+            UpdateChildFullNames(dragNode);
             ZalneNex.PublicFunc.PlayOKSound();
         }
 
