@@ -352,7 +352,7 @@ namespace eldaVex.Administraton {
         }
 
         internal static void DisposeForm(object form, bool disposing) {
-            ((DevExpress.XtraEditors.XtraForm)(form)).Dispose(disposing);
+            ((dlgCustomerList)(form)).Dispose(disposing);
         }
 
         /// <summary>
