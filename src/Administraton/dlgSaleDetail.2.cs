@@ -168,7 +168,7 @@ namespace eldaVex.Administraton
             // The ratio is (first total - second total) / first total, e.g. totals 10 and 8 give
             // (10 - 8) / 10 = 0.20, shown "0.20"; a negative result is shown in brackets, e.g.
             // "(0.25)".
-            e.TotalValue = ((dcSaleNum - dcSaleAmt) / dcSaleNum).ToString("#0.00;(#0.00)");
+            e.TotalValue = (dcSaleNum == 0 ? 0m : (dcSaleNum - dcSaleAmt) / dcSaleNum).ToString("#0.00;(#0.00)");
             e.TotalValueReady = true;
         }
 
