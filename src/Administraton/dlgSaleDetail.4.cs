@@ -152,7 +152,7 @@ namespace eldaVex.Administraton
                 // (PayType.挂单) are excluded, and a null TransPayType counts as not parked. Rows
                 // are ordered by quantity sold, highest first, so the best sellers come first.
                 DataTable PlmDt = conn.ExecuteForTable(
-                     "select GoodsID AS 商品ID,GoodsCode AS 商品编号,GoodsName AS 商品名称,sum(Qty) As 销售数量,dbo.SaleIn(GoodsID,BarCode,SaleUnit,sum(Qty)) As 进货量,dbo.SaleBalance(GoodsID,BarCode,SaleUnit,sum(Qty)) As 库存,SaleUnit AS 单位,dbo.vTransSale.CatID, CatName As 分类,sum(ExtraCost) AS 成本,BarCode As 条码,sum(ExtraCost) As 成本,sum(ExtraMoney-ExtraCost) As 利润,Round(sum((ExtraMoney-ExtraCost)/ExtraCost)*100,2) As 利润率,sum(ExtraMoney) As 销售额" +
+                     "select GoodsID AS 商品ID,GoodsCode AS 商品编号,GoodsName AS 商品名称,sum(Qty) As 销售数量,dbo.SaleIn(GoodsID,BarCode,SaleUnit,sum(Qty)) As 进货量,dbo.SaleBalance(GoodsID,BarCode,SaleUnit,sum(Qty)) As 库存,SaleUnit AS 单位,dbo.vTransSale.CatID, CatName As 分类,sum(ExtraCost) AS 成本,BarCode As 条码,sum(ExtraCost) As 成本,sum(ExtraMoney-ExtraCost) As 利润,Round(sum((ExtraMoney-ExtraCost)/NULLIF(ExtraCost,0))*100,2) As 利润率,sum(ExtraMoney) As 销售额" +
                      " from dbo.vTransSale WHERE ISNULL(TransPayType,'')!='" + PayType.挂单.ToString() + "' AND " + strTime + " group by GoodsID,GoodsCode,GoodsName,SaleUnit,BarCode, dbo.vTransSale.CatID, CatName" +
                      " ORDER by sum(Qty) desc");
                 dcl = PlmDt.Columns.Add("等级评定", typeof(String));
