@@ -39,9 +39,10 @@ namespace eldaVex.Administraton
             if (e.Column.ColumnType == typeof(DateTime)
                 || e.Column.ColumnType == typeof(DateTimeOffset))
             {
-                // Direct cast: a null or DBNull value in a DateTime column throws here, so the
-                // later null checks never guard this line.
-                DateTime d = (DateTime)e.Value;
+                // Null or DBNull values keep the grid's default text; offset values use their
+                // own date and time.
+                if (e.Value == null || e.Value == DBNull.Value) return;
+                DateTime d = e.Value is DateTimeOffset ? ((DateTimeOffset)e.Value).DateTime : (DateTime)e.Value;
 
                 if (d.ToString("yyyy:MM:dd") == "0001:01:01") return;
 
@@ -209,7 +210,7 @@ namespace eldaVex.Administraton
         /// <summary>
         /// Chooses between cancelling and restoring from the focused row's Validinfo flag; false
         /// cancels, true restores. If no grid has been clicked it falls back to the master grid. A
-        /// focused row that is missing makes currentRow null and throws.
+        /// focused row that is missing does nothing.
         /// </summary>
         public void CancelValidation()
         {
@@ -221,6 +222,7 @@ namespace eldaVex.Administraton
             }
 
             DataRow currentRow = currentView.GetDataRow(currentView.FocusedRowHandle);
+            if (currentRow == null) return;
             if (!Convert.ToBoolean(currentRow["Validinfo"])){
                 CancelValid();
             }
@@ -236,8 +238,8 @@ namespace eldaVex.Administraton
                 + "\n          단멸되珊!- 벤퍼딕돝";
             dlgMessageDialog dlg = new dlgMessageDialog(messageCancelValidation);
             DialogResult result = dlg.ShowDialog(this);
-            // Converting the DialogResult to bool is true for any result other than None.
-            if (Convert.ToBoolean(result) == true)
+            // Only an OK or Yes result confirms the cancel.
+            if (result == DialogResult.OK || result == DialogResult.Yes)
             {
 
 
@@ -248,6 +250,7 @@ namespace eldaVex.Administraton
                 // sale and earlier sales stay committed.
                 for (int i = 0; i < gdvData.SelectedRowsCount; i++)
                 {
+                    complete = false;
                     // Column order matters: [0] sale number, [1] receipt number, [2] total
                     // quantity.
                     DataRow gridValues = GetMasterData(gdvData.GetSelectedRows(), "SELLNO", "RECPNO", "TOTALQTY")[i];
@@ -256,6 +259,8 @@ namespace eldaVex.Administraton
                     // only when the sale delete succeeds.
                     Define.CONN_USER.BeginTrans();
 
+                    try
+                    {
                     if (DataCRUD.DeleteSaleInfo(gridValues[0].ToString()))
                     {
                         DataCRUD.SaveLog(LogType.SaleProcess,
@@ -291,8 +296,13 @@ namespace eldaVex.Administraton
                     {
                         Define.CONN_USER.Rollback();
                     }
-                    // complete is never reset inside the loop. After one success, later failures
-                    // in the same run show no error message.
+                    }
+                    catch
+                    {
+                        if (!complete) Define.CONN_USER.Rollback();
+                    }
+                    // complete is reset for each sale, so each failure shows its own error
+                    // message.
                     if (!complete)
                     {
                         message = "테이터 처리 중 오류가 발생되었습니다. 전산실에 연락바랍니다.";
