@@ -116,7 +116,7 @@ namespace eldaVex.Administraton {
                 return;
             if (!e.IsGetData)
                 return;
-            object objTag = LLgCKdhrowT.GetRowCellValue(e.ListSourceRowIndex, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
+            object objTag = LLgCKdhrowT.GetListSourceRowCellValue(e.ListSourceRowIndex, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
             // The flag must be a boxed int. A value of any other type, or DBNull, counts as not
             // flagged.
             if (objTag is int && (int)objTag == 1) {
