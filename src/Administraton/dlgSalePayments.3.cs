@@ -48,6 +48,10 @@ namespace eldaVex.Administraton
                     // audit log as is.
                     messageKey = messageKey + orderSerial + ",";
                 }
+                if (para.Length == 0)
+                {
+                    return;
+                }
                 // Drops the leading comma, so UIDs 12 and 15 collected as ",12,15" become "12,15".
                 para = para.Remove(0, 1);
                 // The transaction opens only after the rights check and confirmation, so
