@@ -188,9 +188,9 @@ namespace eldaVex.Basic
             ThisPublic.InitComboSupplier(this.edSupplier, _data.SupperID, _data.Supplier);
             ThisPublic.InitComboStockQuantity(this.edWarehouse, _data.GoodsID, _data.WarehouseID);
             ThisPublic.InitComboSupplier(this.edMember, _data.SaleMemID, null);
-            ThisPublic.InitComboBasicData(this.edPayDay, _data.PayDay);
-            ThisPublic.InitComboBasicData(this.edremark, _data.Remark);
-            ThisPublic.InitComboBasicData(this.edGoodsProp, _data.Prop);
+            this.edPayDay.EditValue = _data.PayDay;
+            this.edremark.EditValue = _data.Remark;
+            this.edGoodsProp.EditValue = _data.Prop;
             
             this.edQuantityNum.Value = _data.InAccount;
             this.edCost.Value = _data.InCost;
@@ -380,6 +380,7 @@ namespace eldaVex.Basic
             {
                 cn.Rollback();
                 PublicFunc.MsgError("保存失败" + ex.Message);
+                return false;
             }
             return true;
         }
