@@ -228,9 +228,14 @@ namespace eldaVex.Basic
             {
                 return;
             }
-            // The brand selector is cast without a null check, so it must hold an
-            // ItemKeyValue<int, string> whenever a barcode is entered.
-            int iBrand = (v5Lt99Wq8b44eUU7CFFO(B4QWBBGWN8L) as ItemKeyValue<int, string>).Key;
+            // No lookup is made unless the brand selector holds an
+            // ItemKeyValue<int, string>.
+            ItemKeyValue<int, string> brandItem = v5Lt99Wq8b44eUU7CFFO(B4QWBBGWN8L) as ItemKeyValue<int, string>;
+            if (brandItem == null)
+            {
+                return;
+            }
+            int iBrand = brandItem.Key;
             GoodsInfo inf = (GoodsInfo)z1Hih0WqTkEgQaUqa52M(iBrand, 1, strBarcode);//商品信息
             if (inf != null)
             {
