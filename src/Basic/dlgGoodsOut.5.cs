@@ -419,9 +419,9 @@ namespace eldaVex.Basic
             
             row.OldCostPrice = this.txtLatestCostPrice.Value;
 
-            // A supplier Tag of "0" means direct stock-in, so the bill supplier set above is kept.
+            // A missing supplier Tag or a Tag of "0" means the bill supplier set above is kept.
             // Any other Tag replaces it with the supplier picked through the button.
-            if (txtSupplier.Tag.ToString() == "0") { }
+            if (txtSupplier.Tag == null || txtSupplier.Tag.ToString() == "0") { }
             else
             {
                 row.SupplierInfoID =  SqlNull.ToInt(this.txtSupplier.Tag);
