@@ -707,6 +707,11 @@ namespace eldaVex.Basic
                 DevFunc.TextEditMsgError(tbWorkNo, string.Format("Register.tbAmount"));
                 return;
             }
+            if (!(dtInDutyDate.EditValue is System.DateTime) || !(dtOutDutyDate.EditValue is System.DateTime))
+            {
+                ZalneNex.Dev.PublicFunc.MsgError("请输入开始时间和结束时间");
+                return;
+            }
             GetInfo();
             ZalneNex.Dev.PublicFunc.MsgSuccess("交班数据统计完成");
         }
@@ -724,7 +729,7 @@ namespace eldaVex.Basic
             eldaVex.Data.DataMgrSql.Instance.BeginTrans();
             if (eldaVex.Data.DataCRUD.SaveSettlement(spInfo) > 0)
             {
-                SysCfg.LastOffDutyTime = (System.DateTime)(dtOutDutyDate.EditValue);
+                SysCfg.LastOffDutyTime = spInfo.OffTime;
                 eldaVex.Data.DataMgrSql.Instance.Commit();
                 ZalneNex.PublicFunc.PlayOKSound();
 
