@@ -20,7 +20,7 @@ namespace eldaVex.Basic
         /// When true, opening an existing supplier hides the OK button and titles the dialog with
         /// the supplier's name, so the record can be viewed but not saved from here.
         /// </summary>
-        private bool m_bChangeCustomer=true;
+        private bool m_bChangeCustomer=false;
 
         public dlgSupplier()
         {
