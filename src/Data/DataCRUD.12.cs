@@ -28,7 +28,7 @@ namespace eldaVex.Data
             strIDs = StringEx.ArrayToString<int>(ids, ",");
             // Member links are read before the delete because the sale rows are gone afterwards.
             // Only sales from the last 3 days that point at an existing member are picked.
-            strSql = "select ID,MemberID from POSInfo a where getdate()-[OperateDate]<3 and a.ID in ({0}) and isnull(MemberID,0)>0 and exists(select top 1 1 from Member b where a.MemberID=b.id)";
+            strSql = "select ID,MemberID,Type,WarehouseID from POSInfo a where getdate()-[OperateDate]<3 and a.ID in ({0}) and isnull(MemberID,0)>0 and exists(select top 1 1 from Member b where a.MemberID=b.id)";
             strSql = string.Format(strSql, strIDs);
             dt = Execute.GetDataTable(strSql);
 
@@ -161,36 +161,36 @@ namespace eldaVex.Data
         {
             info.TermNo = dr["TermNo"].ToString();
             info.Operator = dr["Operator"].ToString();
-            info.CardMoney = (decimal)(dr["CardMoney"] ?? 0);
-            info.PayTypeID = (int)(dr["PayTypeID"]??0);
-            info.ReceivedMoney = (decimal)(dr["ReceivedMoney"] ?? 0);
-            info.Point = (decimal)(dr["Point"] ?? 0);
+            info.CardMoney = dr["CardMoney"] is DBNull ? 0 : (decimal)dr["CardMoney"];
+            info.PayTypeID = dr["PayTypeID"] is DBNull ? 0 : (int)dr["PayTypeID"];
+            info.ReceivedMoney = dr["ReceivedMoney"] is DBNull ? 0 : (decimal)dr["ReceivedMoney"];
+            info.Point = dr["Point"] is DBNull ? 0 : (decimal)dr["Point"];
             info.Guide = dr["Guide"].ToString();
-            info.Preferential = (decimal)(dr["Preferential"] ?? 0);
-            info.ReceiveMoney = (decimal)(dr["ReceiveMoney"] ?? 0);
-            info.Tax = (decimal)(dr["Tax"] ?? 0);
-            info.RetailMoney = (decimal)(dr["RetailMoney"] ?? 0);
-            info.Voucher = (decimal)(dr["Voucher"] ?? 0);
-            info.RetailCount = (decimal)(dr["RetailCount"] ?? 0);
-            info.Signing = (decimal)(dr["Signing"] ?? 0);
-            info.Bank = (decimal)(dr["Bank"] ?? 0);
-            info.DetailDiscount = (decimal)(dr["DetailDiscount"] ?? 0);
-            info.DetailMoney = (decimal)(dr["DetailMoney"] ?? 0);
-            info.DetailProfit = (decimal)(dr["DetailProfit"] ?? 0);
-            info.ID = (int)(dr["ID"] ?? 0);
+            info.Preferential = dr["Preferential"] is DBNull ? 0 : (decimal)dr["Preferential"];
+            info.ReceiveMoney = dr["ReceiveMoney"] is DBNull ? 0 : (decimal)dr["ReceiveMoney"];
+            info.Tax = dr["Tax"] is DBNull ? 0 : (decimal)dr["Tax"];
+            info.RetailMoney = dr["RetailMoney"] is DBNull ? 0 : (decimal)dr["RetailMoney"];
+            info.Voucher = dr["Voucher"] is DBNull ? 0 : (decimal)dr["Voucher"];
+            info.RetailCount = dr["RetailCount"] is DBNull ? 0 : (decimal)dr["RetailCount"];
+            info.Signing = dr["Signing"] is DBNull ? 0 : (decimal)dr["Signing"];
+            info.Bank = dr["Bank"] is DBNull ? 0 : (decimal)dr["Bank"];
+            info.DetailDiscount = dr["DetailDiscount"] is DBNull ? 0 : (decimal)dr["DetailDiscount"];
+            info.DetailMoney = dr["DetailMoney"] is DBNull ? 0 : (decimal)dr["DetailMoney"];
+            info.DetailProfit = dr["DetailProfit"] is DBNull ? 0 : (decimal)dr["DetailProfit"];
+            info.ID = dr["ID"] is DBNull ? 0 : (int)dr["ID"];
             info.Memo = dr["Memo"] as string;
-            info.Receivables = (decimal)(dr["Receivables"] ?? 0);
-            info.WithTax = (decimal)(dr["WithTax"] ?? 0);
+            info.Receivables = dr["Receivables"] is DBNull ? 0 : (decimal)dr["Receivables"];
+            info.WithTax = dr["WithTax"] is DBNull ? 0 : (decimal)dr["WithTax"];
             info.OperateDate = (DateTime)dr["OperateDate"];
-            info.Cash = (decimal)(dr["Cash"] ?? 0);
+            info.Cash = dr["Cash"] is DBNull ? 0 : (decimal)dr["Cash"];
             info.FlowNo = dr["FlowNo"].ToString();
 
-            info.Type = (int)(dr["Type"] ?? 0);
-            info.Change = (decimal)(dr["Change"] ?? 0);
-            info.MemberID = (int)(dr["MemberID"] ?? 0);
+            info.Type = dr["Type"] is DBNull ? 0 : (int)dr["Type"];
+            info.Change = dr["Change"] is DBNull ? 0 : (decimal)dr["Change"];
+            info.MemberID = dr["MemberID"] is DBNull ? 0 : (int)dr["MemberID"];
 
-            info.WarehouseID = (int)(dr["WarehouseID"] ?? 0L);
-            info.DetailCost = (decimal)(dr["DetailCost"] ?? 0);
+            info.WarehouseID = dr["WarehouseID"] is DBNull ? 0 : (int)dr["WarehouseID"];
+            info.DetailCost = dr["DetailCost"] is DBNull ? 0 : (decimal)dr["DetailCost"];
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace eldaVex.Data
             string strVal = obj as string;
 
             if(strVal!=null)
-                strVal = strVal.Substring(0,8);
+                strVal = strVal.Length > 8 ? strVal.Substring(8) : null;
 
             // If there is no value or it does not parse, nl stays 0 and the sequence starts at 1.
             int.TryParse(strVal, out nl);
