@@ -224,7 +224,7 @@ namespace eldaVex.Data
         //修改用户密码
         public static bool EditUserPswd(UserInfo info)
         {
-            string strSql = (string)DbFunc.ProcParameter(ProcPara.UserPswd_Modify, info.Pswd, info.ID);
+            string strSql = (string)DbFunc.ProcParameter(ProcPara.UserPswd_Modify, SqlTextLiteral(info.Pswd), info.ID);
             int nRet = DbFunc.RunSql(DataDbName.COM_DATA, strSql);
             return (nRet > 0);
         }
