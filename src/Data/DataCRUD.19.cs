@@ -130,6 +130,13 @@ namespace eldaVex.Data
             // The delete statements run as one batch. The method returns true if any row was
             // affected.
             int n = SqlData.SqlDb.ExecuteNonQuerySql(strSQL);
+            if (n > 0)
+            {
+                foreach (DataRow row in dt.Rows)
+                {
+                    UpdateMemberBalance(Convert.ToInt32(row["MemberID"]));
+                }
+            }
 
             return n > 0;
         }
