@@ -147,6 +147,7 @@ namespace eldaVex.Data
 			td.SaleSigning = DataFormat.ObjToDecimal(dr["SaleSigning"], 0);
 			td.SalePoints = DataFormat.ObjToDecimal(dr["SalePoints"], 0);
 			td.ReturnGoodsCount = DataFormat.ObjToDecimal(dr["ReturnGoodsCount"], 0);
+			td.ReturnReceivableMoney = DataFormat.ObjToDecimal(dr["ReturnReceivableMoney"], 0);
 			td.ReturnGoodsMoney = DataFormat.ObjToDecimal(dr["ReturnGoodsMoney"], 0);
 			td.ReturnGoodsCard = DataFormat.ObjToDecimal(dr["ReturnGoodsCard"], 0);
 			td.ReturnBillCount = DataFormat.ObjToInt(dr["ReturnBillCount"], 0);
