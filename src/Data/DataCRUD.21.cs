@@ -52,12 +52,12 @@ namespace eldaVex.Data
             string sql = string.Format("insert into " + TN.STOCKTAKING + " ({0}) values ({1})" + ";Select SCOPE_IDENTITY()", sql1, sql2, sql3);
             object obj = DbFunc.SqlExecuteScalar(sql, DbFunc.SqlParameterGet());
 
-            if (obj is int)
+            if (obj is int || obj is decimal)
             {
-                maxid = (int)obj;
+                maxid = Convert.ToInt32(obj);
             }
             // The database-assigned ID replaces the old one. It stays 0 when the scalar result is
-            // not an int.
+            // not a number.
             info.ID = maxid;
 
             string mid = info.ID.ToString();
