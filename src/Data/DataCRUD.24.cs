@@ -73,7 +73,7 @@ namespace eldaVex.Data
             }
             sql = "INSERT OR REPLACE INTO " + Tb_Seller.TableName +
                 " SELECT '" + EscapeSqlText(strName) + "'";
-            _Query.Run(sql);
+            _LocalQuery.Run(sql);
         }
         public static bool SaveSeller(string strOldName, string strNewName)
         {
