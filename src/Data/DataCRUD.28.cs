@@ -206,7 +206,7 @@ namespace eldaVex.Data
         //
         public static TaxInfo GetTaxInfo(int nID)
         {
-            string strSql = $"SELECT VAT_NO ID, VAT_NM Name, VAT_RATE Rate, VAT_CLASS Memo FROM VAT_INFO WHERE ID = {nID}";
+            string strSql = $"SELECT VAT_NO ID, VAT_NM Name, VAT_RATE Rate, VAT_CLASS Memo FROM VAT_INFO WHERE VAT_NO = {nID}";
             //
             DataRow dr = GetDb().ExecuteDataRow( strSql );
             //
@@ -222,7 +222,7 @@ namespace eldaVex.Data
 
         public static TaxInfo GetTaxInfo(string strName)
         {
-            string strSql = $"SELECT VAT_NO ID, VAT_NM Name, VAT_RATE Rate, VAT_CLASS Memo FROM VAT_INFO WHERE Name = '{SqlText( strName )}'";
+            string strSql = $"SELECT VAT_NO ID, VAT_NM Name, VAT_RATE Rate, VAT_CLASS Memo FROM VAT_INFO WHERE VAT_NM = '{SqlText( strName )}'";
             //
             DataRow dr = GetDb().ExecuteDataRow( strSql );
             //
