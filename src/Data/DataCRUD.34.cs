@@ -58,10 +58,10 @@ namespace eldaVex.Data
                 ZalneNex.Db.DbFunc.AddSqlParameter(prefix + "成本", row["成本"]);
                 ZalneNex.Db.DbFunc.AddSqlParameter(prefix + "数量", row["数量"]);
                 ZalneNex.Db.DbFunc.AddSqlParameter(prefix + "成本价", row["成本价"]);
-                ls += "INSERT INTO [产品成本明细数据](移动ID,产品ID,价格,成本,数量,成本价) VALUES ( @" + prefix + "移动ID" + ",@" + prefix + "产品ID" + ",@" + prefix + "价格" + ",@" + prefix + "成本" + ",@" + prefix + "数量" + ",@" + prefix + "成本价" + ");\r\n";
+                ls += "INSERT INTO [产品成本明细数据](移动ID,产品ID,价格,成本,数量,成本价) VALUES ( @localID" + ",@" + prefix + "产品ID" + ",@" + prefix + "价格" + ",@" + prefix + "成本" + ",@" + prefix + "数量" + ",@" + prefix + "成本价" + ");\r\n";
                 index++;
             }
-            query = query + "declare @localID int;" + ls;
+            query = query + "declare @localID int; set @localID = cast(Scope_Identity() as int);\r\n" + ls;
 
             // ExecuteScalar returns the first column of the first row, which here is the
             // Scope_Identity select. The detail inserts run after it in the same batch but add no
