@@ -84,10 +84,10 @@ namespace eldaVex.Data {
 
                 if (isClearInMovementID)
                     row["InMovementID"] = drIn["InMovementID"];
-                // The second location always gets the plus sign, whether or not the document is
-                // being reversed.
-                row["Qty"] = (decimal)row["Qty"] + (decimal)drIn["Qty"];
-                row["QtyPre"] = (decimal)row["QtyPre"] + (decimal)drIn["QtyPre"];
+                // The second location gets the opposite sign of nLocation1, so a reversal
+                // undoes what the document applied.
+                row["Qty"] = (decimal)row["Qty"] - nSign * (decimal)drIn["Qty"];
+                row["QtyPre"] = (decimal)row["QtyPre"] - nSign * (decimal)drIn["QtyPre"];
             }
         }
         #endregion       
