@@ -129,7 +129,7 @@ namespace eldaVex.Data
             // false before any SQL is built. A null string skips this check and goes on to the
             // query.
             if (strIDs != null && strIDs.Any(c => !char.IsDigit(c) && c != ',' && c != ' ' && c != '-')) return false;
-            string strSql = string.Format("DELETE FROM hj_cashier WHERE ID={0}", strIDs);
+            string strSql = string.Format("DELETE FROM hj_cashier WHERE ID IN ({0})", strIDs);
             // Returns true only when at least one row was deleted. Zero affected rows gives false,
             // the same result as rejected input.
             return DataMgrSql.Instance.ExecuteNonQuery(strSql, new SqlParameter[0]) > 0;
