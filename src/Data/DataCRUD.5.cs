@@ -73,8 +73,8 @@ namespace eldaVex.Data
             DbFunc.SqlParameterSql(ref strFields, ref strValues, ref strOther, new string[] { "@ID" });
             // Only {0} and {1} are placeholders, so strOther is passed but never appears in the
             // statement; @ID is excluded from the column and value lists, which leaves it to the
-            // table to fill.
-            strSqlText = string.Format("insert into GWarehouseGoods ({0}) values({1})", strFields, strValues, strOther);
+            // table to fill. @@ROWCOUNT gives the 1 that reports success.
+            strSqlText = string.Format("insert into GWarehouseGoods ({0}) values({1}) select @@ROWCOUNT", strFields, strValues, strOther);
             object objResult = DbFunc.ExecuteScalar(SysCfg.DB.Instance.CnnStr, strSqlText, DbFunc.SqlParameterGet());
             int iRet = 0;
             // Any scalar that is not a boxed int, including null or a decimal identity value,
@@ -235,7 +235,7 @@ namespace eldaVex.Data
             if (nWarehouseID > 0)
             {
                 strSqlText = "select * from GetWarehouseGoods where " +
-                    "(RealWarehouseID=" + nWarehouseID + " or IDs ='" + nGoodsID + "')";
+                    "(RealWarehouseID=" + nWarehouseID + " and IDs ='" + nGoodsID + "')";
             }
             else
             {
