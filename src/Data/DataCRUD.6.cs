@@ -52,7 +52,7 @@ namespace eldaVex.Data
 
                         if (SysCfg.m_nLoginLocationID == 1011)
                         {
-                            strSql = Sql_WareID_Goods(COMMON.CommonCls.g_nSCWareID) + " ORDER BY C.CODE,A.MULTI_BARCODE,C.SCOPE ";
+                            strSql = Sql_WareID_Goods(COMMON.CommonCls.g_nSCWareID) + " AND LEFT(A.MULTI_BARCODE,LEN('" + strTemp.Replace("'", "''") + "'))='" + strTemp.Replace("'", "''") + "' ORDER BY C.CODE,A.MULTI_BARCODE,C.SCOPE ";
                         }
                         else
                         {
