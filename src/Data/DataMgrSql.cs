@@ -180,9 +180,9 @@ namespace eldaVex.Data
             }
 
             //取得最大序号
-            var strSelect = string.Format(@"Select Max(ID) from {0}", strTable);
+            var strSelect = string.Format(@"Select IsNull(Max(ID), 0) + 1 from {0}", strTable);
 
-            // This returns the current largest ID in the table.
+            // This returns the current largest ID in the table plus 1, or 1 for an empty table.
             var nNewID = (int)ExecuteScale(strSelect);
 
             return nNewID;
@@ -331,13 +331,12 @@ namespace eldaVex.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CanDeleteRecord_客户(int nID)
         {
-            // The query counts this customer only when its ID appears in all three bill tables at
-            // once.
+            // The query counts this customer when its ID appears in any of the three bill tables.
             var strSql = string.Format(
-                @"SELECT Count(*) from 客户 where 客户编号 = {0} " +
-                @"and 客户编号 in (select 客户编号 from 零售单) " +
-                @"and 客户编号 in (select 客户编号 from 入库单) " +
-                @"and 客户编号 in (select 客户编号 from 业务单)", nID);
+                @"SELECT Count(*) from 客户 where 客户编号 = {0} and (" +
+                @"客户编号 in (select 客户编号 from 零售单) " +
+                @"or 客户编号 in (select 客户编号 from 入库单) " +
+                @"or 客户编号 in (select 客户编号 from 业务单))", nID);
             return strSql;
         }
 
@@ -346,10 +345,10 @@ namespace eldaVex.Data
         public string CanDeleteRecord_经手人(int nID)
         {
             var strSql = string.Format(
-                @"SELECT Count(*) from 经手人 where 经手人编号 = {0} " +
-                @"and 经手人编号 in (select 经手人编号 from 零售单) " +
-                @"and 经手人编号 in (select 经手人编号 from 入库单) " +
-                @"and 经手人编号 in (select 经手人编号 from 业务单)", nID);
+                @"SELECT Count(*) from 经手人 where 经手人编号 = {0} and (" +
+                @"经手人编号 in (select 经手人编号 from 零售单) " +
+                @"or 经手人编号 in (select 经手人编号 from 入库单) " +
+                @"or 经手人编号 in (select 经手人编号 from 业务单))", nID);
             return strSql;
         }
 
@@ -357,19 +356,19 @@ namespace eldaVex.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CanDeleteRecord_账户(int nID)
         {
-            // Each payment-detail check is paired with the same 会计账目 check, and all conditions
-            // must hold together.
+            // Each payment-detail check is paired with the same 会计账目 check, and any one
+            // condition is enough.
             var strSql = string.Format(
-                @"SELECT Count(*) from 账户 where 账户编号 = {0} " +
+                @"SELECT Count(*) from 账户 where 账户编号 = {0} and (" +
 
-                @"and 账户编号 in (SELECT 现收账户编号 from 零售单付款明细) " +
-                @"and 账户编号 in (select 账户编号 from 会计账目) " +
+                @"账户编号 in (SELECT 现收账户编号 from 零售单付款明细) " +
+                @"or 账户编号 in (select 账户编号 from 会计账目) " +
 
-                @"and 账户编号 in (SELECT 预付账户编号 from 入库单付款明细) " +
-                @"and 账户编号 in (select 账户编号 from 会计账目) " +
+                @"or 账户编号 in (SELECT 预付账户编号 from 入库单付款明细) " +
+                @"or 账户编号 in (select 账户编号 from 会计账目) " +
 
-                @"and 账户编号 in (select 账户编号 from 业务单付款明细) " +
-                @"and 账户编号 in (select 账户编号 from 会计账目)", nID);
+                @"or 账户编号 in (select 账户编号 from 业务单付款明细) " +
+                @"or 账户编号 in (select 账户编号 from 会计账目))", nID);
             return strSql;
         }
 
@@ -378,11 +377,11 @@ namespace eldaVex.Data
         public string CanDeleteRecord_科目(int nID)
         {
             var strSql = string.Format(
-                @"SELECT Count(*) from 科目 where 科目编号 = {0} " +
-                @"and 科目编号 in (select 科目编号 from 会计账目) " +
-                @"and 科目编号 in (select 科目编号 from 零售单) " +
-                @"and 科目编号 in (select 科目编号 from 入库单) " +
-                @"and 科目编号 in (select 科目编号 from 业务单)", nID);
+                @"SELECT Count(*) from 科目 where 科目编号 = {0} and (" +
+                @"科目编号 in (select 科目编号 from 会计账目) " +
+                @"or 科目编号 in (select 科目编号 from 零售单) " +
+                @"or 科目编号 in (select 科目编号 from 入库单) " +
+                @"or 科目编号 in (select 科目编号 from 业务单))", nID);
             return strSql;
         }
 
@@ -391,10 +390,10 @@ namespace eldaVex.Data
         public string CanDeleteRecord_支付方式(int nID)
         {
             var strSql = string.Format(
-                @"SELECT Count(*) from 支付方式 where 支付方式编号 = {0} " +
-                @"and 支付方式编号 in (SELECT 支付方式编号 from 零售单付款明细) " +
-                @"and 支付方式编号 in (SELECT 支付方式编号 from 入库单付款明细)" +
-                @"and 支付方式编号 in (SELECT 支付方式编号 from 业务单付款明细)", nID);
+                @"SELECT Count(*) from 支付方式 where 支付方式编号 = {0} and (" +
+                @"支付方式编号 in (SELECT 支付方式编号 from 零售单付款明细) " +
+                @"or 支付方式编号 in (SELECT 支付方式编号 from 入库单付款明细) " +
+                @"or 支付方式编号 in (SELECT 支付方式编号 from 业务单付款明细))", nID);
             return strSql;
         }
 
@@ -403,23 +402,23 @@ namespace eldaVex.Data
         public string CanDeleteRecord_凭证(int nID)
         {
             var strSql = string.Format(
-                @"SELECT Count(*) from 凭证 where 凭证编号 = {0} " +
-                @"and 凭证编号 in (select 凭证编号 from 会计账目) " +
-                @"and 凭证编号 in (select 凭证编号 from 零售单付款明细) " +
-                @"and 凭证编号 in (select 凭证编号 from 入库单付款明细) " +
-                @"and 凭证编号 in (select 凭证编号 from 业务单付款明细) " +
-                @"and 凭证编号 in (select 凭证编号 from 报账单审批明细)", nID);
+                @"SELECT Count(*) from 凭证 where 凭证编号 = {0} and (" +
+                @"凭证编号 in (select 凭证编号 from 会计账目) " +
+                @"or 凭证编号 in (select 凭证编号 from 零售单付款明细) " +
+                @"or 凭证编号 in (select 凭证编号 from 入库单付款明细) " +
+                @"or 凭证编号 in (select 凭证编号 from 业务单付款明细) " +
+                @"or 凭证编号 in (select 凭证编号 from 报账单审批明细))", nID);
             return strSql;
         }
         /// <summary>判断报账借款事由数据能否被删除</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CanDeleteRecord_报账借款事由(int nID)
         {
-            // Both detail tables must contain the ID for the count to be non-zero.
+            // Either detail table containing the ID makes the count non-zero.
             var strSql = string.Format(
-                @"SELECT Count(*) from 报账借款事由 where 报账借款事由编号 = {0} " +
-                @"and 报账借款事由编号 in (select 报账借款事由编号 from 报账单借款明细) " +
-                @"and 报账借款事由编号 in (select 报账借款事由编号 from 报账单报销明细) ", nID);
+                @"SELECT Count(*) from 报账借款事由 where 报账借款事由编号 = {0} and (" +
+                @"报账借款事由编号 in (select 报账借款事由编号 from 报账单借款明细) " +
+                @"or 报账借款事由编号 in (select 报账借款事由编号 from 报账单报销明细)) ", nID);
             return strSql;
         }
 
