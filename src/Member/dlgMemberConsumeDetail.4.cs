@@ -111,7 +111,7 @@ namespace eldaVex.Member
                     ,   DevGrid.CreateColumn("total", 60, HorzAlignment.Center,FormatType.Numeric,PublicConst.FormatNumCurrency, SummaryItemType.Sum)
                     ,   DevGrid.CreateColumn("cost", 60, HorzAlignment.Center,FormatType.Numeric, PublicConst.FormatNumCurrency, SummaryItemType.Sum)
                     ,   DevGrid.CreateColumn("profit", 60, HorzAlignment.Center, FormatType.Numeric, PublicConst.FormatNumCurrency, SummaryItemType.Sum)
-                    ,   DevGrid.CreateColumn("profit_percent", 60, HorzAlignment.Center, FormatType.Numeric, PublicConst.FormatNumCurrency, SummaryItemType.Average)
+                    ,   DevGrid.CreateColumn("profit_percent", 60, HorzAlignment.Center, FormatType.Numeric, PublicConst.FormatNumCurrency, SummaryItemType.Custom)
                     ,   DevGrid.CreateColumn("bonus_got_disp", 55, HorzAlignment.Center, FormatType.Numeric, PublicConst.FormatNumCurrency, SummaryItemType.Sum)
                     ,   DevGrid.CreateColumn("bonus_used_disp", 55, HorzAlignment.Center, FormatType.Numeric, PublicConst.FormatNumCurrency, SummaryItemType.Sum)
                 });
