@@ -195,7 +195,7 @@ namespace eldaVex.Member
                         // This advances the counter through DbFunc directly rather than being
                         // appended to sSql.
                         DbFunc.GetIntValue("UPDATE GLOBAL_ID SET NEXT_GEN_NUM=NEXT_GEN_NUM+" + (DbFunc.GetGlobalIDCount() * 5).ToString() +
-                            " WHERE TABLE_NAME='MEMBER_DISCOUNT'");
+                            " WHERE TABLE_NAME='MEMBER_DISCOUNT_GROUP'");
                         break;
                 }
             }
@@ -241,13 +241,13 @@ namespace eldaVex.Member
             {
                 sSql = new StringBuilder();
 
-                // The first row of the group view decides the scope. For the default group every
+                // The focused group row decides the scope. For the default group every
                 // MEMBER_DISCOUNT row is deleted, otherwise only rows with that EXT_ID.
-                if (Convert.ToBoolean(dtvGroup[0]["IS_DEFAULT"]) == true)
+                if (Convert.ToBoolean(gdvMemberGroup.GetFocusedDataRow()["IS_DEFAULT"]) == true)
                     sSql.Append(DbFunc.GetDeleteSql("MEMBER_DISCOUNT"));
                 else
                     //delete สำหรับ ที่มี ext_id ตรงกัน
-                    sSql.Append(DbFunc.GetDeleteSql("MEMBER_DISCOUNT", "EXT_ID", dtvGroup[0]["EXT_ID"]));
+                    sSql.Append(DbFunc.GetDeleteSql("MEMBER_DISCOUNT", "EXT_ID", gdvMemberGroup.GetFocusedDataRow()["EXT_ID"]));
 
                 MyConn.ExecuteNonQuery(sSql.ToString(), null);
 
