@@ -440,8 +440,8 @@ namespace eldaVex.Member
             // The inner WHERE follows cbo_REUSE: index 0 keeps Statu '开通', index 1 keeps '注销', and
             // any other index keeps all rows.
             strSql += ")TB ";
-            // The quick search only applies once m_bUseHotKey is true. Only SelectData sets it,
-            // and nothing here sets it back.
+            // The quick search only applies once m_bUseHotKey is true. SelectData and the query
+            // button set it, and nothing here sets it back.
             if (m_bUseHotKey)
             {
                 // Quotes are doubled so the input stays inside the LIKE literal. For example,
@@ -585,6 +585,7 @@ namespace eldaVex.Member
         {
             // Only the trimmed text is kept. It takes effect once m_bUseHotKey is true.
             m_strFastInput = txt_fastInput.Text.Trim();
+            m_bUseHotKey = true;
             this.RefreshFun = 1111;
         }
 
