@@ -347,12 +347,12 @@ namespace eldaVex.Member
             this.fieldDealTime1.Area = DevExpress.XtraPivotGrid.PivotArea.ColumnArea;
             this.fieldDealTime1.AreaIndex = 0;
             this.fieldDealTime1.FieldName = "DealTime";
-            this.fieldDealTime1.GroupInterval = DevExpress.XtraPivotGrid.PivotGroupInterval.DateMonth;
+            this.fieldDealTime1.GroupInterval = DevExpress.XtraPivotGrid.PivotGroupInterval.DateMonthYear;
             this.fieldDealTime1.GrandTotalVisible = false;
             this.fieldDealTime1.ImeMode = ImeMode.Off;
             this.fieldDealTime1.Name = "fieldDealTime1";
             this.fieldDealTime1.Options.ShowInCustomizationForm = false;
-            this.fieldDealTime1.ValueFormat.FormatString = "d-MMM-yyyy";
+            this.fieldDealTime1.ValueFormat.FormatString = "MMM-yyyy";
             this.fieldDealTime1.ValueFormat.FormatType = FormatType.DateTime;
             // 
             // pivotGridField4
