@@ -360,8 +360,6 @@ namespace eldaVex.Member
                 dTotalPound += decimal.Parse(dr["Pound"].ToString());
             }
 
-            this.mtxtTotalAmountQuery.Text = dTotalAmount.ToString();
-            mtxtTotalPoundQuery.Text = dTotalPound.ToString();
             return;
         }
         #endregion
@@ -428,9 +426,6 @@ namespace eldaVex.Member
                 dTotalPound += decimal.Parse(dr["Pound"].ToString());
             }
             
-            this.mtxtTotalAmountQuery.Text = dTotalAmount.ToString();
-            mtxtTotalPoundQuery.Text = dTotalPound.ToString();
-
             if (mtxtMemberCodeQuery.Text.Trim() == "")
                 SetMemberCodeToDefault();
         }
@@ -507,9 +502,6 @@ namespace eldaVex.Member
                 dTotalPound += decimal.Parse(dr["Pound"].ToString());
             }
 
-            this.mtxtTotalAmountQuery.Text = dTotalAmount.ToString();
-            mtxtTotalPoundQuery.Text = dTotalPound.ToString();
-
             if (mtxtMemberCodeQuery.Text.Trim() == "")
                 SetMemberCodeToDefault();
         }
@@ -563,11 +555,13 @@ namespace eldaVex.Member
         
         private void RefreshGrid()
         {
+            mbtQuery_Click(null, null);
             object drRet = gkRechargeList.DataSource;
-            if (drRet == null || ((DataTable)drRet).Rows.Count == 0)
+            DataTable dtRet = drRet is DataView ? ((DataView)drRet).Table : drRet as DataTable;
+            if (dtRet == null || dtRet.Rows.Count == 0)
                 return;
 
-            drRet = ((DataTable)drRet).DefaultView;
+            drRet = dtRet.DefaultView;
 
             gkRechargeList.DataSource = drRet;
         }
