@@ -62,6 +62,8 @@ namespace NetConnect.Net
                 ///当前已经连接上，直接返回
                 if (m_tcpClient.Connected)
                     return;
+                m_tcpClient = new TcpClient();
+                m_bConnectStatus = false;
                 // The callback runs on a pool thread; the loop below polls its flag for up to 300
                 // × 100 ms = 30 s.
                 m_tcpClient.BeginConnect(m_strIP, m_nPort, new AsyncCallback(OnConnect), m_tcpClient);
@@ -141,6 +143,12 @@ namespace NetConnect.Net
         ///连接服务器回调函数
         protected void OnConnect(IAsyncResult ar)
         {
+            // A late callback of an attempt that a later Start replaced only closes its own client.
+            if (ar.AsyncState != m_tcpClient)
+            {
+                ((TcpClient)ar.AsyncState).Close();
+                return;
+            }
             try
             {
                 m_tcpClient.EndConnect(ar);
