@@ -48,11 +48,11 @@ namespace eldaVex.POS.Print
 
         private struct COMMTIMEOUTS
         {
-            public long ReadIntervalTimeout;
-            public long ReadTotalTimeoutMultiplier;
-            public long ReadTotalTimeoutConstant;
-            public long WriteTotalTimeoutMultiplier;
-            public long WriteTotalTimeoutConstant;
+            public uint ReadIntervalTimeout;
+            public uint ReadTotalTimeoutMultiplier;
+            public uint ReadTotalTimeoutConstant;
+            public uint WriteTotalTimeoutMultiplier;
+            public uint WriteTotalTimeoutConstant;
         }
 
 
@@ -91,8 +91,10 @@ namespace eldaVex.POS.Print
             if (!m_dictControl.ContainsKey(strLpt))
             {
                 pLpt = new LPTControl(strLpt);
-                pLpt.Open();
-                m_dictControl.Add(strLpt, pLpt);
+                if (pLpt.Open())
+                {
+                    m_dictControl.Add(strLpt, pLpt);
+                }
             }
             else
             {
@@ -185,10 +187,9 @@ namespace eldaVex.POS.Print
             if (eldaVex.Devices.DevicePorts.Enabled)
                 return eldaVex.Devices.DevicePorts.Write(m_sLpt, mybyte);
 
-            // The result of WriteFile and the bytes written count are ignored, so this returns
-            // true whenever the handle was open and the buffer non-null.
-            WriteFile(m_iHandle, mybyte, mybyte.Length, ref outsize, ref Spin);
-            return true;
+            // Returns true only when WriteFile succeeds and writes the whole buffer.
+            bool ok = WriteFile(m_iHandle, mybyte, mybyte.Length, ref outsize, ref Spin);
+            return ok && outsize == mybyte.Length;
         }
 
         /// <summary>
