@@ -161,9 +161,9 @@ namespace eldaVex.POS.Print
 
             strSerial = String.Format("{0}:{1}", LangManage.Instance.FindValue("Serial"), m_info.SerialNo);
             // A multi-character pattern is a custom format, so this yields eight literal spaces
-            // followed by the day of the month, e.g. the 5th gives "        5". InvariantInfo
+            // followed by the full sale date. InvariantInfo
             // keeps the output independent of the terminal's culture.
-            strMsg = m_info.OperateDate.ToString("        d", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+            strMsg = m_info.OperateDate.ToString("        yyyy-MM-dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
             // Widths are measured in Encoding.Default bytes rather than chars, so a double-byte
             // character takes two print columns.
             nCount = Encoding.Default.GetByteCount(strSerial);
@@ -374,10 +374,10 @@ namespace eldaVex.POS.Print
             TicketBuilderEx builder;
             Int32 nStyle = 0;
 
-            builder = null;
+            builder = new TicketBuilderEx(info);
             nStyle = SysCfg.m_nPrintStyle;
 
-            // Only style 1 produces a builder here; every other style returns null.
+            // Style 1 and every other style use this builder.
             if (1 == nStyle)
             {
                 builder = new TicketBuilderEx(info);
