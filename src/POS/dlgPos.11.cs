@@ -153,8 +153,12 @@ namespace eldaVex.POS
             eldaVex.Data.Model.GoodsInfo xpGoods = null;
             object objRow;
             // Enter, a double click and the tool button all add the focused row; with no row
-            // focused GetRow gives nothing and xpGoods is never set.
+            // focused GetRow gives nothing and nothing is added.
             objRow = DPNC6XmHL4n.GetRow(DPNC6XmHL4n.FocusedRowHandle);
+            if (objRow == null)
+            {
+                return;
+            }
 
             if (objRow is DevExpress.Xpo.Metadata.XPDataTableObject)
             {
