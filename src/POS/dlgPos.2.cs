@@ -139,12 +139,12 @@ namespace eldaVex.POS
             }
 
             tempMaling = (x4GCObFbCUF + m_dbMaLing).DoFormatAmt();
-            totalP = tempMaling + m_dbMaLing;
+            totalP = x4GCObFbCUF + m_dbMaLing;
 
-            if (totalP != m_dbMaLing)
+            if (tempMaling != x4GCObFbCUF)
             {       
-                x4GCObFbCUF = tempMaling - totalP;
-                m_dbMaLing = totalP;
+                m_dbMaLing = totalP - tempMaling;
+                x4GCObFbCUF = tempMaling;
                 QNyCQ9qi95p();
             }
         }
