@@ -81,6 +81,7 @@ namespace eldaVex.POS
             zMVCC5wSrg3.Text = dec.ToString("0.00");
             qV4CCwu2Lsu.Text = (dec - x4GCObFbCUF).ToString("0.00");
             m_dbCash = dec;
+            m_dbStore = 0;
 
             //现收不足时由会员卡余额补足
             if (dec < x4GCObFbCUF && jiGCOVI2IlQ != null)
