@@ -96,8 +96,13 @@ namespace eldaVex.POS
                     }
                     else
                     {
-                        // This divides by the retail price without a zero check, so a zero retail
-                        // price throws here.
+                        // This divides by the retail price, so a zero retail price drops the scan
+                        // and clears the input box first.
+                        if (price == 0M)
+                        {
+                            this.uu8CCqpWDO6.Text = "";
+                            return null;
+                        }
                         num = Floor(decimal.Divide(amount, price), 3);
                         discountType = DiscountType.dtMoney;
                     }
