@@ -210,7 +210,7 @@ namespace eldaVex.POS
             }
             else
             {
-                DbManager.Current.RollbackTransaction();
+                DbManager.Instance.RollbackTransaction();
                 PosLogic.ShowError("");
             }
         }
