@@ -67,8 +67,9 @@ namespace eldaVex.POS
             else if (isKeepDiscount)
             {
                 discountType = (DiscountType)(int)dr[iField.dct];
-                // The zero-price guard stops a division by zero. Here curGoodsPrice still equals
-                // orig_price, so any positive price gives a rate of 100.
+                curGoodsPrice = (decimal)dr[iField.curPrice];
+                // The zero-price guard stops a division by zero. Here curGoodsPrice holds the
+                // row's current price, so the rate reflects the kept discount.
                 if (Precision.GT(orig_price, new Decimal(0)))
                     discountRate = (curGoodsPrice / orig_price) * 100;//折扣比例
             }
