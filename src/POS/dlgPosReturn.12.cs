@@ -454,7 +454,7 @@ namespace eldaVex.POS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object e, bool f)
         {
-            ((DevExpress.XtraEditors.XtraForm)e).Dispose(f);
+            ((dlgPosReturn)e).Dispose(f);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
