@@ -338,7 +338,7 @@ namespace eldaVex.POS
         private void RdSetLimitAuth(object sender, EventArgs e)
         {
             //权限列表中查找POS状态下显示会员的权限
-            if (!SysCfg.HasRight(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(169364)))
+            if (SysCfg.HasRight(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(169364)))
             {
                 return;
             }
