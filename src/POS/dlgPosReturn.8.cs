@@ -37,9 +37,9 @@ namespace eldaVex.POS
                     dt = (DiscountType)Convert.ToInt32(dr[CN.DiscountType]);
                     if (dbGPrice != 0)
                     {
-                        // dbPrice still equals dbGPrice here, so this rate is 1 whenever the goods
-                        // price is non-zero; a zero price leaves the rate at 100.
-                        dbDiscRate = dbPrice / dbGPrice;
+                        // dbPrice still equals dbGPrice here, so this rate is 100 whenever the goods
+                        // price is non-zero; a zero price also leaves the rate at 100.
+                        dbDiscRate = dbPrice / dbGPrice * 100;
                     }
                 }
                 else
