@@ -114,6 +114,7 @@ namespace eldaVex.Register
             // The list is rebuilt from scratch, so buttons always show only the category passed
             // in.
             m_products.Clear();
+            m_nPageIndex = 0;
 
             sql = string.Format(
                 @"select * from antiSell where CategoryID = {0}",
