@@ -134,8 +134,10 @@ namespace eldaVex.Register
 
             PaymentInfo info = GetInfo();
 
-            // Saves within whatever transaction is already open, so the Rollback or Commit below
-            // ends that outer transaction rather than one started here.
+            // The save runs inside its own transaction so a failed save can be rolled back before
+            // the error is shown.
+            DataMgrSql.Instance.BeginTrans();
+
             if (DataCRUD.SavePayment(info) <= 0)
             {
                 DataMgrSql.Instance.Rollback();
@@ -162,6 +164,12 @@ namespace eldaVex.Register
                 if (m_Customer == null)
                 {
                     DevFunc.TextEditMsgError(this.btnEditReference, "");
+                    return false;
+                }
+
+                if (!(this.dateOperate.EditValue is DateTime))
+                {
+                    DevFunc.TextEditMsgError(this.dateOperate, "");
                     return false;
                 }
 
@@ -195,8 +203,8 @@ namespace eldaVex.Register
 
             info.PayType = (int)((PayType)this.comboPayType.SelectedItem);
 
-            // Relies on the date editor holding a DateTime; if the user clears it, this cast
-            // throws.
+            // Relies on the date editor holding a DateTime, which CheckInput verifies before
+            // saving.
             info.OperateDate = (DateTime)this.dateOperate.EditValue;
             // The amount is rounded again here, so the stored value matches what is shown even if
             // the editor's rounding was skipped.
