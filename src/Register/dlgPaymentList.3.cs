@@ -32,7 +32,7 @@ namespace eldaVex.Register
 
         internal static void DisposeForm(object form, bool disposing)
         {
-            ((DevExpress.XtraEditors.XtraForm)form).Dispose(disposing);
+            ((dlgPaymentList)form).Dispose(disposing);
         }
 
         /// <summary>
