@@ -97,9 +97,9 @@ namespace eldaVex.Register
 						drModify["PayWayNo"] = -(decimal)rowDetail["PayWayNo"];
 						drModify["Debt"] = -decimal.Round((decimal)rowDetail["PayWayNo"] * (decimal)rowDetail["QtyPerDiscount"]);
 						drModify["Fact"] = -(decimal)rowDetail["ProductNum"];
-						// This Change is negated a second time, so a new row here holds Debt minus
-						// Fact, unlike every other row, which holds Fact minus Debt.
-						drModify["Change"] = -((decimal)drModify["Fact"] - (decimal)drModify["Debt"]);
+						// This Change is computed from the already negated values, so a new row here
+						// holds Fact minus Debt, like every other row.
+						drModify["Change"] = (decimal)drModify["Fact"] - (decimal)drModify["Debt"];
 						drModify["Para1"] = -(decimal)rowDetail["Para2"];
 						table.Rows.Add(drModify);
 					}
