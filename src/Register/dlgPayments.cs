@@ -195,6 +195,7 @@ namespace eldaVex.Register
             if (decimal.TryParse(num, out val) && val > 0 && val <= m_initTotal)
             {
                 SetKeypadVisibility(true);
+                CHANGE_SUM.EditValue = "";
                 return;
             }
 
