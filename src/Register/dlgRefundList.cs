@@ -399,14 +399,15 @@ namespace eldaVex.Register
                     continue;
                 }
 
+                decimal nOrderEa = (decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44108)];
                 // The sold quantity is replaced by the refund quantity, negated. For example, 3
                 // sold with 2 refunded becomes -2.
                 dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44108)] = -nRefundEa;
-                // These two fields and the amount below are only sign-flipped, not rescaled to the
+                // These two fields and the amount below are sign-flipped and rescaled to the
                 // refund quantity.
-                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44178)] = -(decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44178)];
-                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44198)] = -(decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44198)];
-                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50450)] = -(decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50450)];
+                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44178)] = -(decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44178)] * nRefundEa / nOrderEa;
+                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44198)] = -(decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(44198)] * nRefundEa / nOrderEa;
+                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50450)] = -(decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(50450)] * nRefundEa / nOrderEa;
             }
 
             // If every row had a zero refund quantity, close as Cancel so Show returns null.
