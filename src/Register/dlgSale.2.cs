@@ -234,6 +234,7 @@ namespace eldaVex.Register
 			// Dropping the refund table makes the next sale a normal sale in both the caption and
 			// BuildSaleInfo.
 			m_dtRefund = null;
+			m_nEditID = 0;
 			UpdateCaption();
 			DataTable dataTable = GetGridDataSource(gridItems) as DataTable;
 			ClearRows(GetRows(dataTable));
