@@ -217,7 +217,7 @@ namespace eldaVex.Register
 			product.TaxRate = tax.Rate;
 			product.Name = "";
 			product.SellPrice = price;
-			product.SellTaxPrice = Math.Round(price * Convert.ToDecimal(product.TaxRate));
+			product.SellTaxPrice = price + Math.Round(price * Convert.ToDecimal(product.TaxRate));
 
 			AddProduct(product, quantity);
 		}
