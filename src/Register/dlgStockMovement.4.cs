@@ -256,11 +256,11 @@ namespace eldaVex.Register
 				return;
 			}
 
-			// The scanned code always lands on the last row. A blank row is only created when the
-			// grid is empty, so with existing rows the last row's code cell is overwritten before
-			// the duplicate check runs.
+			// A blank row is only created when the scanned product is not yet in the grid, and
+			// the scanned code is written only to that new row.
 			gv.MoveLast();
-			if (gv.RowCount <= 0)
+			bool bNewRow = dtGoods.Select("ProductID = " + product.ProductID).Length == 0;
+			if (bNewRow)
 			{
 				DataRow newRow = dtGoods.NewRow();
 
@@ -271,7 +271,7 @@ namespace eldaVex.Register
 				newRow["SubAmount"] = 0;
 				newRow["RealPrice"] = product.Price;
 				newRow["RealSubAmount"] = 0;
-				newRow["ProductID"] = product.ProductID;
+				newRow["ProductID"] = 0;
 				newRow["Unit"] = null;
 
 				dtGoods.Rows.Add(newRow);
@@ -282,6 +282,7 @@ namespace eldaVex.Register
 			// 输入商品代码 ------
 			gv.FocusedColumn = gcGoodsCode;
 			gv.CellValueChanged -= gv_CellValueChanged;
+			if (bNewRow)
 			gv.SetRowCellValue(
 				gv.FocusedRowHandle, gv.FocusedColumn,
 				product.ProductCode
@@ -304,9 +305,9 @@ namespace eldaVex.Register
 
 				// 数量递增1,
 				bFindExist = true;
-				// On a repeat scan the new quantity is written to the last row, not to the
-				// matching row i, but it is based on row i's quantity.
-				int nSubIndex = gv.RowCount - 1;
+				// On a repeat scan the new quantity is written to the matching row i, based on
+				// row i's quantity.
+				int nSubIndex = i;
 				gv.FocusedRowHandle = nSubIndex;
 				gv.FocusedColumn = gcQuantity;
 				gv.CellValueChanged -= gv_CellValueChanged;
@@ -339,26 +340,30 @@ namespace eldaVex.Register
 		//// 用这个方法,必须DisplayFormat = N3,EditFormat = N3
 		private void gv_CellValueChanged(object sender, CellValueChangedEventArgs e)
 		{
-			// This runs for every column edit and casts UnitID directly, so an edit on a row with
-			// no UnitID value throws.
-			int accountingUnitID = (int)gv.GetRowCellValue(e.RowHandle, gcUnitID);
-			if (e.Column == gcQuantity)
+			// This runs for every column edit; the unit conversion is only applied when the row
+			// has a UnitID value.
+			int accountingUnitID = SafeConvert.ToIntNullable(gv.GetRowCellValue(e.RowHandle, gcUnitID)) ?? 0;
+			if (e.Column == gcQuantity && accountingUnitID > 0)
 			{
 				ProductInfo product = DataCRUD.GetProductInfo(
 					StockQueryType.EQ_ProductID,
 					SafeConvert.ToStringNullable(gv.GetRowCellValue(e.RowHandle, gcProductID)));
 
 				// 线量检查
+				gv.CellValueChanged -= gv_CellValueChanged;
 				gv.SetRowCellValue(e.RowHandle, e.Column, product.AccountingUnit5IDFromReceiveUnitQty(Convert.ToDecimal(e.Value), accountingUnitID));
+				gv.CellValueChanged += new CellValueChangedEventHandler(gv_CellValueChanged);
 			}
-			if (e.Column == gcPrice || e.Column == gcRealPrice)
+			if ((e.Column == gcPrice || e.Column == gcRealPrice) && accountingUnitID > 0)
 			{
 				ProductInfo product = DataCRUD.GetProductInfo(
 					StockQueryType.EQ_ProductID,
 					SafeConvert.ToStringNullable(gv.GetRowCellValue(e.RowHandle, gcProductID)));
 
 				// 线量检查
+				gv.CellValueChanged -= gv_CellValueChanged;
 				gv.SetRowCellValue(e.RowHandle, e.Column, product.AccountingUnit5IDFromReceiveUnitPrice(Convert.ToDecimal(e.Value), accountingUnitID));
+				gv.CellValueChanged += new CellValueChangedEventHandler(gv_CellValueChanged);
 			}
 			CellValueChanged_Common(e.RowHandle, e.Column);
 		}
