@@ -264,9 +264,8 @@ namespace eldaVex.Register
         {
             try
             {
-                // The dates and input method are reset here, but no requery is run because the
-                // value-changed handlers skip unfocused changes. The grid keeps its old rows until
-                // another refresh.
+                // The dates and input method are reset here, and the requery is run directly
+                // because the value-changed handlers skip unfocused changes.
                 DevGrid.ClearAllFilter(gridView1);
 
                 ///. 回復區間設定
@@ -276,6 +275,8 @@ namespace eldaVex.Register
                 ///. 回復輸入方式
                 cboInputType.SelectedText = string.Empty;
                 cboInputType.Text = Properties.Resources.mTouch_All;
+
+                RefreshForm();
             }
             catch (Exception ex)
             {
@@ -351,12 +352,12 @@ namespace eldaVex.Register
         {
             try
             {
-                // The custom-condition tree and its clear button are disabled whenever no
-                // condition is selected.
+                // The clear button is disabled whenever no condition is selected; the
+                // custom-condition tree stays enabled so a condition can be checked.
                 if (string.IsNullOrEmpty(treeUserDefine.SelectionText))
                 {
                     ///. 自定義關閉
-                    treeUserDefine.Enabled = false;
+                    treeUserDefine.Enabled = true;
                     btnDelCheck.Enabled = false;
                 }
                 else
