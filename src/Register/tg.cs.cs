@@ -167,11 +167,10 @@ namespace eldaVex.Register
                 // These assignments change the ProductInfo held in the button's Tag, so the prices
                 // stay on that object after this click.
                 prod.SellTaxPrice = price;
-                // The net price is the typed price divided by TaxRate and rounded to a whole
-                // number, so TaxRate is used as a multiplier such as 1.21, not a percentage; typed
-                // 12.10 at 1.21 gives 10. Because the result has no decimals, typed 10 at 1.21
-                // gives 8, not 8.26.
-                prod.SellPrice = Math.Round(price / Convert.ToDecimal(prod.TaxRate));
+                // The net price is the typed price divided by TaxRate, so TaxRate is used as a
+                // multiplier such as 1.21, not a percentage; typed 12.10 at 1.21 gives 10. The
+                // result keeps its decimals, so typed 10 at 1.21 gives about 8.26.
+                prod.SellPrice = price / Convert.ToDecimal(prod.TaxRate);
             }
             else if (price != 0)
             {
