@@ -124,7 +124,7 @@ namespace eldaVex.Report
                     goods = DataCRUD.GetGoodsInfo(barcode);
                     // A match on a barcode other than the one selected in the picker is marked as
                     // not the main barcode, so it gets its own grid row.
-                    if (goods.Barcode != selectedBarcode)
+                    if (goods != null && goods.Barcode != selectedBarcode)
                     {
                         goods.IsMainBarcode = false;
                     }
