@@ -18,6 +18,8 @@ namespace eldaVex.Report
 {
     public partial class dlgGoodsDraw : DevExpress.XtraEditors.XtraForm , ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
     {
+        private DataTable goodSource;
+
         /// <summary>
         /// Casts the owner form to IToolStrip, so the owner must implement it. Clicks on its tool
         /// strip are then routed here and matched against this form's buttons.
@@ -76,7 +78,9 @@ namespace eldaVex.Report
                     });
                     // The primary key on Key is what lets Rows.Find look up a row.
                     dt.PrimaryKey = new DataColumn[]{dt.Columns["Key"]};
+                    goodSource = dvGood.Table;
                 } else {
+                    dvGood.Table = goodSource;
                     dt.Rows.Clear();
                 }
 
@@ -142,14 +146,22 @@ namespace eldaVex.Report
             // All selected rows are saved in one transaction. It is committed only if the saves
             // report at least one affected row; otherwise it is rolled back.
             sqlConn.BeginTrans();
-            for (int i = 0; i < gvDraw.DataRowCount; i++)
+            try
             {
-                if (gvDraw.IsRowSelected(i))
+                for (int i = 0; i < gvDraw.DataRowCount; i++)
                 {
-                    GoodsDrawInfo draw = new GoodsDrawInfo();
-                    draw.goodId = decimal.Parse(gvDraw.GetRowCellValue(i, "Key").ToString());
-                    row += DataCRUD.SaveGoodsDraw(draw);
+                    if (gvDraw.IsRowSelected(i))
+                    {
+                        GoodsDrawInfo draw = new GoodsDrawInfo();
+                        draw.goodId = decimal.Parse(gvDraw.GetRowCellValue(i, "Key").ToString().Split('-')[0]);
+                        row += DataCRUD.SaveGoodsDraw(draw);
+                    }
                 }
+            }
+            catch
+            {
+                sqlConn.Rollback();
+                throw;
             }
 
             if (row > 0)
