@@ -136,12 +136,12 @@ namespace eldaVex.Report
             if (dataSource == null)
                 return;
 
-            DataRow row = GyYCvqMMwhs.GetFocusedDataRow();
-            if (row == null)
+            object key = GyYCvqMMwhs.GetFocusedRowCellValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
+            if (key == null)
                 return;
 
             // The direct cast throws if the key cell is DBNull or not an int.
-            int pk = (int)row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174)];
+            int pk = (int)key;
             dlg_trans_main.Instance.商品入库(pk, 0);
         }
 
@@ -154,7 +154,7 @@ namespace eldaVex.Report
             if (!dlg_trans_main.Instance.CanUse())
                 return;
 
-            // The key is read from the row object here, not from a DataRow as in ViewFocusedRow.
+            // The key is read from the row object here, not from the grid cell as in ViewFocusedRow.
             int pk = (int)dataSource.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
             dlg_trans_main.Instance.商品入库(0, pk);
         }
