@@ -156,12 +156,12 @@ namespace eldaVex.Report
                 sWhere = "locationid=" + SysCfg.m_nCurrLocationID;
 
             if (PxFWpwQtSVr.Text != "")
-                sWhere += String.Format(" and indate>={0} and indate<={1}",
+                sWhere += (sWhere == "" ? "" : " and ") + String.Format("indate>={0} and indate<={1}",
                     string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", this.dPwWpoRuIVc.DateTime), string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", this.FZiWpu4Dovt.DateTime));
 
             DetailQueryType dqtType = this.tnQWg6FA3U2;
             if (dqtType == DetailQueryType.dqtGoodsID)
-                sWhere += " and goodsid=" + e2QWgO3Tju7[0];
+                sWhere += (sWhere == "" ? "" : " and ") + "goodsid=" + e2QWgO3Tju7[0];
 
             dgsCollect.FixedFilterString = sWhere;
             if (dNBWghvcDRl)
@@ -169,6 +169,7 @@ namespace eldaVex.Report
                 dNBWghvcDRl = false;
                 return;
             }
+            h4qWgPGAngg.Clear();
             dgsCollect.Session.DropIdentityMap();
             dgsCollect.Reload();
             ZalneNex.Dev.DevGrid.EndRefresh();
