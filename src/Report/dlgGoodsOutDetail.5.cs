@@ -196,12 +196,18 @@ namespace eldaVex.Report
 
 			#region 设置成全角
 
-			var iLength = sKey.Length;
+			var chars = sKey.ToCharArray();
+			var iLength = chars.Length;
 			while(0 < iLength)
 			{
-				sKey += sKey.Substring(iLength-1).ToUpper();
+				var c = chars[iLength-1];
+				if ( c == ' ' )
+					chars[iLength-1] = '\u3000';
+				else if ( c > ' ' && c < '\u007f' )
+					chars[iLength-1] = (char)(c + 65248);
 				--iLength;
 			}
+			sKey = new string(chars);
 
 			#endregion
 
