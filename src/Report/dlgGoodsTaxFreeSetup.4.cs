@@ -473,7 +473,7 @@ namespace eldaVex.Report
         /// </summary>
         internal static void DisposeForm(System.Object e, System.Boolean f)
         {
-            ((DevExpress.XtraEditors.XtraForm)e).Dispose(f);
+            ((dlgGoodsTaxFreeSetup)e).Dispose(f);
         }
         #endregion
         /// <summary>
