@@ -158,10 +158,10 @@ namespace eldaVex.Report
                 decimal dcStock = DataConvert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(57264)), 0);
                 decimal dcAlarmStock = DataConvert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95850)), 0);
                 // A goods row is marked only when its alarm flag is positive, its alarm stock is
-                // non-zero and its stock equals the alarm stock exactly. Missing values convert to
-                // 0, so they never mark. For example, stock 5 with alarm stock 5 marks the row,
-                // but stock 4 does not.
-                if (nAlarm > 0 && dcAlarmStock != 0 && dcStock == dcAlarmStock)
+                // non-zero and its stock is at or below the alarm stock. Missing values convert to
+                // 0, so they never mark. For example, stock 5 or 4 with alarm stock 5 marks the row,
+                // but stock 6 does not.
+                if (nAlarm > 0 && dcAlarmStock != 0 && dcStock <= dcAlarmStock)
                 {
                     e.Value = Properties.Resources.alarm;
                 }
@@ -233,7 +233,7 @@ namespace eldaVex.Report
             decimal dcAlarmStock = DataConvert.ToDecimal(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95850)), 0);
             // This is the same test as the unbound alarm column, so the yellow back colour and the
             // alarm icon always appear on the same rows.
-            if (nAlarm > 0 && dcAlarmStock != 0 && dcStock == dcAlarmStock)
+            if (nAlarm > 0 && dcAlarmStock != 0 && dcStock <= dcAlarmStock)
             {
                 e.Appearance.BackColor = Color.Yellow;
             }
