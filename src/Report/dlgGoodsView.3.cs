@@ -26,7 +26,7 @@ namespace eldaVex.Report
 
             string value = d0y5qA2oDw.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field1"].FilterInfo = new ColumnFilterInfo(string.Format("[Field1] LIKE '%{0}%'", value));
+                Qk7UYmPvQ7.Columns["Field1"].FilterInfo = new ColumnFilterInfo(string.Format("[Field1] LIKE '%{0}%'", value.Replace("'", "''")));
             else
                 Qk7UYmPvQ7.Columns["Field1"].ClearFilter();
         }
@@ -40,7 +40,7 @@ namespace eldaVex.Report
             // Both a null EditValue and blank text clear the filter, so free text left behind
             // after the selection is cleared does not filter.
             if (uHc51rHJm6.EditValue != null && !string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field2"].FilterInfo = new ColumnFilterInfo(string.Format("[Field2] LIKE '%{0}%'", value));
+                Qk7UYmPvQ7.Columns["Field2"].FilterInfo = new ColumnFilterInfo(string.Format("[Field2] LIKE '%{0}%'", value.Replace("'", "''")));
             else
                 Qk7UYmPvQ7.Columns["Field2"].ClearFilter();
         }
@@ -52,7 +52,7 @@ namespace eldaVex.Report
 
             string value = Rhn5bVAlKB.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field3"].FilterInfo = new ColumnFilterInfo(string.Format("[Field3] = '{0}'", value));
+                Qk7UYmPvQ7.Columns["Field3"].FilterInfo = new ColumnFilterInfo(string.Format("[Field3] = '{0}'", value.Replace("'", "''")));
             else
                 Qk7UYmPvQ7.Columns["Field3"].ClearFilter();
         }
@@ -142,7 +142,7 @@ namespace eldaVex.Report
 
             string value = EoEwTYE5MS.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field4"].FilterInfo = new ColumnFilterInfo(string.Format("[Field4] LIKE '%{0}%'", value));
+                Qk7UYmPvQ7.Columns["Field4"].FilterInfo = new ColumnFilterInfo(string.Format("[Field4] LIKE '%{0}%'", value.Replace("'", "''")));
             else
                 Qk7UYmPvQ7.Columns["Field4"].ClearFilter();
         }
@@ -154,7 +154,7 @@ namespace eldaVex.Report
 
             string value = CtMwgtPUgc.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field5"].FilterInfo = new ColumnFilterInfo(string.Format("[Field5] LIKE '%{0}%'", value));
+                Qk7UYmPvQ7.Columns["Field5"].FilterInfo = new ColumnFilterInfo(string.Format("[Field5] LIKE '%{0}%'", value.Replace("'", "''")));
             else
                 Qk7UYmPvQ7.Columns["Field5"].ClearFilter();
         }
@@ -167,7 +167,7 @@ namespace eldaVex.Report
         {
             string value = iwM5Ivg5tO.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field6"].FilterInfo = new ColumnFilterInfo(string.Format("[Field6] LIKE '%{0}%'", value));
+                Qk7UYmPvQ7.Columns["Field6"].FilterInfo = new ColumnFilterInfo(string.Format("[Field6] LIKE '%{0}%'", value.Replace("'", "''")));
             else
                 Qk7UYmPvQ7.Columns["Field6"].ClearFilter();
         }
@@ -180,7 +180,7 @@ namespace eldaVex.Report
             string value = YTs5tbrFLY.Text.Trim();
             // Field3 and Field7 take an exact match rather than a contains-match.
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field7"].FilterInfo = new ColumnFilterInfo(string.Format("[Field7] = '{0}'", value));
+                Qk7UYmPvQ7.Columns["Field7"].FilterInfo = new ColumnFilterInfo(string.Format("[Field7] = '{0}'", value.Replace("'", "''")));
             else
                 Qk7UYmPvQ7.Columns["Field7"].ClearFilter();
         }
