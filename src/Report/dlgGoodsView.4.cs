@@ -132,7 +132,7 @@ namespace eldaVex.Report
     				if (classId != 0)
     				{
     					string classIds = GoodsClassBusiness.GetClassIdList(classId);
-    					condition = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123104), classIds);
+    					condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123104), classIds);
     				}
     			}
     			
