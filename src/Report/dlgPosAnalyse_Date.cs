@@ -84,6 +84,8 @@ namespace eldaVex.Report
 
             string sql = "";
             string dates = "";
+            if (!(dateStart.EditValue is DateTime) || !(dateEnd.EditValue is DateTime))
+                return;
             DateTime dateFrom = (DateTime)dateStart.EditValue;
             DateTime dateTo = (DateTime)dateEnd.EditValue;
             dateFrom = dateFrom.Date;
