@@ -386,7 +386,7 @@ namespace eldaVex.Report
             this.colAmount.Name = "colAmount";
             this.colAmount.SummaryItem.DisplayFormat = "{0:N2}"; 
             this.colAmount.SummaryItem.FieldName = "金额";
-            this.colAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
+            this.colAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.colAmount.Visible = true;
             this.colAmount.VisibleIndex = 0;
             this.colAmount.Width = 130;
