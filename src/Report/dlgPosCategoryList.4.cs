@@ -38,25 +38,25 @@ namespace eldaVex.Report
                     string.Format(" SG.类型ID = '{0}' ", controlGoodsType1.CategoryID);
                 if (cbGoodsGroup.Checked)
                     sqlWhereSlipCategory = string.Format(
-                        " AND SlipCategory.类型ID = '{0}' ", controlGoodsType1.CategoryID);
+                        " AND SLIPC.类型ID = '{0}' ", controlGoodsType1.CategoryID);
             }
             if (!controlGoodsType1.GroupID.Equals(-1))
             {
                 strwhere = DbFunc.StrcatWhere(strwhere);
                 strwhere = strwhere +
-                    string.Format(" SD.分类ID = '{0}' ", controlGoodsType1.GroupID);
+                    string.Format(" SG.分类ID = '{0}' ", controlGoodsType1.GroupID);
                 if (cbGoodsGroup.Checked)
                     sqlWhereSlipCategory = string.Format(
-                        " AND SlipCategory.分类ID = '{0}' ", controlGoodsType1.GroupID);
+                        " AND SLIPC.分类ID = '{0}' ", controlGoodsType1.GroupID);
             }
             if (!controlGoodsType1.SubID.Equals(-1))
             {
                 strwhere = DbFunc.StrcatWhere(strwhere);
                 strwhere = strwhere +
-                    string.Format(" SD.子分类ID = '{0}' ", controlGoodsType1.SubID);
+                    string.Format(" SG.子分类ID = '{0}' ", controlGoodsType1.SubID);
                 if (cbGoodsGroup.Checked)
                     sqlWhereSlipCategory = string.Format(
-                        " AND SlipCategory.子分类ID = '{0}' ", controlGoodsType1.SubID);
+                        " AND SLIPC.子分类ID = '{0}' ", controlGoodsType1.SubID);
             }
 
             // Aggregates non-voided sales lines per sequence, printer, goods, phase and category,
@@ -65,9 +65,9 @@ namespace eldaVex.Report
             // despite the LEFT JOIN.
             strsql = string.Format(@"
 SELECT seqNo AS 序, printcd AS 打印机编号,
-convert(varchar(100),类型ID) as 类型编号,
-convert(varchar(100),分类ID) as 分类编号,
-convert(varchar(100),子分类ID) as 子分类编号,
+convert(varchar(100),SG.类型ID) as 类型编号,
+convert(varchar(100),SG.分类ID) as 分类编号,
+convert(varchar(100),SG.子分类ID) as 子分类编号,
 gory as 类型, grpname as 分类, subgrpname as 子分类,
 good_id AS 商品编号, good_name AS 商品名称, CAST(SUM(salecnt) AS money) AS 数量, CAST(SUM(sales) AS money) AS 金额,
 CAST(SUM(disc) AS money) AS 折扣
@@ -81,7 +81,7 @@ GROUP BY seqNo, printcd, good_id, good_name, phase,
 SLIPC.类型ID, SLIPC.分类ID, SLIPC.子分类ID,
 SG.类型ID, SG.分类ID, SG.子分类ID,
 SG.类型, SG.分类, SG.子分类
-", strwhere, UserInfo.Current.Enterprise.EnterpriseID);
+", strwhere + sqlWhereSlipCategory, UserInfo.Current.Enterprise.EnterpriseID);
             // InitGrid has to run after binding, because it removes columns by the names the new
             // result table brings.
             dgReport.DataSource = DataMgrSql.Instance.ExecuteForTable(strsql);
@@ -110,6 +110,7 @@ SG.类型, SG.分类, SG.子分类
         {
             DevFunc.InitGrid(gridView1, gridView1.Columns);
             gridView1.OptionsView.ShowAutoFilterRow = true;
+            gridView1.DoubleClick -= new EventHandler(Choose);
             gridView1.DoubleClick += new EventHandler(Choose);
             // Hides the sequence and the category name columns; the category, group and subgroup
             // codes stay visible.
