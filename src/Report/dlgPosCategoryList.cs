@@ -196,9 +196,9 @@ namespace eldaVex.Report
 
 				if (count == 100)
 				{
-					// Runs on the worker thread, so fillGrid and the progress style change also
-					// happen off the UI thread.
-					this.refreshMaster(getSQL());
+					// Marshalled to the UI thread, so fillGrid and the progress style change
+					// happen on the UI thread.
+					this.Invoke((MethodInvoker)delegate { this.refreshMaster((QueryWizard)e.Argument); });
 
 					count = 1;
 					return;
@@ -258,6 +258,10 @@ namespace eldaVex.Report
 				if (dlgPrint.ShowDialog() == DialogResult.OK)
 				{
 					this.report.PrinterSettings = dlgPrint.PrinterSettings;
+				}
+				else
+				{
+					return;
 				}
 			}
 
