@@ -73,9 +73,9 @@ namespace eldaVex.Report
             // Which radio index means terminal-level grouping depends on BZ.feePosAsk, so rgL
             // records it rather than fixing it at 1 or 2.
             rgL = BZ.feePosAsk ? 2 : 1;
-            // This reads ds1.Rows[0], so the posinfo query must return at least one row whenever
-            // item 0 is enabled.
-            if (rg.Properties.Items[0].Enabled) rg.Properties.Items[0].Caption = rg.Properties.Items[0].Description = (ds1.Rows[0].GetString("fd02") == "1" ? "摩邇手續費" : "CMONEY牌價公告回饋金").Title();
+            // This reads ds1.Tables[0].Rows[0], so the posinfo query must return at least one
+            // row whenever item 0 is enabled.
+            if (rg.Properties.Items[0].Enabled) rg.Properties.Items[0].Caption = rg.Properties.Items[0].Description = (ds1.Tables[0].Rows[0].GetString("fd02") == "1" ? "摩邇手續費" : "CMONEY牌價公告回饋金").Title();
 
             dt1.EditValue = 1.Date_MonthBgn();
             dt2.EditValue = now.Date_MonthEnd();
@@ -185,21 +185,21 @@ namespace eldaVex.Report
         #region gvList Event ///////////////////////////////////////////////////////////////////
         private void gvList_CustomUnboundColumnData1(object sender, CustomColumnDataEventArgs e)
         {
-            if (e.Column.FieldName == "angelo") e.Value = JFUN.GetAngelo(gvList.GetRowCellValue(e.ListSourceRowIndex, colfd));
+            if (e.Column.FieldName == "angelo") e.Value = JFUN.GetAngelo(gvList.GetListSourceRowCellValue(e.ListSourceRowIndex, colfd));
         }
 
         private void gvList_CustomUnboundColumnData2(object sender, CustomColumnDataEventArgs e)
         {
             if (e.Column.FieldName == "cnt") e.Value = cnt(ds2.Tables[0], "提成核算單", e.ListSourceRowIndex);
-            if (e.Column.FieldName == "elder") e.Value = JFUN.GetElder(gvList.GetRowCellValue(e.ListSourceRowIndex, colReg));
-            if (e.Column.FieldName == "devert") e.Value = JFUN.GetDevert(gvList.GetRowCellValue(e.ListSourceRowIndex, colReg));
+            if (e.Column.FieldName == "elder") e.Value = JFUN.GetElder(gvList.GetListSourceRowCellValue(e.ListSourceRowIndex, colReg));
+            if (e.Column.FieldName == "devert") e.Value = JFUN.GetDevert(gvList.GetListSourceRowCellValue(e.ListSourceRowIndex, colReg));
         }
 
         private void gvList_CustomUnboundColumnData3(object sender, CustomColumnDataEventArgs e)
         {
-            if (e.Column.FieldName == "angelo") e.Value = JFUN.GetAngelo(gvList.GetRowCellValue(e.ListSourceRowIndex, colfd));
-            if (e.Column.FieldName == "devert") e.Value = JFUN.GetDevert(gvList.GetRowCellValue(e.ListSourceRowIndex, colCvs));
-            if (e.Column.FieldName == "angel2") e.Value = JFUN.GetAngel2(gvList.GetRowCellValue(e.ListSourceRowIndex, colCvs));
+            if (e.Column.FieldName == "angelo") e.Value = JFUN.GetAngelo(gvList.GetListSourceRowCellValue(e.ListSourceRowIndex, colfd));
+            if (e.Column.FieldName == "devert") e.Value = JFUN.GetDevert(gvList.GetListSourceRowCellValue(e.ListSourceRowIndex, colCvs));
+            if (e.Column.FieldName == "angel2") e.Value = JFUN.GetAngel2(gvList.GetListSourceRowCellValue(e.ListSourceRowIndex, colCvs));
             if (e.Column.FieldName == "cnt") e.Value = cnt(ds2.Tables[1], "支票備忘錄", e.ListSourceRowIndex);
         }
         #endregion //////////////////////////////////////////////////////////////////////
