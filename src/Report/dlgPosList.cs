@@ -289,7 +289,7 @@ namespace eldaVex.Report
             }
             if (e.Column.FieldName == "colNotPower" && e.IsGetData)
             {
-                this.gridViewPosList.GetRowCellValue(e.ListSourceRowIndex, "ColOutList");
+                e.Value = this.gridViewPosList.GetListSourceRowCellValue(e.ListSourceRowIndex, "ColOutList");
             }
         }
         #endregion
