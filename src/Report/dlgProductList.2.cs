@@ -54,7 +54,7 @@ namespace eldaVex.Report
             if (!SysCfg.m_bUseLibAlarm)
                 return;
 
-            DataRow drItem = RF2W9ObHouZ.GetDataRow(e.ListSourceRowIndex);
+            DataRow drItem = RF2W9ObHouZ.GetDataRow(RF2W9ObHouZ.GetRowHandle(e.ListSourceRowIndex));
             if (drItem == null)
                 return;
 
@@ -69,13 +69,13 @@ namespace eldaVex.Report
 
             decimal dcBalance = (decimal)drItem["dcBalanceNum"];
             // A balance below the minimum gets the minimum-level mark. Any balance above the
-            // minimum gets the maximum-level mark, and a balance exactly at the minimum gets no
+            // maximum gets the maximum-level mark, and a balance within the range gets no
             // mark.
             if (dcBalance < dcMin)
             {
                 e.Value = WebRes.ProductMinValueToBalance();
             }
-            else if (dcBalance > dcMin)
+            else if (dcBalance > dcMax)
             {
                 e.Value = WebRes.ProductMaxValueToBalance();
             }
