@@ -91,11 +91,11 @@ namespace eldaVex.Report
         /// </summary>
         private void gridView1_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
-            // Negative handles are group or new-item rows, which have no DataRow behind them.
-            if (e.RowHandle < 0) return;
+            // A negative list source index has no DataRow behind it.
+            if (e.ListSourceRowIndex < 0) return;
             if (e.Column.FieldName == col.FieldName && e.IsGetData)
             {
-                DataRow row = gridView1.GetDataRow(e.RowHandle);
+                DataRow row = gridView1.GetDataRow(gridView1.GetRowHandle(e.ListSourceRowIndex));
                 if (row == null) return;
                 // The unboxing casts assume both columns hold decimal values; a DBNull or another
                 // numeric type throws InvalidCastException here.
