@@ -138,10 +138,6 @@ namespace eldaVex.Report
         #endregion
 
         #region 按鈕事件
-        /// <summary>
-        /// This handler is also wired to Click on the keyword and memo boxes. Clicking either one
-        /// rebuilds the preview.
-        /// </summary>
         private void btnPrintView_Click(object sender, EventArgs e)
         {
             // 報表只需要更新，不須重新讀取
@@ -242,12 +238,12 @@ select CONVERT(varchar, GETDATE(), 111) as time
                     dq.QueryItem(this.date_end2, "查詢結束日");
                     dq.Text = "限制查詢時間區間";
                     dq.QueryItem(new Label(), "最大可查一個月的區間");
-                    // The dialog edits the same two date controls in place. Whatever is entered,
-                    // the next line still resets the start to end minus 31 days. A 40-day range
-                    // therefore always ends up as 31 days.
+                    // The dialog edits the same two date controls in place. If the range entered
+                    // is still over 31 days, the start is reset to end minus 31 days.
                     dq.ShowDialog();
 
-                    date_start1.Text = String.Format("{0:yyyy/MM/dd}", (DateTime.Parse(date_end2.Text) - new TimeSpan(31, 0, 0, 0, 0)));
+                    if (DateTime.Parse(date_end2.Text).Subtract(DateTime.Parse(date_start1.Text)).TotalSeconds > new TimeSpan(31, 0, 0, 0, 0).TotalSeconds)
+                        date_start1.Text = String.Format("{0:yyyy/MM/dd}", (DateTime.Parse(date_end2.Text) - new TimeSpan(31, 0, 0, 0, 0)));
                 }
             }
         }
