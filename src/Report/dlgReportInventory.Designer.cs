@@ -265,7 +265,6 @@ namespace eldaVex.Report
             this.txtQueryText.Name = "txtQueryText";
             this.txtQueryText.Size = new System.Drawing.Size(209, 20);
             this.txtQueryText.TabIndex = 12;
-            this.txtQueryText.Click += new System.EventHandler(this.btnPrintView_Click);
             // 
             // txtQueryMemo
             // 
@@ -273,7 +272,6 @@ namespace eldaVex.Report
             this.txtQueryMemo.Name = "txtQueryMemo";
             this.txtQueryMemo.Size = new System.Drawing.Size(209, 20);
             this.txtQueryMemo.TabIndex = 13;
-            this.txtQueryMemo.Click += new System.EventHandler(this.btnPrintView_Click);
             // 
             // lbltxtQueryMemo
             // 
