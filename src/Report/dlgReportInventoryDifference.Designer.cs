@@ -136,8 +136,7 @@ namespace eldaVex.Report {
             // 
             // tiShopName
             // 
-            this.tiShopName.EditValue = "asdasdasdasdasdasdasdasdasdasdasdasdasdaaaaaaaaaaaaaaaaaaaaaaaaaaaddddddddddddddd" +
-                "dddddddddddddddddddddddddddd";
+            this.tiShopName.EditValue = "";
             this.tiShopName.EnterMoveNextControl = true;
             this.tiShopName.Location = new System.Drawing.Point(111, 28);
             this.tiShopName.Name = "tiShopName";
@@ -146,7 +145,7 @@ namespace eldaVex.Report {
             // 
             // tiBarCode
             // 
-            this.tiBarCode.EditValue = "zxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxczxc";
+            this.tiBarCode.EditValue = "";
             this.tiBarCode.EnterMoveNextControl = true;
             this.tiBarCode.Location = new System.Drawing.Point(111, 54);
             this.tiBarCode.Name = "tiBarCode";
