@@ -203,7 +203,7 @@ namespace eldaVex.Report
                         // type is left unchanged. Otherwise, the date type switches to daily.
                         if(State == "프린트")
                         {
-                            Report2011.ExportToText(String.Format("html_{0}.html", DateTime.Now.ToString("yyyyMMddHHmmssfff")));
+                            Report2011.ExportToHtml(String.Format("html_{0}.html", DateTime.Now.ToString("yyyyMMddHHmmssfff")));
                         }
                         else { comboDateType.EditValue   = "일별"; }
 
@@ -270,6 +270,8 @@ namespace eldaVex.Report
 
         public static bool IsInitReport { get; set; }
 
+        private bool bInitReportDone = false;
+
         public void Initialize(Object sender, System.EventArgs e)
         {
             State = "Disposed";
@@ -285,11 +287,11 @@ namespace eldaVex.Report
                     {
                         StateButtons(stat, this);
 
-                        // IsInitReport is static, so InitReport runs once per process and is not
-                        // repeated for later instances of this form.
-                        if (IsInitReport == false)
+                        // InitReport runs once for each instance of this form.
+                        if (bInitReportDone == false)
                         {
                             InitReport();
+                            bInitReportDone = true;
                             IsInitReport = true;
                         }
                         sumSales.SetDataFilters();
@@ -297,6 +299,7 @@ namespace eldaVex.Report
                         bInitLoad = false;
 
                         Changed("Load");
+                        KeyDown -= KeyDownButtonsService;
                         KeyDown += KeyDownButtonsService;
                         break;
                     }

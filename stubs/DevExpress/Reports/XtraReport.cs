@@ -377,6 +377,7 @@ namespace DevExpress.XtraReports.UI
         public void ShowPreviewDialog() { CreateIfEmpty(); PrintingSystem.ShowPreviewDialog(); }
         public void ExportToXls(string path) { CreateIfEmpty(); PrintingSystem.ExportToXls(path); }
         public void ExportToText(string path) { CreateIfEmpty(); PrintingSystem.ExportToText(path); }
+        public void ExportToHtml(string path) { CreateIfEmpty(); PrintingSystem.ExportToHtml(path); }
         public void ExportToCsv(string path) { CreateIfEmpty(); PrintingSystem.ExportToCsv(path); }
 
         void CreateIfEmpty() { if (PrintingSystem.PageCount == 0) CreateDocument(); }
