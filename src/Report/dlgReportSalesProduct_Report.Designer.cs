@@ -382,7 +382,7 @@ namespace eldaVex.Report
             // 
             this.CalculatedField1.DataMember = "Product";
             this.CalculatedField1.Expression = "getDate(Format(\'{0:d}\', [TRANS_DATE_TIME]))";
-            this.CalculatedField1.FieldType = DevExpress.XtraReports.UI.FieldType.Int32;
+            this.CalculatedField1.FieldType = DevExpress.XtraReports.UI.FieldType.DateTime;
             this.CalculatedField1.Name = "CalculatedField1";
             // 
             // CalculatedField2
