@@ -171,9 +171,10 @@ namespace eldaVex.Report
                     if (price > 0)
                         dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(4118)] = price;
 
-                    // An empty counted cell is taken as 0 before the scanned amount is added.
-                    dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85038)] = (decimal)ZalneNex.PubFun.IsNull(dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85038)], 0m) + number;
-                    dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85076)] = (decimal)ZalneNex.PubFun.IsNull(dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85076)], 0m) + number;
+                    // An empty counted cell is taken as 0 before the scanned amount is added, or
+                    // removed in subtract mode.
+                    dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85038)] = (decimal)ZalneNex.PubFun.IsNull(dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85038)], 0m) + (IsSubtract ? -number : number);
+                    dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85076)] = (decimal)ZalneNex.PubFun.IsNull(dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85076)], 0m) + (IsSubtract ? -number : number);
                     dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(82968)] = (decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85038)] - (decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(57264)];
                     dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60592)] = Math.Round((decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(82968)] * (decimal)dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(4118)]);
                     if (Convert.IsDBNull(dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(85104)]))
