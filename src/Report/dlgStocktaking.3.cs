@@ -114,9 +114,10 @@ namespace eldaVex.Report
                 foreach (DataRow matchedRow in matchedTable.Rows)
                 {
                     decimal current = (decimal)ekcjSHlWWiadaRqpJa3t(row[StringTable.DxGCM4awJtG(85038)], 0M);
-                    // decimal.Parse throws on a non-numeric quantity. Rows already updated before
-                    // the failure keep their new values.
-                    decimal added = decimal.Parse(matchedRow[StringTable.DxGCM4awJtG(85316)].ToString());
+                    // A blank or non-numeric quantity is skipped, and that line is not counted.
+                    decimal added;
+                    if (!decimal.TryParse(matchedRow[StringTable.DxGCM4awJtG(85316)].ToString(), out added))
+                        continue;
                     row[StringTable.DxGCM4awJtG(85038)] = cqZHa7lW0iRlJTxTfvTx(current, added);
                     row[StringTable.DxGCM4awJtG(85076)] = (decimal)row[StringTable.DxGCM4awJtG(85038)];
                     row[StringTable.DxGCM4awJtG(82968)] = (decimal)ekcjSHlWWiadaRqpJa3t(row[StringTable.DxGCM4awJtG(85076)], 0M)
