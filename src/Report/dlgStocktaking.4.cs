@@ -203,9 +203,9 @@ namespace eldaVex.Report
                 lst.Add(pid);
                 n++;
             }
-            if (lst.Count > 0)
+            if (bRet && lst.Count > 0)
                 bRet = InOutData.UpdateStock();
-            if (!bRet && n > 0)
+            if (!bRet)
             {
                 SQLiteComDB.DbFunc.RollbackTransaction(Host.CurrentHost.Store);
                 FormMng.MessageBoxTS(FormText.GetString(90140));
