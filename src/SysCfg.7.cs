@@ -154,9 +154,9 @@ namespace eldaVex
             m_nPrintAdditionalLinesCmd = 0;
             m_nCostSettleType = 0;
             CFG_SEC_ADV = "SEC_ADV";
-            // REG_IMMED_REFRESH holds the same key path as REG_AUTOSAVE_HOMEPAGE on the next line.
-            // Anything read or written through either name lands on the same registry value.
-            REG_IMMED_REFRESH = "SOFTWARE\\SyvoZa\\mTouch\\SystemFlags\\AutoSaveHomepageLayout";
+            // REG_IMMED_REFRESH and REG_AUTOSAVE_HOMEPAGE on the next line hold separate key paths.
+            // Each name reads and writes its own registry value.
+            REG_IMMED_REFRESH = "SOFTWARE\\SyvoZa\\mTouch\\SystemFlags\\ImmediateRefresh";
             REG_AUTOSAVE_HOMEPAGE = "SOFTWARE\\SyvoZa\\mTouch\\SystemFlags\\AutoSaveHomepageLayout";
             REG_ALARM_BAKCUP = "SOFTWARE\\SyvoZa\\mTouch\\SystemControl\\AlarmBeforeBackup";
             REG_AUTO_BAKCUP = "SOFTWARE\\SyvoZa\\mTouch\\SystemControl\\AutoBackupAtExit";
