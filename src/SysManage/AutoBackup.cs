@@ -71,10 +71,11 @@ namespace eldaVex.SysManage
                 return;
             }
             // Start runs only once until Stop; calling it again while running is ignored.
-            bw = new BackWorker();
+            BackWorker worker = new BackWorker();
+            bw = worker;
             __dStart = DateTime.Now;
             __bStart = true;
-            bw.eWorker += new BackWorker.WorkerHandler(bw_eWorker);
+            bw.eWorker += new BackWorker.WorkerHandler(delegate(object e, object[] args) { return bw_eWorker(worker, args); });
             bw.Start();
         }
         #endregion
@@ -94,7 +95,7 @@ namespace eldaVex.SysManage
 
             // Stop only clears the flag, so the loop exits after the current pass and up to one
             // second of sleep.
-            while (__bStart)
+            while (__bStart && ReferenceEquals(bw, e))
             {
                 t = DateTime.Now.Subtract(__dStart);
                 try
@@ -145,7 +146,10 @@ namespace eldaVex.SysManage
                 }
                 System.Threading.Thread.Sleep(1000);
             }
-            bw = null;
+            if (ReferenceEquals(bw, e))
+            {
+                bw = null;
+            }
             return true;
         }
         #endregion
