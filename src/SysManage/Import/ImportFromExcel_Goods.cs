@@ -378,9 +378,10 @@ namespace eldaVex.SysManage.Import
 
             // This cache lookup runs before creation, so a category shared by many rows, or a
             // parent shared by many paths, is saved only once per import.
-            if (_dcSupplier.ContainsKey(fullName))
+            string cacheKey = nParentID > 0 ? string.Format(GOODS_TYPE_FULLNAME_FMT, parentFullName, fullName) : fullName;
+            if (_dcSupplier.ContainsKey(cacheKey))
             {
-                return _dcSupplier[fullName];
+                return _dcSupplier[cacheKey];
             }
 
             // 最多三个层级
