@@ -94,7 +94,7 @@ namespace eldaVex.SysManage.User {
       private UserInfo Get() {
          UserInfo info = new UserInfo();
          info.Name = txtName.Text.Trim().ToLower();
-         info.Pswd = MD5Hashing.HashString(txtPswd.Text.Trim());
+         info.Pswd = (m_bIsEdit && txtPswd.Text.Trim().Length == 0) ? m_editInfo.Pswd : MD5Hashing.HashString(txtPswd.Text.Trim());
          info.Memo = txtMemo.Text.Trim();
          info.Type = cbType.Text.Trim();
          info.Visible = chkVisible.Checked ? 1 : 0;
