@@ -305,7 +305,11 @@ namespace eldaVex.SysManage
             }
 
             //还原前先备份
-            BackupDb(BackupType.Restore);
+            if (!BackupDb(BackupType.Restore) && DataMgrSql.Instance.IsOpened)
+            {
+                PublicFunc.MsgError("还原前自动备份数据库失败，已取消还原");
+                return;
+            }
 
             bool bRes;
             // 与当前连接相同的服务器与登录 (DataMgrSql.OpenDb)
@@ -432,8 +436,10 @@ namespace eldaVex.SysManage
             List<string> ipLst;
             ipLst = new List<string>();
             ipLst.Add("(local)");
+            ipLst.Add(".");
             ipLst.Add("127.0.0.1");
             string host = Dns.GetHostName(); //本机名称  
+            ipLst.Add(host);
             System.Net.IPAddress[] addressList = Dns.GetHostAddresses(host);//会返回一下获取的所有地址;在本机进行获取的时候,除了本机的IP地址之外,还会其他IP地址;  
             foreach (System.Net.IPAddress ip in addressList)
             {
@@ -447,8 +453,8 @@ namespace eldaVex.SysManage
                     ipLst.Add(ip.ToString());
                 }
             }
-            string localAddr = SysCfg.m_SQLInstance.Split(',')[0];
-            return ipLst.Contains(localAddr);
+            string localAddr = SysCfg.m_SQLInstance.Split(',')[0].Split('\\')[0];
+            return ipLst.Exists(a => string.Equals(a, localAddr, StringComparison.OrdinalIgnoreCase));
         }
         #endregion
 
