@@ -187,7 +187,7 @@ namespace eldaVex.SysManage
             // 
             // SbOK
             // 
-            this.SbOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.SbOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.SbOK.Location = new System.Drawing.Point(199, 10);
             this.SbOK.Name = "SbOK";
             this.SbOK.Size = new System.Drawing.Size(87, 27);
@@ -287,6 +287,7 @@ namespace eldaVex.SysManage
             // On success no message is shown. Only a failed backup is reported.
             if (DataMgrSql.Instance.BackupDb(strFile))
             {
+                this.DialogResult = DialogResult.OK;
                 return;
             }
 
