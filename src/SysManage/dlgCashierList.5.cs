@@ -37,7 +37,7 @@ namespace eldaVex.SysManage
             ((global::DevExpress.XtraNavBar.NavBarItem)item).LinkClicked += (global::DevExpress.XtraNavBar.NavBarLinkEventHandler)handler;
         }
         internal static void DisposeForm(object form, bool disposing){
-            ((global::DevExpress.XtraEditors.XtraForm)form).Dispose(disposing);
+            ((dlgCashierList)form).Dispose(disposing);
         }
         /// <summary>
         /// SuspendLayout calls nest, so each one needs a matching ResumeLayout. Until the count
