@@ -33,18 +33,18 @@ namespace eldaVex.SysManage
                 (decimal)SysCfg.Instance.roundingMaxValue;
             minValue = new List<KeyValuePair<decimal,decimal>>();
             int count = SysCfg.Instance.roundingCount;
-            // At most ten rounding entries are copied. Lines 43-45 read minValue[0] to [2], so
-            // they need roundingCount to be at least 3. The confirm handler enforces that only
-            // while rounding is enabled.
+            // At most ten rounding entries are copied. Lines 43-45 read minValue[0] to [2] and
+            // show 0 for any entry not copied, since roundingCount may be below 3 while
+            // rounding is disabled.
             if (count > 10) count = 10;
             for (int i = 0; i < count; i++)
             {
                 minValue.Add(SysCfg.Instance.minValue[i]);
             }
             this.spinEditRoundingCount.Value = SysCfg.Instance.roundingCount;
-            this.calcEditRT01.Value = this.minValue[0].Value;
-            this.calcEditRT02.Value = this.minValue[1].Value;
-            this.calcEditRT03.Value = this.minValue[2].Value;
+            this.calcEditRT01.Value = this.minValue.Count > 0 ? this.minValue[0].Value : 0;
+            this.calcEditRT02.Value = this.minValue.Count > 1 ? this.minValue[1].Value : 0;
+            this.calcEditRT03.Value = this.minValue.Count > 2 ? this.minValue[2].Value : 0;
 
             this.calcEditRTA.Value = SysCfg.Instance.roundingKeepDecimal;
             this.spinEditRTAL.Value = SysCfg.Instance.roundingType;
@@ -108,7 +108,13 @@ namespace eldaVex.SysManage
         {
                 if (SysCfg.Instance.Port.userLpt)
                 {
-                    this.cbPortLpt.Text = SysCfg.Instance.Port.Lpt.ToString();
+                    foreach (var lptType in ZalneNex.Print.LPT.Enums())
+                    {
+                        if ((int)lptType == SysCfg.Instance.Port.Lpt)
+                        {
+                            this.cbPortLpt.Text = ZalneNex.Print.LPT.ToString(lptType);
+                        }
+                    }
                 }
                 else
                 {
@@ -356,14 +362,14 @@ namespace eldaVex.SysManage
             
             if(spinEditRoundingCount.Value > 3)
             {
-                // Tiers beyond three give the number of entries copied, capped at 10. For example,
-                // a count of 5 copies 2.
+                // Tiers beyond three give the number of entries copied, capped at 10 and at the
+                // bands built above. For example, a count of 5 copies 2.
                 int count = (int)(spinEditRoundingCount.Value - 3);
                 if(count >= 10)
                 {
                     count = 10;
                 }
-                for (int i = 0; i < count; i++)
+                for (int i = 0; i < count && i < this.minValue.Count; i++)
                 {
                     SysCfg.Instance.minValue[i] = this.minValue[i];
                 }                
@@ -860,6 +866,9 @@ namespace eldaVex.SysManage
         {
             if (ZalneNex.Dev.PublicFunc.MsgQuestion(LoginUI.langMgr.LoadString(this.Name, "ifchangecost?")) == false)
             {
+                this.cbLatestCost.CheckedChanged -= cbLatestCost_CheckedChanged;
+                this.cbLatestCost.Checked = !this.cbLatestCost.Checked;
+                this.cbLatestCost.CheckedChanged += cbLatestCost_CheckedChanged;
                 return;
             }
             bool bUseLatestCost = this.cbLatestCost.Checked == true ? true : false;
@@ -897,7 +906,6 @@ namespace eldaVex.SysManage
                     // The previous printer choice is kept so the font type can be restored if
                     // auto-detection throws.
                     _oldFont = this.cbPrinter.SelectedItem;
-                    SysCfg.Instance.SelectedPrintFontType = Data.ThisPublic.GetFontType(PF.RealPrintFontType());
                     try
                     {
                         SysCfg.Instance.SelectedPrintFontType = Data.ThisPublic.GetFontType(PF.RealPrintFontType());
