@@ -106,7 +106,15 @@ namespace eldaVex.SysManage
             {
                 this.Cursor = Cursors.WaitCursor;
                 if (SysCfg.m_SQLConnType == 0)
-                    chkLocal.Checked = true;
+                {
+                    if (chkLocal.Checked)
+                    {
+                        chkLocal_CheckedChanged(chkLocal, EventArgs.Empty);
+                        chkRemote_CheckedChanged(chkRemote, EventArgs.Empty);
+                    }
+                    else
+                        chkLocal.Checked = true;
+                }
                 else
                     chkRemote.Checked = true;
                 this.Cursor = Cursors.Default;
@@ -359,6 +367,8 @@ namespace eldaVex.SysManage
 
         private void pageRestore_PageValidating(object sender, WizardPageValidatingEventArgs e)
         {
+            if (e.Direction == Direction.Backward)
+                return;
             try
             {
                 try
