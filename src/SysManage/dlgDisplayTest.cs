@@ -10,7 +10,7 @@ namespace eldaVex.SysManage
     /// Modal test dialog: each of the four rows sends its number to the customer display under its
     /// own command, then plays a confirmation sound.
     /// </summary>
-    public class dlgDisplayTest : DevExpress.XtraEditors.XtraForm
+    public partial class dlgDisplayTest : DevExpress.XtraEditors.XtraForm
     {
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.GroupControl groupControl1;
