@@ -729,9 +729,9 @@ namespace eldaVex.SysManage
             cbUseMemberCodeShareBarcode.Checked = SysCfg.m_bUseMemberCodeShareBarcode;
             cbPrintNameInMember.Checked = SysCfg.m_bPrintMember_Name;
             txtMemberCodeTag.Text = SysCfg.m_strMemberCodeTag;
-            // The checkbox holds the inverse of m_bUseMemberInPos. Load and save must both negate
-            // it, or the setting flips on every save.
-            cbUseMemberInPos.Checked = !SysCfg.m_bUseMemberInPos;
+            // The checkbox holds m_bUseMemberInPos directly. Load and save must treat it the same
+            // way, or the setting flips on every save.
+            cbUseMemberInPos.Checked = SysCfg.m_bUseMemberInPos;
             cbPrintNoInMember.Checked = SysCfg.m_bPrintMember_No;
             cbPrintBalanceInMember.Checked = SysCfg.m_bPrintMember_Balance;
             cbPlusPointWhenExchange.Checked = SysCfg.m_bPlusPointWhenExchange;
@@ -782,8 +782,8 @@ namespace eldaVex.SysManage
                 }
             }
 
-            // Negated to match the inverted load above.
-            SysCfg.m_bUseMemberInPos = !cbUseMemberInPos.Checked;
+            // Stored directly to match the load above.
+            SysCfg.m_bUseMemberInPos = cbUseMemberInPos.Checked;
             SysCfg.m_bPrintMember_Point = cbPrintPointInMember.Checked;
             SysCfg.m_bCanEditRechargeDate = cbCanEditRechargeDate.Checked;
 
