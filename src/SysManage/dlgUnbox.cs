@@ -681,11 +681,11 @@ namespace eldaVex.SysManage
             DataTable tb = gridControl.DataSource as DataTable;
             foreach (DataRow row in tb.Rows)
             {
-                // Any row whose package ID or unit ID matches is removed, not only the row
-                // matching both, and only the first such row goes. The loop returns right after
+                // Only a row whose package ID and unit ID both match is removed, and only the
+                // first such row goes. The loop returns right after
                 // Remove, which keeps the enumeration from continuing over a changed collection.
                 if (row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(198720)].ToString() == goodsID
-                    || row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(198762)].ToString() == smallGoodsID)
+                    && row[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(198762)].ToString() == smallGoodsID)
                 {
                     tb.Rows.Remove(row);
                     ZalneNex.PublicFunc.PlayOKSound();
@@ -707,9 +707,9 @@ namespace eldaVex.SysManage
             {
                 DataMgrSql.Instance.Rollback();
                 ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(63658));
-                // The Save button closes the dialog with OK; switching the result here keeps a
-                // failed save from being reported to the caller as accepted.
-                this.DialogResult = DialogResult.No;
+                // The Save button closes the dialog with OK; resetting the result here keeps the
+                // dialog open so a failed save is not reported to the caller as accepted.
+                this.DialogResult = DialogResult.None;
                 return;
             }
             DataMgrSql.Instance.Commit();
