@@ -86,14 +86,17 @@ namespace eldaVex.Translate
                     continue;
                 if (strData.StartsWith("#"))
                     continue;
-                Match mt = Regex.Match(strData, @"\[(.*)\]");
+                Match mt = Regex.Match(strData, @"^\[(.*)\]");
                 if (mt.Success)
                 {
                     string strNAME = mt.Groups[1].Value;
                     if (String.IsNullOrEmpty(strNAME))
                         continue;
-                    dictData = new Dictionary<string, string>();
-                    m_dictTransData.Add(strNAME, dictData);
+                    if (!m_dictTransData.TryGetValue(strNAME, out dictData))
+                    {
+                        dictData = new Dictionary<string, string>();
+                        m_dictTransData.Add(strNAME, dictData);
+                    }
                     continue;
                 }
                 // Key=value lines before the first section header have no dictionary to go into
@@ -110,8 +113,8 @@ namespace eldaVex.Translate
                 if (String.IsNullOrEmpty(strVariable))
                     continue;
 
-                // A repeated key in one section makes Add throw, stopping the whole load.
-                dictData.Add(strVariable, mt.Groups[2].Value);
+                // A repeated key in one section replaces the earlier value.
+                dictData[strVariable] = mt.Groups[2].Value;
             }
         }
 
@@ -126,9 +129,8 @@ namespace eldaVex.Translate
                 return strDefaultLang;
 
             string strData = File.ReadAllText(strFile);
-            // Singleline lets '.' cross newlines, so the captured value runs to the end of the
-            // file and is trimmed; any text after the LANG line becomes part of the file name.
-            Match mt = Regex.Match(strData, @"_trans_LANG=(.*)", RegexOptions.Singleline);
+            // The captured value runs to the end of the LANG line and is trimmed.
+            Match mt = Regex.Match(strData, @"_trans_LANG=(.*)");
             if (mt.Success)
                 strDefaultLang = mt.Groups[1].Value.Trim();
             return strDefaultLang;
@@ -136,8 +138,8 @@ namespace eldaVex.Translate
 
         public void Reload()
         {
-            // Clearing first is needed because loading uses Add, which would throw on sections
-            // left from the previous load.
+            // Clearing first is needed so sections left from the previous load are not merged
+            // into the new one.
             m_dictTransData.Clear();
             LoadFromFileInModeFile();
             // Resetting the cached list makes TranslateFiles rescan the folder on next access.
@@ -337,9 +339,9 @@ namespace eldaVex.Translate
                     foreach (String strFile in strTransFiles)
                     {
                         strData = File.ReadAllText(strFile);
-                        // Same Singleline capture as default.ini: everything after "_trans_LANG="
-                        // up to end of file, trimmed, becomes the display value.
-                        mt = Regex.Match(strData, @"_trans_LANG=(.*)", RegexOptions.Singleline);
+                        // Same capture as default.ini: everything after "_trans_LANG="
+                        // up to end of line, trimmed, becomes the display value.
+                        mt = Regex.Match(strData, @"_trans_LANG=(.*)");
                         if (mt.Success)
                         {
                             String strVal = mt.Groups[1].Value.Trim();
