@@ -154,6 +154,7 @@ namespace ZalneNex.Msg
 			superToolTip2.Items.Add(toolTipItem2);
 			this.checkEdit_UpdateInform.SuperTip = superToolTip2;
 			this.checkEdit_UpdateInform.TabIndex = 3;
+			this.checkEdit_UpdateInform.Checked = eldaVex.SysCfg.m_bUpdateInform;
 			this.checkEdit_UpdateInform.CheckedChanged += new EventHandler(checkEdit_UpdateInform_CheckedChanged);
 			
 			// 
@@ -259,7 +260,7 @@ namespace ZalneNex.Msg
 		{
 			// Each change of the checkbox writes the flag and saves the configuration right away,
 			// so the preference is stored even if the dialog is then closed by other means.
-			eldaVex.SysCfg.m_bUpdateInform = false;
+			eldaVex.SysCfg.m_bUpdateInform = checkEdit_UpdateInform.Checked;
 			eldaVex.SysCfg.SaveWarehouseConfig();
 		}
 
