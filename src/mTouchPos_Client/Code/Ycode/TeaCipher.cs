@@ -176,7 +176,7 @@ namespace mTouchPos_Client.Code.Ycode
 
             nInLen = AnsiStrLen(s) + 1;
             nPad = 8;
-            nPaddedLen = nInLen;
+            nPaddedLen = (nInLen + nPad - 1) / nPad * nPad;
             if (nPaddedLen < nPad) nPaddedLen = nPad;
 
             v = new byte[nPaddedLen];
