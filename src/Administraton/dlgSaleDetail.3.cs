@@ -255,7 +255,9 @@ namespace eldaVex.Administraton
 			}
 
 			// Each id is appended after a separator, so this drops the first character; if no
-			// selected row held an int id, ids is empty here and Remove throws.
+			// selected row held an int id, nothing is deleted.
+			if(ids.Length == 0)
+				return;
 			ids = ids.Remove(0, 1);
 
 			// The delete and its log entry share one transaction; a failed delete is rolled back

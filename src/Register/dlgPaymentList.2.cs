@@ -241,6 +241,10 @@ namespace eldaVex.Register
 					ids = string.Concat(ids, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17348), ((int)value).ToString());
 				}
 			}
+			if (ids.Length == 0)
+			{
+				return;
+			}
 			ids = ids.Remove(0, 1);
 			// The delete and the log entry run between BeginTransaction and Commit.
 			DataMgrSql.Instance.BeginTrans();

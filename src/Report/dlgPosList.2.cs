@@ -210,6 +210,11 @@ namespace eldaVex.Report
                 ids = ids + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17348) + saleId.ToString();
                 bills = bills + billId + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10074);
             }
+            // Nothing is deleted if no selected row held an int id.
+            if (ids.Length == 0)
+            {
+                return;
+            }
             // This strips the separator placed before the first id.
             ids = ids.Remove(0, 1);
 

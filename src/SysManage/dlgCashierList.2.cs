@@ -293,7 +293,9 @@ namespace eldaVex.SysManage
                 // example ";;" for two records.
                 strLog = string.Concat(strLog, strBillNo, ";");
             }
-            // Throws if no selected row held an int Id, because the string is then empty.
+            // Nothing is deleted if no selected row held an int Id.
+            if (strIdList.Length == 0)
+                return;
             strIdList = strIdList.Remove(0, 1);
 
             // The delete and its log entry share one transaction, so a failed delete is rolled
