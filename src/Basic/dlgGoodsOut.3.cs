@@ -301,7 +301,12 @@ namespace eldaVex.Basic
                 return;
             }
 
-            int iWareHouseID = (cboWarehouse.SelectedItem as ItemKeyValue<int, string>).Key;
+            ItemKeyValue<int, string> warehouse = cboWarehouse.SelectedItem as ItemKeyValue<int, string>;
+            if (warehouse == null)
+            {
+                return;
+            }
+            int iWareHouseID = warehouse.Key;
 
             GoodsInfo goodsInfo = DataCRUD.GetGoodsInfo(iWareHouseID, 1, barcode);
 
