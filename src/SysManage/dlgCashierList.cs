@@ -208,7 +208,7 @@ namespace eldaVex.SysManage
             // Only reads are served; writes to this unbound column are ignored, so the column
             // cannot store values.
             if (!e.IsGetData) return;
-            object value = dlgCashierList_GridView.GetRowCellValue(e.ListSourceRowIndex, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
+            object value = dlgCashierList_GridView.GetListSourceRowCellValue(e.ListSourceRowIndex, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
             // The icon is shown only when the status value is a boxed int equal to 0. A null,
             // DBNull or any other numeric type leaves the cell empty, which then displays the
             // picture editor's null text.
