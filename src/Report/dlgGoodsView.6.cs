@@ -147,7 +147,7 @@ namespace eldaVex.Report
         /// </summary>
         internal static void DisposeForm(object target, bool disposing)
         {
-            ((XtraForm) target).Dispose(disposing);
+            ((dlgGoodsView) target).Dispose(disposing);
         }
 
         internal static void BeginInitObject(object target)
