@@ -231,6 +231,12 @@ namespace eldaVex.POS
                 }
                 else
                 {
+                    // A zero retail price would divide by zero, so the scan is dropped.
+                    if (price == 0M)
+                    {
+                        txtCode.Text = "";
+                        return;
+                    }
                     num = Floor(decimal.Divide(amount, price), 3);
                     discountType = DiscountType.dtMoney;
                 }
