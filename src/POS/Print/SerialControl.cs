@@ -51,11 +51,9 @@ namespace eldaVex.POS.Print
                 return m_dictControl[strCom];
             }
             obj = new SerialControl(strCom);
-            // The result of Open is not checked, so an instance whose port failed to open is still
-            // cached; its Write calls return false until Open succeeds on a later call.
-            obj.Open();
-
-            m_dictControl.Add(strCom, obj);
+            // Only an instance whose port opened is cached, so a later call tries the port again.
+            if (obj.Open())
+                m_dictControl.Add(strCom, obj);
 
             return obj;
 
@@ -73,9 +71,8 @@ namespace eldaVex.POS.Print
             }
 
             obj = new SerialControl(strCom, nBaudrate, strEncode);
-            obj.Open();
-
-            m_dictControl.Add(strCom, obj);
+            if (obj.Open())
+                m_dictControl.Add(strCom, obj);
 
             return obj;
         }
