@@ -200,5 +200,75 @@ namespace eldaVex.Tests
             Assert.True(nID > 0);
             Assert.Equal("日用", DataCRUD.GetGoodsTypeName(nID));
         }
+
+        [Fact]
+        public void SaleWithoutMemberReadsBack()
+        {
+            int nID = (int)DataMgrSql.Instance.ExecuteScale("insert into DataPosInfo(FlowNo,WarehouseID,MemberID,CardMoney) values('N1',1,NULL,NULL) select cast(scope_identity() as int)");
+            PosInfo p = DataCRUD.GetPosInfo(nID);
+            Assert.Equal(0, p.MemberID);
+            Assert.Equal(0m, p.CardMoney);
+        }
+
+        [Fact]
+        public void FlowNumbersOfOneDayFollowEachOther()
+        {
+            string strToday = DateTime.Now.ToString("yyyyMMdd");
+            Assert.Equal(strToday + "01", DataCRUD.GetNewFlowNo());
+            DataMgrSql.Instance.ExecuteNonQuery("insert into DataPosInfo(FlowNo,WarehouseID) values('" + strToday + "01',1)");
+            Assert.Equal(strToday + "02", DataCRUD.GetNewFlowNo());
+        }
+
+        [Fact]
+        public void SettlementKeepsItsReturns()
+        {
+            SettlementInfo s = new SettlementInfo { WarehouseID = 1, FlowNo = "B2", Operator = "admin", OperateDate = DateTime.Now, OnTime = DateTime.Now.AddHours(-8), OffTime = DateTime.Now, ReturnReceivableMoney = 15, Memo = "" };
+            Assert.Equal(15m, DataCRUD.GetSettlementInfo(DataCRUD.SaveSettlement(s)).ReturnReceivableMoney);
+        }
+
+        [Fact]
+        public void StocktakingSavedGetsItsID()
+        {
+            StocktakingInfo st = new StocktakingInfo { WarehouseID = 1, WarehouseName = "总店", Operator = "admin" };
+            Assert.True(DataCRUD.SaveStocktaking(st));
+            Assert.True(st.ID > 0);
+        }
+
+        [Fact]
+        public void SeveralCashierRecordsDeleted()
+        {
+            DataMgrSql.Instance.ExecuteNonQuery("insert into hj_cashier(Operator,LocationID) values('clerk',1) insert into hj_cashier(Operator,LocationID) values('clerk',1)");
+            DataTable dt = DataMgrSql.Instance.ExecuteForTable("select ID from hj_cashier where Operator='clerk'");
+            Assert.True(DataCRUD.DeleteCashier(string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["ID"].ToString()))));
+            Assert.Empty(DataMgrSql.Instance.ExecuteForTable("select ID from hj_cashier where Operator='clerk'").Rows);
+        }
+
+        [Fact]
+        public void GoodsOnAShelfFoundByTheirID()
+        {
+            DataCRUD.SaveGoodsIn(new GoodsInfo { GoodsNo = "A1", Barcode = "6900011", Name = "米", WarehouseID = 1, GoodsInCount = 1, GoodsPrice = 1, GoodsInMoney = 1 });
+            GoodsInfo b = new GoodsInfo { GoodsNo = "B1", Barcode = "6900012", Name = "面", WarehouseID = 1, GoodsInCount = 1, GoodsPrice = 1, GoodsInMoney = 1 };
+            DataCRUD.SaveGoodsIn(b);
+            Assert.Equal("B1", DataCRUD.GetGoodsInfo(b.GoodsID, 1).GoodsNo);
+        }
+
+        [Fact]
+        public void CrossingTakenBackLeavesTheSecondLocationAsBefore()
+        {
+            DataTable stock = new DataTable(), lines = new DataTable();
+            foreach (string c in new[] { "Prod_ID", "Location_ID", "InMovementID" }) stock.Columns.Add(c, typeof(int));
+            foreach (string c in new[] { "Qty", "QtyPre" }) stock.Columns.Add(c, typeof(decimal)).DefaultValue = 0m;
+            stock.PrimaryKey = new[] { stock.Columns["Prod_ID"], stock.Columns["Location_ID"] };
+            foreach (string c in new[] { "ID", "InMovementID" }) lines.Columns.Add(c, typeof(int));
+            foreach (string c in new[] { "Qty", "QtyPre" }) lines.Columns.Add(c, typeof(decimal));
+            lines.Rows.Add(7, 0, 3m, 3m);
+            System.Reflection.MethodInfo update = typeof(DataCRUD).GetMethod("UpdateStock", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            // as SaveMovementInfo does: the movement's lines with true, its stored lines taken back with false
+            update.Invoke(null, new object[] { stock, lines, MovementType.Crossing, 1, 2, true });
+            Assert.Equal(3m, (decimal)stock.Rows.Find(new object[] { 7, 2 })["Qty"]);
+            update.Invoke(null, new object[] { stock, lines, MovementType.Crossing, 1, 2, false });
+            Assert.Equal(0m, (decimal)stock.Rows.Find(new object[] { 7, 1 })["Qty"]);
+            Assert.Equal(0m, (decimal)stock.Rows.Find(new object[] { 7, 2 })["Qty"]);
+        }
     }
 }
