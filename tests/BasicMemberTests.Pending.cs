@@ -97,5 +97,31 @@ namespace eldaVex.Tests
             Assert.Equal(1, DataMgrSql.Instance.ExecuteScale("select count(*) from TabSettlementInfo"));
         }
 
+        [Fact]
+        public void ShiftSettlementRefusesAnEmptyStartTime()
+        {
+            using (dlgSettlement dlg = Open(new dlgSettlement()))
+            {
+                Ctl<DateEdit>(dlg, "dtInDutyDate").EditValue = null;
+                Ctl<TextEdit>(dlg, "tbWorkNo").Text = "admin";
+                Assert.Null(Record.Exception(() => Answering(() => Click(dlg, "cmdOK"))));
+                Assert.Null(Ctl<SettlementInfo>(dlg, "spInfo"));
+            }
+        }
+
+        [Fact]
+        public void SupplierEditedAndSaved()
+        {
+            dlg_trans_main.Instance = new dlg_trans_main();   // the saved supplier refreshes the main window's lists
+            int nID = DataCRUD.SaveSupplierInfo(new SupplierInfo { Name = "南方批发", Tel = "5551234", Status = 1 });
+            using (dlgSupplier dlg = new dlgSupplier { EditID = nID })
+            {
+                Open(dlg);
+                Assert.True(Ctl<SimpleButton>(dlg, "btnOK").Visible);   // the supplier list's Edit opens it so
+                Ctl<TextEdit>(dlg, "txtTel").Text = "5554321";
+                Answering(() => Click(dlg, "btnOK"));
+            }
+            Assert.Equal("5554321", DataCRUD.GetSupplierInfo(nID).Tel);
+        }
     }
 }

@@ -209,5 +209,29 @@ namespace eldaVex.Tests
             Assert.Equal("酒水", DataCRUD.GetCategoryInfo(id).Name);
             Assert.Contains("酒水", DataCRUD.GetCategoryInfo(childID).FullName);
         }
+
+        [Fact]
+        public void CategoryMovedWithItsSubcategoryFullName()
+        {
+            Sql("insert into GoodsType(ID, ParentID, Name) values(1, -1, N'全部')");
+            Sql("insert into GoodsType(ID, ParentID, Name, FullName) values(2, 1, N'饮料', N'饮料')");
+            Sql("insert into GoodsType(ID, ParentID, Name, FullName) values(3, 1, N'果汁', N'果汁')");
+            Sql("insert into GoodsType(ID, ParentID, Name, ParentName, FullName) values(4, 3, N'橙汁', N'果汁', N'果汁-橙汁')");
+            using (var dlg = new dlgCategories88())
+            {
+                ((Form)dlg).Show();
+                var tree = Get<DevExpress.XtraTreeList.TreeList>(dlg, "treeList");
+                Func<string, DevExpress.XtraTreeList.Nodes.TreeListNode> node = name =>
+                    tree.Nodes[0].Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().First(n => n.GetDisplayText("Name") == name);
+                // 果汁 (with 橙汁 under it) dragged onto 饮料
+                var target = (TreeNode)typeof(DevExpress.XtraTreeList.Nodes.TreeListNode).GetProperty("TreeNode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(node("饮料"));
+                System.Drawing.Point p = target.TreeView.PointToScreen(new System.Drawing.Point(target.Bounds.X + 5, target.Bounds.Y + 5));
+                Call(tree, "OnDragDrop", new DragEventArgs(new DataObject(node("果汁")), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Answer(() => Click(dlg, "sbtnSave_Click"));
+            }
+            DataRow row = DataMgrSql.Instance.ExecuteForTable("select * from GoodsType where ID = 4").Rows[0];
+            Assert.Equal("饮料-果汁", row["ParentName"]);
+            Assert.Equal("饮料-果汁-橙汁", row["FullName"]);
+        }
     }
 }
