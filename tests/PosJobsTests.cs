@@ -256,6 +256,26 @@ namespace eldaVex.Tests
         }
     
         [Fact]
+        public void AmountOnlyScaleBarcodeOfUnpricedGoodsAddsNoLine()
+        {
+            PosTillTests.Goods("2000002", 0M);
+            SysCfg.m_bUseScaleBar = true; SysCfg.m_bUseScaleBar_Money = true; SysCfg.m_bUseScaleBar_Weight = false; SysCfg.m_bUseScaleBar_Price = false;
+            SysCfg.m_bUseScaleBarPriceAsDetailPrice = false;
+            SysCfg.m_nScaleBarGoodsLen = 7; SysCfg.m_nScaleBarMoneyPos = 8; SysCfg.m_nScaleBarMoneyLen = 5;
+            try
+            {
+                dlgPos frm = OpenTill();
+                PosTillTests.Scan(frm, "2000002012505");
+                Assert.Equal(0, Lines(frm).Rows.Count);
+                frm.Dispose();
+            }
+            finally
+            {
+                SysCfg.m_bUseScaleBar = false; SysCfg.m_bUseScaleBar_Money = false;
+            }
+        }
+
+        [Fact]
         public void F8DeletesTheFocusedLineAfterAsking()
         {
             PosTillTests.Goods("桔", 1M); PosTillTests.Goods("橙", 2M);

@@ -238,5 +238,57 @@ namespace eldaVex.Tests
             client.Exit();
             server.Stop();
         }
+
+        [Fact]
+        public void NetworkClientConnectsAgainAfterADisconnect()
+        {
+            int nPort = 21000 + Process.GetCurrentProcess().Id % 5000;
+            NetServerStandIn server = new NetServerStandIn(nPort);
+            server.Start();
+            int nConnected = 0;
+            NetConnect.Net.ConnectEventType last = NetConnect.Net.ConnectEventType.cetConnected;
+            NetConnect.Net.NetClient client = new NetConnect.Net.NetClient("127.0.0.1", nPort);
+            client.ConnectEventHandler += (t, a) => { last = t; if (t == NetConnect.Net.ConnectEventType.cetConnected) nConnected++; };
+            client.Start();
+            Assert.True(Wait(() => last == NetConnect.Net.ConnectEventType.cetDisconnected));
+            client.Start();
+            Assert.True(Wait(() => nConnected == 2));
+            client.Exit();
+            server.Stop();
+        }
+
+        [Fact]
+        public void SerialPortThatFailedToOpenIsTriedAgain()
+        {
+            string strFolder = DevicePorts.Folder;
+            try
+            {
+                DevicePorts.Folder = "";
+                Assert.False(SerialControl.Instance("COM19").IsOpened);     // no such port here
+                DevicePorts.Folder = strFolder;
+                SerialControl port = SerialControl.Instance("COM19");
+                Assert.True(port.IsOpened);
+                port.Close();
+            }
+            finally
+            {
+                DevicePorts.Folder = strFolder;
+            }
+        }
+
+        [Fact]
+        public void ReceiptPreviewInAnotherPrintStyleShowsTheSaleDate()
+        {
+            SysCfg.m_nPrintStyle = 12;
+            try
+            {
+                TicketBuilderEx.GetTicketPOS_Preview();
+                Assert.Contains(DateTime.Today.ToString("yyyy-MM-dd"), TicketBase.m_strInfo);
+            }
+            finally
+            {
+                SysCfg.m_nPrintStyle = 1;
+            }
+        }
     }
 }
