@@ -83,7 +83,9 @@ namespace eldaVex.Tests
             RegisterTests.Set(pay, "m_onCustomerID", id);
             Run(pay, d => { }, "btnOK_Click");   // no amount: refused, nothing saved
             Assert.NotEqual(DialogResult.OK, pay.DialogResult);
-            Run(pay, d => Ctl<CalcEdit>(d, "calcAmount").Value = 50, "btnOK_Click");
+            Run(pay, d => { Ctl<DateEdit>(d, "dateOperate").EditValue = null; Ctl<CalcEdit>(d, "calcAmount").Value = 50; }, "btnOK_Click");   // no date: refused
+            Assert.NotEqual(DialogResult.OK, pay.DialogResult);
+            Run(pay, d => Ctl<DateEdit>(d, "dateOperate").EditValue = DateTime.Today, "btnOK_Click");
             Assert.Equal(DialogResult.OK, pay.DialogResult);
             DataRow row = DataMgrSql.Instance.ExecuteForTable("select * from PaymentInfo").Rows.Cast<DataRow>().Single();
             Assert.Equal(id, (int)row["CustomerID"]);

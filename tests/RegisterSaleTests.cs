@@ -39,6 +39,7 @@ namespace eldaVex.Tests
                 Assert.Equal(new[] { 2m, 1m }, lines.Rows.Cast<DataRow>().Select(r => (decimal)r[StringDefine.Quantity]).ToArray());
                 Assert.Equal("可乐", lines.Rows[0][StringDefine.ProductName]);
                 Assert.Equal(8m, Get<decimal>(dlg, "FDBW4uZkxuP"));
+                Assert.Equal(2m, ((Data.Model.ProductInfo)lines.Rows[1][StringDefine.Product]).SellTaxPrice);   // open item, no tax: price plus no tax
             }
         }
 
@@ -87,6 +88,26 @@ namespace eldaVex.Tests
                 Assert.Equal("牛奶", lines.Rows.Cast<DataRow>().Single()[StringDefine.ProductName]);
                 Assert.Equal(5m, Get<decimal>(dlg, "FDBW4uZkxuP"));
             }
+        }
+
+        [Fact]
+        public void ProductPagesStartAtTheTopOfTheNextCategory()
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                DataMgrSql.Instance.ExecuteNonQuery("insert into Product(Name, CategoryID, ButtonText1, ButtonText2, ImageName) values(N'P', 1, N'P', '', '')");
+                DataMgrSql.Instance.ExecuteNonQuery("insert into antiSell(CategoryID, Terminal) values(1, 1)");
+            }
+            var panel = new DevExpress.XtraEditors.PanelControl { Width = 110, Height = 60 };   // one button a page
+            var products = new ProductControl();
+            products.Init(panel, new DevExpress.XtraEditors.LabelControl());
+            products.CreateButtons();
+            products.ShowCategory(new ButtonInfo { ThisCategoryInfo = new Data.Model.CategoryInfo { ID = 1, Name = "A" } }, true, true);
+            products.Down();
+            products.Down();
+            Assert.Equal(2, products.m_nPageIndex);
+            products.ShowCategory(new ButtonInfo { ThisCategoryInfo = new Data.Model.CategoryInfo { ID = 2, Name = "B" } }, true, true);
+            Assert.Equal(0, products.m_nPageIndex);
         }
     }
 }
