@@ -143,6 +143,28 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void GoodsOutStatisticsWithoutACurrentLocation()
+        {
+            SysCfg.m_nCurrLocationID = 0;
+            GoodsInfo g = GoodsIn("醋", 10, DateTime.Today.AddDays(90));
+            Assert.Equal(1, DataCRUD.SaveGoodsOut(new GoodsInfo { GoodsID = g.GoodsID, WarehouseID = 1, Barcode = g.Barcode, GoodsOutCount = 4, GoodsPrice = 2, GoodsOutMoney = 8 }));
+            using (dlgGoodsOutDetail dlg = new dlgGoodsOutDetail())
+            {
+                typeof(dlgGoodsOutDetail).GetMethod("ShowInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtGoodsID, new object[] { g.GoodsID } });
+                Open(dlg);
+                Assert.Equal(1, Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "MrAWTY3BN8h").RowCount);
+            }
+        }
+
+        [Fact]
+        public void DailySalesStatisticsSurvivesAClearedDate()
+        {
+            SysCfg.m_nCurrLocationID = 1;
+            using (dlgPosAnalyse_Date dlg = Open(new dlgPosAnalyse_Date()))
+                Ctl<DateEdit>(dlg, "dateStart").EditValue = null;   // refreshes with no start date
+        }
+
+        [Fact]
         public void SalesDetailOfOneSale()
         {
             SysCfg.m_nCurrLocationID = 1;
@@ -172,6 +194,7 @@ namespace eldaVex.Tests
             {
                 DataRow r = Shown(dlg, "gridData").Single(x => (string)x["名称"] == "张");
                 Assert.Equal(new object[] { 3m, 9m, 2L }, new object[] { Convert.ToDecimal(r["销量"]), Convert.ToDecimal(r["金额"]), Convert.ToInt64(r["单数"]) });
+                Assert.Equal(21m, Convert.ToDecimal(Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "viewData").GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "colAmount"))));   // the amount footer totals the money
                 Ctl<TextEdit>(dlg, "txtGoods").Text = "nothing";
                 Assert.Empty(Shown(dlg, "gridData"));
             }

@@ -132,10 +132,12 @@ namespace eldaVex.Tests
             GoodsInfo a = GoodsIn("钢笔", 1, 10), b = GoodsIn("墨水", 1, 10);
             Sale(Tuple.Create(a, 2m, 5m), Tuple.Create(b, 1m, 3m));
             Sale(Tuple.Create(a, 1m, 5m));
+            foreach (int nOpen in new[] { 1, 2 })   // a second opening sets itself up again
             using (dlgReportSalesProduct dlg = new dlgReportSalesProduct())
             {
                 dlg.Show();
                 Application.DoEvents();
+                Assert.NotEqual(0, Ctl<ComboBoxEdit>(dlg, "comboLocation").Properties.Items.Count);
                 DataTable dt = ((DataSet)Ctl<DevExpress.XtraReports.UI.XtraReport>(dlg, "Report2011").DataSource).Tables["Product"];
                 Assert.Equal(new[] { "墨水:1:3", "钢笔:3:15" }, dt.Rows.Cast<DataRow>().Select(r => r["PRODUCT_CODE"] + ":" + Convert.ToDecimal(r["QUANTITY"]).ToString("0") + ":" + Convert.ToDecimal(r["AMOUNT"]).ToString("0")).OrderBy(x => x).ToArray());
                 string strFile = System.IO.Path.GetTempFileName();
