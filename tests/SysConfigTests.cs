@@ -175,6 +175,23 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void UpdateReminderTurnedOffAndOnAgainStaysOn()
+        {
+            SysCfg.m_bUpdateInform = true;
+            using (var dlg = new ZalneNex.Msg.dlgMsgUpdate())
+            {
+                dlg.Show();
+                var chk = (DevExpress.XtraEditors.CheckEdit)SysTests.Field<Control>(dlg, "checkEdit_UpdateInform");
+                Assert.True(chk.Checked);
+                chk.Checked = false;
+                chk.Checked = true;
+            }
+            var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+            Assert.Equal("1", config.AppSettings.Settings["UpdateInform"].Value);
+            Assert.True(SysCfg.m_bUpdateInform);
+        }
+
+        [Fact]
         public void UpdateReminderTurnedOffIsStored()
         {
             SysCfg.m_bUpdateInform = true;

@@ -129,6 +129,15 @@ namespace eldaVex.Tests
             }
         }
         [Fact]
+        public void GoodsImportedFromExcelKeepsANestedCategoryNamedLikeATopOne()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string file = SysTests.Xls(new[] { "商品代码", "商品名称", "零售价", "入库数量", "商品类别" },
+                new[] { "G01", "可乐", "3.5", "12", "饮料" }, new[] { "G02", "绿茶", "2", "5", "食品->饮料" });
+            SysTests.Modal(() => dlg_trans_main.Instance.导入商品信息(), f => { SysTests.Import(f, file); f.Close(); });
+            Assert.Contains("食品->饮料", SysTests.Query("select FullName from GoodsType").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+        [Fact]
         public void AttachOfADataFileRefusedWhileTheDatabaseIsInUse()
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sysatt" + Guid.NewGuid().ToString("N") + ".mdf");

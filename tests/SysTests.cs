@@ -281,6 +281,41 @@ namespace eldaVex.Tests
             Assert.Equal(9, SysCfg.m_nBirthdayDaysAlarm);
             Assert.Equal("VIP", SysCfg.m_strMemberCodeTag);
         }
+        [Fact]
+        public void UserEditedWithTheMemoOnlyKeepsThePassword()
+        {
+            Modal(() => SysManage.User.dlgUser.Show(0), f =>
+            {
+                Field<Control>(f, "txtName").Text = "Clerk2";
+                Field<Control>(f, "txtPswd").Text = "p1";
+                Field<Control>(f, "txtPswd2").Text = "p1";
+                Field<Control>(f, "cbType").Text = "收银员";
+                Click(f, "btnSave_Click");
+            });
+            var u = DataCRUD.GetUserInfo(0, "clerk2");
+            // the password boxes stay empty: only the memo is changed
+            Modal(() => SysManage.User.dlgUser.Show(u.ID), f =>
+            {
+                Field<Control>(f, "txtMemo").Text = "早班";
+                Click(f, "btnSave_Click");
+            });
+            u = DataCRUD.GetUserInfo(u.ID, "");
+            Assert.Equal("早班", u.Memo);
+            Assert.Equal(ZalneNex.Utility.MD5Hashing.HashString("p1"), u.Pswd);
+        }
+        [Fact]
+        public void MemberSettingsShowMembersEnabledAtTheCheckoutAndKeepThemOn()
+        {
+            SysCfg.m_bUseMemberInPos = true;
+            bool bShown = false;
+            Modal(() => new SysManage.dlgMemberConfig().ShowDialog(), f =>
+            {
+                bShown = ((DevExpress.XtraEditors.CheckEdit)Field<Control>(f, "cbUseMemberInPos")).Checked;
+                Click(f, "btnOK_Click");
+            });
+            Assert.True(bShown);
+            Assert.True(SysCfg.m_bUseMemberInPos);
+        }
         internal static bool Wait(Func<bool> done)
         {
             for (var until = DateTime.Now.AddSeconds(20); DateTime.Now < until && !done(); Thread.Sleep(50))
