@@ -11,8 +11,8 @@ using eldaVex.Data.Model;
 
 namespace eldaVex.Basic
 {
-    // The controls of dlgGoodsOut.cs and dlgGoodsOut.3.cs in a plain layout, and the members that
-    // dlgGoods_Load (dlgGoodsOut.cs) and dlgGoodsOut.3.cs call.
+    // The controls of dlgGoodsOut.cs and dlgGoodsOut.Save.cs in a plain layout, and the members that
+    // dlgGoods_Load (dlgGoodsOut.cs) and dlgGoodsOut.Save.cs call.
     public partial class dlgGoodsOut
     {
         private CalcEdit tbxProfitRate;
