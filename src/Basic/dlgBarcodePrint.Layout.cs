@@ -299,7 +299,7 @@ namespace eldaVex.Basic
             this.buttonPreview.SuperTip = superToolTipPreview;
             this.buttonPreview.TabIndex = 1;
             this.buttonPreview.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(255584);
-            this.buttonPreview.Click += new EventHandler(this.yTxWo87xefI);
+            this.buttonPreview.Click += new EventHandler(this.buttonPreview_Click);
 
             this.buttonPrint.DialogResult = DialogResult.OK;
             this.buttonPrint.Location = new Point(708, 31);

@@ -7,7 +7,7 @@ namespace eldaVex.Basic
 {
     public partial class dlgBarcodePrint : DevExpress.XtraEditors.XtraForm
     {
-        private void yTxWo87xefI(object sender, EventArgs e)
+        private void buttonPreview_Click(object sender, EventArgs e)
         {
             // The grid must be bound to a DataTable. Any other data source yields null here.
             DataTable sourceTable = gridPrint.DataSource as DataTable;
