@@ -64,7 +64,7 @@ namespace eldaVex.Tests
             using (var dlg = new dlgSalePayments())
             {
                 dlg.Show();
-                DataRow row = Rows(dlg, "sckWb9YgpsB").Rows.Cast<DataRow>().Single();
+                DataRow row = Rows(dlg, "gridPayments").Rows.Cast<DataRow>().Single();
                 Assert.Equal(id, Convert.ToInt32(row["ID"]));
                 Click(dlg, "TagFocusedMenuItem_Click");
                 Assert.Equal(1, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select Tag from DataPosInfo")));

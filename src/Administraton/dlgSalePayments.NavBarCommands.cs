@@ -14,7 +14,7 @@ namespace eldaVex.Administraton
         private void DeleteSelectedSales()
         {
             // With an empty grid there is nothing to delete, so a tip is shown instead.
-            if (m3iWbamIaNV.RowCount > 0)
+            if (gridViewPayments.RowCount > 0)
             {
                 // The rights check runs before the confirmation, so a user without rights is never
                 // asked.
@@ -26,7 +26,7 @@ namespace eldaVex.Administraton
                 {
                     return;
                 }
-                int[] views = m3iWbamIaNV.GetSelectedRows();
+                int[] views = gridViewPayments.GetSelectedRows();
                 // The first selected row handle is kept so focus can move to the row above it
                 // after the delete.
                 int row = views[0];
@@ -34,7 +34,7 @@ namespace eldaVex.Administraton
                 string messageKey = "";
                 foreach (int view in views)
                 {
-                    object sale = m3iWbamIaNV.GetRowCellValue(view, "SalesUID");
+                    object sale = gridViewPayments.GetRowCellValue(view, "SalesUID");
                     // Rows whose SalesUID is not a boxed int are skipped and are neither deleted
                     // nor logged.
                     if (!(sale is int))
@@ -42,7 +42,7 @@ namespace eldaVex.Administraton
                         continue;
                     }
                     int closeNo = (int)sale;
-                    string orderSerial = m3iWbamIaNV.GetRowCellValue(view, "OrderSerial") as string;
+                    string orderSerial = gridViewPayments.GetRowCellValue(view, "OrderSerial") as string;
                     para = para + "," + closeNo.ToString();
                     // Order serials keep a trailing comma, e.g. "A1,B2,"; this text goes into the
                     // audit log as is.
@@ -66,7 +66,7 @@ namespace eldaVex.Administraton
                     // gone.
                     LocalPosDBContext.CurrentContext.CommitTransaction();
                     PosClientHelper.RefreshMain(PosClientHelper.MainForm);
-                    m3iWbamIaNV.FocusedRowHandle = row - 1;
+                    gridViewPayments.FocusedRowHandle = row - 1;
                     UploadTaskManager.UploadData();
                 }
                 else

@@ -31,25 +31,25 @@ namespace eldaVex.Administraton
             {
                 // Menu item handlers are attached here. Calling this method twice would make each
                 // item fire its handler twice.
-                aRcWbSaJUg3.Click += new EventHandler(ChangePaymentMenuItem_Click);                
+                mnuChangePayment.Click += new EventHandler(ChangePaymentMenuItem_Click);                
 
                 //---------------------------
-                MbiWbN6MLPy.Click += new EventHandler(RefreshMenuItem_Click);
-                h4EWbyUXxKD.Click += new EventHandler(TagSelectedMenuItem_Click);
-                wQbWb7yrGaH.Click += new EventHandler(SaleListMenuItem_Click);
-                EtjWbFK8uLk.Click += new EventHandler(PrintPreviewMenuItem_Click);
-                rndWbfErSC4.Click += new EventHandler(ExportMenuItem_Click);
-                PaQWboGMpuM.Click += new EventHandler(PrintTicketMenuItem_Click);
-                YNVWb3vJC9t.Click += new EventHandler(MemoMenuItem_Click);
-                ihLW0sdc17n.Click += new EventHandler(SaleDetailMenuItem_Click);
-                wLJWb8wmZDY.Click += new EventHandler(CloseMenuItem_Click);            
+                mnuRefresh.Click += new EventHandler(RefreshMenuItem_Click);
+                mnuTagSelected.Click += new EventHandler(TagSelectedMenuItem_Click);
+                mnuSaleList.Click += new EventHandler(SaleListMenuItem_Click);
+                mnuPrintPreview.Click += new EventHandler(PrintPreviewMenuItem_Click);
+                mnuExport.Click += new EventHandler(ExportMenuItem_Click);
+                mnuPrintTicket.Click += new EventHandler(PrintTicketMenuItem_Click);
+                mnuMemo.Click += new EventHandler(MemoMenuItem_Click);
+                mnuSaleDetail.Click += new EventHandler(SaleDetailMenuItem_Click);
+                mnuClose.Click += new EventHandler(CloseMenuItem_Click);            
 
 
-                rG7Wb2SfRlC.Click += new EventHandler(ClearTagMenuItem_Click);
-                S1KWbnD3mDf.Click += new EventHandler(PrintMenuItem_Click);
+                mnuClearTag.Click += new EventHandler(ClearTagMenuItem_Click);
+                mnuPrint.Click += new EventHandler(PrintMenuItem_Click);
 
 
-                YgeW0hy2XUH.Click += new EventHandler(TagFocusedMenuItem_Click);
+                mnuTag.Click += new EventHandler(TagFocusedMenuItem_Click);
             }            
         }  
  
@@ -63,7 +63,7 @@ namespace eldaVex.Administraton
         {
             DataRow r;
             int ID;            
-            r = m3iWbamIaNV.GetFocusedDataRow();
+            r = gridViewPayments.GetFocusedDataRow();
             if (r == null) return;
             ID = (int)r["ID"];
 
@@ -73,7 +73,7 @@ namespace eldaVex.Administraton
 
         private void PrintPreviewMenuItem_Click(object sender, EventArgs e)
         {
-            m3iWbamIaNV.ShowPrintPreview();
+            gridViewPayments.ShowPrintPreview();
         }
 
 
@@ -83,7 +83,7 @@ namespace eldaVex.Administraton
             DataRow r;
             int ID;
 
-            r = m3iWbamIaNV.GetFocusedDataRow();
+            r = gridViewPayments.GetFocusedDataRow();
             if (r == null) return;
             ID = (int)r["ID"];
 
@@ -99,7 +99,7 @@ namespace eldaVex.Administraton
 
             // Here the focused row is read as an XPO data-table object rather than a DataRow. Null
             // means there is no usable focused row, and the user is told.
-            r = m3iWbamIaNV.GetFocusedDataRow();
+            r = gridViewPayments.GetFocusedDataRow();
             if (r == null)
             {
                 XtraMessageBox.Show("No row is selected.");
@@ -124,7 +124,7 @@ namespace eldaVex.Administraton
             int SaleId;
             string Memo;
 
-            r = m3iWbamIaNV.GetFocusedDataRow();
+            r = gridViewPayments.GetFocusedDataRow();
             if (r == null) return;
 
             SaleId = (int)r["ID"];
@@ -135,7 +135,7 @@ namespace eldaVex.Administraton
             {
                 // The new memo is written into the grid cell only when the dialog reports a change
                 // and OK, so the grid stays in step without a reload.
-                m3iWbamIaNV.SetRowCellValue(m3iWbamIaNV.FocusedRowHandle, "Memo", Memo);
+                gridViewPayments.SetRowCellValue(gridViewPayments.FocusedRowHandle, "Memo", Memo);
             }           
         }
 
@@ -146,14 +146,14 @@ namespace eldaVex.Administraton
             int[] selectedRows;
             List<int> tagItems;
 
-            selectedRows = (int[])m3iWbamIaNV.GetSelectedRows();
+            selectedRows = (int[])gridViewPayments.GetSelectedRows();
             // With nothing selected, nothing is done.
             if (selectedRows.Length == 0) return;
 
             tagItems = new List<int>();
             foreach (Int32 a in selectedRows)
             {
-                value = m3iWbamIaNV.GetRowCellValue(a, "ID");
+                value = gridViewPayments.GetRowCellValue(a, "ID");
                 // Cells whose ID is not an int are skipped, so only real sale IDs reach the save.
                 if (!(value is int)) continue;
                 ID = (int)value;
@@ -210,7 +210,7 @@ namespace eldaVex.Administraton
         {
             // Double-click reuses the sale-list menu item's handler, so both always do the same
             // thing.
-            wQbWb7yrGaH.PerformClick();
+            mnuSaleList.PerformClick();
         }
 
 
@@ -223,13 +223,13 @@ namespace eldaVex.Administraton
 
             // Exclusive OR: the sale-type filter applies only when exactly one of the two boxes is
             // checked. With both or neither checked, every sale type is shown.
-            if (!(arTWbi7LTB6.Checked ^ iEPWbHaIfVv.Checked))
+            if (!(chkMultiple.Checked ^ chkSingle.Checked))
             {
-                m3iWbamIaNV.Columns[q].ClearFilter();
+                gridViewPayments.Columns[q].ClearFilter();
                 return;
             }
 
-            if (iEPWbHaIfVv.Checked)
+            if (chkSingle.Checked)
             {
                 saleType = eldaVex.Data.SaleType.Single;
             }
@@ -243,32 +243,32 @@ namespace eldaVex.Administraton
             filter = String.Format("[IsSingle] = {0}", (int)saleType);
             saleTypeStr = saleType.ToString();
 
-            m3iWbamIaNV.Columns[q].FilterInfo = new ColumnFilterInfo(filter, saleTypeStr);
+            gridViewPayments.Columns[q].FilterInfo = new ColumnFilterInfo(filter, saleTypeStr);
         }
 
         private void PayTypeFilter_EditValueChanged(object sender, EventArgs e)
         {
             // Filter changes are ignored until this flag is set, so setting up the editors does
             // not apply grid filters.
-            if (!NRPW0TZmwVO) return;
+            if (!refreshEnabled) return;
 
-            SetGridFilterInfo(m3iWbamIaNV, dIkWbZdsRC9, "PayTypesId", new string[] { "PayTypesId" });
+            SetGridFilterInfo(gridViewPayments, cmbPayType, "PayTypesId", new string[] { "PayTypesId" });
         }
 
         private void IdFilter_EditValueChanged(object sender, EventArgs e)
         {
             // Same guard as the pay-type filter.
-            if (!NRPW0TZmwVO) return;
+            if (!refreshEnabled) return;
 
-            SetGridFilterInfo(m3iWbamIaNV, Jp6W0vryWDt, "ID", new string[] { "ID" });
+            SetGridFilterInfo(gridViewPayments, txtID, "ID", new string[] { "ID" });
         }
 
         private void MemoFilter_EditValueChanged(object sender, EventArgs e)
         {
             // Same guard as the pay-type filter.
-            if (!NRPW0TZmwVO) return;
+            if (!refreshEnabled) return;
 
-            SetGridFilterInfo(m3iWbamIaNV, J5sWbYgomOk, "Memo", new string[] { "Memo" });
+            SetGridFilterInfo(gridViewPayments, txtMemo, "Memo", new string[] { "Memo" });
         }  
 
         private void TagFocusedMenuItem_Click(object sender, EventArgs e)
@@ -280,18 +280,18 @@ namespace eldaVex.Administraton
         private void UserNameFilter_EditValueChanged(object sender, EventArgs e)
         {
             // Same guard as the pay-type filter.
-            if (!NRPW0TZmwVO) return;
+            if (!refreshEnabled) return;
 
-            SetGridFilterInfo(m3iWbamIaNV, HGiW0JIc3dx, "UserName", new string[] { "UserName" });
+            SetGridFilterInfo(gridViewPayments, txtUserName, "UserName", new string[] { "UserName" });
         }
 
 
         private void SaleCrUserNameFilter_EditValueChanged(object sender, EventArgs e)
         {
             // Same guard as the pay-type filter.
-            if (!NRPW0TZmwVO) return;
+            if (!refreshEnabled) return;
 
-            SetGridFilterInfo(m3iWbamIaNV, A74W0ejX3bx, "SaleCrUserName", new string[] { "SaleCrUserName" });
+            SetGridFilterInfo(gridViewPayments, txtSaleCrUserName, "SaleCrUserName", new string[] { "SaleCrUserName" });
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -300,7 +300,7 @@ namespace eldaVex.Administraton
             object ID;
             int SaleId;
 
-            ID = m3iWbamIaNV.GetFocusedRowCellValue("ID");
+            ID = gridViewPayments.GetFocusedRowCellValue("ID");
             // Leaves quietly when the focused row has no int ID.
             if (!(ID is int)) return;
             SaleId = (int)ID;
@@ -330,7 +330,7 @@ namespace eldaVex.Administraton
             int saleId;
             DataTable pays;
 
-            r = m3iWbamIaNV.GetFocusedDataRow();
+            r = gridViewPayments.GetFocusedDataRow();
             if (r == null) return;
 
             status = (int)r["Status"];

@@ -59,8 +59,8 @@ namespace eldaVex.Administraton
 
             // The date helper is disabled until the form has loaded, so setting the period in
             // InitializeQueryArgs does not trigger a query before the grid is ready.
-            I50W05GpYSJ = new ZalneNex.Dev.DevDateEdit(this.R5iWbpoIpjo, this.zKXWbTDM52J, jpRWbJTg5pd, this.RefreshTheData);
-            I50W05GpYSJ.Enabled = false;
+            devDateEdit = new ZalneNex.Dev.DevDateEdit(this.dateFrom, this.dateTo, cmbPeriod, this.RefreshTheData);
+            devDateEdit.Enabled = false;
         }
 
         /// <summary>
@@ -76,30 +76,30 @@ namespace eldaVex.Administraton
         {
             help_Add();
             InitPopMenu();
-            ThisPublic.InitComboPayType(dIkWbZdsRC9);
+            ThisPublic.InitComboPayType(cmbPayType);
 
-            ThisPublic.InitGridView(m3iWbamIaNV, true, true, true);
-            this.m3iWbamIaNV.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(dlgDetailQuery_CustomDrawCell);
+            ThisPublic.InitGridView(gridViewPayments, true, true, true);
+            this.gridViewPayments.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(dlgDetailQuery_CustomDrawCell);
             Column_DoubleClick();
 
-            DevColumnConfig.Instance.InitGridColumnConfig(m3iWbamIaNV, dTmWbuogvmO, this.Text, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(gridViewPayments, popupMenu, this.Text, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
 
             // The helper and refresh flag are enabled only after the grid, columns and lookups are
             // set up, then the first query runs.
-            I50W05GpYSJ.Enabled = true;
-            NRPW0TZmwVO = true;
+            devDateEdit.Enabled = true;
+            refreshEnabled = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         private void help_Add()
         {
             HelpManager.Instance.SetHelp(this, HelpType.销售统计);
-            jpRWbJTg5pd.Focus();
+            cmbPeriod.Focus();
         }
 
         private void Column_DoubleClick()
         {
-            grv_Column(xreW0Ol9v5E);
+            grv_Column(colPic);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace eldaVex.Administraton
             repository.ShowMenu = false;
             dgc.ColumnEdit = repository;
             // The handler fills this column's values, since the column is unbound.
-            m3iWbamIaNV.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(gridView1_CustomColumnDataColum);
+            gridViewPayments.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(gridView1_CustomColumnDataColum);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace eldaVex.Administraton
             {
                 if (e.IsGetData)
                 {
-                    obj = m3iWbamIaNV.GetListSourceRowCellValue(e.ListSourceRowIndex, "控制项");
+                    obj = gridViewPayments.GetListSourceRowCellValue(e.ListSourceRowIndex, "控制项");
                     // Only rows whose 控制项 value is the int 1 get the detail icon; other types,
                     // null, or other values leave the cell empty.
                     if (obj is int && (int)obj == 1)
@@ -168,7 +168,7 @@ namespace eldaVex.Administraton
             // Negative row handles are group or special rows and have no 控制项 value.
             if (e.RowHandle >= 0)
             {
-                obj = m3iWbamIaNV.GetRowCellValue(e.RowHandle, "控制项");
+                obj = gridViewPayments.GetRowCellValue(e.RowHandle, "控制项");
                 if (obj is int && (int)obj == 1)
                 {
                     e.Appearance.BackColor = Color.FromArgb(255, 128, 255);
@@ -189,32 +189,32 @@ namespace eldaVex.Administraton
 
             // While the flag is false, refreshes are skipped, so the reset handlers can change
             // several filter controls without each change starting its own query.
-            if (!NRPW0TZmwVO)
+            if (!refreshEnabled)
             {
                 return;
             }
 
-            m3iWbamIaNV.ClearSelection();
+            gridViewPayments.ClearSelection();
 
             #region 构造查询语句
             // "1 = 1" lets each optional filter be appended uniformly with AND.
             sSql = string.Format(" SELECT * FROM V_PayStatistical WHERE 1 = 1 ", new object[0]);
 
-            dqtTemp = DKFW0gQsVqS;
+            dqtTemp = queryType;
             switch (dqtTemp)
             {
                 case DetailQueryType.dqtGoodsType:
                     // Only the first query argument is used; it must exist for these query types,
                     // or indexing the array throws.
-                    sSql = sSql.Trim() + string.Format("  AND \"类别编号\" = '{0}' ", SqlValue(GYWW0URpmo2[0]));
+                    sSql = sSql.Trim() + string.Format("  AND \"类别编号\" = '{0}' ", SqlValue(queryArgs[0]));
                     break;
                 case DetailQueryType.dqtGoodsID:
-                    sSql = sSql.Trim() + string.Format("  AND \"商品编号\" = '{0}' ", SqlValue(GYWW0URpmo2[0]));
+                    sSql = sSql.Trim() + string.Format("  AND \"商品编号\" = '{0}' ", SqlValue(queryArgs[0]));
                     break;
                 case DetailQueryType.dqtPosID:
                     // This value is written without quotes, so the argument must be numeric text;
                     // SqlValue only doubles single quotes.
-                    sSql = sSql.Trim() + string.Format("  AND \"餐厅\" = {0} ", SqlValue(GYWW0URpmo2[0]));
+                    sSql = sSql.Trim() + string.Format("  AND \"餐厅\" = {0} ", SqlValue(queryArgs[0]));
                     break;
             }
 
@@ -225,16 +225,16 @@ namespace eldaVex.Administraton
             }
 
             // Every period item except the last adds a date range taken from the two date editors.
-            if (jpRWbJTg5pd.SelectedIndex != jpRWbJTg5pd.Properties.Items.Count - 1)
+            if (cmbPeriod.SelectedIndex != cmbPeriod.Properties.Items.Count - 1)
             {
-                sSql = sSql.Trim() + string.Format("  AND OperateDate BETWEEN {0} ", FormatBetweenDateTime(R5iWbpoIpjo, zKXWbTDM52J));
+                sSql = sSql.Trim() + string.Format("  AND OperateDate BETWEEN {0} ", FormatBetweenDateTime(dateFrom, dateTo));
             }
             // Appended after the filters so ORDER BY stays the final clause.
             sSql = sSql + " ORDER BY \"餐厅编号\",\"类别编号\",\"商品名称\"";
             #endregion
 
             dt = (DataTable)ExecuteForTable(GetDataMgrSqlInstance(), sSql);
-            sckWb9YgpsB.DataSource = dt;
+            gridPayments.DataSource = dt;
             // Lets the grid repaint with the new data source before control returns.
             Application.DoEvents();
         }
@@ -260,20 +260,20 @@ namespace eldaVex.Administraton
         /// <param name="args">查询的条件</param>
         private void InitializeQueryArgs(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args)
         {
-            DKFW0gQsVqS = dqtType;
-            GYWW0URpmo2 = args;
+            queryType = dqtType;
+            queryArgs = args;
 
             // DateTime.MinValue as the start time means no period was given; item 6 is selected
             // and the editors keep their values.
             if (dt1 == DateTime.MinValue)
             {
-                jpRWbJTg5pd.SelectedIndex = 6;
+                cmbPeriod.SelectedIndex = 6;
                 return;
             }
 
-            jpRWbJTg5pd.SelectedIndex = 0;
-            this.R5iWbpoIpjo.EditValue = dt1;
-            this.zKXWbTDM52J.EditValue = dt2;
+            cmbPeriod.SelectedIndex = 0;
+            this.dateFrom.EditValue = dt1;
+            this.dateTo.EditValue = dt2;
         }
 
         /// <summary>
@@ -285,15 +285,15 @@ namespace eldaVex.Administraton
         {
             // The flag is cleared before the filters are reset and set again afterwards, so only
             // the explicit refresh at the end runs one query with all the new values.
-            NRPW0TZmwVO = false;
-            m3iWbamIaNV.ClearColumnsFilter();
-            dIkWbZdsRC9.Text = "";
-            Jp6W0vryWDt.Text = "";
-            J5sWbYgomOk.Text = "";
-            jpRWbJTg5pd.SelectedIndex = 1;
-            arTWbi7LTB6.Checked = true;
-            iEPWbHaIfVv.Checked = true;
-            NRPW0TZmwVO = true;
+            refreshEnabled = false;
+            gridViewPayments.ClearColumnsFilter();
+            cmbPayType.Text = "";
+            txtID.Text = "";
+            txtMemo.Text = "";
+            cmbPeriod.SelectedIndex = 1;
+            chkMultiple.Checked = true;
+            chkSingle.Checked = true;
+            refreshEnabled = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -306,18 +306,18 @@ namespace eldaVex.Administraton
         {
             // Same pattern as the query button: refreshes are suppressed while the filters are
             // cleared, then run once.
-            NRPW0TZmwVO = false;
-            m3iWbamIaNV.ClearColumnsFilter();
-            dIkWbZdsRC9.Text = "";
-            Jp6W0vryWDt.Text = "";
+            refreshEnabled = false;
+            gridViewPayments.ClearColumnsFilter();
+            cmbPayType.Text = "";
+            txtID.Text = "";
             // The last item of the period list means no date limit; RefreshTheData omits the date
             // condition only when this item is selected.
-            jpRWbJTg5pd.SelectedIndex = jpRWbJTg5pd.Properties.Items.Count - 1;
-            arTWbi7LTB6.Checked = true;
-            iEPWbHaIfVv.Checked = true;
-            A74W0ejX3bx.Text = "";
-            HGiW0JIc3dx.Text = "";
-            NRPW0TZmwVO = true;
+            cmbPeriod.SelectedIndex = cmbPeriod.Properties.Items.Count - 1;
+            chkMultiple.Checked = true;
+            chkSingle.Checked = true;
+            txtSaleCrUserName.Text = "";
+            txtUserName.Text = "";
+            refreshEnabled = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -327,7 +327,7 @@ namespace eldaVex.Administraton
         /// <param name="bPreview">预览</param>
         public void Print(bool bPreview)
         {
-            PrintGrid(sckWb9YgpsB, this.Text);
+            PrintGrid(gridPayments, this.Text);
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace eldaVex.Administraton
         /// </summary>
         public void Export()
         {
-            ExportGrid(sckWb9YgpsB, this.Text);
+            ExportGrid(gridPayments, this.Text);
         }
 
     }
