@@ -38,8 +38,8 @@ namespace eldaVex.Administraton {
             InitMenuEvents();
             // The date helper calls RefreshTheData whenever the range or dates change. Events stay
             // off until Load so that InitParameter can set the range without starting a query.
-            IdxCKxixsqW = new DevDateEdit(avOCIHLAgmH, jNxCIiuoNvj, drdCIliVAu8, new EventHandler(RefreshTheData));
-            IdxCKxixsqW.Enabled = false;
+            devDateEdit = new DevDateEdit(dateFrom, dateTo, cmbPeriod, new EventHandler(RefreshTheData));
+            devDateEdit.Enabled = false;
         }
 
         protected override void OnLoad(EventArgs e) {
@@ -53,20 +53,20 @@ namespace eldaVex.Administraton {
             }
             InitHelp();
             InitPopMenu();
-            ThisPublic.InitGoodsTypeCombo(FsuCIEcaJka);
+            ThisPublic.InitGoodsTypeCombo(cmbNumber);
             BaseEdit[] controlList = new BaseEdit[] {
-                FsuCIEcaJka, rl4CKui6iUb, YkTCKjVIM6I
+                cmbNumber, txtReceiverCode, txtMemo
             };
             ThisPublic.InitEnterKeyMove(controlList);
-            HIVCIRvPC1p();
-            ThisPublic.InitGridView(LLgCKdhrowT, true, true, true);
-            LLgCKdhrowT.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
+            InitFilterEvents();
+            ThisPublic.InitGridView(gridViewSales, true, true, true);
+            gridViewSales.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
             InitGridPower();
-            DevColumnConfig.Instance.InitGridColumnConfig(LLgCKdhrowT, gLcCIYuF538, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(gridViewSales, popupMenu, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             // Events are enabled only after the grid, columns and range are set up. The next line
             // then runs the single initial refresh.
-            IdxCKxixsqW.Enabled = true;
-            SZFCKituc9f = true;
+            devDateEdit.Enabled = true;
+            refreshEnabled = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -76,13 +76,13 @@ namespace eldaVex.Administraton {
 
         private void InitHelp() {
             HelpManager.Instance.SetHelp(this, HelpType.销售统计);
-            this.drdCIliVAu8.Focus();
+            this.cmbPeriod.Focus();
         }
 
         private void InitGridPower() {
-            var dcReadClass = new GridColumn[] { IIVCK07UFVA };
+            var dcReadClass = new GridColumn[] { colQuantity };
             ThisPublic.InitGridPower_Count(dcReadClass);
-            InitGridCountPercentDiff(qUQCKpOB3P8);
+            InitGridCountPercentDiff(colPic);
         }
 
         private void InitGridCountPercentDiff(GridColumn e) {
@@ -104,7 +104,7 @@ namespace eldaVex.Administraton {
             picEdit.NullText = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26278);
             picEdit.ShowMenu = false;
             e.ColumnEdit = picEdit;
-            LLgCKdhrowT.CustomUnboundColumnData += new CustomColumnDataEventHandler(OnCustomUnboundColumnData);
+            gridViewSales.CustomUnboundColumnData += new CustomColumnDataEventHandler(OnCustomUnboundColumnData);
         }
 
         private void OnCustomUnboundColumnData(object sender, CustomColumnDataEventArgs e) {
@@ -116,7 +116,7 @@ namespace eldaVex.Administraton {
                 return;
             if (!e.IsGetData)
                 return;
-            object objTag = LLgCKdhrowT.GetListSourceRowCellValue(e.ListSourceRowIndex, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
+            object objTag = gridViewSales.GetListSourceRowCellValue(e.ListSourceRowIndex, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(21868));
             // The flag must be a boxed int. A value of any other type, or DBNull, counts as not
             // flagged.
             if (objTag is int && (int)objTag == 1) {
@@ -129,7 +129,7 @@ namespace eldaVex.Administraton {
             // highlighted.
             if (e.RowHandle < 0)
                 return;
-            object objTag = LLgCKdhrowT.GetRowCellValue(e.RowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144800));
+            object objTag = gridViewSales.GetRowCellValue(e.RowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144800));
             if (objTag is int && (int)objTag == 1) {
                 e.Appearance.BackColor = Color.FromArgb(255, 128, 255);
             }
@@ -147,22 +147,22 @@ namespace eldaVex.Administraton {
             // This flag stays false until loading finishes and during Reset or Show All. Control
             // changes in that window would otherwise each fire their own query. The callers raise
             // it again and then refresh once.
-            if (!SZFCKituc9f)
+            if (!refreshEnabled)
                 return;
-            DevGrid.BeginRefresh(LLgCKdhrowT);
+            DevGrid.BeginRefresh(gridViewSales);
             string sql = String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(486312));
             // Each case appends one filter clause built from the first argument passed to
             // ShowDetail, so args must hold at least one value for these three query types. Any
             // other type adds no clause.
-            switch (zSPCKFjaDgG) {
+            switch (queryType) {
                 case DetailQueryType.dqtPosID:
-                    sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(128662), a3GCKyg2qrk[0]);
+                    sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(128662), queryArgs[0]);
                     break;
                 case DetailQueryType.dqtGoodsType:
-                    sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80290), a3GCKyg2qrk[0]);
+                    sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80290), queryArgs[0]);
                     break;
                 case DetailQueryType.dqtGoodsID:
-                    sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80250), a3GCKyg2qrk[0]);
+                    sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80250), queryArgs[0]);
                     break;
             }
             // A location filter is applied only when a current location is set (ID above zero).
@@ -171,59 +171,59 @@ namespace eldaVex.Administraton {
             }
             // The last entry of the range combo means "no date limit", so the date clause is added
             // only for the other entries.
-            if (drdCIliVAu8.SelectedIndex != drdCIliVAu8.Properties.Items.Count - 1) {
-                sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16728), FormatBetweenDates(avOCIHLAgmH, jNxCIiuoNvj));
+            if (cmbPeriod.SelectedIndex != cmbPeriod.Properties.Items.Count - 1) {
+                sql = sql.Trim() + String.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16728), FormatBetweenDates(dateFrom, dateTo));
             }
             // The closing part is appended last and without trimming, after every filter clause is
             // in place.
             sql += TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(177386);
             DataTable dtReadDt = (DataTable)ExecuteForTable(GetDataManager(), sql);
-            this.swNCKKnRghq.DataSource = dtReadDt;
+            this.gridSales.DataSource = dtReadDt;
             EndGridRefresh();
         }
 
         private void InitParameter(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args) {
-            zSPCKFjaDgG = dqtType;
-            a3GCKyg2qrk = args;
+            queryType = dqtType;
+            queryArgs = args;
             // A MinValue start date means no explicit range was given, so a preset entry is chosen
             // and both date editors are left untouched.
             if (dt1 == DateTime.MinValue) {
-                drdCIliVAu8.SelectedIndex = 6;
+                cmbPeriod.SelectedIndex = 6;
                 return;
             }
             // Entry 0 is selected before the dates are written, so the editors hold the caller's
             // range.
-            drdCIliVAu8.SelectedIndex = 0;
-            avOCIHLAgmH.EditValue = dt1;
-            jNxCIiuoNvj.EditValue = dt2;
+            cmbPeriod.SelectedIndex = 0;
+            dateFrom.EditValue = dt1;
+            dateTo.EditValue = dt2;
         }
 
         private void OnResetClick(object sender, EventArgs e) {
             // Refreshing is suppressed while the filters are cleared and the range is changed, so
             // only the final call queries.
-            SZFCKituc9f = false;
-            LLgCKdhrowT.ClearColumnsFilter();
-            FsuCIEcaJka.Text = "";
-            rl4CKui6iUb.Text = "";
-            YkTCKjVIM6I.Text = "";
+            refreshEnabled = false;
+            gridViewSales.ClearColumnsFilter();
+            cmbNumber.Text = "";
+            txtReceiverCode.Text = "";
+            txtMemo.Text = "";
             // Entry 1 is the default range restored by Reset. Show All picks the last entry
             // instead.
-            drdCIliVAu8.SelectedIndex = 1;
-            pkOCKcPvYlo.Checked = true;
-            chmCKqdqGyF.Checked = true;
-            SZFCKituc9f = true;
+            cmbPeriod.SelectedIndex = 1;
+            chkLottery.Checked = true;
+            chkSale.Checked = true;
+            refreshEnabled = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         private void OnShowAllClick(object sender, EventArgs e) {
-            SZFCKituc9f = false;
-            LLgCKdhrowT.ClearColumnsFilter();
-            FsuCIEcaJka.Text = "";
-            rl4CKui6iUb.Text = "";
-            drdCIliVAu8.SelectedIndex = drdCIliVAu8.Properties.Items.Count - 1;
-            pkOCKcPvYlo.Checked = true;
-            chmCKqdqGyF.Checked = true;
-            SZFCKituc9f = true;
+            refreshEnabled = false;
+            gridViewSales.ClearColumnsFilter();
+            cmbNumber.Text = "";
+            txtReceiverCode.Text = "";
+            cmbPeriod.SelectedIndex = cmbPeriod.Properties.Items.Count - 1;
+            chkLottery.Checked = true;
+            chkSale.Checked = true;
+            refreshEnabled = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         #endregion Interface
@@ -231,7 +231,7 @@ namespace eldaVex.Administraton {
         #region IPrint Members
 
         public void Print(bool bPreview) {
-            PrintGrid(swNCKKnRghq, this.Text);
+            PrintGrid(gridSales, this.Text);
         }
 
         #endregion IPrint Members
@@ -239,7 +239,7 @@ namespace eldaVex.Administraton {
         #region IExport Members
 
         public void Export() {
-            ExportGrid(swNCKKnRghq, this.Text);
+            ExportGrid(gridSales, this.Text);
         }
 
         #endregion IExport Members

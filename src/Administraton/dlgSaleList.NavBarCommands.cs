@@ -24,7 +24,7 @@ namespace eldaVex.Administraton
         private void DeleteSelectedSales()
         {
             // 没有数据
-            if (0 == GetSelectedRowsCount(LLgCKdhrowT))
+            if (0 == GetSelectedRowsCount(gridViewSales))
             {
                 // 提示
                 ShowError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145166));
@@ -47,7 +47,7 @@ namespace eldaVex.Administraton
                 return;
             }// if
             // 检索选中行序列
-            int[] selectedRows = LLgCKdhrowT.GetSelectedRows();
+            int[] selectedRows = gridViewSales.GetSelectedRows();
             // 首个选中行
             int firstRow = selectedRows[0];
             // 销售主键列表
@@ -64,7 +64,7 @@ namespace eldaVex.Administraton
                 int rowHandle = selectedRows[indexRow];
                 // The key column is read per row handle, not per visible index, because selected
                 // rows come from the grid as handles.
-                object value = LLgCKdhrowT.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+                object value = gridViewSales.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
                 // 非主键值
                 if (!(value is int))
                 {
@@ -84,7 +84,7 @@ namespace eldaVex.Administraton
                 // duplicates sees it.
                 idList.Add(id);
                 //1.订单识别名，订货号(流水号）
-                string strParam = LLgCKdhrowT.GetRowCellValue(rowHandle,
+                string strParam = gridViewSales.GetRowCellValue(rowHandle,
                     TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(145146)) as string;
                 // 保存主键序列
                 strIds = strIds + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17348) + id.ToString();
@@ -113,7 +113,7 @@ namespace eldaVex.Administraton
             // as the delete.
             RefreshParentForms(dlg_trans_main.Instance);
             // 定位到删除前的行
-            SetFocusedRowHandle(LLgCKdhrowT, firstRow - 1);
+            SetFocusedRowHandle(gridViewSales, firstRow - 1);
             // 重新读入
             PlayOkSound();
         }// function(DeleteSelectedSales)
@@ -132,32 +132,32 @@ namespace eldaVex.Administraton
         /// </summary>
         /// <param name="e"></param>
         /// <param name="f"></param>
-        private void OnCommand1Clicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        private void OnResetClicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
         {
             // The first three menu links pass straight to handlers that take no arguments; the
             // event arguments are not used.
             OnResetClick(null, EventArgs.Empty);
-        }// function(OnCommand1Clicked)
+        }// function(OnResetClicked)
 
         /// <summary>
         /// 菜单点击
         /// </summary>
         /// <param name="e"></param>
         /// <param name="f"></param>
-        private void OnCommand2Clicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        private void OnShowAllClicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
         {
             OnShowAllClick(null, EventArgs.Empty);
-        }// function(OnCommand2Clicked)
+        }// function(OnShowAllClicked)
 
         /// <summary>
         /// 菜单点击
         /// </summary>
         /// <param name="e"></param>
         /// <param name="f"></param>
-        private void OnCommand3Clicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
+        private void OnDetailClicked(object e, DevExpress.XtraNavBar.NavBarLinkEventArgs f)
         {
             DetailButtonClick(null, EventArgs.Empty);
-        }// function(OnCommand3Clicked)
+        }// function(OnDetailClicked)
 
         /// <summary>
         /// 删除菜单点击
@@ -210,15 +210,15 @@ namespace eldaVex.Administraton
         private void InitMenuEvents()
         {
             // 按钮事件绑定
-            AddNavLinkClicked(ipHCKnBj7SD, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand1Clicked));
+            AddNavLinkClicked(navReset, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnResetClicked));
             // Each link is wired to exactly one handler here; calling this method twice would bind
             // every handler a second time.
-            AddNavLinkClicked(GnPCKfX7AoL, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand2Clicked));
-            AddNavLinkClicked(kiJCKDy9jTi, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnCommand3Clicked));
-            AddNavLinkClicked(xyNCKa2ngQU, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnDeleteClicked));
-            AddNavLinkClicked(lEhCK4ijg8L, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnPrintClicked));
-            AddNavLinkClicked(sQUCKrRh9SA, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnExportClicked));
-            AddNavLinkClicked(n0NCKBkwhBo, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnHelpClicked));
+            AddNavLinkClicked(navShowAll, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnShowAllClicked));
+            AddNavLinkClicked(navDetail, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnDetailClicked));
+            AddNavLinkClicked(navDelete, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnDeleteClicked));
+            AddNavLinkClicked(navPrint, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnPrintClicked));
+            AddNavLinkClicked(navExport, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnExportClicked));
+            AddNavLinkClicked(navHelp, new DevExpress.XtraNavBar.NavBarLinkEventHandler(OnHelpClicked));
         }// function(InitMenuEvents)
         #endregion
 

@@ -19,19 +19,19 @@ namespace eldaVex.Administraton
         #region InitPopMenu 右键菜单
         public void InitPopMenu()
         {
-            o3ACKQnNfKD.Click += new EventHandler(DetailMenuClick);
-            oqOCKgIKKQH.Click += new EventHandler(PaymentsMenuClick);
-            rcZCIz3N0WJ.Click += new EventHandler(ReprintMenuClick);
-            u5RCKCRnZni.Click += new EventHandler(NewMenuClick);
-            FXnCK6mb075.Click += new EventHandler(PrintBarcodeMenuClick);
-            kLZCKUHq6YQ.Click += new EventHandler(OpenMenuClick);
-            mRUCKO9PIWg.Click += new EventHandler(SettingsMenuClick);
-            EIGCKtL8OuU.Click += new EventHandler(DeleteMenuClick);
-            nHmCKvpM3wI.Click += new EventHandler(ManageMenuClick);
-            atECKhAHSR8.Click += new EventHandler(PrintMenuClick);
-            g50CKPFnUaD.Click += new EventHandler(ExportMenuClick);
-            LmoCKMMHc63.Click += new EventHandler(GridMenuClick);
-            wmoCKV0Gl7h.Click += new EventHandler(MemoMenuClick);
+            mnuDetail.Click += new EventHandler(DetailMenuClick);
+            mnuPayments.Click += new EventHandler(PaymentsMenuClick);
+            mnuReprint.Click += new EventHandler(ReprintMenuClick);
+            mnuNew.Click += new EventHandler(NewMenuClick);
+            mnuPrintBarcode.Click += new EventHandler(PrintBarcodeMenuClick);
+            mnuOpen.Click += new EventHandler(OpenMenuClick);
+            mnuColumns.Click += new EventHandler(SettingsMenuClick);
+            mnuTag.Click += new EventHandler(TagMenuClick);
+            mnuRefund.Click += new EventHandler(RefundMenuClick);
+            mnuPrint.Click += new EventHandler(PrintMenuClick);
+            mnuExport.Click += new EventHandler(ExportMenuClick);
+            mnuCopy.Click += new EventHandler(CopyMenuClick);
+            mnuMemo.Click += new EventHandler(MemoMenuClick);
         }
         #endregion
 
@@ -39,7 +39,7 @@ namespace eldaVex.Administraton
 
         private void SettingsMenuClick(object e, EventArgs f)
         {
-            SkwCISP5Tjt();
+            ShowColumnCustomization();
         }
         #endregion
 
@@ -51,7 +51,7 @@ namespace eldaVex.Administraton
         {
             DataRow row = null;
             int saleId = 0;
-            row = LLgCKdhrowT.GetFocusedDataRow();
+            row = gridViewSales.GetFocusedDataRow();
             if (row == null)
                 return;
             saleId = (int)row[Xpos.Name.Ticket.SaleNoId];
@@ -60,9 +60,9 @@ namespace eldaVex.Administraton
         }
 
 
-        private void GridMenuClick(object e, EventArgs f)
+        private void CopyMenuClick(object e, EventArgs f)
         {
-            CopyGridView(LLgCKdhrowT);
+            CopyGridView(gridViewSales);
         }
 
 
@@ -70,7 +70,7 @@ namespace eldaVex.Administraton
         {
             DataRow row = null;
             int saleId = 0;
-            row = LLgCKdhrowT.GetFocusedDataRow();
+            row = gridViewSales.GetFocusedDataRow();
             if (row == null)
                 return;
 
@@ -92,7 +92,7 @@ namespace eldaVex.Administraton
             int saleId;
             int logId;
 
-            row = LLgCKdhrowT.GetFocusedDataRow();
+            row = gridViewSales.GetFocusedDataRow();
             if (row == null)
             {
                 XtraMessageBox.Show("正在打印，请等待");
@@ -122,7 +122,7 @@ namespace eldaVex.Administraton
             DataRow row = null;
             int id;
             string memo = null;
-            row = LLgCKdhrowT.GetFocusedDataRow();
+            row = gridViewSales.GetFocusedDataRow();
             if (row == null)
                 return;
             id = (int)row[colReceiverCode.FieldName];
@@ -130,7 +130,7 @@ namespace eldaVex.Administraton
 
             if (eldaVex.Register.dlgSaleMemoSet.Show(id, ref memo))
             {
-                LLgCKdhrowT.SetRowCellValue(LLgCKdhrowT.FocusedRowHandle, Xpos.Name.Ticket.Memo, memo);
+                gridViewSales.SetRowCellValue(gridViewSales.FocusedRowHandle, Xpos.Name.Ticket.Memo, memo);
             }
         }
 
@@ -138,7 +138,7 @@ namespace eldaVex.Administraton
 
 
 
-        private void DeleteMenuClick(object e, EventArgs f)
+        private void TagMenuClick(object e, EventArgs f)
         {
             int[] selectedRows = null;
             List<int> saleIds = null;
@@ -147,7 +147,7 @@ namespace eldaVex.Administraton
             int rowHandle = 0;
 
             //获取选中的行
-            selectedRows = LLgCKdhrowT.GetSelectedRows();
+            selectedRows = gridViewSales.GetSelectedRows();
 
             if (selectedRows.Length == 0)
                 return;
@@ -157,7 +157,7 @@ namespace eldaVex.Administraton
             for (index = 0; index < selectedRows.Length; index++)
             {
                 rowHandle = selectedRows[index];
-                value = LLgCKdhrowT.GetRowCellValue(rowHandle, Xpos.Name.Ticket.SaleNoId);
+                value = gridViewSales.GetRowCellValue(rowHandle, Xpos.Name.Ticket.SaleNoId);
                 if (value is int)
                 {
                     saleIds.Add((int)value);
@@ -204,13 +204,13 @@ namespace eldaVex.Administraton
         {
             Export();
         }
-        private void ManageMenuClick(object e, EventArgs f)
+        private void RefundMenuClick(object e, EventArgs f)
         {
-            fT9CIN79SEL();
+            RefundFocusedSale();
         }
         private void DetailButtonClick(object e, EventArgs f)
         {
-            PerformItemClick(o3ACKQnNfKD);
+            PerformItemClick(mnuDetail);
         }
         #endregion
 
@@ -222,7 +222,7 @@ namespace eldaVex.Administraton
             string filterText = null;
             string displayText = null;
 
-            if (chmCKqdqGyF.Checked)
+            if (chkSale.Checked)
             {
                 saleType = eldaVex.Data.SaleType.Earning;
             }
@@ -232,45 +232,45 @@ namespace eldaVex.Administraton
             }
             filterText = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(179436), (int)saleType);
 
-            if (pkOCKcPvYlo.Checked ^ chmCKqdqGyF.Checked)
+            if (chkLottery.Checked ^ chkSale.Checked)
             {
                 //
                 displayText = saleType.ToString();
             }
             else
             {
-                LLgCKdhrowT.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(198078)].ClearFilter();
+                gridViewSales.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(198078)].ClearFilter();
                 return;
             }
 
             //
-            LLgCKdhrowT.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(198078)].FilterInfo = new ColumnFilterInfo(filterText, displayText);
+            gridViewSales.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(198078)].FilterInfo = new ColumnFilterInfo(filterText, displayText);
         }
         #endregion
 
         #region 按下回车键查询
         private void NumberSearch(object e, EventArgs f)
         {
-            if (SZFCKituc9f == false)
+            if (refreshEnabled == false)
                 return;
             //
-            SetGridFilterInfo(LLgCKdhrowT, FsuCIEcaJka, colNumber.FieldName, new string[] { colNumber.FieldName });
+            SetGridFilterInfo(gridViewSales, cmbNumber, colNumber.FieldName, new string[] { colNumber.FieldName });
         }
 
         private void ReceiverCodeSearch(object e, EventArgs f)
         {
-            if (SZFCKituc9f == false)
+            if (refreshEnabled == false)
                 return;
             //
-            SetGridFilterInfo(LLgCKdhrowT, rl4CKui6iUb, colReceiverCode.FieldName, new string[] { colReceiverCode.FieldName });
+            SetGridFilterInfo(gridViewSales, txtReceiverCode, colReceiverCode.FieldName, new string[] { colReceiverCode.FieldName });
         }
 
         private void MemoSearch(object e, EventArgs f)
         {
-            if (SZFCKituc9f == false)
+            if (refreshEnabled == false)
                 return;
             //
-            SetGridFilterInfo(LLgCKdhrowT, YkTCKjVIM6I, Xpos.Name.Ticket.Memo, new string[] { Xpos.Name.Ticket.Memo });
+            SetGridFilterInfo(gridViewSales, txtMemo, Xpos.Name.Ticket.Memo, new string[] { Xpos.Name.Ticket.Memo });
         }
         #endregion
 
@@ -285,7 +285,7 @@ namespace eldaVex.Administraton
         private void OpenFocusedSale()
         {
 #if VS2008
-            object value = LLgCKdhrowT.GetFocusedRowCellValue(Xpos.Name.Ticket.SaleNoId);
+            object value = gridViewSales.GetFocusedRowCellValue(Xpos.Name.Ticket.SaleNoId);
             if (value is int)
             {
                 int saleId = (int)value;
@@ -316,7 +316,7 @@ namespace eldaVex.Administraton
             int billType = 0, saleId = 0;
             DataTable printTable = null;
             int printId = 0;
-            row = LLgCKdhrowT.GetFocusedDataRow();
+            row = gridViewSales.GetFocusedDataRow();
             if (row == null)
                 return;
             billType = (int)row[eldaVex.Data.Xpos.Name.Ticket.SaleBillType];

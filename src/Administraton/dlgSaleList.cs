@@ -8,31 +8,31 @@ namespace eldaVex.Administraton
 
     public partial class dlgSaleList : XtraForm, IRefresh, IPrint, IExport
     {
-        private ZalneNex.Dev.DevDateEdit IdxCKxixsqW;           //日期范围
-        private bool SZFCKituc9f;                               //为 false 时不刷新
-        private DetailQueryType zSPCKFjaDgG;                    //查询类型
-        private object[] a3GCKyg2qrk;                           //查询参数
+        private ZalneNex.Dev.DevDateEdit devDateEdit;           //日期范围
+        private bool refreshEnabled;                               //为 false 时不刷新
+        private DetailQueryType queryType;                    //查询类型
+        private object[] queryArgs;                           //查询参数
 
         //过滤框：单号、编号、备注输入时过滤，销售/彩票勾选时按类型过滤
-        private void HIVCIRvPC1p()
+        private void InitFilterEvents()
         {
-            FsuCIEcaJka.EditValueChanged += new EventHandler(NumberSearch);
-            rl4CKui6iUb.EditValueChanged += new EventHandler(ReceiverCodeSearch);
-            YkTCKjVIM6I.EditValueChanged += new EventHandler(MemoSearch);
-            pkOCKcPvYlo.CheckedChanged += new EventHandler(SaleTypeCheckedChanged);
-            chmCKqdqGyF.CheckedChanged += new EventHandler(SaleTypeCheckedChanged);
+            cmbNumber.EditValueChanged += new EventHandler(NumberSearch);
+            txtReceiverCode.EditValueChanged += new EventHandler(ReceiverCodeSearch);
+            txtMemo.EditValueChanged += new EventHandler(MemoSearch);
+            chkLottery.CheckedChanged += new EventHandler(SaleTypeCheckedChanged);
+            chkSale.CheckedChanged += new EventHandler(SaleTypeCheckedChanged);
         }
 
         //设置：选择显示的列
-        private void SkwCISP5Tjt()
+        private void ShowColumnCustomization()
         {
-            LLgCKdhrowT.ShowCustomization();
+            gridViewSales.ShowCustomization();
         }
 
         //退货：选中销售单的退货明细在收银台打开
-        private void fT9CIN79SEL()
+        private void RefundFocusedSale()
         {
-            object value = GetFocusedRowCellValue(LLgCKdhrowT, Xpos.Name.Ticket.SaleNoId);
+            object value = GetFocusedRowCellValue(gridViewSales, Xpos.Name.Ticket.SaleNoId);
             if (!(value is int))
                 return;
             DataTable dtRefund = (DataTable)ShowRefundList((int)value);
