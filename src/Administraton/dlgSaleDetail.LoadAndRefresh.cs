@@ -65,7 +65,7 @@ namespace eldaVex.Administraton
             ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenuStrip, this.Name,
                 eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn),
                 eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
-            hK9WCWaSFaT();
+            InitNavBar();
 
             // Refreshes are allowed only after the grid, menus and filters are ready, so the one
             // refresh below loads the data a single time.

@@ -199,7 +199,7 @@ namespace eldaVex.Administraton
 		}
 
 		//导航栏：与右键菜单相同，另有帮助
-		private void hK9WCWaSFaT()
+		private void InitNavBar()
 		{
 			ToolStripMenuItem[] items = new ToolStripMenuItem[] { menuItem1, menuItem2, menuItem3, menuItem4, menuItem5, menuItem6 };
 			NavBarItem[] links = new NavBarItem[] { navBarItem1, navBarItem2, navBarItem3, navBarItem4, navBarItem5, navBarItem6 };
