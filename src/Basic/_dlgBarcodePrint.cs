@@ -134,14 +134,14 @@ namespace eldaVex.Basic
         {
             System.Data.DataRow drv;
             int iVal;
-            if (this.qfOWorcluVO)
+            if (this.inCellValueChanged)
             {
                 return;
             }
 
             // Writing OrderQty below raises this event again, and this flag stops that nested
             // call. It must be cleared after RefreshData.
-            this.qfOWorcluVO = true;
+            this.inCellValueChanged = true;
 
             drv = this.viewPrint.GetDataRow(e.RowHandle);
             if (e.Column.FieldName == "OrderQty" && e.Value is int)
@@ -161,7 +161,7 @@ namespace eldaVex.Basic
             }
 
             this.viewPrint.RefreshData();
-            this.qfOWorcluVO = false;
+            this.inCellValueChanged = false;
         }
 
         void Print(object sender, EventArgs e)

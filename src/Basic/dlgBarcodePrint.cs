@@ -60,7 +60,7 @@ namespace eldaVex.Basic
 		private CheckEdit checkFixedCount;
 		private CheckEdit checkDefaultCount;
 		private CalcEdit calcCount;
-		private bool qfOWorcluVO;
+		private bool inCellValueChanged;
 
 		public dlgBarcodePrint()
 		{
