@@ -73,8 +73,8 @@ namespace eldaVex.Tests
             dlg_trans_main.Instance = new dlg_trans_main();
             DataCRUD.SaveCustomerInfo(new Data.Model.CustomerInfo { Name = "王五", Visible = 1 });
             var add = Run(new dlgCustomerAdd(), d => { }, "btnOK_Click");
-            Assert.Equal(Properties.Resources.Msg_NameNotEmpty, Ctl<TextEdit>(add, "hG5W7xX0a8D").ErrorText);
-            Run(add, d => { Ctl<TextEdit>(d, "hG5W7xX0a8D").Text = "李四"; Ctl<CalcEdit>(d, "FrnWmkO3Xgq").Value = 500; }, "btnOK_Click");
+            Assert.Equal(Properties.Resources.Msg_NameNotEmpty, Ctl<TextEdit>(add, "txtName").ErrorText);
+            Run(add, d => { Ctl<TextEdit>(d, "txtName").Text = "李四"; Ctl<CalcEdit>(d, "calcCreditLimit").Value = 500; }, "btnOK_Click");
             Assert.Equal(DialogResult.OK, add.DialogResult);
             int id = dlgCustomerAdd.SucceedID;
             Assert.Equal(500m, DataCRUD.GetCustomerInfo(id).CreditLimit);

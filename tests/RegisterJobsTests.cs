@@ -124,13 +124,13 @@ namespace eldaVex.Tests
         {
             var add = new dlgCustomerAdd();
             add.Show();
-            Get<DevExpress.XtraEditors.TextEdit>(add, "hG5W7xX0a8D").Text = "李四";
+            Get<DevExpress.XtraEditors.TextEdit>(add, "txtName").Text = "李四";
             DropPicture(add, "dlgCustomerAdd_DragDrop");
             Click(add, "btnOK_Click");
             int id = dlgCustomerAdd.SucceedID;
             var edit = new dlgCustomerAdd { EditID = id };
             edit.Show();
-            Get<DevExpress.XtraEditors.TextEdit>(edit, "hG5W7xX0a8D").Text = "李四四";
+            Get<DevExpress.XtraEditors.TextEdit>(edit, "txtName").Text = "李四四";
             Click(edit, "btnOK_Click");
             Data.Model.CustomerInfo info = DataCRUD.GetCustomerInfo(id);
             Assert.Equal("李四四", info.Name);

@@ -41,40 +41,40 @@ namespace eldaVex.Administraton
             string strAccountID = "",
                 strUsername = "";
 
-            if (this.L2RWmCPfri0.Text.Trim() == "")
+            if (this.txtReference.Text.Trim() == "")
             {
                 XtraMessageBox.Show(ParentForm.Text + " " + Resources.CheckInput, Resources.Warning);
-                this.L2RWmCPfri0.Text = "";
+                this.txtReference.Text = "";
 
                 return false;
             }
-            strAccountID = this.L2RWmCPfri0.Text.Trim();
+            strAccountID = this.txtReference.Text.Trim();
 
             // A count above zero means the trimmed code is already taken, so the field is cleared
             // and focused for the user to retype it.
             if (Database.CheckExists("tblMenuTemplate", "PositionCode", strAccountID, m_nEditID) > 0)
             {
                 XtraMessageBox.Show(Resources.ExistsPositionCode, Resources.Warning);
-                this.L2RWmCPfri0.Text = "";
-                this.L2RWmCPfri0.Focus();
+                this.txtReference.Text = "";
+                this.txtReference.Focus();
 
                 return false;
             }
 
-            if (this.hG5W7xX0a8D.Text.Trim() == "")
+            if (this.txtName.Text.Trim() == "")
             {
                 XtraMessageBox.Show(ParentForm.Text + " " + Resources.CheckInput, Resources.Warning);
-                this.hG5W7xX0a8D.Text = "";
+                this.txtName.Text = "";
 
                 return false;
             }
-            strUsername = this.hG5W7xX0a8D.Text.Trim();
+            strUsername = this.txtName.Text.Trim();
 
             if (Database.CheckExists("tblMenuTemplate", "PositionName", strUsername, m_nEditID) > 0)
             {
                 XtraMessageBox.Show(Resources.ExistsPositionName, Resources.Warning);
-                this.hG5W7xX0a8D.Text = "";
-                this.hG5W7xX0a8D.Focus();
+                this.txtName.Text = "";
+                this.txtName.Focus();
 
                 return false;
             }
@@ -88,7 +88,7 @@ namespace eldaVex.Administraton
 
         private void btnClearImage_Click(object sender, EventArgs e)
         {
-            this.wPmWmI0FPP2.Image = null;
+            this.picImage.Image = null;
             m_strNewImagePath = "";
         }
         
@@ -128,7 +128,7 @@ namespace eldaVex.Administraton
 
                 // The path is recorded only after the image has loaded, so a failed load keeps
                 // both the previous picture and the previous path.
-                this.wPmWmI0FPP2.Image = imgPhoto;
+                this.picImage.Image = imgPhoto;
                 m_strNewImagePath = strPath;
             }
             catch (Exception ex)
@@ -141,7 +141,7 @@ namespace eldaVex.Administraton
         private void picUserImage_DoubleClick(object sender, EventArgs e)
         {
             // With no picture showing there is nothing to open, even if a path is still stored.
-            if (this.wPmWmI0FPP2.Image == null)
+            if (this.picImage.Image == null)
             {
                 return;
             }
@@ -201,7 +201,7 @@ namespace eldaVex.Administraton
             // Stays 0 when no item or no row is selected, so the box shows "0.0000".
             decimal decDiscount = 0;
 
-            ItemKeyValue<int, string> itmSelect = sCMWmAotxdS.SelectedItem as ItemKeyValue<int, string>;
+            ItemKeyValue<int, string> itmSelect = cmbTax.SelectedItem as ItemKeyValue<int, string>;
 
             if (itmSelect != null)
             {

@@ -16,8 +16,8 @@ namespace eldaVex.Administraton
     public partial class dlgCustomerAdd : eldaVex.Temp.dlgBaseAddEdit
     {
         public static int SucceedID;
-        private CustomerInfo WtRWmf3IVWS;           // 修改前的客户
-        private bool JIYWmD1r6G4;                   // 界面已初始化
+        private CustomerInfo m_oldCustomer;           // 修改前的客户
+        private bool m_bLoaded;                   // 界面已初始化
         private string m_strImagePath = "";         // 打开时的图片文件
         private string m_strNewImagePath = "";      // 新选的图片文件
 
@@ -49,73 +49,73 @@ namespace eldaVex.Administraton
             this.DragEnter += new DragEventHandler(this.dlgCustomerAdd_DragEnter);
             this.DragDrop += new DragEventHandler(this.dlgCustomerAdd_DragDrop);
 
-            this.v7TWmpsnuhS.Properties.Items.AddRange(new string[] {
+            this.cmbSex.Properties.Items.AddRange(new string[] {
             "",
             Properties.Resources.Gender_Male,
             Properties.Resources.Gender_Female});
 
             // Current debt and debt date are shown but cannot be changed in this dialog.
-            this.pF4Wmdp6p3w.Properties.ReadOnly = true;
-            this.OEyWmG5xIPM.Properties.ReadOnly = true;
+            this.calcCurrentDebt.Properties.ReadOnly = true;
+            this.dateDebt.Properties.ReadOnly = true;
             SucceedID = 0;
 
             if (m_bIsEdit)
             {
-                this.ONfW7zwGpLW.Text = Properties.Resources.Btn_OK;
-                WtRWmf3IVWS = DataCRUD.GetCustomerInfo(m_nEditID);
+                this.btnOK.Text = Properties.Resources.Btn_OK;
+                m_oldCustomer = DataCRUD.GetCustomerInfo(m_nEditID);
                 // A missing customer closes the dialog before any field or the tax list is filled.
-                if (WtRWmf3IVWS == null)
+                if (m_oldCustomer == null)
                 {
                     XtraMessageBox.Show("客户不存在");
                     this.Close();
                     return;
                 }
 
-                this.hG5W7xX0a8D.Text = WtRWmf3IVWS.Name;
-                this.OTHWmJabrl5.Text = WtRWmf3IVWS.LastName;
-                this.xwPWmh7eCIe.Text = WtRWmf3IVWS.Card;
-                this.WYXWmO51E7N.Text = WtRWmf3IVWS.InnerCode;
-                this.L2RWmCPfri0.Text = WtRWmf3IVWS.Reference;
+                this.txtName.Text = m_oldCustomer.Name;
+                this.txtLastName.Text = m_oldCustomer.LastName;
+                this.txtCard.Text = m_oldCustomer.Card;
+                this.txtInnerCode.Text = m_oldCustomer.InnerCode;
+                this.txtReference.Text = m_oldCustomer.Reference;
 
-                nTax = WtRWmf3IVWS.TaxID;
-                this.nXKWmuvIra4.Text = WtRWmf3IVWS.City;
-                this.FrnWmkO3Xgq.Value = WtRWmf3IVWS.CreditLimit;
-                this.pF4Wmdp6p3w.Value = WtRWmf3IVWS.CurrentDebt;
+                nTax = m_oldCustomer.TaxID;
+                this.txtCity.Text = m_oldCustomer.City;
+                this.calcCreditLimit.Value = m_oldCustomer.CreditLimit;
+                this.calcCurrentDebt.Value = m_oldCustomer.CurrentDebt;
 
-                this.tVDWmUC4bLB.Text = WtRWmf3IVWS.Address2;
-                this.luKWm0qcvYr.Value = WtRWmf3IVWS.OrderNo;
-                this.kLCWmQvrngw.Text = WtRWmf3IVWS.Memo;
-                this.nuNWm2R9dny.Text = WtRWmf3IVWS.Country;
-                this.MopWmtUt96s.Checked = WtRWmf3IVWS.Visible > 0;
-                this.aXoWmjZDxvf.Text = WtRWmf3IVWS.Email;
-                this.PpEWmXfE6fQ.Text = WtRWmf3IVWS.FirstName;
-                this.GbLWm7lduaK.Text = WtRWmf3IVWS.Zipcode;
-                this.wiDWm5hxQkS.Text = WtRWmf3IVWS.Address1;
-                this.XBOWmN2qIF0.Text = WtRWmf3IVWS.Phone;
-                nGender = WtRWmf3IVWS.Gender;
-                this.OEyWmG5xIPM.EditValue = WtRWmf3IVWS.DebtDate;
+                this.txtAddress2.Text = m_oldCustomer.Address2;
+                this.spinOrderNo.Value = m_oldCustomer.OrderNo;
+                this.txtMemo.Text = m_oldCustomer.Memo;
+                this.txtCountry.Text = m_oldCustomer.Country;
+                this.chkVisible.Checked = m_oldCustomer.Visible > 0;
+                this.txtEmail.Text = m_oldCustomer.Email;
+                this.txtFirstName.Text = m_oldCustomer.FirstName;
+                this.txtZipcode.Text = m_oldCustomer.Zipcode;
+                this.txtAddress1.Text = m_oldCustomer.Address1;
+                this.txtPhone.Text = m_oldCustomer.Phone;
+                nGender = m_oldCustomer.Gender;
+                this.dateDebt.EditValue = m_oldCustomer.DebtDate;
 
                 // The picture is only loaded when the customer has an image name; the file written
                 // is kept as the baseline path for change detection in GetInfo.
-                if (!string.IsNullOrEmpty(WtRWmf3IVWS.ImageName))
+                if (!string.IsNullOrEmpty(m_oldCustomer.ImageName))
                 {
-                    strFile = dlgCustomerAdd.GetAttatchFile(WtRWmf3IVWS.ID, WtRWmf3IVWS.ImageName, WtRWmf3IVWS.ImageData);
+                    strFile = dlgCustomerAdd.GetAttatchFile(m_oldCustomer.ID, m_oldCustomer.ImageName, m_oldCustomer.ImageData);
                     if (strFile != "")
                     {
-                        this.wPmWmI0FPP2.Image = System.Drawing.Image.FromFile(strFile);
+                        this.picImage.Image = System.Drawing.Image.FromFile(strFile);
                         m_strImagePath = m_strNewImagePath = strFile;
                     }
                 }
             }
 
-            this.sCMWmAotxdS.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            ThisPublic.InitComboTaxes(this.sCMWmAotxdS, nTax, true);
+            this.cmbTax.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            ThisPublic.InitComboTaxes(this.cmbTax, nTax, true);
             // Gender is stored as the list index: 0 is the blank entry added above, 1 and 2 the
             // two defined entries.
-            this.v7TWmpsnuhS.SelectedIndex = nGender;
+            this.cmbSex.SelectedIndex = nGender;
             InitHelp();
             // Set last, after every field is filled.
-            JIYWmD1r6G4 = true;
+            m_bLoaded = true;
         }
 
         static public string GetAttatchFile(int nID,string strFile,Byte[] oData)
@@ -178,7 +178,7 @@ namespace eldaVex.Administraton
         private void InitHelp()
         {
             HelpManager.Instance.SetHelp(this, HelpType.仓库增加);
-            HelpManager.Instance.AddClick(this.ftDWmnSbhrb, HelpType.仓库增加);
+            HelpManager.Instance.AddClick(this.lblHelp, HelpType.仓库增加);
         }
 
         protected override bool Add()
@@ -226,7 +226,7 @@ namespace eldaVex.Administraton
                 DialogResult = DialogResult.OK;
                 // The log entry keeps the name as loaded and the name as saved, so a rename can be
                 // traced.
-                DataCRUD.SaveLog(LogType.EditLocation, this.WtRWmf3IVWS.Name + Properties.Resources.Msg_EditTo + oCustomer.Name);
+                DataCRUD.SaveLog(LogType.EditLocation, this.m_oldCustomer.Name + Properties.Resources.Msg_EditTo + oCustomer.Name);
                 dlg_trans_main.Instance.RefreshProducts(2);
             }
             else
@@ -242,47 +242,47 @@ namespace eldaVex.Administraton
             CustomerInfo oCustomer = new CustomerInfo();
 
             oCustomer.ID = m_nEditID;
-            oCustomer.Card = this.xwPWmh7eCIe.Text.Trim();
-            oCustomer.LastName = this.OTHWmJabrl5.Text;
+            oCustomer.Card = this.txtCard.Text.Trim();
+            oCustomer.LastName = this.txtLastName.Text;
             // TaxID is left at its default when no tax item is selected.
-            ZalneNex.ItemKeyValue<int, string> oTax = this.sCMWmAotxdS.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
+            ZalneNex.ItemKeyValue<int, string> oTax = this.cmbTax.SelectedItem as ZalneNex.ItemKeyValue<int, string>;
             if (oTax != null)
             {
                 oCustomer.TaxID = oTax.Key;
             }
-            oCustomer.City = this.nXKWmuvIra4.Text;
-            oCustomer.CreditLimit = this.FrnWmkO3Xgq.Value;
+            oCustomer.City = this.txtCity.Text;
+            oCustomer.CreditLimit = this.calcCreditLimit.Value;
             // Visible is stored as 1 or 0, and load treats any value above zero as checked.
-            oCustomer.Visible = this.MopWmtUt96s.Checked ? 1 : 0;
-            oCustomer.Name = this.hG5W7xX0a8D.Text.Trim();
+            oCustomer.Visible = this.chkVisible.Checked ? 1 : 0;
+            oCustomer.Name = this.txtName.Text.Trim();
 
-            oCustomer.Memo = this.kLCWmQvrngw.Text.Trim();
+            oCustomer.Memo = this.txtMemo.Text.Trim();
 
-            oCustomer.FirstName = this.PpEWmXfE6fQ.Text;
-            oCustomer.InnerCode = this.WYXWmO51E7N.Text.Trim();
+            oCustomer.FirstName = this.txtFirstName.Text;
+            oCustomer.InnerCode = this.txtInnerCode.Text.Trim();
 
-            oCustomer.Reference = this.L2RWmCPfri0.Text.Trim();
+            oCustomer.Reference = this.txtReference.Text.Trim();
 
-            oCustomer.Address2 = this.tVDWmUC4bLB.Text;
-            oCustomer.Address1 = this.wiDWm5hxQkS.Text;
-            oCustomer.Zipcode = this.GbLWm7lduaK.Text;
+            oCustomer.Address2 = this.txtAddress2.Text;
+            oCustomer.Address1 = this.txtAddress1.Text;
+            oCustomer.Zipcode = this.txtZipcode.Text;
 
-            oCustomer.Phone = this.XBOWmN2qIF0.Text;
+            oCustomer.Phone = this.txtPhone.Text;
 
-            oCustomer.Email = this.aXoWmjZDxvf.Text;
-            oCustomer.Gender = this.v7TWmpsnuhS.SelectedIndex;
+            oCustomer.Email = this.txtEmail.Text;
+            oCustomer.Gender = this.cmbSex.SelectedIndex;
             
 
-            oCustomer.Country = this.nuNWm2R9dny.Text;
+            oCustomer.Country = this.txtCountry.Text;
 
-            oCustomer.OrderNo = (int)this.luKWm0qcvYr.Value;
+            oCustomer.OrderNo = (int)this.spinOrderNo.Value;
 
             // The image counts as modified whenever the path loaded at open differs from the one
             // chosen since, including when the new path is empty.
             oCustomer.ImageModified = m_strImagePath != m_strNewImagePath;
             // The save writes ImageName with the other fields, so an unchanged picture keeps its stored name.
-            if (!oCustomer.ImageModified && WtRWmf3IVWS != null)
-                oCustomer.ImageName = WtRWmf3IVWS.ImageName;
+            if (!oCustomer.ImageModified && m_oldCustomer != null)
+                oCustomer.ImageName = m_oldCustomer.ImageName;
 
             // Image bytes are only read for a non-empty new path; clearing the picture sets
             // ImageModified without ImageName or ImageData.
@@ -306,7 +306,7 @@ namespace eldaVex.Administraton
 
         protected bool CheckInput()
         {
-            return !DevFunc.TextEditMsgEmpty(this.hG5W7xX0a8D, Properties.Resources.Msg_NameNotEmpty);
+            return !DevFunc.TextEditMsgEmpty(this.txtName, Properties.Resources.Msg_NameNotEmpty);
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -326,7 +326,7 @@ namespace eldaVex.Administraton
             if (files == null || files.Length == 0)
                 return;
             m_strNewImagePath = files[0];
-            this.wPmWmI0FPP2.Image = System.Drawing.Image.FromFile(m_strNewImagePath);
+            this.picImage.Image = System.Drawing.Image.FromFile(m_strNewImagePath);
         }
     }
 }
