@@ -96,7 +96,7 @@ namespace eldaVex.Tests
         public void ProductAddedThenCopied()
         {
             dlg_trans_main.Instance = new dlg_trans_main();
-            var add = Run(new dlgProductAdd(), d => Ctl<TextEdit>(d, "TextLimitOne").Text = "可乐", "btnExec_Click");
+            var add = Run(new dlgProductAdd(), d => Ctl<TextEdit>(d, "txtName").Text = "可乐", "btnExec_Click");
             Assert.Equal(Resources.DataFormat.message103, Ctl<TextEdit>(add, "txtRefer").ErrorText);
             Run(add, d => { Ctl<TextEdit>(d, "txtRefer").Text = "P1"; Ctl<CalcEdit>(d, "speSellPrice").Value = 3; }, "btnExec_Click");
             Assert.Equal(DialogResult.OK, add.DialogResult);
@@ -105,7 +105,7 @@ namespace eldaVex.Tests
 
             var copy = new dlgProductAdd();
             RegisterTests.Set(copy, "m_nCopyID", id);
-            Run(copy, d => Assert.Equal("可乐", Ctl<TextEdit>(d, "TextLimitOne").Text), "btnExec_Click");   // same reference: refused
+            Run(copy, d => Assert.Equal("可乐", Ctl<TextEdit>(d, "txtName").Text), "btnExec_Click");   // same reference: refused
             Assert.Equal(Resources.DataFormat.message07, Ctl<TextEdit>(copy, "txtRefer").ErrorText);
         }
     }

@@ -143,13 +143,13 @@ namespace eldaVex.Tests
         {
             var add = new dlgProductAdd();
             add.Show();
-            Get<DevExpress.XtraEditors.TextEdit>(add, "TextLimitOne").Text = "可乐";
+            Get<DevExpress.XtraEditors.TextEdit>(add, "txtName").Text = "可乐";
             Get<DevExpress.XtraEditors.TextEdit>(add, "txtRefer").Text = "P1";
             DropPicture(add, "picImage_DragDrop");
             Click(add, "btnExec_Click");
             var next = new dlgProductAdd();
             next.Show();
-            Get<DevExpress.XtraEditors.TextEdit>(next, "TextLimitOne").Text = "雪碧";
+            Get<DevExpress.XtraEditors.TextEdit>(next, "txtName").Text = "雪碧";
             Get<DevExpress.XtraEditors.TextEdit>(next, "txtRefer").Text = "P2";
             Click(next, "btnExec_Click");
             Assert.NotNull(DataMgrSql.Instance.ExecuteScale("select buttonImageData from Product where Reference = 'P1'") as byte[]);

@@ -2,8 +2,8 @@ namespace eldaVex.Administraton
 {
     public partial class dlgProductAdd : eldaVex.Temp.dlgBaseAddEdit
     {
-        private DevExpress.XtraEditors.TextEdit GrxRHWADQy;
-        private DevExpress.XtraEditors.CalcEdit U23RZ7fll0;
+        private DevExpress.XtraEditors.TextEdit txtTaxRate;
+        private DevExpress.XtraEditors.CalcEdit calcGrossMargin;
         private DevExpress.XtraEditors.SimpleButton btnSelectImage;
         private DevExpress.XtraEditors.SimpleButton btnClearImage;
         private DevExpress.XtraEditors.SimpleButton btnDeleteImage;
@@ -19,17 +19,17 @@ namespace eldaVex.Administraton
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.lblFields = new DevExpress.XtraEditors.LabelControl[22];
             this.txtRefer = new DevExpress.XtraEditors.TextEdit();
-            this.TextLimitOne = new DevExpress.XtraEditors.TextEdit();
+            this.txtName = new DevExpress.XtraEditors.TextEdit();
             this.txt_AutoAddBarcode = new DevExpress.XtraEditors.TextEdit();
             this.txtInnerCode = new DevExpress.XtraEditors.TextEdit();
-            this.xCICControlGood = new ZalneNex.Dev.Temp.ControlGoodsType();
+            this.ctlGoodsType = new ZalneNex.Dev.Temp.ControlGoodsType();
             this.cboTaxType = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.GrxRHWADQy = new DevExpress.XtraEditors.TextEdit();
+            this.txtTaxRate = new DevExpress.XtraEditors.TextEdit();
             this.speBuyPrice = new DevExpress.XtraEditors.CalcEdit();
             this.speSellPrice = new DevExpress.XtraEditors.CalcEdit();
-            this.calcEdit1 = new DevExpress.XtraEditors.CalcEdit();
-            this.calcEdit2 = new DevExpress.XtraEditors.CalcEdit();
-            this.U23RZ7fll0 = new DevExpress.XtraEditors.CalcEdit();
+            this.calcPriceWithTax = new DevExpress.XtraEditors.CalcEdit();
+            this.calcMarkup = new DevExpress.XtraEditors.CalcEdit();
+            this.calcGrossMargin = new DevExpress.XtraEditors.CalcEdit();
             this.speStock = new DevExpress.XtraEditors.CalcEdit();
             this.speMini = new DevExpress.XtraEditors.CalcEdit();
             this.speMax = new DevExpress.XtraEditors.CalcEdit();
@@ -66,18 +66,18 @@ namespace eldaVex.Administraton
             this.txtRefer.TabIndex = 0;
             this.groupControl1.Controls.Add(this.txtRefer);
             // 
-            // TextLimitOne
+            // txtName
             // 
             this.lblFields[1] = new DevExpress.XtraEditors.LabelControl();
             this.lblFields[1].Location = new System.Drawing.Point(340, 33);
             this.lblFields[1].Text = "名称";
             this.groupControl1.Controls.Add(this.lblFields[1]);
-            this.TextLimitOne.Location = new System.Drawing.Point(420, 30);
-            this.TextLimitOne.Name = "TextLimitOne";
-            this.TextLimitOne.Size = new System.Drawing.Size(220, 21);
-            this.TextLimitOne.TabIndex = 1;
-            this.TextLimitOne.EditValueChanged += new System.EventHandler(this.OnNameChanged);
-            this.groupControl1.Controls.Add(this.TextLimitOne);
+            this.txtName.Location = new System.Drawing.Point(420, 30);
+            this.txtName.Name = "TextLimitOne";
+            this.txtName.Size = new System.Drawing.Size(220, 21);
+            this.txtName.TabIndex = 1;
+            this.txtName.EditValueChanged += new System.EventHandler(this.OnNameChanged);
+            this.groupControl1.Controls.Add(this.txtName);
             // 
             // txt_AutoAddBarcode
             // 
@@ -103,17 +103,17 @@ namespace eldaVex.Administraton
             this.txtInnerCode.TabIndex = 3;
             this.groupControl1.Controls.Add(this.txtInnerCode);
             // 
-            // xCICControlGood
+            // ctlGoodsType
             // 
             this.lblFields[4] = new DevExpress.XtraEditors.LabelControl();
             this.lblFields[4].Location = new System.Drawing.Point(10, 89);
             this.lblFields[4].Text = "分类";
             this.groupControl1.Controls.Add(this.lblFields[4]);
-            this.xCICControlGood.Location = new System.Drawing.Point(90, 86);
-            this.xCICControlGood.Name = "xCICControlGood";
-            this.xCICControlGood.Size = new System.Drawing.Size(220, 21);
-            this.xCICControlGood.TabIndex = 4;
-            this.groupControl1.Controls.Add(this.xCICControlGood);
+            this.ctlGoodsType.Location = new System.Drawing.Point(90, 86);
+            this.ctlGoodsType.Name = "xCICControlGood";
+            this.ctlGoodsType.Size = new System.Drawing.Size(220, 21);
+            this.ctlGoodsType.TabIndex = 4;
+            this.groupControl1.Controls.Add(this.ctlGoodsType);
             // 
             // cboTaxType
             // 
@@ -128,17 +128,17 @@ namespace eldaVex.Administraton
             this.cboTaxType.SelectedIndexChanged += new System.EventHandler(this.cmbTax_SelectedIndexChanged);
             this.groupControl1.Controls.Add(this.cboTaxType);
             // 
-            // GrxRHWADQy
+            // txtTaxRate
             // 
             this.lblFields[6] = new DevExpress.XtraEditors.LabelControl();
             this.lblFields[6].Location = new System.Drawing.Point(10, 117);
             this.lblFields[6].Text = "税率%";
             this.groupControl1.Controls.Add(this.lblFields[6]);
-            this.GrxRHWADQy.Location = new System.Drawing.Point(90, 114);
-            this.GrxRHWADQy.Name = "GrxRHWADQy";
-            this.GrxRHWADQy.Size = new System.Drawing.Size(220, 21);
-            this.GrxRHWADQy.TabIndex = 6;
-            this.groupControl1.Controls.Add(this.GrxRHWADQy);
+            this.txtTaxRate.Location = new System.Drawing.Point(90, 114);
+            this.txtTaxRate.Name = "GrxRHWADQy";
+            this.txtTaxRate.Size = new System.Drawing.Size(220, 21);
+            this.txtTaxRate.TabIndex = 6;
+            this.groupControl1.Controls.Add(this.txtTaxRate);
             // 
             // speBuyPrice
             // 
@@ -166,43 +166,43 @@ namespace eldaVex.Administraton
             this.speSellPrice.EditValueChanged += new System.EventHandler(this.OnSalePriceChanged);
             this.groupControl1.Controls.Add(this.speSellPrice);
             // 
-            // calcEdit1
+            // calcPriceWithTax
             // 
             this.lblFields[9] = new DevExpress.XtraEditors.LabelControl();
             this.lblFields[9].Location = new System.Drawing.Point(340, 145);
             this.lblFields[9].Text = "含税价";
             this.groupControl1.Controls.Add(this.lblFields[9]);
-            this.calcEdit1.Location = new System.Drawing.Point(420, 142);
-            this.calcEdit1.Name = "calcEdit1";
-            this.calcEdit1.Size = new System.Drawing.Size(220, 21);
-            this.calcEdit1.TabIndex = 9;
-            this.calcEdit1.EditValueChanged += new System.EventHandler(this.OnPriceWithTaxChanged);
-            this.groupControl1.Controls.Add(this.calcEdit1);
+            this.calcPriceWithTax.Location = new System.Drawing.Point(420, 142);
+            this.calcPriceWithTax.Name = "calcEdit1";
+            this.calcPriceWithTax.Size = new System.Drawing.Size(220, 21);
+            this.calcPriceWithTax.TabIndex = 9;
+            this.calcPriceWithTax.EditValueChanged += new System.EventHandler(this.OnPriceWithTaxChanged);
+            this.groupControl1.Controls.Add(this.calcPriceWithTax);
             // 
-            // calcEdit2
+            // calcMarkup
             // 
             this.lblFields[10] = new DevExpress.XtraEditors.LabelControl();
             this.lblFields[10].Location = new System.Drawing.Point(10, 173);
             this.lblFields[10].Text = "加价率";
             this.groupControl1.Controls.Add(this.lblFields[10]);
-            this.calcEdit2.Location = new System.Drawing.Point(90, 170);
-            this.calcEdit2.Name = "calcEdit2";
-            this.calcEdit2.Size = new System.Drawing.Size(220, 21);
-            this.calcEdit2.TabIndex = 10;
-            this.calcEdit2.EditValueChanged += new System.EventHandler(this.OnMarkupChanged);
-            this.groupControl1.Controls.Add(this.calcEdit2);
+            this.calcMarkup.Location = new System.Drawing.Point(90, 170);
+            this.calcMarkup.Name = "calcEdit2";
+            this.calcMarkup.Size = new System.Drawing.Size(220, 21);
+            this.calcMarkup.TabIndex = 10;
+            this.calcMarkup.EditValueChanged += new System.EventHandler(this.OnMarkupChanged);
+            this.groupControl1.Controls.Add(this.calcMarkup);
             // 
-            // U23RZ7fll0
+            // calcGrossMargin
             // 
             this.lblFields[11] = new DevExpress.XtraEditors.LabelControl();
             this.lblFields[11].Location = new System.Drawing.Point(340, 173);
             this.lblFields[11].Text = "毛利率";
             this.groupControl1.Controls.Add(this.lblFields[11]);
-            this.U23RZ7fll0.Location = new System.Drawing.Point(420, 170);
-            this.U23RZ7fll0.Name = "U23RZ7fll0";
-            this.U23RZ7fll0.Size = new System.Drawing.Size(220, 21);
-            this.U23RZ7fll0.TabIndex = 11;
-            this.groupControl1.Controls.Add(this.U23RZ7fll0);
+            this.calcGrossMargin.Location = new System.Drawing.Point(420, 170);
+            this.calcGrossMargin.Name = "U23RZ7fll0";
+            this.calcGrossMargin.Size = new System.Drawing.Size(220, 21);
+            this.calcGrossMargin.TabIndex = 11;
+            this.groupControl1.Controls.Add(this.calcGrossMargin);
             // 
             // speStock
             // 

@@ -24,15 +24,15 @@ namespace eldaVex.Administraton
                 info.TaxID = tax.Key;
             }
 
-            info.CategoryID = xCICControlGood.ID;
-            info.Name = TextLimitOne.Text.Trim();
+            info.CategoryID = ctlGoodsType.ID;
+            info.Name = txtName.Text.Trim();
             info.Reference = txtRefer.Text.Trim();
             info.Barcode = txt_AutoAddBarcode.Text.Trim();
             info.InnerCode = txtInnerCode.Text.Trim();
             info.Memo = textMemo.Text.Trim();
             info.BuyPrice = speBuyPrice.Value;
             info.SellPrice = speSellPrice.Value;
-            info.SellTaxPrice = calcEdit1.Value;
+            info.SellTaxPrice = calcPriceWithTax.Value;
             info.IncludeCagegory = CheckPrice.Checked ? 1 : 0;
             info.OrderNo = Convert.ToInt32(txtOrderNumber2.Value);
             // Stock limits are kept to three decimals.
@@ -89,14 +89,14 @@ namespace eldaVex.Administraton
                 return false;
             }
 
-            string strName = TextLimitOne.Text.Trim();
+            string strName = txtName.Text.Trim();
 
-            if (ZalneNex.Dev.DevFunc.TextEditMsgEmpty(TextLimitOne, Resources.DataFormat.message103))
+            if (ZalneNex.Dev.DevFunc.TextEditMsgEmpty(txtName, Resources.DataFormat.message103))
                 return false;
 
             if (eldaVex.Data.DataMgrSql.Instance.IsExist("pro_product", "Name", strName, m_nEditID) > 0)
             {
-                ZalneNex.Dev.DevFunc.TextEditMsgError(TextLimitOne, Resources.DataFormat.message06);
+                ZalneNex.Dev.DevFunc.TextEditMsgError(txtName, Resources.DataFormat.message06);
                 return false;
             }
             return true;
@@ -215,21 +215,21 @@ namespace eldaVex.Administraton
             }
 
             // "0.##" keeps at most two decimals, so 8.50 shows as "8.5" and no rate shows as "0".
-            GrxRHWADQy.Text = dTax.ToString("0.##");
+            txtTaxRate.Text = dTax.ToString("0.##");
 
             // The rate is read back from the text just written, so it matches what is shown, e.g.
             // "8.5" gives 0.085; any '%' becomes a space, which the parse accepts as trailing
             // white space.
-            decimal tDis = decimal.Parse(GrxRHWADQy.Text.Replace('%', ' ')) / 100M;
+            decimal tDis = decimal.Parse(txtTaxRate.Text.Replace('%', ' ')) / 100M;
 
             decimal tPrice = speSellPrice.Value;
 
             // The tax-inclusive price is sell × (1 + rate), rounded to a whole number with
             // banker's rounding, e.g. 100 at 8% gives 108, and 10.5 gives 10.
-            calcEdit1.Value = Math.Round(tPrice * tDis + tPrice);
+            calcPriceWithTax.Value = Math.Round(tPrice * tDis + tPrice);
         }
 
-        private decimal GetTaxRate() => decimal.Parse(GrxRHWADQy.Text.Replace('%', ' ')) / 100M;
+        private decimal GetTaxRate() => decimal.Parse(txtTaxRate.Text.Replace('%', ' ')) / 100M;
 
         private void calBuyPrice_EditValueChanged(object sender, EventArgs e)
         {
@@ -249,24 +249,24 @@ namespace eldaVex.Administraton
 
             if (0 == buy)
             {
-                calcEdit2.Value = 0;
+                calcMarkup.Value = 0;
             }
             else
             {
                 // Markup on cost, e.g. buy 80 and sell 100 give (100 − 80) / 80 = 0.25; zero cost
                 // gives 0 to avoid dividing by zero.
-                calcEdit2.Value = (sell - buy) / buy;
+                calcMarkup.Value = (sell - buy) / buy;
             }
 
             if (0 == sell)
             {
-                U23RZ7fll0.Value = 0;
+                calcGrossMargin.Value = 0;
             }
             else
             {
                 // Margin on the selling price, e.g. the same prices give 20 / 100 = 0.2; a zero
                 // selling price gives 0.
-                U23RZ7fll0.Value = (sell - buy) / sell;
+                calcGrossMargin.Value = (sell - buy) / sell;
             }
 
             m_bSetParam = true;

@@ -22,9 +22,9 @@ namespace eldaVex.Administraton
             if (!m_bSetParam)
                 return;
             m_bSetParam = false;
-            if (!ZalneNex.Dev.DevFunc.Round(calcEdit2))
+            if (!ZalneNex.Dev.DevFunc.Round(calcMarkup))
                 return;
-            markup = calcEdit2.Value;
+            markup = calcMarkup.Value;
             costPrice = speBuyPrice.Value;
             // The sale price is rounded to whole currency units before the margin and the price
             // with tax are derived from it.
@@ -32,11 +32,11 @@ namespace eldaVex.Administraton
             speSellPrice.Value = salePrice;
             // A zero sale price sets the margin to zero instead of dividing by zero.
             if (salePrice == Decimal.Zero)
-                U23RZ7fll0.Value = 0;
+                calcGrossMargin.Value = 0;
             else
-                U23RZ7fll0.Value = (salePrice - costPrice) / salePrice;
+                calcGrossMargin.Value = (salePrice - costPrice) / salePrice;
             taxRate = GetTaxRate();
-            calcEdit1.Value = Math.Round(salePrice * (taxRate + 1));
+            calcPriceWithTax.Value = Math.Round(salePrice * (taxRate + 1));
             m_bSetParam = true;
         }
         private void OnSalePriceChanged(object sender, EventArgs e)
@@ -51,15 +51,15 @@ namespace eldaVex.Administraton
             salePrice = speSellPrice.Value;
             // A zero cost sets the markup to zero, since the markup is taken against cost.
             if (costPrice == Decimal.Zero)
-                calcEdit2.Value = 0;
+                calcMarkup.Value = 0;
             else
-                calcEdit2.Value = (salePrice - costPrice) / costPrice;
+                calcMarkup.Value = (salePrice - costPrice) / costPrice;
             if (salePrice == Decimal.Zero)
-                U23RZ7fll0.Value = 0;
+                calcGrossMargin.Value = 0;
             else
-                U23RZ7fll0.Value = (salePrice - costPrice) / salePrice;
+                calcGrossMargin.Value = (salePrice - costPrice) / salePrice;
             taxRate = GetTaxRate();
-            calcEdit1.Value = Math.Round(salePrice * (taxRate + 1));
+            calcPriceWithTax.Value = Math.Round(salePrice * (taxRate + 1));
             m_bSetParam = true;
         }
         private void OnPriceWithTaxChanged(object sender, EventArgs e)
@@ -68,23 +68,23 @@ namespace eldaVex.Administraton
             if (!m_bSetParam)
                 return;
             m_bSetParam = false;
-            if (!ZalneNex.Dev.DevFunc.Round(calcEdit1))
+            if (!ZalneNex.Dev.DevFunc.Round(calcPriceWithTax))
                 return;
             taxRate = GetTaxRate();
-            priceWithTax = calcEdit1.Value;
+            priceWithTax = calcPriceWithTax.Value;
             costPrice = speBuyPrice.Value;
             // Working back from the price with tax, 150 at a rate of 0.2 gives 125. Rounding can
             // make the sale price differ slightly from the exact quotient.
             salePrice = Math.Round(priceWithTax / (taxRate + 1));
             speSellPrice.Value = salePrice;
             if (costPrice == Decimal.Zero)
-                calcEdit2.Value = 0;
+                calcMarkup.Value = 0;
             else
-                calcEdit2.Value = (salePrice - costPrice) / costPrice;
+                calcMarkup.Value = (salePrice - costPrice) / costPrice;
             if (salePrice == Decimal.Zero)
-                U23RZ7fll0.Value = 0;
+                calcGrossMargin.Value = 0;
             else
-                U23RZ7fll0.Value = (salePrice - costPrice) / salePrice;
+                calcGrossMargin.Value = (salePrice - costPrice) / salePrice;
             m_bSetParam = true;
         }
         private void OnValueChanged(object sender, EventArgs e)
@@ -96,7 +96,7 @@ namespace eldaVex.Administraton
             // they are kept independent.
             if (!m_bIsEdit) 
             {
-                txtButtonText.Text = TextLimitOne.Text;
+                txtButtonText.Text = txtName.Text;
             } //if
         }
         private void OnColorChanged(object sender, EventArgs e)

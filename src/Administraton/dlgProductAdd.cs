@@ -32,7 +32,7 @@ namespace eldaVex.Administraton
 
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.GroupControl groupControl1;
-        private DevExpress.XtraEditors.TextEdit TextLimitOne;
+        private DevExpress.XtraEditors.TextEdit txtName;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
         private DevExpress.XtraEditors.LabelControl labelControl15;
@@ -51,14 +51,14 @@ namespace eldaVex.Administraton
         private DevExpress.XtraEditors.ComboBoxEdit cboTaxType;
         private DevExpress.XtraEditors.LabelControl labelControl7;
         private DevExpress.XtraEditors.CalcEdit speStock;
-        private DevExpress.XtraEditors.CalcEdit calcEdit2;
+        private DevExpress.XtraEditors.CalcEdit calcMarkup;
         private DevExpress.XtraEditors.CalcEdit speSellPrice;
         private DevExpress.XtraEditors.CalcEdit speBuyPrice;
         private DevExpress.XtraEditors.LabelControl labelControl8;
         private DevExpress.XtraEditors.LabelControl labelControl9;
         private DevExpress.XtraEditors.LabelControl labelControl10;
         private DevExpress.XtraEditors.LabelControl labelControl11;
-        private DevExpress.XtraEditors.CalcEdit calcEdit1;
+        private DevExpress.XtraEditors.CalcEdit calcPriceWithTax;
         private DevExpress.XtraEditors.LabelControl labelControl12;
         private DevExpress.XtraEditors.TextEdit txtTipMessage;
         private DevExpress.XtraEditors.LabelControl labelControl13;
@@ -81,7 +81,7 @@ namespace eldaVex.Administraton
         private DevExpress.XtraEditors.LabelControl labelControl22;
         private DevExpress.XtraEditors.LabelControl labelControl23;
         private DevExpress.XtraEditors.LabelControl labelControl24;
-        private ZalneNex.Dev.Temp.ControlGoodsType xCICControlGood;
+        private ZalneNex.Dev.Temp.ControlGoodsType ctlGoodsType;
         private DevExpress.XtraEditors.CheckEdit chkCheap;
         private DevExpress.XtraEditors.ColorEdit colorGoods2;
 
@@ -165,7 +165,7 @@ namespace eldaVex.Administraton
                 //编号
                 txtRefer.Text = info.Reference;
                 //名称
-                this.TextLimitOne.Text = info.Name;
+                this.txtName.Text = info.Name;
                 this.txt_AutoAddBarcode.Text = info.Barcode;
                 this.txtInnerCode.Text = info.InnerCode;
                 this.CheckPrice.Checked = (info.IncludeCagegory > 0);
@@ -212,7 +212,7 @@ namespace eldaVex.Administraton
             }
 
             // When no product was loaded, the category and tax type start at 0.
-            xCICControlGood.SelectNode(nCategory);
+            ctlGoodsType.SelectNode(nCategory);
             cboTaxType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
             ThisPublic.InitComboTaxes(cboTaxType, nTaxID, true);
 
