@@ -96,13 +96,13 @@ namespace eldaVex.Administraton
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitNavBarEvents()
         {
-            L6hW0K0aH93.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(MyDisposeItem_LinkClicked);
-            XS0W0cRaSVS.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(MakeExportItem_LinkClicked);
-            BvSW0qtB8Rs.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(MakePrintItem_LinkClicked);
-            A2qW0tWQTcB.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(DeleteItem_LinkClicked);
-            UWLW0GPha23.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(PrintItem_LinkClicked);
-            BaiW0Vw8tAD.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(ExportItem_LinkClicked);
-            eOMW0j0Zhu4.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(HelpItem_LinkClicked);
+            navDispose.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(MyDisposeItem_LinkClicked);
+            navMakeExport.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(MakeExportItem_LinkClicked);
+            navMakePrint.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(MakePrintItem_LinkClicked);
+            navDelete.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(DeleteItem_LinkClicked);
+            navPrint.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(PrintItem_LinkClicked);
+            navExport.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(ExportItem_LinkClicked);
+            navHelp.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(HelpItem_LinkClicked);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
