@@ -26,64 +26,64 @@ namespace eldaVex.Basic
                 // values stay.
                 if (SysCfg.m_bClearWhenGoodsIn)
                 {
-                    ok0op5WqkmiXAABDYbEb(uNaWBn6iEtH, "");
-                    ok0op5WqkmiXAABDYbEb(WjcWBXSEEu6, "");
-                    ok0op5WqkmiXAABDYbEb(f06WBgGVhSe, "");
-                    ok0op5WqkmiXAABDYbEb(Im8WrYQlNZ2, "");
-                    ok0op5WqkmiXAABDYbEb(aJTWBP2RwMD, "");
-                    ok0op5WqkmiXAABDYbEb(IwNWrFnVEik, "");
-                    HFLWq3WqZ9rDsCXPVBRP(n7rWBOIns7J, new decimal(0));
-                    HFLWq3WqZ9rDsCXPVBRP(un7WBZ7V5sU, new decimal(0));
-                    HFLWq3WqZ9rDsCXPVBRP(zuqWBCcRRSA, new decimal(0));
-                    HFLWq3WqZ9rDsCXPVBRP(mjCWrlNpZ3U, new decimal(0));
-                    ok0op5WqkmiXAABDYbEb(t6AWBKMYD9Q, "");
-                    EY2HuBWqxSQhp6OkLyoL(zQyWBLZkWB4, sCT3Q6Wqjyqjl1YfYDAB());
-                    gvKytlWq49xDJaiot2lo(nOTWBiAVlkl, false);
-                    HFLWq3WqZ9rDsCXPVBRP(FaJWBbrMjQ7, new decimal(0));
-                    EY2HuBWqxSQhp6OkLyoL(n7tWBkIlYvI, sCT3Q6Wqjyqjl1YfYDAB());
-                    ok0op5WqkmiXAABDYbEb(xpkWBdgk9hF, "");
+                    SetEditText(txtGoodsNo, "");
+                    SetEditText(txtBarcode, "");
+                    SetEditText(txtName, "");
+                    SetEditText(txtItem, "");
+                    SetEditText(cboSpec, "");
+                    SetEditText(cboUnit, "");
+                    SetCalcValue(txtGoodsPrice, new decimal(0));
+                    SetCalcValue(txtTagPrice, new decimal(0));
+                    SetCalcValue(txtRetailPrice, new decimal(0));
+                    SetCalcValue(txtSaleCost, new decimal(0));
+                    SetEditText(cboBrand, "");
+                    SetDateValue(dateProduction, sCT3Q6Wqjyqjl1YfYDAB());
+                    SetChecked(chkUseShelfLife, false);
+                    SetCalcValue(txtShelfLife, new decimal(0));
+                    SetDateValue(dateExpiration, sCT3Q6Wqjyqjl1YfYDAB());
+                    SetEditText(txtProductionBatch, "");
                     GYjAWaWquXw0cIAQ4XZg(aRUWBVXot2c, null);
-                    ok0op5WqkmiXAABDYbEb(WF9WB5lcaTy, "");
-                    ok0op5WqkmiXAABDYbEb(gF9WBmftI4O, "");
-                    ok0op5WqkmiXAABDYbEb(nDLWB2VL8fx, "");
-                    ok0op5WqkmiXAABDYbEb(x60WBo6vjnV, "");
-                    ok0op5WqkmiXAABDYbEb(fFrWBwJd3Nj, "");
+                    SetEditText(txtCustomField1, "");
+                    SetEditText(txtCustomField2, "");
+                    SetEditText(txtCustomField3, "");
+                    SetEditText(txtCustomField4, "");
+                    SetEditText(txtMemo, "");
                     // The extra-barcode data is reset together with the fields so it cannot be
                     // saved against the next goods.
-                    wRGWrDhI655 = "";
+                    m_strGoodsBarCode = "";
                 }
             }
             else
             {
-                ok0op5WqkmiXAABDYbEb(uNaWBn6iEtH, inf.GoodsNo);
-                ok0op5WqkmiXAABDYbEb(WjcWBXSEEu6, inf.Barcode);
-                ok0op5WqkmiXAABDYbEb(f06WBgGVhSe, inf.Name);
+                SetEditText(txtGoodsNo, inf.GoodsNo);
+                SetEditText(txtBarcode, inf.Barcode);
+                SetEditText(txtName, inf.Name);
                 // The goods ID is stored on the name field; the barcode handler resets it to null
                 // before each lookup.
-                wXdCskWqHZQH4gLAZv2l(f06WBgGVhSe, inf.GoodsID);
-                ok0op5WqkmiXAABDYbEb(Im8WrYQlNZ2, inf.Item);
-                ok0op5WqkmiXAABDYbEb(aJTWBP2RwMD, inf.Spec);
-                ok0op5WqkmiXAABDYbEb(IwNWrFnVEik, inf.Unit);
-                HFLWq3WqZ9rDsCXPVBRP(n7rWBOIns7J, inf.SaleCost);
-                HFLWq3WqZ9rDsCXPVBRP(un7WBZ7V5sU, inf.TagPrice);
-                HFLWq3WqZ9rDsCXPVBRP(zuqWBCcRRSA, inf.RetailPrice);
+                SetEditValue(txtName, inf.GoodsID);
+                SetEditText(txtItem, inf.Item);
+                SetEditText(cboSpec, inf.Spec);
+                SetEditText(cboUnit, inf.Unit);
+                SetCalcValue(txtGoodsPrice, inf.SaleCost);
+                SetCalcValue(txtTagPrice, inf.TagPrice);
+                SetCalcValue(txtRetailPrice, inf.RetailPrice);
                 // Both of these price fields take SaleCost.
-                HFLWq3WqZ9rDsCXPVBRP(mjCWrlNpZ3U, inf.SaleCost);
-                ok0op5WqkmiXAABDYbEb(t6AWBKMYD9Q, inf.Brand);
+                SetCalcValue(txtSaleCost, inf.SaleCost);
+                SetEditText(cboBrand, inf.Brand);
                 // The shelf-life box is checked only when UseShelfLife is greater than zero.
-                gvKytlWq49xDJaiot2lo(nOTWBiAVlkl, inf.UseShelfLife > 0);
-                EY2HuBWqxSQhp6OkLyoL(zQyWBLZkWB4, inf.ProductionDate);
-                HFLWq3WqZ9rDsCXPVBRP(FaJWBbrMjQ7, TUviQBWqaAYE42UAbGfx(inf.ShelfLife));
-                EY2HuBWqxSQhp6OkLyoL(n7tWBkIlYvI, inf.ExpirationDate);
-                ok0op5WqkmiXAABDYbEb(xpkWBdgk9hF, inf.Productionbatch);
-                ok0op5WqkmiXAABDYbEb(WF9WB5lcaTy, inf.CustomField1);
-                ok0op5WqkmiXAABDYbEb(gF9WBmftI4O, inf.CustomField2);
-                ok0op5WqkmiXAABDYbEb(nDLWB2VL8fx, inf.CustomField3);
-                ok0op5WqkmiXAABDYbEb(x60WBo6vjnV, inf.CustomField4);
-                ok0op5WqkmiXAABDYbEb(fFrWBwJd3Nj, inf.Memo);
+                SetChecked(chkUseShelfLife, inf.UseShelfLife > 0);
+                SetDateValue(dateProduction, inf.ProductionDate);
+                SetCalcValue(txtShelfLife, GetShelfLifeValue(inf.ShelfLife));
+                SetDateValue(dateExpiration, inf.ExpirationDate);
+                SetEditText(txtProductionBatch, inf.Productionbatch);
+                SetEditText(txtCustomField1, inf.CustomField1);
+                SetEditText(txtCustomField2, inf.CustomField2);
+                SetEditText(txtCustomField3, inf.CustomField3);
+                SetEditText(txtCustomField4, inf.CustomField4);
+                SetEditText(txtMemo, inf.Memo);
                 // Extra barcodes are built from the goods' MultiCodeData together with their main
                 // barcode.
-                wRGWrDhI655 = (string)PNtlmiWq7EYhirxKY2ic(inf.MultiCodeData, inf.Barcode);
+                m_strGoodsBarCode = (string)GetMultiBarcode(inf.MultiCodeData, inf.Barcode);
                 iGoodsID = inf.GoodsID;
             }
 
@@ -103,23 +103,23 @@ namespace eldaVex.Basic
         {
             eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(B4QWBBGWN8L), true);
             eUcIPLWqFZB8dYq7aKrd(QfZ16SWqbq1XpmnDTovL(HsvWBegMpwu), true);
-            eUcIPLWqFZB8dYq7aKrd(T5Sk2JWqqjsngO9Pw4WG(f06WBgGVhSe), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(Im8WrYQlNZ2), true);
-            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(n7rWBOIns7J), true);
-            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(un7WBZ7V5sU), true);
-            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(zuqWBCcRRSA), true);
-            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(aJTWBP2RwMD), true);
-            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(IwNWrFnVEik), true);
-            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(t6AWBKMYD9Q), true);
-            eUcIPLWqFZB8dYq7aKrd(vHmPRwWqd5UF00pUrL2l(nOTWBiAVlkl), true);
-            eUcIPLWqFZB8dYq7aKrd(X9doXlWqQaHLMy8HNe7Y(zQyWBLZkWB4), true);
-            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(FaJWBbrMjQ7), true);
-            eUcIPLWqFZB8dYq7aKrd(X9doXlWqQaHLMy8HNe7Y(n7tWBkIlYvI), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(xpkWBdgk9hF), true);
-            eUcIPLWqFZB8dYq7aKrd(T5Sk2JWqqjsngO9Pw4WG(WF9WB5lcaTy), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(gF9WBmftI4O), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(nDLWB2VL8fx), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(x60WBo6vjnV), true);
+            eUcIPLWqFZB8dYq7aKrd(T5Sk2JWqqjsngO9Pw4WG(txtName), true);
+            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtItem), true);
+            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(txtGoodsPrice), true);
+            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(txtTagPrice), true);
+            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(txtRetailPrice), true);
+            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(cboSpec), true);
+            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(cboUnit), true);
+            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(cboBrand), true);
+            eUcIPLWqFZB8dYq7aKrd(vHmPRwWqd5UF00pUrL2l(chkUseShelfLife), true);
+            eUcIPLWqFZB8dYq7aKrd(X9doXlWqQaHLMy8HNe7Y(dateProduction), true);
+            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(txtShelfLife), true);
+            eUcIPLWqFZB8dYq7aKrd(X9doXlWqQaHLMy8HNe7Y(dateExpiration), true);
+            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtProductionBatch), true);
+            eUcIPLWqFZB8dYq7aKrd(T5Sk2JWqqjsngO9Pw4WG(txtCustomField1), true);
+            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField2), true);
+            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField3), true);
+            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField4), true);
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace eldaVex.Basic
         private void SetHelpControl()
         {
             cI7ZiMWqYtGi0dj5hdTf(GVmN26WqtYmSTXD8XltR(), this, HelpType.商品浏览);
-            GLW4e6Wq1vTq9UAciXAD(GVmN26WqtYmSTXD8XltR(), xbWWrBGVUxq, HelpType.商品浏览);
+            GLW4e6Wq1vTq9UAciXAD(GVmN26WqtYmSTXD8XltR(), lblHelp, HelpType.商品浏览);
         }
 
         private void ButtonEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -166,16 +166,16 @@ namespace eldaVex.Basic
             {
                 qBRI04WqgZX2ItMnZc7m();
             }
-            eUcIPLWqFZB8dYq7aKrd(T5Sk2JWqqjsngO9Pw4WG(WF9WB5lcaTy), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(gF9WBmftI4O), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(nDLWB2VL8fx), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(x60WBo6vjnV), true);
+            eUcIPLWqFZB8dYq7aKrd(T5Sk2JWqqjsngO9Pw4WG(txtCustomField1), true);
+            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField2), true);
+            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField3), true);
+            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField4), true);
             // Each custom field label uses the configured name when that field is turned on, and
             // otherwise its fixed default label.
-            ok0op5WqkmiXAABDYbEb(zkVWBRqVWLv, SysCfg.m_bUseField1 ? M8njNCWqrcCNAXvAFcOT(SysCfg.m_strField1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888)) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129708));
-            ok0op5WqkmiXAABDYbEb(xSrWBSGkxfx, SysCfg.m_bUseField2 ? M8njNCWqrcCNAXvAFcOT(SysCfg.m_strField2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888)) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129726));
-            ok0op5WqkmiXAABDYbEb(WibWBNt76WP, SysCfg.m_bUseField3 ? M8njNCWqrcCNAXvAFcOT(SysCfg.m_strField3, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888)) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129744));
-            ok0op5WqkmiXAABDYbEb(U1nWB7uiiYv, SysCfg.m_bUseField4 ? M8njNCWqrcCNAXvAFcOT(SysCfg.m_strField4, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888)) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129762));
+            SetEditText(lblCustomField1, SysCfg.m_bUseField1 ? M8njNCWqrcCNAXvAFcOT(SysCfg.m_strField1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888)) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129708));
+            SetEditText(lblCustomField2, SysCfg.m_bUseField2 ? M8njNCWqrcCNAXvAFcOT(SysCfg.m_strField2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888)) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129726));
+            SetEditText(lblCustomField3, SysCfg.m_bUseField3 ? M8njNCWqrcCNAXvAFcOT(SysCfg.m_strField3, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888)) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129744));
+            SetEditText(lblCustomField4, SysCfg.m_bUseField4 ? M8njNCWqrcCNAXvAFcOT(SysCfg.m_strField4, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888)) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129762));
         }
 
         private void OK_Click(object sender, EventArgs e)
@@ -198,9 +198,9 @@ namespace eldaVex.Basic
             }
             // The extra-barcode dialog gets the current name, barcode and extra-barcode data; the
             // result is kept only when the call returns true.
-            if (d772ENWqyqxlxuLJFhOw(hRWfOuWqV4aZVSxVG6bU(aqqL72WqXT7Lg14LsMDq(f06WBgGVhSe)), hRWfOuWqV4aZVSxVG6bU(aqqL72WqXT7Lg14LsMDq(WjcWBXSEEu6)), wRGWrDhI655))
+            if (d772ENWqyqxlxuLJFhOw(hRWfOuWqV4aZVSxVG6bU(aqqL72WqXT7Lg14LsMDq(txtName)), hRWfOuWqV4aZVSxVG6bU(aqqL72WqXT7Lg14LsMDq(txtBarcode)), m_strGoodsBarCode))
             {
-                wRGWrDhI655 = dlgMultiCode.m_strMultiCode;
+                m_strGoodsBarCode = dlgMultiCode.m_strMultiCode;
             }
         }
 
@@ -220,10 +220,10 @@ namespace eldaVex.Basic
             {
                 return;
             }
-            string strBarcode = (string)hRWfOuWqV4aZVSxVG6bU(aqqL72WqXT7Lg14LsMDq(WjcWBXSEEu6));
+            string strBarcode = (string)hRWfOuWqV4aZVSxVG6bU(aqqL72WqXT7Lg14LsMDq(txtBarcode));
             // The goods ID tied to the name field is dropped before the lookup, so a failed or
             // empty lookup does not leave the previous goods' ID behind.
-            wXdCskWqHZQH4gLAZv2l(f06WBgGVhSe, null);
+            SetEditValue(txtName, null);
             if (IPjkWxWq3cCi4CDVlI7N(strBarcode, ""))
             {
                 return;
