@@ -183,7 +183,7 @@ namespace eldaVex.Administraton
         {
             // Reads the focused row and returns early when no row has focus. No other action
             // follows.
-            DataRow row = (DataRow)gridView.GetFocusedDataRow();
+            DataRow row = gridView.GetFocusedDataRow();
             if (row == null) return;
         }
         private void eventMemberCommand1(System.Object sender, System.EventArgs e)
@@ -194,7 +194,7 @@ namespace eldaVex.Administraton
             int[] selected = gridView.GetSelectedRows();
             if (selected == null)
             { return; }
-            else if (selected.Length > 0) row = (DataRow)gridView.GetDataRow(gridView.GetSelectedRows()[0]);
+            else if (selected.Length > 0) row = gridView.GetDataRow(gridView.GetSelectedRows()[0]);
 
             if (row != null)
             {
@@ -210,7 +210,7 @@ namespace eldaVex.Administraton
             if (selected == null || selected.Length < 1)
             { 
                 return; }
-            else  row = (DataRow)gridView.GetDataRow(gridView.GetSelectedRows()[0]);
+            else  row = gridView.GetDataRow(gridView.GetSelectedRows()[0]);
 
             if (row != null)
             {
@@ -225,7 +225,7 @@ namespace eldaVex.Administraton
             {
                 return;
             }
-            else row = (DataRow)gridView.GetDataRow(gridView.GetSelectedRows()[0]);
+            else row = gridView.GetDataRow(gridView.GetSelectedRows()[0]);
 
             if (row != null)
             {
