@@ -146,7 +146,7 @@ namespace eldaVex.Administraton
             int[] selectedRows;
             List<int> tagItems;
 
-            selectedRows = (int[])gridViewPayments.GetSelectedRows();
+            selectedRows = gridViewPayments.GetSelectedRows();
             // With nothing selected, nothing is done.
             if (selectedRows.Length == 0) return;
 
