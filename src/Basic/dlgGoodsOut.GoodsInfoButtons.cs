@@ -89,7 +89,7 @@ namespace eldaVex.Basic
 
             // Runs after both branches, so on a cleared form it is called with goods ID 0; skipped
             // when the brand selector holds no ItemKeyValue.
-            ItemKeyValue<int, string> item = v5Lt99Wq8b44eUU7CFFO(B4QWBBGWN8L) as ItemKeyValue<int, string>;
+            ItemKeyValue<int, string> item = GetSelectedItem(B4QWBBGWN8L) as ItemKeyValue<int, string>;
             if (item != null)
             {
                 gDGWIaWqLkcJtFxdSuwv(eZmWBpuJs3T, iGoodsID, item.Key);
@@ -101,25 +101,25 @@ namespace eldaVex.Basic
         /// </summary>
         private void LockInputControls()
         {
-            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(B4QWBBGWN8L), true);
-            eUcIPLWqFZB8dYq7aKrd(QfZ16SWqbq1XpmnDTovL(HsvWBegMpwu), true);
-            eUcIPLWqFZB8dYq7aKrd(T5Sk2JWqqjsngO9Pw4WG(txtName), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtItem), true);
-            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(txtGoodsPrice), true);
-            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(txtTagPrice), true);
-            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(txtRetailPrice), true);
-            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(cboSpec), true);
-            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(cboUnit), true);
-            eUcIPLWqFZB8dYq7aKrd(tXRBjCWqctxZJXSPnGdc(cboBrand), true);
-            eUcIPLWqFZB8dYq7aKrd(vHmPRwWqd5UF00pUrL2l(chkUseShelfLife), true);
-            eUcIPLWqFZB8dYq7aKrd(X9doXlWqQaHLMy8HNe7Y(dateProduction), true);
-            eUcIPLWqFZB8dYq7aKrd(ppoVi1WqUECclDGCT3G7(txtShelfLife), true);
-            eUcIPLWqFZB8dYq7aKrd(X9doXlWqQaHLMy8HNe7Y(dateExpiration), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtProductionBatch), true);
-            eUcIPLWqFZB8dYq7aKrd(T5Sk2JWqqjsngO9Pw4WG(txtCustomField1), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField2), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField3), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField4), true);
+            SetReadOnly(tXRBjCWqctxZJXSPnGdc(B4QWBBGWN8L), true);
+            SetReadOnly(QfZ16SWqbq1XpmnDTovL(HsvWBegMpwu), true);
+            SetReadOnly(T5Sk2JWqqjsngO9Pw4WG(txtName), true);
+            SetReadOnly(xlLwfnWqKSEynCeXZk1v(txtItem), true);
+            SetReadOnly(ppoVi1WqUECclDGCT3G7(txtGoodsPrice), true);
+            SetReadOnly(ppoVi1WqUECclDGCT3G7(txtTagPrice), true);
+            SetReadOnly(ppoVi1WqUECclDGCT3G7(txtRetailPrice), true);
+            SetReadOnly(tXRBjCWqctxZJXSPnGdc(cboSpec), true);
+            SetReadOnly(tXRBjCWqctxZJXSPnGdc(cboUnit), true);
+            SetReadOnly(tXRBjCWqctxZJXSPnGdc(cboBrand), true);
+            SetReadOnly(vHmPRwWqd5UF00pUrL2l(chkUseShelfLife), true);
+            SetReadOnly(X9doXlWqQaHLMy8HNe7Y(dateProduction), true);
+            SetReadOnly(ppoVi1WqUECclDGCT3G7(txtShelfLife), true);
+            SetReadOnly(X9doXlWqQaHLMy8HNe7Y(dateExpiration), true);
+            SetReadOnly(xlLwfnWqKSEynCeXZk1v(txtProductionBatch), true);
+            SetReadOnly(T5Sk2JWqqjsngO9Pw4WG(txtCustomField1), true);
+            SetReadOnly(xlLwfnWqKSEynCeXZk1v(txtCustomField2), true);
+            SetReadOnly(xlLwfnWqKSEynCeXZk1v(txtCustomField3), true);
+            SetReadOnly(xlLwfnWqKSEynCeXZk1v(txtCustomField4), true);
         }
 
         /// <summary>
@@ -166,10 +166,10 @@ namespace eldaVex.Basic
             {
                 qBRI04WqgZX2ItMnZc7m();
             }
-            eUcIPLWqFZB8dYq7aKrd(T5Sk2JWqqjsngO9Pw4WG(txtCustomField1), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField2), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField3), true);
-            eUcIPLWqFZB8dYq7aKrd(xlLwfnWqKSEynCeXZk1v(txtCustomField4), true);
+            SetReadOnly(T5Sk2JWqqjsngO9Pw4WG(txtCustomField1), true);
+            SetReadOnly(xlLwfnWqKSEynCeXZk1v(txtCustomField2), true);
+            SetReadOnly(xlLwfnWqKSEynCeXZk1v(txtCustomField3), true);
+            SetReadOnly(xlLwfnWqKSEynCeXZk1v(txtCustomField4), true);
             // Each custom field label uses the configured name when that field is turned on, and
             // otherwise its fixed default label.
             SetEditText(lblCustomField1, SysCfg.m_bUseField1 ? M8njNCWqrcCNAXvAFcOT(SysCfg.m_strField1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26888)) : TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(129708));
@@ -230,7 +230,7 @@ namespace eldaVex.Basic
             }
             // No lookup is made unless the brand selector holds an
             // ItemKeyValue<int, string>.
-            ItemKeyValue<int, string> brandItem = v5Lt99Wq8b44eUU7CFFO(B4QWBBGWN8L) as ItemKeyValue<int, string>;
+            ItemKeyValue<int, string> brandItem = GetSelectedItem(B4QWBBGWN8L) as ItemKeyValue<int, string>;
             if (brandItem == null)
             {
                 return;
