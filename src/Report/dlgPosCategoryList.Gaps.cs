@@ -3,7 +3,7 @@ namespace eldaVex.Report
     public partial class dlgPosCategoryList
     {
         // 窗口加载完成（为 false 时刷新和过滤不执行）
-        private bool nhHtHREYiP;
+        private bool isLoaded;
     }
 
     /// <summary>期间下拉框的各项，与装入下拉框时用的是同一组串</summary>

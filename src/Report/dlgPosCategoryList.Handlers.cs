@@ -26,11 +26,11 @@ namespace eldaVex.Report
             // Clearing the flag while both date editors are set keeps partial updates from acting
             // on a half-changed period; the saved value is restored afterwards so an outer caller
             // that had already cleared it keeps it cleared.
-            bool logicEnabled = nhHtHREYiP;
+            bool logicEnabled = isLoaded;
             if (logicEnabled)
-                nhHtHREYiP = false;
+                isLoaded = false;
 
-            string empKey = BPWtMNMd14.Text;
+            string empKey = cmbPeriod.Text;
             if (empKey != null)
             {
                 // The lookup is built on first use from the localized labels, so the preset names
@@ -54,23 +54,23 @@ namespace eldaVex.Report
                     switch (docType)
                     {
                         case 0:
-                            NMQtGYg7DD.EditValue = MFjttcwRYv.EditValue = DateTime.Now;
+                            dateStart.EditValue = dateEnd.EditValue = DateTime.Now;
                             break;
                         // This preset is a rolling 30 days back from now, not the calendar week.
                         case 1:
-                            NMQtGYg7DD.EditValue = DateTime.Now.AddDays(-30);
-                            MFjttcwRYv.EditValue = DateTime.Now;
+                            dateStart.EditValue = DateTime.Now.AddDays(-30);
+                            dateEnd.EditValue = DateTime.Now;
                             break;
                         // This month: first of the current month to the day before the first of
                         // next month, so a 30-day month ends on the 30th and February ends on the
                         // 28th or 29th.
                         case 2:
-                            NMQtGYg7DD.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
-                            MFjttcwRYv.EditValue = ((DateTime)NMQtGYg7DD.EditValue).AddMonths(1).AddDays(-1);
+                            dateStart.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
+                            dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(1).AddDays(-1);
                             break;
                         case 3:
-                            NMQtGYg7DD.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-                            MFjttcwRYv.EditValue = ((DateTime)NMQtGYg7DD.EditValue).AddMonths(1).AddDays(-1);
+                            dateStart.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+                            dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(1).AddDays(-1);
                             break;
                         case 4:
                             {
@@ -79,13 +79,13 @@ namespace eldaVex.Report
                                 // (5-1)/3*3+1 = 4, so the quarter runs from April 1 to June 30.
                                 int selectMonth = (dtNow.Month - 1) / 3 * 3 + 1;
                                 string quarterStart = DateTime.Now.ToString("yyyy") + "-" + selectMonth.ToString();
-                                NMQtGYg7DD.EditValue = DateTime.Parse(quarterStart);
-                                MFjttcwRYv.EditValue = ((DateTime)NMQtGYg7DD.EditValue).AddMonths(3).AddDays(-1);
+                                dateStart.EditValue = DateTime.Parse(quarterStart);
+                                dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddMonths(3).AddDays(-1);
                             }
                             break;
                         case 5:
-                            NMQtGYg7DD.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
-                            MFjttcwRYv.EditValue = ((DateTime)NMQtGYg7DD.EditValue).AddYears(1).AddDays(-1);
+                            dateStart.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
+                            dateEnd.EditValue = ((DateTime)dateStart.EditValue).AddYears(1).AddDays(-1);
                             break;
                         // The all-time preset leaves the dates as they are; the editors are
                         // disabled below and the drill-down ignores the start date.
@@ -95,11 +95,11 @@ namespace eldaVex.Report
                 }
             }
 
-            NMQtGYg7DD.Enabled = BPWtMNMd14.Text != strings.全部;
-            MFjttcwRYv.Enabled = BPWtMNMd14.Text != strings.全部;
+            dateStart.Enabled = cmbPeriod.Text != strings.全部;
+            dateEnd.Enabled = cmbPeriod.Text != strings.全部;
 
             if (logicEnabled)
-                nhHtHREYiP = true;
+                isLoaded = true;
             // Refreshes only once, after both dates and the enabled state are final.
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -117,38 +117,38 @@ namespace eldaVex.Report
 
         void ckSalesman_ckChanged(object sender, EventArgs e)
         {
-            if (this.SNat8wFwkn.Checked)
+            if (this.ckSalesman.Checked)
             {
-                this.pVptrP8yuj.Enabled = true;
+                this.txtKeyword.Enabled = true;
             }
             else
             {
                 // Without salesman grouping the salesman filter is disabled and cleared so a stale
                 // value cannot narrow the query.
-                this.pVptrP8yuj.Enabled = false;
-                this.pVptrP8yuj.EditValue = null;
+                this.txtKeyword.Enabled = false;
+                this.txtKeyword.EditValue = null;
             }
             // At least one of salesman or clerk grouping must stay checked; unchecking the last
             // one re-checks the other box, whose change handler then refreshes.
-            if (this.eM9taPTpL6.Checked || this.SNat8wFwkn.Checked)
+            if (this.ckInputer.Checked || this.ckSalesman.Checked)
             {
                 RefreshTheData(null, EventArgs.Empty);
             }
             else
             {
-                this.eM9taPTpL6.Checked = true;
+                this.ckInputer.Checked = true;
             }
         }
 
         void ckInputer_ckChanged(object sender, EventArgs e)
         {
-            if (this.eM9taPTpL6.Checked || this.SNat8wFwkn.Checked)
+            if (this.ckInputer.Checked || this.ckSalesman.Checked)
             {
                 RefreshTheData(null, EventArgs.Empty);
             }
             else
             {
-                this.SNat8wFwkn.Checked = true;
+                this.ckSalesman.Checked = true;
             }
         }
 
@@ -156,13 +156,13 @@ namespace eldaVex.Report
         {
             // Resets several controls at once with the flag cleared, then refreshes once at the
             // end.
-            nhHtHREYiP = false;
-            this.F19tRlyWTA.Checked = true;
-            this.dA0tnpFgSY.Checked = true;
-            this.BPWtMNMd14.SelectedItem = strings.全部;
-            XBJtimbm1h.ID = 0;
-            this.pVptrP8yuj.EditValue = null;
-            nhHtHREYiP = true;
+            isLoaded = false;
+            this.ckShowTime.Checked = true;
+            this.ckShowDate.Checked = true;
+            this.cmbPeriod.SelectedItem = strings.全部;
+            ctlGoodsType.ID = 0;
+            this.txtKeyword.EditValue = null;
+            isLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -171,19 +171,19 @@ namespace eldaVex.Report
 
         private void viewReport(object sender, EventArgs e)
         {
-            System.Data.DataRow r = suRt0gcRt7.GetFocusedDataRow();
+            System.Data.DataRow r = gridView.GetFocusedDataRow();
             if (r == null)
                 return;
-            DateTime begDay = ((DateTime)this.NMQtGYg7DD.EditValue).Date;
+            DateTime begDay = ((DateTime)this.dateStart.EditValue).Date;
             // Stretches the end date to 23:59:59 so sales on the last day are included.
-            DateTime endDay = ((DateTime)this.MFjttcwRYv.EditValue).Date.AddDays(1).AddSeconds(-1);
+            DateTime endDay = ((DateTime)this.dateEnd.EditValue).Date.AddDays(1).AddSeconds(-1);
             // With the all-time preset the start date editor is ignored and the query starts at
             // DateTime.MinValue.
-            if (BPWtMNMd14.Text == strings.全部)
+            if (cmbPeriod.Text == strings.全部)
                 begDay = DateTime.MinValue;
             // Salesman rows carry an integer ID, while data-entry clerk rows carry a string key,
             // so each mode passes its own ID type to the detail screen.
-            if (this.SNat8wFwkn.Checked)
+            if (this.ckSalesman.Checked)
             {
                 int hssb = (int)r[ZalneNex.Data.DataBase.PrimaryID];
                 dlgPosDetail.ShowDetail(begDay, endDay, DetailQueryType.Salesman, hssb);
@@ -201,12 +201,12 @@ namespace eldaVex.Report
         {
             // The preview flag is not used; printing always goes through the shared grid print
             // helper.
-            ThisPublic.Print(wjvtbNqFi8, this.Text);
+            ThisPublic.Print(gridControl, this.Text);
         }
 
         public void Export()
         {
-            ThisPublic.Export(wjvtbNqFi8, this.Text);
+            ThisPublic.Export(gridControl, this.Text);
         }
 
         #endregion
@@ -215,17 +215,17 @@ namespace eldaVex.Report
 
         public void InitPopMenu()
         {
-            pw0toUPuQX.Click += new EventHandler(btnExport_Click);
-            wJAtupGp4J.Click += new EventHandler(Print_Click);
-            nvVt5Nk2c3.Click += new EventHandler(viewReport);
-            Q30tU4UqgU.Click += new EventHandler(btnHelp_Click);
-            wDgtfgYViQ.Click += new EventHandler(btnRefresh_Click);
-            NTrtmkkWO5.Click += new EventHandler(btnSetUserMemory_Click);
+            menuExport.Click += new EventHandler(btnExport_Click);
+            menuPrint.Click += new EventHandler(Print_Click);
+            menuDetail.Click += new EventHandler(viewReport);
+            menuHelp.Click += new EventHandler(btnHelp_Click);
+            menuExpand.Click += new EventHandler(btnRefresh_Click);
+            menuSaveColumns.Click += new EventHandler(btnSetUserMemory_Click);
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            suRt0gcRt7.ExpandAllGroups();
+            gridView.ExpandAllGroups();
         }
 
         private void Print_Click(object sender, EventArgs e)
@@ -240,7 +240,7 @@ namespace eldaVex.Report
 
         private void btnSetUserMemory_Click(object sender, EventArgs e)
         {
-            DevColumnConfig.Instance.InitGridColumnConfig(suRt0gcRt7, KC0tgOl5Ra, this.Name, true, true);
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu, this.Name, true, true);
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
@@ -254,25 +254,25 @@ namespace eldaVex.Report
         {
             // At least one of the date or time options must stay checked; unchecking the last one
             // re-checks the other, which then refreshes.
-            if (this.F19tRlyWTA.Checked || this.dA0tnpFgSY.Checked)
+            if (this.ckShowTime.Checked || this.ckShowDate.Checked)
             {
                 RefreshTheData(null, EventArgs.Empty);
             }
             else
             {
-                this.dA0tnpFgSY.Checked = true;
+                this.ckShowDate.Checked = true;
             }
         }
 
         void isShowDate_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.F19tRlyWTA.Checked || this.dA0tnpFgSY.Checked)
+            if (this.ckShowTime.Checked || this.ckShowDate.Checked)
             {
                 RefreshTheData(null, EventArgs.Empty);
             }
             else
             {
-                this.F19tRlyWTA.Checked = true;
+                this.ckShowTime.Checked = true;
             }
         }
     }

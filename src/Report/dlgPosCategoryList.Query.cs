@@ -27,38 +27,38 @@ namespace eldaVex.Report
 
         void dlgPosCategoryList_Load(object sender, EventArgs e)
         {
-            eldaVex.Data.ThisPublic.InitGridView(this.suRt0gcRt7);
-            this.suRt0gcRt7.OptionsView.ShowFooter = true;
+            eldaVex.Data.ThisPublic.InitGridView(this.gridView);
+            this.gridView.OptionsView.ShowFooter = true;
 
             GridColumn[] gcols = new GridColumn[1];
-            gcols[0] = this.p9GtKi6LTE;
+            gcols[0] = this.colCount;
             eldaVex.Data.ThisPublic.InitGridPower_Count(gcols);
 
-            this.suRt0gcRt7.DoubleClick += this.suRt0gcRt7_DoubleClick;
-            this.XBJtimbm1h.SelectedIndex = 0;
+            this.gridView.DoubleClick += this.gridView_DoubleClick;
+            this.ctlGoodsType.SelectedIndex = 0;
 
             InitPopMenu();
             InitHelp();
 
-            this.wExtX4aZsb.Visible = false;
-            this.dVTtT3VNqi.Visible = false;
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.suRt0gcRt7, this.KC0tgOl5Ra, this.Name, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+            this.colCode.Visible = false;
+            this.colMemo.Visible = false;
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.gridView, this.contextMenu, this.Name, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 
             // Set only after all grid setup so the refresh below is the first one that runs a
             // query.
-            this.nhHtHREYiP = true;
+            this.isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
-        void suRt0gcRt7_DoubleClick(object sender, EventArgs e)
+        void gridView_DoubleClick(object sender, EventArgs e)
         {
-            this.vn4tJhUnNv.PerformClick();
+            this.btnDetail.PerformClick();
         }
 
         void InitHelp()
         {
             HelpManager.Instance.SetHelp(this, HelpType.销售分类统计);
-            eldaVex.Data.ThisPublic.InitComboBox(this.BPWtMNMd14);
+            eldaVex.Data.ThisPublic.InitComboBox(this.cmbPeriod);
         }
 
         void ZalneNex.Interface.IRefresh.OnRefresh(object sender, System.EventArgs e) { RefreshTheData(sender, e); }
@@ -68,22 +68,22 @@ namespace eldaVex.Report
             // The date editors and period combo fire this from InitDateType inside the
             // constructor, before the form loads; the flag stops those early calls from querying
             // before the grid is ready.
-            if (!this.nhHtHREYiP)
+            if (!this.isLoaded)
             {
                 return;
             }
 
-            this.J7Qtlgk1Tr.Visible = SNat8wFwkn.Checked;
-            this.WpRt942qI5.Visible = SNat8wFwkn.Checked;
-            this.HKttEYPFCC.Visible = SNat8wFwkn.Checked;
+            this.colSalesman.Visible = ckSalesman.Checked;
+            this.colSalesmanNo.Visible = ckSalesman.Checked;
+            this.colCommission.Visible = ckSalesman.Checked;
 
             string sql = "";
             string cal = "";
             string other = GetText(57922);
 
-            if (BPWtMNMd14.Text != GetText(9646))
+            if (cmbPeriod.Text != GetText(9646))
             {
-                cal = cal.Trim() + string.Format(GetText(9654), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(this.NMQtGYg7DD, this.MFjttcwRYv));
+                cal = cal.Trim() + string.Format(GetText(9654), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(this.dateStart, this.dateEnd));
             }
             // The prefix is added only when a date condition exists; the shop condition below is
             // appended without it.
@@ -101,17 +101,17 @@ namespace eldaVex.Report
 
             // If neither option is checked, sql stays empty and that empty string is what gets
             // queried.
-            if (SNat8wFwkn.Checked)
+            if (ckSalesman.Checked)
             {
                 sql = string.Format(GetText(58136), cal, other);
             }
-            else if (eM9taPTpL6.Checked)
+            else if (ckInputer.Checked)
             {
                 sql = string.Format(GetText(59160), cal, other);
             }
 
             DataTable dt = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql);
-            this.wjvtbNqFi8.DataSource = dt;
+            this.gridControl.DataSource = dt;
 
             Filter();
         }
@@ -122,23 +122,23 @@ namespace eldaVex.Report
             // Filter can run before the load handler finishes setting up the grid and data source;
             // the flag keeps it a no-op until then, since the DataSource cast below would
             // otherwise be null.
-            if (!this.nhHtHREYiP)
+            if (!this.isLoaded)
             {
                 return;
             }
 
             string sql = "";
 
-            if (this.XBJtimbm1h.SelectedIndex > 0)
+            if (this.ctlGoodsType.SelectedIndex > 0)
             {
-                sql += string.Format(GetText(55894), this.XBJtimbm1h.ID);
+                sql += string.Format(GetText(55894), this.ctlGoodsType.ID);
             }
 
-            if (this.pVptrP8yuj.EditValue != null && this.pVptrP8yuj.Text.Trim() != "")
+            if (this.txtKeyword.EditValue != null && this.txtKeyword.Text.Trim() != "")
             {
                 // Single quotes are doubled so a keyword containing one stays a valid RowFilter
                 // string literal.
-                sql += string.Format(GetText(60086), this.pVptrP8yuj.Text.Trim().Replace("'", "''"));
+                sql += string.Format(GetText(60086), this.txtKeyword.Text.Trim().Replace("'", "''"));
             }
 
             if (sql.Length > 0)
@@ -152,7 +152,7 @@ namespace eldaVex.Report
             //Filter
             try
             {
-                (this.wjvtbNqFi8.DataSource as DataTable).DefaultView.RowFilter = sql;
+                (this.gridControl.DataSource as DataTable).DefaultView.RowFilter = sql;
             }
             catch (Exception ex)
             {
@@ -162,23 +162,23 @@ namespace eldaVex.Report
 
         void InitDateType()
         {
-            this.NMQtGYg7DD.EditValue = DateTime.Now;
-            this.MFjttcwRYv.EditValue = DateTime.Now;
-            this.NMQtGYg7DD.EditValueChanged += RefreshTheData;
-            this.MFjttcwRYv.EditValueChanged += RefreshTheData;
+            this.dateStart.EditValue = DateTime.Now;
+            this.dateEnd.EditValue = DateTime.Now;
+            this.dateStart.EditValueChanged += RefreshTheData;
+            this.dateEnd.EditValueChanged += RefreshTheData;
 
-            BPWtMNMd14.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            BPWtMNMd14.Properties.Items.Add(GetText(9848));
-            BPWtMNMd14.Properties.Items.Add(GetText(9856));
-            BPWtMNMd14.Properties.Items.Add(GetText(9868));
-            BPWtMNMd14.Properties.Items.Add(GetText(9876));
-            BPWtMNMd14.Properties.Items.Add(GetText(9884));
-            BPWtMNMd14.Properties.Items.Add(GetText(9892));
-            BPWtMNMd14.Properties.Items.Add(GetText(9646));
-            BPWtMNMd14.SelectedIndexChanged += RefreshTheDateModeChanged;
+            cmbPeriod.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            cmbPeriod.Properties.Items.Add(GetText(9848));
+            cmbPeriod.Properties.Items.Add(GetText(9856));
+            cmbPeriod.Properties.Items.Add(GetText(9868));
+            cmbPeriod.Properties.Items.Add(GetText(9876));
+            cmbPeriod.Properties.Items.Add(GetText(9884));
+            cmbPeriod.Properties.Items.Add(GetText(9892));
+            cmbPeriod.Properties.Items.Add(GetText(9646));
+            cmbPeriod.SelectedIndexChanged += RefreshTheDateModeChanged;
             // Setting the index raises SelectedIndexChanged, so the handler must be attached
             // first.
-            BPWtMNMd14.SelectedIndex = 1;
+            cmbPeriod.SelectedIndex = 1;
         }
 
         void SetDateRange(DateTime start, DateTime end)
@@ -187,11 +187,11 @@ namespace eldaVex.Report
             {
                 // A MinValue start selects the last period entry, the one the refresh treats as
                 // having no date condition.
-                BPWtMNMd14.SelectedIndex = 6;
+                cmbPeriod.SelectedIndex = 6;
                 return;
             }
-            this.NMQtGYg7DD.EditValue = start;
-            this.MFjttcwRYv.EditValue = end;
+            this.dateStart.EditValue = start;
+            this.dateEnd.EditValue = end;
         }
     }
 }
