@@ -176,9 +176,9 @@ namespace eldaVex.Tests
                 {
                     typeof(dlgPosDetail).GetMethod("SetQuery", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.Sales, new object[] { c.Item1 } });
                     Open(dlg);
-                    DevExpress.XtraGrid.Views.Grid.GridView view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "WiyWtUfOMpd");
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "gridView");
                     Assert.Equal(c.Item2, view.RowCount);
-                    Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "rYqWtNLLw6I"))));
+                    Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "colMoney"))));
                 }
         }
 

@@ -29,12 +29,12 @@ namespace eldaVex.Report
     public partial class dlgPosDetail : XtraForm, IRefresh, IPrint, IExport
     {
         // 窗口加载完成（为 false 时过滤和刷新不执行）
-        private bool itwWGi8IvQ9;
+        private bool isLoaded;
         // 数据源刚绑定（第一次刷新不再重新取数）
-        private bool akbWGH6lRpb;
+        private bool dataJustBound;
         // 查询类型及其参数（ShowDetail 传入）
-        private eldaVex.Data.DetailQueryType INuWGEfpdw6;
-        private object[] OjHWG9GOkR6;
+        private eldaVex.Data.DetailQueryType currentQueryType;
+        private object[] queryArgs;
 
         /// <summary>
         /// Opens the form as a child of the main form with the query conditions already set.
@@ -73,49 +73,49 @@ namespace eldaVex.Report
             InitPopMenu();
 
             //设置查询商品类型列表显示方式
-            ThisPublic.InitComboBasicData(jQGWtn1Q109, "GoodsType");
+            ThisPublic.InitComboBasicData(cmbGoodsClass, "GoodsType");
 
             //绑定类型名称下拉列表
-            ThisPublic.InitComboSupplier(yRfWG1XtU06, 0, "");
+            ThisPublic.InitComboSupplier(cmbSupplier, 0, "");
 
-            vfbWGgDXuPD.Text = "";
-            UJ6WGwW1PYw.EditID = 0;
+            txtMemo.Text = "";
+            ctlGoodsType.EditID = 0;
 
-            DevExpress.XtraEditors.BaseEdit[] queryEdits = new DevExpress.XtraEditors.BaseEdit[] { jQGWtn1Q109, mx2WtDeOhST, wDLWGhkfZnb, yRfWG1XtU06, LsEWGOJCqyA, v1yWGKU5USs, RO9WGJ5ejuJ, vfbWGgDXuPD };
+            DevExpress.XtraEditors.BaseEdit[] queryEdits = new DevExpress.XtraEditors.BaseEdit[] { cmbGoodsClass, txtFlowNo, txtGoods, cmbSupplier, txtBarcode, txtOperator, txtGuide, txtMemo };
 
             //设置查询界面控件为禁用不能修改属性
             foreach (DevExpress.XtraEditors.BaseEdit edit in queryEdits) edit.EnterMoveNextControl = true;
 
             // Columns are set up after the grid view is prepared and the draw handler is attached,
             // and before the column menu is loaded, since that menu works from these columns.
-            DevFunc.InitGrid(WiyWtUfOMpd, true, true, true, new DevExpress.XtraGrid.Columns.GridColumn[0]);
-            WiyWtUfOMpd.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
+            DevFunc.InitGrid(gridView, true, true, true, new DevExpress.XtraGrid.Columns.GridColumn[0]);
+            gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
             InitGridColumns();
 
             //装入表格右键菜单列显示
-            DevColumnConfig.Instance.InitGridColumnConfig(WiyWtUfOMpd, NK7WtFUjPHl, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             //装入表格右键菜单列显示结束
 
-            itwWGi8IvQ9 = true;
+            isLoaded = true;
             // The flag is set first because RefreshTheData returns at once while it is false.
             RefreshTheData(null, EventArgs.Empty);
         }
         private void InitGridColumns()
         {
-            DevExpress.XtraGrid.Columns.GridColumn[] customFieldColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { G0PWGRPJpyK, PayWGnM6GVD, Qq9WGfCkMTB, xhgWGDF0M5u };
-            eldaVex.Basic.dlgCustomField.InitCustomFieldCols(WiyWtUfOMpd, customFieldColumns);
+            DevExpress.XtraGrid.Columns.GridColumn[] customFieldColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { colCustomField1, colCustomField2, colCustomField3, colCustomField4 };
+            eldaVex.Basic.dlgCustomField.InitCustomFieldCols(gridView, customFieldColumns);
 
             //统计上对包含毛利字段的表格查看Grid列Power处理
-            DevExpress.XtraGrid.Columns.GridColumn[] costColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { zKvWtBkMiMp };
-            eldaVex.Data.ThisPublic.InitGridPower_Cost(WiyWtUfOMpd, costColumns);
-            DevExpress.XtraGrid.Columns.GridColumn[] profitColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { aOaWtl0G15y, lR5WG02ATMm };
-            eldaVex.Data.ThisPublic.InitGridPower_Profit(WiyWtUfOMpd, profitColumns);
-            DevExpress.XtraGrid.Columns.GridColumn[] taxColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { kGUWGmmEn0s, RALWG2SsCHM, FoyWGSOcgMO, fReWGN1cSCC };
-            eldaVex.Data.ThisPublic.InitGridPower_Tax(WiyWtUfOMpd, taxColumns);
-            DevExpress.XtraGrid.Columns.GridColumn[] countColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { lx7WtSS2Vip };
+            DevExpress.XtraGrid.Columns.GridColumn[] costColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { colCost };
+            eldaVex.Data.ThisPublic.InitGridPower_Cost(gridView, costColumns);
+            DevExpress.XtraGrid.Columns.GridColumn[] profitColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { colProfit, colDetailProfit };
+            eldaVex.Data.ThisPublic.InitGridPower_Profit(gridView, profitColumns);
+            DevExpress.XtraGrid.Columns.GridColumn[] taxColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { colVatRate, colTax, colWithTax, colVatPrice };
+            eldaVex.Data.ThisPublic.InitGridPower_Tax(gridView, taxColumns);
+            DevExpress.XtraGrid.Columns.GridColumn[] countColumns = new DevExpress.XtraGrid.Columns.GridColumn[] { colCount };
             eldaVex.Data.ThisPublic.InitGridPower_Count(countColumns);
 
-            InitIconColumn(V0dWGabwcTZ);
+            InitIconColumn(colIcon);
         }
         private void InitIconColumn(DevExpress.XtraGrid.Columns.GridColumn column)
         {
@@ -138,7 +138,7 @@ namespace eldaVex.Report
             pictureEdit.NullText = "";
             pictureEdit.ShowMenu = false;
             column.ColumnEdit = pictureEdit;
-            WiyWtUfOMpd.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(OnCustomUnboundColumnData);
+            gridView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(OnCustomUnboundColumnData);
         }
         private void OnCustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
         {
@@ -149,7 +149,7 @@ namespace eldaVex.Report
             {
                 if (e.IsGetData)
                 {
-                    WiyWtUfOMpd.GetListSourceRowCellValue(e.ListSourceRowIndex, "营业收入");
+                    gridView.GetListSourceRowCellValue(e.ListSourceRowIndex, "营业收入");
                 }
             }
         }
@@ -158,15 +158,15 @@ namespace eldaVex.Report
         {
             // Summaries are skipped until loading has finished and the flag is set, because the
             // columns they read are only set up at that point.
-            if (this.itwWGi8IvQ9)
+            if (this.isLoaded)
             {
                 GridColumnSummaryItem summaryItem = e.Item as GridColumnSummaryItem;
                 if (summaryItem.FieldName == "毛利率")
                 {
                     // A missing summary value counts as zero, so an empty grid falls into the
                     // zero-revenue branch instead of failing on the cast.
-                    decimal revenue = (decimal)ZalneNex.PublicFunc.IsNull(rYqWtNLLw6I.SummaryItem.SummaryValue, new decimal(0));
-                    decimal profit = (decimal)ZalneNex.PublicFunc.IsNull(aOaWtl0G15y.SummaryItem.SummaryValue, new decimal(0));
+                    decimal revenue = (decimal)ZalneNex.PublicFunc.IsNull(colMoney.SummaryItem.SummaryValue, new decimal(0));
+                    decimal profit = (decimal)ZalneNex.PublicFunc.IsNull(colProfit.SummaryItem.SummaryValue, new decimal(0));
                     if (revenue != 0)
                     {
                         // The total is (revenue - profit) / revenue, formatted to two decimals:
@@ -185,7 +185,7 @@ namespace eldaVex.Report
             Form owner = this;
             HelpManager.Instance.Add(owner, helpType);
 
-            ComboBoxEdit comb = HaRWGtkW5Gg;
+            ComboBoxEdit comb = cmbPeriod;
             ZalneNex.Dev.Help.TipManager.SetTipInfo(comb);
         }
 
@@ -194,24 +194,24 @@ namespace eldaVex.Report
         public void RefreshTheData(object _o, EventArgs _e)
         {
             // Calls that arrive before the form has finished loading are ignored.
-            if (!itwWGi8IvQ9)
+            if (!isLoaded)
                 return;
 
-            DevGrid.BeginRefresh(WiyWtUfOMpd);
+            DevGrid.BeginRefresh(gridView);
             // Building the source, its default sort and the XPO session happens only once, when
             // the grid has no data source yet. Later refreshes reuse the same source and only
             // replace its filter.
-            if (T7EWtgd7Vns.DataSource == null)
+            if (gridControl.DataSource == null)
             {
-                WiyWtUfOMpd.SortInfo.Add(new DevExpress.XtraGrid.Columns.GridColumnSortInfo(LsjWt5LdPeo, DevExpress.Data.ColumnSortOrder.Descending));
+                gridView.SortInfo.Add(new DevExpress.XtraGrid.Columns.GridColumnSortInfo(colOperateDate, DevExpress.Data.ColumnSortOrder.Descending));
                 DataXPO.Init();
                 XPServerCollectionSource newSource = DataXPO.GetDataSource("SaleDetail");
-                T7EWtgd7Vns.UseEmbeddedNavigator = true;
-                T7EWtgd7Vns.DataSource = newSource;
-                akbWGH6lRpb = true;
+                gridControl.UseEmbeddedNavigator = true;
+                gridControl.DataSource = newSource;
+                dataJustBound = true;
             }
 
-            XPServerCollectionSource datasource = T7EWtgd7Vns.DataSource as XPServerCollectionSource;
+            XPServerCollectionSource datasource = gridControl.DataSource as XPServerCollectionSource;
 
             string criteria = "";
             // The location condition is added only for a positive current location ID. Otherwise
@@ -222,22 +222,22 @@ namespace eldaVex.Report
             }
             // The date condition is added only when the date-range combo has text, so an empty
             // range leaves dates unfiltered.
-            if (HaRWGtkW5Gg.Text != "")
+            if (cmbPeriod.Text != "")
             {
-                criteria = ThisPublic.AddCriteria(criteria, String.Format("(OperateDate >= '{0:yyyy-MM-dd HH:mm:ss}' and OperateDate <= '{1:yyyy-MM-dd HH:mm:ss}')", gBiWGVVsJKd.DateTime, pyaWGGrQAwo.DateTime));
+                criteria = ThisPublic.AddCriteria(criteria, String.Format("(OperateDate >= '{0:yyyy-MM-dd HH:mm:ss}' and OperateDate <= '{1:yyyy-MM-dd HH:mm:ss}')", dateStart.DateTime, dateEnd.DateTime));
             }
-            switch (INuWGEfpdw6)
+            switch (currentQueryType)
             {
                 case eldaVex.Data.DetailQueryType.dqtPosID:
                 case eldaVex.Data.DetailQueryType.Sales:
                 case eldaVex.Data.DetailQueryType.Detail:
-                    criteria = ThisPublic.AddCriteria(criteria, string.Format("POSID = {0}", OjHWG9GOkR6[0]));
+                    criteria = ThisPublic.AddCriteria(criteria, string.Format("POSID = {0}", queryArgs[0]));
                     break;
                 case eldaVex.Data.DetailQueryType.dqtGoodsID:
-                    criteria = ThisPublic.AddCriteria(criteria, string.Format("GoodsID = {0}", OjHWG9GOkR6[0]));
+                    criteria = ThisPublic.AddCriteria(criteria, string.Format("GoodsID = {0}", queryArgs[0]));
                     break;
                 case eldaVex.Data.DetailQueryType.dqtGoodsType:
-                    criteria = ThisPublic.AddCriteria(criteria, string.Format("GoodsTypeID = {0}", OjHWG9GOkR6[0]));
+                    criteria = ThisPublic.AddCriteria(criteria, string.Format("GoodsTypeID = {0}", queryArgs[0]));
                     break;
             }
 
@@ -248,9 +248,9 @@ namespace eldaVex.Report
             // The first refresh only attaches the new server source and sets its filter, and
             // returns before the reload, since the freshly bound source has not loaded any rows
             // yet. Later calls fall through to drop the cached objects and reload.
-            if (akbWGH6lRpb)
+            if (dataJustBound)
             {
-                akbWGH6lRpb = false;
+                dataJustBound = false;
                 return;
             }
 

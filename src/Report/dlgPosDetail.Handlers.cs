@@ -20,26 +20,26 @@ namespace eldaVex.Report
 
             // Both editors get a value before their handlers are attached, so these assignments do
             // not trigger a refresh.
-            this.gBiWGVVsJKd.DateTime = DateTime.Now;
-            this.pyaWGGrQAwo.DateTime = DateTime.Now;
-            this.gBiWGVVsJKd.EditValueChanged += new EventHandler(RefreshTheData);
-            this.pyaWGGrQAwo.EditValueChanged += new EventHandler(RefreshTheData);
+            this.dateStart.DateTime = DateTime.Now;
+            this.dateEnd.DateTime = DateTime.Now;
+            this.dateStart.EditValueChanged += new EventHandler(RefreshTheData);
+            this.dateEnd.EditValueChanged += new EventHandler(RefreshTheData);
 
-            this.HaRWGtkW5Gg.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.cmbPeriod.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
 
             // Init the Data Type
-            this.HaRWGtkW5Gg.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
-            this.HaRWGtkW5Gg.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
-            this.HaRWGtkW5Gg.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
-            this.HaRWGtkW5Gg.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
-            this.HaRWGtkW5Gg.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
-            this.HaRWGtkW5Gg.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
-            this.HaRWGtkW5Gg.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+            this.cmbPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
+            this.cmbPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
+            this.cmbPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
+            this.cmbPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
+            this.cmbPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
+            this.cmbPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
+            this.cmbPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
 
             // The handler is attached before the index is set, so setting index 0 runs it once to
             // fill the starting dates and load the grid.
-            this.HaRWGtkW5Gg.SelectedIndexChanged += new EventHandler(OnPeriodChanged);
-            this.HaRWGtkW5Gg.SelectedIndex = 0;
+            this.cmbPeriod.SelectedIndexChanged += new EventHandler(OnPeriodChanged);
+            this.cmbPeriod.SelectedIndex = 0;
             #endregion
         }
 
@@ -47,21 +47,21 @@ namespace eldaVex.Report
         {
             // The query type and arguments are stored before the period is changed, because
             // changing the period triggers a refresh.
-            this.INuWGEfpdw6 = queryType;
-            this.OjHWG9GOkR6 = args;
+            this.currentQueryType = queryType;
+            this.queryArgs = args;
             if (dateFrom == DateTime.MinValue)
             {
                 // A minimum start date selects index 6, the last entry added in InitQueryPeriod,
                 // which enables manual dates and leaves them unchanged.
-                this.HaRWGtkW5Gg.SelectedIndex = 6;
+                this.cmbPeriod.SelectedIndex = 6;
                 return;
             }
 
             // Selecting index 0 first lets its handler fill preset dates. The given dates then
             // overwrite them, so the values passed in win.
-            this.HaRWGtkW5Gg.SelectedIndex = 0;
-            this.gBiWGVVsJKd.EditValue = dateFrom;
-            this.pyaWGGrQAwo.EditValue = dateTo;
+            this.cmbPeriod.SelectedIndex = 0;
+            this.dateStart.EditValue = dateFrom;
+            this.dateEnd.EditValue = dateTo;
         }
 
         private void OnPeriodChanged(object sender, EventArgs e)
@@ -69,36 +69,36 @@ namespace eldaVex.Report
             // The flag is cleared while preset dates are written, so the handlers on the date
             // editors skip their own refresh, and it is restored only if it was set on entry. One
             // refresh then runs at the end.
-            bool refreshEnabled = this.itwWGi8IvQ9;
+            bool refreshEnabled = this.isLoaded;
             if (refreshEnabled)
             {
-                this.itwWGi8IvQ9 = false;
+                this.isLoaded = false;
             }
 
-            string period = this.HaRWGtkW5Gg.Text;
+            string period = this.cmbPeriod.Text;
             if (period != null)
             {
                 if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848))
                 {
-                    this.gBiWGVVsJKd.EditValue = DateTime.Now.Date;
-                    this.pyaWGGrQAwo.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    this.dateStart.EditValue = DateTime.Now.Date;
+                    this.dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856))
                 {
-                    this.gBiWGVVsJKd.EditValue = DateTime.Now.AddDays(-30).Date;
-                    this.pyaWGGrQAwo.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    this.dateStart.EditValue = DateTime.Now.AddDays(-30).Date;
+                    this.dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868))
                 {
-                    this.gBiWGVVsJKd.EditValue =
+                    this.dateStart.EditValue =
                         Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
-                    this.pyaWGGrQAwo.EditValue = ((DateTime)this.gBiWGVVsJKd.EditValue).AddMonths(1).AddSeconds(-1);
+                    this.dateEnd.EditValue = ((DateTime)this.dateStart.EditValue).AddMonths(1).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876))
                 {
-                    this.gBiWGVVsJKd.EditValue =
+                    this.dateStart.EditValue =
                         Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
-                    this.pyaWGGrQAwo.EditValue = ((DateTime)this.gBiWGVVsJKd.EditValue).AddMonths(1).AddSeconds(-1);
+                    this.dateEnd.EditValue = ((DateTime)this.dateStart.EditValue).AddMonths(1).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884))
                 {
@@ -109,27 +109,27 @@ namespace eldaVex.Report
                     string quarterStart = DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)) +
                                           TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948) +
                                           quarterMonth.ToString();
-                    this.gBiWGVVsJKd.EditValue = Convert.ToDateTime(quarterStart);
+                    this.dateStart.EditValue = Convert.ToDateTime(quarterStart);
                     // The end of a preset is one second before the next period starts, so the
                     // upper bound includes the last day up to 23:59:59.
-                    this.pyaWGGrQAwo.EditValue = ((DateTime)this.gBiWGVVsJKd.EditValue).AddMonths(3).AddSeconds(-1);
+                    this.dateEnd.EditValue = ((DateTime)this.dateStart.EditValue).AddMonths(3).AddSeconds(-1);
                 }
                 else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892))
                 {
-                    this.gBiWGVVsJKd.EditValue =
+                    this.dateStart.EditValue =
                         Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
-                    this.pyaWGGrQAwo.EditValue = ((DateTime)this.gBiWGVVsJKd.EditValue).AddYears(1).AddSeconds(-1);
+                    this.dateEnd.EditValue = ((DateTime)this.dateStart.EditValue).AddYears(1).AddSeconds(-1);
                 }
             }
 
             // The date editors are editable only for the last list entry, and every other entry
             // fills them from its preset.
-            this.gBiWGVVsJKd.Enabled = this.HaRWGtkW5Gg.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
-            this.pyaWGGrQAwo.Enabled = this.HaRWGtkW5Gg.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            this.dateStart.Enabled = this.cmbPeriod.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            this.dateEnd.Enabled = this.cmbPeriod.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
 
             if (refreshEnabled)
             {
-                this.itwWGi8IvQ9 = true;
+                this.isLoaded = true;
             }
 
             // This runs even when the flag was off on entry, so the grid reloads once per period
@@ -141,22 +141,22 @@ namespace eldaVex.Report
         {
             // The flag stays off while the fields are cleared, so their change handlers do
             // nothing. The single refresh after turning it back on reloads the grid.
-            this.itwWGi8IvQ9 = false;
-            this.WiyWtUfOMpd.ClearColumnsFilter();
-            this.jQGWtn1Q109.Text = "";
-            this.vfbWGgDXuPD.Text = "";
-            this.mx2WtDeOhST.Text = "";
+            this.isLoaded = false;
+            this.gridView.ClearColumnsFilter();
+            this.cmbGoodsClass.Text = "";
+            this.txtMemo.Text = "";
+            this.txtFlowNo.Text = "";
             // Setting the text to the last entry also changes the selection, which runs
             // OnPeriodChanged. That handler restores the flag only if it was on when it started,
             // so it stays off here.
-            this.HaRWGtkW5Gg.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
-            this.wDLWGhkfZnb.Text = "";
-            this.LsEWGOJCqyA.EditValue = null;
-            this.nbLWGkxMWqr.Checked = true;
-            this.z91WGLqf0Fh.Checked = true;
-            this.yRfWG1XtU06.Text = "";
-            this.v1yWGKU5USs.Text = "";
-            this.itwWGi8IvQ9 = true;
+            this.cmbPeriod.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            this.txtGoods.Text = "";
+            this.txtBarcode.EditValue = null;
+            this.chkUnmarked.Checked = true;
+            this.chkMarked.Checked = true;
+            this.cmbSupplier.Text = "";
+            this.txtOperator.Text = "";
+            this.isLoaded = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -164,10 +164,10 @@ namespace eldaVex.Report
         {
             string text = "";
             XPDataTableObject row =
-                WiyWtUfOMpd.GetRow(WiyWtUfOMpd.FocusedRowHandle) as XPDataTableObject;
+                gridView.GetRow(gridView.FocusedRowHandle) as XPDataTableObject;
             if (row == null) return;
 
-            ThisPublic.Copy(WiyWtUfOMpd);
+            ThisPublic.Copy(gridView);
         }
 
         private void OnMenuExportClick(object sender, EventArgs e)
@@ -187,7 +187,7 @@ namespace eldaVex.Report
 
         private void OnCustomizeColumnsClick(object sender, EventArgs e)
         {
-            this.WiyWtUfOMpd.ShowCustomization();
+            this.gridView.ShowCustomization();
         }
 
         private void OnHelpClick(object sender, EventArgs e)
@@ -200,7 +200,7 @@ namespace eldaVex.Report
             // Negative handles are group and special rows, and they have no data cells to read.
             if (e.RowHandle < 0) return;
 
-            object status = WiyWtUfOMpd.GetRowCellValue(e.RowHandle,
+            object status = gridView.GetRowCellValue(e.RowHandle,
                 TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(144800));
             // The value is boxed, so the type check keeps nulls and values that are not integers
             // from being cast. Only the value 1 is highlighted.
@@ -212,47 +212,47 @@ namespace eldaVex.Report
 
         private void OnGridDoubleClick(object sender, EventArgs e)
         {
-            eldaVex.Func.ModifyDetailStatus(WiyWtUfOMpd);
+            eldaVex.Func.ModifyDetailStatus(gridView);
         }
 
         private void OnStatusFilterChanged(object sender, EventArgs e)
         {
             // The filter is cleared only when both boxes have the same state, either both checked
             // or both unchecked. If exactly one is checked, the filter is left as it is.
-            if (this.nbLWGkxMWqr.Checked ^ this.z91WGLqf0Fh.Checked) return;
+            if (this.chkUnmarked.Checked ^ this.chkMarked.Checked) return;
 
-            this.WiyWtUfOMpd.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77206)].ClearFilter();
+            this.gridView.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77206)].ClearFilter();
         }
 
         public void InitPopMenu()
         {
-            oN8WtypTXsj.Click += new System.EventHandler(OnMenuExportClick);
-            nKBWtxNg1kV.Click += new System.EventHandler(OnCopyClick);
-            gbwWGW1KV4u.Click += new System.EventHandler(OnHelpClick);
-            tiHWGMifWAg.Click += new System.EventHandler(OnCustomizeColumnsClick);
-            mscWtYKGh1p.Click += new System.EventHandler(OnPrintClick);
-            N4rWtza5jyQ.Click += new System.EventHandler(OnExportClick);
+            menuExport.Click += new System.EventHandler(OnMenuExportClick);
+            menuCopy.Click += new System.EventHandler(OnCopyClick);
+            menuHelp.Click += new System.EventHandler(OnHelpClick);
+            menuColumns.Click += new System.EventHandler(OnCustomizeColumnsClick);
+            btnPrint.Click += new System.EventHandler(OnPrintClick);
+            btnExport.Click += new System.EventHandler(OnExportClick);
         }
 
         private void OnFilterFieldChanged(object sender, EventArgs e)
         {
             // This returns while the flag is off, so a reset or a preset change does not reapply
             // the filter for each field it clears.
-            if (!itwWGi8IvQ9) return;
+            if (!isLoaded) return;
 
             string fieldName = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162);
             string[] fieldNames = new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) };
-            ZalneNex.Dev.DevGrid.SetFilterInfo(WiyWtUfOMpd, jQGWtn1Q109, fieldName, fieldNames);
+            ZalneNex.Dev.DevGrid.SetFilterInfo(gridView, cmbGoodsClass, fieldName, fieldNames);
         }
 
         public void Export()
         {
-            ThisPublic.Export(this.T7EWtgd7Vns, this.Text);
+            ThisPublic.Export(this.gridControl, this.Text);
         }
 
         public void Print(bool bPreview)
         {
-            ThisPublic.Print(this.T7EWtgd7Vns, this.Text);
+            ThisPublic.Print(this.gridControl, this.Text);
         }
 
         #endregion
