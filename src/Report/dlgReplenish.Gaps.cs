@@ -5,7 +5,7 @@ namespace eldaVex.Report
 {
     public partial class dlgReplenish : DevExpress.XtraEditors.XtraForm
     {
-        private bool T9nf6DlBl3;
+        private bool bShowSave;
 
         /// <summary>
         /// 补货用到的查询：左边是库存低于报警数量的商品（qty 为还差多少），右边是已保存的补货单；

@@ -266,8 +266,8 @@ namespace eldaVex.Report
         /// </summary>
         private void SetBtnText()
         {
-            btnSave.Visible = T9nf6DlBl3;
-            btnOk.Visible = !T9nf6DlBl3;
+            btnSave.Visible = bShowSave;
+            btnOk.Visible = !bShowSave;
         }
 
         private void btnFilter_Click(object sender, EventArgs e)
