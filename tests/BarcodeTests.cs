@@ -108,7 +108,7 @@ namespace eldaVex.Tests
             RegisterTests.Get<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Items.Cast<DevExpress.XtraBars.BarItem>().First(i => i.Caption == "商品报表").PerformClick();
             var form = main.MdiChildren.OfType<Report.dlgReportProducts>().Single();
             Application.DoEvents();
-            var report = RegisterTests.Get<Report.dlgReportProducts_Report>(form, "X1I7ZewxTs");
+            var report = RegisterTests.Get<Report.dlgReportProducts_Report>(form, "report");
             Assert.Equal(new[] { "A1", "B2", "C3" }, ((DataTable)report.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["GoodsNo"]));
             Assert.True(RegisterTests.Get<DevExpress.XtraPrinting.Control.PrintControl>(form, "printControl").PrintingSystem.PageCount > 0);
         }

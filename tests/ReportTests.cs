@@ -275,7 +275,7 @@ namespace eldaVex.Tests
             using (dlgReportProducts dlg = Open(new dlgReportProducts()))   // its paper set-up runs on a machine with no printer
             {
                 string strFile = System.IO.Path.GetTempFileName();
-                Ctl<DevExpress.XtraReports.UI.XtraReport>(dlg, "X1I7ZewxTs").ExportToText(strFile);
+                Ctl<DevExpress.XtraReports.UI.XtraReport>(dlg, "report").ExportToText(strFile);
                 string[] lines = System.IO.File.ReadAllLines(strFile);
                 System.IO.File.Delete(strFile);
                 Assert.Contains("笔\t笔\t笔\t\t\t3.00\t10.000", lines);

@@ -11,7 +11,7 @@ namespace eldaVex.Report
 {
     public partial class dlgReportProducts : DevExpress.XtraEditors.XtraForm
     {
-        private dlgReportProducts_Report X1I7ZewxTs;
+        private dlgReportProducts_Report report;
 
         public dlgReportProducts()
         {
@@ -29,17 +29,17 @@ namespace eldaVex.Report
             ThisPublic.InitComboTaxes(cboTo, 0, true);
             DevBaseEdit.DobleClickClear(new DevExpress.XtraEditors.BaseEdit[] { txtPosition, txtColor });
 
-            X1I7ZewxTs = new dlgReportProducts_Report();
-            ThisPublic.InitReport(X1I7ZewxTs);
+            report = new dlgReportProducts_Report();
+            ThisPublic.InitReport(report);
 
             // The data source is set before the first CreateDocument so the initial preview
             // shows the goods.
-            X1I7ZewxTs.DataSource = GetMyDate();
+            report.DataSource = GetMyDate();
             printControl.ShowPageMargins = false;
             // The preview must be bound to this report's printing system before CreateDocument, or
             // the generated pages are not shown in it.
-            printControl.PrintingSystem = X1I7ZewxTs.PrintingSystem;
-            X1I7ZewxTs.CreateDocument();
+            printControl.PrintingSystem = report.PrintingSystem;
+            report.CreateDocument();
         }
 
 
@@ -91,8 +91,8 @@ namespace eldaVex.Report
 
             // An empty filter string means the report shows every row; the document is rebuilt so
             // the preview reflects the new filter.
-            X1I7ZewxTs.FilterString = filter;
-            X1I7ZewxTs.CreateDocument();
+            report.FilterString = filter;
+            report.CreateDocument();
         }
 
 
