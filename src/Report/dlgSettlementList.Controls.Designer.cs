@@ -2,11 +2,11 @@ namespace eldaVex.Report
 {
 	partial class dlgSettlementList
 	{
-		private System.Windows.Forms.ToolStripMenuItem gBu6jGLrV0;
-		private System.Windows.Forms.ToolStripMenuItem k3WCxoJOh6;
-		private System.Windows.Forms.ToolStripMenuItem KkLCBSlc3N;
-		private System.Windows.Forms.ToolStripMenuItem OyrCreef7Q;
-		private System.Windows.Forms.ToolStripMenuItem gKKCl2k1KX;
+		private System.Windows.Forms.ToolStripMenuItem toolColumns;
+		private System.Windows.Forms.ToolStripMenuItem toolPrintSettlement;
+		private System.Windows.Forms.ToolStripMenuItem toolSettle;
+		private System.Windows.Forms.ToolStripMenuItem toolShowDetail;
+		private System.Windows.Forms.ToolStripMenuItem toolDelete;
 
 		private void InitializeComponent()
 		{
@@ -29,13 +29,13 @@ namespace eldaVex.Report
 			this.btnExport = new DevExpress.XtraEditors.SimpleButton();
 			this.btnHelp = new DevExpress.XtraEditors.SimpleButton();
 			this.mnuLineSettlement = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.gBu6jGLrV0 = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolColumns = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolExport = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolPrint = new System.Windows.Forms.ToolStripMenuItem();
-			this.k3WCxoJOh6 = new System.Windows.Forms.ToolStripMenuItem();
-			this.KkLCBSlc3N = new System.Windows.Forms.ToolStripMenuItem();
-			this.OyrCreef7Q = new System.Windows.Forms.ToolStripMenuItem();
-			this.gKKCl2k1KX = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolPrintSettlement = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolSettle = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolShowDetail = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolDelete = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolConfigure = new System.Windows.Forms.ToolStripMenuItem();
 			this.gridControl1 = new DevExpress.XtraGrid.GridControl();
 			this.bandedGridView1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
@@ -147,29 +147,29 @@ namespace eldaVex.Report
 			// mnuLineSettlement
 			// 
 			this.mnuLineSettlement.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.gBu6jGLrV0,
+			this.toolColumns,
 			this.toolExport,
 			this.toolPrint,
-			this.k3WCxoJOh6,
-			this.KkLCBSlc3N,
-			this.OyrCreef7Q,
-			this.gKKCl2k1KX,
+			this.toolPrintSettlement,
+			this.toolSettle,
+			this.toolShowDetail,
+			this.toolDelete,
 			this.toolConfigure});
 			this.mnuLineSettlement.Name = "mnuLineSettlement";
-			this.gBu6jGLrV0.Name = "gBu6jGLrV0";
-			this.gBu6jGLrV0.Text = "列设置";
+			this.toolColumns.Name = "gBu6jGLrV0";
+			this.toolColumns.Text = "列设置";
 			this.toolExport.Name = "toolExport";
 			this.toolExport.Text = "导出";
 			this.toolPrint.Name = "toolPrint";
 			this.toolPrint.Text = "打印";
-			this.k3WCxoJOh6.Name = "k3WCxoJOh6";
-			this.k3WCxoJOh6.Text = "打印交班单";
-			this.KkLCBSlc3N.Name = "KkLCBSlc3N";
-			this.KkLCBSlc3N.Text = "交班";
-			this.OyrCreef7Q.Name = "OyrCreef7Q";
-			this.OyrCreef7Q.Text = "查看明细";
-			this.gKKCl2k1KX.Name = "gKKCl2k1KX";
-			this.gKKCl2k1KX.Text = "删除";
+			this.toolPrintSettlement.Name = "k3WCxoJOh6";
+			this.toolPrintSettlement.Text = "打印交班单";
+			this.toolSettle.Name = "KkLCBSlc3N";
+			this.toolSettle.Text = "交班";
+			this.toolShowDetail.Name = "OyrCreef7Q";
+			this.toolShowDetail.Text = "查看明细";
+			this.toolDelete.Name = "gKKCl2k1KX";
+			this.toolDelete.Text = "删除";
 			this.toolConfigure.Name = "toolConfigure";
 			this.toolConfigure.Text = "帮助";
 			// 

@@ -214,13 +214,13 @@ namespace eldaVex.Report
         {
             // Each call adds another handler, so calling this more than once makes each menu item
             // fire more than once.
-            this.gBu6jGLrV0.Click += new EventHandler(this.Customize_Click);
+            this.toolColumns.Click += new EventHandler(this.Customize_Click);
             this.toolExport.Click += new EventHandler(this.Export_Click);
             this.toolPrint.Click += new EventHandler(this.Print_Click);
-            this.k3WCxoJOh6.Click += new EventHandler(this.PrintSettlement_Click);
-            this.KkLCBSlc3N.Click += new EventHandler(this.ViewLog_Click);
-            this.OyrCreef7Q.Click += new EventHandler(this.ShowDetail_Click);
-            this.gKKCl2k1KX.Click += new EventHandler(this.DeleteSettlmentInfo_Click);
+            this.toolPrintSettlement.Click += new EventHandler(this.PrintSettlement_Click);
+            this.toolSettle.Click += new EventHandler(this.ViewLog_Click);
+            this.toolShowDetail.Click += new EventHandler(this.ShowDetail_Click);
+            this.toolDelete.Click += new EventHandler(this.DeleteSettlmentInfo_Click);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
