@@ -46,7 +46,7 @@ namespace eldaVex.Report
                     dr["fSkuRate"] = rate;
                     // amount is the row quantity times the rate, e.g. qty 12 at rate 1.5 gives amount
                     // 18.
-                    dr["amount"] = Convert.ToDecimal((decimal)dr["qty"] * (decimal)dr["fSkuRate"]);
+                    dr["amount"] = (decimal)dr["qty"] * (decimal)dr["fSkuRate"];
                     dt2.ImportRow(dr);
                     dt1.Rows.Remove(dr);
                     moved = true;
@@ -227,7 +227,7 @@ namespace eldaVex.Report
                 dr[e.Column.FieldName] = num;
 
                 // amount is recomputed from the stored qty and fSkuRate after either one changes.
-                dr["amount"] = Convert.ToDecimal((decimal)dr["qty"] * (decimal)dr["fSkuRate"]);
+                dr["amount"] = (decimal)dr["qty"] * (decimal)dr["fSkuRate"];
 
                 if (!Modify)
                 {
