@@ -84,7 +84,7 @@ namespace eldaVex.POS
         private void stjCWE3fPoC(string s)
         {
             GoodsInfo goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, s);
-            // 称重条码：前几位是货品的编号或条码，其后是重量、单价或金额（GetNewRow，dlgPos.6）
+            // 称重条码：前几位是货品的编号或条码，其后是重量、单价或金额（GetNewRow，dlgPos.ScaleBarcode）
             string strScaleNo = goods == null ? DataCRUD.GetScaleBarNo(s) : "";
             if (strScaleNo != "")
             {
@@ -159,7 +159,7 @@ namespace eldaVex.POS
             return dr;
         }
 
-        /// <summary>称重条码的一行：数量、单价、金额按条码里的重量、单价、金额和设置算（GetNewRow 的称重部分，dlgPos.6）</summary>
+        /// <summary>称重条码的一行：数量、单价、金额按条码里的重量、单价、金额和设置算（GetNewRow 的称重部分，dlgPos.ScaleBarcode）</summary>
         private void AddScaleBarLine(string inputCode, GoodsInfo goods)
         {
             decimal num = new decimal(1);
@@ -558,9 +558,9 @@ namespace eldaVex.POS
                 Global.PrintRetail(m_nLocalID);
         }
 
-        // 输入框里的指令（HandleInputCommand，dlgPos.3，那一版不在编译里）：* 加固定参数读秤上的重量为当前行数量，
+        // 输入框里的指令（HandleInputCommand，dlgPos.InputCommands，那一版不在编译里）：* 加固定参数读秤上的重量为当前行数量，
         // * 单独开特殊商品对话框、* 加金额直接加特殊商品行，+n / -n 改当前行数量；返回 false 的都当货品编码去找。
-        // 它的 / 指令（行折扣率、行折扣额）写的行列名是隐藏的字串（dlgPos.3.cs:71-72、85-86），这里没有
+        // 它的 / 指令（行折扣率、行折扣额）写的行列名是隐藏的字串（dlgPos.InputCommands.cs:71-72、85-86），这里没有
         private bool cuJCQr0hXkO(string s)
         {
             char prefix = s[0];
@@ -711,7 +711,7 @@ namespace eldaVex.POS
 
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox N15COeMIgVF;
 
-        // 行里的批次下拉（InitComboColumn 和它的两个处理，从 dlgPos.11 移来，接到这一版的收银明细）
+        // 行里的批次下拉（InitComboColumn 和它的两个处理，从 dlgPos.GoodsQuery 移来，接到这一版的收银明细）
         private void InitComboColumn(GridView gridView)
         {
             N15COeMIgVF = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
@@ -862,7 +862,7 @@ namespace eldaVex.POS
             }
         }
 
-        //会员按钮：收银选项（dlgPos.9 的 dlgPosOption 即 dlgPosSetup）；确定后会员框随“收银用会员”显示
+        //会员按钮：收银选项（dlgPos.Member 的 dlgPosOption 即 dlgPosSetup）；确定后会员框随“收银用会员”显示
         private void EnterMemberID_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (dlgPosSetup.Show())
