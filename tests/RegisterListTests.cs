@@ -32,10 +32,10 @@ namespace eldaVex.Tests
             var list = new dlgStockMovementList();
             list.Show();
             RegisterTests.Click(list, "btnAll_Click");
-            DataTable rows = (DataTable)RegisterTests.Get<GridControl>(list, "dwkW8J3Fo62").DataSource;
+            DataTable rows = (DataTable)RegisterTests.Get<GridControl>(list, "gridControl").DataSource;
             Assert.Equal("入库", rows.Rows.Cast<DataRow>().Single()["Memo"]);
             RegisterTests.Click(list, "btnReset_Click");            // yesterday only: the date clause runs, today's movement is not in it
-            Assert.Empty(((DataTable)RegisterTests.Get<GridControl>(list, "dwkW8J3Fo62").DataSource).Rows);
+            Assert.Empty(((DataTable)RegisterTests.Get<GridControl>(list, "gridControl").DataSource).Rows);
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace eldaVex.Register
 
 		private void btnOpen_Click(object sender,System.EventArgs e)
 		{
-			DataRow row = (DataRow) GetFocusedDataRow(DfuW8tFd0DQ);
+			DataRow row = (DataRow) GetFocusedDataRow(gridView);
 
 			if(row == null)
 			return;
@@ -37,14 +37,14 @@ namespace eldaVex.Register
 		private void btnCustomize_Click(object sender,System.EventArgs e)
 		{
 
-			 CopyGrid(DfuW8tFd0DQ);
+			 CopyGrid(gridView);
 		}
 
 		private void menuOpen_Click(object sender,System.EventArgs e)
 		{
 			DataRow row=null;
 
-			row = (DataRow) GetFocusedDataRow(DfuW8tFd0DQ);
+			row = (DataRow) GetFocusedDataRow(gridView);
 
 			if(row == null)
 			return;
@@ -58,7 +58,7 @@ namespace eldaVex.Register
 			int id=0;
 			string ticketNo=null;
 
-			record = GetFocusedDataRow(DfuW8tFd0DQ);
+			record = GetFocusedDataRow(gridView);
 
 			if(record == null)
 			{
@@ -85,7 +85,7 @@ namespace eldaVex.Register
 			string memo;
 			bool accepted;
 			
-			row = (DataRow) GetFocusedDataRow(DfuW8tFd0DQ);
+			row = (DataRow) GetFocusedDataRow(gridView);
 			if(row != null)
 			{
 				// The id here is read from a different column than the one the other handlers use.
@@ -100,7 +100,7 @@ namespace eldaVex.Register
 			// The focused grid cell is updated only when the dialog was accepted. A cancel leaves
 			// the row unchanged.
 			if(accepted)
-				SetRowCellValue(DfuW8tFd0DQ,GetFocusedRowHandle(DfuW8tFd0DQ),TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464),memo);
+				SetRowCellValue(gridView,GetFocusedRowHandle(gridView),TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464),memo);
 		}
 
 		private void btnTag_Click(object sender,System.EventArgs e)
@@ -110,7 +110,7 @@ namespace eldaVex.Register
 
 			// Row handles are taken from the whole selection, not just the focused row, so several
 			// records are tagged in one save.
-			int[] selectedRows = (int[]) GetSelectedRows(DfuW8tFd0DQ);
+			int[] selectedRows = (int[]) GetSelectedRows(gridView);
 
 			// An empty selection returns here, before anything is saved or refreshed.
 			if(selectedRows.Length == 0)
@@ -120,7 +120,7 @@ namespace eldaVex.Register
 
 			foreach(int rowHandle in selectedRows)
 			{
-				object value = DfuW8tFd0DQ.GetRowCellValue(rowHandle,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+				object value = gridView.GetRowCellValue(rowHandle,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
 
 				// Only int values are collected. A row whose id cell holds anything else is
 				// skipped rather than cast, so it cannot throw.
@@ -176,44 +176,44 @@ namespace eldaVex.Register
 		{
 				// Filter handlers do nothing while this flag is false, so value changes raised
 				// before it is set do not touch the grid filter.
-				if(!QQQW8ioDkmY)
+				if(!filterEnabled)
 				return;
-				SetFilterInfo(DfuW8tFd0DQ,w3GW8OEP8Nu,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162),new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) });
+				SetFilterInfo(gridView,cmbType,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162),new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) });
 		}
 
 		private void OnFilterEditChanged(object sender,System.EventArgs e)
 		{
-				if(!QQQW8ioDkmY)
+				if(!filterEnabled)
 				return;
 		}
 
 		private void cmbCheckedFilter_EditValueChanged(object sender,System.EventArgs e)
 		{
-				if(!QQQW8ioDkmY)
+				if(!filterEnabled)
 				return;
 
-				String checkedValues=nN7W8Ek91ox.EditValue as String;
+				String checkedValues=cmbCheckedFilter.EditValue as String;
 				// An empty checked value, or a failed comparison, clears the column filter instead
 				// of applying one.
-				if(GetLength(checkedValues) <= 0 || !StringsDiffer(GetTag(nN7W8Ek91ox) as String,checkedValues))
+				if(GetLength(checkedValues) <= 0 || !StringsDiffer(GetTag(cmbCheckedFilter) as String,checkedValues))
 				{
-					ClearColumnFilter(GetColumn(DfuW8tFd0DQ.Columns,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77348)));}
+					ClearColumnFilter(GetColumn(gridView.Columns,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77348)));}
 
 				else
 				{
-					SetColumnFilterInfo(GetColumn(DfuW8tFd0DQ.Columns,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77348)),new ColumnFilterInfo(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(128730),checkedValues)));}
+					SetColumnFilterInfo(GetColumn(gridView.Columns,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77348)),new ColumnFilterInfo(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(128730),checkedValues)));}
 		}
 
 		private void txtMemo_EditValueChanged(object sender,System.EventArgs e)
 		{
-				if(!QQQW8ioDkmY)
+				if(!filterEnabled)
 				return;
-				SetFilterInfo(DfuW8tFd0DQ,IhmW8TSnZ0D,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464),new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464) });
+				SetFilterInfo(gridView,txtMemo,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464),new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464) });
 		}
 
 		private void ShowFocusedDetail()
 		{
-			DataRow row = (DataRow) GetFocusedDataRow(DfuW8tFd0DQ);
+			DataRow row = (DataRow) GetFocusedDataRow(gridView);
 
 			if(row == null)
 			return;
@@ -234,7 +234,7 @@ namespace eldaVex.Register
 
 		private void EditFocusedRecord()
 		{
-			DataRow row = (DataRow) GetFocusedDataRow(DfuW8tFd0DQ);
+			DataRow row = (DataRow) GetFocusedDataRow(gridView);
 
 			if(row == null)
 			return;
@@ -261,7 +261,7 @@ namespace eldaVex.Register
 			if(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.o05CMDfjjOW(2612))
 			return;
 
-			if(GetSelectedRowsCount(DfuW8tFd0DQ) == 0)
+			if(GetSelectedRowsCount(gridView) == 0)
 			{
 				ShowError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80690));
 				return;
@@ -275,13 +275,13 @@ namespace eldaVex.Register
 
 			// Delete works on every selected row. Rows whose id cell is not an int are left out of
 			// the id list.
-			int[] selectedRows = (int[]) GetSelectedRows(DfuW8tFd0DQ);
+			int[] selectedRows = (int[]) GetSelectedRows(gridView);
 			string ids = "";
 			string logText = "";
 
 			foreach(int rowHandle in selectedRows)
 			{
-				object value = DfuW8tFd0DQ.GetRowCellValue(rowHandle,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+				object value = gridView.GetRowCellValue(rowHandle,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
 
 				if(value is int)
 				{

@@ -36,8 +36,8 @@ namespace eldaVex.Register
             InitializeComponent();
             // The date editor is built disabled so that loading the form does not trigger
             // RefreshTheData before on_Load enables it.
-            this.PqxW8FU3hnc = new DevDateEdit(this.rBVW8PyDu92, this.amhW8hNLSKe, this.ONpW86Z2GaV, new EventHandler(this.RefreshTheData));
-            this.PqxW8FU3hnc.Enabled = false;
+            this.dateEditHelper = new DevDateEdit(this.dateFrom, this.dateTo, this.cmbPeriod, new EventHandler(this.RefreshTheData));
+            this.dateEditHelper.Enabled = false;
         }
 
         protected override void OnLoad(EventArgs e)
@@ -51,28 +51,28 @@ namespace eldaVex.Register
             BaseEdit[] editors;
             this.InitHelpAndDateRange();
             this.InitPopMenu();
-            ThisPublic.InitComboBox(this.w3GW8OEP8Nu);
+            ThisPublic.InitComboBox(this.cmbType);
             editors = new BaseEdit[2];
-            editors[0] = this.w3GW8OEP8Nu;
-            editors[1] = this.IhmW8TSnZ0D;
+            editors[0] = this.cmbType;
+            editors[1] = this.txtMemo;
             ThisPublic.InitEnterKeyMove(editors);
             // Every movement type is added checked, so at first no type is filtered out.
             movementTypes = (MovementType[])Enum.GetValues(typeof(MovementType));
             for (int i = 0; i < movementTypes.Length; i++)
             {
                 MovementType movementType = movementTypes[i];
-                this.nN7W8Ek91ox.Properties.Items.Add((int)movementType, movementType.ToString(), CheckState.Checked, true);
+                this.cmbCheckedFilter.Properties.Items.Add((int)movementType, movementType.ToString(), CheckState.Checked, true);
             }
-            this.nN7W8Ek91ox.EditValue = this.nN7W8Ek91ox.Properties.GetCheckedItems();
+            this.cmbCheckedFilter.EditValue = this.cmbCheckedFilter.Properties.GetCheckedItems();
             this.formEventHandlers();
-            ThisPublic.InitGridView(this.DfuW8tFd0DQ, true, true, true);
-            this.DfuW8tFd0DQ.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
+            ThisPublic.InitGridView(this.gridView, true, true, true);
+            this.gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
             this.InitIconColumn();
-            DevColumnConfig.Instance.InitGridColumnConfig(this.DfuW8tFd0DQ, this.G4NW8L6Pk4c, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
-            this.PqxW8FU3hnc.Enabled = true;
+            DevColumnConfig.Instance.InitGridColumnConfig(this.gridView, this.contextMenu, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
+            this.dateEditHelper.Enabled = true;
             // The flag is set only after the columns, icon column and editors are ready;
             // RefreshTheData returns early until then.
-            this.QQQW8ioDkmY = true;
+            this.filterEnabled = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -83,7 +83,7 @@ namespace eldaVex.Register
 
         private void InitIconColumn()
         {
-            this.SetupIconColumn(this.yYpW8UIL3Bu);
+            this.SetupIconColumn(this.colIcon);
         }
 
         private void SetupIconColumn(DevExpress.XtraGrid.Columns.GridColumn column)
@@ -106,7 +106,7 @@ namespace eldaVex.Register
             column.ColumnEdit = pictureEdit;
             // This handler fills the "ico" column, which has no field in the data source; it must
             // be attached before data is bound.
-            this.DfuW8tFd0DQ.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView_CustomUnboundColumnData);
+            this.gridView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView_CustomUnboundColumnData);
         }
 
         private void gridView_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
@@ -127,7 +127,7 @@ namespace eldaVex.Register
             {
                 return;
             }
-            value = this.DfuW8tFd0DQ.GetListSourceRowCellValue(e.ListSourceRowIndex, "movement_type");
+            value = this.gridView.GetListSourceRowCellValue(e.ListSourceRowIndex, "movement_type");
             // Rows whose movement_type is null or not an int keep an empty icon cell instead of
             // failing on the cast below.
             if (!(value is int))
@@ -185,11 +185,11 @@ namespace eldaVex.Register
             DataTable table;
             // The flag suppresses reloads while several filter controls are changed in a row; each
             // change would otherwise fire this handler and query the view again.
-            if (this.QQQW8ioDkmY == false)
+            if (this.filterEnabled == false)
             {
                 return;
             }
-            DevGrid.BeginRefresh(this.DfuW8tFd0DQ);
+            DevGrid.BeginRefresh(this.gridView);
             sql = "select * from view_stockmovement where 1=1";
             // A location id of zero or less adds no location filter, so movements from all
             // locations are listed.
@@ -199,89 +199,89 @@ namespace eldaVex.Register
             }
             // The last entry of the date-range combo means all dates, so the date filter is
             // skipped; btnAll_Click relies on this by selecting that entry.
-            if (this.ONpW86Z2GaV.SelectedIndex != this.ONpW86Z2GaV.Properties.Items.Count - 1)
+            if (this.cmbPeriod.SelectedIndex != this.cmbPeriod.Properties.Items.Count - 1)
             {
                 // The end bound gets 23:59:59.9 appended so movements on the last selected day are
                 // included; a bare date would compare as midnight and drop that day.
-                sql = sql + string.Format(" and ([dated] BETWEEN '{0}' AND '{1} 23:59:59.9')", this.rBVW8PyDu92.DateTime.ToString("yyyy-MM-dd"), this.amhW8hNLSKe.DateTime.ToString("yyyy-MM-dd"));
+                sql = sql + string.Format(" and ([dated] BETWEEN '{0}' AND '{1} 23:59:59.9')", this.dateFrom.DateTime.ToString("yyyy-MM-dd"), this.dateTo.DateTime.ToString("yyyy-MM-dd"));
             }
             // Rows are sorted by date so movements read in time order.
             sql = sql + " order by dated";
             table = DataMgrSql.Instance.ExecuteForTable(sql);
-            this.dwkW8J3Fo62.DataSource = table;
+            this.gridControl.DataSource = table;
             DevGrid.EndRefresh();
         }
 
-        private void Init(DateTime HfolS, DateTime Aelow, DetailQueryType VaUlI, params object[] args)
+        private void Init(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args)
         {
             // DateTime.MinValue marks "no start date given", and the combo is then left on its
             // first entry; any other start date selects entry 6, and the two date editors still
             // receive both values.
-            if (HfolS != DateTime.MinValue)
+            if (dt1 != DateTime.MinValue)
             {
-                this.ONpW86Z2GaV.SelectedIndex = 0x6;
+                this.cmbPeriod.SelectedIndex = 0x6;
             }
             else
             {
-                this.ONpW86Z2GaV.SelectedIndex = 0x0;
+                this.cmbPeriod.SelectedIndex = 0x0;
             }
-            this.rBVW8PyDu92.EditValue = HfolS;
-            this.amhW8hNLSKe.EditValue = Aelow;
+            this.dateFrom.EditValue = dt1;
+            this.dateTo.EditValue = dt2;
         }
 
         private void btnReset_Click(object sender, EventArgs e)
         {
             // The flag is cleared before the controls are reset and set again afterwards, so only
             // the explicit call below reloads the grid, once.
-            this.QQQW8ioDkmY = false;
-            this.DfuW8tFd0DQ.ClearColumnsFilter();
-            this.w3GW8OEP8Nu.Text = "";
-            this.nN7W8Ek91ox.EditValue = "";
-            this.IhmW8TSnZ0D.Text = "";
-            this.ONpW86Z2GaV.SelectedIndex = 0x1;
-            this.QQQW8ioDkmY = true;
+            this.filterEnabled = false;
+            this.gridView.ClearColumnsFilter();
+            this.cmbType.Text = "";
+            this.cmbCheckedFilter.EditValue = "";
+            this.txtMemo.Text = "";
+            this.cmbPeriod.SelectedIndex = 0x1;
+            this.filterEnabled = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
         private void btnAll_Click(object sender, System.EventArgs e)
         {
             // Same pattern as reset: one query after all controls are changed, not one per change.
-            this.QQQW8ioDkmY = false;
-            this.DfuW8tFd0DQ.ClearColumnsFilter();
-            this.w3GW8OEP8Nu.Text = "";
-            this.ONpW86Z2GaV.SelectedIndex = this.ONpW86Z2GaV.Properties.Items.Count - 1;
-            this.QQQW8ioDkmY = true;
+            this.filterEnabled = false;
+            this.gridView.ClearColumnsFilter();
+            this.cmbType.Text = "";
+            this.cmbPeriod.SelectedIndex = this.cmbPeriod.Properties.Items.Count - 1;
+            this.filterEnabled = true;
             this.RefreshTheData(null, System.EventArgs.Empty);
         }
 
         public void Print(Boolean bPreview)
         {
-            PrintGrid(this.dwkW8J3Fo62, this.Text);
+            PrintGrid(this.gridControl, this.Text);
         }
         public void Export()
         {
-            ExportGrid(this.dwkW8J3Fo62, this.Text);
+            ExportGrid(this.gridControl, this.Text);
         }
 
         public void InitPopMenu()
         {
-            this.EQIW8cusnon.Click += new System.EventHandler(this.btnNew_Click);
+            this.menuNew.Click += new System.EventHandler(this.btnNew_Click);
 
-            this.RKgW8ZwEHtB.Click += new System.EventHandler(this.menuOpen_Click);
-            this.n6uW81CkosB.Click += new System.EventHandler(this.btnTag_Click);
-            this.PuWW8KlplMW.Click += new System.EventHandler(this.btnMemo_Click);
-            this.oRRW8bCp1RN.Click += new System.EventHandler(this.btnPrintTicket_Click);
-            this.g6JW80oZ16c.Click += new System.EventHandler(this.g6JW80oZ16c_Click);
-            this.Ps5W85U7uIq.Click += new System.EventHandler(this.Ps5W85U7uIq_Click);
-            this.wpJW8MCLHtU.Click += new System.EventHandler(this.btnDelete_Click);
+            this.menuOpen.Click += new System.EventHandler(this.menuOpen_Click);
+            this.menuTag.Click += new System.EventHandler(this.btnTag_Click);
+            this.menuMemo.Click += new System.EventHandler(this.btnMemo_Click);
+            this.menuPrintTicket.Click += new System.EventHandler(this.btnPrintTicket_Click);
+            this.menuExport.Click += new System.EventHandler(this.menuExport_Click);
+            this.menuDetail.Click += new System.EventHandler(this.menuDetail_Click);
+            this.menuDelete.Click += new System.EventHandler(this.btnDelete_Click);
         }
 
-        private void Ps5W85U7uIq_Click(object sender, EventArgs e)
+        private void menuDetail_Click(object sender, EventArgs e)
         {
             this.ShowFocusedDetail();
         }
 
-        private void g6JW80oZ16c_Click(object sender, EventArgs e)
+        private void menuExport_Click(object sender, EventArgs e)
         {
             this.Export();
         }

@@ -19,13 +19,13 @@ namespace eldaVex.Register
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void formEventHandlers()
         {
-            XZaW8nUke6n.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(acbStockMovementContent_LinkClicked);
-            this.YruW8f9DHLU.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbRefresh_LinkClicked);
-            this.uSCW8D28gBe.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(locationSearchButtonContent_LinkClicked);
-            FqwW8aLOyn4.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(acbSupplierContent_LinkClicked);
-            this.he4W84S1ULo.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbPrint_LinkClicked);
-            QTnW8r5SxnP.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(NbLinkExport_LinkClicked);
-            this.h9xW8Br4sVE.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbMovementStockJournalContent_LinkClicked);
+            nbNew.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(acbStockMovementContent_LinkClicked);
+            this.nbRefresh.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbRefresh_LinkClicked);
+            this.nbAll.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(locationSearchButtonContent_LinkClicked);
+            nbOpen.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(acbSupplierContent_LinkClicked);
+            this.nbPrint.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbPrint_LinkClicked);
+            nbExport.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(NbLinkExport_LinkClicked);
+            this.nbDetail.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbMovementStockJournalContent_LinkClicked);
         }
         /// <summary>
         /// NoInlining keeps each handler as its own stack frame. Every handler here ignores sender
