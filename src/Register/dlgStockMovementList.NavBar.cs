@@ -19,13 +19,13 @@ namespace eldaVex.Register
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void formEventHandlers()
         {
-            nbNew.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(acbStockMovementContent_LinkClicked);
+            nbNew.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbNew_LinkClicked);
             this.nbRefresh.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbRefresh_LinkClicked);
-            this.nbAll.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(locationSearchButtonContent_LinkClicked);
-            nbOpen.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(acbSupplierContent_LinkClicked);
+            this.nbAll.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbAll_LinkClicked);
+            nbOpen.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbOpen_LinkClicked);
             this.nbPrint.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbPrint_LinkClicked);
-            nbExport.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(NbLinkExport_LinkClicked);
-            this.nbDetail.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbMovementStockJournalContent_LinkClicked);
+            nbExport.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbExport_LinkClicked);
+            this.nbDetail.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(nbDetail_LinkClicked);
         }
         /// <summary>
         /// NoInlining keeps each handler as its own stack frame. Every handler here ignores sender
@@ -38,12 +38,12 @@ namespace eldaVex.Register
             RefreshTheData(null, System.EventArgs.Empty);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void locationSearchButtonContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        private void nbAll_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             btnAll_Click(null, System.EventArgs.Empty);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void acbStockMovementContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        private void nbNew_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             NewRecord();
         }
@@ -54,17 +54,17 @@ namespace eldaVex.Register
             Print(true);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void NbLinkExport_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        private void nbExport_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             Export();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void nbMovementStockJournalContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        private void nbDetail_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             ShowFocusedDetail();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void acbSupplierContent_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
+        private void nbOpen_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             EditFocusedRecord();
         }
