@@ -52,14 +52,14 @@ namespace eldaVex.Register
         /// both as the target field and as the one-item field list.
         /// </summary>
         void OnComboFilterChanged(object sender, EventArgs e) {
-            if (this.SMJTUMYX1J == false) {
+            if (this.filterEnabled == false) {
                 return;
             }
             DevGrid.SetFilterInfo(this.gridView, this.cboFilter2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12162) });
         }
 
         void OnFirstTextFilterChanged(object sender, EventArgs e) {
-            if (this.SMJTUMYX1J == false) {
+            if (this.filterEnabled == false) {
                 return;
             }
             DevGrid.SetFilterInfo(this.gridView, this.txtFilter1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77368), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(77368) });
@@ -78,7 +78,7 @@ namespace eldaVex.Register
         }
 
         void OnSecondTextFilterChanged(object sender, EventArgs e) {
-            if (this.SMJTUMYX1J == false) {
+            if (this.filterEnabled == false) {
                 return;
             }
             DevGrid.SetFilterInfo(this.gridView, this.txtFilter2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464), new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464) });

@@ -22,10 +22,10 @@ namespace eldaVex.Register
 {
     public partial class dlgStockMovementDetail : XtraForm, IRefresh, IPrint, IExport
     {
-        private DevDateEdit uRnTw3Ct3N;                 //日期范围
-        private bool SMJTUMYX1J;                        //为 false 时不刷新
-        private DetailQueryType p3GTpuJl5I;             //查询类型
-        private object[] qefTg6c1xv;                    //查询参数
+        private DevDateEdit dateEditHelper;                 //日期范围
+        private bool filterEnabled;                        //为 false 时不刷新
+        private DetailQueryType detailQueryType;             //查询类型
+        private object[] queryArgs;                    //查询参数
 
         /// <summary>
         /// Opens the detail screen modally. For goods, goods-type and terminal queries, the first
@@ -50,8 +50,8 @@ namespace eldaVex.Register
             // The date editor is disabled right after creation so that setting its values in
             // ShowRptSalesDetail does not trigger RefreshTheData before the form has loaded. It is
             // enabled again in the Shown handler.
-            uRnTw3Ct3N = new DevDateEdit(dateFrom, dateTo, cboFilter1, RefreshTheData);
-            uRnTw3Ct3N.Enabled = false;
+            dateEditHelper = new DevDateEdit(dateFrom, dateTo, cboFilter1, RefreshTheData);
+            dateEditHelper.Enabled = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -88,11 +88,11 @@ namespace eldaVex.Register
 
             BindNavBarLinks();
 
-            uRnTw3Ct3N.Enabled = true;
+            dateEditHelper.Enabled = true;
 
             // This flag gates RefreshTheData. It stays false until the grid, filters and layout
             // are ready, so this explicit call below produces the only initial load.
-            SMJTUMYX1J = true;
+            filterEnabled = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -159,7 +159,7 @@ namespace eldaVex.Register
 
             // Refreshes are ignored while the flag is false. This covers the time before the first
             // show and the batch of edits made in EmptyText.
-            if (!SMJTUMYX1J)
+            if (!filterEnabled)
             {
                 return;
             }
@@ -168,23 +168,23 @@ namespace eldaVex.Register
 
             // Only the first element of the stored args is used as the filter value. Any other
             // query type adds no extra condition.
-            switch (p3GTpuJl5I)
+            switch (detailQueryType)
             {
                 case DetailQueryType.dqtGoodsID:
 
-                    sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80250) + qefTg6c1xv[0];
+                    sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80250) + queryArgs[0];
 
                     break;
 
                 case DetailQueryType.dqtGoodsType:
 
-                    sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80290) + qefTg6c1xv[0];
+                    sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80290) + queryArgs[0];
 
                     break;
 
                 case DetailQueryType.dqtPosID:
 
-                    sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80336) + qefTg6c1xv[0];
+                    sql = DataXPO.StrcatWhere(sql) + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80336) + queryArgs[0];
 
                     break;
             }
@@ -216,8 +216,8 @@ namespace eldaVex.Register
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowRptSalesDetail(DateTime startDate, DateTime endDate, DetailQueryType queryType, params object[] args)
         {
-            p3GTpuJl5I = queryType;
-            qefTg6c1xv = args;
+            detailQueryType = queryType;
+            queryArgs = args;
             // DateTime.MinValue means the caller gave no range. In that case the selector goes to
             // entry 6 and the date edits keep their current values. Otherwise entry 0 is chosen
             // and the explicit start and end dates are applied.
@@ -237,13 +237,13 @@ namespace eldaVex.Register
             // The refresh flag is turned off while each filter control is cleared, so the control
             // changes do not start several reloads. A single refresh runs after the flag is set
             // back to true.
-            SMJTUMYX1J = false;
+            filterEnabled = false;
             gridView.ClearColumnsFilter();
             cboFilter2.Text = "";
             txtFilter1.Text = "";
             cboFilter1.EditValue = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(27906);
             txtFilter2.Text = "";
-            SMJTUMYX1J = true;
+            filterEnabled = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
