@@ -38,7 +38,7 @@ namespace eldaVex.Tests
                 var lines = (DataTable)Get<DevExpress.XtraGrid.GridControl>(dlg, "gridItems").DataSource;
                 Assert.Equal(new[] { 2m, 1m }, lines.Rows.Cast<DataRow>().Select(r => (decimal)r[StringDefine.Quantity]).ToArray());
                 Assert.Equal("可乐", lines.Rows[0][StringDefine.ProductName]);
-                Assert.Equal(8m, Get<decimal>(dlg, "FDBW4uZkxuP"));
+                Assert.Equal(8m, Get<decimal>(dlg, "m_dbTotal"));
                 Assert.Equal(2m, ((Data.Model.ProductInfo)lines.Rows[1][StringDefine.Product]).SellTaxPrice);   // open item, no tax: price plus no tax
             }
         }
@@ -64,14 +64,14 @@ namespace eldaVex.Tests
                 });
                 var lines = (DataTable)Get<DevExpress.XtraGrid.GridControl>(dlg, "gridItems").DataSource;
                 Assert.Equal(5m, (decimal)lines.Rows[1][StringDefine.Quantity]);
-                Assert.Equal(24m, Get<decimal>(dlg, "FDBW4uZkxuP"));
+                Assert.Equal(24m, Get<decimal>(dlg, "m_dbTotal"));
                 // delete the focused line, confirmed
                 Drive(() => Click(dlg, "DeleteItem_Click"), f => { });
                 Assert.Single(lines.Rows);
-                Assert.Equal(4m, Get<decimal>(dlg, "FDBW4uZkxuP"));
+                Assert.Equal(4m, Get<decimal>(dlg, "m_dbTotal"));
                 // pick the customer from the customer list
                 Drive(() => Click(dlg, "SelectCustomer_Click"), f => Click(f, "btnSelect_Click"));
-                Assert.Equal("张三", Get<Data.Model.CustomerInfo>(dlg, "aynW4mD5751").Name);
+                Assert.Equal("张三", Get<Data.Model.CustomerInfo>(dlg, "m_customer").Name);
             }
         }
 
@@ -86,7 +86,7 @@ namespace eldaVex.Tests
                 Drive(() => Click(dlg, "PickProduct_Click"), f => Click(f, "btn_Confirm_Click"));
                 var lines = (DataTable)Get<DevExpress.XtraGrid.GridControl>(dlg, "gridItems").DataSource;
                 Assert.Equal("牛奶", lines.Rows.Cast<DataRow>().Single()[StringDefine.ProductName]);
-                Assert.Equal(5m, Get<decimal>(dlg, "FDBW4uZkxuP"));
+                Assert.Equal(5m, Get<decimal>(dlg, "m_dbTotal"));
             }
         }
 

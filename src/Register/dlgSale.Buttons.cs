@@ -61,25 +61,25 @@ namespace eldaVex.Register
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CategoryPrevious_Click(object sender, EventArgs e)
 		{
-			CategoryUp(xIQW4U29dxC);
+			CategoryUp(m_categoryControl);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CategoryNext_Click(object sender, EventArgs e)
 		{
-			CategoryDown(xIQW4U29dxC);
+			CategoryDown(m_categoryControl);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CategoryFirst_Click(object sender, EventArgs e)
 		{
-			ProductUp(xIQW4U29dxC);
+			ProductUp(m_categoryControl);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CategoryLast_Click(object sender, EventArgs e)
 		{
-			ProductDown(xIQW4U29dxC);
+			ProductDown(m_categoryControl);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -195,7 +195,7 @@ namespace eldaVex.Register
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SelectCustomer_Click(object sender, EventArgs e)
 		{
-			aynW4mD5751 = (CustomerInfo)ShowCustomerFind();
+			m_customer = (CustomerInfo)ShowCustomerFind();
 			UpdateCaption();
 		}
 
@@ -203,23 +203,23 @@ namespace eldaVex.Register
 		private void UpdateCaption()
 		{
 			string str = "";
-			if (aynW4mD5751 != null)
+			if (m_customer != null)
 			{
-				str = aynW4mD5751.Name;
+				str = m_customer.Name;
 			}
 			// An edit takes precedence over a refund in the caption; each caption is built from
 			// the ticket and the customer name, which is empty when no customer is set.
 			if (m_nEditID > 0)
 			{
-				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439498), (object)dPHW4o72E6X, str);
+				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439498), (object)m_nTicket, str);
 			}
 			else if (m_dtRefund != null)
 			{
-				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439558), (object)dPHW4o72E6X, str);
+				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439558), (object)m_nTicket, str);
 			}
 			else
 			{
-				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439622), (object)dPHW4o72E6X, str);
+				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439622), (object)m_nTicket, str);
 			}
 		}
 
@@ -228,9 +228,9 @@ namespace eldaVex.Register
 		{
 			// The ticket and serial number are reloaded first so that UpdateCaption below shows
 			// the new ticket.
-			dPHW4o72E6X = LoadNewTicketNo();
-			K7KW47xvwO1 = (string)LoadNewSerialNo(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(176088));
-			aynW4mD5751 = null;
+			m_nTicket = LoadNewTicketNo();
+			m_strSerialNo = (string)LoadNewSerialNo(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(176088));
+			m_customer = null;
 			// Dropping the refund table makes the next sale a normal sale in both the caption and
 			// BuildSaleInfo.
 			m_dtRefund = null;
@@ -252,7 +252,7 @@ namespace eldaVex.Register
 		{
 			// ResetSale also clears the customer and reloads the line table, so this line and the
 			// three after it repeat that work.
-			aynW4mD5751 = null;
+			m_customer = null;
 			ResetSale();
 			DataTable dataTable = GetGridDataSource(gridItems) as DataTable;
 			ClearRows(GetRows(dataTable));
@@ -267,7 +267,7 @@ namespace eldaVex.Register
 			{
 				// Stays set until another save; line 272 treats 0 as "nothing saved yet", so
 				// reprint does nothing before the first save on this screen.
-				ahdW4STW3DQ = true;
+				m_bTicketChecked = true;
 			}
 		}
 
@@ -290,19 +290,19 @@ namespace eldaVex.Register
 			}
 			// The saved ID is captured before ResetSale so that ReprintLast can still reach this
 			// sale after the screen is cleared.
-			jrBW4g5rwLo = saleInfo.ID;
-			RvpW4NjUIjJ = true;
+			m_nLastSaleID = saleInfo.ID;
+			m_bSaved = true;
 			ResetSale();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ReprintLast_Click(object sender, EventArgs e)
 		{
-			if (jrBW4g5rwLo == 0)
+			if (m_nLastSaleID == 0)
 			{
 				return;
 			}
-			PrintTicket(jrBW4g5rwLo);
+			PrintTicket(m_nLastSaleID);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -315,11 +315,11 @@ namespace eldaVex.Register
 		private SaleInfo BuildSaleInfo()
 		{
 			SaleInfo saleInfo = new SaleInfo();
-			saleInfo.Ticket = dPHW4o72E6X;
-			saleInfo.SerialNo = K7KW47xvwO1;
-			saleInfo.SubTotal = DtYW45Frmit;
-			saleInfo.Taxes = ddMW4wP6nKi;
-			saleInfo.Total = FDBW4uZkxuP;
+			saleInfo.Ticket = m_nTicket;
+			saleInfo.SerialNo = m_strSerialNo;
+			saleInfo.SubTotal = m_dbSubTotal;
+			saleInfo.Taxes = m_dbTaxes;
+			saleInfo.Total = m_dbTotal;
 			saleInfo.LocationID = SysCfg.m_nLoginLocationID;
 			saleInfo.Operator = DataUser.CurrentUser.Name;
 			if (m_dtRefund != null)
@@ -345,10 +345,10 @@ namespace eldaVex.Register
 					DisposeObject(disposable);
 				}
 			}
-			saleInfo.Customer = aynW4mD5751;
-			if (aynW4mD5751 != null)
+			saleInfo.Customer = m_customer;
+			if (m_customer != null)
 			{
-				saleInfo.CustomerID = aynW4mD5751.ID;
+				saleInfo.CustomerID = m_customer.ID;
 			}
 			if (m_nEditID > 0)
 			{

@@ -29,18 +29,18 @@ namespace eldaVex.Register
 
 		private void CalculateTotals()
 		{
-			this.DtYW45Frmit = new decimal(0);
-			this.ddMW4wP6nKi = new decimal(0);
-			this.FDBW4uZkxuP = new decimal(0);
+			this.m_dbSubTotal = new decimal(0);
+			this.m_dbTaxes = new decimal(0);
+			this.m_dbTotal = new decimal(0);
 
 			// This assumes the grid is bound to a DataTable; any other data source makes the table
 			// null here.
 			DataTable table = this.gridItems.DataSource as DataTable;
 			foreach (DataRow row in table.Rows)
 			{
-				this.DtYW45Frmit += (decimal)row["Amount"];
-				this.ddMW4wP6nKi += (decimal)row["TaxAmount"];
-				this.FDBW4uZkxuP += (decimal)row["TotalAmount"];
+				this.m_dbSubTotal += (decimal)row["Amount"];
+				this.m_dbTaxes += (decimal)row["TaxAmount"];
+				this.m_dbTotal += (decimal)row["TotalAmount"];
 			}
 
 			this.ShowTotals();
@@ -79,9 +79,9 @@ namespace eldaVex.Register
 
 		private void ShowTotals()
 		{
-			this.labelTotalRight.Text = "strTotalUnit" + this.FDBW4uZkxuP.ToString("N2");
-			this.labelTotalMiddle.Text = "strTotalCount" + this.ddMW4wP6nKi.ToString("N2");
-			this.labelTotalLeft.Text = "strTotalPrice" + this.DtYW45Frmit.ToString("N2");
+			this.labelTotalRight.Text = "strTotalUnit" + this.m_dbTotal.ToString("N2");
+			this.labelTotalMiddle.Text = "strTotalCount" + this.m_dbTaxes.ToString("N2");
+			this.labelTotalLeft.Text = "strTotalPrice" + this.m_dbSubTotal.ToString("N2");
 
 		}
 

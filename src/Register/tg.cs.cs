@@ -18,25 +18,25 @@ namespace eldaVex.Register
 {
     public partial class dlgSale : DevExpress.XtraEditors.XtraForm
     {
-        private CategoryControl xIQW4U29dxC;        // 分类/商品按钮
-        private decimal DtYW45Frmit, ddMW4wP6nKi, FDBW4uZkxuP;  // 小计、税额、合计
+        private CategoryControl m_categoryControl;        // 分类/商品按钮
+        private decimal m_dbSubTotal, m_dbTaxes, m_dbTotal;  // 小计、税额、合计
         private DataTable m_dtRefund;               // 退货明细
         private int m_nEditID;
         private SaleInfo m_info;                    // 编辑的销售单
-        private CustomerInfo aynW4mD5751;           // 客户
-        private int dPHW4o72E6X;                    // 单据号
-        private string K7KW47xvwO1;                 // 流水号
-        private int jrBW4g5rwLo;                    // 最后保存的销售单ID
-        private bool RvpW4NjUIjJ;                   // 保存过
-        private bool ahdW4STW3DQ;                   // 查过单
-        private int gNAW426eTHA;                    // 退货的客户ID
+        private CustomerInfo m_customer;           // 客户
+        private int m_nTicket;                    // 单据号
+        private string m_strSerialNo;                 // 流水号
+        private int m_nLastSaleID;                    // 最后保存的销售单ID
+        private bool m_bSaved;                   // 保存过
+        private bool m_bTicketChecked;                   // 查过单
+        private int m_nRefundCustomerID;                    // 退货的客户ID
 		//////////////////////////////////////////////////////////////////////////
         public static bool Show(int nEditID)
         {
             dlgSale f = new dlgSale();
             f.m_nEditID = nEditID;
             f.ShowDialog();
-            return f.RvpW4NjUIjJ;
+            return f.m_bSaved;
         }
 
         /// <summary>
@@ -47,9 +47,9 @@ namespace eldaVex.Register
         {
             dlgSale f = new dlgSale();
             f.m_dtRefund = dtRefund;
-            f.gNAW426eTHA = nCustomerID;
+            f.m_nRefundCustomerID = nCustomerID;
             f.ShowDialog();
-            return f.RvpW4NjUIjJ;
+            return f.m_bSaved;
         }
 		//////////////////////////////////////////////////////////////////////////
 
@@ -60,8 +60,8 @@ namespace eldaVex.Register
 
         private void dlgSale_Load(object sender, EventArgs e)
         {
-            xIQW4U29dxC = new CategoryControl();
-            InitCategoryControl(xIQW4U29dxC, panelCategories, panelProductList, labelProductHeader, new System.EventHandler(CustomButtonClick));
+            m_categoryControl = new CategoryControl();
+            InitCategoryControl(m_categoryControl, panelCategories, panelProductList, labelProductHeader, new System.EventHandler(CustomButtonClick));
 
             buttonEditRight.KeyDown += new KeyEventHandler(ProductCode_KeyDown);
             buttonEditRight.ButtonClick += new ButtonPressedEventHandler(ProductCode_ButtonClick);
@@ -80,9 +80,9 @@ namespace eldaVex.Register
                 m_info = (SaleInfo)LoadSaleInfo(m_nEditID);
                 if (m_info != null)
                 {
-                    dPHW4o72E6X = m_info.Ticket;
-                    K7KW47xvwO1 = m_info.SerialNo;
-                    aynW4mD5751 = m_info.Customer;
+                    m_nTicket = m_info.Ticket;
+                    m_strSerialNo = m_info.SerialNo;
+                    m_customer = m_info.Customer;
                     gridItems.DataSource = m_info.ProductDetail;
                     AddCase();
                     CalculateTotals();
@@ -104,9 +104,9 @@ namespace eldaVex.Register
                 gridItems.DataSource = m_dtRefund;
                 AddCase();
                 CalculateTotals();
-                if (gNAW426eTHA > 0)
+                if (m_nRefundCustomerID > 0)
                 {
-                    aynW4mD5751 = (CustomerInfo)LoadCustomerInfo(gNAW426eTHA);
+                    m_customer = (CustomerInfo)LoadCustomerInfo(m_nRefundCustomerID);
                 }
                 CalculateTotals();
             }
