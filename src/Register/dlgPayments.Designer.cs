@@ -2,7 +2,7 @@ namespace eldaVex.Register
 {
     public partial class dlgPayments : DevExpress.XtraEditors.XtraForm
     {
-        private DevExpress.XtraEditors.TextEdit XBOKQL5Hpq;
+        private DevExpress.XtraEditors.TextEdit txtReference2;
 
         private void InitializeComponent()
         {
@@ -19,7 +19,7 @@ namespace eldaVex.Register
             this.pageInput = new DevExpress.XtraTab.XtraTabPage();
             this.txtMoney2 = new DevExpress.XtraEditors.TextEdit();
             this.lblMoney2 = new DevExpress.XtraEditors.LabelControl();
-            this.XBOKQL5Hpq = new DevExpress.XtraEditors.TextEdit();
+            this.txtReference2 = new DevExpress.XtraEditors.TextEdit();
             this.pagePayType3 = new DevExpress.XtraTab.XtraTabPage();
             this.txtMoney3 = new DevExpress.XtraEditors.TextEdit();
             this.lblMoney3 = new DevExpress.XtraEditors.LabelControl();
@@ -168,10 +168,10 @@ namespace eldaVex.Register
             this.txtMoney2.Size = new System.Drawing.Size(150, 21);
             this.txtMoney2.Name = "txtMoney2";
             this.pageInput.Controls.Add(this.txtMoney2);
-            this.XBOKQL5Hpq.Location = new System.Drawing.Point(90, 45);
-            this.XBOKQL5Hpq.Size = new System.Drawing.Size(150, 21);
-            this.XBOKQL5Hpq.Name = "XBOKQL5Hpq";
-            this.pageInput.Controls.Add(this.XBOKQL5Hpq);
+            this.txtReference2.Location = new System.Drawing.Point(90, 45);
+            this.txtReference2.Size = new System.Drawing.Size(150, 21);
+            this.txtReference2.Name = "XBOKQL5Hpq";
+            this.pageInput.Controls.Add(this.txtReference2);
             this.pageInput.Name = "pageInput";
             this.pageInput.Text = "支票";
             this.lblMoney3.Location = new System.Drawing.Point(10, 18);

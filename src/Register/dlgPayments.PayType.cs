@@ -184,7 +184,7 @@ namespace eldaVex.Register
                     ctrTmp = txtReference7;
                     break;
                 case eldaVex.Data.PayType.Cheque:
-                    ctrTmp = XBOKQL5Hpq;
+                    ctrTmp = txtReference2;
                     break;
                 default:
                     break;
