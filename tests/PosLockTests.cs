@@ -100,7 +100,7 @@ namespace eldaVex.Tests
             dlgPos frm = OpenTill();
             string strCaption = null;
             var seen = Modal(() => frm.GetType().GetMethod("SetConnStateMethod", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { false }),
-                f => { strCaption = Field<BarStaticItem>(frm, "UajC6igHxOi").Caption; f.DialogResult = DialogResult.Cancel; });
+                f => { strCaption = Field<BarStaticItem>(frm, "bsiConnState").Caption; f.DialogResult = DialogResult.Cancel; });
             Assert.Equal(new[] { "dlgReconnect" }, seen);
             Assert.Equal("数据库离线", strCaption);
             Assert.False(SysCfg.m_bConnected);

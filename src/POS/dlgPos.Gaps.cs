@@ -336,7 +336,7 @@ namespace eldaVex.POS
             m_dbDetailProfit = 0;
             foreach (DataRow dr in (gcOrder.DataSource as DataTable).Rows)
                 m_dbDetailProfit += (decimal)dr["DetailProfit"];
-            aJOCCgbDGBk.Text = m_dbReceiveMoney.ToString("N2");
+            lblReceiveMoney.Text = m_dbReceiveMoney.ToString("N2");
             DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcTotal, m_dbRetailCount, m_dbReceiveMoney);
         }
 
@@ -354,7 +354,7 @@ namespace eldaVex.POS
             m_ptType = PayType.Cash;
             m_dbCash = dbCash;
             m_dbReturn = dbCash - m_dbReceiveMoney;
-            qV4CCwu2Lsu.Text = m_dbReturn.ToString("N2");
+            txtChange.Text = m_dbReturn.ToString("N2");
             return true;
         }
 
@@ -724,7 +724,7 @@ namespace eldaVex.POS
             }
             N15COeMIgVF.AutoHeight = false;
             N15COeMIgVF.Name = "repositoryItemComboBox1";
-            jv8CO6H41Du.ColumnEdit = N15COeMIgVF;
+            colPlace.ColumnEdit = N15COeMIgVF;
             // With the text editor hidden, a batch can only be picked from the list, never typed.
             N15COeMIgVF.TextEditStyle = TextEditStyles.HideTextEditor;
             gvOrder.ShownEditor += new EventHandler(gridView_ShownEditor);
@@ -800,12 +800,12 @@ namespace eldaVex.POS
 
         private void InitStatus()
         {
-            mG1CCnlcxQX.Checked = SysCfg.m_bPosFullScreen;
+            bciFullScreen.Checked = SysCfg.m_bPosFullScreen;
         }
 
         private void SaveState()
         {
-            SysCfg.m_bPosFullScreen = mG1CCnlcxQX.Checked;
+            SysCfg.m_bPosFullScreen = bciFullScreen.Checked;
         }
 
         //锁定界面
@@ -969,11 +969,11 @@ namespace eldaVex.POS
             // The flag is set before the offline steps, so the watcher and the state-change
             // handler stop reacting to this drop.
             SysCfg.m_bConnected = bState;
-            this.UajC6igHxOi.Caption = bState ? "数据库在线" : "数据库离线";
+            this.bsiConnState.Caption = bState ? "数据库在线" : "数据库离线";
 
             if (bState)
             {
-                ((DevExpress.Utils.ToolTipItem)this.UajC6igHxOi.SuperTip.Items[0]).Text = "数据库在线,连接正常";
+                ((DevExpress.Utils.ToolTipItem)this.bsiConnState.SuperTip.Items[0]).Text = "数据库在线,连接正常";
                 return;
             }
 
@@ -982,7 +982,7 @@ namespace eldaVex.POS
             string caption = "数据库连接已断开";
             notifyIcon.ShowBalloonTip(100, SysCfg.AppCaption, caption, System.Windows.Forms.ToolTipIcon.Error);
 
-            ((DevExpress.Utils.ToolTipItem)this.UajC6igHxOi.SuperTip.Items[0]).Text = "数据库离线";
+            ((DevExpress.Utils.ToolTipItem)this.bsiConnState.SuperTip.Items[0]).Text = "数据库离线";
 
             ZalneNex.PublicFunc.ShowLog(new string[] { "SetConnStateMethod" + " false -> ShowReconnect" });
 

@@ -302,7 +302,7 @@ namespace eldaVex.POS
                 U0OC6Jhm6PP.Visible = false;
             }
 
-            aJOCCgbDGBk.Text = x4GCObFbCUF.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12696));
+            lblReceiveMoney.Text = x4GCObFbCUF.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12696));
             // When the paid box holds text it is reformatted, and change is paid minus the amount
             // due, which is negative while underpaid.
             if (zMVCC5wSrg3.Text.Trim() != "")
@@ -315,7 +315,7 @@ namespace eldaVex.POS
                     return;
                 }
                 zMVCC5wSrg3.Text = paidMoney.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12696));
-                qV4CCwu2Lsu.Text = (paidMoney - x4GCObFbCUF).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12696));
+                txtChange.Text = (paidMoney - x4GCObFbCUF).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12696));
             }
             UpdatePayState();
             SendToCustomerDisplay();

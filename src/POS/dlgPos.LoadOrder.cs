@@ -41,7 +41,7 @@ namespace eldaVex.POS
             this.uYLCCtpBRiG.Text = info.FlowNo;
             this.XjWCOhoec7a = 0M;
             this.zMVCC5wSrg3.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12696);
-            this.qV4CCwu2Lsu.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12696);
+            this.txtChange.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(12696);
 
             // Clearing here, after the lookup succeeded, means a missing order never empties the
             // grid the user is looking at.
@@ -136,7 +136,7 @@ namespace eldaVex.POS
             // The points are kept in the field and also shown in the editor; both take the stored
             // value.
             this.m_dbTotalPoint = info.Point;
-            this.sIcC6A7SbPa.Value = info.Point;
+            this.calcPoint.Value = info.Point;
         }
 
         /// <summary>

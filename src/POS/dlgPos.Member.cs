@@ -24,7 +24,7 @@ namespace eldaVex.POS
             // Both paths are reset to the Stock folder under the program directory.
             zMVCC5wSrg3.Text = Application.StartupPath + "\\Stock";
 
-            qV4CCwu2Lsu.Text = Application.StartupPath + "\\Stock";
+            txtChange.Text = Application.StartupPath + "\\Stock";
 
             (IvbCCG401GM.DataSource as DataTable).Rows.Clear();
 
@@ -158,7 +158,7 @@ namespace eldaVex.POS
                 text = text + string.Format("  Point: {0}", jiGCOVI2IlQ.Point.ToString("F0"));
                 // Remaining is the member's points less the points entered for this sale, e.g. 500
                 // points with 120 entered shows 380.
-                text = text + string.Format("  Remaining: {0}", (jiGCOVI2IlQ.Point - sIcC6A7SbPa.Value).ToString("F0"));
+                text = text + string.Format("  Remaining: {0}", (jiGCOVI2IlQ.Point - calcPoint.Value).ToString("F0"));
                 text = text + string.Format("  Balance: {0}", jiGCOVI2IlQ.Balance.ToString("F2"));
             }
 
@@ -172,19 +172,19 @@ namespace eldaVex.POS
         {
             // Programmatic changes to the points editor also raise this event; only edits made
             // while it has focus are acted on, so resets and the rounding below do not re-enter.
-            if (!sIcC6A7SbPa.Focused)
+            if (!calcPoint.Focused)
             {
                 return;
             }
 
-            decimal dbTotalPoint = sIcC6A7SbPa.Value;
+            decimal dbTotalPoint = calcPoint.Value;
             dbTotalPoint = Math.Floor(dbTotalPoint);
 
             // Fractional points are not allowed: 12.7 is floored to 12 and written back, which
             // raises this event again with a whole value; that second pass records it.
-            if (dbTotalPoint != sIcC6A7SbPa.Value)
+            if (dbTotalPoint != calcPoint.Value)
             {
-                sIcC6A7SbPa.Value = dbTotalPoint;
+                calcPoint.Value = dbTotalPoint;
                 return;
             }
 
@@ -222,7 +222,7 @@ namespace eldaVex.POS
 
             // Focus goes back to the points editor so that typed values pass the focus check in
             // its change handler.
-            sIcC6A7SbPa.Focus();
+            calcPoint.Focus();
         }
 
         //快捷键

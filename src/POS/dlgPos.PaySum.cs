@@ -79,7 +79,7 @@ namespace eldaVex.POS
             // The entered amount is written back with two decimals. The change box is filled in
             // before validation finishes, so it can show a negative value.
             zMVCC5wSrg3.Text = dec.ToString("0.00");
-            qV4CCwu2Lsu.Text = (dec - x4GCObFbCUF).ToString("0.00");
+            txtChange.Text = (dec - x4GCObFbCUF).ToString("0.00");
             m_dbCash = dec;
             m_dbStore = 0;
 

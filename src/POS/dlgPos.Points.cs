@@ -96,12 +96,12 @@ namespace eldaVex.POS
 
         private void barFullScreen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            SetFullScreen(mG1CCnlcxQX.Checked);
+            SetFullScreen(bciFullScreen.Checked);
         }
 
         private void SetFullScreen(bool fullScreen)
         {
-            mG1CCnlcxQX.Caption = fullScreen ? "" : "";
+            bciFullScreen.Caption = fullScreen ? "" : "";
             // The window first drops to a normal bordered state, then goes borderless and
             // maximized again. Without that step, a window that is already maximized may not
             // resize to cover the whole screen.

@@ -31,11 +31,11 @@ namespace eldaVex.POS
             // The flag is set before the offline steps, so the watcher and the state-change
             // handler stop reacting to this drop.
             SysCfg.m_bConnected = bState;
-            this.UajC6igHxOi.Caption = bState ? "数据库在线" : "数据库离线";
+            this.bsiConnState.Caption = bState ? "数据库在线" : "数据库离线";
 
             if (bState)
             {
-                ((ToolTipItem)this.UajC6igHxOi.SuperTip.Items[0]).Text = "数据库在线,连接正常";
+                ((ToolTipItem)this.bsiConnState.SuperTip.Items[0]).Text = "数据库在线,连接正常";
                 return;
             }
 
@@ -44,7 +44,7 @@ namespace eldaVex.POS
             string caption = "数据库连接已断开";
             VTgC6qkYyPh.ShowBalloonTip(100, SysCfg.AppCaption, caption, System.Windows.Forms.ToolTipIcon.Error);
 
-            ((ToolTipItem)this.UajC6igHxOi.SuperTip.Items[0]).Text = "数据库离线";
+            ((ToolTipItem)this.bsiConnState.SuperTip.Items[0]).Text = "数据库离线";
 
             SysLog.LogInfo("SetConnStateMethod" + " false");
 
@@ -107,7 +107,7 @@ namespace eldaVex.POS
             if (e.KeyData == Keys.Return)
             {
                 // Enter in the confirm field acts as a click on the confirm button.
-                G22CCTRN6lX.PerformClick();
+                btnCash.PerformClick();
             }
         }
 
@@ -119,7 +119,7 @@ namespace eldaVex.POS
 
             this.H4HCCupJjKJ.BringToFront();
             this.uu8CCqpWDO6.BringToFront();
-            this.G22CCTRN6lX.BringToFront();
+            this.btnCash.BringToFront();
         }
 
         private void GotAmt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -220,7 +220,7 @@ namespace eldaVex.POS
             zMVCC5wSrg3.Text = dnGotAmt.ToString("0.00");
 
             // A negative result means part of the bill is still unpaid.
-            qV4CCwu2Lsu.Text = (dnGotAmt - dbDueAmt).ToString("0.00");//找零金额
+            txtChange.Text = (dnGotAmt - dbDueAmt).ToString("0.00");//找零金额
         } 
     }
 }

@@ -233,8 +233,8 @@ namespace eldaVex.POS
 
             // The points go through the control and are read back, so the stored total always
             // matches what the control holds.
-            sIcC6A7SbPa.Value = DioHelper.n2d(m_dbTotalPoint);
-            m_dbTotalPoint = sIcC6A7SbPa.Value;
+            calcPoint.Value = DioHelper.n2d(m_dbTotalPoint);
+            m_dbTotalPoint = calcPoint.Value;
 
             ShowTotalInfo();
         }

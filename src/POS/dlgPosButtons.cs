@@ -43,7 +43,7 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                         return;
                     if (gcItems.Focused)
                         return;
-                    if (sIcC6A7SbPa.Focused)
+                    if (calcPoint.Focused)
                         txtSigning.Focus();
                     if (gcOrder.Focused)
                         txtSigning.Focus();
@@ -66,7 +66,7 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                         txtCode.Focus();
                     }
                     else if (SysCfg.m_bPosFullScreen)
-                        mG1CCnlcxQX.Checked = false;
+                        bciFullScreen.Checked = false;
                     else
                         Close();
                     break;
@@ -107,7 +107,7 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                         if (txtMember.Focused)
                             txtCode.Focus();
                         else if (txtSigning.Focused)
-                            aJOCCgbDGBk.Focus();
+                            lblReceiveMoney.Focus();
                         else if (!gcOrder.Focused)
                             gcOrder.Focus();
                     }
@@ -130,7 +130,7 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                     SetDefaultQty();
                     break;
                 case Keys.F4:
-                    G22CCTRN6lX.PerformClick();
+                    btnCash.PerformClick();
                     break;
                 case Keys.F5:
                     w9ITkcWT1Ylob1nslPcs(gcItems);
@@ -154,7 +154,7 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                 case Keys.Oemplus:
                     // Plus is only taken over in these three fields. Setting Handled keeps the '+'
                     // out of the field's text, while in other fields the key is typed as usual.
-                    if (txtSigning.Focused || aJOCCgbDGBk.Focused || qV4CCwu2Lsu.Focused)
+                    if (txtSigning.Focused || lblReceiveMoney.Focused || txtChange.Focused)
                     {
                         e.Handled = true;
                         UnionPayIndependent();
@@ -170,7 +170,7 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                     if (txtMember.Focused)
                         return;
                     if (!gcOrder.Focused)
-                        c6NCCUJcxIW.PerformClick();
+                        btnDiscount.PerformClick();
                     break;
                 default:
                     break;
