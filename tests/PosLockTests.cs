@@ -123,7 +123,7 @@ namespace eldaVex.Tests
                 DevExpress.XtraEditors.ButtonEdit txtCode = Field<DevExpress.XtraEditors.ButtonEdit>(frm, "txtCode");
                 Action<string> scan = s => { txtCode.Text = s; typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtCode, new object[] { new KeyEventArgs(Keys.Return) }); };
                 scan("肉");
-                for (int i = 0; i < 40 && Field<decimal>(frm, "MWBCOJicv2a") == 0; i++) System.Threading.Thread.Sleep(100);
+                for (int i = 0; i < 40 && Field<decimal>(frm, "m_dbWeight") == 0; i++) System.Threading.Thread.Sleep(100);
                 scan("*" + typeof(SysCfg).Assembly.GetType("TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh").GetMethod("DxGCM4awJtG").Invoke(null, new object[] { 43774 }));   // the weight command's hidden keyword
                 System.Data.DataTable dt = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource;
                 Assert.Equal(1, dt.Rows.Count);

@@ -223,10 +223,10 @@ namespace eldaVex.Tests
             Scan(frm, "桃");
             Scan(frm, "桃");
             DataTable dt = (DataTable)Find<DevExpress.XtraGrid.GridControl>(frm, "gcOrder").DataSource;
-            Call(frm, "V6ICWKNDcFq");
+            Call(frm, "HoldBill");
             Assert.Equal(0, dt.Rows.Count);
             Find<ButtonEdit>(frm, "txtCode").Text = strFlowNo;
-            Call(frm, "FyGCWccAxwr");
+            Call(frm, "RecallBill");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal(2M, (decimal)dt.Rows[0]["Count"]);
             Assert.Equal("4.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);

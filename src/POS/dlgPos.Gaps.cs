@@ -53,7 +53,7 @@ namespace eldaVex.POS
         // 整单合计
         private decimal m_dbRetailCount, m_dbRetailMoney, m_dbDetailDiscount, m_dbDetailMoney, m_dbDetailCost, m_dbDetailProfit;
         private decimal m_dbTax, m_dbWithTax, m_dbMaLing, m_dbRound, m_dbReceiveMoney, m_dbTotalPoint;
-        private decimal UNvCOAeiPrB, aFtCOki0ZIm, QSmCOLQMpTr;
+        private decimal m_dbPromMoney, m_dbOrgMoney, m_dbPacMoney;
         private decimal m_dbExchangePoint, m_dbExchangeMoney;
         // 付款
         private decimal m_dbCash, m_dbStore, m_dbBank, m_dbVoucher, m_dbReturn;
@@ -81,7 +81,7 @@ namespace eldaVex.POS
 
         /// <summary>按编号或条码找货品并加一行；同一货品再扫时数量加一。
         /// 编号条码都不是时按编码、条码、名称、简拼的一部分找：找到一个就加，多个弹出列表让收银员选</summary>
-        private void stjCWE3fPoC(string s)
+        private void AddGoodsByCode(string s)
         {
             GoodsInfo goods = DataCRUD.GetGoodsInfo(SysCfg.m_nLoginLocationID, (int)DataQuery.QueryType.Exact, s);
             // 称重条码：前几位是货品的编号或条码，其后是重量、单价或金额（GetNewRow，dlgPos.ScaleBarcode）
@@ -463,30 +463,30 @@ namespace eldaVex.POS
         }
 
         // 键盘日志
-        private void hP1ITsWTTV3Acr8AaXhN(string s)
+        private void LogKey(string s)
         {
             ZalneNex.PublicFunc.ShowLog(new string[] { s });
         }
 
         // F12：备注（当前单的备注随单保存；上一单的备注对话框自己存）
-        private void ot8CQFa8RDQ()
+        private void EditMemo()
         {
             if (dlgPosMemo.Show(lblRetailCount.Text, true, m_strMemo) && dlgPosMemo.m_bSaveSalingMemo)
                 m_strMemo = dlgPosMemo.m_strInputMemo;
         }
    
         // F9 开钱箱（管理员密码）
-        private bool cgHCO1b9TNu = true;
+        private bool m_bCashBoxManual = true;
 
         // F5 货品列表
-        private void w9ITkcWT1Ylob1nslPcs(Control control)
+        private void ShowGoodsList(Control control)
         {
             control.Visible = true;
             control.Select();
         }
 
         // 单行折扣：输入该行优惠后的金额
-        private void VIPCWn9IF1I(DataRow dr)
+        private void SetRowPreferential(DataRow dr)
         {
             decimal orgMoney = (decimal)dr[iField.orgMoney];
             dr[iField.amount] = dlgPreferential.Show(orgMoney, (decimal)dr[iField.amount]);
@@ -495,7 +495,7 @@ namespace eldaVex.POS
         }
 
         // Ctrl+1 挂单：当前单存为备单，清屏
-        private void V6ICWKNDcFq()
+        private void HoldBill()
         {
             if (!CheckPosDetail())
                 return;
@@ -521,7 +521,7 @@ namespace eldaVex.POS
         }
 
         // Ctrl+2 取单：按流水号取回备单
-        private void FyGCWccAxwr()
+        private void RecallBill()
         {
             string strFlowNo = txtCode.Text.Trim();
             PosInfo info = DataCRUD.GetPosInfo_Rest(strFlowNo);
@@ -552,7 +552,7 @@ namespace eldaVex.POS
         }
 
         // Ctrl+3 重打上一单小票
-        private void p0RCWq3tWkC()
+        private void PrintLastTicket()
         {
             if (m_nLocalID > 0)
                 Global.PrintRetail(m_nLocalID);
@@ -561,7 +561,7 @@ namespace eldaVex.POS
         // 输入框里的指令（HandleInputCommand，dlgPos.InputCommands，那一版不在编译里）：* 加固定参数读秤上的重量为当前行数量，
         // * 单独开特殊商品对话框、* 加金额直接加特殊商品行，+n / -n 改当前行数量；返回 false 的都当货品编码去找。
         // 它的 / 指令（行折扣率、行折扣额）写的行列名是隐藏的字串（dlgPos.InputCommands.cs:71-72、85-86），这里没有
-        private bool cuJCQr0hXkO(string s)
+        private bool RunInputCommand(string s)
         {
             char prefix = s[0];
             string argument = s.Substring(1);
@@ -580,7 +580,7 @@ namespace eldaVex.POS
                         {
                             return false;
                         }
-                        SetGoodsCount(row, MWBCOJicv2a);
+                        SetGoodsCount(row, m_dbWeight);
                         return true;
                     }
                     decimal cost = 0, money = 0, point = 0;
@@ -659,25 +659,25 @@ namespace eldaVex.POS
             CalTotalMoney();
         }
 
-        private SerialControlScale syeCOZtUDbD;
-        private decimal MWBCOJicv2a;
+        private SerialControlScale m_scale;
+        private decimal m_dbWeight;
 
         //秤的相关操作
         private void OpenScale(bool bOpen)
         {
             // The scale object is made once and its weight handler attached once, so later opens
             // do not add handlers twice.
-            if (syeCOZtUDbD == null)
+            if (m_scale == null)
             {
-                syeCOZtUDbD = new SerialControlScale();
-                syeCOZtUDbD.eReceiveWeight += new SerialControlScale.DelegateReceiveWeight(scale_ReceiveWeight);
+                m_scale = new SerialControlScale();
+                m_scale.eReceiveWeight += new SerialControlScale.DelegateReceiveWeight(scale_ReceiveWeight);
             }
             // Opening needs both the scale setting and bOpen; any other call closes the port.
             if (SysCfg.m_WeidhtScale_Use && bOpen)
             {
-                if (syeCOZtUDbD.Open())
+                if (m_scale.Open())
                 {
-                    syeCOZtUDbD.Start = true;
+                    m_scale.Start = true;
                 }
                 else
                 {
@@ -687,13 +687,13 @@ namespace eldaVex.POS
                 }
                 return;
             }
-            syeCOZtUDbD.Close();
+            m_scale.Close();
         }
 
         private void scale_ReceiveWeight(decimal weight)
         {
             // The latest weight is stored here; the weight command puts it into the sale.
-            MWBCOJicv2a = weight;
+            m_dbWeight = weight;
         }
 
         private void InitTray()
@@ -706,29 +706,29 @@ namespace eldaVex.POS
             InitComboColumn(gvOrder);
             gcItems.BringToFront();
             gcItems.Visible = false;
-            gcItems.DoubleClick += delegate { DataRow dr = gvItems.GetFocusedDataRow(); if (dr != null) stjCWE3fPoC(dr["GoodsNo"].ToString()); gcItems.Visible = false; txtCode.Focus(); };
+            gcItems.DoubleClick += delegate { DataRow dr = gvItems.GetFocusedDataRow(); if (dr != null) AddGoodsByCode(dr["GoodsNo"].ToString()); gcItems.Visible = false; txtCode.Focus(); };
         }
 
-        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox N15COeMIgVF;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
 
         // 行里的批次下拉（InitComboColumn 和它的两个处理，从 dlgPos.GoodsQuery 移来，接到这一版的收银明细）
         private void InitComboColumn(GridView gridView)
         {
-            N15COeMIgVF = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            repositoryItemComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             // The larger dropdown font applies only to the form named dlgPos, not to forms
             // deriving from it with other names.
             if (this.Name == "dlgPos")
             {
-                N15COeMIgVF.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 14f);
-                N15COeMIgVF.AppearanceDropDown.Options.UseFont = true;
+                repositoryItemComboBox1.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 14f);
+                repositoryItemComboBox1.AppearanceDropDown.Options.UseFont = true;
             }
-            N15COeMIgVF.AutoHeight = false;
-            N15COeMIgVF.Name = "repositoryItemComboBox1";
-            colPlace.ColumnEdit = N15COeMIgVF;
+            repositoryItemComboBox1.AutoHeight = false;
+            repositoryItemComboBox1.Name = "repositoryItemComboBox1";
+            colPlace.ColumnEdit = repositoryItemComboBox1;
             // With the text editor hidden, a batch can only be picked from the list, never typed.
-            N15COeMIgVF.TextEditStyle = TextEditStyles.HideTextEditor;
+            repositoryItemComboBox1.TextEditStyle = TextEditStyles.HideTextEditor;
             gvOrder.ShownEditor += new EventHandler(gridView_ShownEditor);
-            N15COeMIgVF.SelectedIndexChanged += new EventHandler(repositoryItemComboBox1_SelectedIndexChanged);
+            repositoryItemComboBox1.SelectedIndexChanged += new EventHandler(repositoryItemComboBox1_SelectedIndexChanged);
         }
 
         private void repositoryItemComboBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -876,18 +876,18 @@ namespace eldaVex.POS
             txtMember.Visible = false;
         }
 
-        private System.Threading.Thread SvJCOM8mQds;
-        private bool lONCOtpXC5K;
-        private DelegateSetConnectState tKGCOqG9sk4;
+        private System.Threading.Thread m_threadDb;
+        private bool m_bConnClosed;
+        private DelegateSetConnectState m_setConnectState;
 
         //启动数据库线程
         public void InitDbThread()
         {
             // The check runs on a background thread so it never blocks the UI and does not keep
             // the process alive on exit.
-            this.SvJCOM8mQds = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(InitDb)); //实例化启动数据库线程
-            this.SvJCOM8mQds.IsBackground = true;
-            this.SvJCOM8mQds.Start();
+            this.m_threadDb = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(InitDb)); //实例化启动数据库线程
+            this.m_threadDb.IsBackground = true;
+            this.m_threadDb.Start();
         }
 
         //数据库连接状态变化事件
@@ -899,7 +899,7 @@ namespace eldaVex.POS
             // period cancels the pending offline switch.
             if (e.CurrentState == ConnectionState.Open)
             {
-                lONCOtpXC5K = false;
+                m_bConnClosed = false;
             }
             else  //Open之外的所有状态
             {
@@ -908,7 +908,7 @@ namespace eldaVex.POS
                 if (SysCfg.m_bConnected)
                 {
                     ZalneNex.PublicFunc.ShowLog(new string[] { "POS.Connection_StateChange" + " Closed, state:" + e.CurrentState });
-                    lONCOtpXC5K = true;
+                    m_bConnClosed = true;
                 }
             }
         }
@@ -921,7 +921,7 @@ namespace eldaVex.POS
 
             while (true)
             {
-                if (SysCfg.m_bConnected && lONCOtpXC5K)
+                if (SysCfg.m_bConnected && m_bConnClosed)
                 {
                     iWait++;
 
@@ -931,19 +931,19 @@ namespace eldaVex.POS
                     {
                         ZalneNex.PublicFunc.ShowLog(new string[] { "InitDB: " + "Connection is closed, set state false" });
 
-                        if (tKGCOqG9sk4 == null)
+                        if (m_setConnectState == null)
                         {
-                            tKGCOqG9sk4 += new DelegateSetConnectState(SetConnStateMethod);
+                            m_setConnectState += new DelegateSetConnectState(SetConnStateMethod);
                         }
 
                         // Invoke runs the state change on the UI thread, which owns the status bar
                         // item and the dialogs.
-                        this.Invoke(tKGCOqG9sk4, new object[] { false });
+                        this.Invoke(m_setConnectState, new object[] { false });
 
                         // Resetting both the counter and the flag means one drop triggers one
                         // offline switch.
                         iWait = 0;
-                        lONCOtpXC5K = false;
+                        m_bConnClosed = false;
                     }
                 }
                 else

@@ -102,7 +102,7 @@ namespace eldaVex.POS
                         {
                             return false;
                         }
-                        SetRowWeight(row, MWBCOJicv2a);
+                        SetRowWeight(row, m_dbWeight);
                         return true;
                     }
                     decimal cost = new decimal(0);
@@ -285,7 +285,7 @@ namespace eldaVex.POS
                 // With this tax type the tax is added on top of the base money shown.
                 if (rNpCOdsKp2g == eldaVex.Data.TaxType.价外税)
                 {
-                    shownMoney = shownMoney + aFtCOki0ZIm;
+                    shownMoney = shownMoney + m_dbOrgMoney;
                 }
                 knFCCeFK7IG.Text = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(468086), shownMoney);
             }
@@ -295,7 +295,7 @@ namespace eldaVex.POS
             if (SysCfg.m_tssUnifiedTaxType != 0)
             {
                 U0OC6Jhm6PP.Visible = true;
-                U0OC6Jhm6PP.Text = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(468124), aFtCOki0ZIm);
+                U0OC6Jhm6PP.Text = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(468124), m_dbOrgMoney);
             }
             else
             {

@@ -43,17 +43,17 @@ namespace eldaVex.POS
 
         private void btnAction1_Click(object sender, EventArgs e)
         {
-            V6ICWKNDcFq();
+            HoldBill();
         }
 
         private void btnAction2_Click(object sender, EventArgs e)
         {
-            FyGCWccAxwr();
+            RecallBill();
         }
 
         private void btnAction3_Click(object sender, EventArgs e)
         {
-            p0RCWq3tWkC();
+            PrintLastTicket();
         }
 
         private void btnCloseMember_Click(object sender, EventArgs e)

@@ -197,10 +197,10 @@ namespace eldaVex.POS
             m_dbDetailMoney = new Decimal(0);
             m_dbDetailCost = new Decimal(0);
             m_dbDetailDiscount = new Decimal(0);
-            UNvCOAeiPrB = new Decimal(0);
+            m_dbPromMoney = new Decimal(0);
             m_dbTotalPoint = new Decimal(0);
-            aFtCOki0ZIm = new Decimal(0);
-            QSmCOLQMpTr = new Decimal(0);
+            m_dbOrgMoney = new Decimal(0);
+            m_dbPacMoney = new Decimal(0);
 
             DataTable dt = gcOrder.DataSource as DataTable;
             foreach (DataRow dr in dt.Rows)
@@ -209,10 +209,10 @@ namespace eldaVex.POS
                 m_dbDetailMoney += (decimal)dr[iField.amount];
                 m_dbDetailCost += (decimal)dr[iField.costMoney];
                 m_dbDetailDiscount += (decimal)dr[iField.disMoney];
-                UNvCOAeiPrB += (decimal)dr[iField.promMoney];
+                m_dbPromMoney += (decimal)dr[iField.promMoney];
                 m_dbTotalPoint += (decimal)dr[iField.point];
-                aFtCOki0ZIm += (decimal)dr[iField.orgMoney];
-                QSmCOLQMpTr += (decimal)dr[iField.pac];
+                m_dbOrgMoney += (decimal)dr[iField.orgMoney];
+                m_dbPacMoney += (decimal)dr[iField.pac];
             }
 
             // When both exchange values are positive and the config flag is off, the summed points
@@ -228,8 +228,8 @@ namespace eldaVex.POS
 
             // The cash rounding amount is the gap between the raw pac total and its rounded value,
             // e.g. 12.37 rounded to 12.30 leaves 0.07.
-            m_dbReceiveMoney = lib.GetPosShoudPay(QSmCOLQMpTr);
-            m_dbRound = QSmCOLQMpTr - m_dbReceiveMoney;
+            m_dbReceiveMoney = lib.GetPosShoudPay(m_dbPacMoney);
+            m_dbRound = m_dbPacMoney - m_dbReceiveMoney;
 
             // The points go through the control and are read back, so the stored total always
             // matches what the control holds.

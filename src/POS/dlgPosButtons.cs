@@ -29,7 +29,7 @@ namespace eldaVex.POS
         [MethodImpl(MethodImplOptions.NoInlining)]
 private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            hP1ITsWTTV3Acr8AaXhN(string.Concat(new object[] { "", e.KeyCode, "", sender.ToString() }));
+            LogKey(string.Concat(new object[] { "", e.KeyCode, "", sender.ToString() }));
 
             // Each branch checks focus in a fixed order, so when several conditions could hold the
             // earliest test decides the action. Keys with no matching focus fall through to the
@@ -133,7 +133,7 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                     btnCash.PerformClick();
                     break;
                 case Keys.F5:
-                    w9ITkcWT1Ylob1nslPcs(gcItems);
+                    ShowGoodsList(gcItems);
                     break;
                 case Keys.F6:
                     gcOrder.Focus();
@@ -145,10 +145,10 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                     DeleteGoods(true);
                     break;
                 case Keys.F9:
-                    dlgCashBoxVerify.Show(cgHCO1b9TNu);
+                    dlgCashBoxVerify.Show(m_bCashBoxManual);
                     break;
                 case Keys.F12:
-                    ot8CQFa8RDQ();
+                    EditMemo();
                     break;
                 case Keys.Add:
                 case Keys.Oemplus:
@@ -184,15 +184,15 @@ private void dlgPos_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs e)
                 {
                     case Keys.D1:
                     case Keys.NumPad1:
-                        V6ICWKNDcFq();
+                        HoldBill();
                         break;
                     case Keys.D2:
                     case Keys.NumPad2:
-                        FyGCWccAxwr();
+                        RecallBill();
                         break;
                     case Keys.D3:
                     case Keys.NumPad3:
-                        p0RCWq3tWkC();
+                        PrintLastTicket();
                         break;
                     case Keys.B:
                         QheC6eTGl6h.PerformClick();
@@ -231,10 +231,10 @@ private void txtCardNo_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs 
                         txtSigning.Select();
                         txtSigning.SelectAll();
                     }
-                    else if (cuJCQr0hXkO(s))
+                    else if (RunInputCommand(s))
                         txtCode.Text = "";
                     else 
-                        stjCWE3fPoC(s);
+                        AddGoodsByCode(s);
                    break;
                 case Keys.Escape:
                    txtCode.Text = "";
@@ -269,7 +269,7 @@ private void gvOperate_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs 
             if (row == null)
                 return;
 
-            hP1ITsWTTV3Acr8AaXhN(e.KeyCode.ToString());
+            LogKey(e.KeyCode.ToString());
 
             // Minus and plus change the focused line by -1 or +1. Slash and Delete or keypad
             // decimal return early, so only minus and plus reach the quantity change at the end.
@@ -279,7 +279,7 @@ private void gvOperate_KeyDown(Object sender, System.Windows.Forms.KeyEventArgs 
                 qty = 1;
             else if (e.KeyCode == Keys.OemQuestion || e.KeyCode == Keys.Divide)
             {
-                VIPCWn9IF1I(row);
+                SetRowPreferential(row);
                 return;
             }
             else
