@@ -123,7 +123,7 @@ namespace eldaVex.POS
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolSet_Click(object sender, EventArgs e)
         {
-            q4vCWyxVq94();
+            AddFocusedGoods();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -140,7 +140,7 @@ namespace eldaVex.POS
             }
             else if (kc == System.Windows.Forms.Keys.Return)
             {
-                 q4vCWyxVq94();
+                 AddFocusedGoods();
             }
         }
 
@@ -148,7 +148,7 @@ namespace eldaVex.POS
         /// 只能回车选
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void q4vCWyxVq94()
+        private void AddFocusedGoods()
         {
             eldaVex.Data.Model.GoodsInfo xpGoods = null;
             object objRow;
@@ -179,7 +179,7 @@ namespace eldaVex.POS
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
-            q4vCWyxVq94();
+            AddFocusedGoods();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace eldaVex.POS
         /// or null when the scale code cannot be parsed, a needed divisor is zero, or the quantity
         /// check rejects a new line.
         /// </summary>
-        private System.Data.DataRow DbR3c1uVWq(string barcode, eldaVex.Data.Model.GoodsInfo goodsInfo)
+        private System.Data.DataRow GetNewRow(string barcode, eldaVex.Data.Model.GoodsInfo goodsInfo)
         {
             bool is_scale = false;
             decimal qty = new decimal(1);
