@@ -38,7 +38,7 @@ namespace eldaVex.Register
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetButtonImage()
 		{
-			Image image = (Image)LoadImage(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(227958));
+			Image image = LoadImage(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(227958));
 			// Each scale is the image size divided by the button size less a margin (10
 			// horizontally, 18 vertically); the larger ratio is used so the thumbnail fits both
 			// ways. For example, a 200x100 image on a 110x68 button gives 2 and 2, so the
@@ -47,7 +47,7 @@ namespace eldaVex.Register
 			decimal heightScale = Divide(MaxAmount(ToDecimal(GetImageHeight(image)), new decimal(1)), ToDecimal(GetControlHeight(btnToolbar5) - 18));
 			decimal scale = MaxAmount(widthScale, heightScale);
 			// The sizes are divided by the same scale, which keeps the aspect ratio.
-			Image thumbnail = (Image)GetThumbnail(image, ToInt(Divide(ToDecimal(GetImageWidth(image)), scale)), ToInt(Divide(ToDecimal(GetImageHeight(image)), scale)), new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
+			Image thumbnail = GetThumbnail(image, ToInt(Divide(ToDecimal(GetImageWidth(image)), scale)), ToInt(Divide(ToDecimal(GetImageHeight(image)), scale)), new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
 			btnToolbar5.Image = thumbnail;
 			btnToolbar5.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439398);
 		}
@@ -97,7 +97,7 @@ namespace eldaVex.Register
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EditItem_Click(object sender, EventArgs e)
 		{
-			DataRow dataRow = (DataRow)GetFocusedRow(gridViewItems);
+			DataRow dataRow = GetFocusedRow(gridViewItems);
 			// The line's amounts are worked out again only when the edit was confirmed.
 			if (dataRow != null && ShowEditItem(dataRow))
 			{
@@ -124,7 +124,7 @@ namespace eldaVex.Register
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DeleteItem_Click(object sender, EventArgs e)
 		{
-			DataRow dataRow = (DataRow)GetFocusedRow(gridViewItems);
+			DataRow dataRow = GetFocusedRow(gridViewItems);
 			if (dataRow == null)
 			{
 				return;
@@ -174,7 +174,7 @@ namespace eldaVex.Register
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AddProductByCode()
 		{
-			string text = (string)TrimText(GetControlText(buttonEditRight));
+			string text = TrimText(GetControlText(buttonEditRight));
 			// Empty input is ignored; an unknown code shows a message and clears the box so the
 			// next scan starts fresh.
 			if (GetLength(text) <= 0)
@@ -328,7 +328,7 @@ namespace eldaVex.Register
 				saleInfo.Type = 1;
 			}
 			saleInfo.ProductDetail = GetGridDataSource(gridItems) as DataTable;
-			IEnumerator enumerator = (IEnumerator)GetEnumerator(GetRows(saleInfo.ProductDetail));
+			IEnumerator enumerator = GetEnumerator(GetRows(saleInfo.ProductDetail));
 			try
 			{
 				while (MoveToNext(enumerator))
