@@ -26,7 +26,7 @@ namespace eldaVex.Register
 
 		private void btnOpen_Click(object sender,System.EventArgs e)
 		{
-			DataRow row = (DataRow) GetFocusedDataRow(gridView);
+			DataRow row = GetFocusedDataRow(gridView);
 
 			if(row == null)
 			return;
@@ -44,7 +44,7 @@ namespace eldaVex.Register
 		{
 			DataRow row=null;
 
-			row = (DataRow) GetFocusedDataRow(gridView);
+			row = GetFocusedDataRow(gridView);
 
 			if(row == null)
 			return;
@@ -85,7 +85,7 @@ namespace eldaVex.Register
 			string memo;
 			bool accepted;
 			
-			row = (DataRow) GetFocusedDataRow(gridView);
+			row = GetFocusedDataRow(gridView);
 			if(row != null)
 			{
 				// The id here is read from a different column than the one the other handlers use.
@@ -110,7 +110,7 @@ namespace eldaVex.Register
 
 			// Row handles are taken from the whole selection, not just the focused row, so several
 			// records are tagged in one save.
-			int[] selectedRows = (int[]) GetSelectedRows(gridView);
+			int[] selectedRows = GetSelectedRows(gridView);
 
 			// An empty selection returns here, before anything is saved or refreshed.
 			if(selectedRows.Length == 0)
@@ -136,7 +136,7 @@ namespace eldaVex.Register
 
 			// All collected ids go to one SaveRecordTag call. On failure the method returns
 			// without refreshing, so the grid keeps its current contents.
-			if(!eldaVex.Data.DataCRUD.SaveRecordTag((int[]) ListToArray(ids)))
+			if(!eldaVex.Data.DataCRUD.SaveRecordTag(ListToArray(ids)))
 			{
 				RollbackTransaction(DataMgrSql.Instance);
 				PlayErrorSound();
@@ -213,7 +213,7 @@ namespace eldaVex.Register
 
 		private void ShowFocusedDetail()
 		{
-			DataRow row = (DataRow) GetFocusedDataRow(gridView);
+			DataRow row = GetFocusedDataRow(gridView);
 
 			if(row == null)
 			return;
@@ -234,7 +234,7 @@ namespace eldaVex.Register
 
 		private void EditFocusedRecord()
 		{
-			DataRow row = (DataRow) GetFocusedDataRow(gridView);
+			DataRow row = GetFocusedDataRow(gridView);
 
 			if(row == null)
 			return;
@@ -275,7 +275,7 @@ namespace eldaVex.Register
 
 			// Delete works on every selected row. Rows whose id cell is not an int are left out of
 			// the id list.
-			int[] selectedRows = (int[]) GetSelectedRows(gridView);
+			int[] selectedRows = GetSelectedRows(gridView);
 			string ids = "";
 			string logText = "";
 
@@ -286,11 +286,11 @@ namespace eldaVex.Register
 				if(value is int)
 				{
 					int id = (int) value;
-					ids = (string) Concat3(ids,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17348),id.ToString());
+					ids = Concat3(ids,TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(17348),id.ToString());
 				}
 			}
 
-			ids = (string) RemoveText(ids,0,1);
+			ids = RemoveText(ids,0,1);
 			BeginTransaction(DataMgrSql.Instance);
 
 			// On failure a message is shown and the method returns before the log entry, the
