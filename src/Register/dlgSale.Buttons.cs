@@ -211,15 +211,15 @@ namespace eldaVex.Register
 			// the ticket and the customer name, which is empty when no customer is set.
 			if (m_nEditID > 0)
 			{
-				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439498), (object)m_nTicket, str);
+				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439498), m_nTicket, str);
 			}
 			else if (m_dtRefund != null)
 			{
-				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439558), (object)m_nTicket, str);
+				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439558), m_nTicket, str);
 			}
 			else
 			{
-				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439622), (object)m_nTicket, str);
+				labelInfo.Text = FormatText(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(439622), m_nTicket, str);
 			}
 		}
 
