@@ -182,7 +182,7 @@ namespace eldaVex.Register
             // Payment rows are merged into one row per type key, summing both amount columns; the
             // primary key on the type column makes Find locate an earlier row of the same type.
             DataTable dt = m_paytable.Clone();
-            dt.Columns[StringPool.DxGCM4awJtG(19210)].Expression = string.Format(StringPool.DxGCM4awJtG(44038), (object)0);
+            dt.Columns[StringPool.DxGCM4awJtG(19210)].Expression = string.Format(StringPool.DxGCM4awJtG(44038), 0);
             dt.PrimaryKey = new DataColumn[] { dt.Columns[StringPool.DxGCM4awJtG(43798)] };
             decimal DebtAmt = 0;
             foreach (DataRow dr in m_paytable.Rows)
