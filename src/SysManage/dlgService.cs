@@ -52,7 +52,7 @@ namespace eldaVex.SysManage
             this.Controls.Add(this.webBrowser_net);
             this.Name = "iS9aTqyCOwOiqcvC";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = global::eldaVex.SysManage.dlgService.Tag68;
+            this.Text = global::eldaVex.SysManage.dlgService.TitleText;
             this.Load += new System.EventHandler(this.dlgService_Load);
 
             this.ResumeLayout(false);
@@ -68,7 +68,7 @@ namespace eldaVex.SysManage
             // The page goes to a fixed file in the application folder, so each opening overwrites
             // the previous copy, and that folder must be writable.
             string sHTML = ZalneNex.Utility.Ini.IniAppPath() + @"temp.html"; 
-            using (Stream rResult = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(global::eldaVex.SysManage.dlgService.Tag159))
+            using (Stream rResult = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(global::eldaVex.SysManage.dlgService.PageResourceName))
             {
                 // The whole resource is read into one buffer sized from its length, so the page
                 // must fit in an int-sized array; the cast on the next read has the same limit.
