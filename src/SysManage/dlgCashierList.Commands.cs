@@ -18,8 +18,8 @@ namespace eldaVex.SysManage
         IRefresh, IPrint, IExport
     {
         #region Private Method
-        #region pto_query_click
-        private void pto_query_click(object sender, EventArgs e)
+        #region btn_reset_click
+        private void btn_reset_click(object sender, EventArgs e)
         {
             // 重置查询条件
             isLoaded = false;
@@ -38,8 +38,8 @@ namespace eldaVex.SysManage
         }
         #endregion
 
-        #region postcImage_click
-        private void postcImage_click(object sender, EventArgs e)
+        #region btn_all_click
+        private void btn_all_click(object sender, EventArgs e)
         {
             // 重置查询条件，选择最后一项
             isLoaded = false;
@@ -58,15 +58,15 @@ namespace eldaVex.SysManage
         #region InitPopMenu
         public void InitPopMenu()
         {
-            this.toolStripMenuItem3.Click += new EventHandler(bto_edit_click);
-            this.toolStripMenuItem5.Click += new EventHandler(tsmi_printTicket_click);
-            this.toolStripMenuItem2.Click += new EventHandler(sto_outBill_click);
-            this.toolStripMenuItem1.Click += new EventHandler(sto_inBill_click);
-            this.toolStripMenuItem4.Click += new EventHandler(yto_delete_click);
-            this.toolStripMenuItem9.Click += new EventHandler(tsicsalelist_Click);
-            this.toolStripMenuItem6.Click += new EventHandler(ptClick);
-            this.toolStripMenuItem7.Click += new EventHandler(pt2Click);
-            this.toolStripMenuItem8.Click += new EventHandler(tsmi_columns_click);
+            this.tsmiEdit.Click += new EventHandler(tsmi_edit_click);
+            this.tsmiPrintTicket.Click += new EventHandler(tsmi_printTicket_click);
+            this.tsmiExpense.Click += new EventHandler(tsmi_expense_click);
+            this.tsmiIncome.Click += new EventHandler(tsmi_income_click);
+            this.tsmiDelete.Click += new EventHandler(tsmi_delete_click);
+            this.tsmiHelp.Click += new EventHandler(tsmi_help_click);
+            this.tsmiPrint.Click += new EventHandler(tsmi_print_click);
+            this.tsmiExport.Click += new EventHandler(tsmi_export_click);
+            this.tsmiColumns.Click += new EventHandler(tsmi_columns_click);
         }
         #endregion
 
@@ -76,22 +76,22 @@ namespace eldaVex.SysManage
             PrintTicket();
         }
 
-        private void sto_inBill_click(object sender, EventArgs e)
+        private void tsmi_income_click(object sender, EventArgs e)
         {
             AddIncome();
         }
 
-        private void sto_outBill_click(object sender, EventArgs e)
+        private void tsmi_expense_click(object sender, EventArgs e)
         {
             AddExpense();
         }
 
-        private void bto_edit_click(object sender, EventArgs e)
+        private void tsmi_edit_click(object sender, EventArgs e)
         {
             EditPayment();
         }
 
-        private void yto_delete_click(object sender, EventArgs e)
+        private void tsmi_delete_click(object sender, EventArgs e)
         {
             DeleteCashierList();
         }
@@ -106,17 +106,17 @@ namespace eldaVex.SysManage
             AddCashier();
         }
 
-        private void ptClick(object sender, EventArgs e)
+        private void tsmi_print_click(object sender, EventArgs e)
         {
             Print(true);
         }
 
-        private void pt2Click(object sender, EventArgs e)
+        private void tsmi_export_click(object sender, EventArgs e)
         {
             Export();
         }
 
-        private void tsicsalelist_Click(object sender, EventArgs e)
+        private void tsmi_help_click(object sender, EventArgs e)
         {
             ShowHelpVideo();
         }

@@ -12,42 +12,42 @@ namespace eldaVex.SysManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AttachNavBarLinkHandlers()
         {
-            this.navBarItem1.LinkClicked += new NavBarLinkEventHandler(this.FirstItem_LinkClicked);
-            this.navBarItem2.LinkClicked += new NavBarLinkEventHandler(this.SecondItem_LinkClicked);
-            this.navBarItem3.LinkClicked += new NavBarLinkEventHandler(this.ThirdItem_LinkClicked);
-            this.navBarItem4.LinkClicked += new NavBarLinkEventHandler(this.FourthItem_LinkClicked);
-            this.navBarItem5.LinkClicked += new NavBarLinkEventHandler(this.FifthItem_LinkClicked);
-            this.navBarItem6.LinkClicked += new NavBarLinkEventHandler(this.PrintItem_LinkClicked);
-            this.navBarItem7.LinkClicked += new NavBarLinkEventHandler(this.ExportItem_LinkClicked);
-            this.navBarItem8.LinkClicked += new NavBarLinkEventHandler(this.SixthItem_LinkClicked);
+            this.navBarItemIncome.LinkClicked += new NavBarLinkEventHandler(this.IncomeItem_LinkClicked);
+            this.navBarItemExpense.LinkClicked += new NavBarLinkEventHandler(this.ExpenseItem_LinkClicked);
+            this.navBarItemEdit.LinkClicked += new NavBarLinkEventHandler(this.EditItem_LinkClicked);
+            this.navBarItemDelete.LinkClicked += new NavBarLinkEventHandler(this.DeleteItem_LinkClicked);
+            this.navBarItemPrintTicket.LinkClicked += new NavBarLinkEventHandler(this.PrintTicketItem_LinkClicked);
+            this.navBarItemPrint.LinkClicked += new NavBarLinkEventHandler(this.PrintItem_LinkClicked);
+            this.navBarItemExport.LinkClicked += new NavBarLinkEventHandler(this.ExportItem_LinkClicked);
+            this.navBarItemHelp.LinkClicked += new NavBarLinkEventHandler(this.HelpItem_LinkClicked);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FirstItem_LinkClicked(object sender, NavBarLinkEventArgs e)
+        private void IncomeItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             this.AddIncome();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SecondItem_LinkClicked(object sender, NavBarLinkEventArgs e)
+        private void ExpenseItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             this.AddExpense();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ThirdItem_LinkClicked(object sender, NavBarLinkEventArgs e)
+        private void EditItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             this.EditPayment();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FourthItem_LinkClicked(object sender, NavBarLinkEventArgs e)
+        private void DeleteItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             this.DeleteCashierList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FifthItem_LinkClicked(object sender, NavBarLinkEventArgs e)
+        private void PrintTicketItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             this.PrintTicket();
         }
@@ -69,7 +69,7 @@ namespace eldaVex.SysManage
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SixthItem_LinkClicked(object sender, NavBarLinkEventArgs e)
+        private void HelpItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             this.ShowHelpVideo();
         }

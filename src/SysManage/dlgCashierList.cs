@@ -41,18 +41,18 @@ namespace eldaVex.SysManage
         private LabelControl labelControl2;
         private LabelControl labelControl3;
         private LabelControl labelControl4;
-        private SimpleButton simpleButton1;
+        private SimpleButton btnReset;
         private System.Windows.Forms.ContextMenuStrip popMenu;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem tsmiIncome;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem tsmiExpense;
+        private System.Windows.Forms.ToolStripMenuItem tsmiEdit;
+        private System.Windows.Forms.ToolStripMenuItem tsmiDelete;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPrintTicket;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPrint;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
+        private System.Windows.Forms.ToolStripMenuItem tsmiExport;
         private GridView dlgCashierList_GridView;
         private GridColumn gridColumn1;
         private GridColumn gridColumn2;
@@ -60,7 +60,7 @@ namespace eldaVex.SysManage
         private GridColumn gridColumn4;
         private GridColumn gridColumn5;
         private DevExpress.XtraGrid.GridControl dlgCashierList_Grid;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
+        private System.Windows.Forms.ToolStripMenuItem tsmiColumns;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private TextEdit txt_NoHandleCount;
         private LabelControl labelControl5;
@@ -74,20 +74,20 @@ namespace eldaVex.SysManage
         private DevExpress.XtraBars.Docking.DockPanel dockPanel;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel_Container;
         private DevExpress.XtraNavBar.NavBarControl navBarControl;
-        private DevExpress.XtraNavBar.NavBarGroup navBarGroup1;
+        private DevExpress.XtraNavBar.NavBarGroup navBarGroupQuery;
         private DevExpress.XtraNavBar.NavBarGroupControlContainer navBarGroupControlContainer;
-        private DevExpress.XtraNavBar.NavBarGroup navBarGroup2;
-        private DevExpress.XtraNavBar.NavBarItem navBarItem1;
-        private DevExpress.XtraNavBar.NavBarItem navBarItem2;
-        private DevExpress.XtraNavBar.NavBarItem navBarItem3;
-        private SimpleButton simpleButton2;
-        private DevExpress.XtraNavBar.NavBarItem navBarItem4;
-        private DevExpress.XtraNavBar.NavBarItem navBarItem5;
-        private DevExpress.XtraNavBar.NavBarItem navBarItem6;
-        private DevExpress.XtraNavBar.NavBarItem navBarItem7;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem9;
+        private DevExpress.XtraNavBar.NavBarGroup navBarGroupActions;
+        private DevExpress.XtraNavBar.NavBarItem navBarItemIncome;
+        private DevExpress.XtraNavBar.NavBarItem navBarItemExpense;
+        private DevExpress.XtraNavBar.NavBarItem navBarItemEdit;
+        private SimpleButton btnAll;
+        private DevExpress.XtraNavBar.NavBarItem navBarItemDelete;
+        private DevExpress.XtraNavBar.NavBarItem navBarItemPrintTicket;
+        private DevExpress.XtraNavBar.NavBarItem navBarItemPrint;
+        private DevExpress.XtraNavBar.NavBarItem navBarItemExport;
+        private System.Windows.Forms.ToolStripMenuItem tsmiHelp;
         private GridColumn gridColumn10;
-        private DevExpress.XtraNavBar.NavBarItem navBarItem8;
+        private DevExpress.XtraNavBar.NavBarItem navBarItemHelp;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args)
