@@ -189,7 +189,7 @@ namespace ZalneNex.Dev.Temp
             // Removing the handlers stops the editor from calling back into this helper after
             // Reset.
             lookUpEdit.CustomDisplayText -= new CustomDisplayTextEventHandler(lookUpEdit_CustomDisplayText);
-            lookUpEdit.ButtonClick -= new ButtonPressedEventHandler(mrrButton_ButtonClick);
+            lookUpEdit.ButtonClick -= new ButtonPressedEventHandler(lookUpEdit_ButtonClick);
             lookUpEdit.ProcessNewValue -= new ProcessNewValueEventHandler(lookUpEdit_ProcessNewValue);
             (lookUpEdit.Properties.View as GridView).FocusedRowChanged -= new FocusedRowChangedEventHandler(lookUpEdit_FocusedRowChanged);
             SaveNewHandler = null;
@@ -224,7 +224,7 @@ namespace ZalneNex.Dev.Temp
             // クリア用ボタン追加
             EditorButton b = new EditorButton(ButtonPredefines.Right, "");
             lookUpEdit.Properties.Buttons.Add(b);
-            lookUpEdit.ButtonClick += new ButtonPressedEventHandler(mrrButton_ButtonClick);
+            lookUpEdit.ButtonClick += new ButtonPressedEventHandler(lookUpEdit_ButtonClick);
 
             // grid定義
             GridView view = lookUpEdit.Properties.View as GridView;
@@ -349,7 +349,7 @@ namespace ZalneNex.Dev.Temp
         /// <summary>
         /// ボタンが押された時
         /// </summary>
-        private void mrrButton_ButtonClick(object sender, ButtonPressedEventArgs e)
+        private void lookUpEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             // The clear button is found by position. Index 1 is the button added in
             // InitLookUpEdit, after the editor's default drop-down button.
