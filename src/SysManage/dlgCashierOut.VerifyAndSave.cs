@@ -191,7 +191,7 @@ namespace eldaVex.SysManage
             m_cashier.CashOut_Card = calcMiddle15.Value;
 
             m_cashier.CashOut_Amount = m_decCashOut;
-            m_cashier.Memo = (string)memoRemark.Text;
+            m_cashier.Memo = memoRemark.Text;
 
             m_cashier.Summary_Have = this.calcRight10.Value;
             m_cashier.Summary_OverShort = this.calcRight11.Value;
