@@ -21,11 +21,11 @@ namespace eldaVex.SysManage.Import
 				string text2 = dr[i].ToString();
 				// Stops at the first empty required cell and reports its row and column, so later
 				// cells in the row are left unconverted.
-				if (!this.m_dictCol[(string)this.ExcelData.Columns[i].ColumnName].AllowEmpty && text2 == "")
+				if (!this.m_dictCol[this.ExcelData.Columns[i].ColumnName].AllowEmpty && text2 == "")
 				{
 					return string.Format("请填写空值列 第{0}行 '{1}'列", nRowIndex, this.ExcelData.Columns[i].ColumnName);
 				}
-				string text = (string)this.ExcelData.Columns[i].ColumnName;
+				string text = this.ExcelData.Columns[i].ColumnName;
 				if (text == "货号（编码）")
 				{
 					dr["货号（编码）"] = text2;
