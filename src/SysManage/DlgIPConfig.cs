@@ -46,7 +46,7 @@ namespace eldaVex.SysManage
             String strServerIP;
             int nServerPort;
 
-            strServerIP = (string)ServerIP.Text.Trim();
+            strServerIP = ServerIP.Text.Trim();
             nServerPort = (int)ServerPort.Value;
 
             if (DevFunc.TextEditMsgEmpty(ServerIP, "服务器IP"))
