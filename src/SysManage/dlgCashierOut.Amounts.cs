@@ -16,46 +16,46 @@ namespace eldaVex.SysManage
 		/// </summary>
 		private void SetAllReadOnly()
 		{
-			foreach (Control control in ((Control.ControlCollection)this.grpLeft.Controls)) {
+			foreach (Control control in this.grpLeft.Controls) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
 					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = true;
 				}
 			}
 
-			foreach (Control control in ((Control.ControlCollection)this.grpMiddle.Controls)) {
+			foreach (Control control in this.grpMiddle.Controls) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
 					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = true;
 				}
 			}
 
-			foreach (Control control in ((Control.ControlCollection)this.grpRight.Controls)) {
+			foreach (Control control in this.grpRight.Controls) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
 					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = true;
 				}
 			}
 		}
 
-		private void SetCountEditable(bool e)
+		private void SetCountEditable(bool editable)
 		{
-			foreach (Control control in ((Control.ControlCollection)this.grpRight.Controls)) {
+			foreach (Control control in this.grpRight.Controls) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
-					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = !e;
+					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = !editable;
 				}
 			}
 
-			foreach (Control control in ((Control.ControlCollection)this.grpMiddle.Controls)) {
+			foreach (Control control in this.grpMiddle.Controls) {
 				if (control is DevExpress.XtraEditors.CalcEdit) {
-					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = !e;
+					((DevExpress.XtraEditors.CalcEdit)control).Properties.ReadOnly = !editable;
 				}
 			}
 
 			// This control follows the editable state of the count fields.
-			this.btnOk.Enabled = e;
+			this.btnOk.Enabled = editable;
 		}
 
-		private void OnAmountChanged(object e, EventArgs f)
+		private void OnAmountChanged(object sender, EventArgs e)
 		{
-			DevExpress.XtraEditors.CalcEdit calcEdit = e as DevExpress.XtraEditors.CalcEdit;
+			DevExpress.XtraEditors.CalcEdit calcEdit = sender as DevExpress.XtraEditors.CalcEdit;
 			if (!(calcEdit != null))
 			{
 				return;
@@ -68,9 +68,9 @@ namespace eldaVex.SysManage
 			}
 		}
 
-		private void OnAmountEdited(object e, EventArgs f)
+		private void OnAmountEdited(object sender, EventArgs e)
 		{
-			DevExpress.XtraEditors.CalcEdit calcEdit = e as DevExpress.XtraEditors.CalcEdit;
+			DevExpress.XtraEditors.CalcEdit calcEdit = sender as DevExpress.XtraEditors.CalcEdit;
 			if (!calcEdit.Properties.ReadOnly)
 			{
 				this.CalculateTotal();
@@ -81,7 +81,7 @@ namespace eldaVex.SysManage
 		{
 			// Reset first, because every change sums all fields again from scratch rather than
 			// adding a difference.
-			this.m_decCashOut = (decimal) 0;
+			this.m_decCashOut = 0;
 			// These fields are added as amounts as they stand, with no denomination factor.
 			this.m_decCashOut += this.calcMiddleTotal.Value;
 			this.m_decCashOut += this.calcMiddle15.Value;
