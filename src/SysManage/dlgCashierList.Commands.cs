@@ -27,11 +27,11 @@ namespace eldaVex.SysManage
             // text boxes here does not re-apply a per-column filter for each box before the single
             // refresh below.
             dlgCashierList_GridView.ClearColumnsFilter();
-            txt_Cashier.Text = "";
-            cmB_CashierType.Text = "";
-            txt_NoHandleCount.Text = "";
+            txt_BillNo.Text = "";
+            cmB_Operator.Text = "";
+            txt_ID.Text = "";
             // The reset puts the selector on index 1, not index 0.
-            cmB_Cashier.SelectedIndex = 1;
+            cmB_DateRange.SelectedIndex = 1;
             isLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
@@ -44,11 +44,11 @@ namespace eldaVex.SysManage
             // 重置查询条件，选择最后一项
             isLoaded = false;
             dlgCashierList_GridView.ClearColumnsFilter();
-            txt_Cashier.Text = "";
-            cmB_CashierType.Text = "";
+            txt_BillNo.Text = "";
+            cmB_Operator.Text = "";
             // Unlike the reset button, this picks the last item in the selector and leaves the
-            // txt_NoHandleCount filter text as it is.
-            cmB_Cashier.SelectedIndex = cmB_Cashier.Properties.Items.Count - 1;
+            // txt_ID filter text as it is.
+            cmB_DateRange.SelectedIndex = cmB_DateRange.Properties.Items.Count - 1;
             isLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
@@ -199,32 +199,32 @@ namespace eldaVex.SysManage
         #endregion
 
         #region Control XtraGrid
-        #region textEdit_BillNo_EditTextChaned
-        private void textEdit_BillNo_EditTextChaned(object sender, EventArgs e)
+        #region txt_BillNo_EditValueChanged
+        private void txt_BillNo_EditValueChanged(object sender, EventArgs e)
         {
             if (!isLoaded)
                 return;
 
-            DevGrid.SetFilterInfo(dlgCashierList_GridView, txt_Cashier, "SerialNo", new string[] { "SerialNo" });
+            DevGrid.SetFilterInfo(dlgCashierList_GridView, txt_BillNo, "SerialNo", new string[] { "SerialNo" });
         }
         #endregion
 
-        #region textEdit_User_EditTextChaned
-        private void textEdit_User_EditTextChaned(object sender, EventArgs e)
+        #region cmB_Operator_EditValueChanged
+        private void cmB_Operator_EditValueChanged(object sender, EventArgs e)
         {
             if (!isLoaded)
                 return;
 
-            DevGrid.SetFilterInfo(dlgCashierList_GridView, cmB_CashierType, "Operator", new string[] { "Operator"});
+            DevGrid.SetFilterInfo(dlgCashierList_GridView, cmB_Operator, "Operator", new string[] { "Operator"});
         }
         #endregion
 
-        private void txt_billNo_TextChanged(object sender, EventArgs e)
+        private void txt_ID_EditValueChanged(object sender, EventArgs e)
         {
             if (!isLoaded)
                 return;
 
-            DevGrid.SetFilterInfo(dlgCashierList_GridView, txt_NoHandleCount, "ID", new string[] { "ID" });
+            DevGrid.SetFilterInfo(dlgCashierList_GridView, txt_ID, "ID", new string[] { "ID" });
         }
         #endregion
 

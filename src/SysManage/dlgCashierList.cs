@@ -33,8 +33,8 @@ namespace eldaVex.SysManage
 
         private DevDateEdit devDateEdit;
         private System.ComponentModel.IContainer components;
-        private ComboBoxEdit cmB_Cashier;
-        private ComboBoxEdit cmB_CashierType;
+        private ComboBoxEdit cmB_DateRange;
+        private ComboBoxEdit cmB_Operator;
         private LabelControl labelControl1;
         private DateEdit dtp_PosDate2;
         private DateEdit dt_PosDate1;
@@ -62,14 +62,14 @@ namespace eldaVex.SysManage
         private DevExpress.XtraGrid.GridControl dlgCashierList_Grid;
         private System.Windows.Forms.ToolStripMenuItem tsmiColumns;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-        private TextEdit txt_NoHandleCount;
+        private TextEdit txt_ID;
         private LabelControl labelControl5;
         private GridColumn gridColumn6;
         private GridColumn gridColumn7;
         private GridColumn chkAlarm;
         private GridColumn gridColumn8;
         private GridColumn gridColumn9;
-        private TextEdit txt_Cashier;
+        private TextEdit txt_BillNo;
         private DevExpress.XtraBars.Docking.DockManager dockManager;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel_Container;
@@ -108,7 +108,7 @@ namespace eldaVex.SysManage
             InitializeComponent();
             // The helper links the two date editors to the range combo and calls RefreshTheData
             // whenever the range changes.
-            devDateEdit = new DevDateEdit(dt_PosDate1, dtp_PosDate2, cmB_Cashier, new EventHandler(this.RefreshTheData));
+            devDateEdit = new DevDateEdit(dt_PosDate1, dtp_PosDate2, cmB_DateRange, new EventHandler(this.RefreshTheData));
             // Date changes start no query while the form is being built. Load turns the refresh
             // on at the end of setup.
             devDateEdit.AutoRefresh = false;
@@ -125,9 +125,9 @@ namespace eldaVex.SysManage
         {
             InitControls();
             InitPopMenu();
-            ThisPublic.InitOperatorComboInfo(cmB_CashierType);
+            ThisPublic.InitOperatorComboInfo(cmB_Operator);
 
-            BaseEdit[] editors = new BaseEdit[] { cmB_CashierType, txt_Cashier, txt_NoHandleCount };
+            BaseEdit[] editors = new BaseEdit[] { cmB_Operator, txt_BillNo, txt_ID };
             DevBaseEdit.DobleClickClear(editors);
 
             InitGridSummary();
@@ -273,7 +273,7 @@ namespace eldaVex.SysManage
 
             // The last item in the date-range list means no date limit. Any other choice adds the
             // range taken from the two date editors.
-            if (cmB_Cashier.SelectedIndex != cmB_Cashier.Properties.Items.Count - 1)
+            if (cmB_DateRange.SelectedIndex != cmB_DateRange.Properties.Items.Count - 1)
                 sSql = DbFunc.StrcatWhere(sSql) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16728), DevDateEdit.FormatBetweenDateTime(dt_PosDate1, dtp_PosDate2));
 
             sSql = sSql + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9690);
@@ -311,11 +311,11 @@ namespace eldaVex.SysManage
                 // Index 6 assumes the range list has at least seven items. Setting the index may
                 // raise the combo's change handler, but isLoaded is still false at this point, so
                 // no query runs.
-                cmB_Cashier.SelectedIndex = 6;
+                cmB_DateRange.SelectedIndex = 6;
                 return;
             }
             // Item 0 is taken to mean the range set by the two editors that follow.
-            cmB_Cashier.SelectedIndex = 0;
+            cmB_DateRange.SelectedIndex = 0;
             dt_PosDate1.EditValue = dt1;
             dtp_PosDate2.EditValue = dt2;
         }
