@@ -136,9 +136,9 @@ namespace eldaVex.Tests
                 {
                     typeof(dlgGoodsOutDetail).GetMethod("ShowInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtGoodsID, new object[] { c.Item1 } });
                     Open(dlg);
-                    DevExpress.XtraGrid.Views.Grid.GridView view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "MrAWTY3BN8h");
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "gridView");
                     Assert.Equal(c.Item2, view.RowCount);
-                    Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "GKPWTENAVHT"))));
+                    Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "colCount"))));
                 }
         }
 
@@ -152,7 +152,7 @@ namespace eldaVex.Tests
             {
                 typeof(dlgGoodsOutDetail).GetMethod("ShowInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtGoodsID, new object[] { g.GoodsID } });
                 Open(dlg);
-                Assert.Equal(1, Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "MrAWTY3BN8h").RowCount);
+                Assert.Equal(1, Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "gridView").RowCount);
             }
         }
 

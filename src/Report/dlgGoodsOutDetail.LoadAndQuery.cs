@@ -20,14 +20,14 @@ namespace eldaVex.Report
     public partial class dlgGoodsOutDetail : XtraForm, IRefresh, IPrint, IExport
     {
         // 窗口加载完成（为 false 时过滤和刷新不执行）
-        private bool P5ZWgslqXHR;
+        private bool m_bLoaded;
         // 数据源刚绑定（第一次刷新不再重新取数）
-        private bool dNBWghvcDRl;
+        private bool m_bSourceJustBound;
         // 查询类型及其参数（ShowDetail 传入）
-        private DetailQueryType tnQWg6FA3U2;
-        private Object[] e2QWgO3Tju7;
+        private DetailQueryType m_queryType;
+        private Object[] m_queryArgs;
         // 勾选列的值，按数据源行号
-        private System.Collections.Generic.Dictionary<int, bool> h4qWgPGAngg = new System.Collections.Generic.Dictionary<int, bool>();
+        private System.Collections.Generic.Dictionary<int, bool> m_checkedRows = new System.Collections.Generic.Dictionary<int, bool>();
 
         #region 成员方法
         public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params Object[] args)
@@ -61,37 +61,37 @@ namespace eldaVex.Report
         /// </summary>
         private void Init_Event(object sender, EventArgs e)
         {
-            DevFunc.InitGrid(MrAWTY3BN8h, true, true, true, new DevExpress.XtraGrid.Columns.GridColumn[]
+            DevFunc.InitGrid(gridView, true, true, true, new DevExpress.XtraGrid.Columns.GridColumn[]
             {
-                sNDWpXYAfRR
+                colCheck
             });
             eldaVex.Data.ThisPublic.InitGridPower_Count(new DevExpress.XtraGrid.Columns.GridColumn[]
             {
-                GKPWTENAVHT
+                colCount
             });
             RefreshShowField();
-            OpoWpWI7p05.Text = "";
-            ThisPublic.InitComboSupplier(GAeWTzLlwIb, 0, "");
-            ThisPublic.InitOperatorComboInfo(uH4Wp8wtuPy);
-            GYIWpS9YatD.EditID = 0;
+            txtGoodsName.Text = "";
+            ThisPublic.InitComboSupplier(cboUnit, 0, "");
+            ThisPublic.InitOperatorComboInfo(cboOperator);
+            goodsType.EditID = 0;
             foreach (InOutType type in (InOutType[])Enum.GetValues(typeof(InOutType)))
             {
-                yQjWp4Cdcsg.Properties.Items.Add((int)type, type.ToString(), CheckState.Checked, true);
+                cboInOutType.Properties.Items.Add((int)type, type.ToString(), CheckState.Checked, true);
             }
             DevExpress.XtraEditors.BaseEdit[] mc = new DevExpress.XtraEditors.BaseEdit[8];
-            mc[0] = l4bWpPPcEAS;
-            mc[1] = OpoWpWI7p05;
-            mc[2] = GAeWTzLlwIb;
-            mc[3] = gcmWpnJyXxt;
-            mc[4] = TcKWp6EXGnD;
-            mc[5] = mvgWpOnXfen;
-            mc[6] = uH4Wp8wtuPy;
-            mc[7] = EY9WppgZBhj;
+            mc[0] = txtBarcode;
+            mc[1] = txtGoodsName;
+            mc[2] = cboUnit;
+            mc[3] = txtVipCard;
+            mc[4] = txtDescribe;
+            mc[5] = txtPrice;
+            mc[6] = cboOperator;
+            mc[7] = txtStatus;
             foreach (DevExpress.XtraEditors.BaseEdit edit in mc) edit.EnterMoveNextControl = true;
             InitPopMenu();
             InitHelpType();
-            DevColumnConfig.Instance.InitGridColumnConfig(MrAWTY3BN8h, kAxWpKb7UIH, Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
-            P5ZWgslqXHR = true;
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu, Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
+            m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -101,9 +101,9 @@ namespace eldaVex.Report
         private void InitHelpType()
         {
             HelpManager.Instance.Add(this, HelpType.出库统计);
-            HelpManager.Instance.AddClick(J76Wp0YmR8N, HelpType.出库统计);
-            HelpManager.Instance.AddClick(o4gWpeGXfKn, HelpType.出库统计);
-            PxFWpwQtSVr.Focus();
+            HelpManager.Instance.AddClick(btnHelp, HelpType.出库统计);
+            HelpManager.Instance.AddClick(menuHelp, HelpType.出库统计);
+            cboDateRange.Focus();
         }
 
         /// <summary>
@@ -111,18 +111,18 @@ namespace eldaVex.Report
         /// </summary>
         private void RefreshShowField()
         {
-            eldaVex.Basic.dlgCustomField.InitCustomFieldCols(MrAWTY3BN8h, new DevExpress.XtraGrid.Columns.GridColumn[]
+            eldaVex.Basic.dlgCustomField.InitCustomFieldCols(gridView, new DevExpress.XtraGrid.Columns.GridColumn[]
             {
-                kacWp9ctltj, kBuWpi0WJ6S, ySWWpHeygrY, Ov5WpF4uaH4
+                colCustom1, colCustom2, colCustom3, colCustom4
             });
 
-            ThisPublic.InitGridPower_Cost(MrAWTY3BN8h, new DevExpress.XtraGrid.Columns.GridColumn[]
+            ThisPublic.InitGridPower_Cost(gridView, new DevExpress.XtraGrid.Columns.GridColumn[]
             {
-                N4eWpYgf37x, OjxWTHt7TT9
+                colPrice, colMoney
             });
-            ThisPublic.InitGridPower_Cost(MrAWTY3BN8h, new DevExpress.XtraGrid.Columns.GridColumn[]
+            ThisPublic.InitGridPower_Cost(gridView, new DevExpress.XtraGrid.Columns.GridColumn[]
             {
-                ejgWTiImOZ7, OjxWTHt7TT9
+                colRetailPrice, colMoney
             });
         }
 
@@ -133,43 +133,43 @@ namespace eldaVex.Report
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            if (!P5ZWgslqXHR)
+            if (!m_bLoaded)
                 return;
-            MrAWTY3BN8h.CloseEditor();
+            gridView.CloseEditor();
 
             DevExpress.Xpo.XPServerCollectionSource dgsCollect;
-            if (this.PklWT3cG6No.DataSource == null)
+            if (this.gridControl.DataSource == null)
             {
-                this.MrAWTY3BN8h.SortInfo.Add(new GridColumnSortInfo(rn9WTxm2E0M, DevExpress.Data.ColumnSortOrder.Descending));
+                this.gridView.SortInfo.Add(new GridColumnSortInfo(colOutDate, DevExpress.Data.ColumnSortOrder.Descending));
                 DataXPO.Init();
                 dgsCollect = DataXPO.GetDataSource("GoodsOutDetail");
                 dgsCollect.AllowEdit = true;
-                this.PklWT3cG6No.Visible = true;
-                this.PklWT3cG6No.DataSource = dgsCollect;
-                dNBWghvcDRl = true;
-                InitUnboundColForChecked(MrAWTY3BN8h);
+                this.gridControl.Visible = true;
+                this.gridControl.DataSource = dgsCollect;
+                m_bSourceJustBound = true;
+                InitUnboundColForChecked(gridView);
             }
 
-            dgsCollect = this.PklWT3cG6No.DataSource as DevExpress.Xpo.XPServerCollectionSource;
+            dgsCollect = this.gridControl.DataSource as DevExpress.Xpo.XPServerCollectionSource;
             String sWhere = "";
             if (SysCfg.m_nCurrLocationID > 0)
                 sWhere = "locationid=" + SysCfg.m_nCurrLocationID;
 
-            if (PxFWpwQtSVr.Text != "")
+            if (cboDateRange.Text != "")
                 sWhere += (sWhere == "" ? "" : " and ") + String.Format("indate>={0} and indate<={1}",
-                    string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", this.dPwWpoRuIVc.DateTime), string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", this.FZiWpu4Dovt.DateTime));
+                    string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", this.dateFrom.DateTime), string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", this.dateTo.DateTime));
 
-            DetailQueryType dqtType = this.tnQWg6FA3U2;
+            DetailQueryType dqtType = this.m_queryType;
             if (dqtType == DetailQueryType.dqtGoodsID)
-                sWhere += (sWhere == "" ? "" : " and ") + "goodsid=" + e2QWgO3Tju7[0];
+                sWhere += (sWhere == "" ? "" : " and ") + "goodsid=" + m_queryArgs[0];
 
             dgsCollect.FixedFilterString = sWhere;
-            if (dNBWghvcDRl)
+            if (m_bSourceJustBound)
             {
-                dNBWghvcDRl = false;
+                m_bSourceJustBound = false;
                 return;
             }
-            h4qWgPGAngg.Clear();
+            m_checkedRows.Clear();
             dgsCollect.Session.DropIdentityMap();
             dgsCollect.Reload();
             ZalneNex.Dev.DevGrid.EndRefresh();
@@ -181,7 +181,7 @@ namespace eldaVex.Report
         /// </summary>
         public void InitUnboundColForChecked(DevExpress.XtraGrid.Views.Grid.GridView gridView)
         {
-            this.sNDWpXYAfRR.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            this.colCheck.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
             gridView.CustomUnboundColumnData += CustomGridView_CustomUnboundColumnDataInit;
         }
 
@@ -192,16 +192,16 @@ namespace eldaVex.Report
         {
             if (e.IsGetData)
             {
-                if (h4qWgPGAngg.ContainsKey(e.ListSourceRowIndex))
-                    e.Value = h4qWgPGAngg[e.ListSourceRowIndex];
+                if (m_checkedRows.ContainsKey(e.ListSourceRowIndex))
+                    e.Value = m_checkedRows[e.ListSourceRowIndex];
                 else
                     e.Value = false;
                 return;
             }
-            if (h4qWgPGAngg.ContainsKey(e.ListSourceRowIndex))
-                h4qWgPGAngg[e.ListSourceRowIndex] = (bool)e.Value;
+            if (m_checkedRows.ContainsKey(e.ListSourceRowIndex))
+                m_checkedRows[e.ListSourceRowIndex] = (bool)e.Value;
             else
-                h4qWgPGAngg.Add(e.ListSourceRowIndex, (bool)e.Value);
+                m_checkedRows.Add(e.ListSourceRowIndex, (bool)e.Value);
         }
 
         #endregion
@@ -211,20 +211,20 @@ namespace eldaVex.Report
         /// </summary>
         private void InitDateControls()
         {
-            dPwWpoRuIVc.DateTime = DateTime.Now;
-            FZiWpu4Dovt.DateTime = DateTime.Now;
-            dPwWpoRuIVc.EditValueChanged += new EventHandler(RefreshTheData);
-            FZiWpu4Dovt.EditValueChanged += new EventHandler(RefreshTheData);
-            PxFWpwQtSVr.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            PxFWpwQtSVr.Properties.Items.Add("");
-            PxFWpwQtSVr.Properties.Items.Add("");
-            PxFWpwQtSVr.Properties.Items.Add("");
-            PxFWpwQtSVr.Properties.Items.Add("");
-            PxFWpwQtSVr.Properties.Items.Add("");
-            PxFWpwQtSVr.Properties.Items.Add("");
-            PxFWpwQtSVr.Properties.Items.Add("");
-            PxFWpwQtSVr.SelectedIndexChanged += new EventHandler(FilterItem_SelectedIndexChanged);
-            PxFWpwQtSVr.SelectedIndex = 1;
+            dateFrom.DateTime = DateTime.Now;
+            dateTo.DateTime = DateTime.Now;
+            dateFrom.EditValueChanged += new EventHandler(RefreshTheData);
+            dateTo.EditValueChanged += new EventHandler(RefreshTheData);
+            cboDateRange.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.SelectedIndexChanged += new EventHandler(FilterItem_SelectedIndexChanged);
+            cboDateRange.SelectedIndex = 1;
         }
 
         /// <summary>
@@ -236,16 +236,16 @@ namespace eldaVex.Report
         /// <param name="args"></param>
         private void ShowInfo(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params Object[] args)
         {
-            tnQWg6FA3U2 = dqtType;
-            e2QWgO3Tju7 = args;
+            m_queryType = dqtType;
+            m_queryArgs = args;
             if (dt1 == DateTime.MinValue)
             {
-                PxFWpwQtSVr.SelectedIndex = 6;
+                cboDateRange.SelectedIndex = 6;
                 return;
             }
-            PxFWpwQtSVr.SelectedIndex = 0;
-            dPwWpoRuIVc.EditValue = dt1;
-            FZiWpu4Dovt.EditValue = dt2;
+            cboDateRange.SelectedIndex = 0;
+            dateFrom.EditValue = dt1;
+            dateTo.EditValue = dt2;
         }
         #endregion
     }

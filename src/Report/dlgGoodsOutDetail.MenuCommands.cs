@@ -16,40 +16,40 @@ namespace eldaVex.Report
 
             // The flag is saved here and cleared while the editors are changed, then restored only
             // if it was set on entry, so a change made during loading never turns it on.
-            bLoaded = this.P5ZWgslqXHR;
+            bLoaded = this.m_bLoaded;
             if (bLoaded)
             {
-                this.P5ZWgslqXHR = false;
+                this.m_bLoaded = false;
             }
 
-            sFilter = PxFWpwQtSVr.Text;
+            sFilter = cboDateRange.Text;
             if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848))
             {
-                dPwWpoRuIVc.EditValue = DateTime.Now.Date;
+                dateFrom.EditValue = DateTime.Now.Date;
                 // End of today is midnight plus one day minus one second, so 00:00:00 becomes
                 // 23:59:59 of the same day.
-                FZiWpu4Dovt.EditValue = DateTime.Now.Date.AddDays(1D).AddSeconds(-1D);
+                dateTo.EditValue = DateTime.Now.Date.AddDays(1D).AddSeconds(-1D);
             }
             else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856))
             {
                 // The start is 30 days back at 00:00, and the end is the last second of today, so
                 // the range covers 31 calendar days.
-                dPwWpoRuIVc.EditValue = DateTime.Now.AddDays(-30D).Date;
-                FZiWpu4Dovt.EditValue = DateTime.Now.Date.AddDays(1D).AddSeconds(-1D);
+                dateFrom.EditValue = DateTime.Now.AddDays(-30D).Date;
+                dateTo.EditValue = DateTime.Now.Date.AddDays(1D).AddSeconds(-1D);
             }
             else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868))
             {
-                dPwWpoRuIVc.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
+                dateFrom.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
                 // The end is the start plus one month minus one second. A start of the 1st at
                 // 00:00 gives the last day of that month at 23:59:59, whatever its length.
-                FZiWpu4Dovt.EditValue = ((DateTime)dPwWpoRuIVc.EditValue).AddMonths(1).AddSeconds(-1D);
+                dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddMonths(1).AddSeconds(-1D);
             }
             else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876))
             {
                 // The date is built from the month before now before formatting, so in January
                 // this lands in December of the previous year.
-                dPwWpoRuIVc.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
-                FZiWpu4Dovt.EditValue = ((DateTime)dPwWpoRuIVc.EditValue).AddMonths(1).AddSeconds(-1D);
+                dateFrom.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
+                dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddMonths(1).AddSeconds(-1D);
             }
             else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884))
             {
@@ -58,25 +58,25 @@ namespace eldaVex.Report
                 iQuarterBegin = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                 // Part of the formatted date text is replaced with the quarter's first month, and
                 // the result is parsed. Parsing uses the current culture.
-                dPwWpoRuIVc.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)).Replace(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), iQuarterBegin.ToString()));
+                dateFrom.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)).Replace(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), iQuarterBegin.ToString()));
                 // The end is three months after the quarter start minus one second, the last
                 // second of the quarter.
-                FZiWpu4Dovt.EditValue = ((DateTime)dPwWpoRuIVc.EditValue).AddMonths(3).AddSeconds(-1D);
+                dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddMonths(3).AddSeconds(-1D);
             }
             else if (sFilter == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892))
             {
-                dPwWpoRuIVc.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
-                FZiWpu4Dovt.EditValue = ((DateTime)dPwWpoRuIVc.EditValue).AddYears(1).AddSeconds(-1D);
+                dateFrom.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
+                dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddYears(1).AddSeconds(-1D);
             }
 
             // The date editors are editable only for the filter item that reset also selects.
             // Every preset leaves them read-only.
-            dPwWpoRuIVc.Enabled = PxFWpwQtSVr.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
-            FZiWpu4Dovt.Enabled = PxFWpwQtSVr.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            dateFrom.Enabled = cboDateRange.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            dateTo.Enabled = cboDateRange.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
 
             if (bLoaded)
             {
-                this.P5ZWgslqXHR = true;
+                this.m_bLoaded = true;
             }
 
             // The refresh runs after the flag is restored, and it runs for every selection,
@@ -88,20 +88,20 @@ namespace eldaVex.Report
         {
             // The flag stays cleared while the filters are emptied, then is set unconditionally,
             // even if it was off before.
-            this.P5ZWgslqXHR = false;
+            this.m_bLoaded = false;
 
-            GYIWpS9YatD.EditID = 0;
-            OpoWpWI7p05.Text = "";
-            GAeWTzLlwIb.Text = "";
-            l4bWpPPcEAS.Text = "";
-            mvgWpOnXfen.Text = "";
-            TcKWp6EXGnD.EditValue = null;
+            goodsType.EditID = 0;
+            txtGoodsName.Text = "";
+            cboUnit.Text = "";
+            txtBarcode.Text = "";
+            txtPrice.Text = "";
+            txtDescribe.EditValue = null;
             // Setting this text can raise the filter's change handler, which saves and restores
             // the flag itself.
-            PxFWpwQtSVr.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
-            MrAWTY3BN8h.ClearColumnsFilter();
+            cboDateRange.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            gridView.ClearColumnsFilter();
 
-            this.P5ZWgslqXHR = true;
+            this.m_bLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -113,7 +113,7 @@ namespace eldaVex.Report
 
             iId = 0;
             // With no focused row, the id stays 0 and ViewGoodsOut is still called with 0.
-            oRow = MrAWTY3BN8h.GetRow(MrAWTY3BN8h.FocusedRowHandle) as XPDataTableObject;
+            oRow = gridView.GetRow(gridView.FocusedRowHandle) as XPDataTableObject;
             if (oRow != null)
             {
                 iId = (int)oRow.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
@@ -127,7 +127,7 @@ namespace eldaVex.Report
             int iId;
             XPDataTableObject oRow;
 
-            oRow = MrAWTY3BN8h.GetRow(MrAWTY3BN8h.FocusedRowHandle) as XPDataTableObject;
+            oRow = gridView.GetRow(gridView.FocusedRowHandle) as XPDataTableObject;
             if (oRow == null)
             {
                 return;
@@ -153,7 +153,7 @@ namespace eldaVex.Report
             List<int> oIds;
             object oId;
 
-            if (MrAWTY3BN8h.SelectedRowsCount == 0)
+            if (gridView.SelectedRowsCount == 0)
             {
                 XtraMessageBox.Show(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(243376));
                 return;
@@ -169,13 +169,13 @@ namespace eldaVex.Report
                 return;
             }
 
-            iRowHandles = MrAWTY3BN8h.GetSelectedRows();
+            iRowHandles = gridView.GetSelectedRows();
             oIds = new List<int>();
             // Cells that do not hold an int are skipped, so the array passed to DeleteGoodsOut can
             // be shorter than the selection.
             foreach (int iRowHandle in iRowHandles)
             {
-                oId = MrAWTY3BN8h.GetRowCellValue(iRowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+                oId = gridView.GetRowCellValue(iRowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
                 if (oId is int)
                 {
                     oIds.Add((int)oId);
@@ -200,12 +200,12 @@ namespace eldaVex.Report
 
         public void Print(bool bPreview)
         {
-            eldaVex.Data.ThisPublic.Print(PklWT3cG6No, this.Text);
+            eldaVex.Data.ThisPublic.Print(gridControl, this.Text);
         }
 
         public void Export()
         {
-            eldaVex.Data.ThisPublic.Export(PklWT3cG6No, this.Text);
+            eldaVex.Data.ThisPublic.Export(gridControl, this.Text);
         }
 
         private void menuPrint_Click(object sender, EventArgs e)
@@ -220,18 +220,18 @@ namespace eldaVex.Report
 
         public void InitPopMenu()
         {
-            T34WpcSjJsv.Click += new EventHandler(menuNew_Click);
-            OIsWpqJWElp.Click += new EventHandler(menuView_Click);
-            rvgWpZtbbRs.Click += new EventHandler(menuEdit_Click);
-            ueHWpM5FT5u.Click += new EventHandler(menuDelete_Click);
-            AZLWpGVGLls.Click += new EventHandler(menuPrint_Click);
-            RioWpVFOwPH.Click += new EventHandler(menuExport_Click);
-            vxmWpTCASTi.Click += new EventHandler(menuColumns_Click);
+            menuNew.Click += new EventHandler(menuNew_Click);
+            menuView.Click += new EventHandler(menuView_Click);
+            menuEdit.Click += new EventHandler(menuEdit_Click);
+            menuDelete.Click += new EventHandler(menuDelete_Click);
+            menuPrint.Click += new EventHandler(menuPrint_Click);
+            menuExport.Click += new EventHandler(menuExport_Click);
+            menuColumns.Click += new EventHandler(menuColumns_Click);
         }
 
         private void menuColumns_Click(object sender, EventArgs e)
         {
-            MrAWTY3BN8h.ShowCustomization();
+            gridView.ShowCustomization();
         }
 
         private void PrintSelected()
@@ -245,11 +245,11 @@ namespace eldaVex.Report
 
             sIds = "";
             // Only rows the view currently holds are scanned.
-            for (int iRow = 0; iRow < MrAWTY3BN8h.RowCount; iRow++)
+            for (int iRow = 0; iRow < gridView.RowCount; iRow++)
             {
-                if ((bool)MrAWTY3BN8h.GetRowCellValue(iRow, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)))
+                if ((bool)gridView.GetRowCellValue(iRow, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(18088)))
                 {
-                    sIds = sIds + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95926), (int)MrAWTY3BN8h.GetRowCellValue(iRow, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980)));
+                    sIds = sIds + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95926), (int)gridView.GetRowCellValue(iRow, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980)));
                 }
             }
 
@@ -262,13 +262,13 @@ namespace eldaVex.Report
             // This drops the first character, which the format places before every id, so the
             // joined list does not start with a separator.
             sIds = sIds.Substring(1);
-            eldaVex.Data.ThisPublic.Print(PklWT3cG6No, this.Text);
+            eldaVex.Data.ThisPublic.Print(gridControl, this.Text);
         }
 
         private void TriggerQuery(object sender, EventArgs e)
         {
             // Routing through the button's click keeps one code path for running the query.
-            zIhWpJKidFw.PerformClick();
+            btnQuery.PerformClick();
         }
 
         private void btnPrintSelected_Click(object sender, EventArgs e)
