@@ -118,9 +118,9 @@ namespace eldaVex.Tests
                 {
                     typeof(dlgGoodsInDetail).GetMethod("SetQueryParams", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.供应商, new object[] { c.Item1 } });
                     Open(dlg);
-                    DevExpress.XtraGrid.Views.Grid.GridView view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "GyYCvqMMwhs");
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(dlg, "gridView");
                     Assert.Equal(c.Item2, view.RowCount);
-                    Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "kkaCvkhcgr0"))));
+                    Assert.Equal(c.Item3, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "colCount"))));
                 }
         }
 

@@ -26,10 +26,10 @@ namespace eldaVex.Report
             int cCount = Enum.GetValues(typeof(InOutType)).Length;
             // If nothing is checked, or the edit value is not a string, the type filter is removed
             // and every row shows.
-            string s = this.cRhCdkPGQG4.EditValue as string;
+            string s = this.cboInOutType.EditValue as string;
             if (string.IsNullOrEmpty(s))
             {
-                this.GyYCvqMMwhs.Columns["InOutTypeId"].ClearFilter();
+                this.gridView.Columns["InOutTypeId"].ClearFilter();
                 return;
             }
             string[] ids = s.Split(new char[] { ',' });
@@ -40,11 +40,11 @@ namespace eldaVex.Report
             {
                 // The checked value string goes into the criteria text as it stands, so "1,4"
                 // becomes "[InOutTypeId] in (1,4)".
-                this.GyYCvqMMwhs.Columns["InOutTypeId"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo(string.Format("[InOutTypeId] in ({0})", s));
+                this.gridView.Columns["InOutTypeId"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo(string.Format("[InOutTypeId] in ({0})", s));
             }
             else
             {
-                this.GyYCvqMMwhs.Columns["InOutTypeId"].ClearFilter();
+                this.gridView.Columns["InOutTypeId"].ClearFilter();
             }
         }
         #endregion 内部函数
@@ -54,9 +54,9 @@ namespace eldaVex.Report
         /// <param name="f">Event arguments.</param>
         private void wLueSupply_EditValueChanged(object e, EventArgs f)
         {
-            // Each of these handlers returns without merging while A7fCdeZmdQy is false.
-            if (!this.A7fCdeZmdQy) return;
-            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.aLjCvVqGIdC, "InOutTypeId", new string[] { "InOutTypeId" });
+            // Each of these handlers returns without merging while m_bLoaded is false.
+            if (!this.m_bLoaded) return;
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.cboType, "InOutTypeId", new string[] { "InOutTypeId" });
         }
 
         /// <summary>部门记录条件改变。</summary>
@@ -64,8 +64,8 @@ namespace eldaVex.Report
         /// <param name="f">Event arguments.</param>
         private void wLueCustomer_EditValueChanged(object e, EventArgs f)
         {
-            if (!this.A7fCdeZmdQy) return;
-            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.tgVCvMWg3md, "OrgId", new string[] { "OrgId" });
+            if (!this.m_bLoaded) return;
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.cboSupplier, "OrgId", new string[] { "OrgId" });
         }
 
         /// <summary>商品名称记录条件改变。</summary>
@@ -73,8 +73,8 @@ namespace eldaVex.Report
         /// <param name="f">Event arguments.</param>
         private void wTeGoodsName_EditValueChanged(object e, EventArgs f)
         {
-            if (!this.A7fCdeZmdQy) return;
-            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.jQxCdh1iGEN, "GoodsName", new string[] { "GoodsName" });
+            if (!this.m_bLoaded) return;
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.txtGoodsName, "GoodsName", new string[] { "GoodsName" });
         }
 
         /// <summary>商品编码记录条件改变。</summary>
@@ -82,8 +82,8 @@ namespace eldaVex.Report
         /// <param name="f">Event arguments.</param>
         private void wTeLatitude_EditValueChanged(object e, EventArgs f)
         {
-            if (!this.A7fCdeZmdQy) return;
-            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.ULlCvF1Ctkr, "GoodsCode", new string[] { "GoodsCode" });
+            if (!this.m_bLoaded) return;
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.txtGoodsNo, "GoodsCode", new string[] { "GoodsCode" });
         }
 
         /// <summary>商品全名记录条件改变。</summary>
@@ -91,9 +91,9 @@ namespace eldaVex.Report
         /// <param name="f">Event arguments.</param>
         private void wTeLongitude_EditValueChanged(object e, EventArgs f)
         {
-            if (!this.A7fCdeZmdQy) return;
+            if (!this.m_bLoaded) return;
             // Unlike the other handlers, this one passes two columns, GoodsFullName and UserName.
-            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.gW6CveXKVQY, "GoodsFullName", new string[] { "GoodsFullName", "UserName" });
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.txtFullName, "GoodsFullName", new string[] { "GoodsFullName", "UserName" });
         }
 
         /// <summary>价格记录条件改变。</summary>
@@ -101,8 +101,8 @@ namespace eldaVex.Report
         /// <param name="f">Event arguments.</param>
         private void wTePrice_EditValueChanged(object e, EventArgs f)
         {
-            if (!this.A7fCdeZmdQy) return;
-            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.yHkCvJCtVZD, "Price", new string[] { "Price" });
+            if (!this.m_bLoaded) return;
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.txtPrice, "Price", new string[] { "Price" });
         }
 
         /// <summary>商品类别记录条件改变。</summary>
@@ -110,8 +110,8 @@ namespace eldaVex.Report
         /// <param name="f">Event arguments.</param>
         private void CmbLevel2_EditValueChanged(object e, EventArgs f)
         {
-            if (!this.A7fCdeZmdQy) return;
-            ZalneNex.Dev.DevGrid.SetFilterInfo(this.GyYCvqMMwhs, this.pJOCdPTgAv0, "GoodsClass", new string[] { "GoodsClass" });
+            if (!this.m_bLoaded) return;
+            ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.cboCategory, "GoodsClass", new string[] { "GoodsClass" });
         }
     }
 }

@@ -24,42 +24,42 @@ namespace eldaVex.Report
         void OnDateRangeChanged(object sender, EventArgs e) // 日期范围
         {
             // 修改日期时暂停联动
-            bool active = A7fCdeZmdQy;
+            bool active = m_bLoaded;
             // Clearing the flag makes FilterByText and GoodsTypeChanged return early while the
             // editors are rewritten here.
             if (active)
-                A7fCdeZmdQy = false;
+                m_bLoaded = false;
 
-            string range = WeGCv3kAiY5.Text;
+            string range = cboDateRange.Text;
 
             if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848))
             {
-                DdmCvzYRvGU.EditValue = DateTime.Now.Date;
+                dateFrom.EditValue = DateTime.Now.Date;
                 // End is tomorrow's midnight minus one second, so for today it is 23:59:59.
-                IEOCvY5QfNM.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
+                dateTo.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
             }
             else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856))
             {
                 // Start is midnight 30 days back, so the range covers 31 calendar days including
                 // today.
-                DdmCvzYRvGU.EditValue = DateTime.Now.AddDays(-30d).Date;
-                IEOCvY5QfNM.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
+                dateFrom.EditValue = DateTime.Now.AddDays(-30d).Date;
+                dateTo.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
             }
             else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868))
             {
                 // The date is formatted and then parsed back, and the result is taken as the start
                 // of this period.
-                DdmCvzYRvGU.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
+                dateFrom.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
                 // End is start plus one month minus one second. From 1 Feb this gives 28 or 29 Feb
                 // 23:59:59.
-                IEOCvY5QfNM.EditValue = ((DateTime)DdmCvzYRvGU.EditValue).AddMonths(1).AddSeconds(-1d);
+                dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddMonths(1).AddSeconds(-1d);
             }
             else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876))
             {
                 // Same pattern as above, but for the previous month. AddMonths(-1) in January
                 // moves to December of the previous year.
-                DdmCvzYRvGU.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
-                IEOCvY5QfNM.EditValue = ((DateTime)DdmCvzYRvGU.EditValue).AddMonths(1).AddSeconds(-1d);
+                dateFrom.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
+                dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddMonths(1).AddSeconds(-1d);
             }
             else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884))
             {
@@ -69,26 +69,26 @@ namespace eldaVex.Report
                 // (8-1)/3*3+1 = 7, so July.
                 string start = DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924))
                     .Replace(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), quarterMonth.ToString());
-                DdmCvzYRvGU.EditValue = Convert.ToDateTime(start);
+                dateFrom.EditValue = Convert.ToDateTime(start);
                 // Three months minus one second. A start of 1 Jul ends on 30 Sep 23:59:59.
-                IEOCvY5QfNM.EditValue = ((DateTime)DdmCvzYRvGU.EditValue).AddMonths(3).AddSeconds(-1d);
+                dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddMonths(3).AddSeconds(-1d);
             }
             else if (range == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892))
             {
-                DdmCvzYRvGU.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
-                IEOCvY5QfNM.EditValue = ((DateTime)DdmCvzYRvGU.EditValue).AddYears(1).AddSeconds(-1d);
+                dateFrom.EditValue = Convert.ToDateTime(DateTime.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
+                dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddYears(1).AddSeconds(-1d);
             }
 
             // 自定义时才允许修改日期
-            DdmCvzYRvGU.Enabled = WeGCv3kAiY5.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            dateFrom.Enabled = cboDateRange.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
             // Both editors are editable only for the custom preset. Any text that matches no
             // preset leaves the dates as they were.
-            IEOCvY5QfNM.Enabled = WeGCv3kAiY5.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
+            dateTo.Enabled = cboDateRange.Text == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646);
 
             // The flag is restored only if it was set on entry. A caller that had already
             // suspended the handlers keeps them suspended.
             if (active)
-                A7fCdeZmdQy = true;
+                m_bLoaded = true;
 
             // 刷新
             RefreshTheData(null, EventArgs.Empty);
@@ -102,23 +102,23 @@ namespace eldaVex.Report
         {
             // Handlers are suspended while every filter editor is cleared, so clearing does not
             // trigger a filter per field.
-            A7fCdeZmdQy = false;
+            m_bLoaded = false;
 
             // 产品类别清除内容
-            qs6CdOCKM9m.EditID = 0;
+            goodsType.EditID = 0;
 
-            aLjCvVqGIdC.Text = "";
-            tgVCvMWg3md.Text = "";
-            DoLCvTDi5QK.Text = "";
-            yHkCvJCtVZD.Text = "";
-            gW6CveXKVQY.EditValue = null;
+            cboType.Text = "";
+            cboSupplier.Text = "";
+            txtSearch.Text = "";
+            txtPrice.Text = "";
+            txtFullName.EditValue = null;
 
-            WeGCv3kAiY5.Text = (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+            cboDateRange.Text = (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
 
-            ZalneNex.Dev.DevGrid.ClearAllFilter(GyYCvqMMwhs);
+            ZalneNex.Dev.DevGrid.ClearAllFilter(gridView);
 
             // Unlike OnDateRangeChanged, this sets the flag back to true unconditionally.
-            A7fCdeZmdQy = true;
+            m_bLoaded = true;
 
             // 查询
             RefreshTheData(null, EventArgs.Empty);
@@ -132,11 +132,11 @@ namespace eldaVex.Report
         {
             // Returns when the focused handle does not yield an XPDataTableObject, for example
             // when nothing is focused.
-            XPDataTableObject dataSource = GyYCvqMMwhs.GetRow(GyYCvqMMwhs.FocusedRowHandle) as XPDataTableObject;
+            XPDataTableObject dataSource = gridView.GetRow(gridView.FocusedRowHandle) as XPDataTableObject;
             if (dataSource == null)
                 return;
 
-            object key = GyYCvqMMwhs.GetFocusedRowCellValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
+            object key = gridView.GetFocusedRowCellValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
             if (key == null)
                 return;
 
@@ -147,7 +147,7 @@ namespace eldaVex.Report
 
         void ViewFocusedObject(object sender, EventArgs e)
         {
-            XPDataTableObject dataSource = GyYCvqMMwhs.GetRow(GyYCvqMMwhs.FocusedRowHandle) as XPDataTableObject;
+            XPDataTableObject dataSource = gridView.GetRow(gridView.FocusedRowHandle) as XPDataTableObject;
             if (dataSource == null)
                 return;
 
@@ -166,7 +166,7 @@ namespace eldaVex.Report
         // 打印
         public void Print(bool bPreview)
         {
-            ThisPublic.Print(j7WCvcxKHwY, this.Text);
+            ThisPublic.Print(gridControl, this.Text);
         }
 
         #endregion
@@ -176,7 +176,7 @@ namespace eldaVex.Report
         // 导出excel
         public void Export()
         {
-            ThisPublic.Export(j7WCvcxKHwY, this.Text);
+            ThisPublic.Export(gridControl, this.Text);
         }
 
         #endregion
@@ -195,18 +195,18 @@ namespace eldaVex.Report
 
         void ViewCommandClick(object sender, EventArgs e)
         {
-            ThisPublic.Copy(GyYCvqMMwhs);
+            ThisPublic.Copy(gridView);
         }
 
         void InvokeButton(object sender, EventArgs e)
         {
-            NvrCvBJNgAy.PerformClick();
+            btnView.PerformClick();
         }
 
         void DeleteSelected(object sender, EventArgs e)
         {
             // 为空时返回
-            if (GyYCvqMMwhs.SelectedRowsCount == 0)
+            if (gridView.SelectedRowsCount == 0)
             {
                 // Nothing is selected, so the user sees a message and nothing is deleted.
                 ZalneNex.Dev.PublicFunc.MsgError(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(479386));
@@ -221,7 +221,7 @@ namespace eldaVex.Report
                 return;
 
             // 获取选中行
-            int[] pks = GyYCvqMMwhs.GetSelectedRows();
+            int[] pks = gridView.GetSelectedRows();
 
             // Rows whose key cell is not an int are skipped, so the list can be shorter than the
             // selection or even empty.
@@ -230,7 +230,7 @@ namespace eldaVex.Report
             // 获得选中主键
             foreach (int rowHandle in pks)
             {
-                object no = GyYCvqMMwhs.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
+                object no = gridView.GetRowCellValue(rowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
                 if (no is int)
                     idList.Add((int)no);
             }
@@ -266,13 +266,13 @@ namespace eldaVex.Report
 
         public void InitPopMenu()
         {
-            F09CvRxyFEm.Click += new EventHandler(RefreshClick); // 刷新
-            aFsCvnMTlQp.Click += new EventHandler(ViewFocusedRow);
-            fnICvljyU68.Click += new EventHandler(ViewFocusedObject);
-            tRCCvfq48tT.Click += new EventHandler(DeleteSelected); // 删除
-            eqeCv87uN4e.Click += new EventHandler(PrintClick); // 打印
-            rsGCvaSc2AX.Click += new EventHandler(ExportClick); // 导出
-            u2jCvHArJ86.Click += new EventHandler(ViewCommandClick);
+            menuRefresh.Click += new EventHandler(RefreshClick); // 刷新
+            menuCopyNew.Click += new EventHandler(ViewFocusedRow);
+            menuView.Click += new EventHandler(ViewFocusedObject);
+            menuDelete.Click += new EventHandler(DeleteSelected); // 删除
+            menuPrint.Click += new EventHandler(PrintClick); // 打印
+            menuExport.Click += new EventHandler(ExportClick); // 导出
+            menuCopy.Click += new EventHandler(ViewCommandClick);
         }
 
         #endregion
@@ -283,23 +283,23 @@ namespace eldaVex.Report
         {
             // The flag is false while presets or reset rewrite the editors. This avoids filtering
             // on half-updated values.
-            if (!A7fCdeZmdQy)
+            if (!m_bLoaded)
                 return;
 
-            ZalneNex.Dev.DevGrid.SetFilterInfo(GyYCvqMMwhs, DoLCvTDi5QK, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998),
+            ZalneNex.Dev.DevGrid.SetFilterInfo(gridView, txtSearch, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998),
                 new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998) });
         }
 
         void GoodsTypeChanged(object sender, EventArgs e) // 产品类别
         {
-            if (!A7fCdeZmdQy)
+            if (!m_bLoaded)
                 return;
 
-            GridColumn column = GyYCvqMMwhs.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)];
+            GridColumn column = gridView.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)];
             // A value of 0 means no goods type is chosen, so the column filter is cleared instead
             // of set.
-            if (qs6CdOCKM9m.ID != 0)
-                column.FilterInfo = new ColumnFilterInfo(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(220744), qs6CdOCKM9m.GetChildIDs()));
+            if (goodsType.ID != 0)
+                column.FilterInfo = new ColumnFilterInfo(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(220744), goodsType.GetChildIDs()));
             else
                 column.ClearFilter();
         }

@@ -17,70 +17,70 @@ namespace eldaVex.Report
         {
             this.components = new System.ComponentModel.Container();
             this.panelFilter = new DevExpress.XtraEditors.PanelControl();
-            this.j7WCvcxKHwY = new DevExpress.XtraGrid.GridControl();
-            this.GyYCvqMMwhs = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.vWUCvNGYdQZ = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.x2GCvK5KBj7 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridControl = new DevExpress.XtraGrid.GridControl();
+            this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.contextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.colInDate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colGoodsCode = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colGoodsName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colBarcode = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colGoodsClass = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colUnit = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.xlACvbkaIWl = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.kkaCvkhcgr0 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.FY5Cv0QYBel = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.rkoCv99CxJA = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.ztICvibs4fg = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.jTHCvESQkQF = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.mFKCd0cXZRK = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.jdcCd1LKhoc = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.nHQCdI0WGNC = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.fm1CdKR8c2E = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colPrice = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCount = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colMoney = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDiscount = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colRetailPrice = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colProfitRate = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCustom1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCustom2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCustom3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCustom4 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colSupplier = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colOperator = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colMemo = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.WeGCv3kAiY5 = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.lblWeGCv3kAiY5 = new DevExpress.XtraEditors.LabelControl();
-            this.DdmCvzYRvGU = new DevExpress.XtraEditors.DateEdit();
-            this.lblDdmCvzYRvGU = new DevExpress.XtraEditors.LabelControl();
-            this.IEOCvY5QfNM = new DevExpress.XtraEditors.DateEdit();
-            this.lblIEOCvY5QfNM = new DevExpress.XtraEditors.LabelControl();
-            this.qs6CdOCKM9m = new ZalneNex.Dev.Temp.ControlGoodsType();
-            this.lblqs6CdOCKM9m = new DevExpress.XtraEditors.LabelControl();
-            this.cRhCdkPGQG4 = new DevExpress.XtraEditors.CheckedComboBoxEdit();
-            this.lblcRhCdkPGQG4 = new DevExpress.XtraEditors.LabelControl();
-            this.aLjCvVqGIdC = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.lblaLjCvVqGIdC = new DevExpress.XtraEditors.LabelControl();
-            this.tgVCvMWg3md = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.lbltgVCvMWg3md = new DevExpress.XtraEditors.LabelControl();
-            this.pJOCdPTgAv0 = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.lblpJOCdPTgAv0 = new DevExpress.XtraEditors.LabelControl();
-            this.jQxCdh1iGEN = new DevExpress.XtraEditors.TextEdit();
-            this.lbljQxCdh1iGEN = new DevExpress.XtraEditors.LabelControl();
-            this.ULlCvF1Ctkr = new DevExpress.XtraEditors.TextEdit();
-            this.lblULlCvF1Ctkr = new DevExpress.XtraEditors.LabelControl();
-            this.gW6CveXKVQY = new DevExpress.XtraEditors.TextEdit();
-            this.lblgW6CveXKVQY = new DevExpress.XtraEditors.LabelControl();
-            this.yHkCvJCtVZD = new DevExpress.XtraEditors.TextEdit();
-            this.lblyHkCvJCtVZD = new DevExpress.XtraEditors.LabelControl();
-            this.DoLCvTDi5QK = new DevExpress.XtraEditors.TextEdit();
-            this.lblDoLCvTDi5QK = new DevExpress.XtraEditors.LabelControl();
+            this.cboDateRange = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.lblDateRange = new DevExpress.XtraEditors.LabelControl();
+            this.dateFrom = new DevExpress.XtraEditors.DateEdit();
+            this.lblDateFrom = new DevExpress.XtraEditors.LabelControl();
+            this.dateTo = new DevExpress.XtraEditors.DateEdit();
+            this.lblDateTo = new DevExpress.XtraEditors.LabelControl();
+            this.goodsType = new ZalneNex.Dev.Temp.ControlGoodsType();
+            this.lblGoodsType = new DevExpress.XtraEditors.LabelControl();
+            this.cboInOutType = new DevExpress.XtraEditors.CheckedComboBoxEdit();
+            this.lblInOutType = new DevExpress.XtraEditors.LabelControl();
+            this.cboType = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.lblType = new DevExpress.XtraEditors.LabelControl();
+            this.cboSupplier = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.lblSupplier = new DevExpress.XtraEditors.LabelControl();
+            this.cboCategory = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.lblCategory = new DevExpress.XtraEditors.LabelControl();
+            this.txtGoodsName = new DevExpress.XtraEditors.TextEdit();
+            this.lblGoodsName = new DevExpress.XtraEditors.LabelControl();
+            this.txtGoodsNo = new DevExpress.XtraEditors.TextEdit();
+            this.lblGoodsNo = new DevExpress.XtraEditors.LabelControl();
+            this.txtFullName = new DevExpress.XtraEditors.TextEdit();
+            this.lblFullName = new DevExpress.XtraEditors.LabelControl();
+            this.txtPrice = new DevExpress.XtraEditors.TextEdit();
+            this.lblPrice = new DevExpress.XtraEditors.LabelControl();
+            this.txtSearch = new DevExpress.XtraEditors.TextEdit();
+            this.lblSearch = new DevExpress.XtraEditors.LabelControl();
             this.btnFilter = new DevExpress.XtraEditors.SimpleButton();
             this.btnReset = new DevExpress.XtraEditors.SimpleButton();
-            this.NvrCvBJNgAy = new DevExpress.XtraEditors.SimpleButton();
+            this.btnView = new DevExpress.XtraEditors.SimpleButton();
             this.btnPrint = new DevExpress.XtraEditors.SimpleButton();
             this.btnExport = new DevExpress.XtraEditors.SimpleButton();
-            this.xBNCv7KWVpS = new DevExpress.XtraEditors.SimpleButton();
-            this.F09CvRxyFEm = new System.Windows.Forms.ToolStripMenuItem();
-            this.aFsCvnMTlQp = new System.Windows.Forms.ToolStripMenuItem();
-            this.fnICvljyU68 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tRCCvfq48tT = new System.Windows.Forms.ToolStripMenuItem();
-            this.eqeCv87uN4e = new System.Windows.Forms.ToolStripMenuItem();
-            this.rsGCvaSc2AX = new System.Windows.Forms.ToolStripMenuItem();
-            this.u2jCvHArJ86 = new System.Windows.Forms.ToolStripMenuItem();
-            this.RJPCvrxej0v = new System.Windows.Forms.ToolStripMenuItem();
+            this.btnHelp = new DevExpress.XtraEditors.SimpleButton();
+            this.menuRefresh = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuCopyNew = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuView = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuExport = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuCopy = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.panelFilter.SuspendLayout();
-            this.vWUCvNGYdQZ.SuspendLayout();
+            this.contextMenu.SuspendLayout();
             this.SuspendLayout();
             // 
             // panelFilter
@@ -88,106 +88,106 @@ namespace eldaVex.Report
             this.panelFilter.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelFilter.Name = "panelFilter";
             this.panelFilter.Size = new System.Drawing.Size(984, 96);
-            this.lblWeGCv3kAiY5.Location = new System.Drawing.Point(6, 11);
-            this.lblWeGCv3kAiY5.Text = "日期范围";
-            this.WeGCv3kAiY5.Location = new System.Drawing.Point(66, 8);
-            this.WeGCv3kAiY5.Name = "WeGCv3kAiY5";
-            this.WeGCv3kAiY5.Size = new System.Drawing.Size(100, 20);
-            this.panelFilter.Controls.Add(this.lblWeGCv3kAiY5);
-            this.panelFilter.Controls.Add(this.WeGCv3kAiY5);
-            this.lblDdmCvzYRvGU.Location = new System.Drawing.Point(176, 11);
-            this.lblDdmCvzYRvGU.Text = "从";
-            this.DdmCvzYRvGU.Location = new System.Drawing.Point(236, 8);
-            this.DdmCvzYRvGU.Name = "DdmCvzYRvGU";
-            this.DdmCvzYRvGU.Size = new System.Drawing.Size(100, 20);
-            this.panelFilter.Controls.Add(this.lblDdmCvzYRvGU);
-            this.panelFilter.Controls.Add(this.DdmCvzYRvGU);
-            this.lblIEOCvY5QfNM.Location = new System.Drawing.Point(346, 11);
-            this.lblIEOCvY5QfNM.Text = "到";
-            this.IEOCvY5QfNM.Location = new System.Drawing.Point(406, 8);
-            this.IEOCvY5QfNM.Name = "IEOCvY5QfNM";
-            this.IEOCvY5QfNM.Size = new System.Drawing.Size(100, 20);
-            this.panelFilter.Controls.Add(this.lblIEOCvY5QfNM);
-            this.panelFilter.Controls.Add(this.IEOCvY5QfNM);
-            this.lblqs6CdOCKM9m.Location = new System.Drawing.Point(516, 11);
-            this.lblqs6CdOCKM9m.Text = "商品类别";
-            this.qs6CdOCKM9m.Location = new System.Drawing.Point(576, 8);
-            this.qs6CdOCKM9m.Name = "qs6CdOCKM9m";
-            this.qs6CdOCKM9m.Size = new System.Drawing.Size(100, 20);
-            this.qs6CdOCKM9m.EditValueChanged += new System.EventHandler(this.GoodsTypeChanged);
-            this.panelFilter.Controls.Add(this.lblqs6CdOCKM9m);
-            this.panelFilter.Controls.Add(this.qs6CdOCKM9m);
-            this.lblcRhCdkPGQG4.Location = new System.Drawing.Point(686, 11);
-            this.lblcRhCdkPGQG4.Text = "出入库类型";
-            this.cRhCdkPGQG4.Location = new System.Drawing.Point(746, 8);
-            this.cRhCdkPGQG4.Name = "cRhCdkPGQG4";
-            this.cRhCdkPGQG4.Size = new System.Drawing.Size(100, 20);
-            this.panelFilter.Controls.Add(this.lblcRhCdkPGQG4);
-            this.panelFilter.Controls.Add(this.cRhCdkPGQG4);
-            this.lblaLjCvVqGIdC.Location = new System.Drawing.Point(6, 39);
-            this.lblaLjCvVqGIdC.Text = "类型";
-            this.aLjCvVqGIdC.Location = new System.Drawing.Point(66, 36);
-            this.aLjCvVqGIdC.Name = "aLjCvVqGIdC";
-            this.aLjCvVqGIdC.Size = new System.Drawing.Size(100, 20);
-            this.aLjCvVqGIdC.EditValueChanged += new System.EventHandler(this.wLueSupply_EditValueChanged);
-            this.panelFilter.Controls.Add(this.lblaLjCvVqGIdC);
-            this.panelFilter.Controls.Add(this.aLjCvVqGIdC);
-            this.lbltgVCvMWg3md.Location = new System.Drawing.Point(176, 39);
-            this.lbltgVCvMWg3md.Text = "供应商";
-            this.tgVCvMWg3md.Location = new System.Drawing.Point(236, 36);
-            this.tgVCvMWg3md.Name = "tgVCvMWg3md";
-            this.tgVCvMWg3md.Size = new System.Drawing.Size(100, 20);
-            this.tgVCvMWg3md.EditValueChanged += new System.EventHandler(this.wLueCustomer_EditValueChanged);
-            this.panelFilter.Controls.Add(this.lbltgVCvMWg3md);
-            this.panelFilter.Controls.Add(this.tgVCvMWg3md);
-            this.lblpJOCdPTgAv0.Location = new System.Drawing.Point(346, 39);
-            this.lblpJOCdPTgAv0.Text = "类别";
-            this.pJOCdPTgAv0.Location = new System.Drawing.Point(406, 36);
-            this.pJOCdPTgAv0.Name = "pJOCdPTgAv0";
-            this.pJOCdPTgAv0.Size = new System.Drawing.Size(100, 20);
-            this.pJOCdPTgAv0.EditValueChanged += new System.EventHandler(this.CmbLevel2_EditValueChanged);
-            this.panelFilter.Controls.Add(this.lblpJOCdPTgAv0);
-            this.panelFilter.Controls.Add(this.pJOCdPTgAv0);
-            this.lbljQxCdh1iGEN.Location = new System.Drawing.Point(516, 39);
-            this.lbljQxCdh1iGEN.Text = "商品名称";
-            this.jQxCdh1iGEN.Location = new System.Drawing.Point(576, 36);
-            this.jQxCdh1iGEN.Name = "jQxCdh1iGEN";
-            this.jQxCdh1iGEN.Size = new System.Drawing.Size(100, 20);
-            this.jQxCdh1iGEN.EditValueChanged += new System.EventHandler(this.wTeGoodsName_EditValueChanged);
-            this.panelFilter.Controls.Add(this.lbljQxCdh1iGEN);
-            this.panelFilter.Controls.Add(this.jQxCdh1iGEN);
-            this.lblULlCvF1Ctkr.Location = new System.Drawing.Point(686, 39);
-            this.lblULlCvF1Ctkr.Text = "商品编号";
-            this.ULlCvF1Ctkr.Location = new System.Drawing.Point(746, 36);
-            this.ULlCvF1Ctkr.Name = "ULlCvF1Ctkr";
-            this.ULlCvF1Ctkr.Size = new System.Drawing.Size(100, 20);
-            this.ULlCvF1Ctkr.EditValueChanged += new System.EventHandler(this.wTeLatitude_EditValueChanged);
-            this.panelFilter.Controls.Add(this.lblULlCvF1Ctkr);
-            this.panelFilter.Controls.Add(this.ULlCvF1Ctkr);
-            this.lblgW6CveXKVQY.Location = new System.Drawing.Point(6, 67);
-            this.lblgW6CveXKVQY.Text = "商品全名";
-            this.gW6CveXKVQY.Location = new System.Drawing.Point(66, 64);
-            this.gW6CveXKVQY.Name = "gW6CveXKVQY";
-            this.gW6CveXKVQY.Size = new System.Drawing.Size(100, 20);
-            this.gW6CveXKVQY.EditValueChanged += new System.EventHandler(this.wTeLongitude_EditValueChanged);
-            this.panelFilter.Controls.Add(this.lblgW6CveXKVQY);
-            this.panelFilter.Controls.Add(this.gW6CveXKVQY);
-            this.lblyHkCvJCtVZD.Location = new System.Drawing.Point(176, 67);
-            this.lblyHkCvJCtVZD.Text = "价格";
-            this.yHkCvJCtVZD.Location = new System.Drawing.Point(236, 64);
-            this.yHkCvJCtVZD.Name = "yHkCvJCtVZD";
-            this.yHkCvJCtVZD.Size = new System.Drawing.Size(100, 20);
-            this.yHkCvJCtVZD.EditValueChanged += new System.EventHandler(this.wTePrice_EditValueChanged);
-            this.panelFilter.Controls.Add(this.lblyHkCvJCtVZD);
-            this.panelFilter.Controls.Add(this.yHkCvJCtVZD);
-            this.lblDoLCvTDi5QK.Location = new System.Drawing.Point(346, 67);
-            this.lblDoLCvTDi5QK.Text = "查找";
-            this.DoLCvTDi5QK.Location = new System.Drawing.Point(406, 64);
-            this.DoLCvTDi5QK.Name = "DoLCvTDi5QK";
-            this.DoLCvTDi5QK.Size = new System.Drawing.Size(100, 20);
-            this.DoLCvTDi5QK.EditValueChanged += new System.EventHandler(this.FilterByText);
-            this.panelFilter.Controls.Add(this.lblDoLCvTDi5QK);
-            this.panelFilter.Controls.Add(this.DoLCvTDi5QK);
+            this.lblDateRange.Location = new System.Drawing.Point(6, 11);
+            this.lblDateRange.Text = "日期范围";
+            this.cboDateRange.Location = new System.Drawing.Point(66, 8);
+            this.cboDateRange.Name = "WeGCv3kAiY5";
+            this.cboDateRange.Size = new System.Drawing.Size(100, 20);
+            this.panelFilter.Controls.Add(this.lblDateRange);
+            this.panelFilter.Controls.Add(this.cboDateRange);
+            this.lblDateFrom.Location = new System.Drawing.Point(176, 11);
+            this.lblDateFrom.Text = "从";
+            this.dateFrom.Location = new System.Drawing.Point(236, 8);
+            this.dateFrom.Name = "DdmCvzYRvGU";
+            this.dateFrom.Size = new System.Drawing.Size(100, 20);
+            this.panelFilter.Controls.Add(this.lblDateFrom);
+            this.panelFilter.Controls.Add(this.dateFrom);
+            this.lblDateTo.Location = new System.Drawing.Point(346, 11);
+            this.lblDateTo.Text = "到";
+            this.dateTo.Location = new System.Drawing.Point(406, 8);
+            this.dateTo.Name = "IEOCvY5QfNM";
+            this.dateTo.Size = new System.Drawing.Size(100, 20);
+            this.panelFilter.Controls.Add(this.lblDateTo);
+            this.panelFilter.Controls.Add(this.dateTo);
+            this.lblGoodsType.Location = new System.Drawing.Point(516, 11);
+            this.lblGoodsType.Text = "商品类别";
+            this.goodsType.Location = new System.Drawing.Point(576, 8);
+            this.goodsType.Name = "qs6CdOCKM9m";
+            this.goodsType.Size = new System.Drawing.Size(100, 20);
+            this.goodsType.EditValueChanged += new System.EventHandler(this.GoodsTypeChanged);
+            this.panelFilter.Controls.Add(this.lblGoodsType);
+            this.panelFilter.Controls.Add(this.goodsType);
+            this.lblInOutType.Location = new System.Drawing.Point(686, 11);
+            this.lblInOutType.Text = "出入库类型";
+            this.cboInOutType.Location = new System.Drawing.Point(746, 8);
+            this.cboInOutType.Name = "cRhCdkPGQG4";
+            this.cboInOutType.Size = new System.Drawing.Size(100, 20);
+            this.panelFilter.Controls.Add(this.lblInOutType);
+            this.panelFilter.Controls.Add(this.cboInOutType);
+            this.lblType.Location = new System.Drawing.Point(6, 39);
+            this.lblType.Text = "类型";
+            this.cboType.Location = new System.Drawing.Point(66, 36);
+            this.cboType.Name = "aLjCvVqGIdC";
+            this.cboType.Size = new System.Drawing.Size(100, 20);
+            this.cboType.EditValueChanged += new System.EventHandler(this.wLueSupply_EditValueChanged);
+            this.panelFilter.Controls.Add(this.lblType);
+            this.panelFilter.Controls.Add(this.cboType);
+            this.lblSupplier.Location = new System.Drawing.Point(176, 39);
+            this.lblSupplier.Text = "供应商";
+            this.cboSupplier.Location = new System.Drawing.Point(236, 36);
+            this.cboSupplier.Name = "tgVCvMWg3md";
+            this.cboSupplier.Size = new System.Drawing.Size(100, 20);
+            this.cboSupplier.EditValueChanged += new System.EventHandler(this.wLueCustomer_EditValueChanged);
+            this.panelFilter.Controls.Add(this.lblSupplier);
+            this.panelFilter.Controls.Add(this.cboSupplier);
+            this.lblCategory.Location = new System.Drawing.Point(346, 39);
+            this.lblCategory.Text = "类别";
+            this.cboCategory.Location = new System.Drawing.Point(406, 36);
+            this.cboCategory.Name = "pJOCdPTgAv0";
+            this.cboCategory.Size = new System.Drawing.Size(100, 20);
+            this.cboCategory.EditValueChanged += new System.EventHandler(this.CmbLevel2_EditValueChanged);
+            this.panelFilter.Controls.Add(this.lblCategory);
+            this.panelFilter.Controls.Add(this.cboCategory);
+            this.lblGoodsName.Location = new System.Drawing.Point(516, 39);
+            this.lblGoodsName.Text = "商品名称";
+            this.txtGoodsName.Location = new System.Drawing.Point(576, 36);
+            this.txtGoodsName.Name = "jQxCdh1iGEN";
+            this.txtGoodsName.Size = new System.Drawing.Size(100, 20);
+            this.txtGoodsName.EditValueChanged += new System.EventHandler(this.wTeGoodsName_EditValueChanged);
+            this.panelFilter.Controls.Add(this.lblGoodsName);
+            this.panelFilter.Controls.Add(this.txtGoodsName);
+            this.lblGoodsNo.Location = new System.Drawing.Point(686, 39);
+            this.lblGoodsNo.Text = "商品编号";
+            this.txtGoodsNo.Location = new System.Drawing.Point(746, 36);
+            this.txtGoodsNo.Name = "ULlCvF1Ctkr";
+            this.txtGoodsNo.Size = new System.Drawing.Size(100, 20);
+            this.txtGoodsNo.EditValueChanged += new System.EventHandler(this.wTeLatitude_EditValueChanged);
+            this.panelFilter.Controls.Add(this.lblGoodsNo);
+            this.panelFilter.Controls.Add(this.txtGoodsNo);
+            this.lblFullName.Location = new System.Drawing.Point(6, 67);
+            this.lblFullName.Text = "商品全名";
+            this.txtFullName.Location = new System.Drawing.Point(66, 64);
+            this.txtFullName.Name = "gW6CveXKVQY";
+            this.txtFullName.Size = new System.Drawing.Size(100, 20);
+            this.txtFullName.EditValueChanged += new System.EventHandler(this.wTeLongitude_EditValueChanged);
+            this.panelFilter.Controls.Add(this.lblFullName);
+            this.panelFilter.Controls.Add(this.txtFullName);
+            this.lblPrice.Location = new System.Drawing.Point(176, 67);
+            this.lblPrice.Text = "价格";
+            this.txtPrice.Location = new System.Drawing.Point(236, 64);
+            this.txtPrice.Name = "yHkCvJCtVZD";
+            this.txtPrice.Size = new System.Drawing.Size(100, 20);
+            this.txtPrice.EditValueChanged += new System.EventHandler(this.wTePrice_EditValueChanged);
+            this.panelFilter.Controls.Add(this.lblPrice);
+            this.panelFilter.Controls.Add(this.txtPrice);
+            this.lblSearch.Location = new System.Drawing.Point(346, 67);
+            this.lblSearch.Text = "查找";
+            this.txtSearch.Location = new System.Drawing.Point(406, 64);
+            this.txtSearch.Name = "DoLCvTDi5QK";
+            this.txtSearch.Size = new System.Drawing.Size(100, 20);
+            this.txtSearch.EditValueChanged += new System.EventHandler(this.FilterByText);
+            this.panelFilter.Controls.Add(this.lblSearch);
+            this.panelFilter.Controls.Add(this.txtSearch);
             this.btnFilter.Location = new System.Drawing.Point(6, 64);
             this.btnFilter.Name = "btnFilter";
             this.btnFilter.Size = new System.Drawing.Size(75, 23);
@@ -200,12 +200,12 @@ namespace eldaVex.Report
             this.btnReset.Text = "清除条件";
             this.btnReset.Click += new System.EventHandler(this.ResetConditions);
             this.panelFilter.Controls.Add(this.btnReset);
-            this.NvrCvBJNgAy.Location = new System.Drawing.Point(176, 64);
-            this.NvrCvBJNgAy.Name = "NvrCvBJNgAy";
-            this.NvrCvBJNgAy.Size = new System.Drawing.Size(75, 23);
-            this.NvrCvBJNgAy.Text = "查看";
-            this.NvrCvBJNgAy.Click += new System.EventHandler(this.ViewFocusedObject);
-            this.panelFilter.Controls.Add(this.NvrCvBJNgAy);
+            this.btnView.Location = new System.Drawing.Point(176, 64);
+            this.btnView.Name = "NvrCvBJNgAy";
+            this.btnView.Size = new System.Drawing.Size(75, 23);
+            this.btnView.Text = "查看";
+            this.btnView.Click += new System.EventHandler(this.ViewFocusedObject);
+            this.panelFilter.Controls.Add(this.btnView);
             this.btnPrint.Location = new System.Drawing.Point(261, 64);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(75, 23);
@@ -218,82 +218,82 @@ namespace eldaVex.Report
             this.btnExport.Text = "导出";
             this.btnExport.Click += new System.EventHandler(this.ExportClick);
             this.panelFilter.Controls.Add(this.btnExport);
-            this.xBNCv7KWVpS.Location = new System.Drawing.Point(431, 64);
-            this.xBNCv7KWVpS.Name = "xBNCv7KWVpS";
-            this.xBNCv7KWVpS.Size = new System.Drawing.Size(75, 23);
-            this.xBNCv7KWVpS.Text = "帮助";
-            this.panelFilter.Controls.Add(this.xBNCv7KWVpS);
+            this.btnHelp.Location = new System.Drawing.Point(431, 64);
+            this.btnHelp.Name = "xBNCv7KWVpS";
+            this.btnHelp.Size = new System.Drawing.Size(75, 23);
+            this.btnHelp.Text = "帮助";
+            this.panelFilter.Controls.Add(this.btnHelp);
             // 
-            // vWUCvNGYdQZ
+            // contextMenu
             // 
-            this.vWUCvNGYdQZ.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.F09CvRxyFEm,
-            this.aFsCvnMTlQp,
-            this.fnICvljyU68,
-            this.tRCCvfq48tT,
-            this.eqeCv87uN4e,
-            this.rsGCvaSc2AX,
-            this.u2jCvHArJ86,
-            this.RJPCvrxej0v});
-            this.vWUCvNGYdQZ.Name = "vWUCvNGYdQZ";
-            this.F09CvRxyFEm.Name = "F09CvRxyFEm";
-            this.F09CvRxyFEm.Text = "刷新";
-            this.aFsCvnMTlQp.Name = "aFsCvnMTlQp";
-            this.aFsCvnMTlQp.Text = "复制新增";
-            this.fnICvljyU68.Name = "fnICvljyU68";
-            this.fnICvljyU68.Text = "查看";
-            this.tRCCvfq48tT.Name = "tRCCvfq48tT";
-            this.tRCCvfq48tT.Text = "删除";
-            this.eqeCv87uN4e.Name = "eqeCv87uN4e";
-            this.eqeCv87uN4e.Text = "打印";
-            this.rsGCvaSc2AX.Name = "rsGCvaSc2AX";
-            this.rsGCvaSc2AX.Text = "导出";
-            this.u2jCvHArJ86.Name = "u2jCvHArJ86";
-            this.u2jCvHArJ86.Text = "复制";
-            this.RJPCvrxej0v.Name = "RJPCvrxej0v";
-            this.RJPCvrxej0v.Text = "帮助";
+            this.contextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuRefresh,
+            this.menuCopyNew,
+            this.menuView,
+            this.menuDelete,
+            this.menuPrint,
+            this.menuExport,
+            this.menuCopy,
+            this.menuHelp});
+            this.contextMenu.Name = "vWUCvNGYdQZ";
+            this.menuRefresh.Name = "F09CvRxyFEm";
+            this.menuRefresh.Text = "刷新";
+            this.menuCopyNew.Name = "aFsCvnMTlQp";
+            this.menuCopyNew.Text = "复制新增";
+            this.menuView.Name = "fnICvljyU68";
+            this.menuView.Text = "查看";
+            this.menuDelete.Name = "tRCCvfq48tT";
+            this.menuDelete.Text = "删除";
+            this.menuPrint.Name = "eqeCv87uN4e";
+            this.menuPrint.Text = "打印";
+            this.menuExport.Name = "rsGCvaSc2AX";
+            this.menuExport.Text = "导出";
+            this.menuCopy.Name = "u2jCvHArJ86";
+            this.menuCopy.Text = "复制";
+            this.menuHelp.Name = "RJPCvrxej0v";
+            this.menuHelp.Text = "帮助";
             // 
-            // j7WCvcxKHwY
+            // gridControl
             // 
-            this.j7WCvcxKHwY.ContextMenuStrip = this.vWUCvNGYdQZ;
-            this.j7WCvcxKHwY.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.j7WCvcxKHwY.MainView = this.GyYCvqMMwhs;
-            this.j7WCvcxKHwY.Name = "j7WCvcxKHwY";
-            this.j7WCvcxKHwY.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.GyYCvqMMwhs });
+            this.gridControl.ContextMenuStrip = this.contextMenu;
+            this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl.MainView = this.gridView;
+            this.gridControl.Name = "j7WCvcxKHwY";
+            this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView });
             // 
-            // GyYCvqMMwhs
+            // gridView
             // 
-            this.GyYCvqMMwhs.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.x2GCvK5KBj7,
+            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colInDate,
             this.colGoodsCode,
             this.colGoodsName,
             this.colBarcode,
             this.colGoodsClass,
             this.colUnit,
-            this.xlACvbkaIWl,
-            this.kkaCvkhcgr0,
-            this.FY5Cv0QYBel,
-            this.rkoCv99CxJA,
-            this.ztICvibs4fg,
-            this.jTHCvESQkQF,
-            this.mFKCd0cXZRK,
-            this.jdcCd1LKhoc,
-            this.nHQCdI0WGNC,
-            this.fm1CdKR8c2E,
+            this.colPrice,
+            this.colCount,
+            this.colMoney,
+            this.colDiscount,
+            this.colRetailPrice,
+            this.colProfitRate,
+            this.colCustom1,
+            this.colCustom2,
+            this.colCustom3,
+            this.colCustom4,
             this.colSupplier,
             this.colOperator,
             this.colMemo});
-            this.GyYCvqMMwhs.GridControl = this.j7WCvcxKHwY;
-            this.GyYCvqMMwhs.Name = "GyYCvqMMwhs";
-            this.GyYCvqMMwhs.OptionsSelection.MultiSelect = true;
-            this.GyYCvqMMwhs.OptionsView.ShowFooter = true;
-            this.GyYCvqMMwhs.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gridView_CustomSummaryCalculate);
-            this.GyYCvqMMwhs.DoubleClick += new System.EventHandler(this.InvokeButton);
-            this.x2GCvK5KBj7.Caption = "入库日期";
-            this.x2GCvK5KBj7.FieldName = "OperateDate";
-            this.x2GCvK5KBj7.Name = "x2GCvK5KBj7";
-            this.x2GCvK5KBj7.Visible = true;
-            this.x2GCvK5KBj7.VisibleIndex = 0;
+            this.gridView.GridControl = this.gridControl;
+            this.gridView.Name = "GyYCvqMMwhs";
+            this.gridView.OptionsSelection.MultiSelect = true;
+            this.gridView.OptionsView.ShowFooter = true;
+            this.gridView.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gridView_CustomSummaryCalculate);
+            this.gridView.DoubleClick += new System.EventHandler(this.InvokeButton);
+            this.colInDate.Caption = "入库日期";
+            this.colInDate.FieldName = "OperateDate";
+            this.colInDate.Name = "x2GCvK5KBj7";
+            this.colInDate.Visible = true;
+            this.colInDate.VisibleIndex = 0;
             this.colGoodsCode.Caption = "商品编号";
             this.colGoodsCode.FieldName = "GoodsCode";
             this.colGoodsCode.Name = "colGoodsCode";
@@ -319,62 +319,62 @@ namespace eldaVex.Report
             this.colUnit.Name = "colUnit";
             this.colUnit.Visible = true;
             this.colUnit.VisibleIndex = 5;
-            this.xlACvbkaIWl.Caption = "进价";
-            this.xlACvbkaIWl.FieldName = "Price";
-            this.xlACvbkaIWl.Name = "xlACvbkaIWl";
-            this.xlACvbkaIWl.Visible = true;
-            this.xlACvbkaIWl.VisibleIndex = 6;
-            this.kkaCvkhcgr0.Caption = "数量";
-            this.kkaCvkhcgr0.FieldName = "GoodsInCount";
-            this.kkaCvkhcgr0.Name = "kkaCvkhcgr0";
-            this.kkaCvkhcgr0.Visible = true;
-            this.kkaCvkhcgr0.VisibleIndex = 7;
-            this.kkaCvkhcgr0.SummaryItem.FieldName = "GoodsInCount";
-            this.kkaCvkhcgr0.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            this.FY5Cv0QYBel.Caption = "金额";
-            this.FY5Cv0QYBel.FieldName = "GoodsInMoney";
-            this.FY5Cv0QYBel.Name = "FY5Cv0QYBel";
-            this.FY5Cv0QYBel.Visible = true;
-            this.FY5Cv0QYBel.VisibleIndex = 8;
-            this.FY5Cv0QYBel.SummaryItem.FieldName = "GoodsInMoney";
-            this.FY5Cv0QYBel.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            this.rkoCv99CxJA.Caption = "优惠";
-            this.rkoCv99CxJA.FieldName = "Discount";
-            this.rkoCv99CxJA.Name = "rkoCv99CxJA";
-            this.rkoCv99CxJA.Visible = true;
-            this.rkoCv99CxJA.VisibleIndex = 9;
-            this.rkoCv99CxJA.SummaryItem.FieldName = "Discount";
-            this.rkoCv99CxJA.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-            this.ztICvibs4fg.Caption = "零售价";
-            this.ztICvibs4fg.FieldName = "RetailPrice";
-            this.ztICvibs4fg.Name = "ztICvibs4fg";
-            this.ztICvibs4fg.Visible = true;
-            this.ztICvibs4fg.VisibleIndex = 10;
-            this.jTHCvESQkQF.Caption = "利润率";
-            this.jTHCvESQkQF.FieldName = "ProfitRate";
-            this.jTHCvESQkQF.Name = "jTHCvESQkQF";
-            this.jTHCvESQkQF.Visible = true;
-            this.jTHCvESQkQF.VisibleIndex = 11;
-            this.mFKCd0cXZRK.Caption = "自定义1";
-            this.mFKCd0cXZRK.FieldName = "CustomField1";
-            this.mFKCd0cXZRK.Name = "mFKCd0cXZRK";
-            this.mFKCd0cXZRK.Visible = true;
-            this.mFKCd0cXZRK.VisibleIndex = 12;
-            this.jdcCd1LKhoc.Caption = "自定义2";
-            this.jdcCd1LKhoc.FieldName = "CustomField2";
-            this.jdcCd1LKhoc.Name = "jdcCd1LKhoc";
-            this.jdcCd1LKhoc.Visible = true;
-            this.jdcCd1LKhoc.VisibleIndex = 13;
-            this.nHQCdI0WGNC.Caption = "自定义3";
-            this.nHQCdI0WGNC.FieldName = "CustomField3";
-            this.nHQCdI0WGNC.Name = "nHQCdI0WGNC";
-            this.nHQCdI0WGNC.Visible = true;
-            this.nHQCdI0WGNC.VisibleIndex = 14;
-            this.fm1CdKR8c2E.Caption = "自定义4";
-            this.fm1CdKR8c2E.FieldName = "CustomField4";
-            this.fm1CdKR8c2E.Name = "fm1CdKR8c2E";
-            this.fm1CdKR8c2E.Visible = true;
-            this.fm1CdKR8c2E.VisibleIndex = 15;
+            this.colPrice.Caption = "进价";
+            this.colPrice.FieldName = "Price";
+            this.colPrice.Name = "xlACvbkaIWl";
+            this.colPrice.Visible = true;
+            this.colPrice.VisibleIndex = 6;
+            this.colCount.Caption = "数量";
+            this.colCount.FieldName = "GoodsInCount";
+            this.colCount.Name = "kkaCvkhcgr0";
+            this.colCount.Visible = true;
+            this.colCount.VisibleIndex = 7;
+            this.colCount.SummaryItem.FieldName = "GoodsInCount";
+            this.colCount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.colMoney.Caption = "金额";
+            this.colMoney.FieldName = "GoodsInMoney";
+            this.colMoney.Name = "FY5Cv0QYBel";
+            this.colMoney.Visible = true;
+            this.colMoney.VisibleIndex = 8;
+            this.colMoney.SummaryItem.FieldName = "GoodsInMoney";
+            this.colMoney.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.colDiscount.Caption = "优惠";
+            this.colDiscount.FieldName = "Discount";
+            this.colDiscount.Name = "rkoCv99CxJA";
+            this.colDiscount.Visible = true;
+            this.colDiscount.VisibleIndex = 9;
+            this.colDiscount.SummaryItem.FieldName = "Discount";
+            this.colDiscount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.colRetailPrice.Caption = "零售价";
+            this.colRetailPrice.FieldName = "RetailPrice";
+            this.colRetailPrice.Name = "ztICvibs4fg";
+            this.colRetailPrice.Visible = true;
+            this.colRetailPrice.VisibleIndex = 10;
+            this.colProfitRate.Caption = "利润率";
+            this.colProfitRate.FieldName = "ProfitRate";
+            this.colProfitRate.Name = "jTHCvESQkQF";
+            this.colProfitRate.Visible = true;
+            this.colProfitRate.VisibleIndex = 11;
+            this.colCustom1.Caption = "自定义1";
+            this.colCustom1.FieldName = "CustomField1";
+            this.colCustom1.Name = "mFKCd0cXZRK";
+            this.colCustom1.Visible = true;
+            this.colCustom1.VisibleIndex = 12;
+            this.colCustom2.Caption = "自定义2";
+            this.colCustom2.FieldName = "CustomField2";
+            this.colCustom2.Name = "jdcCd1LKhoc";
+            this.colCustom2.Visible = true;
+            this.colCustom2.VisibleIndex = 13;
+            this.colCustom3.Caption = "自定义3";
+            this.colCustom3.FieldName = "CustomField3";
+            this.colCustom3.Name = "nHQCdI0WGNC";
+            this.colCustom3.Visible = true;
+            this.colCustom3.VisibleIndex = 14;
+            this.colCustom4.Caption = "自定义4";
+            this.colCustom4.FieldName = "CustomField4";
+            this.colCustom4.Name = "fm1CdKR8c2E";
+            this.colCustom4.Visible = true;
+            this.colCustom4.VisibleIndex = 15;
             this.colSupplier.Caption = "供应商";
             this.colSupplier.FieldName = "OrgId";
             this.colSupplier.Name = "colSupplier";
@@ -394,78 +394,78 @@ namespace eldaVex.Report
             // dlgGoodsInDetail
             // 
             this.ClientSize = new System.Drawing.Size(984, 520);
-            this.Controls.Add(this.j7WCvcxKHwY);
+            this.Controls.Add(this.gridControl);
             this.Controls.Add(this.panelFilter);
             this.Name = "dlgGoodsInDetail";
             this.Text = "入库统计";
             this.Load += new System.EventHandler(this.dlgGoodsInDetail_Load);
             this.panelFilter.ResumeLayout(false);
-            this.vWUCvNGYdQZ.ResumeLayout(false);
+            this.contextMenu.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
         private DevExpress.XtraEditors.PanelControl panelFilter;
-        private DevExpress.XtraGrid.GridControl j7WCvcxKHwY;
-        private DevExpress.XtraGrid.Views.Grid.GridView GyYCvqMMwhs;
-        private System.Windows.Forms.ContextMenuStrip vWUCvNGYdQZ;
-        private DevExpress.XtraGrid.Columns.GridColumn x2GCvK5KBj7;
+        private DevExpress.XtraGrid.GridControl gridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView;
+        private System.Windows.Forms.ContextMenuStrip contextMenu;
+        private DevExpress.XtraGrid.Columns.GridColumn colInDate;
         private DevExpress.XtraGrid.Columns.GridColumn colGoodsCode;
         private DevExpress.XtraGrid.Columns.GridColumn colGoodsName;
         private DevExpress.XtraGrid.Columns.GridColumn colBarcode;
         private DevExpress.XtraGrid.Columns.GridColumn colGoodsClass;
         private DevExpress.XtraGrid.Columns.GridColumn colUnit;
-        private DevExpress.XtraGrid.Columns.GridColumn xlACvbkaIWl;
-        private DevExpress.XtraGrid.Columns.GridColumn kkaCvkhcgr0;
-        private DevExpress.XtraGrid.Columns.GridColumn FY5Cv0QYBel;
-        private DevExpress.XtraGrid.Columns.GridColumn rkoCv99CxJA;
-        private DevExpress.XtraGrid.Columns.GridColumn ztICvibs4fg;
-        private DevExpress.XtraGrid.Columns.GridColumn jTHCvESQkQF;
-        private DevExpress.XtraGrid.Columns.GridColumn mFKCd0cXZRK;
-        private DevExpress.XtraGrid.Columns.GridColumn jdcCd1LKhoc;
-        private DevExpress.XtraGrid.Columns.GridColumn nHQCdI0WGNC;
-        private DevExpress.XtraGrid.Columns.GridColumn fm1CdKR8c2E;
+        private DevExpress.XtraGrid.Columns.GridColumn colPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colCount;
+        private DevExpress.XtraGrid.Columns.GridColumn colMoney;
+        private DevExpress.XtraGrid.Columns.GridColumn colDiscount;
+        private DevExpress.XtraGrid.Columns.GridColumn colRetailPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colProfitRate;
+        private DevExpress.XtraGrid.Columns.GridColumn colCustom1;
+        private DevExpress.XtraGrid.Columns.GridColumn colCustom2;
+        private DevExpress.XtraGrid.Columns.GridColumn colCustom3;
+        private DevExpress.XtraGrid.Columns.GridColumn colCustom4;
         private DevExpress.XtraGrid.Columns.GridColumn colSupplier;
         private DevExpress.XtraGrid.Columns.GridColumn colOperator;
         private DevExpress.XtraGrid.Columns.GridColumn colMemo;
-        private DevExpress.XtraEditors.ComboBoxEdit WeGCv3kAiY5;
-        private DevExpress.XtraEditors.LabelControl lblWeGCv3kAiY5;
-        private DevExpress.XtraEditors.DateEdit DdmCvzYRvGU;
-        private DevExpress.XtraEditors.LabelControl lblDdmCvzYRvGU;
-        private DevExpress.XtraEditors.DateEdit IEOCvY5QfNM;
-        private DevExpress.XtraEditors.LabelControl lblIEOCvY5QfNM;
-        private ZalneNex.Dev.Temp.ControlGoodsType qs6CdOCKM9m;
-        private DevExpress.XtraEditors.LabelControl lblqs6CdOCKM9m;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit cRhCdkPGQG4;
-        private DevExpress.XtraEditors.LabelControl lblcRhCdkPGQG4;
-        private DevExpress.XtraEditors.ComboBoxEdit aLjCvVqGIdC;
-        private DevExpress.XtraEditors.LabelControl lblaLjCvVqGIdC;
-        private DevExpress.XtraEditors.ComboBoxEdit tgVCvMWg3md;
-        private DevExpress.XtraEditors.LabelControl lbltgVCvMWg3md;
-        private DevExpress.XtraEditors.ComboBoxEdit pJOCdPTgAv0;
-        private DevExpress.XtraEditors.LabelControl lblpJOCdPTgAv0;
-        private DevExpress.XtraEditors.TextEdit jQxCdh1iGEN;
-        private DevExpress.XtraEditors.LabelControl lbljQxCdh1iGEN;
-        private DevExpress.XtraEditors.TextEdit ULlCvF1Ctkr;
-        private DevExpress.XtraEditors.LabelControl lblULlCvF1Ctkr;
-        private DevExpress.XtraEditors.TextEdit gW6CveXKVQY;
-        private DevExpress.XtraEditors.LabelControl lblgW6CveXKVQY;
-        private DevExpress.XtraEditors.TextEdit yHkCvJCtVZD;
-        private DevExpress.XtraEditors.LabelControl lblyHkCvJCtVZD;
-        private DevExpress.XtraEditors.TextEdit DoLCvTDi5QK;
-        private DevExpress.XtraEditors.LabelControl lblDoLCvTDi5QK;
+        private DevExpress.XtraEditors.ComboBoxEdit cboDateRange;
+        private DevExpress.XtraEditors.LabelControl lblDateRange;
+        private DevExpress.XtraEditors.DateEdit dateFrom;
+        private DevExpress.XtraEditors.LabelControl lblDateFrom;
+        private DevExpress.XtraEditors.DateEdit dateTo;
+        private DevExpress.XtraEditors.LabelControl lblDateTo;
+        private ZalneNex.Dev.Temp.ControlGoodsType goodsType;
+        private DevExpress.XtraEditors.LabelControl lblGoodsType;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit cboInOutType;
+        private DevExpress.XtraEditors.LabelControl lblInOutType;
+        private DevExpress.XtraEditors.ComboBoxEdit cboType;
+        private DevExpress.XtraEditors.LabelControl lblType;
+        private DevExpress.XtraEditors.ComboBoxEdit cboSupplier;
+        private DevExpress.XtraEditors.LabelControl lblSupplier;
+        private DevExpress.XtraEditors.ComboBoxEdit cboCategory;
+        private DevExpress.XtraEditors.LabelControl lblCategory;
+        private DevExpress.XtraEditors.TextEdit txtGoodsName;
+        private DevExpress.XtraEditors.LabelControl lblGoodsName;
+        private DevExpress.XtraEditors.TextEdit txtGoodsNo;
+        private DevExpress.XtraEditors.LabelControl lblGoodsNo;
+        private DevExpress.XtraEditors.TextEdit txtFullName;
+        private DevExpress.XtraEditors.LabelControl lblFullName;
+        private DevExpress.XtraEditors.TextEdit txtPrice;
+        private DevExpress.XtraEditors.LabelControl lblPrice;
+        private DevExpress.XtraEditors.TextEdit txtSearch;
+        private DevExpress.XtraEditors.LabelControl lblSearch;
         private DevExpress.XtraEditors.SimpleButton btnFilter;
         private DevExpress.XtraEditors.SimpleButton btnReset;
-        private DevExpress.XtraEditors.SimpleButton NvrCvBJNgAy;
+        private DevExpress.XtraEditors.SimpleButton btnView;
         private DevExpress.XtraEditors.SimpleButton btnPrint;
         private DevExpress.XtraEditors.SimpleButton btnExport;
-        private DevExpress.XtraEditors.SimpleButton xBNCv7KWVpS;
-        private System.Windows.Forms.ToolStripMenuItem F09CvRxyFEm;
-        private System.Windows.Forms.ToolStripMenuItem aFsCvnMTlQp;
-        private System.Windows.Forms.ToolStripMenuItem fnICvljyU68;
-        private System.Windows.Forms.ToolStripMenuItem tRCCvfq48tT;
-        private System.Windows.Forms.ToolStripMenuItem eqeCv87uN4e;
-        private System.Windows.Forms.ToolStripMenuItem rsGCvaSc2AX;
-        private System.Windows.Forms.ToolStripMenuItem u2jCvHArJ86;
-        private System.Windows.Forms.ToolStripMenuItem RJPCvrxej0v;
+        private DevExpress.XtraEditors.SimpleButton btnHelp;
+        private System.Windows.Forms.ToolStripMenuItem menuRefresh;
+        private System.Windows.Forms.ToolStripMenuItem menuCopyNew;
+        private System.Windows.Forms.ToolStripMenuItem menuView;
+        private System.Windows.Forms.ToolStripMenuItem menuDelete;
+        private System.Windows.Forms.ToolStripMenuItem menuPrint;
+        private System.Windows.Forms.ToolStripMenuItem menuExport;
+        private System.Windows.Forms.ToolStripMenuItem menuCopy;
+        private System.Windows.Forms.ToolStripMenuItem menuHelp;
     }
 }

@@ -27,12 +27,12 @@ namespace eldaVex.Report
     public partial class dlgGoodsInDetail : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
     {
         // 窗口加载完成（为 false 时过滤和刷新不执行）
-        private bool A7fCdeZmdQy;
+        private bool m_bLoaded;
         // 数据源刚绑定（第一次刷新不再重新取数）
-        private bool L13CdJLlPbp;
+        private bool m_bSourceJustBound;
         // 查询类型及其参数（ShowDetail 传入）
-        private DetailQueryType qiGCdVxy8TD;
-        private object[] QO3CdjbGtu6;
+        private DetailQueryType m_queryType;
+        private object[] m_queryArgs;
 
         public static void ShowDetail(DateTime dt1, DateTime dt2, DetailQueryType dqtType, params object[] args)
         {
@@ -64,19 +64,19 @@ namespace eldaVex.Report
 
         private void dlgGoodsInDetail_Load(object sender, System.EventArgs e)
         {
-            ZalneNex.Dev.DevFunc.InitGrid(this.GyYCvqMMwhs, 
+            ZalneNex.Dev.DevFunc.InitGrid(this.gridView, 
                                      true, 
                                      true, 
                                      true);
 
             this.InitGridPower();
 
-            this.aLjCvVqGIdC.Text = "";
+            this.cboType.Text = "";
 
-            ThisPublic.InitComboSupplier(this.tgVCvMWg3md, 0, "");
+            ThisPublic.InitComboSupplier(this.cboSupplier, 0, "");
 
-            ThisPublic.InitOperatorComboInfo(this.pJOCdPTgAv0);
-            this.qs6CdOCKM9m.EditID = 0;
+            ThisPublic.InitOperatorComboInfo(this.cboCategory);
+            this.goodsType.EditID = 0;
 
             InOutType[] types = (InOutType[])Enum.GetValues(typeof(InOutType));
 
@@ -84,7 +84,7 @@ namespace eldaVex.Report
             // first.
             for (int i = 0; i < types.Length; i++)
             {
-                this.cRhCdkPGQG4.Properties.Items.Add((int)types[i], 
+                this.cboInOutType.Properties.Items.Add((int)types[i], 
                                             types[i].ToString(), 
                                             CheckState.Checked, 
                                             true);
@@ -92,14 +92,14 @@ namespace eldaVex.Report
 
             ZalneNex.Dev.DevBaseEdit.DobleClickClear(new BaseEdit[] 
                 {
-                    this.DoLCvTDi5QK,
-                    this.aLjCvVqGIdC,
-                    this.tgVCvMWg3md,
-                    this.jQxCdh1iGEN,
-                    this.gW6CveXKVQY,
-                    this.yHkCvJCtVZD,
-                    this.pJOCdPTgAv0,
-                    this.ULlCvF1Ctkr,
+                    this.txtSearch,
+                    this.cboType,
+                    this.cboSupplier,
+                    this.txtGoodsName,
+                    this.txtFullName,
+                    this.txtPrice,
+                    this.cboCategory,
+                    this.txtGoodsNo,
                 });
 
             this.InitPopMenu();
@@ -107,13 +107,13 @@ namespace eldaVex.Report
             this.InitHelp();
 
             ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(
-                GyYCvqMMwhs, 
-                vWUCvNGYdQZ,
+                gridView, 
+                contextMenu,
                 this.Name,
                 DataUser.HasPower(PowerType.Others_ConfigureColumn),
                 DataUser.HasPower(PowerType.Others_ConfigureColumn));
             
-            this.A7fCdeZmdQy = true;
+            this.m_bLoaded = true;
 
             this.RefreshTheData(null, EventArgs.Empty);
         }
@@ -122,11 +122,11 @@ namespace eldaVex.Report
         {
             HelpManager.Instance.Add(this, HelpType.入库统计);
 
-            HelpManager.Instance.AddClick(xBNCv7KWVpS, HelpType.入库统计);
+            HelpManager.Instance.AddClick(btnHelp, HelpType.入库统计);
 
-            HelpManager.Instance.AddClick(RJPCvrxej0v, HelpType.入库统计);
+            HelpManager.Instance.AddClick(menuHelp, HelpType.入库统计);
 
-            ZalneNex.Dev.Help.TipManager.SetTipInfo(WeGCv3kAiY5);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(cboDateRange);
         }
 
         private void InitGridPower()
@@ -134,25 +134,25 @@ namespace eldaVex.Report
             DevExpress.XtraGrid.Columns.GridColumn[] summaryCols
                 = new DevExpress.XtraGrid.Columns.GridColumn[]
                 {
-                    kkaCvkhcgr0
+                    colCount
                 };
             
             ThisPublic.InitGridPower_Count(summaryCols);
 
-            dlgCustomField.InitCustomFieldCols(GyYCvqMMwhs,
-                        new DevExpress.XtraGrid.Columns.GridColumn[] { mFKCd0cXZRK, jdcCd1LKhoc, nHQCdI0WGNC, fm1CdKR8c2E });
+            dlgCustomField.InitCustomFieldCols(gridView,
+                        new DevExpress.XtraGrid.Columns.GridColumn[] { colCustom1, colCustom2, colCustom3, colCustom4 });
 
-            ThisPublic.InitGridPower_Cost(GyYCvqMMwhs,
-                        new DevExpress.XtraGrid.Columns.GridColumn[] { xlACvbkaIWl, FY5Cv0QYBel });
+            ThisPublic.InitGridPower_Cost(gridView,
+                        new DevExpress.XtraGrid.Columns.GridColumn[] { colPrice, colMoney });
 
-            ThisPublic.InitGridPower_Profit(GyYCvqMMwhs,
-                        new DevExpress.XtraGrid.Columns.GridColumn[] { ztICvibs4fg, jTHCvESQkQF });
+            ThisPublic.InitGridPower_Profit(gridView,
+                        new DevExpress.XtraGrid.Columns.GridColumn[] { colRetailPrice, colProfitRate });
         }
 
         private void gridView_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
         {
             // Before loading finishes the summary is left to the grid's default calculation.
-            if (!this.A7fCdeZmdQy)
+            if (!this.m_bLoaded)
                 return;
 
             GridColumnSummaryItem summaryItem = e.Item as GridColumnSummaryItem;
@@ -164,9 +164,9 @@ namespace eldaVex.Report
 
             // Both footer summaries must hold decimals for these casts. The footer shows value
             // minus discount, e.g. 1500.00 - 120.50 gives "1,379.50" with the "n2" format.
-            decimal discount = (decimal)rkoCv99CxJA.SummaryItem.SummaryValue;
+            decimal discount = (decimal)colDiscount.SummaryItem.SummaryValue;
 
-            decimal value = (decimal)FY5Cv0QYBel.SummaryItem.SummaryValue;
+            decimal value = (decimal)colMoney.SummaryItem.SummaryValue;
 
             e.TotalValue = (value - discount).ToString("n2");
 
@@ -179,31 +179,31 @@ namespace eldaVex.Report
 
         public void RefreshTheData(object sender, System.EventArgs e)
         {
-            if (!this.A7fCdeZmdQy)
+            if (!this.m_bLoaded)
                 return;
 
-            ZalneNex.Dev.DevGrid.BeginRefresh(GyYCvqMMwhs);
+            ZalneNex.Dev.DevGrid.BeginRefresh(gridView);
 
             // The server-side source, the descending sort and the binding are set up only on the
             // first refresh, so later refreshes do not add the sort again.
-            if (j7WCvcxKHwY.DataSource == null)
+            if (gridControl.DataSource == null)
             {
-                GyYCvqMMwhs.SortInfo.Add(new GridColumnSortInfo(x2GCvK5KBj7, ColumnSortOrder.Descending));
+                gridView.SortInfo.Add(new GridColumnSortInfo(colInDate, ColumnSortOrder.Descending));
 
                 DataXPO.Init();
 
                 XPServerCollectionSource xpcs = DataXPO.GetDataSource("GoodsInDetail");
 
-                j7WCvcxKHwY.ServerMode = true;
+                gridControl.ServerMode = true;
 
-                j7WCvcxKHwY.DataSource = xpcs;
+                gridControl.DataSource = xpcs;
 
                 // Marks that the source was just bound, so this first pass skips the reload steps
                 // below.
-                this.L13CdJLlPbp = true;
+                this.m_bSourceJustBound = true;
             }
 
-            XPServerCollectionSource source = j7WCvcxKHwY.DataSource as XPServerCollectionSource;
+            XPServerCollectionSource source = gridControl.DataSource as XPServerCollectionSource;
 
             string filter = "";
 
@@ -212,25 +212,25 @@ namespace eldaVex.Report
                 filter = string.Format("WarehouseID = {0}", SysCfg.m_nCurrLocationID);
 
             // The date-range condition is added only when a period is chosen in the combo.
-            if (WeGCv3kAiY5.Text != "")
+            if (cboDateRange.Text != "")
                 filter = ThisPublic.AddCriteria(filter,
-                    string.Format("OperateDate >= '{0:yyyy-MM-dd HH:mm:ss}' and OperateDate <= '{1:yyyy-MM-dd HH:mm:ss}'", DdmCvzYRvGU.DateTime, IEOCvY5QfNM.DateTime));
+                    string.Format("OperateDate >= '{0:yyyy-MM-dd HH:mm:ss}' and OperateDate <= '{1:yyyy-MM-dd HH:mm:ss}'", dateFrom.DateTime, dateTo.DateTime));
 
-            DetailQueryType queryType = this.qiGCdVxy8TD;
+            DetailQueryType queryType = this.m_queryType;
 
             // Only the goods and supplier query types add a condition on the first query
             // argument; other types use location and dates alone.
             if (queryType == DetailQueryType.dqtGoodsID)
-                filter = ThisPublic.AddCriteria(filter, string.Format("GoodsID = {0}", QO3CdjbGtu6[0]));
+                filter = ThisPublic.AddCriteria(filter, string.Format("GoodsID = {0}", m_queryArgs[0]));
             else if (queryType == DetailQueryType.供应商)
-                filter = ThisPublic.AddCriteria(filter, string.Format("OrgId = '{0}'", QO3CdjbGtu6[0].ToString().Replace("'", "''")));
+                filter = ThisPublic.AddCriteria(filter, string.Format("OrgId = '{0}'", m_queryArgs[0].ToString().Replace("'", "''")));
 
             // The fixed filter is replaced in full on each refresh, not added to the previous one.
             source.FixedFilterString = filter;
 
-            if (this.L13CdJLlPbp)
+            if (this.m_bSourceJustBound)
             {
-                this.L13CdJLlPbp = false;
+                this.m_bSourceJustBound = false;
 
                 ZalneNex.Dev.DevGrid.EndRefresh();
                 return;
@@ -252,47 +252,47 @@ namespace eldaVex.Report
 
         private void InitDateControls()
         {
-            ZalneNex.Dev.DevDateEdit.InitDateTime(DdmCvzYRvGU, DateTime.Now);
-            ZalneNex.Dev.DevDateEdit.InitDateTime(IEOCvY5QfNM, DateTime.Now);
+            ZalneNex.Dev.DevDateEdit.InitDateTime(dateFrom, DateTime.Now);
+            ZalneNex.Dev.DevDateEdit.InitDateTime(dateTo, DateTime.Now);
 
             // Any change to either date edit reloads the grid, but only once loading has finished.
-            DdmCvzYRvGU.EditValueChanged += new System.EventHandler(RefreshTheData);
-            IEOCvY5QfNM.EditValueChanged += new System.EventHandler(RefreshTheData);
+            dateFrom.EditValueChanged += new System.EventHandler(RefreshTheData);
+            dateTo.EditValueChanged += new System.EventHandler(RefreshTheData);
 
-            WeGCv3kAiY5.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            cboDateRange.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
 
-            WeGCv3kAiY5.Properties.Items.Add("");
-            WeGCv3kAiY5.Properties.Items.Add("");
-            WeGCv3kAiY5.Properties.Items.Add("");
-            WeGCv3kAiY5.Properties.Items.Add("");
-            WeGCv3kAiY5.Properties.Items.Add("");
-            WeGCv3kAiY5.Properties.Items.Add("");
-            WeGCv3kAiY5.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
+            cboDateRange.Properties.Items.Add("");
 
-            WeGCv3kAiY5.SelectedIndexChanged += new System.EventHandler(OnDateRangeChanged);
+            cboDateRange.SelectedIndexChanged += new System.EventHandler(OnDateRangeChanged);
 
             // Default period until SetQueryParams picks another.
-            WeGCv3kAiY5.SelectedIndex = 1;
+            cboDateRange.SelectedIndex = 1;
         }
 
         private void SetQueryParams(DateTime dtFrom, DateTime dtTo, DetailQueryType queryType, params object[] args)
         {
-            this.qiGCdVxy8TD = queryType;
-            this.QO3CdjbGtu6 = args;
+            this.m_queryType = queryType;
+            this.m_queryArgs = args;
 
             // DateTime.MinValue means no start date was given. Index 6 is chosen and the date
             // edits keep their values, so dtTo is ignored.
             if (dtFrom == DateTime.MinValue)
             {
-                WeGCv3kAiY5.SelectedIndex = 6;
+                cboDateRange.SelectedIndex = 6;
                 return;
             }
 
             // The period is set before the dates so these explicit dates are the ones that stay.
-            WeGCv3kAiY5.SelectedIndex = 0;
+            cboDateRange.SelectedIndex = 0;
 
-            DdmCvzYRvGU.EditValue = dtFrom;
-            IEOCvY5QfNM.EditValue = dtTo;
+            dateFrom.EditValue = dtFrom;
+            dateTo.EditValue = dtTo;
         }
     }
 }
