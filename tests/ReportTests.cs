@@ -226,10 +226,10 @@ namespace eldaVex.Tests
             Sale("", Tuple.Create(a, 4m, 3m));
             using (dlgPosAnalyse_Goods dlg = Open(new dlgPosAnalyse_Goods()))
             {
-                DataRow r = Shown(dlg, "w4eFRMbKdH").Single(x => (string)x["ItemName"] == "灯");
+                DataRow r = Shown(dlg, "gridControl").Single(x => (string)x["ItemName"] == "灯");
                 Assert.Equal(new[] { 6m, 18m }, new[] { Convert.ToDecimal(r["SaleCount"]), Convert.ToDecimal(r["Money"]) });
-                Ctl<TextEdit>(dlg, "tiXF4s4jib").Text = "nothing";
-                Assert.Empty(Shown(dlg, "w4eFRMbKdH"));
+                Ctl<TextEdit>(dlg, "txtItemName").Text = "nothing";
+                Assert.Empty(Shown(dlg, "gridControl"));
             }
         }
 

@@ -17,29 +17,29 @@ namespace eldaVex.Report {
             bool bEnabled = isLoaded;
             if (bEnabled)
                 isLoaded = false;
-            string interval = xTuFfbAMve.Text;
+            string interval = cboDateInterval.Text;
             if (interval != null) {
                 switch (interval) {
                     case CommonVariable.今天:
-                        LKnFaGiECG.EditValue = t9jF8rrxLJ.EditValue = DateTime.Now;
+                        dateFrom.EditValue = dateTo.EditValue = DateTime.Now;
                         break;
                     case CommonVariable.近期:
-                        LKnFaGiECG.EditValue = DateTime.Now.AddDays(-30);
-                        t9jF8rrxLJ.EditValue = DateTime.Now;
+                        dateFrom.EditValue = DateTime.Now.AddDays(-30);
+                        dateTo.EditValue = DateTime.Now;
                         break;
                     case CommonVariable.这个月: {
                         DateTime dtNow = DateTime.Now;
-                        LKnFaGiECG.EditValue = Convert.ToDateTime(dtNow.ToString("yyyy-MM-01"));
+                        dateFrom.EditValue = Convert.ToDateTime(dtNow.ToString("yyyy-MM-01"));
                         // Last day of the month, taken as the start plus one month minus one day.
                         // A start of 2/1 gives 2/28 or 2/29.
-                        t9jF8rrxLJ.EditValue = ((DateTime)LKnFaGiECG.EditValue).AddMonths(1).AddDays(-1);
+                        dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddMonths(1).AddDays(-1);
                         break;
                     }
                     case CommonVariable.上个月: {
                         DateTime dtNow = DateTime.Now;
                         DateTime dtLastMonth = dtNow.AddMonths(-1);
-                        LKnFaGiECG.EditValue = Convert.ToDateTime(dtLastMonth.ToString("yyyy-MM-01"));
-                        t9jF8rrxLJ.EditValue = ((DateTime)LKnFaGiECG.EditValue).AddMonths(1).AddDays(-1);
+                        dateFrom.EditValue = Convert.ToDateTime(dtLastMonth.ToString("yyyy-MM-01"));
+                        dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddMonths(1).AddDays(-1);
                         break;
                     }
                     case CommonVariable.本季: {
@@ -50,15 +50,15 @@ namespace eldaVex.Report {
                         int month = (dt.Month - 1) / 3 * 3 + 1;
                         DateTime dtNow = DateTime.Now;
                         string queryStr = dtNow.ToString("yyyy") + "-" + month.ToString();
-                        LKnFaGiECG.EditValue = Convert.ToDateTime(queryStr);
+                        dateFrom.EditValue = Convert.ToDateTime(queryStr);
                         // End date is the day before the next quarter starts. A start of 7/1 gives
                         // 9/30.
-                        t9jF8rrxLJ.EditValue = ((DateTime)LKnFaGiECG.EditValue).AddMonths(3).AddDays(-1);
+                        dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddMonths(3).AddDays(-1);
                         break;
                     }
                     case CommonVariable.今年:
-                        LKnFaGiECG.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
-                        t9jF8rrxLJ.EditValue = ((DateTime)LKnFaGiECG.EditValue).AddYears(1).AddDays(-1);
+                        dateFrom.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+                        dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddYears(1).AddDays(-1);
                         break;
                     case CommonVariable.nvff:
                         break;
@@ -66,8 +66,8 @@ namespace eldaVex.Report {
             }
             // The date editors can be edited only for the custom period; every preset overwrites
             // their values above.
-            LKnFaGiECG.Enabled = xTuFfbAMve.Text == CommonVariable.nvff;
-            t9jF8rrxLJ.Enabled = xTuFfbAMve.Text == CommonVariable.nvff;
+            dateFrom.Enabled = cboDateInterval.Text == CommonVariable.nvff;
+            dateTo.Enabled = cboDateInterval.Text == CommonVariable.nvff;
             if (bEnabled)
                 isLoaded = true;
             // Refreshes even when events are suppressed, so btReset_Click may trigger more than
@@ -78,15 +78,15 @@ namespace eldaVex.Report {
         /// Liga as opcoes dos submenus
         /// </summary>
         public void InitPopMenu() {
-            this.FOyFxHa18D.Click += new EventHandler(this.打印和预览ToolStripMenuItem_Click);
-            this.cenF37tRyk.Click += new EventHandler(this.导出ToolStripMenuItem_Click);
-            this.XKLyCBZriZ.Click += new EventHandler(this.显示合计ToolStripMenuItem_Click);
+            this.menuPrint.Click += new EventHandler(this.打印和预览ToolStripMenuItem_Click);
+            this.menuExport.Click += new EventHandler(this.导出ToolStripMenuItem_Click);
+            this.menuShowTotal.Click += new EventHandler(this.显示合计ToolStripMenuItem_Click);
         }
         /// <summary>
         /// Opcao de meus negicoes - mostrar resultado
         /// </summary>
         private void 显示合计ToolStripMenuItem_Click(object sender, EventArgs e) {
-            this.xXqFnCNey4.OptionsView.ShowFooter = !this.xXqFnCNey4.OptionsView.ShowFooter;
+            this.gridView.OptionsView.ShowFooter = !this.gridView.OptionsView.ShowFooter;
         }
         /// <summary>
         /// Exportar para o arquivo excel
@@ -105,13 +105,13 @@ namespace eldaVex.Report {
         /// The preview flag is not used; printing always goes through GridControlUtil.Print.
         /// </summary>
         public void Print(bool bPreview) {
-            eldaVex.Data.ThisPublic.Print(w4eFRMbKdH, this.Text);
+            eldaVex.Data.ThisPublic.Print(gridControl, this.Text);
         }
         #endregion
 
         #region IExport 成员
         public void Export() {
-            eldaVex.Data.ThisPublic.Export(w4eFRMbKdH, this.Text);
+            eldaVex.Data.ThisPublic.Export(gridControl, this.Text);
         }
         #endregion
         void chk_CheckedChanged(object sender, EventArgs e) {
@@ -122,39 +122,39 @@ namespace eldaVex.Report {
             isLoaded = false;
             // The first and third grouping options exclude each other: the one just ticked stays
             // and the other is cleared.
-            if (qDByA3XBI7.Checked && L2QydPwarr.Checked) {
-                if (sender == qDByA3XBI7)
-                    L2QydPwarr.Checked = false;
-                else if (sender == L2QydPwarr)
-                    qDByA3XBI7.Checked = false;
+            if (chkByDesign.Checked && chkByBrand.Checked) {
+                if (sender == chkByDesign)
+                    chkByBrand.Checked = false;
+                else if (sender == chkByBrand)
+                    chkByDesign.Checked = false;
             }
             // At least one grouping must stay selected, so the second option comes back when all
             // three are cleared.
-            if (!qDByA3XBI7.Checked && !LGEyvGpbbD.Checked && !L2QydPwarr.Checked)
-                LGEyvGpbbD.Checked = true;
+            if (!chkByDesign.Checked && !chkByGoods.Checked && !chkByBrand.Checked)
+                chkByGoods.Checked = true;
 
-            i9cFN1ZYsp.Visible = qDByA3XBI7.Checked;
-            Ea6yOKKHgb.Visible = L2QydPwarr.Checked;
-            i0ZysYV5tZ.Visible = LGEyvGpbbD.Checked;
-            wpoyhuLwJ3.Visible = LGEyvGpbbD.Checked;
+            colDesign.Visible = chkByDesign.Checked;
+            colBrand.Visible = chkByBrand.Checked;
+            colCode.Visible = chkByGoods.Checked;
+            colItemName.Visible = chkByGoods.Checked;
 
             // Visible columns are renumbered from 0 in a fixed order, so hidden columns leave no
             // gaps.
             int iseq = 0;
-            if (i9cFN1ZYsp.Visible)
-                i9cFN1ZYsp.VisibleIndex = iseq++;
-            if (Ea6yOKKHgb.Visible)
-                Ea6yOKKHgb.VisibleIndex = iseq++;
-            if (wpoyhuLwJ3.Visible) {
-                i0ZysYV5tZ.VisibleIndex = iseq++;
-                wpoyhuLwJ3.VisibleIndex = iseq++;
+            if (colDesign.Visible)
+                colDesign.VisibleIndex = iseq++;
+            if (colBrand.Visible)
+                colBrand.VisibleIndex = iseq++;
+            if (colItemName.Visible) {
+                colCode.VisibleIndex = iseq++;
+                colItemName.VisibleIndex = iseq++;
             }
 
             // A filter editor can be edited only while its grouping is shown.
-            aSZy6rSwwm.Properties.ReadOnly = !qDByA3XBI7.Checked;
-            MBYykBPIvr.Properties.ReadOnly = !L2QydPwarr.Checked;
-            tZ8FlDfiV0.Properties.ReadOnly = !LGEyvGpbbD.Checked;
-            tiXF4s4jib.Properties.ReadOnly = !LGEyvGpbbD.Checked;
+            cboDesign.Properties.ReadOnly = !chkByDesign.Checked;
+            cboBrand.Properties.ReadOnly = !chkByBrand.Checked;
+            txtCode.Properties.ReadOnly = !chkByGoods.Checked;
+            txtItemName.Properties.ReadOnly = !chkByGoods.Checked;
 
             isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
@@ -168,12 +168,12 @@ namespace eldaVex.Report {
             // Suppresses checkbox handling while the controls are reset, so a single refresh runs
             // at the end.
             isLoaded = false;
-            LGEyvGpbbD.Checked = true;
-            xTuFfbAMve.SelectedItem = CommonVariable.nvff;
-            aSZy6rSwwm.Text = "";
-            MBYykBPIvr.Text = "";
-            tiXF4s4jib.EditValue = null;
-            tZ8FlDfiV0.EditValue = null;
+            chkByGoods.Checked = true;
+            cboDateInterval.SelectedItem = CommonVariable.nvff;
+            cboDesign.Text = "";
+            cboBrand.Text = "";
+            txtItemName.EditValue = null;
+            txtCode.EditValue = null;
             isLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }

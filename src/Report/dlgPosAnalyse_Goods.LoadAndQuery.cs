@@ -24,12 +24,12 @@ namespace eldaVex.Report
 		}
         void dlgPosAnalyse_Goods_Load(object sender, EventArgs e)
         {
-            ThisPublic.InitGridPower_Count(new GridColumn[] { this.VkgF2VG4bC });
+            ThisPublic.InitGridPower_Count(new GridColumn[] { this.colSaleCount });
             InitPopMenu();
             initCmd();
-            // VkgF2VG4bC is passed twice here and also in the call above.
-            ThisPublic.InitGridPower_Count(new GridColumn[] { this.VkgF2VG4bC, this.vj8yPV6vt4, this.VkgF2VG4bC, this.ULqFmBJVuo });
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(xXqFnCNey4, tcKFymgNsW, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
+            // colSaleCount is passed twice here and also in the call above.
+            ThisPublic.InitGridPower_Count(new GridColumn[] { this.colSaleCount, this.colReturnCount, this.colSaleCount, this.colCount });
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu, this.Name, DataUser.HasPower(PowerType.Others_ConfigureColumn), DataUser.HasPower(PowerType.Others_ConfigureColumn));
             isLoaded = true;
             // Called once by hand so the first load applies the current filter text.
             textChange(null, EventArgs.Empty);
@@ -39,10 +39,10 @@ namespace eldaVex.Report
         void initCmd()
         {
             HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.商品销售统计);
-            HelpManager.Instance.AddClick(S92FiAsjRB, ZalneNex.Utility.HelpType.商品销售统计);
-            HelpManager.Instance.AddClick(siCFzZFKw6, ZalneNex.Utility.HelpType.商品销售统计);
+            HelpManager.Instance.AddClick(btnHelp, ZalneNex.Utility.HelpType.商品销售统计);
+            HelpManager.Instance.AddClick(menuHelp, ZalneNex.Utility.HelpType.商品销售统计);
 
-            ZalneNex.Dev.Help.TipManager.SetTipInfo(xTuFfbAMve);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(cboDateInterval);
 
         }
 
@@ -59,16 +59,16 @@ namespace eldaVex.Report
 
                 #region Name和Code赋值
                 // The "All" preset leaves the date range out of the filter entirely.
-                if (xTuFfbAMve.Text != "All")
-                    sExpand = " And PosStatDayGoods.StatDate >= " + SQLiteHelpers.GetQuoteStr(LKnFaGiECG.DateTime.Date.ToString("yyyy-MM-dd")) + " And PosStatDayGoods.StatDate <= " + SQLiteHelpers.GetQuoteStr(t9jF8rrxLJ.DateTime.Date.AddDays(1).ToString("yyyy-MM-dd"));
-                if (qDByA3XBI7.Checked && aSZy6rSwwm.Text.Trim() != "")
-                    sExpand += " And GoodsItem.Design Like " + SQLiteHelpers.GetQuoteStr("%" + aSZy6rSwwm.Text.Trim() + "%");
-                if (L2QydPwarr.Checked && MBYykBPIvr.Text.Trim() != "")
-                    sExpand += " And GoodsItem.Brand Like " + SQLiteHelpers.GetQuoteStr("%" + MBYykBPIvr.Text.Trim() + "%");
-                if (tiXF4s4jib.EditValue != null && tiXF4s4jib.Text.Trim() != "")
-                    sExpand += " And GoodsItem.ItemName Like " + SQLiteHelpers.GetQuoteStr("%" + tiXF4s4jib.Text.Trim() + "%");
-                if (tZ8FlDfiV0.EditValue != null && tZ8FlDfiV0.Text.Trim() != "")
-                    sExpand += " and GoodsItem.Code Like " + SQLiteHelpers.GetQuoteStr("%" + tZ8FlDfiV0.Text.Trim() + "%");
+                if (cboDateInterval.Text != "All")
+                    sExpand = " And PosStatDayGoods.StatDate >= " + SQLiteHelpers.GetQuoteStr(dateFrom.DateTime.Date.ToString("yyyy-MM-dd")) + " And PosStatDayGoods.StatDate <= " + SQLiteHelpers.GetQuoteStr(dateTo.DateTime.Date.AddDays(1).ToString("yyyy-MM-dd"));
+                if (chkByDesign.Checked && cboDesign.Text.Trim() != "")
+                    sExpand += " And GoodsItem.Design Like " + SQLiteHelpers.GetQuoteStr("%" + cboDesign.Text.Trim() + "%");
+                if (chkByBrand.Checked && cboBrand.Text.Trim() != "")
+                    sExpand += " And GoodsItem.Brand Like " + SQLiteHelpers.GetQuoteStr("%" + cboBrand.Text.Trim() + "%");
+                if (txtItemName.EditValue != null && txtItemName.Text.Trim() != "")
+                    sExpand += " And GoodsItem.ItemName Like " + SQLiteHelpers.GetQuoteStr("%" + txtItemName.Text.Trim() + "%");
+                if (txtCode.EditValue != null && txtCode.Text.Trim() != "")
+                    sExpand += " and GoodsItem.Code Like " + SQLiteHelpers.GetQuoteStr("%" + txtCode.Text.Trim() + "%");
                 #endregion
 
                 #region Price和sTop赋值
@@ -82,21 +82,21 @@ namespace eldaVex.Report
                 }
 
                 string sPrice = "";
-                if (qDByA3XBI7.Checked)
+                if (chkByDesign.Checked)
                     sPrice = "DispFieldA";
-                // When both boxes are checked, the L2QydPwarr check wins and sPrice stays empty.
-                if (L2QydPwarr.Checked)
+                // When both boxes are checked, the chkByBrand check wins and sPrice stays empty.
+                if (chkByBrand.Checked)
                     sPrice = "";
 
-                // " top 100 " is appended only when sPrice is not empty, so with LGEyvGpbbD
+                // " top 100 " is appended only when sPrice is not empty, so with chkByGoods
                 // checked and no field name the third argument is still empty.
-                if (LGEyvGpbbD.Checked)
+                if (chkByGoods.Checked)
                     sSQLProc = "DMANA_S_GetDayItemAmount " + sLocation + "," + SQLiteHelpers.GetQuoteStr(sExpand) + "," + SQLiteHelpers.GetQuoteStr(sPrice != "" ? sPrice + " top 100 " : "");
                 else
                     sSQLProc = "DMANA_S_GetDayItemAmount " + sLocation + "," + SQLiteHelpers.GetQuoteStr(sExpand) + "," + SQLiteHelpers.GetQuoteStr(sPrice != "" ? sPrice : "");
 
                 // Only the first table of the result set is bound to the grid.
-                w4eFRMbKdH.DataSource = DataMgrSql.Instance.ExecuteForTable(sSQLProc);
+                gridControl.DataSource = DataMgrSql.Instance.ExecuteForTable(sSQLProc);
                 #endregion
             }
         }
@@ -108,24 +108,24 @@ namespace eldaVex.Report
 
         void InitDateRange()
         {
-            LKnFaGiECG.EditValue = DateTime.Now;
-            t9jF8rrxLJ.EditValue = DateTime.Now;
+            dateFrom.EditValue = DateTime.Now;
+            dateTo.EditValue = DateTime.Now;
             // Handlers are attached after the initial values are set, so those assignments do not
             // raise RefreshTheData.
-            LKnFaGiECG.EditValueChanged += new EventHandler(RefreshTheData);
-            t9jF8rrxLJ.EditValueChanged += new EventHandler(RefreshTheData);
-            xTuFfbAMve.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            xTuFfbAMve.Properties.Items.Add(CommonVariable.今天);
-            xTuFfbAMve.Properties.Items.Add(CommonVariable.近期);
-            xTuFfbAMve.Properties.Items.Add(CommonVariable.这个月);
-            xTuFfbAMve.Properties.Items.Add(CommonVariable.上个月);
-            xTuFfbAMve.Properties.Items.Add(CommonVariable.本季);
-            xTuFfbAMve.Properties.Items.Add(CommonVariable.今年);
-            xTuFfbAMve.Properties.Items.Add(CommonVariable.nvff);
-            xTuFfbAMve.SelectedIndexChanged += new EventHandler(cmb_dateInterval_SelectedIndexChanged);
+            dateFrom.EditValueChanged += new EventHandler(RefreshTheData);
+            dateTo.EditValueChanged += new EventHandler(RefreshTheData);
+            cboDateInterval.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            cboDateInterval.Properties.Items.Add(CommonVariable.今天);
+            cboDateInterval.Properties.Items.Add(CommonVariable.近期);
+            cboDateInterval.Properties.Items.Add(CommonVariable.这个月);
+            cboDateInterval.Properties.Items.Add(CommonVariable.上个月);
+            cboDateInterval.Properties.Items.Add(CommonVariable.本季);
+            cboDateInterval.Properties.Items.Add(CommonVariable.今年);
+            cboDateInterval.Properties.Items.Add(CommonVariable.nvff);
+            cboDateInterval.SelectedIndexChanged += new EventHandler(cmb_dateInterval_SelectedIndexChanged);
             // Setting the index here raises cbxType_SelectedIndexChanged, since the handler is
             // attached on the line before.
-            xTuFfbAMve.SelectedIndex = 1;
+            cboDateInterval.SelectedIndex = 1;
         }
 
         void SetDateRange(DateTime dtBegin, DateTime dtEnd)
@@ -134,11 +134,11 @@ namespace eldaVex.Report
             // 6, the "All" item, instead of setting dates.
             if (dtBegin == DateTime.MinValue)
             {
-                xTuFfbAMve.SelectedIndex = 6;
+                cboDateInterval.SelectedIndex = 6;
                 return;
             }
-            LKnFaGiECG.EditValue = dtBegin;
-            t9jF8rrxLJ.EditValue = dtEnd;
+            dateFrom.EditValue = dtBegin;
+            dateTo.EditValue = dtEnd;
         }
 
         #endregion
