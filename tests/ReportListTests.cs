@@ -67,13 +67,13 @@ namespace eldaVex.Tests
             GoodsIn("糖", 2);
             using (dlgGoodsView dlg = Open(new dlgGoodsView()))
             {
-                GridView view = Ctl<GridView>(dlg, "Qk7UYmPvQ7");
+                GridView view = Ctl<GridView>(dlg, "gridView");
                 Assert.Equal(2, view.RowCount);
-                Assert.Equal(7m, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<GridColumn>(dlg, "EVv5vH3jYn"))));
+                Assert.Equal(7m, Convert.ToDecimal(view.GetColumnSummaryValue(Ctl<GridColumn>(dlg, "colStockQuantity"))));
 
-                Ctl<TextEdit>(dlg, "iwM5Ivg5tO").Text = "nothing";
+                Ctl<TextEdit>(dlg, "txtName").Text = "nothing";
                 Assert.Equal(0, view.RowCount);
-                Ctl<TextEdit>(dlg, "iwM5Ivg5tO").Text = "糖";   // goods 1 is a special goods the list leaves alone
+                Ctl<TextEdit>(dlg, "txtName").Text = "糖";   // goods 1 is a special goods the list leaves alone
                 Assert.Equal(1, view.RowCount);
 
                 view.SelectRow(0);
@@ -94,7 +94,7 @@ namespace eldaVex.Tests
 
                 view.SelectRow(0);
                 RegisterTests.Answer(() => Call(dlg, "mitemDeleteTable_Click", dlg, EventArgs.Empty), DialogResult.Yes);
-                Ctl<TextEdit>(dlg, "iwM5Ivg5tO").Text = "";
+                Ctl<TextEdit>(dlg, "txtName").Text = "";
                 Assert.Equal("茶", view.GetRowCellValue(0, "Name"));
                 Assert.Equal(1, view.RowCount);
             }
@@ -141,8 +141,8 @@ namespace eldaVex.Tests
             GoodsIn("糖", 2);
             using (dlgGoodsView dlg = Open(new dlgGoodsView()))
             {
-                GridView view = Ctl<GridView>(dlg, "Qk7UYmPvQ7");
-                RegisterTests.Drive(() => Call(dlg, "PNiU7tD6JA", dlg, EventArgs.Empty), q =>
+                GridView view = Ctl<GridView>(dlg, "gridView");
+                RegisterTests.Drive(() => Call(dlg, "mitemAdvancedQuery_Click", dlg, EventArgs.Empty), q =>
                 {
                     Ctl<CheckEdit>(q, "checkEdit9").Checked = true;   // stock from
                     Ctl<CalcEdit>(q, "calcEdit9").Text = "3";

@@ -19,52 +19,52 @@ namespace eldaVex.Report
         /// </summary>
         private void gH5UjjeBkt(object sender, EventArgs e)
         {
-            // wl0w4ouLiL gates every handler here except lO8UpToN2k; while it is false, edits
+            // m_bLoaded gates every handler here except lO8UpToN2k; while it is false, edits
             // leave the grid filters untouched.
-            if (!wl0w4ouLiL)
+            if (!m_bLoaded)
                 return;
 
-            string value = d0y5qA2oDw.Text.Trim();
+            string value = txtGoodsNo.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field1"].FilterInfo = new ColumnFilterInfo(string.Format("[Field1] LIKE '%{0}%'", value.Replace("'", "''")));
+                gridView.Columns["Field1"].FilterInfo = new ColumnFilterInfo(string.Format("[Field1] LIKE '%{0}%'", value.Replace("'", "''")));
             else
-                Qk7UYmPvQ7.Columns["Field1"].ClearFilter();
+                gridView.Columns["Field1"].ClearFilter();
         }
 
         private void phEUeApcnF(object sender, EventArgs e)
         {
-            if (!wl0w4ouLiL)
+            if (!m_bLoaded)
                 return;
 
-            string value = uHc51rHJm6.Text.Trim();
+            string value = txtSpec.Text.Trim();
             // Both a null EditValue and blank text clear the filter, so free text left behind
             // after the selection is cleared does not filter.
-            if (uHc51rHJm6.EditValue != null && !string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field2"].FilterInfo = new ColumnFilterInfo(string.Format("[Field2] LIKE '%{0}%'", value.Replace("'", "''")));
+            if (txtSpec.EditValue != null && !string.IsNullOrEmpty(value))
+                gridView.Columns["Field2"].FilterInfo = new ColumnFilterInfo(string.Format("[Field2] LIKE '%{0}%'", value.Replace("'", "''")));
             else
-                Qk7UYmPvQ7.Columns["Field2"].ClearFilter();
+                gridView.Columns["Field2"].ClearFilter();
         }
 
         private void dg0UJjxMkg(object sender, EventArgs e)
         {
-            if (!wl0w4ouLiL)
+            if (!m_bLoaded)
                 return;
 
-            string value = Rhn5bVAlKB.Text.Trim();
+            string value = txtMemo.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field3"].FilterInfo = new ColumnFilterInfo(string.Format("[Field3] = '{0}'", value.Replace("'", "''")));
+                gridView.Columns["Field3"].FilterInfo = new ColumnFilterInfo(string.Format("[Field3] = '{0}'", value.Replace("'", "''")));
             else
-                Qk7UYmPvQ7.Columns["Field3"].ClearFilter();
+                gridView.Columns["Field3"].ClearFilter();
         }
 
         private void jFBUZv5OmE(object sender, EventArgs e)
         {
-            if (!wl0w4ouLiL)
+            if (!m_bLoaded)
                 return;
 
             // A non-string EditValue yields null here and is treated like an empty choice,
             // clearing all five period columns.
-            string value = gv4wsmFga8.EditValue as string;
+            string value = cboStatus.EditValue as string;
             bool flag = false;
             if (!string.IsNullOrEmpty(value))
                 flag = value == "New Day";
@@ -81,11 +81,11 @@ namespace eldaVex.Report
             // below always see a non-empty value.
             if (string.IsNullOrEmpty(value))
             {
-                Qk7UYmPvQ7.Columns["Field8"].ClearFilter();
-                Qk7UYmPvQ7.Columns["Field9"].ClearFilter();
-                Qk7UYmPvQ7.Columns["Field10"].ClearFilter();
-                Qk7UYmPvQ7.Columns["Field11"].ClearFilter();
-                Qk7UYmPvQ7.Columns["Field12"].ClearFilter();
+                gridView.Columns["Field8"].ClearFilter();
+                gridView.Columns["Field9"].ClearFilter();
+                gridView.Columns["Field10"].ClearFilter();
+                gridView.Columns["Field11"].ClearFilter();
+                gridView.Columns["Field12"].ClearFilter();
                 return;
             }
 
@@ -95,94 +95,94 @@ namespace eldaVex.Report
             if (value == "Week" || value == "Week End")
             {
                 if (value == "Week")
-                    Qk7UYmPvQ7.Columns["Field8"].FilterInfo = new ColumnFilterInfo("[Field8] = 1");
+                    gridView.Columns["Field8"].FilterInfo = new ColumnFilterInfo("[Field8] = 1");
                 else
-                    Qk7UYmPvQ7.Columns["Field8"].FilterInfo = new ColumnFilterInfo("[Field8] = 2");
+                    gridView.Columns["Field8"].FilterInfo = new ColumnFilterInfo("[Field8] = 2");
             }
             else
-                Qk7UYmPvQ7.Columns["Field8"].ClearFilter();
+                gridView.Columns["Field8"].ClearFilter();
 
             if (value == "Today" || value == "Yesterday")
             {
                 if (value == "Today")
-                    Qk7UYmPvQ7.Columns["Field9"].FilterInfo = new ColumnFilterInfo("[Field9] = 1");
+                    gridView.Columns["Field9"].FilterInfo = new ColumnFilterInfo("[Field9] = 1");
                 else
-                    Qk7UYmPvQ7.Columns["Field9"].FilterInfo = new ColumnFilterInfo("[Field9] = 2");
+                    gridView.Columns["Field9"].FilterInfo = new ColumnFilterInfo("[Field9] = 2");
             }
             else
-                Qk7UYmPvQ7.Columns["Field9"].ClearFilter();
+                gridView.Columns["Field9"].ClearFilter();
 
             if (value == "Month")
-                Qk7UYmPvQ7.Columns["Field10"].FilterInfo = new ColumnFilterInfo("[Field10] = 1");
+                gridView.Columns["Field10"].FilterInfo = new ColumnFilterInfo("[Field10] = 1");
             else
-                Qk7UYmPvQ7.Columns["Field10"].ClearFilter();
+                gridView.Columns["Field10"].ClearFilter();
 
             // "New Day" matches none of these branches, so it clears all five columns and acts
             // only through ivyU9h6oph.
             if (value == "All")
-                Qk7UYmPvQ7.Columns["Field11"].FilterInfo = new ColumnFilterInfo("[Field11] = 1");
+                gridView.Columns["Field11"].FilterInfo = new ColumnFilterInfo("[Field11] = 1");
             else
-                Qk7UYmPvQ7.Columns["Field11"].ClearFilter();
+                gridView.Columns["Field11"].ClearFilter();
 
             if (value == "Total" || value == "Daily")
             {
                 if (value == "Total")
-                    Qk7UYmPvQ7.Columns["Field12"].FilterInfo = new ColumnFilterInfo("[Field12] = 1");
+                    gridView.Columns["Field12"].FilterInfo = new ColumnFilterInfo("[Field12] = 1");
                 else
-                    Qk7UYmPvQ7.Columns["Field12"].FilterInfo = new ColumnFilterInfo("[Field12] = 2");
+                    gridView.Columns["Field12"].FilterInfo = new ColumnFilterInfo("[Field12] = 2");
             }
             else
-                Qk7UYmPvQ7.Columns["Field12"].ClearFilter();
+                gridView.Columns["Field12"].ClearFilter();
         }
 
         private void qjpUX2pu5d(object sender, EventArgs e)
         {
-            if (!wl0w4ouLiL)
+            if (!m_bLoaded)
                 return;
 
-            string value = EoEwTYE5MS.Text.Trim();
+            string value = txtSupplier.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field4"].FilterInfo = new ColumnFilterInfo(string.Format("[Field4] LIKE '%{0}%'", value.Replace("'", "''")));
+                gridView.Columns["Field4"].FilterInfo = new ColumnFilterInfo(string.Format("[Field4] LIKE '%{0}%'", value.Replace("'", "''")));
             else
-                Qk7UYmPvQ7.Columns["Field4"].ClearFilter();
+                gridView.Columns["Field4"].ClearFilter();
         }
 
         private void rwDUTZ21oE(object sender, EventArgs e)
         {
-            if (!wl0w4ouLiL)
+            if (!m_bLoaded)
                 return;
 
-            string value = CtMwgtPUgc.Text.Trim();
+            string value = txtBrand.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field5"].FilterInfo = new ColumnFilterInfo(string.Format("[Field5] LIKE '%{0}%'", value.Replace("'", "''")));
+                gridView.Columns["Field5"].FilterInfo = new ColumnFilterInfo(string.Format("[Field5] LIKE '%{0}%'", value.Replace("'", "''")));
             else
-                Qk7UYmPvQ7.Columns["Field5"].ClearFilter();
+                gridView.Columns["Field5"].ClearFilter();
         }
 
         /// <summary>
-        /// Unlike the other handlers, this one has no wl0w4ouLiL check, so it filters whenever the
+        /// Unlike the other handlers, this one has no m_bLoaded check, so it filters whenever the
         /// event fires.
         /// </summary>
         private void lO8UpToN2k(object sender, EventArgs e)
         {
-            string value = iwM5Ivg5tO.Text.Trim();
+            string value = txtName.Text.Trim();
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field6"].FilterInfo = new ColumnFilterInfo(string.Format("[Field6] LIKE '%{0}%'", value.Replace("'", "''")));
+                gridView.Columns["Field6"].FilterInfo = new ColumnFilterInfo(string.Format("[Field6] LIKE '%{0}%'", value.Replace("'", "''")));
             else
-                Qk7UYmPvQ7.Columns["Field6"].ClearFilter();
+                gridView.Columns["Field6"].ClearFilter();
         }
 
         private void SPvUgiTfQk(object sender, EventArgs e)
         {
-            if (!wl0w4ouLiL)
+            if (!m_bLoaded)
                 return;
 
-            string value = YTs5tbrFLY.Text.Trim();
+            string value = cboUnit.Text.Trim();
             // Field3 and Field7 take an exact match rather than a contains-match.
             if (!string.IsNullOrEmpty(value))
-                Qk7UYmPvQ7.Columns["Field7"].FilterInfo = new ColumnFilterInfo(string.Format("[Field7] = '{0}'", value.Replace("'", "''")));
+                gridView.Columns["Field7"].FilterInfo = new ColumnFilterInfo(string.Format("[Field7] = '{0}'", value.Replace("'", "''")));
             else
-                Qk7UYmPvQ7.Columns["Field7"].ClearFilter();
+                gridView.Columns["Field7"].ClearFilter();
         }
         #endregion
     }

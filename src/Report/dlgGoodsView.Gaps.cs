@@ -8,30 +8,30 @@ namespace eldaVex.Report
     public partial class dlgGoodsView
     {
         // 窗口加载完成（为 false 时刷新、过滤和绘制都不执行）
-        private bool wl0w4ouLiL;
+        private bool m_bLoaded;
 
         // 事件监控：窗口加载
-        private void USlUkxac9k()
+        private void AttachLoadHandler()
         {
             Load += new EventHandler(dlgGoodsView_Load);
         }
 
         // 表格双击查看商品图片
-        private void BbHUtxoJlA()
+        private void AttachDoubleClickHandler()
         {
-            Qk7UYmPvQ7.DoubleClick += new EventHandler(GoodsView_DoubleClick);
+            gridView.DoubleClick += new EventHandler(GoodsView_DoubleClick);
         }
 
         // 分类搜索框改变时过滤分类树
-        private void SyiUyCjuvq(object sender, EventArgs e)
+        private void txtCategorySearch_EditValueChanged(object sender, EventArgs e)
         {
             FilterTreeData();
         }
 
         // 查询栏的条件改变时刷新商品
-        private void eYYUM0BM1V()
+        private void AttachQueryEditHandlers()
         {
-            foreach (BaseEdit edit in new BaseEdit[] { d0y5qA2oDw, C8B5a6Kqoj, iwM5Ivg5tO, uHc51rHJm6, CtMwgtPUgc, EoEwTYE5MS, YTs5tbrFLY })
+            foreach (BaseEdit edit in new BaseEdit[] { txtGoodsNo, txtBarcode, txtName, txtSpec, txtBrand, txtSupplier, cboUnit })
                 edit.EditValueChanged += new EventHandler(RefreshTheData);
         }
 
@@ -57,9 +57,9 @@ namespace eldaVex.Report
         }
 
         // 高级查询：按数值范围设置表格各列的过滤
-        private void PNiU7tD6JA(object sender, EventArgs e)
+        private void mitemAdvancedQuery_Click(object sender, EventArgs e)
         {
-            dlgGoodsView_Query.Show(Qk7UYmPvQ7);
+            dlgGoodsView_Query.Show(gridView);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace eldaVex.Report
         {
             // The "as" cast turns anything that is not an XPDataTableObject, including null, into
             // null, and the next check catches that instead of throwing.
-            XPDataTableObject obj2 = hSDfNKljieieElqeMZC7(Qk7UYmPvQ7, yrtfWCljC6ynky1Icr8F(Qk7UYmPvQ7)) as XPDataTableObject;
+            XPDataTableObject obj2 = hSDfNKljieieElqeMZC7(gridView, yrtfWCljC6ynky1Icr8F(gridView)) as XPDataTableObject;
             if (obj2 == null)
             {
                 return;
@@ -63,14 +63,14 @@ namespace eldaVex.Report
             // not shaded unless it is also added here, and the array size must match the number of
             // entries.
             BandedGridColumn[] columnArray2 = new BandedGridColumn[14];
-            columnArray2[0] = EVv5vH3jYn;
+            columnArray2[0] = colStockQuantity;
             columnArray2[1] = gCv5dpPRd2;
-            columnArray2[2] = HqF5z1EEf4;
+            columnArray2[2] = colLatestCost;
             columnArray2[3] = qu7wQrbA4X;
-            columnArray2[4] = P2U5hf5UYP;
+            columnArray2[4] = colBondQuantity;
             columnArray2[5] = SY45PQ9Kqk;
             columnArray2[6] = xE25AM5sOE;
-            columnArray2[7] = Xjt5L0Qbf2;
+            columnArray2[7] = colProfitRate;
             columnArray2[8] = lONwWpivS1;
             columnArray2[9] = qdf5N7wknm;
             columnArray2[10] = OtT5RyH4bK;
@@ -106,7 +106,7 @@ namespace eldaVex.Report
         /// </summary>
         private void goodsView_FormClosed(object sender, EventArgs e)
         {
-            VE4SbAlxz4eT7bXuMJP6(Qk7UYmPvQ7);
+            VE4SbAlxz4eT7bXuMJP6(gridView);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace eldaVex.Report
             dlgCategories categories = new dlgCategories();
             if (sr24mslJpAP7fHCn22LY(categories) == DialogResult.OK)
             {
-                BbHUtxoJlA();
+                AttachDoubleClickHandler();
             }
         }
 

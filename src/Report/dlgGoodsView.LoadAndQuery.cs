@@ -30,14 +30,14 @@ namespace eldaVex.Report
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            if (!wl0w4ouLiL)
+            if (!m_bLoaded)
                 return;
             // 门店商品（当前仓库），按查询栏的条件过滤
-            if (SkKU3UHByq.DataSource == null)
-                DataXPO.InitPos(SkKU3UHByq, SysCfg.m_nCurrLocationID);
-            DevExpress.Xpo.XPServerCollectionSource src = (DevExpress.Xpo.XPServerCollectionSource)SkKU3UHByq.DataSource;
+            if (gridControl.DataSource == null)
+                DataXPO.InitPos(gridControl, SysCfg.m_nCurrLocationID);
+            DevExpress.Xpo.XPServerCollectionSource src = (DevExpress.Xpo.XPServerCollectionSource)gridControl.DataSource;
             string strFilter = string.Format("warehouse_id_={0}", SysCfg.m_nCurrLocationID);
-            foreach (KeyValuePair<DevExpress.XtraEditors.BaseEdit, string> c in new Dictionary<DevExpress.XtraEditors.BaseEdit, string> { { d0y5qA2oDw, "GoodsNo" }, { C8B5a6Kqoj, "Barcode" }, { iwM5Ivg5tO, "Name" }, { uHc51rHJm6, "Spec" }, { CtMwgtPUgc, "Brand" }, { EoEwTYE5MS, "SupplierName" }, { YTs5tbrFLY, "Unit" } })
+            foreach (KeyValuePair<DevExpress.XtraEditors.BaseEdit, string> c in new Dictionary<DevExpress.XtraEditors.BaseEdit, string> { { txtGoodsNo, "GoodsNo" }, { txtBarcode, "Barcode" }, { txtName, "Name" }, { txtSpec, "Spec" }, { txtBrand, "Brand" }, { txtSupplier, "SupplierName" }, { cboUnit, "Unit" } })
                 if (c.Key.Text.Trim() != "")
                     strFilter += string.Format(" and {0} like '%{1}%'", c.Value, c.Key.Text.Trim().Replace("'", "''"));
             src.FixedFilterString = strFilter;
@@ -52,7 +52,7 @@ namespace eldaVex.Report
             DataTable dt;
             string strSql = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95938);
             dt = DataMgrSql.Instance.ExecuteForTable(strSql);
-            TdEw0moCUS.DataSource = dt;
+            tlData.DataSource = dt;
             // The current search text is applied again after each reload, so a refresh keeps the
             // narrowed tree.
             FilterTreeData();
@@ -63,12 +63,12 @@ namespace eldaVex.Report
         /// </summary>
         private void FilterTreeData()
         {
-            DataTable dt = TdEw0moCUS.DataSource as DataTable;
+            DataTable dt = tlData.DataSource as DataTable;
             string strFilter = "";
             // A null edit value or blank text leaves the filter empty, which shows every row.
-            if (iTswcd6iWf.EditValue != null && iTswcd6iWf.Text.Trim() != "")
+            if (txtCategorySearch.EditValue != null && txtCategorySearch.Text.Trim() != "")
             {
-                strFilter = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(96412) + iTswcd6iWf.Text.Trim();
+                strFilter = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(96412) + txtCategorySearch.Text.Trim();
             }
             try
             {
@@ -82,15 +82,15 @@ namespace eldaVex.Report
             }
             // The tree is expanded after filtering so that matching nodes deep in the tree become
             // visible.
-            TdEw0moCUS.ExpandAll();
+            tlData.ExpandAll();
         }
 
         private void tlData_FocusedNodeChanged(object sender, DevExpress.XtraTreeList.FocusedNodeChangedEventArgs e)
         {
-            // This handler does nothing while wl0w4ouLiL is false.
-            if (!wl0w4ouLiL)
+            // This handler does nothing while m_bLoaded is false.
+            if (!m_bLoaded)
                 return;
-            TreeListNode node = (TreeListNode)(TdEw0moCUS.FocusedNode);
+            TreeListNode node = (TreeListNode)(tlData.FocusedNode);
             if (node != null)
             {
                 int nID = (int)node.GetValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
@@ -99,12 +99,12 @@ namespace eldaVex.Report
                 if (nID != 0)
                 {
                     string strFilter = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95874) + nID.ToString();
-                    Qk7UYmPvQ7.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)].FilterInfo =
+                    gridView.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)].FilterInfo =
                         new ColumnFilterInfo(strFilter, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95914));
                     return;
                 }
             }
-            Qk7UYmPvQ7.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)].ClearFilter();
+            gridView.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(91600)].ClearFilter();
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace eldaVex.Report
             {
                 // GetRow takes a row handle, not a list source index, so the index is converted
                 // first. This keeps the lookup right when the grid is sorted or grouped.
-                XPDataTableObject row = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.GetRowHandle(e.ListSourceRowIndex)) as XPDataTableObject;
+                XPDataTableObject row = gridView.GetRow(gridView.GetRowHandle(e.ListSourceRowIndex)) as XPDataTableObject;
                 if (row == null)
                     return;
                 string strPicture = row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95798)) as string;
@@ -151,7 +151,7 @@ namespace eldaVex.Report
             {
                 if (!SysCfg.m_bUseLibAlarm)
                     return;
-                XPDataTableObject row = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.GetRowHandle(e.ListSourceRowIndex)) as XPDataTableObject;
+                XPDataTableObject row = gridView.GetRow(gridView.GetRowHandle(e.ListSourceRowIndex)) as XPDataTableObject;
                 if (row == null)
                     return;
                 int nAlarm = DataConvert.ToInt(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95820)), 0);
@@ -175,8 +175,8 @@ namespace eldaVex.Report
         {
             // Any open cell editor is closed first so its pending value is posted before the row
             // is read.
-            Qk7UYmPvQ7.CloseEditor();
-            XPDataTableObject row = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as XPDataTableObject;
+            gridView.CloseEditor();
+            XPDataTableObject row = gridView.GetRow(gridView.FocusedRowHandle) as XPDataTableObject;
             if (row == null)
                 return;
             int nID = (int)row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
@@ -218,14 +218,14 @@ namespace eldaVex.Report
         {
             if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.o05CMDfjjOW(700))
                 return;
-            if (!wl0w4ouLiL)
+            if (!m_bLoaded)
                 return;
             // Negative handles are group and special rows, which have no goods data.
             if (e.RowHandle < 0)
                 return;
             if (!SysCfg.m_bUseLibAlarm)
                 return;
-            XPDataTableObject row = Qk7UYmPvQ7.GetRow(e.RowHandle) as XPDataTableObject;
+            XPDataTableObject row = gridView.GetRow(e.RowHandle) as XPDataTableObject;
             if (row == null)
                 return;
             int nAlarm = DataConvert.ToInt(row.GetMemberValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95820)), 0);

@@ -17,7 +17,7 @@ namespace eldaVex.Report
             // Returns without any message when the user lacks the delete permission.
             if (!eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Sales_Delete))
                 return;
-            if (Qk7UYmPvQ7.SelectedRowsCount == 0)
+            if (gridView.SelectedRowsCount == 0)
             {
                 XtraMessageBox.Show("没有数据需要删除！");
                 return;
@@ -31,19 +31,19 @@ namespace eldaVex.Report
                 return;
 
             //获取被选中的行句柄数组
-            int[] rows = Qk7UYmPvQ7.GetSelectedRows();
+            int[] rows = gridView.GetSelectedRows();
             //从当前选择行里 读取主键内容 然后删除数据库里的数据
             List<int> ls = new List<int>();
             string strNames = "";
             foreach (int row in rows)
             {
-                object oid = Qk7UYmPvQ7.GetRowCellValue(row, ZalneNex.Data.DataBase.PrimaryID);
+                object oid = gridView.GetRowCellValue(row, ZalneNex.Data.DataBase.PrimaryID);
                 // Rows whose key is not a boxed int are skipped silently, so they are neither
                 // deleted nor named in the log.
                 if (oid is int)
                 {
                     int nid = (int)oid;
-                    string foodName = Qk7UYmPvQ7.GetRowCellValue(row, "FoodName") as string;
+                    string foodName = gridView.GetRowCellValue(row, "FoodName") as string;
                     if (eldaVex.Data.ThisPublic.IsSpecialGoods(nid))
                     {
                         XtraMessageBox.Show("以下商品不能删除：" + foodName);
@@ -85,7 +85,7 @@ namespace eldaVex.Report
         ///</summary>
         private void mitemSelectAll_Click(object sender, EventArgs e)
         {
-            this.Qk7UYmPvQ7.SelectAll();
+            this.gridView.SelectAll();
         }
 
         ///<summary>
@@ -93,7 +93,7 @@ namespace eldaVex.Report
         ///</summary>
         private void mnitemGoodsInfo_Click(object sender, EventArgs e)
         {
-            object oid = Qk7UYmPvQ7.GetRowCellValue(Qk7UYmPvQ7.FocusedRowHandle, ZalneNex.Data.DataBase.PrimaryID);
+            object oid = gridView.GetRowCellValue(gridView.FocusedRowHandle, ZalneNex.Data.DataBase.PrimaryID);
             if (oid is int)
             {
                 int nid = (int)oid;
@@ -107,7 +107,7 @@ namespace eldaVex.Report
 
         private void mnitemEditGoods_Click(object sender, EventArgs e)
         {
-            DevExpress.Xpo.Metadata.XPDataTableObject objTable = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+            DevExpress.Xpo.Metadata.XPDataTableObject objTable = gridView.GetRow(gridView.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
             if (objTable != null)
             {
                 int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
@@ -119,26 +119,26 @@ namespace eldaVex.Report
 
         private void mnitemDeleteGoods_Click(object sender, EventArgs e)
         {
-            DevExpress.Xpo.Metadata.XPDataTableObject objTable = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+            DevExpress.Xpo.Metadata.XPDataTableObject objTable = gridView.GetRow(gridView.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
             if (objTable != null)
             {
                 int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
                 // 只删当前这一个商品
-                Qk7UYmPvQ7.ClearSelection();
-                Qk7UYmPvQ7.SelectRow(Qk7UYmPvQ7.FocusedRowHandle);
+                gridView.ClearSelection();
+                gridView.SelectRow(gridView.FocusedRowHandle);
                 mitemDeleteTable_Click(sender, e);
             }
         }
 
         private void mnitemSetStatus_Click(object sender, EventArgs e)
         {
-            DevExpress.Xpo.Metadata.XPDataTableObject objTable = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+            DevExpress.Xpo.Metadata.XPDataTableObject objTable = gridView.GetRow(gridView.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
             if (objTable != null)
             {
                 int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
                 // 当前商品在正常经营和暂时停用之间切换
-                Qk7UYmPvQ7.ClearSelection();
-                Qk7UYmPvQ7.SelectRow(Qk7UYmPvQ7.FocusedRowHandle);
+                gridView.ClearSelection();
+                gridView.SelectRow(gridView.FocusedRowHandle);
                 SetGoodsStatus(eldaVex.Data.DataConvert.ToInt(objTable.GetMemberValue("SaleStatus"), 0) == (int)eldaVex.Data.InfoStatus.正常 ? eldaVex.Data.InfoStatus.停用 : eldaVex.Data.InfoStatus.正常);
             }
         }
@@ -148,7 +148,7 @@ namespace eldaVex.Report
             // A location id of zero or less counts as no store selected.
             if (SysCfg.m_nCurrLocationID > 0)
             {
-                DevExpress.Xpo.Metadata.XPDataTableObject objTable = Qk7UYmPvQ7.GetRow(Qk7UYmPvQ7.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
+                DevExpress.Xpo.Metadata.XPDataTableObject objTable = gridView.GetRow(gridView.FocusedRowHandle) as DevExpress.Xpo.Metadata.XPDataTableObject;
                 if (objTable != null && dlg_trans_main.Instance.CanUse())
                 {
                     int nid = (int)objTable.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
@@ -173,7 +173,7 @@ namespace eldaVex.Report
         public void Print(bool bPreview)
         {
             // bPreview is not passed on, so print and preview both take the same call.
-            eldaVex.Data.ThisPublic.Print(this.SkKU3UHByq, this.Text);
+            eldaVex.Data.ThisPublic.Print(this.gridControl, this.Text);
         }
         #endregion
 
@@ -185,7 +185,7 @@ namespace eldaVex.Report
         ///</summary>
         public void Export()
         {
-            eldaVex.Data.ThisPublic.Export(this.SkKU3UHByq, this.Text);
+            eldaVex.Data.ThisPublic.Export(this.gridControl, this.Text);
         }
 
         ///<summary>
@@ -210,26 +210,26 @@ namespace eldaVex.Report
         /// </summary>
         public void InitPopMenu()
         {
-            this.eP15T4Risr.Click += new EventHandler(mnitemDeleteGoods_Click);
-            this.CUN5pGxOSc.Click += new EventHandler(mnitemEditGoods_Click);
-            this.w9awm9nnby.Click += new EventHandler(mnitemSetStatus_Click);
-            this.EQj5Umx06g.Click += new EventHandler(mnitemGoodsStart_Click);
+            this.mnitemDeleteGoods.Click += new EventHandler(mnitemDeleteGoods_Click);
+            this.mnitemEditGoods.Click += new EventHandler(mnitemEditGoods_Click);
+            this.mnitemSetStatus.Click += new EventHandler(mnitemSetStatus_Click);
+            this.mnitemGoodsStart.Click += new EventHandler(mnitemGoodsStart_Click);
             //显示当前商品
-            this.PkNw7WiKHA.Click += new EventHandler(mnitemGoodsInfo_Click);
-            this.xlj5SfsYfP.Click += new EventHandler(mnitemGoodsStop_Click);
+            this.mnitemGoodsInfo.Click += new EventHandler(mnitemGoodsInfo_Click);
+            this.mnitemGoodsStop.Click += new EventHandler(mnitemGoodsStop_Click);
             //删除商品
-            this.P9O5wONi56.Click += new EventHandler(mitemDeleteTable_Click);
-            this.WAw55FuE5S.Click += new EventHandler(mnitemSyncGoods_Click);
-            this.FR45f6g26H.Click += new EventHandler(PNiU7tD6JA);
+            this.mitemDeleteTable.Click += new EventHandler(mitemDeleteTable_Click);
+            this.mnitemSyncGoods.Click += new EventHandler(mnitemSyncGoods_Click);
+            this.mitemAdvancedQuery.Click += new EventHandler(mitemAdvancedQuery_Click);
             //帮助
-            this.GX457rcumh.Click += new EventHandler(mitemShowHelp_Click);
+            this.mitemShowHelp.Click += new EventHandler(mitemShowHelp_Click);
             //打印预览
-            this.gkQwultgnD.Click += new EventHandler(mitemPrintView_Click);
+            this.mitemPrintView.Click += new EventHandler(mitemPrintView_Click);
             //导出
-            this.Linwo0bW9C.Click += new EventHandler(mitemExprot_Click);
+            this.mitemExport.Click += new EventHandler(mitemExprot_Click);
             //全部选择
-            this.ewywwM5HUx.Click += new EventHandler(mitemSelectAll_Click);
-            this.dFqw56pknF.Click += new EventHandler(GoodsView_DoubleClick);
+            this.mitemSelectAll.Click += new EventHandler(mitemSelectAll_Click);
+            this.mitemViewPicture.Click += new EventHandler(GoodsView_DoubleClick);
         }
         /// <summary>
         /// 设置商品状态
@@ -240,7 +240,7 @@ namespace eldaVex.Report
             // transaction; returns true only on a committed update.
             string strMessage = null;
 
-            if (this.Qk7UYmPvQ7.SelectedRowsCount == 0)
+            if (this.gridView.SelectedRowsCount == 0)
             {
                 XtraMessageBox.Show("所选记录为空！");
                 return false;
@@ -269,12 +269,12 @@ namespace eldaVex.Report
                 return false;
             }
 
-            int[] rows = Qk7UYmPvQ7.GetSelectedRows();
+            int[] rows = gridView.GetSelectedRows();
             List<DevExpress.Xpo.Metadata.XPDataTableObject> ls = new List<DevExpress.Xpo.Metadata.XPDataTableObject>();
             List<int> lsPid = new List<int>();
             foreach (int row in rows)
             {
-                DevExpress.Xpo.Metadata.XPDataTableObject dt = this.Qk7UYmPvQ7.GetRow(row) as DevExpress.Xpo.Metadata.XPDataTableObject;
+                DevExpress.Xpo.Metadata.XPDataTableObject dt = this.gridView.GetRow(row) as DevExpress.Xpo.Metadata.XPDataTableObject;
                 // The cast assumes every selected row is an XPDataTableObject with an int key; any
                 // other row type throws here.
                 int index = (int)dt.GetMemberValue(ZalneNex.Data.DataBase.PrimaryID);
@@ -305,7 +305,7 @@ namespace eldaVex.Report
                 // handles from before the update are reused.
                 foreach (int row in rows)
                 {
-                    Qk7UYmPvQ7.RefreshRow(row);
+                    gridView.RefreshRow(row);
                 }
                 XtraMessageBox.Show("设置成功！");
                 return true;

@@ -22,15 +22,15 @@ namespace eldaVex.Report
         {
             // Sorting is suspended while the grid is reloaded so the view does not re-sort after
             // every change, and it sorts only once when EndSort runs.
-            Qk7UYmPvQ7.BeginSort();
+            gridView.BeginSort();
             try
             {
-                DataXPO.RefreshGoodsView(SkKU3UHByq);
+                DataXPO.RefreshGoodsView(gridControl);
             }
             finally
             {
                 // EndSort sits in finally so sorting is resumed even when the refresh throws.
-                Qk7UYmPvQ7.EndSort();
+                gridView.EndSort();
             }
         }
 

@@ -34,7 +34,7 @@ namespace eldaVex.Report
     {
     	private void GoodsView_DoubleClick(object sender, System.EventArgs e) {
     		int goodsId = 0;
-    		object value = Qk7UYmPvQ7.GetRowCellValue(Qk7UYmPvQ7.FocusedRowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
+    		object value = gridView.GetRowCellValue(gridView.FocusedRowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
     		
     		if (value is int)
     		{
@@ -46,7 +46,7 @@ namespace eldaVex.Report
     	
     	private void SelectGoods_Click(object sender, System.EventArgs e) {
     		int goodsId = 0;
-    		object value = Qk7UYmPvQ7.GetRowCellValue(Qk7UYmPvQ7.FocusedRowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
+    		object value = gridView.GetRowCellValue(gridView.FocusedRowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(60174));
     		
     		if (value is int)
     		{
@@ -54,7 +54,7 @@ namespace eldaVex.Report
     			
     			if (!eldaVex.Data.WarehouseManage.IsGoodsInWarehouse(goodsId, SysCfg.m_nCurrLocationID))
     			{
-    				string goodsName = Qk7UYmPvQ7.GetRowCellValue(Qk7UYmPvQ7.FocusedRowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998)) as string;
+    				string goodsName = gridView.GetRowCellValue(gridView.FocusedRowHandle, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26998)) as string;
     				
     				eldaVex.Data.Model.WarehouseInfo warehouseInfo = (eldaVex.Data.Model.WarehouseInfo)(eldaVex.Data.WarehouseManage.m_WarehouseListHash[SysCfg.m_nCurrLocationID]);
     				
@@ -79,36 +79,36 @@ namespace eldaVex.Report
     			return;
     		}
     		
-    		wl0w4ouLiL = false;
+    		m_bLoaded = false;
     		
-    		TdEw0moCUS.SetFocusedNode(TdEw0moCUS.Nodes[0]);
+    		tlData.SetFocusedNode(tlData.Nodes[0]);
     		
-    		d0y5qA2oDw.Text = null;
-    		EoEwTYE5MS.Text = null;
-    		uHc51rHJm6.Text = null;
-    		CtMwgtPUgc.Text = null;
-    		Rhn5bVAlKB.Text = null;
-    		iwM5Ivg5tO.Text = null;
-    		YTs5tbrFLY.Text = null;
-    		C8B5a6Kqoj.Text = null;
+    		txtGoodsNo.Text = null;
+    		txtSupplier.Text = null;
+    		txtSpec.Text = null;
+    		txtBrand.Text = null;
+    		txtMemo.Text = null;
+    		txtName.Text = null;
+    		cboUnit.Text = null;
+    		txtBarcode.Text = null;
     		
-    		gv4wsmFga8.Text = "";
+    		cboStatus.Text = "";
     		
-    		Qk7UYmPvQ7.ClearColumnsFilter();
+    		gridView.ClearColumnsFilter();
     		
-    		wl0w4ouLiL = true;
+    		m_bLoaded = true;
     	}
     	
     	private void QuickFilter_EditValueChanged(object sender, System.EventArgs e) {
-    		string text = C8B5a6Kqoj.Text.Trim();
+    		string text = txtBarcode.Text.Trim();
     		
     		if (!string.IsNullOrEmpty(text))
     		{
-    			Qk7UYmPvQ7.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464)].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123026), text));
+    			gridView.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464)].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo(string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123026), text));
     			return;
     		}
     		
-    		Qk7UYmPvQ7.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464)].ClearFilter();
+    		gridView.Columns[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464)].ClearFilter();
     	}
     	
     	private string BuildCondition() {
@@ -125,7 +125,7 @@ namespace eldaVex.Report
     				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123064), 1);
     			}
     			
-    			classNode = TdEw0moCUS.FocusedNode;
+    			classNode = tlData.FocusedNode;
     			if (classNode != null)
     			{
     				classId = (int)classNode.GetValue(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9980));
@@ -136,32 +136,32 @@ namespace eldaVex.Report
     				}
     			}
     			
-    			if (d0y5qA2oDw.EditValue != null && d0y5qA2oDw.Text.Trim() != "")
-    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(55942), d0y5qA2oDw.Text.Trim());
+    			if (txtGoodsNo.EditValue != null && txtGoodsNo.Text.Trim() != "")
+    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(55942), txtGoodsNo.Text.Trim());
     			
-    			if (EoEwTYE5MS.EditValue != null && EoEwTYE5MS.Text.Trim() != "")
-    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123152), EoEwTYE5MS.Text.Trim());
+    			if (txtSupplier.EditValue != null && txtSupplier.Text.Trim() != "")
+    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123152), txtSupplier.Text.Trim());
     			
-    			if (Rhn5bVAlKB.EditValue != null && Rhn5bVAlKB.Text.Trim() != "")
-    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123268), Rhn5bVAlKB.Text.Trim());
+    			if (txtMemo.EditValue != null && txtMemo.Text.Trim() != "")
+    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123268), txtMemo.Text.Trim());
     			
-    			if (uHc51rHJm6.EditValue != null && uHc51rHJm6.Text.Trim() != "")
-    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123316), uHc51rHJm6.Text.Trim());
+    			if (txtSpec.EditValue != null && txtSpec.Text.Trim() != "")
+    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123316), txtSpec.Text.Trim());
     			
-    			if (iwM5Ivg5tO.EditValue != null && iwM5Ivg5tO.Text.Trim() != "")
-    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123406), iwM5Ivg5tO.Text.Trim());
+    			if (txtName.EditValue != null && txtName.Text.Trim() != "")
+    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123406), txtName.Text.Trim());
     			
-    			if (CtMwgtPUgc.EditValue != null && CtMwgtPUgc.Text.Trim() != "")
-    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123454), CtMwgtPUgc.Text.Trim());
+    			if (txtBrand.EditValue != null && txtBrand.Text.Trim() != "")
+    				condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123454), txtBrand.Text.Trim());
     		}
     		
-    		if (YTs5tbrFLY.EditValue != null && YTs5tbrFLY.Text.Trim() != "")
-    			condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123504), YTs5tbrFLY.Text.Trim());
+    		if (cboUnit.EditValue != null && cboUnit.Text.Trim() != "")
+    			condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123504), cboUnit.Text.Trim());
     		
-    		if (C8B5a6Kqoj.EditValue != null && C8B5a6Kqoj.Text.Trim() != "")
-    			condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9800), C8B5a6Kqoj.Text.Trim());
+    		if (txtBarcode.EditValue != null && txtBarcode.Text.Trim() != "")
+    			condition += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9800), txtBarcode.Text.Trim());
     		
-    		string checkedItems = gv4wsmFga8.EditValue as string;
+    		string checkedItems = cboStatus.EditValue as string;
     		
     		if (!string.IsNullOrEmpty(checkedItems))
     		{

@@ -28,7 +28,7 @@ namespace eldaVex.Report
         {
             InitializeComponent();
             eldaVex.Translate.TranslateBase.Instance.TranslateForm(this);
-            USlUkxac9k();
+            AttachLoadHandler();
         }
 
         #endregion
@@ -55,50 +55,50 @@ namespace eldaVex.Report
             if (TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.o05CMDfjjOW(684))
                 return;
 
-            QnjwvM4ETR.DockMode = DevExpress.XtraBars.Docking.Helpers.DockMode.Standard;
+            dockManager.DockMode = DevExpress.XtraBars.Docking.Helpers.DockMode.Standard;
 
-            InitMarkColumn(w2kwaoojGA);
-            InitPictureColumn(fjrwNX2BZ6);
+            InitMarkColumn(colMark);
+            InitPictureColumn(colPicture);
 
             // The two columns passed here are the fixed mark column and one other, which the
             // shared grid setup treats apart from the normal data columns.
-            ZalneNex.Dev.DevFunc.InitGrid(Qk7UYmPvQ7, true, true, true, new GridColumn[] { VbkwC3duBs, w2kwaoojGA });
-            Qk7UYmPvQ7.CustomDrawCell += new RowCellCustomDrawEventHandler(GoodsView_CustomDrawCell);
-            BbHUtxoJlA();
+            ZalneNex.Dev.DevFunc.InitGrid(gridView, true, true, true, new GridColumn[] { colBarcode, colMark });
+            gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(GoodsView_CustomDrawCell);
+            AttachDoubleClickHandler();
 
-            TdEw0moCUS.OptionsBehavior.Editable = false;
-            TdEw0moCUS.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(tlData_FocusedNodeChanged);
+            tlData.OptionsBehavior.Editable = false;
+            tlData.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(tlData_FocusedNodeChanged);
 
-            iTswcd6iWf.EditValueChanged += new EventHandler(SyiUyCjuvq);
+            txtCategorySearch.EditValueChanged += new EventHandler(txtCategorySearch_EditValueChanged);
 
-            Rhn5bVAlKB.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378);
-            YTs5tbrFLY.SelectedIndex = YTs5tbrFLY.Properties.Items.Count > 0 ? 0 : -1;
+            txtMemo.Text = TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(26378);
+            cboUnit.SelectedIndex = cboUnit.Properties.Items.Count > 0 ? 0 : -1;
 
-            var ctlArr = new DevExpress.XtraEditors.BaseEdit[9] { iTswcd6iWf, d0y5qA2oDw,
-                C8B5a6Kqoj, iwM5Ivg5tO, uHc51rHJm6, CtMwgtPUgc, EoEwTYE5MS, YTs5tbrFLY, Rhn5bVAlKB };
+            var ctlArr = new DevExpress.XtraEditors.BaseEdit[9] { txtCategorySearch, txtGoodsNo,
+                txtBarcode, txtName, txtSpec, txtBrand, txtSupplier, cboUnit, txtMemo };
             AdjustControlSize(ctlArr);
 
             // Stock count columns are shown or hidden by user rights before the cost, profit and
             // tax rules in InitGridColumns run.
-            ThisPublic.InitGridPower_Count(new GridColumn[] { EVv5vH3jYn, FhK56X9sYS, P2U5hf5UYP, kT059sFuL8, fLU5xvlMc1 });
+            ThisPublic.InitGridPower_Count(new GridColumn[] { colStockQuantity, colStockAlarm, colBondQuantity, colShelfLife, colShelfLifeAlarm });
 
             InitGridColumns();
 
-            gv4wsmFga8.Properties.Items.Add(1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95618), CheckState.Unchecked, true);
-            gv4wsmFga8.Properties.Items.Add(2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95634), CheckState.Unchecked, true);
-            gv4wsmFga8.Properties.Items.Add(3, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95652), CheckState.Unchecked, true);
-            gv4wsmFga8.Properties.Items.Add(4, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95668), CheckState.Unchecked, true);
-            gv4wsmFga8.Properties.Items.Add(5, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95686), CheckState.Unchecked, true);
-            gv4wsmFga8.Properties.Items.Add(6, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95706), CheckState.Unchecked, true);
+            cboStatus.Properties.Items.Add(1, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95618), CheckState.Unchecked, true);
+            cboStatus.Properties.Items.Add(2, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95634), CheckState.Unchecked, true);
+            cboStatus.Properties.Items.Add(3, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95652), CheckState.Unchecked, true);
+            cboStatus.Properties.Items.Add(4, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95668), CheckState.Unchecked, true);
+            cboStatus.Properties.Items.Add(5, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95686), CheckState.Unchecked, true);
+            cboStatus.Properties.Items.Add(6, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95706), CheckState.Unchecked, true);
             // Of the nine options only the seventh starts checked; the others start unchecked.
-            gv4wsmFga8.Properties.Items.Add(7, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95728), CheckState.Checked, true);
-            gv4wsmFga8.Properties.Items.Add(8, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95740), CheckState.Unchecked, true);
-            gv4wsmFga8.Properties.Items.Add(9, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95752), CheckState.Unchecked, true);
+            cboStatus.Properties.Items.Add(7, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95728), CheckState.Checked, true);
+            cboStatus.Properties.Items.Add(8, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95740), CheckState.Unchecked, true);
+            cboStatus.Properties.Items.Add(9, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(95752), CheckState.Unchecked, true);
 
             InitPopMenu();
-            eYYUM0BM1V();
+            AttachQueryEditHandlers();
 
-            SkKU3UHByq.UseEmbeddedNavigator = true;
+            gridControl.UseEmbeddedNavigator = true;
             // Lets pending window messages run before the function arguments are set. Any event
             // that fires here happens while the form is only partly built.
             Application.DoEvents();
@@ -107,21 +107,21 @@ namespace eldaVex.Report
 
             // The view must be initialized before sort entries are added, or the columns are not
             // bound yet.
-            SkKU3UHByq.ForceInitialize();
+            gridControl.ForceInitialize();
             // The default order is by the first column and then by the second, both ascending. A
             // saved layout applied just below can replace it.
-            Qk7UYmPvQ7.SortInfo.Add(new GridColumnSortInfo(z4kUzlrZCy, DevExpress.Data.ColumnSortOrder.Ascending));
-            Qk7UYmPvQ7.SortInfo.Add(new GridColumnSortInfo(kTM5Q90tEp, DevExpress.Data.ColumnSortOrder.Ascending));
+            gridView.SortInfo.Add(new GridColumnSortInfo(colGoodsNo, DevExpress.Data.ColumnSortOrder.Ascending));
+            gridView.SortInfo.Add(new GridColumnSortInfo(colName, DevExpress.Data.ColumnSortOrder.Ascending));
 
             // The same right is passed for both settings, so a user without column-configuration
             // rights can neither save nor change the layout.
-            DevColumnConfig.Instance.InitGridColumnConfig(Qk7UYmPvQ7, QdW5XtvbnG, this.Name,
+            DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu, this.Name,
                 DataUser.HasPower(PowerType.Others_ConfigureColumn),
                 DataUser.HasPower(PowerType.Others_ConfigureColumn));
 
             // Set only after all controls, columns, sorting and saved layouts are in place, so
             // that nothing keyed on this flag can act on a half-built grid.
-            wl0w4ouLiL = true;
+            m_bLoaded = true;
             // Runs the handler once by hand with a null sender, so the first data load happens
             // after the grid layout is restored.
             RefreshTheData(null, EventArgs.Empty);
@@ -137,11 +137,11 @@ namespace eldaVex.Report
 
             // Custom field columns are set up first; the cost, profit and tax columns then follow
             // user rights, and each group is passed as its own array.
-            dlgCustomField.InitCustomFieldCols(Qk7UYmPvQ7, new GridColumn[] { VgAwVinvuW, Uq1wjSIuCQ, Gvpwe4ZOKo, XfqwJWhNwc });
+            dlgCustomField.InitCustomFieldCols(gridView, new GridColumn[] { colCustom1, colCustom2, colCustom3, colCustom4 });
 
-            ThisPublic.InitGridPower_Cost(Qk7UYmPvQ7, new GridColumn[] { uhj5OJ2Iuc, HqF5z1EEf4, t5S5s9PnrG, SFH5idmVtA, gCv5dpPRd2 });
-            ThisPublic.InitGridPower_Profit(Qk7UYmPvQ7, new GridColumn[] { Xjt5L0Qbf2, lONwWpivS1 });
-            ThisPublic.InitGridPower_Tax(Qk7UYmPvQ7, new GridColumn[] { WWQwAmoYxW, pBGw2neWQo });
+            ThisPublic.InitGridPower_Cost(gridView, new GridColumn[] { colAvgCost, colLatestCost, colSaleCost, colStockMoney, gCv5dpPRd2 });
+            ThisPublic.InitGridPower_Profit(gridView, new GridColumn[] { colProfitRate, lONwWpivS1 });
+            ThisPublic.InitGridPower_Tax(gridView, new GridColumn[] { colTaxType, colTaxRate });
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace eldaVex.Report
             cItem.ColumnEdit = item;
 
             // Attached once per call, so calling this method twice would run the handler twice.
-            Qk7UYmPvQ7.CustomUnboundColumnData += new CustomColumnDataEventHandler(GoodsView_CustomUnboundColumnData);
+            gridView.CustomUnboundColumnData += new CustomColumnDataEventHandler(GoodsView_CustomUnboundColumnData);
         }
 
         /// <summary>
