@@ -9,8 +9,8 @@ namespace eldaVex.Report
         internal static DecimalHandleType m_dcHandleType;
         internal static DecimalCountType m_dcCountType;
 
-        private bool iOuWeabKuLh;
-        private bool aevWe44yrUZ;
+        private bool m_bLoaded;
+        private bool m_bUpdating;
 
         /// <summary>
         /// 商品的原价（吊牌价）、现售价（折扣价）、会员价和两个折扣开关；Old 开头的是库里的值，移到右边时按设置算出新值。

@@ -34,11 +34,11 @@ namespace eldaVex.Report
 
         private void gridView_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            if (aevWe44yrUZ)
+            if (m_bUpdating)
             {
                 return;
             }
-            aevWe44yrUZ = true;
+            m_bUpdating = true;
             DataRow m = viewSetup.GetDataRow(e.RowHandle);
             if (e.Column.FieldName == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(222694) && e.Value is decimal)
             {
@@ -53,7 +53,7 @@ namespace eldaVex.Report
                 }
             }
             viewSetup.UpdateCurrentRow();
-            aevWe44yrUZ = false;
+            m_bUpdating = false;
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -64,7 +64,7 @@ namespace eldaVex.Report
 
             // Filtering stays off until the grids, type lists and settings are ready. Editor
             // events fired during load hit the flag check and return early.
-            iOuWeabKuLh = true;
+            m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -78,7 +78,7 @@ namespace eldaVex.Report
         public void RefreshTheData(object sender, EventArgs e)
         {
             // Returns early while loading, before the flag is set in Load.
-            if (!iOuWeabKuLh)
+            if (!m_bLoaded)
                 return;
 
             DataTable dt;
@@ -104,7 +104,7 @@ namespace eldaVex.Report
 
         protected void Filter()
         {
-            if (!iOuWeabKuLh)
+            if (!m_bLoaded)
                 return;
 
             string filter = "";
@@ -144,7 +144,7 @@ namespace eldaVex.Report
         /// </summary>
         protected void FilterRight()
         {
-            if (!iOuWeabKuLh)
+            if (!m_bLoaded)
                 return;
 
             string filter = "";
