@@ -6,8 +6,8 @@ namespace eldaVex.Report
 {
     public partial class dlgGoodsTaxFreeSetup : DevExpress.XtraEditors.XtraForm
     {
-        private bool AGeWk7c4Ssl;
-        private bool emLWkoUZoWk;
+        private bool m_bUpdating;
+        private bool m_bLoaded;
 
         /// <summary>
         /// 门店的税务方式照当前设置勾上；左边是未设税的商品（FTaxFreeType 为 0），右边是已设的，
@@ -31,7 +31,7 @@ namespace eldaVex.Report
                 + " BondQuantity * 100 AS FBondQuantity, BondQuantity * 100 AS FOrgBondQuantity FROM GWarehouseGoods WHERE WarehouseID = " + SysCfg.m_nLoginLocationID;
             gridLeft.DataSource = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql + " AND TaxFreeSequence = 0");
             gridRight.DataSource = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql + " AND TaxFreeSequence <> 0");
-            emLWkoUZoWk = true;
+            m_bLoaded = true;
             Filter();
             FilterRight();
         }
@@ -48,7 +48,7 @@ namespace eldaVex.Report
 
         private void Filter(DevExpress.XtraGrid.GridControl grid, ZalneNex.Dev.Temp.ControlGoodsType goodsType, DevExpress.XtraEditors.TextEdit txtSearch)
         {
-            if (!emLWkoUZoWk)
+            if (!m_bLoaded)
                 return;
             string strFilter = "1 = 1";
             if (goodsType.ID > 0)

@@ -66,7 +66,7 @@ namespace eldaVex.Report
         #region 保存
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (!emLWkoUZoWk) return;
+            if (!m_bLoaded) return;
 
             eldaVex.Data.TaxSetupType ss = eldaVex.Data.TaxSetupType.统一不用;
             eldaVex.Data.TaxType tt = eldaVex.Data.TaxType.免税; 

@@ -133,15 +133,15 @@ namespace eldaVex.Report
 
         /// <summary>
         /// Writing dr["FBondQuantity"] and calling RefreshData can raise this event again; the
-        /// AGeWk7c4Ssl flag stops that re-entry. It is only cleared at the end, so an exception in
+        /// m_bUpdating flag stops that re-entry. It is only cleared at the end, so an exception in
         /// between leaves further edits ignored.
         /// </summary>
         private void gridViewGoods_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            if (AGeWk7c4Ssl)
+            if (m_bUpdating)
                 return;
 
-            AGeWk7c4Ssl = true;
+            m_bUpdating = true;
 
             DataRow dr = viewRight.GetDataRow(e.RowHandle);
 
@@ -159,7 +159,7 @@ namespace eldaVex.Report
 
             viewRight.RefreshData();
 
-            AGeWk7c4Ssl = false;
+            m_bUpdating = false;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
