@@ -69,14 +69,14 @@ namespace eldaVex.Report
             decimal dc_Point;
             bool fg_Aktif;
 
-            if (gJMWA893fbS)
+            if (m_bUpdating)
             {
                 return;
             }
             // Set before any row writes so the assignments below, which fire CellValueChanged
             // again on this view, return at the guard instead of recursing; cleared only after
             // RefreshData.
-            gJMWA893fbS = true;
+            m_bUpdating = true;
 
             drwBook = gridViewPoints.GetDataRow(e.RowHandle);
 
@@ -117,7 +117,7 @@ namespace eldaVex.Report
             }
 
             gridViewPoints.RefreshData();
-            gJMWA893fbS = false;
+            m_bUpdating = false;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -10,8 +10,8 @@ namespace eldaVex.Report
 {
     public partial class dlgPointSetup : DevExpress.XtraEditors.XtraForm
     {
-        private bool NpaWADnw35f;
-        private bool gJMWA893fbS;
+        private bool m_bLoaded;
+        private bool m_bUpdating;
 
         public dlgPointSetup()
         {
@@ -28,7 +28,7 @@ namespace eldaVex.Report
             CreateHelpButtons();
             cboGoodsType.SelectedIndex = 0;
             cboPointsGoodsType.SelectedIndex = 0;
-            NpaWADnw35f = true;
+            m_bLoaded = true;
             this.RefreshTheData(null, System.EventArgs.Empty);
         }
 
@@ -44,7 +44,7 @@ namespace eldaVex.Report
             System.Data.DataTable data;
             // Nothing is loaded until OnLoad sets this flag, so earlier calls return without doing
             // anything.
-            if (!NpaWADnw35f)
+            if (!m_bLoaded)
                 return;
             string sql = string.Format("SELECT * FROM PORM_Goods WHERE 1={0} AND nLocationID={1}", 1, SysCfg.m_nLoginLocationID);
             data = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sql);
@@ -57,7 +57,7 @@ namespace eldaVex.Report
         protected void Filter()
         {
             string filter = null;
-            if (!NpaWADnw35f)
+            if (!m_bLoaded)
                 return;
 
             filter = "";
@@ -84,7 +84,7 @@ namespace eldaVex.Report
         protected void FilterRight()
         {
             string filter = null;
-            if (!NpaWADnw35f)
+            if (!m_bLoaded)
                 return;
 
             filter = "";
