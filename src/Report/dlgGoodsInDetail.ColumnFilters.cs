@@ -19,7 +19,7 @@ namespace eldaVex.Report
         /// </summary>
         /// <param name="sender">Event source.</param>
         /// <param name="e">Event arguments.</param>
-        private void wBtnFilter_Click(object sender, EventArgs e)
+        private void btnFilter_Click(object sender, EventArgs e)
         {
             // This is the total number of movement types, used below to tell whether all of them
             // are checked.
@@ -52,7 +52,7 @@ namespace eldaVex.Report
         /// <summary>出入库类型记录条件改变。</summary>
         /// <param name="e">Event source.</param>
         /// <param name="f">Event arguments.</param>
-        private void wLueSupply_EditValueChanged(object e, EventArgs f)
+        private void cboType_EditValueChanged(object e, EventArgs f)
         {
             // Each of these handlers returns without merging while m_bLoaded is false.
             if (!this.m_bLoaded) return;
@@ -62,7 +62,7 @@ namespace eldaVex.Report
         /// <summary>部门记录条件改变。</summary>
         /// <param name="e">Event source.</param>
         /// <param name="f">Event arguments.</param>
-        private void wLueCustomer_EditValueChanged(object e, EventArgs f)
+        private void cboSupplier_EditValueChanged(object e, EventArgs f)
         {
             if (!this.m_bLoaded) return;
             ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.cboSupplier, "OrgId", new string[] { "OrgId" });
@@ -71,7 +71,7 @@ namespace eldaVex.Report
         /// <summary>商品名称记录条件改变。</summary>
         /// <param name="e">Event source.</param>
         /// <param name="f">Event arguments.</param>
-        private void wTeGoodsName_EditValueChanged(object e, EventArgs f)
+        private void txtGoodsName_EditValueChanged(object e, EventArgs f)
         {
             if (!this.m_bLoaded) return;
             ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.txtGoodsName, "GoodsName", new string[] { "GoodsName" });
@@ -80,7 +80,7 @@ namespace eldaVex.Report
         /// <summary>商品编码记录条件改变。</summary>
         /// <param name="e">Event source.</param>
         /// <param name="f">Event arguments.</param>
-        private void wTeLatitude_EditValueChanged(object e, EventArgs f)
+        private void txtGoodsNo_EditValueChanged(object e, EventArgs f)
         {
             if (!this.m_bLoaded) return;
             ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.txtGoodsNo, "GoodsCode", new string[] { "GoodsCode" });
@@ -89,7 +89,7 @@ namespace eldaVex.Report
         /// <summary>商品全名记录条件改变。</summary>
         /// <param name="e">Event source.</param>
         /// <param name="f">Event arguments.</param>
-        private void wTeLongitude_EditValueChanged(object e, EventArgs f)
+        private void txtFullName_EditValueChanged(object e, EventArgs f)
         {
             if (!this.m_bLoaded) return;
             // Unlike the other handlers, this one passes two columns, GoodsFullName and UserName.
@@ -99,7 +99,7 @@ namespace eldaVex.Report
         /// <summary>价格记录条件改变。</summary>
         /// <param name="e">Event source.</param>
         /// <param name="f">Event arguments.</param>
-        private void wTePrice_EditValueChanged(object e, EventArgs f)
+        private void txtPrice_EditValueChanged(object e, EventArgs f)
         {
             if (!this.m_bLoaded) return;
             ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.txtPrice, "Price", new string[] { "Price" });
@@ -108,7 +108,7 @@ namespace eldaVex.Report
         /// <summary>商品类别记录条件改变。</summary>
         /// <param name="e">Event source.</param>
         /// <param name="f">Event arguments.</param>
-        private void CmbLevel2_EditValueChanged(object e, EventArgs f)
+        private void cboCategory_EditValueChanged(object e, EventArgs f)
         {
             if (!this.m_bLoaded) return;
             ZalneNex.Dev.DevGrid.SetFilterInfo(this.gridView, this.cboCategory, "GoodsClass", new string[] { "GoodsClass" });

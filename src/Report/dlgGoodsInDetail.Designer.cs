@@ -129,7 +129,7 @@ namespace eldaVex.Report
             this.cboType.Location = new System.Drawing.Point(66, 36);
             this.cboType.Name = "aLjCvVqGIdC";
             this.cboType.Size = new System.Drawing.Size(100, 20);
-            this.cboType.EditValueChanged += new System.EventHandler(this.wLueSupply_EditValueChanged);
+            this.cboType.EditValueChanged += new System.EventHandler(this.cboType_EditValueChanged);
             this.panelFilter.Controls.Add(this.lblType);
             this.panelFilter.Controls.Add(this.cboType);
             this.lblSupplier.Location = new System.Drawing.Point(176, 39);
@@ -137,7 +137,7 @@ namespace eldaVex.Report
             this.cboSupplier.Location = new System.Drawing.Point(236, 36);
             this.cboSupplier.Name = "tgVCvMWg3md";
             this.cboSupplier.Size = new System.Drawing.Size(100, 20);
-            this.cboSupplier.EditValueChanged += new System.EventHandler(this.wLueCustomer_EditValueChanged);
+            this.cboSupplier.EditValueChanged += new System.EventHandler(this.cboSupplier_EditValueChanged);
             this.panelFilter.Controls.Add(this.lblSupplier);
             this.panelFilter.Controls.Add(this.cboSupplier);
             this.lblCategory.Location = new System.Drawing.Point(346, 39);
@@ -145,7 +145,7 @@ namespace eldaVex.Report
             this.cboCategory.Location = new System.Drawing.Point(406, 36);
             this.cboCategory.Name = "pJOCdPTgAv0";
             this.cboCategory.Size = new System.Drawing.Size(100, 20);
-            this.cboCategory.EditValueChanged += new System.EventHandler(this.CmbLevel2_EditValueChanged);
+            this.cboCategory.EditValueChanged += new System.EventHandler(this.cboCategory_EditValueChanged);
             this.panelFilter.Controls.Add(this.lblCategory);
             this.panelFilter.Controls.Add(this.cboCategory);
             this.lblGoodsName.Location = new System.Drawing.Point(516, 39);
@@ -153,7 +153,7 @@ namespace eldaVex.Report
             this.txtGoodsName.Location = new System.Drawing.Point(576, 36);
             this.txtGoodsName.Name = "jQxCdh1iGEN";
             this.txtGoodsName.Size = new System.Drawing.Size(100, 20);
-            this.txtGoodsName.EditValueChanged += new System.EventHandler(this.wTeGoodsName_EditValueChanged);
+            this.txtGoodsName.EditValueChanged += new System.EventHandler(this.txtGoodsName_EditValueChanged);
             this.panelFilter.Controls.Add(this.lblGoodsName);
             this.panelFilter.Controls.Add(this.txtGoodsName);
             this.lblGoodsNo.Location = new System.Drawing.Point(686, 39);
@@ -161,7 +161,7 @@ namespace eldaVex.Report
             this.txtGoodsNo.Location = new System.Drawing.Point(746, 36);
             this.txtGoodsNo.Name = "ULlCvF1Ctkr";
             this.txtGoodsNo.Size = new System.Drawing.Size(100, 20);
-            this.txtGoodsNo.EditValueChanged += new System.EventHandler(this.wTeLatitude_EditValueChanged);
+            this.txtGoodsNo.EditValueChanged += new System.EventHandler(this.txtGoodsNo_EditValueChanged);
             this.panelFilter.Controls.Add(this.lblGoodsNo);
             this.panelFilter.Controls.Add(this.txtGoodsNo);
             this.lblFullName.Location = new System.Drawing.Point(6, 67);
@@ -169,7 +169,7 @@ namespace eldaVex.Report
             this.txtFullName.Location = new System.Drawing.Point(66, 64);
             this.txtFullName.Name = "gW6CveXKVQY";
             this.txtFullName.Size = new System.Drawing.Size(100, 20);
-            this.txtFullName.EditValueChanged += new System.EventHandler(this.wTeLongitude_EditValueChanged);
+            this.txtFullName.EditValueChanged += new System.EventHandler(this.txtFullName_EditValueChanged);
             this.panelFilter.Controls.Add(this.lblFullName);
             this.panelFilter.Controls.Add(this.txtFullName);
             this.lblPrice.Location = new System.Drawing.Point(176, 67);
@@ -177,7 +177,7 @@ namespace eldaVex.Report
             this.txtPrice.Location = new System.Drawing.Point(236, 64);
             this.txtPrice.Name = "yHkCvJCtVZD";
             this.txtPrice.Size = new System.Drawing.Size(100, 20);
-            this.txtPrice.EditValueChanged += new System.EventHandler(this.wTePrice_EditValueChanged);
+            this.txtPrice.EditValueChanged += new System.EventHandler(this.txtPrice_EditValueChanged);
             this.panelFilter.Controls.Add(this.lblPrice);
             this.panelFilter.Controls.Add(this.txtPrice);
             this.lblSearch.Location = new System.Drawing.Point(346, 67);
@@ -192,7 +192,7 @@ namespace eldaVex.Report
             this.btnFilter.Name = "btnFilter";
             this.btnFilter.Size = new System.Drawing.Size(75, 23);
             this.btnFilter.Text = "筛选";
-            this.btnFilter.Click += new System.EventHandler(this.wBtnFilter_Click);
+            this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
             this.panelFilter.Controls.Add(this.btnFilter);
             this.btnReset.Location = new System.Drawing.Point(91, 64);
             this.btnReset.Name = "btnReset";
