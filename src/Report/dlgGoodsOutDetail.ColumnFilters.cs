@@ -19,7 +19,7 @@ namespace eldaVex.Report
 {
     public partial class dlgGoodsOutDetail : XtraForm, IRefresh, IPrint, IExport
     {
-		private void OnFilterBySaleID(object sender, EventArgs e)
+		private void OnFilterByGoodsType(object sender, EventArgs e)
 		{
 			// Each handler does nothing until m_bLoaded is true. OnFilterByType has no such
 			// check.
@@ -114,7 +114,7 @@ namespace eldaVex.Report
 			DevGrid.SetFilterInfo(gridView, txtStatus, field, new string[] { TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19464) });
 		}
 
-		private void OnFilterByUsedID(object sender, EventArgs e)
+		private void OnFilterByOperator(object sender, EventArgs e)
 		{
 			if (!m_bLoaded)
 				return;

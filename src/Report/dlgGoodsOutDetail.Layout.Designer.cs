@@ -110,7 +110,7 @@ namespace eldaVex.Report
             this.goodsType.Location = new System.Drawing.Point(576, 8);
             this.goodsType.Name = "GYIWpS9YatD";
             this.goodsType.Size = new System.Drawing.Size(100, 20);
-            this.goodsType.EditValueChanged += new System.EventHandler(this.OnFilterBySaleID);
+            this.goodsType.EditValueChanged += new System.EventHandler(this.OnFilterByGoodsType);
             this.panelFilter.Controls.Add(this.lblGoodsType);
             this.panelFilter.Controls.Add(this.goodsType);
             this.lblInOutType.Location = new System.Drawing.Point(686, 11);
@@ -174,7 +174,7 @@ namespace eldaVex.Report
             this.cboOperator.Location = new System.Drawing.Point(236, 64);
             this.cboOperator.Name = "uH4Wp8wtuPy";
             this.cboOperator.Size = new System.Drawing.Size(100, 20);
-            this.cboOperator.EditValueChanged += new System.EventHandler(this.OnFilterByUsedID);
+            this.cboOperator.EditValueChanged += new System.EventHandler(this.OnFilterByOperator);
             this.panelFilter.Controls.Add(this.lblOperator);
             this.panelFilter.Controls.Add(this.cboOperator);
             this.lblStatus.Location = new System.Drawing.Point(346, 67);
