@@ -17,9 +17,9 @@ namespace eldaVex.Report
         /// Narrows the grid by a contains-match on Field1; blank or whitespace-only input clears
         /// that column's filter instead of matching every row.
         /// </summary>
-        private void gH5UjjeBkt(object sender, EventArgs e)
+        private void FilterByField1(object sender, EventArgs e)
         {
-            // m_bLoaded gates every handler here except lO8UpToN2k; while it is false, edits
+            // m_bLoaded gates every handler here except FilterByField6; while it is false, edits
             // leave the grid filters untouched.
             if (!m_bLoaded)
                 return;
@@ -31,7 +31,7 @@ namespace eldaVex.Report
                 gridView.Columns["Field1"].ClearFilter();
         }
 
-        private void phEUeApcnF(object sender, EventArgs e)
+        private void FilterByField2(object sender, EventArgs e)
         {
             if (!m_bLoaded)
                 return;
@@ -45,7 +45,7 @@ namespace eldaVex.Report
                 gridView.Columns["Field2"].ClearFilter();
         }
 
-        private void dg0UJjxMkg(object sender, EventArgs e)
+        private void FilterByField3(object sender, EventArgs e)
         {
             if (!m_bLoaded)
                 return;
@@ -57,7 +57,7 @@ namespace eldaVex.Report
                 gridView.Columns["Field3"].ClearFilter();
         }
 
-        private void jFBUZv5OmE(object sender, EventArgs e)
+        private void FilterByPeriod(object sender, EventArgs e)
         {
             if (!m_bLoaded)
                 return;
@@ -135,7 +135,7 @@ namespace eldaVex.Report
                 gridView.Columns["Field12"].ClearFilter();
         }
 
-        private void qjpUX2pu5d(object sender, EventArgs e)
+        private void FilterByField4(object sender, EventArgs e)
         {
             if (!m_bLoaded)
                 return;
@@ -147,7 +147,7 @@ namespace eldaVex.Report
                 gridView.Columns["Field4"].ClearFilter();
         }
 
-        private void rwDUTZ21oE(object sender, EventArgs e)
+        private void FilterByField5(object sender, EventArgs e)
         {
             if (!m_bLoaded)
                 return;
@@ -163,7 +163,7 @@ namespace eldaVex.Report
         /// Unlike the other handlers, this one has no m_bLoaded check, so it filters whenever the
         /// event fires.
         /// </summary>
-        private void lO8UpToN2k(object sender, EventArgs e)
+        private void FilterByField6(object sender, EventArgs e)
         {
             string value = txtName.Text.Trim();
             if (!string.IsNullOrEmpty(value))
@@ -172,7 +172,7 @@ namespace eldaVex.Report
                 gridView.Columns["Field6"].ClearFilter();
         }
 
-        private void SPvUgiTfQk(object sender, EventArgs e)
+        private void FilterByField7(object sender, EventArgs e)
         {
             if (!m_bLoaded)
                 return;
