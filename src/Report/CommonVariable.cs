@@ -1,6 +1,6 @@
 namespace eldaVex.Report
 {
-    /// <summary>The period names the goods sales statistics lists and reads back (nvff: no fixed period, the dates as entered)</summary>
+    /// <summary>The period names the goods sales statistics lists and reads back (All: no fixed period, the dates as entered)</summary>
     internal static class CommonVariable
     {
         public const string 今天 = "今天";
@@ -9,6 +9,6 @@ namespace eldaVex.Report
         public const string 上个月 = "上月";
         public const string 本季 = "本季";
         public const string 今年 = "今年";
-        public const string nvff = "All";
+        public const string All = "All";
     }
 }

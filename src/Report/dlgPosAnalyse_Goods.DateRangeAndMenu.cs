@@ -60,14 +60,14 @@ namespace eldaVex.Report {
                         dateFrom.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
                         dateTo.EditValue = ((DateTime)dateFrom.EditValue).AddYears(1).AddDays(-1);
                         break;
-                    case CommonVariable.nvff:
+                    case CommonVariable.All:
                         break;
                 }
             }
             // The date editors can be edited only for the custom period; every preset overwrites
             // their values above.
-            dateFrom.Enabled = cboDateInterval.Text == CommonVariable.nvff;
-            dateTo.Enabled = cboDateInterval.Text == CommonVariable.nvff;
+            dateFrom.Enabled = cboDateInterval.Text == CommonVariable.All;
+            dateTo.Enabled = cboDateInterval.Text == CommonVariable.All;
             if (bEnabled)
                 isLoaded = true;
             // Refreshes even when events are suppressed, so btReset_Click may trigger more than
@@ -169,7 +169,7 @@ namespace eldaVex.Report {
             // at the end.
             isLoaded = false;
             chkByGoods.Checked = true;
-            cboDateInterval.SelectedItem = CommonVariable.nvff;
+            cboDateInterval.SelectedItem = CommonVariable.All;
             cboDesign.Text = "";
             cboBrand.Text = "";
             txtItemName.EditValue = null;

@@ -121,7 +121,7 @@ namespace eldaVex.Report
             cboDateInterval.Properties.Items.Add(CommonVariable.上个月);
             cboDateInterval.Properties.Items.Add(CommonVariable.本季);
             cboDateInterval.Properties.Items.Add(CommonVariable.今年);
-            cboDateInterval.Properties.Items.Add(CommonVariable.nvff);
+            cboDateInterval.Properties.Items.Add(CommonVariable.All);
             cboDateInterval.SelectedIndexChanged += new EventHandler(cmb_dateInterval_SelectedIndexChanged);
             // Setting the index here raises cbxType_SelectedIndexChanged, since the handler is
             // attached on the line before.
