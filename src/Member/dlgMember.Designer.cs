@@ -5,7 +5,7 @@ using TlZ78YxAjhmlt9w5bJ;
 
 namespace eldaVex.Member
 {
-    // The editors that dlgMember.3.cs and dlgMemberEdit.cs use, under their names there, in a plain two-column layout.
+    // The editors that dlgMember.AddEdit.cs and dlgMemberEdit.cs use, under their names there, in a plain two-column layout.
     public partial class dlgMember
     {
         private GroupControl grpMember;

@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace eldaVex.Member
 {
-    // The controls that dlgMemberHistory.cs, .2 and .3 use, under their names there: filters above, the sales grid below.
+    // The controls that dlgMemberHistory.cs, .Query and .Handlers use, under their names there: filters above, the sales grid below.
     public partial class dlgMemberHistory
     {
         private void InitializeComponent()

@@ -1,4 +1,4 @@
-// 会员积分历史（dlgMemberHistory.2）用的常量：日期范围的选项和格式、单据 ID 列、提示
+// 会员积分历史（dlgMemberHistory.Query）用的常量：日期范围的选项和格式、单据 ID 列、提示
 namespace eldaVex.Member.Loader
 {
     internal static class ModuleConstant

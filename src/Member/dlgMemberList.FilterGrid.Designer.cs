@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace eldaVex.Member
 {
-    // The controls that dlgMemberList.cs, .2 and .3 use, under their names there: filters above, the member grid below.
+    // The controls that dlgMemberList.cs, .PrintExport and .Buttons use, under their names there: filters above, the member grid below.
     public partial class dlgMemberList
     {
         private ToolStripMenuItem wr3hm2rLb4, Kc0huuvTUR, rgxhpgpWJb;

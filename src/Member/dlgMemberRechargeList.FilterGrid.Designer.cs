@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace eldaVex.Member
 {
-    // The controls that dlgMemberRechargeList.cs, .2 and .3 use, under their names there: filters above, the recharge grid below.
+    // The controls that dlgMemberRechargeList.cs, .FilterMenu and .Detail use, under their names there: filters above, the recharge grid below.
     public partial class dlgMemberRechargeList
     {
         private void InitializeComponent()
