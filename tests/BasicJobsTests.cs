@@ -63,7 +63,7 @@ namespace eldaVex.Tests
             Errors(() => RegisterTests.Drive(() => dlg_trans_main.Instance.增加会员(), f =>
             {
                 RegisterTests.Click(f, "btnOK_Click");
-                strEmpty = RegisterTests.Get<TextEdit>(f, "wpjCdNVk7fV").ErrorText;
+                strEmpty = RegisterTests.Get<TextEdit>(f, "txtCardNo").ErrorText;
                 f.Close();
             }));
             Assert.Equal("s" + 0x754b8, strEmpty);

@@ -16,43 +16,43 @@ namespace eldaVex.Member
         protected MemberInfo GetInfo()
         {
             MemberInfo info = new MemberInfo();
-            info.OperateDate = this.jZ8CdaF1MBd.DateTime;
-            info.CardNo = this.wpjCdNVk7fV.Text.Trim();
-            info.Name = this.A6PCd25LZ79.Text.Trim();
+            info.OperateDate = this.dateOperate.DateTime;
+            info.CardNo = this.txtCardNo.Text.Trim();
+            info.Name = this.txtName.Text.Trim();
 
-            info.JP = ZalneNex.PublicFunc.Get拼音简码(this.A6PCd25LZ79.Text.Trim());
-            info.Tel = this.VlkCdftAYrU.Text.Trim();
-            info.Birthday = this.vTOCdxX3xHE.DateTime;
-            info.生日提醒2 = (BirthdayInformType)this.LAMCk1nFyle.EditValue;
-            info.IDNumber = this.e4nCd3XxFSA.Text.Trim();
-            info.Type = this.CteCdBE3mAW.Text.Trim();
-            info.Address = this.oDyCkP2yOuJ.Text.Trim();
-            info.Email = this.qq9CdzhMNgZ.Text.Trim();
+            info.JP = ZalneNex.PublicFunc.Get拼音简码(this.txtName.Text.Trim());
+            info.Tel = this.txtTel.Text.Trim();
+            info.Birthday = this.dateBirthday.DateTime;
+            info.生日提醒2 = (BirthdayInformType)this.cboBirthdayInform.EditValue;
+            info.IDNumber = this.txtIDNumber.Text.Trim();
+            info.Type = this.cboType.Text.Trim();
+            info.Address = this.txtAddress.Text.Trim();
+            info.Email = this.txtEmail.Text.Trim();
 
-            info.QQ = this.thkCkWXW1sb.Text.Trim();
-            info.Status = this.nbfCksK6Rnb.Checked ? 1 : 0;
-            info.Memo = this.QbOCd82yvGg.Text.Trim().Replace('\'', '＇');
+            info.QQ = this.txtQQ.Text.Trim();
+            info.Status = this.chkNormal.Checked ? 1 : 0;
+            info.Memo = this.txtMemo.Text.Trim().Replace('\'', '＇');
 
-            info.InitPoint = this.DVBCkdiNpMJ.Value;
+            info.InitPoint = this.calPoint.Value;
             // A new member starts with current points equal to the initial points. Editing
             // overrides this below.
             info.Point = info.InitPoint;
 
-            info.UseMemberPrice = this.MkqCkVTTlGs.Checked ? 1 : 0;
-            info.UseDiscountRate = this.UMoCkji3XpW.Checked ? 1 : 0;
+            info.UseMemberPrice = this.chkUseMemberPrice.Checked ? 1 : 0;
+            info.UseDiscountRate = this.chkUseDiscountRate.Checked ? 1 : 0;
 
             // The rate is stored as a fraction, so an entry of 85 becomes 0.85. With no discount
             // the rate is 1, meaning full price.
-            info.DiscountRate = info.UseDiscountRate == 1 ? (this.E3dCkLYJlgL.Value / Convert.ToDecimal(100)) : Convert.ToDecimal(1);
+            info.DiscountRate = info.UseDiscountRate == 1 ? (this.calPointDiscountRate.Value / Convert.ToDecimal(100)) : Convert.ToDecimal(1);
 
-            info.Pswd = this.SQ3CkMk9fJy.Text.Trim();
-            info.InitBalance = this.nb8CkeSGj12.Value;
+            info.Pswd = this.txtPswd.Text.Trim();
+            info.InitBalance = this.calInitBalance.Value;
 
             info.Balance = info.InitBalance;
 
-            info.Operator = this.Vo0Ckp8RPAW.Text.Trim();
+            info.Operator = this.txtOperator.Text.Trim();
 
-            info.WarehouseName = this.W8tCkTYwEvN.Text.Trim();
+            info.WarehouseName = this.txtWarehouseName.Text.Trim();
 
             if (this.m_bIsEdit)
             {
@@ -60,10 +60,10 @@ namespace eldaVex.Member
                 // When editing, points earned since the record was created are kept and only the
                 // initial points change. For example, an old initial of 100, current points of 150
                 // and a new initial of 120 give 170.
-                info.Point = info.InitPoint + E0BCkgJZjcB.Point - E0BCkgJZjcB.InitPoint;
+                info.Point = info.InitPoint + m_Member.Point - m_Member.InitPoint;
                 // Balance uses the same rule: the earlier balance movement is kept, and the new
                 // initial balance is added to it.
-                info.Balance = E0BCkgJZjcB.Balance - E0BCkgJZjcB.InitBalance + this.nb8CkeSGj12.Value;
+                info.Balance = m_Member.Balance - m_Member.InitBalance + this.calInitBalance.Value;
             }
             return info;
         }
@@ -74,45 +74,45 @@ namespace eldaVex.Member
 
         private void calPoint_Leave(object sender, EventArgs e)
         {
-            decimal num = this.DVBCkdiNpMJ.Value;
+            decimal num = this.calPoint.Value;
             // Points are whole numbers. If rounding changed the value, the total is not updated on
             // this pass.
             num = DlMath.Round(num, 0);
-            if (num != this.DVBCkdiNpMJ.Value)
+            if (num != this.calPoint.Value)
             {
-                this.DVBCkdiNpMJ.Value = num;
+                this.calPoint.Value = num;
                 return;
             }
             if (this.m_bIsEdit)
             {
                 // The displayed total adds points already earned, so it matches what GetInfo
                 // stores.
-                num += E0BCkgJZjcB.Point - E0BCkgJZjcB.InitPoint;
+                num += m_Member.Point - m_Member.InitPoint;
             }
-            this.qwlCkAEi5Ct.Text = num.ToString("0");
+            this.txtPoint.Text = num.ToString("0");
         }
 
         private void calPointDiscountRate_Leave(object sender, EventArgs e)
         {
-            this.E3dCkLYJlgL.Value = DlMath.Round(this.E3dCkLYJlgL.Value, 0);
+            this.calPointDiscountRate.Value = DlMath.Round(this.calPointDiscountRate.Value, 0);
             // The rate is kept within 0 to 100 as a whole number.
-            if (this.E3dCkLYJlgL.Value > Convert.ToDecimal(100))
+            if (this.calPointDiscountRate.Value > Convert.ToDecimal(100))
             {
-                this.E3dCkLYJlgL.Value = Convert.ToDecimal(100);
+                this.calPointDiscountRate.Value = Convert.ToDecimal(100);
             }
-            if (this.E3dCkLYJlgL.Value < 0)
+            if (this.calPointDiscountRate.Value < 0)
             {
-                this.E3dCkLYJlgL.Value = Convert.ToDecimal(100);
+                this.calPointDiscountRate.Value = Convert.ToDecimal(100);
             }
         }
 
         private void chkUseDiscountRate_CheckedChanged(object sender, EventArgs e)
         {
-            this.E3dCkLYJlgL.Properties.ReadOnly = !this.UMoCkji3XpW.Checked;
+            this.calPointDiscountRate.Properties.ReadOnly = !this.chkUseDiscountRate.Checked;
             // Turning the discount off also resets the rate to 100.
-            if (!this.UMoCkji3XpW.Checked)
+            if (!this.chkUseDiscountRate.Checked)
             {
-                this.E3dCkLYJlgL.Value = Convert.ToDecimal(100);
+                this.calPointDiscountRate.Value = Convert.ToDecimal(100);
             }
         }
     }
