@@ -124,7 +124,7 @@ namespace eldaVex.Tests
         {
             // 收支明细 opens it for the member of the open member list; its query is hidden, so it stops there
             dlgMemberBalanceSheet dlg = new dlgMemberBalanceSheet(m_nMember);
-            Assert.Equal(m_nMember, Ctl<GridLookUpEdit>(dlg, "nekWh8XHb7G").EditValue);
+            Assert.Equal(m_nMember, Ctl<GridLookUpEdit>(dlg, "lookupMember").EditValue);
             Assert.Contains("s183782", LoadError(dlg));
             dlg.Dispose();
         }
@@ -134,8 +134,8 @@ namespace eldaVex.Tests
         {
             using (dlgMemberBalanceSheet dlg = new dlgMemberBalanceSheet())
             {
-                ComboBoxEdit period = Ctl<ComboBoxEdit>(dlg, "hffWhvs7mMP");
-                DateEdit start = Ctl<DateEdit>(dlg, "jJXWhk5aOJE"), end = Ctl<DateEdit>(dlg, "cVgWhdVQKF7");
+                ComboBoxEdit period = Ctl<ComboBoxEdit>(dlg, "cboPeriod");
+                DateEdit start = Ctl<DateEdit>(dlg, "dateBegin"), end = Ctl<DateEdit>(dlg, "dateEnd");
                 DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 period.SelectedIndex = 2;                              // this month
                 Assert.Equal(month, start.DateTime);
@@ -153,7 +153,7 @@ namespace eldaVex.Tests
         {
             using (dlgMemberBalanceSheet dlg = new dlgMemberBalanceSheet())
             {
-                CheckEdit income = Ctl<CheckEdit>(dlg, "aqUWhrcbo4U"), expense = Ctl<CheckEdit>(dlg, "T18Wh4Wropq");
+                CheckEdit income = Ctl<CheckEdit>(dlg, "chkIncome"), expense = Ctl<CheckEdit>(dlg, "chkExpense");
                 income.Checked = false;
                 Assert.True(expense.Checked);
                 expense.Checked = false;                               // both off: the other comes back on

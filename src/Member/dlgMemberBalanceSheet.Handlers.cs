@@ -11,30 +11,30 @@ namespace eldaVex.Member
             // The flag stops member and filter handlers from refreshing while the date editors are
             // set here. Its old value is kept so a caller that had already cleared it, such as
             // OnResetClick, still finds it cleared afterwards.
-            bool refreshEnabled = fYPWhl89aRd;
+            bool refreshEnabled = m_bLoaded;
             if (refreshEnabled)
             {
-                fYPWhl89aRd = false;
+                m_bLoaded = false;
             }
             // The cases follow the order of the period list Init fills (the items are hidden strings).
-            switch (hffWhvs7mMP.SelectedIndex)
+            switch (cboPeriod.SelectedIndex)
             {
                 case 0:
-                    jJXWhk5aOJE.DateTime = cVgWhdVQKF7.DateTime = DateTime.Now;
+                    dateBegin.DateTime = dateEnd.DateTime = DateTime.Now;
                     break;
                 case 1:
-                    jJXWhk5aOJE.DateTime = DateTime.Now.AddDays(-30);
-                    cVgWhdVQKF7.DateTime = DateTime.Now;
+                    dateBegin.DateTime = DateTime.Now.AddDays(-30);
+                    dateEnd.DateTime = DateTime.Now;
                     break;
                 case 2:
-                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
+                    dateBegin.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
                     // The end date is the start plus one month minus one day, which is the last
                     // day of that month. A start of 1 Feb 2024 gives 29 Feb 2024.
-                    cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(1).AddDays(-1);
+                    dateEnd.DateTime = dateBegin.DateTime.AddMonths(1).AddDays(-1);
                     break;
                 case 3:
-                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-                    cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(1).AddDays(-1);
+                    dateBegin.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+                    dateEnd.DateTime = dateBegin.DateTime.AddMonths(1).AddDays(-1);
                     break;
                 case 4:
                     {
@@ -42,26 +42,26 @@ namespace eldaVex.Member
                         // May gives (5-1)/3*3+1 = 4, so the range runs from 1 Apr to 30 Jun.
                         int o = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                         string s = DateTime.Now.ToString("yyyy-*-1").Replace("*", o.ToString());
-                        jJXWhk5aOJE.DateTime = DateTime.Parse(s);
-                        cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddMonths(3).AddDays(-1);
+                        dateBegin.DateTime = DateTime.Parse(s);
+                        dateEnd.DateTime = dateBegin.DateTime.AddMonths(3).AddDays(-1);
                     }
                     break;
                 case 5:
                     // The range is the whole current calendar year, from 1 Jan to 31 Dec.
-                    jJXWhk5aOJE.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-1-1"));
-                    cVgWhdVQKF7.DateTime = jJXWhk5aOJE.DateTime.AddYears(1).AddDays(-1);
+                    dateBegin.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-1-1"));
+                    dateEnd.DateTime = dateBegin.DateTime.AddYears(1).AddDays(-1);
                     break;
                 // No item selected leaves both dates as the user set them.
                 default:
                     break;
             }
             // The last item (index 6) means all records: no date limit.
-            jJXWhk5aOJE.Enabled = hffWhvs7mMP.SelectedIndex != 6;
-            cVgWhdVQKF7.Enabled = hffWhvs7mMP.SelectedIndex != 6;
+            dateBegin.Enabled = cboPeriod.SelectedIndex != 6;
+            dateEnd.Enabled = cboPeriod.SelectedIndex != 6;
             // The flag is set again only if it was set on entry.
             if (refreshEnabled)
             {
-                fYPWhl89aRd = true;
+                m_bLoaded = true;
             }
             // The grid is reloaded on every period change, even when neither date changed.
             RefreshTheData(null, System.EventArgs.Empty);
@@ -78,11 +78,11 @@ namespace eldaVex.Member
         /// </summary>
         private void OnResetClick(object e, System.EventArgs f)
         {
-            fYPWhl89aRd = false;
-            QrCWh2dyrd9.SelectedIndex = 0;
-            WfPWhmv6JuB.Value = 0M;
-            hffWhvs7mMP.SelectedIndex = 6;
-            fYPWhl89aRd = true;
+            m_bLoaded = false;
+            cboMoneyCondition.SelectedIndex = 0;
+            calMoney.Value = 0M;
+            cboPeriod.SelectedIndex = 6;
+            m_bLoaded = true;
             RefreshTheData(null, System.EventArgs.Empty);
         }
 
@@ -92,13 +92,13 @@ namespace eldaVex.Member
         /// </summary>
         private void OnIncludeOptionChanged(object e, System.EventArgs f)
         {
-            if (aqUWhrcbo4U.Checked || T18Wh4Wropq.Checked)
+            if (chkIncome.Checked || chkExpense.Checked)
             {
                 Filter();
             }
             else
             {
-                T18Wh4Wropq.Checked = true;
+                chkExpense.Checked = true;
             }
         }
 
@@ -107,13 +107,13 @@ namespace eldaVex.Member
         /// </summary>
         private void OnIncludeOtherOptionChanged(object e, System.EventArgs f)
         {
-            if (aqUWhrcbo4U.Checked || T18Wh4Wropq.Checked)
+            if (chkIncome.Checked || chkExpense.Checked)
             {
                 Filter();
             }
             else
             {
-                aqUWhrcbo4U.Checked = true;
+                chkIncome.Checked = true;
             }
         }
 
@@ -122,7 +122,7 @@ namespace eldaVex.Member
             System.Data.DataRow m;
             int o;
             // Nothing happens when no grid row is focused.
-            if ((m = anFWhTFiXmV.GetFocusedDataRow()) == null)
+            if ((m = gridView.GetFocusedDataRow()) == null)
             {
                 return;
             }
@@ -150,7 +150,7 @@ namespace eldaVex.Member
             System.Data.DataRow m;
             int o;
             // With no row focused, the user sees a message and nothing is deleted.
-            if ((m = anFWhTFiXmV.GetFocusedDataRow()) == null)
+            if ((m = gridView.GetFocusedDataRow()) == null)
             {
                 ZalneNex.Dev.PublicFunc.MsgError("不能删除与交易有关的的记录！");
                 return;
@@ -169,12 +169,12 @@ namespace eldaVex.Member
         /// </summary>
         public void Print(bool bPreview)
         {
-            eldaVex.Data.ThisPublic.Print(HZHWhwl63Zp, this.Text);
+            eldaVex.Data.ThisPublic.Print(gridControl, this.Text);
         }
 
         public void Export()
         {
-            eldaVex.Data.ThisPublic.Export(HZHWhwl63Zp, this.Text);
+            eldaVex.Data.ThisPublic.Export(gridControl, this.Text);
         }
 
         private void OnPrintClick(object e, System.EventArgs f)
@@ -193,16 +193,16 @@ namespace eldaVex.Member
         /// </summary>
         public void InitPopMenu()
         {
-            KfRWhGs2JIb.Click += new System.EventHandler(OnDeleteClick);
-            GLOWhVP6lF3.Click += new System.EventHandler(OnEditClick);
-            qGKWhee1llT.Click += new System.EventHandler(OnPrintClick);
-            SEYWhJbEtVc.Click += new System.EventHandler(OnExportClick);
-            Fs5WhRl1Xyj.Click += new System.EventHandler(OnGridOptionsClick);
+            mnuDelete.Click += new System.EventHandler(OnDeleteClick);
+            mnuEdit.Click += new System.EventHandler(OnEditClick);
+            mnuPrint.Click += new System.EventHandler(OnPrintClick);
+            mnuExport.Click += new System.EventHandler(OnExportClick);
+            mnuCopy.Click += new System.EventHandler(OnCopyClick);
         }
 
-        private void OnGridOptionsClick(object e, System.EventArgs f)
+        private void OnCopyClick(object e, System.EventArgs f)
         {
-            eldaVex.Data.ThisPublic.Copy(anFWhTFiXmV);
+            eldaVex.Data.ThisPublic.Copy(gridView);
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace eldaVex.Member
         /// </summary>
         private void OnGridDoubleClick(object e, System.EventArgs f)
         {
-            GLOWhVP6lF3.PerformClick();
+            mnuEdit.PerformClick();
         }
 
         /// <summary>
@@ -227,9 +227,9 @@ namespace eldaVex.Member
         {
             // A change of member refreshes only while the flag is set and the selected value is an
             // int. Clearing the selection does not reload the grid.
-            if (fYPWhl89aRd)
+            if (m_bLoaded)
             {
-                if (nekWh8XHb7G.EditValue is int)
+                if (lookupMember.EditValue is int)
                 {
                     RefreshTheData(null, System.EventArgs.Empty);
                 }

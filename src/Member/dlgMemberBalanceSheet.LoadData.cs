@@ -18,7 +18,7 @@ namespace eldaVex.Member
             oDlg = new dlgMemberBalanceSheet();
             // The member ID is set before SetDateRange, so the period change triggered there
             // refreshes against this member once the form has loaded.
-            oDlg.nekWh8XHb7G.EditValue = nID;
+            oDlg.lookupMember.EditValue = nID;
             oDlg.SetDateRange(DateTime.MinValue, DateTime.MaxValue);
             oDlg.ShowDialog(dlg_trans_main.Instance);
         }
@@ -43,7 +43,7 @@ namespace eldaVex.Member
 
             Init();
 
-            nekWh8XHb7G.EditValue = nID;
+            lookupMember.EditValue = nID;
         }
 
         /// <summary>
@@ -53,22 +53,22 @@ namespace eldaVex.Member
         /// <param name="e"></param>
         private void dlgMemberBalanceSheet_Load(object sender, EventArgs e)
         {
-            ZalneNex.Dev.DevFunc.InitGrid(anFWhTFiXmV, new DevExpress.XtraGrid.Columns.GridColumn[0]);
-            anFWhTFiXmV.OptionsView.ShowAutoFilterRow = true;
+            ZalneNex.Dev.DevFunc.InitGrid(gridView, new DevExpress.XtraGrid.Columns.GridColumn[0]);
+            gridView.OptionsView.ShowAutoFilterRow = true;
             // the member is chosen by its ID (RefreshTheData reads an int), not by the card number the query lists by
-            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.MemberQuery(nekWh8XHb7G).ValueMember = "ID";
+            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.MemberQuery(lookupMember).ValueMember = "ID";
 
-            QrCWh2dyrd9.Properties.Items.AddRange(new string[] { "", TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19608), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19616), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19624) });
-            QrCWh2dyrd9.SelectedIndex = 0;
+            cboMoneyCondition.Properties.Items.AddRange(new string[] { "", TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19608), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19616), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(19624) });
+            cboMoneyCondition.SelectedIndex = 0;
 
             InitHelp();
             InitPopMenu();
 
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(anFWhTFiXmV, vYEWhtMLvYd, this.Name, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu, this.Name, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 
             // The flag is set only after all setup is done; RefreshTheData and Filter do nothing
             // until then.
-            fYPWhl89aRd = true;
+            m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -82,11 +82,11 @@ namespace eldaVex.Member
         private void InitHelp()
         {
             ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.会员收支明细);
-            ZalneNex.Utility.HelpManager.Instance.AddClick(D6EWh1sTRbT, ZalneNex.Utility.HelpType.会员收支明细);
-            ZalneNex.Utility.HelpManager.Instance.AddClick(EKVWhX7rrCN, ZalneNex.Utility.HelpType.会员收支明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(btnFilter, ZalneNex.Utility.HelpType.会员收支明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(btnReset, ZalneNex.Utility.HelpType.会员收支明细);
 
 
-            ZalneNex.Dev.Help.TipManager.SetTipInfo(hffWhvs7mMP);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(cboPeriod);
         }
 
         /// <summary>
@@ -94,23 +94,23 @@ namespace eldaVex.Member
         /// </summary>
         private void Init()
         {
-            jJXWhk5aOJE.EditValue = DateTime.Today;
-            cVgWhdVQKF7.EditValue = DateTime.Today;
-            jJXWhk5aOJE.EditValueChanged += new EventHandler(RefreshTheData);
-            cVgWhdVQKF7.EditValueChanged += new EventHandler(RefreshTheData);
+            dateBegin.EditValue = DateTime.Today;
+            dateEnd.EditValue = DateTime.Today;
+            dateBegin.EditValueChanged += new EventHandler(RefreshTheData);
+            dateEnd.EditValueChanged += new EventHandler(RefreshTheData);
 
-            hffWhvs7mMP.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
-            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
-            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
-            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
-            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
-            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
-            hffWhvs7mMP.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
-            hffWhvs7mMP.SelectedIndexChanged += new EventHandler(OnPeriodChanged);
+            cboPeriod.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+            cboPeriod.SelectedIndexChanged += new EventHandler(OnPeriodChanged);
             // Setting the index after the handler is attached makes OnPeriodChanged run once now,
             // so the date editors match the default period.
-            hffWhvs7mMP.SelectedIndex = 1;
+            cboPeriod.SelectedIndex = 1;
         }
 
         /// <summary>
@@ -124,11 +124,11 @@ namespace eldaVex.Member
             // the dates. ShowDetail uses this to open the dialog on every record for the member.
             if (dtBegin == DateTime.MinValue)
             {
-                hffWhvs7mMP.SelectedIndex = 6;
+                cboPeriod.SelectedIndex = 6;
                 return;
             }
-            jJXWhk5aOJE.EditValue = dtBegin;
-            cVgWhdVQKF7.EditValue = dtEnd;
+            dateBegin.EditValue = dtBegin;
+            dateEnd.EditValue = dtEnd;
         }
 
         #endregion
@@ -147,29 +147,29 @@ namespace eldaVex.Member
             // The flag is false until the form's Load handler has finished. This keeps the date
             // editors' change handlers, which Init wires up and fires early, from querying before
             // the grid and the member ID are set.
-            if (!fYPWhl89aRd)
+            if (!m_bLoaded)
                 return;
             // A member ID is required; without an int in the editor, no query is run and the grid
             // keeps its old data.
-            if (!(nekWh8XHb7G.EditValue is int))
+            if (!(lookupMember.EditValue is int))
                 return;
             // The grid's state and focused row are captured before the data source is replaced,
             // then restored after filtering, so a refresh does not lose the user's place.
-            int nState = anFWhTFiXmV.FocusedRowHandle;
-            int nRow = anFWhTFiXmV.TopRowIndex;
-            int nID = (int)nekWh8XHb7G.EditValue;
+            int nState = gridView.FocusedRowHandle;
+            int nRow = gridView.TopRowIndex;
+            int nID = (int)lookupMember.EditValue;
             string sDate = "";
             // The last period entry means "all records", and for it the date condition is left
             // empty so the query is not limited by date.
-            if (hffWhvs7mMP.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646))
+            if (cboPeriod.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646))
             {
-                sDate = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(148560), ZalneNex.Dev.DevDateEdit.FormatBetweenDate(jJXWhk5aOJE.DateTime, cVgWhdVQKF7.DateTime));
+                sDate = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(148560), ZalneNex.Dev.DevDateEdit.FormatBetweenDate(dateBegin.DateTime, dateEnd.DateTime));
             }
             string sSql = string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(183782), nID, sDate);
             DataTable dt = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(sSql);
-            HZHWhwl63Zp.DataSource = dt;
+            gridControl.DataSource = dt;
             Filter();
-            ZalneNex.Dev.DevGrid.EndRefresh(anFWhTFiXmV, nState, nRow);
+            ZalneNex.Dev.DevGrid.EndRefresh(gridView, nState, nRow);
         }
 
 
@@ -180,38 +180,38 @@ namespace eldaVex.Member
         /// </summary>
         protected void Filter()
         {
-            if (!fYPWhl89aRd)
+            if (!m_bLoaded)
                 return;
 
             string sSql = "";
-            if (O6lWhfh1cbW.Text.Trim() != "")
+            if (txtSummary.Text.Trim() != "")
             {
-                sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9800), O6lWhfh1cbW.Text.Trim());
+                sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9800), txtSummary.Text.Trim());
             }
 
             // The record-kind clause is added only when exactly one of the two boxes is checked.
             // With both or neither checked, no kind condition is applied.
-            if (aqUWhrcbo4U.Checked && !T18Wh4Wropq.Checked)
+            if (chkIncome.Checked && !chkExpense.Checked)
             {
                 sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186190));
             }
-            else if (!aqUWhrcbo4U.Checked && T18Wh4Wropq.Checked)
+            else if (!chkIncome.Checked && chkExpense.Checked)
             {
                 sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186222));
             }
 
             // Index 0 is the blank item added in the Load handler, which means no amount
             // comparison. Indexes 1 to 3 compare against the numeric value.
-            switch (QrCWh2dyrd9.SelectedIndex)
+            switch (cboMoneyCondition.SelectedIndex)
             {
                 case 1:
-                    sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186254), WfPWhmv6JuB.Value);
+                    sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186254), calMoney.Value);
                     break;
                 case 2:
-                    sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186348), WfPWhmv6JuB.Value);
+                    sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186348), calMoney.Value);
                     break;
                 case 3:
-                    sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186442), WfPWhmv6JuB.Value);
+                    sSql += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(186442), calMoney.Value);
                     break;
             }
 
@@ -226,7 +226,7 @@ namespace eldaVex.Member
             }
             try
             {
-                (HZHWhwl63Zp.DataSource as DataTable).DefaultView.RowFilter = sSql;
+                (gridControl.DataSource as DataTable).DefaultView.RowFilter = sSql;
             }
             catch (System.Exception ex)
             {
