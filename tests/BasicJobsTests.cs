@@ -80,8 +80,8 @@ namespace eldaVex.Tests
             DetailQueryType dqt = DetailQueryType.PerVipId;
             Errors(() => RegisterTests.Drive(() => RegisterTests.Click(list, "SBMemberDetail_Click"), f =>
             {
-                dqt = RegisterTests.Get<DetailQueryType>(f, "cwnWM38oWLA");
-                args = RegisterTests.Get<object[]>(f, "vxdWMYDFebd");
+                dqt = RegisterTests.Get<DetailQueryType>(f, "m_dqtType");
+                args = RegisterTests.Get<object[]>(f, "m_args");
                 f.Close();
             }));
             Assert.Equal(DetailQueryType.dqtIntValue, dqt);   // the type its query filters the member on

@@ -99,7 +99,7 @@ namespace eldaVex.Tests
             // 消费明细 opens it (StartTests); it stops as it loads on the hidden member-type table, before its hidden query
             dlgMemberConsumeDetail dlg = new dlgMemberConsumeDetail();
             Assert.Matches("s275038|s217484", LoadError(dlg));
-            Assert.Equal(DateTime.Today.AddDays(-30), Ctl<DateEdit>(dlg, "RqAWMaO2IhM").DateTime);   // the last 30 days
+            Assert.Equal(DateTime.Today.AddDays(-30), Ctl<DateEdit>(dlg, "dateBegin").DateTime);   // the last 30 days
             dlg.Dispose();
         }
 
@@ -110,12 +110,12 @@ namespace eldaVex.Tests
             using (dlgMemberConsumeDetail dlg = new dlgMemberConsumeDetail())
             {
                 init.Invoke(dlg, new object[] { DateTime.MinValue, DateTime.MinValue, DetailQueryType.dqtIntValue, new object[] { m_nMember } });
-                Assert.Equal(6, Ctl<ComboBoxEdit>(dlg, "kU3WMDLoHQi").SelectedIndex);
-                Assert.False(Ctl<DateEdit>(dlg, "RqAWMaO2IhM").Enabled);
+                Assert.Equal(6, Ctl<ComboBoxEdit>(dlg, "cboPeriod").SelectedIndex);
+                Assert.False(Ctl<DateEdit>(dlg, "dateBegin").Enabled);
 
                 init.Invoke(dlg, new object[] { new DateTime(2026, 1, 5), new DateTime(2026, 1, 9), DetailQueryType.dqtIntValue, new object[] { m_nMember } });
-                Assert.True(Ctl<DateEdit>(dlg, "RqAWMaO2IhM").Enabled);
-                Assert.Equal(new DateTime(2026, 1, 9), Ctl<DateEdit>(dlg, "Uo4WM8IbqvO").DateTime);
+                Assert.True(Ctl<DateEdit>(dlg, "dateBegin").Enabled);
+                Assert.Equal(new DateTime(2026, 1, 9), Ctl<DateEdit>(dlg, "dateEnd").DateTime);
             }
         }
 

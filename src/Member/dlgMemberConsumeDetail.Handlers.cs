@@ -21,44 +21,44 @@ namespace eldaVex.Member
 		{
 			// The flag is cleared while the date editors are set and restored before the refresh,
 			// so it is only turned back on if it was on when the handler began.
-			bool suspended = MfcWMzHIeqP;
+			bool suspended = m_bLoaded;
 			if (suspended)
 			{
-				MfcWMzHIeqP = false;
+				m_bLoaded = false;
 			}
-			string period = kU3WMDLoHQi.Text;
+			string period = cboPeriod.Text;
 			// When the combo has no text, no dates are changed, but the editors' state is still
 			// updated and the list still refreshes.
 			if (period != null)
 			{
 				if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848))
 				{
-					RqAWMaO2IhM.EditValue = ZalneNex.Global.Now.Date;
+					dateBegin.EditValue = ZalneNex.Global.Now.Date;
 					// The end of the day is midnight of the next day minus one second, so records
 					// stamped at any time today fall inside the range.
-					Uo4WM8IbqvO.EditValue = ZalneNex.Global.Now.Date.AddDays(1).AddSeconds(-1);
+					dateEnd.EditValue = ZalneNex.Global.Now.Date.AddDays(1).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856))
 				{
 					// Here the offset is applied before .Date, so the start is midnight thirty
 					// days back, while the end is the last second of today, giving thirty-one
 					// calendar days.
-					RqAWMaO2IhM.EditValue = ZalneNex.Global.Now.AddDays(-30).Date;
-					Uo4WM8IbqvO.EditValue = ZalneNex.Global.Now.Date.AddDays(1).AddSeconds(-1);
+					dateBegin.EditValue = ZalneNex.Global.Now.AddDays(-30).Date;
+					dateEnd.EditValue = ZalneNex.Global.Now.Date.AddDays(1).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868))
 				{
-					RqAWMaO2IhM.EditValue = ParseDate(ZalneNex.Global.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
+					dateBegin.EditValue = ParseDate(ZalneNex.Global.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900))).Date;
 					// The end of the range is the start plus one month minus one second, so it
 					// lands on the last second of the month no matter how many days the month has.
-					Uo4WM8IbqvO.EditValue = ((DateTime)RqAWMaO2IhM.EditValue).AddMonths(1).AddSeconds(-1);
+					dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(1).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876))
 				{
 					// The previous month is found by stepping the current time back one month
 					// before formatting, which also crosses the year boundary for January.
-					RqAWMaO2IhM.EditValue = ParseDate(ZalneNex.Global.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
-					Uo4WM8IbqvO.EditValue = ((DateTime)RqAWMaO2IhM.EditValue).AddMonths(1).AddSeconds(-1);
+					dateBegin.EditValue = ParseDate(ZalneNex.Global.Now.AddMonths(-1).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9900)));
+					dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(1).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884))
 				{
@@ -67,26 +67,26 @@ namespace eldaVex.Member
 					// 3) * 3 + 1 = 4, month 12 gives (11 / 3) * 3 + 1 = 10, and month 1 gives 1.
 					int quarterStartMonth = (now.Month - 1) / 3 * 3 + 1;
 					string quarterStart = (string)ReplaceText(ZalneNex.Global.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9924)), TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9948), quarterStartMonth.ToString());
-					RqAWMaO2IhM.EditValue = ParseDate(quarterStart);
+					dateBegin.EditValue = ParseDate(quarterStart);
 					// The quarter ends three months after its start, less one second; a quarter
 					// starting in month 10 ends on the last second of December.
-					Uo4WM8IbqvO.EditValue = ((DateTime)RqAWMaO2IhM.EditValue).AddMonths(3).AddSeconds(-1);
+					dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddMonths(3).AddSeconds(-1);
 				}
 				else if (period == TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892))
 				{
-					RqAWMaO2IhM.EditValue = ParseDate(ZalneNex.Global.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
+					dateBegin.EditValue = ParseDate(ZalneNex.Global.Now.ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9956)));
 					// The year range runs from the parsed start to one second before the same date
 					// a year later.
-					Uo4WM8IbqvO.EditValue = ((DateTime)RqAWMaO2IhM.EditValue).AddYears(1).AddSeconds(-1);
+					dateEnd.EditValue = ((DateTime)dateBegin.EditValue).AddYears(1).AddSeconds(-1);
 				}
 			}
 			// Both date editors get the same state, computed from the combo's current text against
 			// a single fixed value, so the pair is always enabled or disabled together.
-			SetEnabled(RqAWMaO2IhM, kU3WMDLoHQi.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
-			SetEnabled(Uo4WM8IbqvO, kU3WMDLoHQi.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+			SetEnabled(dateBegin, cboPeriod.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+			SetEnabled(dateEnd, cboPeriod.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
 			if (suspended)
 			{
-				MfcWMzHIeqP = true;
+				m_bLoaded = true;
 			}
 			// The list is refreshed after every period change, including when the period text
 			// matches none of the presets and the dates are left as they were.
@@ -102,17 +102,17 @@ namespace eldaVex.Member
 		{
 			// The flag stays off while the filter inputs are cleared, so their change events run
 			// with it off; it is turned back on before the single refresh at the end.
-			MfcWMzHIeqP = false;
-			lcNWMeg4mhH.Text = "";
-			p6pWMXKb1wH.Text = "";
-			SetSelectedItem(kU3WMDLoHQi, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
-			qxMWMZauNyt.EditValue = null;
-			RQxWMt3Qkdd.EditValue = null;
+			m_bLoaded = false;
+			cboMemberType.Text = "";
+			txtMember.Text = "";
+			SetSelectedItem(cboPeriod, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+			txtBillNo.EditValue = null;
+			txtGoods.EditValue = null;
 			// Both option boxes are checked again on reset, which keeps the rule that at least one
 			// is always checked.
-			SetChecked(tmQWMVixD8E, true);
-			SetChecked(UvjWMjevKPO, true);
-			MfcWMzHIeqP = true;
+			SetChecked(chkConsume, true);
+			SetChecked(chkReturn, true);
+			m_bLoaded = true;
 			RefreshTheData(null, System.EventArgs.Empty);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -125,27 +125,27 @@ namespace eldaVex.Member
 		{
 			// The preview argument is not passed on; printing takes the same path whether or not a
 			// preview is asked for.
-			PrintGrid(eA0WqyGYhiA, this.Text);
+			PrintGrid(gridControl, this.Text);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Export()
 		{
-			ExportGrid(eA0WqyGYhiA, this.Text);
+			ExportGrid(gridControl, this.Text);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void InitPopMenu()
 		{
 			// Each context menu item gets its own click handler; running this more than once
 			// attaches the handlers again, and each click would then fire once per attachment.
-			AddClick(Qd2WMb1FlAb, new System.EventHandler(mnuExtra_Click));
-			AddClick(QwyWM18EycB, new System.EventHandler(mnuPrint_Click));
-			AddClick(KOZWMIrxTUC, new System.EventHandler(mnuExport_Click));
-			AddClick(FX5WM5AwBdJ, new System.EventHandler(mnuView_Click));
+			AddClick(mnuCashier, new System.EventHandler(mnuExtra_Click));
+			AddClick(mnuPrint, new System.EventHandler(mnuPrint_Click));
+			AddClick(mnuExport, new System.EventHandler(mnuExport_Click));
+			AddClick(mnuCopy, new System.EventHandler(mnuView_Click));
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void mnuView_Click(object sender, System.EventArgs e)
 		{
-			CopyGrid(GIAWqx02hsr);
+			CopyGrid(gridView);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void mnuPrint_Click(object sender, System.EventArgs e)
@@ -166,7 +166,7 @@ namespace eldaVex.Member
 			{
 				return;
 			}
-			DataRow row = (DataRow)GetDataRow(GIAWqx02hsr, GetRowHandle(e));
+			DataRow row = (DataRow)GetDataRow(gridView, GetRowHandle(e));
 			// The grid can return no data row for a handle, so a null result ends the handler
 			// before the row is used.
 			if (row == null)
@@ -179,7 +179,7 @@ namespace eldaVex.Member
 		{
 			// At least one option box has to stay checked. When a change would leave both
 			// unchecked, this box is checked again instead of running the filter.
-			if (IsChecked(tmQWMVixD8E) || IsChecked(UvjWMjevKPO))
+			if (IsChecked(chkConsume) || IsChecked(chkReturn))
 			{
 				Filter();
 			}
@@ -187,13 +187,13 @@ namespace eldaVex.Member
 			{
 				// Checking the box again raises this handler once more; by then one box is
 				// checked, so that second call runs the filter.
-				SetChecked(tmQWMVixD8E, true);
+				SetChecked(chkConsume, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void chkOption2_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (IsChecked(tmQWMVixD8E) || IsChecked(UvjWMjevKPO))
+			if (IsChecked(chkConsume) || IsChecked(chkReturn))
 			{
 				Filter();
 			}
@@ -201,7 +201,7 @@ namespace eldaVex.Member
 			{
 				// Same rule as the first option box: this box is checked again when both would end
 				// up unchecked.
-				SetChecked(UvjWMjevKPO, true);
+				SetChecked(chkReturn, true);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -40,24 +40,24 @@ namespace eldaVex.Member
         {
             // The date editors fire EditValueChanged during InitControls and InitQuery, before the
             // form has loaded; this flag keeps those early events from querying the database.
-            if (!MfcWMzHIeqP)
+            if (!m_bLoaded)
                 return;
 
-            eldaVex.Data.ThisPublic.InitFixCol(this.GIAWqx02hsr);
+            eldaVex.Data.ThisPublic.InitFixCol(this.gridView);
 
             string f = this.GetBaseSql();
-            if (this.cwnWM38oWLA == eldaVex.Data.DetailQueryType.dqtIntValue)
-                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(217446), EscapeQuotes(vxdWMYDFebd[0]));
+            if (this.m_dqtType == eldaVex.Data.DetailQueryType.dqtIntValue)
+                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(217446), EscapeQuotes(m_args[0]));
             if (SysCfg.m_nCurrLocationID > 0)
                 f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16684), (object)SysCfg.m_nCurrLocationID);   //当前站点
             // The last range item, added at the end of InitControls, means no date limit, so no
             // date condition is appended for it.
-            if (this.kU3WMDLoHQi.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646))
-                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80422), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(RqAWMaO2IhM, Uo4WM8IbqvO));
+            if (this.cboPeriod.Text != TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646))
+                f = ZalneNex.Db.Api.DbServer.AppendWhere(f) + string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(80422), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dateBegin, dateEnd));
             f += TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16816);
 
             System.Data.DataTable dt = eldaVex.Data.DataMgrSql.Instance.ExecuteForTable(f);
-            this.eA0WqyGYhiA.DataSource = dt;
+            this.gridControl.DataSource = dt;
 
             // The text filter is reapplied after every reload because a new DataTable starts with
             // an empty RowFilter.
@@ -71,25 +71,25 @@ namespace eldaVex.Member
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dlgMemberConsumeDetail_Load(object sender, EventArgs e)
         {
-            DevExpress.XtraGrid.Columns.GridColumn[] aryCol = { SpQWMfasiLj };
+            DevExpress.XtraGrid.Columns.GridColumn[] aryCol = { colNo };
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in aryCol) col.Visible = false;
-            GIAWqx02hsr.OptionsView.ShowFooter = true;
-            GIAWqx02hsr.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
-            eWWWMgfJTeh.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
-            GIAWqx02hsr.CustomSummaryCalculate += new CustomSummaryEventHandler(this.gridView_CustomSummaryCalculate);
+            gridView.OptionsView.ShowFooter = true;
+            gridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
+            colProfitRate.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+            gridView.CustomSummaryCalculate += new CustomSummaryEventHandler(this.gridView_CustomSummaryCalculate);
 
-            eldaVex.Data.ThisPublic.InitMemberTypeInfo(lcNWMeg4mhH);
-            eldaVex.Data.ThisPublic.InitGridPower_Count(qu8WMORblyC);
+            eldaVex.Data.ThisPublic.InitMemberTypeInfo(cboMemberType);
+            eldaVex.Data.ThisPublic.InitGridPower_Count(colCount);
 
             this.InitGridColumns();
             this.InitPopMenu();
             this.InitHelp();
 
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(GIAWqx02hsr, y64WMLGIJLv, this.Name, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gridView, contextMenu, this.Name, eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn), eldaVex.Data.DataUser.HasPower(eldaVex.Data.PowerType.Others_ConfigureColumn));
 
             // The flag is set only after columns, permissions and layout are in place, and the
             // first load is then run directly.
-            MfcWMzHIeqP = true;
+            m_bLoaded = true;
             RefreshTheData(null, System.EventArgs.Empty);
         }
 
@@ -97,17 +97,17 @@ namespace eldaVex.Member
         private void InitHelp()
         {
             ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.会员消费明细);
-            ZalneNex.Utility.HelpManager.Instance.AddClick(zwTWMAXylfF, ZalneNex.Utility.HelpType.会员消费明细);
-            ZalneNex.Utility.HelpManager.Instance.AddClick(ghtWMcRwbF5, ZalneNex.Utility.HelpType.会员消费明细);
-            eldaVex.Data.ThisPublic.InitComboBox(kU3WMDLoHQi);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(btnFilter, ZalneNex.Utility.HelpType.会员消费明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(btnReset, ZalneNex.Utility.HelpType.会员消费明细);
+            eldaVex.Data.ThisPublic.InitComboBox(cboPeriod);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitGridColumns()
         {
-            eldaVex.Basic.dlgCustomField.InitCustomFieldCols(this.GIAWqx02hsr, this.EKoWMrfuDE6, this.kZBWMB8y1xx, this.QkyWMluT6qi, this.wBGWMEhXTFP);
-            eldaVex.Data.ThisPublic.InitGridPower_Cost(GIAWqx02hsr, xm7WM2Rqucx);                       //成本
-            eldaVex.Data.ThisPublic.InitGridPower_Profit(GIAWqx02hsr, QJoWMUqWEhw, eWWWMgfJTeh);      //毛利
+            eldaVex.Basic.dlgCustomField.InitCustomFieldCols(this.gridView, this.colCustom1, this.colCustom2, this.colCustom3, this.colCustom4);
+            eldaVex.Data.ThisPublic.InitGridPower_Cost(gridView, colCost);                       //成本
+            eldaVex.Data.ThisPublic.InitGridPower_Profit(gridView, colProfit, colProfitRate);      //毛利
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -115,7 +115,7 @@ namespace eldaVex.Member
         {
             // Summaries can be requested while the grid is built in InitializeComponent, before
             // load completes; skip them until the flag is set.
-            if (!MfcWMzHIeqP)
+            if (!m_bLoaded)
                 return;
 
             DevExpress.XtraGrid.GridColumnSummaryItem item = e.Item as DevExpress.XtraGrid.GridColumnSummaryItem;
@@ -124,8 +124,8 @@ namespace eldaVex.Member
                 // The footer rate divides by the amount total, so this reads the amount and deduct
                 // column summaries already computed; a zero amount gives 0 instead of a
                 // divide-by-zero. Example: amount 200, deduct 150 gives (200 - 150) / 200 = 0.25.
-                decimal amount = (decimal)aegWMsB1dhI.SummaryItem.SummaryValue;
-                decimal deduct = (decimal)QJoWMUqWEhw.SummaryItem.SummaryValue;
+                decimal amount = (decimal)colAmount.SummaryItem.SummaryValue;
+                decimal deduct = (decimal)colProfit.SummaryItem.SummaryValue;
                 e.TotalValue = (amount == 0 ? 0m : (amount - deduct) / amount).ToString(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(22008));
                 e.TotalValueReady = true;
             }
@@ -142,17 +142,17 @@ namespace eldaVex.Member
         protected void Filter()
         {
             string strLike = "";
-            if (!MfcWMzHIeqP)
+            if (!m_bLoaded)
                 return;
 
-            if (this.lcNWMeg4mhH.Text.Trim() != "")
-                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16860), EscapeQuotes(this.lcNWMeg4mhH.Text.Trim()));
-            if (this.p6pWMXKb1wH.Text.Trim() != "")
-                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16920), EscapeQuotes(this.p6pWMXKb1wH.Text.Trim()));
-            if (this.qxMWMZauNyt.EditValue != null && this.qxMWMZauNyt.Text.Trim() != "")
-                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(219804), EscapeQuotes(this.qxMWMZauNyt.Text.Trim()));
-            if (this.RQxWMt3Qkdd.EditValue != null && this.RQxWMt3Qkdd.Text.Trim() != "")
-                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123316), EscapeQuotes(this.RQxWMt3Qkdd.Text.Trim()));
+            if (this.cboMemberType.Text.Trim() != "")
+                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16860), EscapeQuotes(this.cboMemberType.Text.Trim()));
+            if (this.txtMember.Text.Trim() != "")
+                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(16920), EscapeQuotes(this.txtMember.Text.Trim()));
+            if (this.txtBillNo.EditValue != null && this.txtBillNo.Text.Trim() != "")
+                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(219804), EscapeQuotes(this.txtBillNo.Text.Trim()));
+            if (this.txtGoods.EditValue != null && this.txtGoods.Text.Trim() != "")
+                strLike += string.Format(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(123316), EscapeQuotes(this.txtGoods.Text.Trim()));
             // Each clause is appended with a leading joiner, so the joiner's length is removed
             // from the front once to leave a valid filter expression.
             if (strLike.Length > 0)
@@ -162,7 +162,7 @@ namespace eldaVex.Member
             // and the grid keeps its previous filter.
             try
             {
-                (this.eA0WqyGYhiA.DataSource as System.Data.DataTable).DefaultView.RowFilter = strLike;
+                (this.gridControl.DataSource as System.Data.DataTable).DefaultView.RowFilter = strLike;
             }
             catch (Exception ex)
             {
@@ -181,43 +181,43 @@ namespace eldaVex.Member
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitControls()
         {
-            RqAWMaO2IhM.DateTime = ZalneNex.Global.Now;
-            Uo4WM8IbqvO.DateTime = ZalneNex.Global.Now;
-            RqAWMaO2IhM.EditValueChanged += new System.EventHandler(this.RefreshTheData);
-            Uo4WM8IbqvO.EditValueChanged += new System.EventHandler(this.RefreshTheData);
+            dateBegin.DateTime = ZalneNex.Global.Now;
+            dateEnd.DateTime = ZalneNex.Global.Now;
+            dateBegin.EditValueChanged += new System.EventHandler(this.RefreshTheData);
+            dateEnd.EditValueChanged += new System.EventHandler(this.RefreshTheData);
 
-            kU3WMDLoHQi.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
-            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
-            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
-            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
-            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
-            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
-            kU3WMDLoHQi.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
-            kU3WMDLoHQi.SelectedIndexChanged += new System.EventHandler(this.cboPeriod_SelectedIndexChanged);
+            cboPeriod.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9848));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9856));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9868));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9876));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9884));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9892));
+            cboPeriod.Properties.Items.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(9646));
+            cboPeriod.SelectedIndexChanged += new System.EventHandler(this.cboPeriod_SelectedIndexChanged);
             // Setting the index after the handler is attached lets the handler apply the default
             // range.
-            this.kU3WMDLoHQi.SelectedIndex = 1;
+            this.cboPeriod.SelectedIndex = 1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitQuery(System.DateTime dt1, System.DateTime dt2, eldaVex.Data.DetailQueryType dqtType, params object[] args)
         {
-            this.cwnWM38oWLA = dqtType;
-            this.vxdWMYDFebd = args;
+            this.m_dqtType = dqtType;
+            this.m_args = args;
             // DateTime.MinValue as the start date asks for no date limit, selecting index 6, the
             // last range item added in InitControls.
             if (dt1 == System.DateTime.MinValue)
             {
-                this.kU3WMDLoHQi.SelectedIndex = 6;
+                this.cboPeriod.SelectedIndex = 6;
                 return;
             }
 
             // Index 0 is selected before the dates are set, so the explicit dates passed in are
             // the ones left in the editors.
-            this.kU3WMDLoHQi.SelectedIndex = 0;
-            RqAWMaO2IhM.EditValue = dt1;
-            Uo4WM8IbqvO.EditValue = dt2;
+            this.cboPeriod.SelectedIndex = 0;
+            dateBegin.EditValue = dt1;
+            dateEnd.EditValue = dt2;
         }
 
         #endregion Member 
