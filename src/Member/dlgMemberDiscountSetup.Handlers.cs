@@ -46,10 +46,10 @@ namespace eldaVex.Member {
 			}
 			// Writing to r below raises CellValueChanged again; this flag makes the nested call
 			// return at once instead of recursing.
-			if (ABcjCUhHLA) {
+			if (m_bUpdating) {
 				return;
 			}
-			ABcjCUhHLA = true;
+			m_bUpdating = true;
 			r = gvDiscounts.GetDataRow(e.RowHandle);
 			// Only the percentage column is rewritten, and only when the editor hands back a
 			// double; other columns or value types fall through unchanged.
@@ -67,7 +67,7 @@ namespace eldaVex.Member {
 			gvDiscounts.UpdateCurrentRow();
 			// The flag is cleared last so the rewrite above and the call on the view both finish
 			// before edits are handled again.
-			ABcjCUhHLA = false;
+			m_bUpdating = false;
 		}
 		private void btnSave_Click_1(object sender, EventArgs e) {
 			DataTable dt;
@@ -133,142 +133,142 @@ namespace eldaVex.Member {
 			// change.
 			calcDiscount.Enabled = chkApplyDiscount.Checked;
 		}
-		internal static void uD4CuEVgYVKZr5drep0(object e) {
+		internal static void DisposeObject(object e) {
 			((IDisposable)e).Dispose();
 		}
-		internal static void eyiRnHVrBZuKhe3N2M2(object e, bool f) {
+		internal static void DisposeForm(object e, bool f) {
 			((dlgMemberDiscountSetup)e).Dispose(f);
 		}
-		internal static bool V9jZABVCDnvJYSiHJbS() {
+		internal static bool AlwaysTrue() {
 			return true;
 		}
-		internal static bool iBdnabVPsRiA8CLUNQd() {
+		internal static bool AlwaysFalse() {
 			return false;
 		}
-		internal static void LihGuYVsOMd0cKCPJKU(object e) {
+		internal static void BeginInitObject(object e) {
 			((ISupportInitialize)e).BeginInit();
 		}
-		internal static void LbmFstVX9kaAiu7l1C2(object e) {
+		internal static void SuspendControlLayout(object e) {
 			((Control)e).SuspendLayout();
 		}
-		internal static object NjCthOVVN8lt2uQRbGx(object e) {
+		internal static object GetComboBoxEditProperties(object e) {
 			return ((ComboBoxEdit)e).Properties;
 		}
-		internal static object gfRaa8Vy1GxZspgeoLF(object e) {
+		internal static object GetTextEditProperties(object e) {
 			return ((TextEdit)e).Properties;
 		}
-		internal static object KQamVZV3nwRskLon5XO(object e) {
+		internal static object GetCheckEditProperties(object e) {
 			return ((CheckEdit)e).Properties;
 		}
-		internal static object U3Q8TxVT7lGmeh9p0SV(object e) {
+		internal static object GetCalcEditProperties(object e) {
 			return ((CalcEdit)e).Properties;
 		}
-		internal static void Gn0xcUVh1xoWe8lZXd0(object e) {
+		internal static void SuspendFormLayout(object e) {
 			((XtraForm)e).SuspendLayout();
 		}
-		internal static void ejlAu3VmpjkxFHSGUwh(object e, object f) {
+		internal static void SetContextMenuStrip(object e, object f) {
 			((Control)e).ContextMenuStrip = (ContextMenuStrip)f;
 		}
-		internal static void lYmRrVVGmY8nixijfnK(object e, DockStyle f) {
+		internal static void SetDock(object e, DockStyle f) {
 			((Control)e).Dock = f;
 		}
-		internal static void nEl3rCVBNmEBOCB4K3S(object e, Point f) {
+		internal static void SetLocation(object e, Point f) {
 			((Control)e).Location = f;
 		}
-		internal static void mWUgjkVtoabBNWpjCsp(object e, object f) {
+		internal static void SetMainView(object e, object f) {
 			((DevExpress.XtraGrid.GridControl)e).MainView = (DevExpress.XtraGrid.Views.Base.BaseView)f;
 		}
-		internal static void haEfyTVY1plbbo2vmYd(object e, object f) {
+		internal static void SetControlName(object e, object f) {
 			((Control)e).Name = (string)f;
 		}
-		internal static void QhWP2eV1wALHRhbi8SM(object e, Size f) {
+		internal static void SetControlSize(object e, Size f) {
 			((Control)e).Size = f;
 		}
-		internal static void T0xvTfVS8TyiOZ7pN9T(object e, int f) {
+		internal static void SetTabIndex(object e, int f) {
 			((Control)e).TabIndex = f;
 		}
-		internal static object zk4gbqVM2ElhVif8u6Q(object e) {
+		internal static object GetViewCollection(object e) {
 			return ((DevExpress.XtraGrid.GridControl)e).ViewCollection;
 		}
-		internal static void QHuHE4VwTobr4wnTfgL(object e, object f) {
+		internal static void AddViews(object e, object f) {
 			((DevExpress.XtraGrid.Repository.ViewRepositoryCollection)e).AddRange((DevExpress.XtraGrid.Views.Base.BaseView[])f);
 		}
-		internal static object iduV3DV6JKTvsowtyhs(object e) {
+		internal static object GetToolStripItems(object e) {
 			return ((ToolStrip)e).Items;
 		}
-		internal static void rWnAFhVOhNjwRQlFFZv(object e, object f) {
+		internal static void AddToolStripItems(object e, object f) {
 			((ToolStripItemCollection)e).AddRange((ToolStripItem[])f);
 		}
-		internal static void K3iJl1VzhfV1ZZcgrjX(object e, object f) {
+		internal static void SetToolStripItemName(object e, object f) {
 			((ToolStripItem)e).Name = (string)f;
 		}
-		internal static void qacdyIypEn9ZxmhuPdc(object e, Size f) {
+		internal static void SetToolStripItemSize(object e, Size f) {
 			((ToolStripItem)e).Size = f;
 		}
-		internal static void v4cPhNylemKyM8QDsDg(object e, object f) {
+		internal static void SetToolStripItemText(object e, object f) {
 			((ToolStripItem)e).Text = (string)f;
 		}
-		internal static void w9Ff0Wy97g81GXd4KBi(object e, object f) {
+		internal static void AddToolStripItemClick(object e, object f) {
 			((ToolStripItem)e).Click += (EventHandler)f;
 		}
-		internal static object RbDUqvyEVkGHU9Q4XMl(object e) {
+		internal static object GetColumns(object e) {
 			return ((DevExpress.XtraGrid.Views.Base.ColumnView)e).Columns;
 		}
-		internal static void kHZBfEyW5SK9c3Te74b(object e, object f) {
+		internal static void AddColumns(object e, object f) {
 			((DevExpress.XtraGrid.Columns.GridColumnCollection)e).AddRange((DevExpress.XtraGrid.Columns.GridColumn[])f);
 		}
-		internal static void JXGm3Qy0TMYJ2L35l3u(object e, object f) {
+		internal static void SetGridControl(object e, object f) {
 			((DevExpress.XtraGrid.Views.Base.BaseView)e).GridControl = (DevExpress.XtraGrid.GridControl)f;
 		}
-		internal static void uEDWfWyvKBA4ljeGJ7E(object e, object f) {
+		internal static void SetViewName(object e, object f) {
 			((DevExpress.XtraGrid.Views.Base.BaseView)e).Name = (string)f;
 		}
-		internal static object zc40Joyn7QwCZVniwnx(object e) {
+		internal static object GetOptionsSelection(object e) {
 			return ((GridView)e).OptionsSelection;
 		}
-		internal static void eP1igQy2rR5BNVAtH0j(object e, bool f) {
+		internal static void SetMultiSelect(object e, bool f) {
 			((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsSelection)e).MultiSelect = f;
 		}
-		internal static object E0oMebyjFNH5Rmi3UCG(object e) {
+		internal static object GetOptionsView(object e) {
 			return ((GridView)e).OptionsView;
 		}
-		internal static void gTuZk2yxA1kR2TAeeF9(object e, bool f) {
+		internal static void SetColumnAutoWidth(object e, bool f) {
 			((GridOptionsView)e).ColumnAutoWidth = f;
 		}
-		internal static void FMnmoNyJKSRxBPJEsRa(object e, bool f) {
+		internal static void SetShowFooter(object e, bool f) {
 			((GridOptionsView)e).ShowFooter = f;
 		}
-		internal static void DG1r26yoX0QsV6qWhhi(object e, bool f) {
+		internal static void SetShowGroupPanel(object e, bool f) {
 			((GridOptionsView)e).ShowGroupPanel = f;
 		}
-		internal static void apR81pyRJZGn1tSFMPl(object e, object f) {
+		internal static void AddDoubleClick(object e, object f) {
 			((DevExpress.XtraGrid.Views.Base.BaseView)e).DoubleClick += (EventHandler)f;
 		}
-		internal static object zcHgfCyquL6pSm21D6i(object e) {
+		internal static object GetAppearanceCell(object e) {
 			return ((GridColumn)e).AppearanceCell;
 		}
-		internal static object HjipC1yFmj1d69NqU58(object e) {
+		internal static object GetAppearanceExOptions(object e) {
 			return ((AppearanceObjectEx)e).Options;
 		}
-		internal static void ElaXP9yNoe1HRWmN0oX(object e, bool f) {
+		internal static void SetUseTextOptions(object e, bool f) {
 			((AppearanceOptions)e).UseTextOptions = f;
 		}
-		internal static object u386ZJykWcjyV0Q0kLE(object e) {
+		internal static object GetTextOptions(object e) {
 			return ((AppearanceObject)e).TextOptions;
 		}
-		internal static void XnDYRiyHamKvgImF5m4(object e, HorzAlignment f) {
+		internal static void SetHAlignment(object e, HorzAlignment f) {
 			((TextOptions)e).HAlignment = f;
 		}
-		internal static object eWdiGsyZEJ5TE1m5XJj(object e) {
+		internal static object GetAppearanceHeader(object e) {
 			return ((GridColumn)e).AppearanceHeader;
 		}
-		internal static object sfWDmJya3lNP2ROB2O9(object e) {
+		internal static object GetAppearanceOptions(object e) {
 			return ((AppearanceObject)e).Options;
 		}
-		internal static void Q76pbry4KhTOvLMGfkY(object e, object f) {
+		internal static void SetColumnCaption(object e, object f) {
 			((GridColumn)e).Caption = (string)f;
 		}
-		internal static void g6utYoy7wlyxU0KV6qH(object e, object f) {
+		internal static void SetColumnFieldName(object e, object f) {
 			((GridColumn)e).FieldName = (string)f;
 		}
 	}

@@ -12,7 +12,7 @@ namespace eldaVex.Member
   public partial class dlgMemberDiscountSetup : XtraForm
   {
     // 窗口加载完成（为 false 时刷新和过滤不执行）；修改折扣单元格时防止重入
-    private bool TIGjWf1lD4, ABcjCUhHLA;
+    private bool m_bLoaded, m_bUpdating;
 
     public dlgMemberDiscountSetup()
     {
@@ -28,7 +28,7 @@ namespace eldaVex.Member
       ProcessHelpButtonOnDialogForm();
       cboItemsCategory.Properties.Items.AddRange(new object[] { "ItemName", "No", "GroupName" });
       cboDiscountsCategory.Properties.Items.AddRange(new object[] { "ItemName", "No", "GroupName" });
-      TIGjWf1lD4 = true;
+      m_bLoaded = true;
       RefreshTheData(null, EventArgs.Empty);
     }
 
@@ -43,7 +43,7 @@ namespace eldaVex.Member
     {
       // The flag is set only near the end of Load, so refresh and filter calls raised while the
       // form is still being built do nothing.
-      if (!TIGjWf1lD4)
+      if (!m_bLoaded)
       {
         return;
       }
@@ -60,7 +60,7 @@ namespace eldaVex.Member
 
     protected void Filter()
     {
-      if (!TIGjWf1lD4)
+      if (!m_bLoaded)
       {
         return;
       }
@@ -92,7 +92,7 @@ namespace eldaVex.Member
 
     protected void FilterRight()
     {
-      if (!TIGjWf1lD4)
+      if (!m_bLoaded)
       {
         return;
       }
