@@ -218,23 +218,23 @@ namespace eldaVex
 				return;
 			}
 
-			qNbWnBQQrV2.Strings.Clear();
-			qNbWnBQQrV2.Strings.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(271688));
+			barListLanguage.Strings.Clear();
+			barListLanguage.Strings.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(271688));
 			int index = 0;
 			foreach (ZalneNex.Utility.KeyValuePairEx<string, string> file in global::eldaVex.Translate.TranslateBase.Instance.TranslateFiles) {
-				qNbWnBQQrV2.Strings.Add(file.Value);
+				barListLanguage.Strings.Add(file.Value);
 				index++;
 				if (file.Key == global::eldaVex.Translate.TranslateBase.Instance.DefaultLanguageFile) {
-					qNbWnBQQrV2.ItemIndex = index;
+					barListLanguage.ItemIndex = index;
 				}
 			}
 
-			qNbWnBQQrV2.Strings.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(271724));
-			if (qNbWnBQQrV2.ItemIndex < 0) {
-				qNbWnBQQrV2.ItemIndex = 0;
+			barListLanguage.Strings.Add(TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(271724));
+			if (barListLanguage.ItemIndex < 0) {
+				barListLanguage.ItemIndex = 0;
 			}
 
-			GfLWn3dEUwe = qNbWnBQQrV2.ItemIndex;
+			m_nLanguageIndex = barListLanguage.ItemIndex;
 		}
 
 		private void LanguageList_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
@@ -249,7 +249,7 @@ namespace eldaVex
 			}
 
 			if (e.Index == listItem.Strings.Count - 1) {
-				listItem.ItemIndex = GfLWn3dEUwe;
+				listItem.ItemIndex = m_nLanguageIndex;
 				showDialog(new global::eldaVex.Translate.dlg_trans_translate());
 			}
 		}

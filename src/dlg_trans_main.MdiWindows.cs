@@ -25,11 +25,11 @@ namespace eldaVex
             if (SysCfg.m_bConnected == e) return;
 
             SysCfg.m_bConnected = e;
-            Xj9WnjNkvYQ.Caption = e ? "已经连接" : "失去连接";
+            barConnectState.Caption = e ? "已经连接" : "失去连接";
 
             if (e)
             {
-                ((DevExpress.Utils.ToolTipItem)Xj9WnjNkvYQ.SuperTip.Items[0]).Text = "服务器连接正常";
+                ((DevExpress.Utils.ToolTipItem)barConnectState.SuperTip.Items[0]).Text = "服务器连接正常";
             }
             else
             {
@@ -37,8 +37,8 @@ namespace eldaVex
                 // disconnects and ends its threads, in that order, before the reconnect dialog opens.
                 eldaVex.Data.DataCRUD.SaveLog(eldaVex.Data.LogType.Logoff, "");
                 string sText = "连接已经断开...";
-                WsZWRe8vu5P.ShowBalloonTip(100, SysCfg.AppCaption, sText, ToolTipIcon.Error);
-                ((DevExpress.Utils.ToolTipItem)Xj9WnjNkvYQ.SuperTip.Items[0]).Text = "服务器连接已断开";
+                notifyIcon.ShowBalloonTip(100, SysCfg.AppCaption, sText, ToolTipIcon.Error);
+                ((DevExpress.Utils.ToolTipItem)barConnectState.SuperTip.Items[0]).Text = "服务器连接已断开";
                 ZalneNex.PublicFunc.ShowLog(new string[] { "客户端连接已经断开..." });
                 m_netClient.SendConnectClose();
                 m_netClient.Disconnect();
@@ -84,7 +84,7 @@ namespace eldaVex
             eldaVex.Data.DataCRUD.SaveLog(eldaVex.Data.LogType.Login, "");
 
             string sText = "已经重新连接服务器成功...";
-            WsZWRe8vu5P.ShowBalloonTip(100, SysCfg.AppCaption, sText, ToolTipIcon.Info);
+            notifyIcon.ShowBalloonTip(100, SysCfg.AppCaption, sText, ToolTipIcon.Info);
         }
 
         #region >...刷新窗口
@@ -188,7 +188,7 @@ namespace eldaVex
             form.Show();
 
             //设置图标
-            XtraMdiTabPage page = Jg6WRtedIcu.Pages[Jg6WRtedIcu.Pages.Count - 1];
+            XtraMdiTabPage page = tabbedMdiManager.Pages[tabbedMdiManager.Pages.Count - 1];
             // The icon is scaled to 16x16 pixels for the tab image; a form without its own icon
             // gets the default one.
             Bitmap pic = form.Icon.ToBitmap();
@@ -207,7 +207,7 @@ namespace eldaVex
             dlg.Show();
 
             //设置图标
-            XtraMdiTabPage page = Jg6WRtedIcu.Pages[Jg6WRtedIcu.Pages.Count - 1];
+            XtraMdiTabPage page = tabbedMdiManager.Pages[tabbedMdiManager.Pages.Count - 1];
             Bitmap pic = dlg.Icon.ToBitmap();
             page.Image = new Bitmap(pic, 16, 16);
             while (page.Text.Length < 8)
@@ -221,7 +221,7 @@ namespace eldaVex
         #region >...活动栏
         public void ShowNotify(string strText)
         {
-            WsZWRe8vu5P.ShowBalloonTip(100, Application.ProductName, strText, ToolTipIcon.Info);
+            notifyIcon.ShowBalloonTip(100, Application.ProductName, strText, ToolTipIcon.Info);
         }
         #endregion
 
@@ -230,11 +230,11 @@ namespace eldaVex
         {
             if (SysCfg.m_bClosePage)
             {
-                Jg6WRtedIcu.ClosePageButtonShowMode = ClosePageButtonShowMode.InActiveTabPageAndTabControlHeader;
+                tabbedMdiManager.ClosePageButtonShowMode = ClosePageButtonShowMode.InActiveTabPageAndTabControlHeader;
             }
             else
             {
-                Jg6WRtedIcu.ClosePageButtonShowMode = ClosePageButtonShowMode.Default;
+                tabbedMdiManager.ClosePageButtonShowMode = ClosePageButtonShowMode.Default;
             }
         }
         #endregion

@@ -31,7 +31,7 @@ namespace eldaVex
                 {
                     // 重新登入系统
                     CloseAllChild();
-                    GH3WR3FAlLV.PerformClick();
+                    btnReLogin.PerformClick();
                 }
             }
         }
@@ -46,7 +46,7 @@ namespace eldaVex
             dlg.FirstLogin = false;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                dLGWRV84uTx.Caption = string.Format("{0}：{1}",
+                barOperator.Caption = string.Format("{0}：{1}",
                     eldaVex.Translate.TranslateBase.Instance.TranslateText(this, eldaVex.Translate.TranslateVariable.str_trans_operator, "Operator"),
                     Dv.DataUser.CurrentUser.Name);
             }
@@ -79,7 +79,7 @@ namespace eldaVex
             {
                 // 重新登入系统
                 CloseAllChild();
-                GH3WR3FAlLV.PerformClick();
+                btnReLogin.PerformClick();
             }
         }
         //数据检验Event
@@ -253,7 +253,7 @@ namespace eldaVex
         public void RefreshListWarehoust()
         {
             // The list is cleared first so repeated refreshes do not add duplicate entries.
-            aW1WnGRQXE7.Strings.Clear();
+            barListWarehouse.Strings.Clear();
             DataTable dt = Dv.DataCRUD.GetLocations();
             // A failed query leaves the list empty and the caption unchanged.
             if (dt == null)
@@ -262,7 +262,7 @@ namespace eldaVex
             foreach (DataRow r in dt.Rows)
             {
                 string strName = r["Name"] as string;
-                aW1WnGRQXE7.Strings.Add(strName);
+                barListWarehouse.Strings.Add(strName);
                 // When the current location ID matches a listed row, its name and list index are
                 // saved for restoring the selection after a refused switch. If no row matches, the
                 // values from earlier are kept.
@@ -273,8 +273,8 @@ namespace eldaVex
                 }
                 i++;
             }
-            aW1WnGRQXE7.ItemIndex = SysCfg.m_nCurrWarehouseIndex;
-            aW1WnGRQXE7.Caption = "当前仓库：" + SysCfg.m_strCurrWarehouseName;
+            barListWarehouse.ItemIndex = SysCfg.m_nCurrWarehouseIndex;
+            barListWarehouse.Caption = "当前仓库：" + SysCfg.m_strCurrWarehouseName;
         }
 
         //切换仓库、网点
@@ -283,9 +283,9 @@ namespace eldaVex
             int nID = 0;
             string strName = "";
             Dv.Model.LocationInfo locationInfo = null;
-            if (aW1WnGRQXE7.ItemIndex != -1)
+            if (barListWarehouse.ItemIndex != -1)
             {
-                strName = (string)aW1WnGRQXE7.Strings[aW1WnGRQXE7.ItemIndex];
+                strName = (string)barListWarehouse.Strings[barListWarehouse.ItemIndex];
                 locationInfo = Dv.DataCRUD.GetLocationInfo(strName);
                 if (locationInfo != null)
                 {
@@ -302,7 +302,7 @@ namespace eldaVex
                 // stored index is not updated here and is reset on the next list refresh.
                 SysCfg.m_nCurrLocationID = nID;
                 SysCfg.m_strCurrWarehouseName = strName;
-                aW1WnGRQXE7.Caption = "当前仓库：" + SysCfg.m_strCurrWarehouseName;
+                barListWarehouse.Caption = "当前仓库：" + SysCfg.m_strCurrWarehouseName;
                 // Open child windows reload so they show data for the newly chosen location.
                 RefreshAllForm();
                 return;
@@ -310,8 +310,8 @@ namespace eldaVex
 
             // On refusal the list and caption are put back to the index and name saved by the last
             // successful refresh, so the display keeps matching the location still in use.
-            aW1WnGRQXE7.ItemIndex = SysCfg.m_nCurrWarehouseIndex;
-            aW1WnGRQXE7.Caption = "当前仓库：" + SysCfg.m_strCurrWarehouseName;
+            barListWarehouse.ItemIndex = SysCfg.m_nCurrWarehouseIndex;
+            barListWarehouse.Caption = "当前仓库：" + SysCfg.m_strCurrWarehouseName;
             ZalneNex.Dev.PublicFunc.MsgInformation("权限不足——仓库切换！");
         }
 

@@ -18,27 +18,27 @@ namespace eldaVex
         private RibbonStatusBar ribbonStatusBar;
         private ContextMenuStrip trayMenu;
 
-        private BarStaticItem Xj9WnjNkvYQ;          //连接状态
-        private BarStaticItem dLGWRV84uTx;          //操作员
-        private BarStaticItem SKjWRjI2VUu;          //时钟
-        private BarListItem aW1WnGRQXE7;            //仓库切换
-        private BarListItem qNbWnBQQrV2;            //语言
-        private BarListItem IxuWRXvwBgL;            //皮肤
-        private BarButtonItem GH3WR3FAlLV;          //重新登录
-        private NotifyIcon WsZWRe8vu5P;             //托盘
-        private ZalneNex.Dev.Utility.TabbedMdiManager Jg6WRtedIcu;
+        private BarStaticItem barConnectState;      //连接状态
+        private BarStaticItem barOperator;          //操作员
+        private BarStaticItem barClock;             //时钟
+        private BarListItem barListWarehouse;       //仓库切换
+        private BarListItem barListLanguage;        //语言
+        private BarListItem barListSkin;            //皮肤
+        private BarButtonItem btnReLogin;           //重新登录
+        private NotifyIcon notifyIcon;              //托盘
+        private ZalneNex.Dev.Utility.TabbedMdiManager tabbedMdiManager;
         private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeel1;
-        private System.Windows.Forms.Timer SIkWnx1fdcC; //时钟定时器
+        private System.Windows.Forms.Timer clockTimer;  //时钟定时器
 
-        private static dlg_trans_main NirWnlLSOuf;
+        private static dlg_trans_main m_instance;
         private static NetConnect.Net.NetClient m_netClient;
         private DateTime EoRWn9nOX1r;               //上次试用检查时间
         private int Bo0WniZgLBo;                    //试用剩余天数缓存
-        private bool jKeWnEGYiWN;                   //已载入
-        private DelegateSetConnectState IxBWnHPYegP;
-        private bool njoWnyB2TP6;                   //连接丢失
-        private Thread EpKWnFLe0IS;                 //连接监控线程
-        private int GfLWn3dEUwe;                    //当前语言序号
+        private bool m_bLoaded;                     //已载入
+        private DelegateSetConnectState m_setConnectState;
+        private bool m_bConnectLost;                //连接丢失
+        private Thread m_connectThread;             //连接监控线程
+        private int m_nLanguageIndex;               //当前语言序号
 
         private void InitializeComponent()
         {
@@ -55,7 +55,7 @@ namespace eldaVex
             AddButton(group, "修改密码", btnChangePassword_ItemClick);
             AddButton(group, "用户管理", btnUsers_ItemClick);
             AddButton(group, "店铺配置", btnShopConfig_ItemClick);
-            this.GH3WR3FAlLV = AddButton(group, "重新登录", ReLogin_ItemClick);
+            this.btnReLogin = AddButton(group, "重新登录", ReLogin_ItemClick);
             AddButton(group, "退出", btnExit_ItemClick);
             group = AddGroup(page, "窗口");
             AddButton(group, "刷新", btnRefresh_ItemClick);
@@ -78,8 +78,8 @@ namespace eldaVex
             AddList(group, "其他设置", new string[] { "新增税率", "客户收款", "销售划卡统计" }, ConfigList_ItemClick);
             AddList(group, "日期格式", new string[] { "yyyy-MM-dd", "yyyy-M-d", "yyyy/MM/dd" }, ItemClick10);
             group = AddGroup(page, "界面");
-            this.IxuWRXvwBgL = AddList(group, "皮肤", new string[0], null);
-            this.qNbWnBQQrV2 = AddList(group, "语言", new string[0], LanguageList_ItemClick);
+            this.barListSkin = AddList(group, "皮肤", new string[0], null);
+            this.barListLanguage = AddList(group, "语言", new string[0], LanguageList_ItemClick);
             AddButton(group, "翻译", Translate_ItemClick);
 
             // 商品
@@ -195,17 +195,17 @@ namespace eldaVex
             AddItemLink(this.ribbonControl.Toolbar.ItemLinks, AddItem(new BarButtonItem(), "退出系统", Exit_ItemClick));
 
             // 状态栏：连接状态、操作员、当前仓库、时钟
-            this.Xj9WnjNkvYQ = (BarStaticItem)AddItem(new BarStaticItem(), "已经连接", null);
+            this.barConnectState = (BarStaticItem)AddItem(new BarStaticItem(), "已经连接", null);
             DevExpress.Utils.SuperToolTip superTip = new DevExpress.Utils.SuperToolTip();
             AddToolTipItem(GetSuperToolTipItems(superTip), new DevExpress.Utils.ToolTipItem());
-            SetSuperTip(this.Xj9WnjNkvYQ, superTip);
-            this.dLGWRV84uTx = (BarStaticItem)AddItem(new BarStaticItem(), "", null);
-            this.aW1WnGRQXE7 = (BarListItem)AddItem(new BarListItem(), "当前仓库：", null);
-            AddListItemClick(this.aW1WnGRQXE7, new ListItemClickEventHandler(barListItemWarehouist_ListItemClick));
-            SetShowChecks(this.aW1WnGRQXE7, true);
-            this.SKjWRjI2VUu = (BarStaticItem)AddItem(new BarStaticItem(), "", null);
-            SetLinkAlignment(this.SKjWRjI2VUu, BarItemLinkAlignment.Right);
-            foreach (BarItem item in new BarItem[] { this.Xj9WnjNkvYQ, this.dLGWRV84uTx, this.aW1WnGRQXE7, this.SKjWRjI2VUu })
+            SetSuperTip(this.barConnectState, superTip);
+            this.barOperator = (BarStaticItem)AddItem(new BarStaticItem(), "", null);
+            this.barListWarehouse = (BarListItem)AddItem(new BarListItem(), "当前仓库：", null);
+            AddListItemClick(this.barListWarehouse, new ListItemClickEventHandler(barListItemWarehouist_ListItemClick));
+            SetShowChecks(this.barListWarehouse, true);
+            this.barClock = (BarStaticItem)AddItem(new BarStaticItem(), "", null);
+            SetLinkAlignment(this.barClock, BarItemLinkAlignment.Right);
+            foreach (BarItem item in new BarItem[] { this.barConnectState, this.barOperator, this.barListWarehouse, this.barClock })
                 AddItemLink(GetStatusBarItemLinks(this.ribbonStatusBar), item);
             SetStatusBarRibbon(this.ribbonStatusBar, this.ribbonControl);
             SetStatusBar(this.ribbonControl, this.ribbonStatusBar);
@@ -215,8 +215,8 @@ namespace eldaVex
             this.trayMenu.Items.Add("帮助", null, new EventHandler(barButtonItem1_ItemClick));
             this.trayMenu.Items.Add("关于", null, new EventHandler(barButtonItem3_ItemClick));
             this.trayMenu.Items.Add("退出", null, new EventHandler(Exit_Click));
-            this.WsZWRe8vu5P = new NotifyIcon(this.components);
-            this.WsZWRe8vu5P.ContextMenuStrip = this.trayMenu;
+            this.notifyIcon = new NotifyIcon(this.components);
+            this.notifyIcon.ContextMenuStrip = this.trayMenu;
 
             this.ClientSize = new Size(1024, 700);
             this.Controls.Add(this.ribbonControl);
@@ -279,7 +279,7 @@ namespace eldaVex
         /// </summary>
         private void InitMainMenu()
         {
-            this.WsZWRe8vu5P.Text = SysCfg.AppCaption;
+            this.notifyIcon.Text = SysCfg.AppCaption;
         }
 
         /// <summary>

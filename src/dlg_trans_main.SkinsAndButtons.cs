@@ -14,15 +14,15 @@ namespace eldaVex
 			DevExpress.UserSkins.BonusSkins.Register();
 			DevExpress.Skins.SkinManager.EnableFormSkins();
 			DevExpress.Skins.SkinManager.EnableMdiFormSkins();
-			this.IxuWRXvwBgL.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.SkinList_ListItemClick);
+			this.barListSkin.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.SkinList_ListItemClick);
 			foreach (DevExpress.Skins.SkinContainer current in DevExpress.Skins.SkinManager.Default.Skins)
 			{
-				this.IxuWRXvwBgL.Strings.Add(current.SkinName);
+				this.barListSkin.Strings.Add(current.SkinName);
 			}
 			// This entry is appended after the registered skins, so its index depends on how many
 			// skins are registered; a saved index can point at a different skin if that count
 			// changes.
-			this.IxuWRXvwBgL.Strings.Add("Office 2010 Silver");
+			this.barListSkin.Strings.Add("Office 2010 Silver");
 			// Runs last, once the list is fully filled, so the saved index is checked against the
 			// final count.
 			this.LoadSavedSkin();
@@ -35,11 +35,11 @@ namespace eldaVex
 			// to the added "Office 2010 Silver" entry, so a skin list that shrank between runs
 			// cannot throw.
 			int index = ini.ReadInt("Style", "SkinIndex", -1);
-			if (index == -1 || index >= this.IxuWRXvwBgL.Strings.Count)
+			if (index == -1 || index >= this.barListSkin.Strings.Count)
 			{
-				index = this.IxuWRXvwBgL.Strings.IndexOf("Office 2010 Silver");
+				index = this.barListSkin.Strings.IndexOf("Office 2010 Silver");
 			}
-			this.IxuWRXvwBgL.ItemIndex = index;
+			this.barListSkin.ItemIndex = index;
 			this.ApplySkin(index);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -56,7 +56,7 @@ namespace eldaVex
 		{
 			// Precondition: index must be within Strings; LoadSavedSkin clamps stored values, and
 			// click indices come from the list itself.
-			string skinName = (string)this.IxuWRXvwBgL.Strings[index];
+			string skinName = (string)this.barListSkin.Strings[index];
 			// The added "Office 2010 Silver" entry is applied as "Office 2007 Silver", so the list
 			// shows one name while the look-and-feel gets another.
 			if (skinName == "Office 2010 Silver")
@@ -69,9 +69,9 @@ namespace eldaVex
 		private void StartClock()
 		{
 			// One-second ticks match the seconds shown by ToLongTimeString in the status caption.
-			this.SIkWnx1fdcC.Interval = 1000;
-			this.SIkWnx1fdcC.Tick += new EventHandler(this.ClockTimer_Tick);
-			this.SIkWnx1fdcC.Start();
+			this.clockTimer.Interval = 1000;
+			this.clockTimer.Tick += new EventHandler(this.ClockTimer_Tick);
+			this.clockTimer.Start();
 			// The notice is shown only when this setting is on; the clock runs either way.
 			if (SysCfg.EnableTimerWeb)
 			{
@@ -92,12 +92,12 @@ namespace eldaVex
 			// Example: a long date, then the English DayOfWeek name such as "Monday", then the
 			// long time; the day name does not follow the current culture.
 			string text = string.Format("{0} {1} {2}", now.ToLongDateString(), now.DayOfWeek, now.ToLongTimeString());
-			this.SKjWRjI2VUu.Caption = text;
+			this.barClock.Caption = text;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void StopClock()
 		{
-			this.SIkWnx1fdcC.Stop();
+			this.clockTimer.Stop();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnBrowseProducts_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

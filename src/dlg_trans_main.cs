@@ -30,8 +30,8 @@ namespace eldaVex
     {
         public static dlg_trans_main Instance//供各个窗口调用
         {
-            get { return NirWnlLSOuf; }
-            set { NirWnlLSOuf = value; }
+            get { return m_instance; }
+            set { m_instance = value; }
         }
 
         public static NetConnect.Net.NetClient NetClient
@@ -47,7 +47,7 @@ namespace eldaVex
             // counts as expired.
             EoRWn9nOX1r = DateTime.Now.AddMinutes(-5);
             Bo0WniZgLBo = 1001;
-            SIkWnx1fdcC = new System.Windows.Forms.Timer();
+            clockTimer = new System.Windows.Forms.Timer();
             ZalneNex.Dev.XtraWinFun.InitForm(this);
             InitializeComponent();
 
@@ -65,9 +65,9 @@ namespace eldaVex
             // Subscribed after Open, so the opening transition itself is not reported.
             CmnSql.Connection.StateChange += new StateChangeEventHandler(Connection_StateChange);
             SysCfg.m_bConnected = true;
-            ((DevExpress.Utils.ToolTipItem)Xj9WnjNkvYQ.SuperTip.Items[0]).Text = string.Format("{0} / {1}", SysCfg.m_SQLInstance, SysCfg.m_SQLDbName);
+            ((DevExpress.Utils.ToolTipItem)barConnectState.SuperTip.Items[0]).Text = string.Format("{0} / {1}", SysCfg.m_SQLInstance, SysCfg.m_SQLDbName);
             this.Text = Application.ProductName;
-            WsZWRe8vu5P.Icon = this.Icon;
+            notifyIcon.Icon = this.Icon;
             InitRibbon();
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 
@@ -81,7 +81,7 @@ namespace eldaVex
             ShowWelcomeHelp();
 
             string defaultText = "Operator";
-            dLGWRV84uTx.Caption = string.Format("{0}：{1}",
+            barOperator.Caption = string.Format("{0}：{1}",
                 TranslateBase.Instance.TranslateText(this, TranslateVariable.str_trans_operator, defaultText),
                 eldaVex.Data.DataUser.CurrentUser.Name);
 
@@ -102,7 +102,7 @@ namespace eldaVex
                 im.Dispose();
             }
             // Set last, so a close during a failed or partial Load skips the exit prompt.
-            jKeWnEGYiWN = true;
+            m_bLoaded = true;
         }
 
         private void ShowWelcomeHelp()
@@ -113,13 +113,13 @@ namespace eldaVex
         public void InitTabbedMdiManager()
         {
 
-            this.Jg6WRtedIcu = new TabbedMdiManager();
-            this.Jg6WRtedIcu.MdiParent = this;
+            this.tabbedMdiManager = new TabbedMdiManager();
+            this.tabbedMdiManager.MdiParent = this;
             // The tab page background image is applied only when the session holds one for this
             // manager.
-            if ((ZalneNex.Dev.Session.Session.GetKey<Image>(Jg6WRtedIcu) != null))
+            if ((ZalneNex.Dev.Session.Session.GetKey<Image>(tabbedMdiManager) != null))
             {
-                Jg6WRtedIcu.BackImage = ZalneNex.Dev.Session.Session.GetKey<Image>(Jg6WRtedIcu);
+                tabbedMdiManager.BackImage = ZalneNex.Dev.Session.Session.GetKey<Image>(tabbedMdiManager);
             }
         }
 
@@ -127,7 +127,7 @@ namespace eldaVex
         {
             // The exit prompt applies only to closes started by the user after Load has finished.
             // Closes from Application.Exit or Windows skip straight to cleanup.
-            if (e.CloseReason == CloseReason.UserClosing && jKeWnEGYiWN)
+            if (e.CloseReason == CloseReason.UserClosing && m_bLoaded)
             {
                 if (SysCfg.m_bExitBackup && SysCfg.m_bExitBackupAlarm)
                 {
@@ -215,15 +215,15 @@ namespace eldaVex
         /// </summary>
         protected void ShowTrayIcon()
         {
-            WsZWRe8vu5P.Visible = true;
+            notifyIcon.Visible = true;
         }
 
         #region 与WEB服务器连接状态改变事件触发
         public delegate void DelegateSetConnectState(bool isErrorReset);
         public event DelegateSetConnectState m_eSetConnectState
         {
-            add { IxBWnHPYegP += value; }
-            remove { IxBWnHPYegP -= value; }
+            add { m_setConnectState += value; }
+            remove { m_setConnectState -= value; }
         }
 
         public void m_client_ConnectEventHandler(NetConnect.Net.ConnectEventType cetType, params object[] args)
@@ -233,11 +233,11 @@ namespace eldaVex
             {
                 // The handler is attached on first use so that Invoke always has a delegate to
                 // call.
-                if (IxBWnHPYegP == null)
+                if (m_setConnectState == null)
                 {
-                    IxBWnHPYegP += new DelegateSetConnectState(SetConnect);
+                    m_setConnectState += new DelegateSetConnectState(SetConnect);
                 }
-                this.Invoke(IxBWnHPYegP, new object[] { false });
+                this.Invoke(m_setConnectState, new object[] { false });
             }
         }
 
@@ -245,12 +245,12 @@ namespace eldaVex
         #region 初始化数据库连接
         public void InitDbThread()
         {
-            EpKWnFLe0IS = new Thread(new ParameterizedThreadStart(doConnectThread));
+            m_connectThread = new Thread(new ParameterizedThreadStart(doConnectThread));
             // A background thread, so this endless loop does not keep the process alive after the
             // main window exits.
-            EpKWnFLe0IS.IsBackground = true;
+            m_connectThread.IsBackground = true;
             // The server address is passed as the thread argument but the loop does not read it.
-            EpKWnFLe0IS.Start(SysCfg.GetServerAddress());
+            m_connectThread.Start(SysCfg.GetServerAddress());
         }
 
         public void Connection_StateChange(object sender, StateChangeEventArgs e)
@@ -260,12 +260,12 @@ namespace eldaVex
             {
                 // Only an Open state clears the lost flag. Other states set it only while the
                 // client counts itself connected.
-                njoWnyB2TP6 = false;
+                m_bConnectLost = false;
             }
             else if (SysCfg.m_bConnected)
             {
                 ZalneNex.PublicFunc.ShowLog(new string[] { "SQL服务器状态变化改变", "，改为:" + e.CurrentState });
-                njoWnyB2TP6 = true;
+                m_bConnectLost = true;
             }
         }
         #endregion
@@ -277,7 +277,7 @@ namespace eldaVex
             {
                 // The counter runs only while the link is marked lost and m_bConnected holds. Any
                 // healthy poll resets it, so only an unbroken outage triggers recovery.
-                if (SysCfg.m_bConnected && njoWnyB2TP6)
+                if (SysCfg.m_bConnected && m_bConnectLost)
                 {
                     i++;
                     // With one poll per second, recovery fires after about 31 consecutive seconds
@@ -286,15 +286,15 @@ namespace eldaVex
                     if (i > 30)
                     {
                         ZalneNex.PublicFunc.ShowLog(new string[] { "WEB服务器连接状态检测线程超时", "，启动错误恢复!" });
-                        if (IxBWnHPYegP == null)
+                        if (m_setConnectState == null)
                         {
-                            IxBWnHPYegP += new DelegateSetConnectState(SetConnect);
+                            m_setConnectState += new DelegateSetConnectState(SetConnect);
                         }
                         // Invoke runs SetConnectState on the UI thread, because this loop runs on
                         // a background thread.
-                        this.Invoke(IxBWnHPYegP, new object[] { false });
+                        this.Invoke(m_setConnectState, new object[] { false });
                         i = 0;
-                        njoWnyB2TP6 = false;
+                        m_bConnectLost = false;
                     }
                 }
                 else

@@ -152,7 +152,7 @@ namespace eldaVex.Tests
             RunProgram(new string[0], () => dlg_trans_main.Instance, delegate (Form main)
             {
                 strPages = string.Join(",", Field<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "ribbonControl").Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().Select(p => p.Text));
-                strOperator = Field<DevExpress.XtraBars.BarStaticItem>(main, "dLGWRV84uTx").Caption;
+                strOperator = Field<DevExpress.XtraBars.BarStaticItem>(main, "barOperator").Caption;
             });
 
             Assert.Equal("系统,商品,库存,销售,会员,帮助", strPages);
