@@ -8,7 +8,7 @@ namespace eldaVex.Member
     // The controls that dlgMemberList.cs, .PrintExport and .Buttons use, under their names there: filters above, the member grid below.
     public partial class dlgMemberList
     {
-        private ToolStripMenuItem wr3hm2rLb4, Kc0huuvTUR, rgxhpgpWJb;
+        private ToolStripMenuItem menuClearPoint, menuImport, menuSelectAll;
         private SimpleButton sbClear;
 
         private void InitializeComponent()
@@ -26,9 +26,9 @@ namespace eldaVex.Member
             this.btnHelp = new SimpleButton(); this.sbClear = new SimpleButton();
             this.contextMenu = new ContextMenuStrip(this.components);
             this.menuView = new ToolStripMenuItem(); this.menuScore = new ToolStripMenuItem(); this.menuRecharge = new ToolStripMenuItem();
-            this.wr3hm2rLb4 = new ToolStripMenuItem(); this.menuAdd = new ToolStripMenuItem(); this.menuEdit = new ToolStripMenuItem();
-            this.Kc0huuvTUR = new ToolStripMenuItem(); this.menuRefresh = new ToolStripMenuItem(); this.menuDelete = new ToolStripMenuItem();
-            this.menuPrint = new ToolStripMenuItem(); this.menuExport = new ToolStripMenuItem(); this.rgxhpgpWJb = new ToolStripMenuItem();
+            this.menuClearPoint = new ToolStripMenuItem(); this.menuAdd = new ToolStripMenuItem(); this.menuEdit = new ToolStripMenuItem();
+            this.menuImport = new ToolStripMenuItem(); this.menuRefresh = new ToolStripMenuItem(); this.menuDelete = new ToolStripMenuItem();
+            this.menuPrint = new ToolStripMenuItem(); this.menuExport = new ToolStripMenuItem(); this.menuSelectAll = new ToolStripMenuItem();
             this.menuHelp = new ToolStripMenuItem();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -68,12 +68,12 @@ namespace eldaVex.Member
             this.AddButton(this.btnHelp, "帮助", 7, null);
 
             this.menuView.Text = "消费明细"; this.menuScore.Text = "积分历史"; this.menuRecharge.Text = "充值记录";
-            this.wr3hm2rLb4.Text = "清除积分"; this.menuAdd.Text = "增加会员"; this.menuEdit.Text = "修改会员";
-            this.Kc0huuvTUR.Text = "导入会员信息"; this.menuRefresh.Text = "刷新"; this.menuDelete.Text = "删除";
-            this.menuPrint.Text = "打印"; this.menuExport.Text = "导出"; this.rgxhpgpWJb.Text = "全选"; this.menuHelp.Text = "帮助";
-            this.contextMenu.Items.AddRange(new ToolStripItem[] { this.menuView, this.menuScore, this.menuRecharge, this.wr3hm2rLb4,
-                new ToolStripSeparator(), this.menuAdd, this.menuEdit, this.Kc0huuvTUR, this.menuDelete, new ToolStripSeparator(),
-                this.menuRefresh, this.menuPrint, this.menuExport, this.rgxhpgpWJb, new ToolStripSeparator(), this.menuHelp });
+            this.menuClearPoint.Text = "清除积分"; this.menuAdd.Text = "增加会员"; this.menuEdit.Text = "修改会员";
+            this.menuImport.Text = "导入会员信息"; this.menuRefresh.Text = "刷新"; this.menuDelete.Text = "删除";
+            this.menuPrint.Text = "打印"; this.menuExport.Text = "导出"; this.menuSelectAll.Text = "全选"; this.menuHelp.Text = "帮助";
+            this.contextMenu.Items.AddRange(new ToolStripItem[] { this.menuView, this.menuScore, this.menuRecharge, this.menuClearPoint,
+                new ToolStripSeparator(), this.menuAdd, this.menuEdit, this.menuImport, this.menuDelete, new ToolStripSeparator(),
+                this.menuRefresh, this.menuPrint, this.menuExport, this.menuSelectAll, new ToolStripSeparator(), this.menuHelp });
 
             this.gridControl1.Dock = DockStyle.Fill;
             this.gridControl1.MainView = this.gridView1;

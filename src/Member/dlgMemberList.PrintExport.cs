@@ -113,15 +113,15 @@ namespace eldaVex.Member
             menuView.Click += new EventHandler(SBMemberDetail_Click);
             menuScore.Click += new EventHandler(sbTranHis_Click);
             menuRecharge.Click += new EventHandler(btnQuit_Click);
-            wr3hm2rLb4.Click += new EventHandler(btnClear_Click);
+            menuClearPoint.Click += new EventHandler(btnClear_Click);
             menuAdd.Click += new EventHandler(mnuAddMember_Click);
             menuEdit.Click += new EventHandler(gvwMainInfo_DoubleClick);
-            Kc0huuvTUR.Click += new EventHandler(mnuImportMember_Click);
+            menuImport.Click += new EventHandler(mnuImportMember_Click);
             menuRefresh.Click += new EventHandler(RefreshTheData);
             menuDelete.Click += new EventHandler(toolStripMenuItem1_Click);
             menuPrint.Click += new EventHandler(mnuPrint_Click);
             menuExport.Click += new EventHandler(mnuExport_Click);
-            rgxhpgpWJb.Click += new EventHandler(mnuSelectAll_Click);
+            menuSelectAll.Click += new EventHandler(mnuSelectAll_Click);
         }
 
         #region 清空查询条件
