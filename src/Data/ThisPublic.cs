@@ -290,7 +290,7 @@ namespace eldaVex.Data
             {
                 // Here the blank entry with key 0 plays the "all" role. The first item is always
                 // preselected when nothing matches, so a tax is chosen whenever any exist.
-                ItemKeyValue<int, string> ivAll = new ItemKeyValue<int, string>((int)0, "");
+                ItemKeyValue<int, string> ivAll = new ItemKeyValue<int, string>(0, "");
 
                 combo.Properties.Items.Add(ivAll);
             }
@@ -847,7 +847,7 @@ namespace eldaVex.Data
 
             // This returns the margin on the selling price, to four places. Cost 80 and price 100
             // give 0.2. A zero price gives 0 rather than a division error.
-            return DlMath.Round((dcPrice - dcCost) / dcPrice, (int)4);
+            return DlMath.Round((dcPrice - dcCost) / dcPrice, 4);
 
         }
 
