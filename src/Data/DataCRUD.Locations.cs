@@ -105,13 +105,6 @@ namespace eldaVex.Data
             return dt;
         }
 
-        private static string EscapeSqlText_29(string strValue)
-        {
-            // Doubles single quotes so the value can sit inside a '...' SQL literal. Null passes
-            // through unchanged.
-            return strValue == null ? null : strValue.Replace("'", "''");
-        }
-
         #region [ Category ]
         /// <summary>类别保存时写入的值：放进 DbFunc 的参数表，并返回这些参数</summary>
         private static object PrepareCategoryValue(object oInfo)
