@@ -13,28 +13,28 @@ namespace eldaVex
 {
     public partial class dlg_trans_main : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private void ItemClick2(object sender, ItemClickEventArgs e)
+        private void BirthdayInform_ItemClick(object sender, ItemClickEventArgs e)
         {
             生日提醒(false);
         }
-        private void barButtonItem1_ItemClick(object sender, EventArgs e)
+        private void TrayHelp_Click(object sender, EventArgs e)
         {
             帮助();
         }
-        private void barButtonItem3_ItemClick(object sender, EventArgs e)
+        private void TrayAbout_Click(object sender, EventArgs e)
         {
             关于();
         }
-        private void ItemClick1(object sender, ItemClickEventArgs e)
+        private void Help_ItemClick(object sender, ItemClickEventArgs e)
         {
             帮助();
         }
         //帮助-关于
-        private void ItemClick20(object sender, ItemClickEventArgs e)
+        private void About_ItemClick(object sender, ItemClickEventArgs e)
         {
             关于();
         }
-        private void ItemClick22(object sender, ItemClickEventArgs e)
+        private void VersionInfo_ItemClick(object sender, ItemClickEventArgs e)
         {
             关于();
         }
@@ -42,22 +42,22 @@ namespace eldaVex
         {
             注册认证();
         }
-        private void ItemClick36(object sender, ItemClickEventArgs e)
+        private void CustomerService_ItemClick(object sender, ItemClickEventArgs e)
         {
             客户服务();
         }
         //帮助-网站
-        private void ItemClick37(object sender, ItemClickEventArgs e)
+        private void Website_ItemClick(object sender, ItemClickEventArgs e)
         {
             官方网站();
         }
         //帮助-留言
-        private void ItemClick38(object sender, ItemClickEventArgs e)
+        private void Feedback_ItemClick(object sender, ItemClickEventArgs e)
         {
             留言反馈();
 
         }
-        private void ItemClick39(object sender, ItemClickEventArgs e)
+        private void CheckUpdate_ItemClick(object sender, ItemClickEventArgs e)
         {
             检查更新();
 
@@ -69,7 +69,7 @@ namespace eldaVex
         /// <summary>
         /// 日期格式切换
         /// </summary>
-        private void ItemClick10(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
+        private void DateFormatList_ItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
         {
             string s = "";
             // Index 0, 1 and 2 map to the three date patterns; any other index returns without

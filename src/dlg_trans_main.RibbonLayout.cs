@@ -76,7 +76,7 @@ namespace eldaVex
             AddButton(group, "顾客显示屏", SetupDisplay_ItemClick);
             AddButton(group, "常规设置", SetupGeneral_ItemClick);
             AddList(group, "其他设置", new string[] { "新增税率", "客户收款", "销售划卡统计" }, ConfigList_ItemClick);
-            AddList(group, "日期格式", new string[] { "yyyy-MM-dd", "yyyy-M-d", "yyyy/MM/dd" }, ItemClick10);
+            AddList(group, "日期格式", new string[] { "yyyy-MM-dd", "yyyy-M-d", "yyyy/MM/dd" }, DateFormatList_ItemClick);
             group = AddGroup(page, "界面");
             this.barListSkin = AddList(group, "皮肤", new string[0], null);
             this.barListLanguage = AddList(group, "语言", new string[0], LanguageList_ItemClick);
@@ -169,7 +169,7 @@ namespace eldaVex
             AddButton(group, "会员浏览", btnCustomers_ItemClick);
             AddButton(group, "会员配置", btnMemberConfig_ItemClick);
             AddButton(group, "折扣设置", btnDiscountSet_ItemClick);
-            AddButton(group, "生日提醒", ItemClick2);
+            AddButton(group, "生日提醒", BirthdayInform_ItemClick);
             group = AddGroup(page, "账户");
             AddButton(group, "会员充值", btnMemberCharge_ItemClick);
             AddButton(group, "充值统计", btnChargeStats_ItemClick);
@@ -183,14 +183,14 @@ namespace eldaVex
             page = AddPage("帮助");
             group = AddGroup(page, "帮助");
             AddButton(group, "欢迎使用", delegate { Welcome(); });
-            AddButton(group, "帮助", ItemClick1);
-            AddButton(group, "关于", ItemClick20);
-            AddButton(group, "版本信息", ItemClick22);
+            AddButton(group, "帮助", Help_ItemClick);
+            AddButton(group, "关于", About_ItemClick);
+            AddButton(group, "版本信息", VersionInfo_ItemClick);
             AddButton(group, "注册认证", ItemClick35);
-            AddButton(group, "客户服务", ItemClick36);
-            AddButton(group, "官方网站", ItemClick37);
-            AddButton(group, "留言反馈", ItemClick38);
-            AddButton(group, "检查更新", ItemClick39);
+            AddButton(group, "客户服务", CustomerService_ItemClick);
+            AddButton(group, "官方网站", Website_ItemClick);
+            AddButton(group, "留言反馈", Feedback_ItemClick);
+            AddButton(group, "检查更新", CheckUpdate_ItemClick);
 
             AddItemLink(this.ribbonControl.Toolbar.ItemLinks, AddItem(new BarButtonItem(), "退出系统", Exit_ItemClick));
 
@@ -212,8 +212,8 @@ namespace eldaVex
 
             // 托盘图标与菜单
             this.trayMenu = new ContextMenuStrip(this.components);
-            this.trayMenu.Items.Add("帮助", null, new EventHandler(barButtonItem1_ItemClick));
-            this.trayMenu.Items.Add("关于", null, new EventHandler(barButtonItem3_ItemClick));
+            this.trayMenu.Items.Add("帮助", null, new EventHandler(TrayHelp_Click));
+            this.trayMenu.Items.Add("关于", null, new EventHandler(TrayAbout_Click));
             this.trayMenu.Items.Add("退出", null, new EventHandler(Exit_Click));
             this.notifyIcon = new NotifyIcon(this.components);
             this.notifyIcon.ContextMenuStrip = this.trayMenu;
