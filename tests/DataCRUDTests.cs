@@ -120,10 +120,11 @@ namespace eldaVex.Tests
         [Fact]
         public void SettlementSavedReadsBack()
         {
-            SettlementInfo s = new SettlementInfo { WarehouseID = 1, FlowNo = "B1", Operator = "admin", OperateDate = DateTime.Now, OnTime = DateTime.Now.AddHours(-8), OffTime = DateTime.Now, SaleCash = 120, Memo = "" };
+            SettlementInfo s = new SettlementInfo { WarehouseID = 1, FlowNo = "B1", Operator = "admin", OperateDate = DateTime.Now, OnTime = DateTime.Now.AddHours(-8), OffTime = DateTime.Now, SaleCash = 120, ReturnReceivableMoney = 15, Memo = "" };
             int nID = DataCRUD.SaveSettlement(s);
             Assert.True(nID > 0);
             Assert.Equal(120m, DataCRUD.GetSettlementInfo(nID).SaleCash);
+            Assert.Equal(15m, DataCRUD.GetSettlementInfo(nID).ReturnReceivableMoney);
         }
         [Fact]
         public void TillFindsGoodsByPartOfTheName()
@@ -219,12 +220,6 @@ namespace eldaVex.Tests
             Assert.Equal(strToday + "02", DataCRUD.GetNewFlowNo());
         }
 
-        [Fact]
-        public void SettlementKeepsItsReturns()
-        {
-            SettlementInfo s = new SettlementInfo { WarehouseID = 1, FlowNo = "B2", Operator = "admin", OperateDate = DateTime.Now, OnTime = DateTime.Now.AddHours(-8), OffTime = DateTime.Now, ReturnReceivableMoney = 15, Memo = "" };
-            Assert.Equal(15m, DataCRUD.GetSettlementInfo(DataCRUD.SaveSettlement(s)).ReturnReceivableMoney);
-        }
 
         [Fact]
         public void StocktakingSavedGetsItsID()

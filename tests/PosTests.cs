@@ -230,32 +230,18 @@ namespace eldaVex.Tests
             int nPort = 16000 + Process.GetCurrentProcess().Id % 5000;
             NetServerStandIn server = new NetServerStandIn(nPort);
             server.Start();
-            NetConnect.Net.ConnectEventType last = NetConnect.Net.ConnectEventType.cetConnected;
-            NetConnect.Net.NetClient client = new NetConnect.Net.NetClient("127.0.0.1", nPort);
-            client.ConnectEventHandler += (t, a) => last = t;
-            client.Start();
-            Assert.True(Wait(() => last == NetConnect.Net.ConnectEventType.cetDisconnected));
-            client.Exit();
-            server.Stop();
-        }
-
-        [Fact]
-        public void NetworkClientConnectsAgainAfterADisconnect()
-        {
-            int nPort = 21000 + Process.GetCurrentProcess().Id % 5000;
-            NetServerStandIn server = new NetServerStandIn(nPort);
-            server.Start();
             int nConnected = 0;
             NetConnect.Net.ConnectEventType last = NetConnect.Net.ConnectEventType.cetConnected;
             NetConnect.Net.NetClient client = new NetConnect.Net.NetClient("127.0.0.1", nPort);
             client.ConnectEventHandler += (t, a) => { last = t; if (t == NetConnect.Net.ConnectEventType.cetConnected) nConnected++; };
             client.Start();
             Assert.True(Wait(() => last == NetConnect.Net.ConnectEventType.cetDisconnected));
-            client.Start();
+            client.Start();   // a second start connects again
             Assert.True(Wait(() => nConnected == 2));
             client.Exit();
             server.Stop();
         }
+
 
         [Fact]
         public void SerialPortThatFailedToOpenIsTriedAgain()

@@ -156,6 +156,14 @@ namespace eldaVex.Tests
             Assert.Null(DataMgrSql.Instance.ExecuteScale("select buttonImageData from Product where Reference = 'P2'") as byte[]);
         }
 
+        // drops one node of the category tree on another, at the point the mouse would
+        static void DragOnto(DevExpress.XtraTreeList.TreeList tree, DevExpress.XtraTreeList.Nodes.TreeListNode node, DevExpress.XtraTreeList.Nodes.TreeListNode onto)
+        {
+            var target = (TreeNode)typeof(DevExpress.XtraTreeList.Nodes.TreeListNode).GetProperty("TreeNode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(onto);
+            System.Drawing.Point p = target.TreeView.PointToScreen(new System.Drawing.Point(target.Bounds.X + 5, target.Bounds.Y + 5));
+            Call(tree, "OnDragDrop", new DragEventArgs(new DataObject(node), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+        }
+
         [Fact]
         public void CategoryTreeRenamesMovesAndDeletesMovingItsGoodsUp()
         {
@@ -174,9 +182,7 @@ namespace eldaVex.Tests
                 Get<DevExpress.XtraEditors.TextEdit>(dlg, "textName").Text = "酒水";
                 Click(dlg, "btnModify_Click");
                 // 果汁 dragged onto 酒水
-                var target = (TreeNode)typeof(DevExpress.XtraTreeList.Nodes.TreeListNode).GetProperty("TreeNode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(node("酒水"));
-                System.Drawing.Point p = target.TreeView.PointToScreen(new System.Drawing.Point(target.Bounds.X + 5, target.Bounds.Y + 5));
-                Call(tree, "OnDragDrop", new DragEventArgs(new DataObject(node("果汁")), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                DragOnto(tree, node("果汁"), node("酒水"));
                 tree.FocusedNode = node("零食");
                 Answer(() => Click(dlg, "btnDelete_Click"), DialogResult.Yes);
                 Answer(() => Click(dlg, "sbtnSave_Click"));
@@ -224,9 +230,7 @@ namespace eldaVex.Tests
                 Func<string, DevExpress.XtraTreeList.Nodes.TreeListNode> node = name =>
                     tree.Nodes[0].Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().First(n => n.GetDisplayText("Name") == name);
                 // 果汁 (with 橙汁 under it) dragged onto 饮料
-                var target = (TreeNode)typeof(DevExpress.XtraTreeList.Nodes.TreeListNode).GetProperty("TreeNode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(node("饮料"));
-                System.Drawing.Point p = target.TreeView.PointToScreen(new System.Drawing.Point(target.Bounds.X + 5, target.Bounds.Y + 5));
-                Call(tree, "OnDragDrop", new DragEventArgs(new DataObject(node("果汁")), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                DragOnto(tree, node("果汁"), node("饮料"));
                 Answer(() => Click(dlg, "sbtnSave_Click"));
             }
             DataRow row = DataMgrSql.Instance.ExecuteForTable("select * from GoodsType where ID = 4").Rows[0];

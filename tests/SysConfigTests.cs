@@ -175,34 +175,21 @@ namespace eldaVex.Tests
         }
 
         [Fact]
-        public void UpdateReminderTurnedOffAndOnAgainStaysOn()
-        {
-            SysCfg.m_bUpdateInform = true;
-            using (var dlg = new ZalneNex.Msg.dlgMsgUpdate())
-            {
-                dlg.Show();
-                var chk = (DevExpress.XtraEditors.CheckEdit)SysTests.Field<Control>(dlg, "checkEdit_UpdateInform");
-                Assert.True(chk.Checked);
-                chk.Checked = false;
-                chk.Checked = true;
-            }
-            var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
-            Assert.Equal("1", config.AppSettings.Settings["UpdateInform"].Value);
-            Assert.True(SysCfg.m_bUpdateInform);
-        }
-
-        [Fact]
         public void UpdateReminderTurnedOffIsStored()
         {
+            string Stored() => System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["UpdateInform"].Value;
             SysCfg.m_bUpdateInform = true;
             using (var dlg = new ZalneNex.Msg.dlgMsgUpdate())
             {
                 dlg.Show();
                 var chk = (DevExpress.XtraEditors.CheckEdit)SysTests.Field<Control>(dlg, "checkEdit_UpdateInform");
+                Assert.True(chk.Checked);   // the box shows the setting
                 chk.Checked = !chk.Checked;
+                Assert.Equal("0", Stored());
+                chk.Checked = true;   // ticked again: the reminder stays on
             }
-            var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
-            Assert.Equal("0", config.AppSettings.Settings["UpdateInform"].Value);
+            Assert.Equal("1", Stored());
+            Assert.True(SysCfg.m_bUpdateInform);
         }
     }
 }

@@ -119,6 +119,16 @@ namespace eldaVex.Tests
             Assert.Equal(ZalneNex.Utility.MD5Hashing.HashString("p1"), u.Pswd);
             Assert.Equal("收银员", u.Type);
 
+            // Only the memo changed, the password boxes left empty: the password stays
+            Modal(() => SysManage.User.dlgUser.Show(u.ID), f =>
+            {
+                Field<Control>(f, "txtMemo").Text = "早班";
+                Click(f, "btnSave_Click");
+            });
+            var edited = DataCRUD.GetUserInfo(u.ID, "");
+            Assert.Equal("早班", edited.Memo);
+            Assert.Equal(ZalneNex.Utility.MD5Hashing.HashString("p1"), edited.Pswd);
+
             // Change password: the same editor on the current user; a second user of that name is refused
             var msgs = Modal(() => SysManage.User.dlgUser.Show(u.ID), f =>
             {
@@ -269,52 +279,22 @@ namespace eldaVex.Tests
         [Fact]
         public void MemberSettingsSavedAndReadBack()
         {
-            Modal(() => new SysManage.dlgMemberConfig().ShowDialog(), f =>
-            {
-                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "ceBirthdayDaysAlarm")).Value = 9;
-                Field<Control>(f, "txtMemberCodeTag").Text = "VIP";
-                Click(f, "btnOK_Click");
-            });
-            SysCfg.m_nBirthdayDaysAlarm = 0;
-            SysCfg.m_strMemberCodeTag = "";
-            SysCfg.LoadWarehouseConfig();
-            Assert.Equal(9, SysCfg.m_nBirthdayDaysAlarm);
-            Assert.Equal("VIP", SysCfg.m_strMemberCodeTag);
-        }
-        [Fact]
-        public void UserEditedWithTheMemoOnlyKeepsThePassword()
-        {
-            Modal(() => SysManage.User.dlgUser.Show(0), f =>
-            {
-                Field<Control>(f, "txtName").Text = "Clerk2";
-                Field<Control>(f, "txtPswd").Text = "p1";
-                Field<Control>(f, "txtPswd2").Text = "p1";
-                Field<Control>(f, "cbType").Text = "收银员";
-                Click(f, "btnSave_Click");
-            });
-            var u = DataCRUD.GetUserInfo(0, "clerk2");
-            // the password boxes stay empty: only the memo is changed
-            Modal(() => SysManage.User.dlgUser.Show(u.ID), f =>
-            {
-                Field<Control>(f, "txtMemo").Text = "早班";
-                Click(f, "btnSave_Click");
-            });
-            u = DataCRUD.GetUserInfo(u.ID, "");
-            Assert.Equal("早班", u.Memo);
-            Assert.Equal(ZalneNex.Utility.MD5Hashing.HashString("p1"), u.Pswd);
-        }
-        [Fact]
-        public void MemberSettingsShowMembersEnabledAtTheCheckoutAndKeepThemOn()
-        {
             SysCfg.m_bUseMemberInPos = true;
             bool bShown = false;
             Modal(() => new SysManage.dlgMemberConfig().ShowDialog(), f =>
             {
                 bShown = ((DevExpress.XtraEditors.CheckEdit)Field<Control>(f, "cbUseMemberInPos")).Checked;
+                ((DevExpress.XtraEditors.CalcEdit)Field<Control>(f, "ceBirthdayDaysAlarm")).Value = 9;
+                Field<Control>(f, "txtMemberCodeTag").Text = "VIP";
                 Click(f, "btnOK_Click");
             });
-            Assert.True(bShown);
+            Assert.True(bShown);   // members at the checkout are shown as on, and stay on
             Assert.True(SysCfg.m_bUseMemberInPos);
+            SysCfg.m_nBirthdayDaysAlarm = 0;
+            SysCfg.m_strMemberCodeTag = "";
+            SysCfg.LoadWarehouseConfig();
+            Assert.Equal(9, SysCfg.m_nBirthdayDaysAlarm);
+            Assert.Equal("VIP", SysCfg.m_strMemberCodeTag);
         }
         internal static bool Wait(Func<bool> done)
         {
