@@ -29,6 +29,9 @@ namespace eldaVex.Tests
             Assert.Equal(0, DataMgrSql.Instance.ExecuteForTable("select * from Movement").Rows.Count);
 
             DataMgrSql.Instance.ExecuteNonQuery("insert into Movement (Ticket, Operator, LocationID1, Type, Memo) values (1, 'admin', 1, 0, N'入库')");
+            // the stored movement, which holds no lines yet, saved again as an edit saves it
+            var movement = DataCRUD.GetMovementInfo(Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select max(ID) from Movement")));
+            Assert.Equal(movement.ID, DataCRUD.SaveMovementInfo(movement));
             var list = new dlgStockMovementList();
             list.Show();
             RegisterTests.Click(list, "btnAll_Click");

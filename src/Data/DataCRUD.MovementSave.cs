@@ -41,8 +41,6 @@ namespace eldaVex.Data
             {
                 cmdText = "select * from MovementDetail where Movement = " + info.ID;
                 DataTable dt = (DataTable)DbHelper.ExecuteQuery(DbCli, cmdText);
-                DataRow last = dt.Rows[dt.Rows.Count - 1];
-                dt.Rows.Remove(last);
                 UpdateStock(detail, dt, (MovementType)info.Type, info.LocationID1, info.LocationID2, false);
             }
 
