@@ -42,9 +42,8 @@ namespace eldaVex.Basic
             try
             {
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(data);
-                // GDI+ images read from a stream may need that stream for their whole lifetime.
+                // GDI+ images read from a stream need that stream for their whole lifetime, so it stays open.
                 image = Image.FromStream(ms);
-                ms.Close();
                 return image;
             }
             catch (Exception e)
