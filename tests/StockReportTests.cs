@@ -90,6 +90,10 @@ namespace eldaVex.Tests
             Transfer();
             Assert.Equal(new[] { 8m, 3m, 9m, 1m }, new[] { Stock(a, 1), Stock(a, 2), Stock(b, 1), Stock(b, 2) });
 
+            // approved once more, as a second window still showing the bill unapproved does: the stock stays
+            Assert.True(DataCRUD.AuditGoodsDraw(true, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select max(ID) from t_db_goodsdraw"))));
+            Assert.Equal(new[] { 8m, 3m, 9m, 1m }, new[] { Stock(a, 1), Stock(a, 2), Stock(b, 1), Stock(b, 2) });
+
             // a store's stock worked out afresh keeps the approved transfer
             Assert.True(DataCRUD.RecalcGoodsAccount(2));
             Assert.Equal(new[] { 3m, 1m }, new[] { Stock(a, 2), Stock(b, 2) });

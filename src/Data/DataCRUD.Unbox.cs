@@ -38,6 +38,9 @@ namespace eldaVex.Data
             {
                 strIds += "," + dr["BarCode"];
             }
+            // No barcode lines to read means no stock to refresh, and the audit counts as success.
+            if (strIds == "")
+                return true;
             strIds = strIds.Remove(0, 1);
             return RecalcGoodsAccount(strIds, 0);
         }
