@@ -83,7 +83,7 @@ namespace eldaVex.Data
             if (!Regex.IsMatch(strTable ?? "", @"^[A-Za-z0-9_\.\[\]]+$"))
                 throw new ArgumentException("Invalid table name.", "strTable");
 
-            int nRet = (int)ZalneNex.Db.DbFunc.ExecuteScalar(Data.DcDataBase.Getconn(), "select isnull((select max(Ticket) from " + strTable + "),0)");
+            int nRet = (int)ZalneNex.Db.DbFunc.ExecuteScalar(Data.DcDataBase.Getconn(), "select isnull((select max(Ticket) from " + strTable + " with(tablockx,holdlock)),0)");
 
             return nRet + 1;
         }
