@@ -52,9 +52,9 @@ namespace eldaVex.Member {
 			m_bUpdating = true;
 			r = gvDiscounts.GetDataRow(e.RowHandle);
 			// Only the percentage column is rewritten, and only when the editor hands back a
-			// double; other columns or value types fall through unchanged.
-			if (String.Equals(e.Column.FieldName, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61812)) && e.Value is double) {
-				d = (double)e.Value;
+			// decimal, the column's type; other columns or value types fall through unchanged.
+			if (String.Equals(e.Column.FieldName, TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61812)) && e.Value is decimal) {
+				d = (double)(decimal)e.Value;
 				// Zero or negative input becomes 100, e.g. entering 0 or -5 stores 100.
 				if (d > 0d) {
 					r[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(61812)] = Math.Round(d, 2);
