@@ -98,7 +98,13 @@ namespace eldaVex.Tests
             dlg_trans_main.Instance = new dlg_trans_main();
             var add = Run(new dlgProductAdd(), d => Ctl<TextEdit>(d, "txtName").Text = "可乐", "btnExec_Click");
             Assert.Equal(Resources.DataFormat.message103, Ctl<TextEdit>(add, "txtRefer").ErrorText);
-            Run(add, d => { Ctl<TextEdit>(d, "txtRefer").Text = "P1"; Ctl<CalcEdit>(d, "speSellPrice").Value = 3; }, "btnExec_Click");
+            Run(add, d =>
+            {
+                Ctl<TextEdit>(d, "txtRefer").Text = "P1";
+                Ctl<CalcEdit>(d, "speBuyPrice").Value = 2;     // set while another editor has the focus
+                Ctl<CalcEdit>(d, "speSellPrice").Value = 3;
+                Assert.Equal(0.5m, Ctl<CalcEdit>(d, "calcMarkup").Value);   // the markup still follows the sell price
+            }, "btnExec_Click");
             Assert.Equal(DialogResult.OK, add.DialogResult);
             int id = dlgProductAdd.SucceedID;
             Assert.Equal("可乐", DataCRUD.GetProductInfo(id).Name);

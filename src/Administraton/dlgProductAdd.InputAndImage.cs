@@ -240,9 +240,13 @@ namespace eldaVex.Administraton
 
             m_bSetParam = false;
 
-            // Margins are recalculated only when the user is editing the buy price itself.
+            // Margins are recalculated only when the user is editing the buy price itself; the
+            // flag is set back first, so a change made elsewhere leaves the other handlers working.
             if (!speBuyPrice.Focused)
+            {
+                m_bSetParam = true;
                 return;
+            }
 
             decimal buy = speBuyPrice.Value;
             decimal sell = speSellPrice.Value;
