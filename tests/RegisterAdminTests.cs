@@ -102,6 +102,9 @@ namespace eldaVex.Tests
             {
                 Ctl<TextEdit>(d, "txtRefer").Text = "P1";
                 Ctl<CalcEdit>(d, "speBuyPrice").Value = 2;     // set while another editor has the focus
+                Ctl<CalcEdit>(d, "speSellPrice").Value = 3.333m;   // rounded to 3.33, and the markup follows the rounded price
+                Assert.Equal(3.33m, Ctl<CalcEdit>(d, "speSellPrice").Value);
+                Assert.Equal(0.665m, Ctl<CalcEdit>(d, "calcMarkup").Value);
                 Ctl<CalcEdit>(d, "speSellPrice").Value = 3;
                 Assert.Equal(0.5m, Ctl<CalcEdit>(d, "calcMarkup").Value);   // the markup still follows the sell price
             }, "btnExec_Click");

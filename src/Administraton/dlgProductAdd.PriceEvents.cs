@@ -21,9 +21,9 @@ namespace eldaVex.Administraton
             decimal markup, costPrice, salePrice, taxRate;
             if (!m_bSetParam)
                 return;
-            m_bSetParam = false;
             if (!ZalneNex.Dev.DevFunc.Round(calcMarkup))
                 return;
+            m_bSetParam = false;
             markup = calcMarkup.Value;
             costPrice = speBuyPrice.Value;
             // The sale price is rounded to whole currency units before the margin and the price
@@ -44,9 +44,9 @@ namespace eldaVex.Administraton
             decimal costPrice, salePrice, taxRate;
             if (!m_bSetParam)
                 return;
-            m_bSetParam = false;
             if (!ZalneNex.Dev.DevFunc.Round(speSellPrice))
                 return;
+            m_bSetParam = false;
             costPrice = speBuyPrice.Value;
             salePrice = speSellPrice.Value;
             // A zero cost sets the markup to zero, since the markup is taken against cost.
@@ -67,9 +67,9 @@ namespace eldaVex.Administraton
             decimal taxRate, priceWithTax, costPrice, salePrice;
             if (!m_bSetParam)
                 return;
-            m_bSetParam = false;
             if (!ZalneNex.Dev.DevFunc.Round(calcPriceWithTax))
                 return;
+            m_bSetParam = false;
             taxRate = GetTaxRate();
             priceWithTax = calcPriceWithTax.Value;
             costPrice = speBuyPrice.Value;
