@@ -88,8 +88,6 @@ namespace eldaVex.Data
                     DataSetCfg.SettleType = DbFunc.DataReadFromDb_int("SELECT val FROM sys_config WHERE [suitecode] = 'CostSettleType' and warehouseid = 0");
                     DataSetCfg.DisabledPrintAtPos = DbFunc.DataReadFromDb_int("SELECT val FROM sys_config WHERE [suitecode] = 'DisabledPrintAtPos' and warehouseid = 0");
                 }
-
-                return nRetCnt;
             }
 
             return nRetCnt;
