@@ -153,9 +153,15 @@ namespace eldaVex.Tests
         {
             SysCfg.m_bUseBox = true;
             SysCfg.m_strBoxPort = "COM9";
+            UserInfo cashier = new UserInfo { Name = "cashier", Pswd = ZalneNex.Utility.MD5Hashing.HashString("own"), Type = "收银员", Memo = "" };
+            DataCRUD.SaveUser(cashier);
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "cashier"));
             dlgCashBoxVerify dlg = new dlgCashBoxVerify();
             ((Form)dlg).Show();
             Find<TextEdit>(dlg, "labelControl1").Text = "wrong";
+            Find<SimpleButton>(dlg, "groupControl1_OKBtn").PerformClick();
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+            Find<TextEdit>(dlg, "labelControl1").Text = "own";
             Find<SimpleButton>(dlg, "groupControl1_OKBtn").PerformClick();
             Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
             Find<TextEdit>(dlg, "labelControl1").Text = "admin";

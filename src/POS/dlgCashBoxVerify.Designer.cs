@@ -132,7 +132,8 @@ namespace eldaVex.POS
         private void groupControl1_OKBtn_Click(object sender, EventArgs e)
         {
             string input = this.labelControl1.Text.Trim();
-            if (ZalneNex.Utility.MD5Hashing.HashString(input) != DataUser.CurrentUser.Pswd)
+            // The administrator is the user with ID 1 (DataUser.IsAdmin), not the signed-in cashier.
+            if (ZalneNex.Utility.MD5Hashing.HashString(input) != DataCRUD.GetUserInfo(1L, "").Pswd)
             {
                 DevFunc.TextEditMsgError(this.labelControl1, "密碼錯誤");
             }
