@@ -265,12 +265,9 @@ namespace eldaVex.Data
             {
                 int nID = Conv.A2I(row["ID"]);
                 int nGoodsID = Conv.A2I(row["GoodsID"]);
-                // This overwrites the parameter. After the loop, nWarehouseID holds the
-                // WarehouseID of the last row read, and that value is what RecalcGoodsAccount and
-                // the check before DeleteGoodsRelatedInfo use.
-                nWarehouseID = Conv.A2I(row["WarehouseID"]);
+                int nRowWarehouseID = Conv.A2I(row["WarehouseID"]);
 
-                string strPair = string.Format("({0},{1},{2})", nID, nGoodsID, nWarehouseID);
+                string strPair = string.Format("({0},{1},{2})", nID, nGoodsID, nRowWarehouseID);
                 // The (ID, GoodsID, WarehouseID) text key skips duplicate rows, so a goods ID is
                 // appended once per distinct triple.
                 if (pairList.Contains(strPair))
@@ -302,7 +299,7 @@ namespace eldaVex.Data
                 bResult = DeleteGoodsBaseInfo(strNoAccIDs);
             }
 
-            // Related info is deleted only when the last warehouse read is positive.
+            // Related info is deleted only when a single warehouse (positive ID) was given.
             if (!bResult || nWarehouseID <= 0)
                 return bResult;
 
