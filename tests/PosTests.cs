@@ -209,6 +209,8 @@ namespace eldaVex.Tests
             DisplayHandler.SendData(DisplayHandler.DisplayCommand.dcReceivable, 16M, 4M);
             Assert.True(Wait(() => Text("COM6").Contains("16.00")));
             Assert.StartsWith("\x1bQA", Text("COM6"));
+            Assert.Contains("应收：", Text("COM6"));
+            Assert.Contains("找零：", Text("COM6"));
         }
 
         [Fact]

@@ -70,10 +70,12 @@ namespace eldaVex.POS.Print
                         strDisplay2 = "找零：";
                     }
                     // 开始与指令合成
-                    strDisplay1 = strDisplay1 + strValue1.PadLeft(m_nTotalColumn - strDisplay1.Length);
-                    strDisplay2 = strDisplay2 + strValue2.PadLeft(m_nTotalColumn - strDisplay2.Length);
-                    byte[] dataTmp1 = Encoding.ASCII.GetBytes(strDisplay1);
-                    byte[] dataTmp2 = Encoding.ASCII.GetBytes(strDisplay2);
+                    // The Chinese labels are sent in Encoding.Default, as the receipts are, so widths
+                    // are counted in its bytes: a double-byte label takes two columns.
+                    strDisplay1 = strDisplay1 + strValue1.PadLeft(m_nTotalColumn - Encoding.Default.GetByteCount(strDisplay1));
+                    strDisplay2 = strDisplay2 + strValue2.PadLeft(m_nTotalColumn - Encoding.Default.GetByteCount(strDisplay2));
+                    byte[] dataTmp1 = Encoding.Default.GetBytes(strDisplay1);
+                    byte[] dataTmp2 = Encoding.Default.GetBytes(strDisplay2);
                     // Byte order sent is prefix, first line, suffix, second line. The buffer is
                     // sized exactly to these four parts.
                     dataSend = new byte[prefix.Length + dataTmp1.Length + suffix.Length + dataTmp2.Length];
