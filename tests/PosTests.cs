@@ -98,6 +98,24 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void ReceiptWithItemPriceCountTotalColumnsPrintsEachLine()
+        {
+            PosInfo info = SaveSale();
+            SysCfg.m_bUsePrinter = true;
+            SysCfg.m_nPrintStyle = 14;
+            try
+            {
+                string strTicket = TicketBuilderPOS.GetTicketPOS(info.ID);
+                Assert.Matches(@"苹果 +3\.50 +2 +7\.00", strTicket);
+                Assert.Matches(@"梨 +10\.00 +1 +9\.00", strTicket);
+            }
+            finally
+            {
+                SysCfg.m_nPrintStyle = 1;
+            }
+        }
+
+        [Fact]
         public void BillMemoIsSaved()
         {
             PosInfo info = SaveSale();

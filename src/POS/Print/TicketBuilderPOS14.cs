@@ -43,15 +43,14 @@ namespace eldaVex.POS.Print
 
                 // 一行分の製作
                 string sDetailLine;
-                sDetailLine = AddBlankChar(row["ItemView"].ToString(), m_nColCharWidth[0], false);
-                sDetailLine = sDetailLine + AddBlankChar(row["ItemPrice"].ToString(), m_nColCharWidth[1], false);
-                // The third column prints ItemTax with no decimals, while the header above it
-                // reads Count; both cells use the same width and padding so the columns stay
-                // aligned.
-                sDetailLine = sDetailLine + AddBlankChar(((decimal)row["ItemTax"]).ToString("N0"), m_nColCharWidth[2], 0);
-                // ItemQty fills the last column with two decimals and the same right-side padding
+                sDetailLine = AddBlankChar(row["Item_Name"].ToString(), m_nColCharWidth[0], false);
+                sDetailLine = sDetailLine + AddBlankChar(row["Item_Price"].ToString(), m_nColCharWidth[1], false);
+                // The third column prints the count (Item_Qty) with no decimals under the Count
+                // caption; both cells use the same width and padding so the columns stay aligned.
+                sDetailLine = sDetailLine + AddBlankChar(((decimal)row["Item_Qty"]).ToString("N0"), m_nColCharWidth[2], 0);
+                // Item_Total fills the last column with two decimals and the same right-side padding
                 // as the Total caption.
-                sDetailLine = sDetailLine + AddBlankChar(((decimal)row["ItemQty"]).ToString("N2"), m_nColCharWidth[3], true);
+                sDetailLine = sDetailLine + AddBlankChar(((decimal)row["Item_Total"]).ToString("N2"), m_nColCharWidth[3], true);
                 // The padded columns can run wider than one printed line, so the joined text is
                 // split before the line feed.
                 sDetailLine = SplitOneLine(sDetailLine);
