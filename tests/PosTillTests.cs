@@ -234,6 +234,21 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void SuspendedBillWithAFailingLineLeavesNothingSaved()
+        {
+            DataTable d = DataMgrSql.Instance.ExecuteForTable("select * from PosDetail where 1=0");
+            d.Rows.Add(d.NewRow());
+            d.Rows.Add(d.NewRow());
+            d.Rows[0]["Qty"] = 1M;
+            d.Rows[0]["Discount"] = 100M;
+            d.Rows[1]["Qty"] = 1M;   // no discount: this line cannot be saved
+            PosInfo info = new PosInfo { FlowNo = "H001", OperateDate = DateTime.Now, WarehouseID = 1, DataPosDetail = d };
+            Assert.ThrowsAny<Exception>(() => DataCRUD.SavePosInfo_Rest(info));
+            Assert.Equal(0, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select count(*) from DataPosInfo where FlowNo='H001'")));
+            Assert.Equal(0, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select count(*) from DataPosDetail")));
+        }
+
+        [Fact]
         public void ReturnOfOneLineIsSaved()
         {
             SysCfg.m_bUsePrinter = false;
