@@ -162,15 +162,18 @@ namespace eldaVex.POS
             if (!SysCfg.m_bPosQueryAccurate)
             {
                 view.ClearColumnsFilter();
+                // Single quotes are doubled so that input such as O'Neil stays inside the filter's
+                // string literal.
+                string sInput = strInput == null ? null : strInput.Replace("'", "''");
 
-                sFilter = string.Format("[sBarCode] = '{0}'", strInput);
+                sFilter = string.Format("[sBarCode] = '{0}'", sInput);
                 view.Columns["sBarCode"].FilterInfo = new ColumnFilterInfo(sFilter);
                 if (view.RowCount > 0)
                 {
                     return view.RowCount;
                 }
 
-                sFilter = string.Format("[code] = '{0}'", strInput);
+                sFilter = string.Format("[code] = '{0}'", sInput);
                 view.Columns["sBarCode"].FilterInfo = new ColumnFilterInfo(sFilter);
                 if (view.RowCount > 0)
                 {
@@ -181,7 +184,7 @@ namespace eldaVex.POS
                 // The converted-code step runs only when the conversion gives non-empty text.
                 if (sKeyValue_tmp != "")
                 {
-                    sFilter = string.Format("[code] = '{0}'", sKeyValue_tmp);
+                    sFilter = string.Format("[code] = '{0}'", sKeyValue_tmp.Replace("'", "''"));
                     view.Columns["sBarCode"].FilterInfo = new ColumnFilterInfo(sFilter);
                     if (view.RowCount > 0)
                     {
@@ -189,7 +192,7 @@ namespace eldaVex.POS
                     }
                 }
 
-                sFilter = string.Format("[sName] Like '%{0}%'", strInput);
+                sFilter = string.Format("[sName] Like '%{0}%'", sInput);
                 view.Columns["sBarCode"].FilterInfo = new ColumnFilterInfo(sFilter);
                 if (view.RowCount > 0)
                 {
