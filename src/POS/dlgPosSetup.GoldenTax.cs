@@ -104,8 +104,9 @@ namespace eldaVex.POS
 
             if (string.IsNullOrEmpty(txtCopyNum.Text)==false)
             {
-                // AllowThousands accepts "1,000" as 1000. Empty text leaves the count at 0.
-                p = int.Parse(txtCopyNum.Text, System.Globalization.NumberStyles.AllowThousands);
+                // Accepts surrounding spaces, a sign and "1,000" as 1000, so a negative count reaches
+                // the check below. Empty text leaves the count at 0.
+                p = int.Parse(txtCopyNum.Text, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands);
                 if (p<0)
                 {
                     PublicFunc.MsgError("打印份数不能为负数");
