@@ -319,7 +319,7 @@ namespace eldaVex.Data
 
                 return false;
             }
-            return true;
+            return ret;
         }
 
 
