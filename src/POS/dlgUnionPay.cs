@@ -267,8 +267,8 @@ namespace eldaVex.POS
 		}
 		private void ResetAmounts()
 		{
-			// All split results go back to zero on each call, so a caller never reads amounts left
-			// over from an earlier choice of method.
+			// All split results are read again from the editors on each call, so a caller never
+			// reads amounts left over from an earlier entry or choice of method.
 			m_dbCash = calcPayment1.Value;//现金
 			m_dbStore = calcBalance.Value;//储值
 			m_dbBank = calcPayment2.Value;//银行
