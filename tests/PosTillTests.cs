@@ -230,6 +230,8 @@ namespace eldaVex.Tests
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal(2M, (decimal)dt.Rows[0]["Count"]);
             Assert.Equal("4.00", Find<LabelControl>(frm, "aJOCCgbDGBk").Text);
+            // the recalled bill's lines go with its header, so the stock views do not count them as sold
+            Assert.Equal(0, Convert.ToInt32(DataMgrSql.Instance.ExecuteScale("select count(*) from DataPosDetail")));
             frm.Dispose();
         }
 

@@ -213,6 +213,10 @@ where
         /// <returns>返回 true/false</returns>
         public static bool DeletePosInfo_Reset( string strFlowNo )
         {
+            // 先删明细，再删单据头 remove lines, then head
+            ZalneNex.Db.DbFunc.SqlExecute(SysCfg.m_sConn, "delete from PosDetail where PosID in (select ID from Pos where FlowNo = @FlowNo)",
+                new SqlParameter[] { new SqlParameter("@FlowNo", (object)strFlowNo ?? string.Empty) });
+
             #region remove head
             string strSql1 = "delete from Pos where FlowNo = @FlowNo";
 
@@ -220,8 +224,8 @@ where
                 new SqlParameter[] { new SqlParameter("@FlowNo", (object)strFlowNo ?? string.Empty) });
             #endregion
             
-            // This is true when at least one header row was removed. PosDetail rows are not
-            // deleted by this method.
+            // This is true when at least one header row was removed; its PosDetail rows are
+            // removed with it.
             return nRetHead > 0;
         } // end for mark
     }
