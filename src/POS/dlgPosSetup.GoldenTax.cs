@@ -72,21 +72,21 @@ namespace eldaVex.POS
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // These three checks run whether or not golden tax is enabled, so OK is refused until
-            // the fields are filled.
-            if (cbGoldenDes.EditValue == null || cbGoldenDes.EditValue.ToString() == "")
+            // These three checks run only when golden tax is enabled; otherwise its fields are
+            // disabled and may stay empty.
+            if (chkIsgolden.Checked && (cbGoldenDes.EditValue == null || cbGoldenDes.EditValue.ToString() == ""))
             {
                 PublicFunc.MsgError("金税驱动必须选择");
                 return;
             }
 
-            if (txtGoldenDaima.Text == "")
+            if (chkIsgolden.Checked && txtGoldenDaima.Text == "")
             {
                 DevFunc.TextEditMsgError(txtGoldenDaima, "开票点代码不能为空");
                 return;
             }
 
-            if (txtVehicleInvoiceMachineCode.Text == "")
+            if (chkIsgolden.Checked && txtVehicleInvoiceMachineCode.Text == "")
             {
                 DevFunc.TextEditMsgError(txtVehicleInvoiceMachineCode, "税控盘口令不能为空");
                 return;
