@@ -167,8 +167,8 @@ namespace eldaVex.POS
                 return false;
             }
 
-            // Both branches set the type to Cash; only which amount field receives the receivable
-            // differs.
+            // Checked takes the whole receivable as cash, unchecked as card money; the pay type
+            // follows the amount field.
             if (checkboxBonuspointsInquiry.Checked)
             {
                 m_ptType = PayType.Cash;
@@ -176,7 +176,7 @@ namespace eldaVex.POS
             }
             else
             {
-                m_ptType = PayType.Cash;
+                m_ptType = PayType.Card;
                 m_dbStore = m_dbReceivables;
             }
 
