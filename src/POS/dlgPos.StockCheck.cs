@@ -101,9 +101,9 @@ namespace eldaVex.POS
             int nRowHandle;
             int[] nsa = null;
 
-            // nRow counts rows in DataTable order. GetVisibleRowHandle maps that position to the
-            // grid's visible order. Returns null and leaves the selection unchanged when no row
-            // matches.
+            // nRow counts rows in DataTable order. GetRowHandle maps that data source index to the
+            // row's handle in the filtered, sorted grid. Returns null and leaves the selection
+            // unchanged when no row matches.
             foreach (System.Data.DataRow oneRow in dataTable.Rows)
             {
                 if ((int)DBConvert.ConvertFieldValue(oneRow, "ID") == nID)
@@ -115,7 +115,7 @@ namespace eldaVex.POS
                     {
                         gridView.UnselectRow(index);
                     }
-                    nRowHandle = gridView.GetVisibleRowHandle(nRow);
+                    nRowHandle = gridView.GetRowHandle(nRow);
                     gridView.FocusedRowHandle = nRowHandle;
                     gridView.SelectRow(nRowHandle);
                     return oneRow;
@@ -142,7 +142,7 @@ namespace eldaVex.POS
                     {
                         gridView.UnselectRow(index);
                     }
-                    nRowHandle = gridView.GetVisibleRowHandle(nRow);
+                    nRowHandle = gridView.GetRowHandle(nRow);
                     gridView.FocusedRowHandle = nRowHandle;
                     gridView.SelectRow(nRowHandle);
                     return oneRow;
