@@ -87,6 +87,9 @@ namespace eldaVex.Tests
             Goods("糖", 20, 10);    // above its limit
             Goods("盐", 1, 0);      // no limit set
             Goods("醋", 0.5m, 5);   // almost out
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GoodsType(ID, ParentID, Name, Code) values(2, -1, N'饮料', N'饮料')");
+            DataMgrSql.Instance.ExecuteNonQuery("insert into GoodsType(ID, ParentID, Name, Code) values(3, 2, N'茶饮', N'茶饮')");
+            DataMgrSql.Instance.ExecuteNonQuery("update GWarehouseGoods set GoodsType = 3 where Name = N'茶'");
             using (dlgReplenish dlg = Open(new dlgReplenish()))
             {
                 DataRow r = Shown(dlg, "gcSource").Single(x => (string)x["Name"] == "茶");
@@ -98,6 +101,11 @@ namespace eldaVex.Tests
                 Assert.Equal("醋", (string)Shown(dlg, "gcSource").Single()["Name"]);
                 Ctl<TextEdit>(dlg, "txtSourceFilter").Text = "nothing";
                 Assert.Empty(Shown(dlg, "gcSource"));
+                // a category takes its sub-categories: 茶 is filed under 茶饮, under 饮料
+                Ctl<TextEdit>(dlg, "txtSourceFilter").Text = "";
+                Ctl<ZalneNex.Dev.Temp.ControlGoodsType>(dlg, "gtSourceType").SelectNode(2);
+                Ctl<CalcEdit>(dlg, "calcSourceLimit").Value = 100;
+                Assert.Equal("茶", (string)Shown(dlg, "gcSource").Single()["Name"]);
             }
         }
 

@@ -106,9 +106,11 @@ namespace ZalneNex.Dev.Temp
             // 
             this.treeListData.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.treeListColumn1 });
             this.treeListData.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeListData.KeyFieldName = "U_ID";
             this.treeListData.Location = new System.Drawing.Point(0, 34);
             this.treeListData.Name = "treeListData";
             this.treeListData.OptionsBehavior.Editable = false;
+            this.treeListData.ParentFieldName = "N_PARENT";
             this.treeListData.RootValue = -1;
             this.treeListData.Size = new System.Drawing.Size(209, 500);
             this.treeListData.TabIndex = 1;

@@ -144,9 +144,8 @@ namespace ZalneNex.Dev.Temp
             if (ZalneNex.DlForm.Public.DesignMode)
                 return;
 
-            // N_PARENT is not named in the query's layout settings, so the tree's key and parent
-            // field settings are expected to map it. RootValue -1 makes rows with N_PARENT of -1
-            // top-level nodes.
+            // The tree's key and parent fields are U_ID and N_PARENT (set in the designer).
+            // RootValue -1 makes rows with N_PARENT of -1 top-level nodes.
             string SQL = "SELECT U_ID,S_CODE,S_NAME,N_PARENT FROM MENUGROUP A ORDER BY N_ORDER";
             System.Data.DataTable GoodsTable = DataMgrSql.Instance.ExecuteForTable(SQL);
 
