@@ -230,6 +230,11 @@ namespace eldaVex.Tests
                 Assert.Equal(new[] { 6m, 18m }, new[] { Convert.ToDecimal(r["SaleCount"]), Convert.ToDecimal(r["Money"]) });
                 Ctl<TextEdit>(dlg, "txtItemName").Text = "nothing";
                 Assert.Empty(Shown(dlg, "gridControl"));
+                Ctl<CheckEdit>(dlg, "chkByBrand").Checked = true;
+                Ctl<CheckEdit>(dlg, "chkByGoods").Checked = false;
+                Ctl<SimpleButton>(dlg, "simpleButton2").PerformClick();   // reset ticks the goods grouping again, with its column and filter
+                Assert.True(Ctl<DevExpress.XtraGrid.Columns.GridColumn>(dlg, "colItemName").Visible);
+                Assert.False(Ctl<TextEdit>(dlg, "txtItemName").Properties.ReadOnly);
             }
         }
 

@@ -175,7 +175,9 @@ namespace eldaVex.Report {
             txtItemName.EditValue = null;
             txtCode.EditValue = null;
             isLoaded = true;
-            RefreshTheData(null, EventArgs.Empty);
+            // The grouping handler skipped above runs now: it shows the ticked groupings' columns
+            // and filter editors, then runs the one refresh.
+            chk刷新日期_CheckedChanged(chkByGoods, EventArgs.Empty);
         }
 
         void textChange(object sender, EventArgs e) {
