@@ -298,6 +298,12 @@ namespace eldaVex.Tests
                     Assert.Equal(16m, Convert.ToDecimal(Shown(dlg, "gcTarget").Single()["amount"]));
                     Answering(() => Call(dlg, "btnSave_Click"));
                 }
+            using (dlgReplenish dlg = Open(new dlgReplenish()))
+            {
+                Ctl<TextEdit>(dlg, "txtTargetFilter").Text = "nothing";
+                dlg.RefreshTheData(null, EventArgs.Empty);   // a refresh keeps the stock list's search
+                Assert.Empty(Shown(dlg, "gcTarget"));
+            }
         }
     }
 }

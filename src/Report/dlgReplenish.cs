@@ -228,9 +228,9 @@ namespace eldaVex.Report
             // a DataTable and applies the conditions to its DefaultView.
             gcSource.DataSource = dtAllot;
             gcTarget.DataSource = dtInventory;
-            // Only the allot list is re-filtered here. The inventory filter is reapplied only when
-            // FilterRight runs from its own change events.
+            // Both new tables take the filters the controls still show.
             Filter();
+            FilterRight();
         }
         #endregion
 
