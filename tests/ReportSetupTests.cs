@@ -289,6 +289,8 @@ namespace eldaVex.Tests
                 Shown(dlg, "gcSource").Single()["iskArt"] = true;
                 Ctl<CalcEdit>(dlg, "calcQuantity").Value = 2;   // twice what is short
                 Call(dlg, "btnAdd_Click");
+                Assert.Single(Answering(() => dlg.Close()));   // not giving up the edits keeps the list open
+                Assert.True(dlg.Visible);
                 Answering(() => Call(dlg, "btnSave_Click"));
             }
             for (int i = 0; i < 2; i++)   // saving the read-back list again replaces it

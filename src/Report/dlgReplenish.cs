@@ -177,14 +177,15 @@ namespace eldaVex.Report
         private void dlgReplenish_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The discard prompt is shown only for user closes, so closing from code or at
-            // shutdown never asks. Even if the user answers no, the close still goes ahead because
-            // e.Cancel is never set.
+            // shutdown never asks. Answering no keeps the form open with its edits.
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 if (Modify)
                 {
                     if (ZalneNex.Dev.PublicFunc.MsgQuestion("确定要放弃编辑吗？"))
                         this.btnCancel.PerformClick();
+                    else
+                        e.Cancel = true;
                 }
             }
             // The splitter position is saved on every close, whatever the reason. The next load
