@@ -156,15 +156,16 @@ namespace eldaVex.Tests
                 SysTests.Click(f, "btnAdd_Click");
             });
             DataMgrSql.Instance.ExecuteNonQuery("insert into DataPosInfo(FlowNo, OperateDate, Operator, WarehouseID, PayTypeID, Receivables) values('S1', GetDate(), 'admin', 1, 0, 16)");
+            DataMgrSql.Instance.ExecuteNonQuery("insert into DataPosInfo(FlowNo, OperateDate, Operator, WarehouseID, PayTypeID, Receivables) values('S2', GetDate(), 'admin', 1, 4, 5)");   // paid by other means
             Modal(() => SysManage.dlgCashierOut.ShowWindow(), f =>
             {
                 SysTests.Field<Control>(f, "txtCashierCode").Text = "admin";
                 SysTests.Field<Control>(f, "txtPassword").Text = "admin";
                 SysTests.Click(f, "btnVerify_Click");
-                Assert.Equal(216m, ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcRight9")).Value);   // should have: float + takings
+                Assert.Equal(221m, ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcRight9")).Value);   // should have: float + takings
                 ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcMiddle1")).Value = 2;
                 ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcMiddle4")).Value = 1;
-                Assert.Equal(-6m, ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcRight11")).Value);  // over/short
+                Assert.Equal(-11m, ((DevExpress.XtraEditors.CalcEdit)SysTests.Field<Control>(f, "calcRight11")).Value);  // over/short
                 SysTests.Click(f, "btnOk_Click");
             });
             var c = DataCRUD.GetCashierInfo(1, "admin");

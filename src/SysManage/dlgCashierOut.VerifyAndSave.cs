@@ -104,7 +104,7 @@ namespace eldaVex.SysManage
             // The starting amount is the cash taken into the drawer at the start of the shift.
             m_cashier.Summary_Starting = m_cashier.CashIn_Amount;
             m_cashier.Summary_ShouldHave = m_cashier.Summary_Starting + cash + cheque
-                    + voucher + card + other + other;
+                    + voucher + card + other;
 
             calcLeft1.Value = m_cashier.CashIn_100;
             calcLeft2.Value = m_cashier.CashIn_50;
