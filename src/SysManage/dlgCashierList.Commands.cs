@@ -285,12 +285,11 @@ namespace eldaVex.SysManage
                     continue;
 
                 listIds.Add(iId);
-                string strBillNo = "";
+                string strBillNo = dlgCashierList_GridView.GetRowCellValue(iRow, "SerialNo") as string;
                 // Each Id is appended with a leading comma; with Ids 5 and 9 the text becomes
                 // ",5,9" and the first character is removed below to give "5,9".
                 strIdList = string.Concat(strIdList, ",", iId.ToString());
-                // strBillNo is always empty here, so the log text is one ";" per distinct Id, for
-                // example ";;" for two records.
+                // The log text is each distinct record's bill number followed by ";".
                 strLog = string.Concat(strLog, strBillNo, ";");
             }
             // Nothing is deleted if no selected row held an int Id.
