@@ -139,6 +139,12 @@ namespace eldaVex.SysManage.Import
             {
                 return;
             }
+            // 用户答复取消时不再导入
+            if (m_worker.CancellationPending)
+            {
+                e.Cancel = true;
+                return;
+            }
             // 自定义附加数据处理函数
             if (!DoImport())
             {
