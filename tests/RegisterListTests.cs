@@ -50,6 +50,10 @@ namespace eldaVex.Tests
             RegisterTests.Click(list, "ResetFilter_Click");
             var view = RegisterTests.Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gvMain");
             Assert.Equal(50m, (decimal)view.GetDataRow(0)["payment_paymentoutqty"]);
+            var employee = RegisterTests.Get<CheckedComboBoxEdit>(list, "cmbItem");
+            employee.EditValue = "";
+            employee.EditValue = null;   // employee filter cleared: no filter, the payment stays listed
+            Assert.Equal(50m, (decimal)view.GetDataRow(0)["payment_paymentoutqty"]);
         }
 
         [Fact]

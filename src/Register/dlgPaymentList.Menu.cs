@@ -129,7 +129,7 @@ namespace eldaVex.Register
 			{
 				return;
 			}
-			string value = this.cmbItem.EditValue as string;
+			string value = Convert.ToString(this.cmbItem.EditValue);
 			if (value.Length <= 0)
 			{
 				// An empty selection removes the employee filter rather than filtering on an empty
