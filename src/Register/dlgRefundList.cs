@@ -363,11 +363,11 @@ namespace eldaVex.Register
             if (dr == null)
                 return;
 
-            // A refund quantity of zero or less removes the row from the bound table itself, so it
-            // also vanishes from the grid. e.Value must be a decimal, or the cast throws.
+            // A refund quantity of zero or less is written back as 0, so the row stays and can be
+            // raised again; OK leaves rows at 0 out. e.Value must be a decimal, or the cast throws.
             if ((decimal)e.Value <= 0)
             {
-                (xgList.DataSource as DataTable).Rows.Remove(dr);
+                dr[TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(72434)] = 0m;
                 return;
             }
 
