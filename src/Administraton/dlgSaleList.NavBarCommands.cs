@@ -91,6 +91,9 @@ namespace eldaVex.Administraton
                 // 保存实体识别值序列
                 strIdSlip = strIdSlip + strParam + TlZ78YxAjhmlt9w5bJ.K3X9si4kR4IaEW83gh.DxGCM4awJtG(10074);
             }// for
+            // Nothing is deleted if no selected row held an int key.
+            if (strIds.Length == 0)
+                return;
             // 去掉开头的分隔符
             strIds = (string)RemoveChars(strIds, 0, 1);
             // 开始事务
