@@ -106,6 +106,11 @@ namespace eldaVex.Tests
             MemberRechargeInfo r = new MemberRechargeInfo { MemberID = nID, FlowNo = DataCRUD.GetNewFlowNo("MemberRechargeInfo"), RechargeMoney = 50, PayMoney = 50, PayType = "现金" };
             Assert.True(DataCRUD.SaveMemberRechargeInfo(r) > 0);
             Assert.Equal(60m, DataCRUD.GetMemberInfo(nID).Balance);
+            // a recharge given with a purchase is used once an order line was made from it
+            Assert.False(DataCRUD.IsMemberUsing_Recharge(7, nID));
+            DataMgrSql.Instance.ExecuteNonQuery("insert into orderDetail (createByCashDebtID) values (3)");
+            DataMgrSql.Instance.ExecuteNonQuery("insert into orderDetail (createByCashDebtID) values (7)");
+            Assert.True(DataCRUD.IsMemberUsing_Recharge(7, nID));
         }
 
         [Fact]

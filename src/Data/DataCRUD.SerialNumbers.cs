@@ -32,7 +32,7 @@ namespace eldaVex.Data
             }
             else
             {
-                strSql = string.Format("(select top 1 id from orderDetail where createByCashDebtID = {0})", nRechargeID);
+                strSql = string.Format("select count(1) from orderDetail where createByCashDebtID = {0}", nRechargeID);
             }
 
             nCount = (int)ZalneNex.Db.DbFunc.scalar(SysCfg.ConnectionInfo, strSql);
