@@ -223,6 +223,14 @@ namespace eldaVex.Tests
             Assert.Equal(strToday + "01", DataCRUD.GetNewFlowNo());
             DataMgrSql.Instance.ExecuteNonQuery("insert into DataPosInfo(FlowNo,WarehouseID) values('" + strToday + "01',1)");
             Assert.Equal(strToday + "02", DataCRUD.GetNewFlowNo());
+            // the cash records' serial numbers of one day stay apart past the ninth
+            var serials = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < 11; i++)
+            {
+                serials.Add(DataCRUD.GetNewSerialNo("CashierInfo"));
+                DataMgrSql.Instance.ExecuteNonQuery("insert into hj_cashier(SerialNo,Operator,LocationID) values('" + serials[i] + "','admin',1)");
+            }
+            Assert.Equal(11, serials.Distinct().Count());
         }
 
 

@@ -218,9 +218,9 @@ namespace eldaVex.Data
                 i_serialno = 99998;
             }
 
-            // The suffix is not zero-padded, so the 5th serial of 20240101 becomes "202401015",
-            // and max() in the query compares these as strings.
-            strRet = string.Format("{0}{1}", DateTime.Now.ToString("yyyyMMdd"), i_serialno + 1);
+            // The suffix is zero-padded to five digits, so the 5th serial of 20240101 becomes
+            // "2024010100005" and max() in the query, comparing these as strings, finds the latest.
+            strRet = string.Format("{0}{1:D5}", DateTime.Now.ToString("yyyyMMdd"), i_serialno + 1);
 
             return strRet;
         }
