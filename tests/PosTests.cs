@@ -108,6 +108,8 @@ namespace eldaVex.Tests
                 string strTicket = TicketBuilderPOS.GetTicketPOS(info.ID);
                 Assert.Matches(@"苹果 +3\.50 +2 +7\.00", strTicket);
                 Assert.Matches(@"梨 +10\.00 +1 +9\.00", strTicket);
+                SysCfg.m_nPrintStyle = 4;
+                Assert.Matches(@"苹果 +7\.00 +3\.50 +2\.00", TicketBuilderPOS.GetTicketPOS(info.ID));
             }
             finally
             {

@@ -40,20 +40,19 @@ namespace eldaVex.POS.Print
             {
                 // The raw cell text is used here, so this line shows the stored decimal form
                 // rather than the N2 form of the columns below.
-                result = string.Format("{0}×{1}", m_info.DataPosDetail.Rows[i]["Quty"].ToString() ?? "", m_info.DataPosDetail.Rows[i]["UnitPrice"].ToString() ?? "");
+                result = string.Format("{0}×{1}", m_info.DataPosDetail.Rows[i]["Item_Qty"].ToString() ?? "", m_info.DataPosDetail.Rows[i]["Item_Price"].ToString() ?? "");
                 strbTemp.Append(SetArgPosition(result, TicketWidth, false));
-                // The first column is filled from GoodsNo although its header is the goods-name
-                // label.
-                strbTemp.Append(AddBlankChar(m_info.DataPosDetail.Rows[i]["GoodsNo"].ToString() ?? "", m_nColCharWidth[0], true));
+                // The first column is filled with the goods name, under the goods-name label.
+                strbTemp.Append(AddBlankChar(m_info.DataPosDetail.Rows[i]["Item_Name"].ToString() ?? "", m_nColCharWidth[0], true));
 
-                // The cast needs the Total, UnitPrice and Quty cells to hold boxed decimals; a
+                // The cast needs the Item_Total, Item_Price and Item_Qty cells to hold decimals; a
                 // DBNull or other numeric type throws InvalidCastException. N2 gives two decimals
                 // with group separators, e.g. 1234.5 prints as "1,234.50".
-                strbTemp.Append(AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i]["Total"]).ToString("N2") ?? "", m_nColCharWidth[1],true));
+                strbTemp.Append(AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i]["Item_Total"]).ToString("N2") ?? "", m_nColCharWidth[1],true));
 
-                strbTemp.Append(AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i]["UnitPrice"]).ToString("N2") ?? "", m_nColCharWidth[2],true));
+                strbTemp.Append(AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i]["Item_Price"]).ToString("N2") ?? "", m_nColCharWidth[2],true));
 
-                strbTemp.Append(AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i]["Quty"]).ToString("N2") ?? "", m_nColCharWidth[3],true));
+                strbTemp.Append(AddBlankChar(((decimal)m_info.DataPosDetail.Rows[i]["Item_Qty"]).ToString("N2") ?? "", m_nColCharWidth[3],true));
 
                 strbTemp.Append("\r\n"); // 加一个换行符
 
