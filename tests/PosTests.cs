@@ -110,6 +110,10 @@ namespace eldaVex.Tests
                 Assert.Matches(@"梨 +10\.00 +1 +9\.00", strTicket);
                 SysCfg.m_nPrintStyle = 4;
                 Assert.Matches(@"苹果 +7\.00 +3\.50 +2\.00", TicketBuilderPOS.GetTicketPOS(info.ID));
+                SysCfg.m_nPrintStyle = 8;
+                strTicket = TicketBuilderPOS.GetTicketPOS(info.ID);
+                Assert.Matches(@"数量 +价格 +折扣 +金额", strTicket);
+                Assert.Matches(@"1 +10\.00 +1\.00 +9\.00", strTicket);
             }
             finally
             {

@@ -17,22 +17,22 @@ namespace eldaVex.POS.Print
 		protected override string GetContent()
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			stringBuilder.Append(this.AddBlankChar(Convert.ToString(LangManage.Instance.FindValue("单位")), this.m_nColCharWidth[0], false));
-			stringBuilder.Append(this.AddBlankChar(Convert.ToString(LangManage.Instance.FindValue("数量")), this.m_nColCharWidth[1], true));
-			stringBuilder.Append(this.AddBlankChar(Convert.ToString(LangManage.Instance.FindValue("价格")), this.m_nColCharWidth[2], true));
+			stringBuilder.Append(this.AddBlankChar(Convert.ToString(LangManage.Instance.FindValue("数量")), this.m_nColCharWidth[0], false));
+			stringBuilder.Append(this.AddBlankChar(Convert.ToString(LangManage.Instance.FindValue("价格")), this.m_nColCharWidth[1], true));
+			stringBuilder.Append(this.AddBlankChar(Convert.ToString(LangManage.Instance.FindValue("折扣")), this.m_nColCharWidth[2], true));
 			stringBuilder.Append(this.AddBlankChar(Convert.ToString(LangManage.Instance.FindValue("金额")), this.m_nColCharWidth[3], true));
 			stringBuilder.Append("\r\n");
 			stringBuilder.Append(CreateLineLight());
 			for (int i = 0; i < this.m_info.DataPosDetail.Rows.Count; i++)
 			{
-				string text = string.Format("{0}{1}", this.m_info.DataPosDetail.Rows[i]["_tvName"].ToString(), this.m_info.DataPosDetail.Rows[i]["_tvMemo"].ToString());
+				string text = string.Format("{0}{1}", this.m_info.DataPosDetail.Rows[i]["Item_Name"].ToString(), this.m_info.DataPosDetail.Rows[i]["Memo"].ToString());
 				stringBuilder.Append(this.SetArgPosition(text, TicketWidth, false));
-				// Columns are filled with amount, price, sum and discount, so the header labels
-				// above do not line up one-to-one with the figures beneath them.
-				stringBuilder.Append(this.AddBlankChar(((decimal)this.m_info.DataPosDetail.Rows[i]["_tvAmount"]).ToString("#"), this.m_nColCharWidth[0], true));
-				stringBuilder.Append(this.AddBlankChar(((decimal)this.m_info.DataPosDetail.Rows[i]["_tvPrice"]).ToString("#0.00"), this.m_nColCharWidth[1], true));
-				stringBuilder.Append(this.AddBlankChar(((decimal)this.m_info.DataPosDetail.Rows[i]["_tvSumje"]).ToString("#0.00"), this.m_nColCharWidth[2], true));
-				stringBuilder.Append(this.AddBlankChar(((decimal)this.m_info.DataPosDetail.Rows[i]["_tvDiscount"]).ToString("#0.00"), this.m_nColCharWidth[3], true));
+				// Columns are filled with quantity, price, discount and sum, under the header labels
+				// above.
+				stringBuilder.Append(this.AddBlankChar(((decimal)this.m_info.DataPosDetail.Rows[i]["Item_Qty"]).ToString("#"), this.m_nColCharWidth[0], true));
+				stringBuilder.Append(this.AddBlankChar(((decimal)this.m_info.DataPosDetail.Rows[i]["Item_Price"]).ToString("#0.00"), this.m_nColCharWidth[1], true));
+				stringBuilder.Append(this.AddBlankChar(((decimal)this.m_info.DataPosDetail.Rows[i]["Item_Discount"]).ToString("#0.00"), this.m_nColCharWidth[2], true));
+				stringBuilder.Append(this.AddBlankChar(((decimal)this.m_info.DataPosDetail.Rows[i]["Item_Total"]).ToString("#0.00"), this.m_nColCharWidth[3], true));
 				stringBuilder.Append("\r\n");
 				// Per-item extra lines from the configuration follow each item's figures, before
 				// the next item starts.
