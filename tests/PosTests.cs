@@ -163,12 +163,15 @@ namespace eldaVex.Tests
             dlg.m_dbShoudPay = 16;
             dlg.m_dbBalance = 5;
             ((Form)dlg).Show();
+            Find<ComboBoxEdit>(dlg, "cboPayType").Select();
+            PosTillTests.Call(dlg, "dlgUnionPay_KeyDown", dlg, new KeyEventArgs(Keys.NumPad4));
             Find<CalcEdit>(dlg, "calcPayment1").Value = 20;
             Find<SimpleButton>(dlg, "btnOK").PerformClick();
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.Equal(20M, dlg.m_dbCash);
             Assert.Equal(5M, dlg.m_dbStore);
             Assert.Equal(9M, dlg.m_dbReturn);
+            Assert.Equal(PayType.Card, dlg.m_ptType);
             dlg.Close();
         }
 

@@ -141,7 +141,7 @@ namespace eldaVex.POS
 		{
 			// KeyPreview is on, so these keys reach the form before the focused editor. Outside
 			// the combo box, plus only moves focus to it; the other keys act only while it has
-			// focus.
+			// focus. A number key picks the method at that place in the list (1 Cash, 2 Cheque ...).
 			switch (f.KeyCode)
 			{
 				case Keys.Add:
@@ -183,7 +183,7 @@ namespace eldaVex.POS
 				case Keys.OemQuestion:
 					if (cboPayType.Focused)
 					{
-						SetPayType(PayType.Cash);
+						SetPayType(PayType.Cheque);
 						return;
 					}
 					return;
@@ -192,7 +192,7 @@ namespace eldaVex.POS
 				case Keys.Oemtilde:
 					if (cboPayType.Focused)
 					{
-						SetPayType(PayType.Cash);
+						SetPayType(PayType.Voucher);
 						return;
 					}
 					return;
@@ -202,13 +202,13 @@ namespace eldaVex.POS
 					{
 						return;
 					}
-					SetPayType(PayType.Cash);
+					SetPayType(PayType.Card);
 					return;
 
 				case Keys.NumPad5:
 					if (cboPayType.Focused)
 					{
-						SetPayType(PayType.Cash);
+						SetPayType(PayType.Other);
 						return;
 					}
 					return;
