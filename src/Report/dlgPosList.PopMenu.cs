@@ -124,12 +124,14 @@ namespace eldaVex.Report
 
             // After the commit each selected row is reloaded from the data layer and redrawn so
             // the grid shows the saved tags. This loop walks every selected handle, including rows
-            // whose ID was not an int and so were not sent to SaveRecordTag.
+            // whose ID was not an int and so were not sent to SaveRecordTag; a row that holds no
+            // record (a group row) is not reloaded.
             foreach (int iRowH in aSelTag)
             {
                 XPDataTableObject obj =
                     gridViewPosList.GetRow(iRowH) as XPDataTableObject;
-                obj.Reload();
+                if (obj != null)
+                    obj.Reload();
                 gridViewPosList.RefreshRow(iRowH);
             }
 
