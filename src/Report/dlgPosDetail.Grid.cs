@@ -169,10 +169,10 @@ namespace eldaVex.Report
                     decimal profit = (decimal)ZalneNex.PublicFunc.IsNull(colProfit.SummaryItem.SummaryValue, new decimal(0));
                     if (revenue != 0)
                     {
-                        // The total is (revenue - profit) / revenue, formatted to two decimals:
-                        // revenue 200 and profit 50 give 0.75. When revenue is zero, no value is
+                        // The total is profit / revenue, formatted to two decimals:
+                        // revenue 200 and profit 50 give 0.25. When revenue is zero, no value is
                         // set, but the summary is still marked ready.
-                        e.TotalValue = ((revenue - profit) / revenue).ToString("f2");
+                        e.TotalValue = (profit / revenue).ToString("f2");
                     }
                     e.TotalValueReady = true;
                 }
