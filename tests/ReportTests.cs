@@ -241,20 +241,23 @@ namespace eldaVex.Tests
         [Fact]
         public void StockReportAsksTheDateAndNamesItsMissingLayout()
         {
-            var seen = new System.Collections.Generic.List<string>();
-            using (var t = new Timer { Interval = 50 })
+            foreach (DateTime? picked in new DateTime?[] { null, DateTime.Today.AddDays(-3) })   // no date picked keeps today as the end
             {
-                t.Tick += (o, e) =>
+                var seen = new System.Collections.Generic.List<string>();
+                using (var t = new Timer { Interval = 50 })
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                        if (!seen.Contains(f.Text)) { seen.Add(f.Text); Form m = f; m.BeginInvoke((Action)(() => m.DialogResult = DialogResult.OK)); }
-                };
-                t.Start();
-                using (dlgReportInventory dlg = Open(new dlgReportInventory()))
-                    Assert.Equal(DateTime.Today.ToString("yyyy/MM/dd"), Ctl<DateEdit>(dlg, "date_end2").Text);
+                    t.Tick += (o, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                            if (!seen.Contains(f.Text)) { seen.Add(f.Text); Form m = f; m.BeginInvoke((Action)(() => { if (m is DlgQueryDate) m.Controls[0].Controls.OfType<DateEdit>().Single().EditValue = picked; m.DialogResult = DialogResult.OK; })); }
+                    };
+                    t.Start();
+                    using (dlgReportInventory dlg = Open(new dlgReportInventory()))
+                        Assert.Equal((picked ?? DateTime.Today).ToString("yyyy/MM/dd"), Ctl<DateEdit>(dlg, "date_end2").Text);
+                }
+                Assert.Equal("商品進銷存查詢", seen[0]);
+                Assert.Equal(2, seen.Count);
             }
-            Assert.Equal("商品進銷存查詢", seen[0]);
-            Assert.Equal(2, seen.Count);
         }
 
         [Fact]

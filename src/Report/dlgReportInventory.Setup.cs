@@ -102,9 +102,12 @@ namespace eldaVex.Report
                     return false;
                 }
                 
-                // Only fills the default dates here. The range check runs later, when the preview
+                // Only fills the default dates here, and a query date picked in the dialog takes
+                // the place of today as the end. The range check runs later, when the preview
                 // is built.
                 initQueryDate(false, true);
+                if (dt1.EditValue != null)
+                    date_end2.Text = String.Format("{0:yyyy/MM/dd}", dt1.DateTime);
                 this.changeReport("CAA5CDC0-42B5-4FCA-B943-796B0A95B845");
             }
 
