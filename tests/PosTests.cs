@@ -145,6 +145,10 @@ namespace eldaVex.Tests
             ((Form)dlg).Show();
             Find<CheckEdit>(dlg, "chkWeightScaleUse").Checked = true;
             Find<ComboBoxEdit>(dlg, "cmbWeightScalePort").EditValue = "COM4";
+            Find<ComboBoxEdit>(dlg, "cmbIndex3").EditValue = "";   // a scale test that can't parse its values keeps the saved ones
+            Assert.ThrowsAny<Exception>(() => Find<SimpleButton>(dlg, "btnScaleTest").PerformClick());
+            Assert.Equal("COM2", SysCfg.m_WeidhtScale_Port);
+            Find<ComboBoxEdit>(dlg, "cmbIndex3").EditValue = "4";
             Find<ComboBoxEdit>(dlg, "cmbIndex2").EditValue = "2";
             Find<SimpleButton>(dlg, "btnOk").PerformClick();
             Assert.NotEqual(DialogResult.OK, dlg.DialogResult);

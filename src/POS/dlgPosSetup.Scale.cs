@@ -85,35 +85,41 @@ namespace eldaVex.POS
             int index6 = SysCfg.m_WeidhtScale_Index6;
             int indexLast = SysCfg.m_WeidhtScale_IndexLast;
             int dataLast = SysCfg.m_WeidhtScale_DataLast;
-            // From here on SysCfg holds the entered values. If any parse below throws, the restore
-            // at the end never runs and SysCfg keeps whatever was already overwritten.
-            SysCfg.m_WeidhtScale_Port = (string) this.cmbWeightScalePort.EditValue;
-            SysCfg.m_WeightScale_Bounds = int.Parse((string) this.cmbWeightScaleBounds.EditValue);
-            // The marker boxes list hex text, so they are parsed as hex; with "0D" this gives 13.
-            // The index boxes are parsed as decimal.
-            SysCfg.m_WeightScale_DataFirst = int.Parse((string) this.cmbDataFirst.EditValue, NumberStyles.HexNumber);
-            SysCfg.m_WeidhtScale_Index1 = int.Parse(this.cmbIndex1.EditValue.ToString());
-            SysCfg.m_WeidhtScale_Index2 = int.Parse((string) this.cmbIndex2.EditValue);
-            SysCfg.m_WeidhtScale_Index3 = int.Parse((string) this.cmbIndex3.EditValue);
-            SysCfg.m_WeidhtScale_Index4 = int.Parse((string) this.cmbIndex4.EditValue);
-            SysCfg.m_WeidhtScale_Index5 = int.Parse((string) this.cmbIndex5.EditValue);
-            SysCfg.m_WeidhtScale_Index6 = int.Parse((string) this.cmbIndex6.EditValue);
-            SysCfg.m_WeidhtScale_IndexLast = int.Parse((string) this.cmbIndexLast.EditValue);
-            SysCfg.m_WeidhtScale_DataLast = int.Parse((string) this.cmbDataLast.EditValue, NumberStyles.HexNumber);
-            // ShowDialog is modal, so the restore below runs only after the test dialog closes.
-            new dlgWeightScaleTest().ShowDialog();
-            // Restore in full, so a test run never changes the configuration that is used later.
-            SysCfg.m_WeidhtScale_Port = port;
-            SysCfg.m_WeightScale_Bounds = bounds;
-            SysCfg.m_WeightScale_DataFirst = dataFirst;
-            SysCfg.m_WeidhtScale_Index1 = index1;
-            SysCfg.m_WeidhtScale_Index2 = index2;
-            SysCfg.m_WeidhtScale_Index3 = index3;
-            SysCfg.m_WeidhtScale_Index4 = index4;
-            SysCfg.m_WeidhtScale_Index5 = index5;
-            SysCfg.m_WeidhtScale_Index6 = index6;
-            SysCfg.m_WeidhtScale_IndexLast = indexLast;
-            SysCfg.m_WeidhtScale_DataLast = dataLast;
+            // From here on SysCfg holds the entered values. If any parse below throws, the finally
+            // block still restores the saved values.
+            try
+            {
+                SysCfg.m_WeidhtScale_Port = (string) this.cmbWeightScalePort.EditValue;
+                SysCfg.m_WeightScale_Bounds = int.Parse((string) this.cmbWeightScaleBounds.EditValue);
+                // The marker boxes list hex text, so they are parsed as hex; with "0D" this gives 13.
+                // The index boxes are parsed as decimal.
+                SysCfg.m_WeightScale_DataFirst = int.Parse((string) this.cmbDataFirst.EditValue, NumberStyles.HexNumber);
+                SysCfg.m_WeidhtScale_Index1 = int.Parse(this.cmbIndex1.EditValue.ToString());
+                SysCfg.m_WeidhtScale_Index2 = int.Parse((string) this.cmbIndex2.EditValue);
+                SysCfg.m_WeidhtScale_Index3 = int.Parse((string) this.cmbIndex3.EditValue);
+                SysCfg.m_WeidhtScale_Index4 = int.Parse((string) this.cmbIndex4.EditValue);
+                SysCfg.m_WeidhtScale_Index5 = int.Parse((string) this.cmbIndex5.EditValue);
+                SysCfg.m_WeidhtScale_Index6 = int.Parse((string) this.cmbIndex6.EditValue);
+                SysCfg.m_WeidhtScale_IndexLast = int.Parse((string) this.cmbIndexLast.EditValue);
+                SysCfg.m_WeidhtScale_DataLast = int.Parse((string) this.cmbDataLast.EditValue, NumberStyles.HexNumber);
+                // ShowDialog is modal, so the restore below runs only after the test dialog closes.
+                new dlgWeightScaleTest().ShowDialog();
+            }
+            finally
+            {
+                // Restore in full, so a test run never changes the configuration that is used later.
+                SysCfg.m_WeidhtScale_Port = port;
+                SysCfg.m_WeightScale_Bounds = bounds;
+                SysCfg.m_WeightScale_DataFirst = dataFirst;
+                SysCfg.m_WeidhtScale_Index1 = index1;
+                SysCfg.m_WeidhtScale_Index2 = index2;
+                SysCfg.m_WeidhtScale_Index3 = index3;
+                SysCfg.m_WeidhtScale_Index4 = index4;
+                SysCfg.m_WeidhtScale_Index5 = index5;
+                SysCfg.m_WeidhtScale_Index6 = index6;
+                SysCfg.m_WeidhtScale_IndexLast = indexLast;
+                SysCfg.m_WeidhtScale_DataLast = dataLast;
+            }
         }
 
         /// <summary>
