@@ -231,9 +231,9 @@ namespace eldaVex.POS
             cbPrintDestine.SelectedIndex = PublicFunc.POSPrintDestine;
             cbPosBaudRate.SelectedIndex = PublicFunc.SerialPosPrintBaud;
             cbPosParity.SelectedIndex = PublicFunc.SerialPosPrintParity;
-            cbxWarehouseName.SelectedIndex = PublicFunc.Warehouse;
             tedtCashTimeOut.Text = PublicFunc.OpenCashDelayTime.ToString();
             GetAndLoadPortName();
+            cbxWarehouseName.SelectedIndex = PublicFunc.Warehouse;
 
             cboVehiclePrintDestine.SelectedIndex = PublicFunc.SerialVehiclePrintDestine;
 
