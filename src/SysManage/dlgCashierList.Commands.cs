@@ -266,8 +266,9 @@ namespace eldaVex.SysManage
                 return;
 
             int[] rowhandles = dlgCashierList_GridView.GetSelectedRows();
-            // Throws if nothing is selected even though RowCount is non-zero, because the array
-            // would be empty.
+            // Nothing is deleted when no row is selected, even though RowCount is non-zero.
+            if (rowhandles.Length == 0)
+                return;
             int iFirstRow = rowhandles[0];
             string strIdList = "";
             string strLog = "";
