@@ -161,6 +161,7 @@ namespace eldaVex.Tests
             DataMgrSql.Instance.ExecuteNonQuery("insert into Location(Name) values(N'分店')");
             GoodsIn("铅笔", 1, 10);
             GoodsIn("橡皮", 1, 10);
+            DataMgrSql.Instance.ExecuteNonQuery("update GWarehouseGoods set RetailPrice = 1.25 where GoodsNo = N'铅笔'");
             Transfer(false);
             using (dlgGoodsDraw dlg = OpenLast())
             {
@@ -170,6 +171,7 @@ namespace eldaVex.Tests
                 RegisterTests.Answer(() => Call(dlg, "pgbtnSave_Click", dlg, EventArgs.Empty), DialogResult.Yes);
             }
             Assert.Equal(new[] { 3m, 1m }, DataMgrSql.Instance.ExecuteForTable("select Weight from t_db_goodsdrawdetail order by ID").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])).ToArray());
+            Assert.Equal(new[] { 3.75m, 3m }, DataMgrSql.Instance.ExecuteForTable("select AmtMoney from t_db_goodsdrawdetail order by ID").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])).ToArray());   // 3 pens at 1.25 keep their cents
         }
 
         [Fact]

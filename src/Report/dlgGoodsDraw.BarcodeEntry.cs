@@ -183,10 +183,10 @@ namespace eldaVex.Report
                     }
                     dr[FieldName_T_StockDrawDetail.NumberQuantity] = (decimal)objQuantity + dcx;
                     // Amounts are recomputed from the new total rather than incremented, and
-                    // Math.Round uses banker's rounding to whole units: 2.5 × 1.00 = 2.5 becomes
-                    // 2, while 3.5 becomes 4.
-                    dr[FieldName_T_StockDrawDetail.SaleAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.SalePrice]);
-                    dr[FieldName_T_StockDrawDetail.RetailAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.RetailPrice]);
+                    // Math.Round uses banker's rounding to cents: 2.5 × 1.01 = 2.525 becomes
+                    // 2.52, while 2.535 becomes 2.54.
+                    dr[FieldName_T_StockDrawDetail.SaleAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.SalePrice], 2);
+                    dr[FieldName_T_StockDrawDetail.RetailAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.RetailPrice], 2);
 
                     buttonEdit1.Text = "";
                     labelControl4.Text = "+" + dcx.ToString("0.##");
@@ -250,8 +250,8 @@ namespace eldaVex.Report
             // copied from either one.
             dr[FieldName_T_StockDrawDetail.BuyPrice] = ThisPublic.CalcProfitPercent(info.SaleCost, info.RetailPrice);
             dr[FieldName_T_StockDrawDetail.NumberQuantity] = dcNewCount;
-            dr[FieldName_T_StockDrawDetail.SaleAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.SalePrice]);
-            dr[FieldName_T_StockDrawDetail.RetailAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.RetailPrice]);
+            dr[FieldName_T_StockDrawDetail.SaleAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.SalePrice], 2);
+            dr[FieldName_T_StockDrawDetail.RetailAmount] = Math.Round((decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity] * (decimal)dr[FieldName_T_StockDrawDetail.RetailPrice], 2);
             dt.Rows.Add(dr);
         }
     }

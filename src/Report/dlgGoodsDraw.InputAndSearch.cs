@@ -130,11 +130,11 @@ namespace eldaVex.Report
 
         private void RecalcRow(DataRow dr)
         {
-            // Amounts are rounded to whole units with banker's rounding, e.g. 1.5 × 3 = 4.5
-            // becomes 4, and 2.5 becomes 2.
+            // Amounts are rounded to cents with banker's rounding, e.g. 1.5 × 3.03 = 4.545
+            // becomes 4.54, and 2.535 becomes 2.54.
             decimal amount = (decimal)dr[FieldName_T_StockDrawDetail.NumberQuantity];
-            dr[FieldName_T_StockDrawDetail.SaleAmount] = decimal.Round(amount * (decimal)dr[FieldName_T_StockDrawDetail.SalePrice]);
-            dr[FieldName_T_StockDrawDetail.RetailAmount] = decimal.Round(amount * (decimal)dr[FieldName_T_StockDrawDetail.RetailPrice]);
+            dr[FieldName_T_StockDrawDetail.SaleAmount] = decimal.Round(amount * (decimal)dr[FieldName_T_StockDrawDetail.SalePrice], 2);
+            dr[FieldName_T_StockDrawDetail.RetailAmount] = decimal.Round(amount * (decimal)dr[FieldName_T_StockDrawDetail.RetailPrice], 2);
         }
 
         private void OnClearSearchClick(object sender, EventArgs e)
