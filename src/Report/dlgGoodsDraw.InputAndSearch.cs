@@ -165,10 +165,11 @@ namespace eldaVex.Report
                 return;
             }
             // Saving runs through the save button only after validation passes; if validation
-            // fails, the close is cancelled so the user can correct the input.
+            // fails, or the save is declined or fails, the close is cancelled so the changes stay.
             if (CheckInput())
             {
                 simpleButton1.PerformClick();
+                e.Cancel = m_status != GoodsDrawStatus.保存;//未保存则不关闭
             }
             else
             {
