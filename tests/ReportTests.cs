@@ -93,6 +93,10 @@ namespace eldaVex.Tests
                 Assert.Equal(7, Shown(dlg, "gridControl").Sum(r => Convert.ToInt32(r["Quantity"])));
                 Ctl<TextEdit>(dlg, "txtGoodsName").Text = "nothing";
                 Assert.Empty(Shown(dlg, "gridControl"));
+                Ctl<TextEdit>(dlg, "txtGoodsName").Text = "";
+                Ctl<ZalneNex.Dev.Temp.ControlGoodsType>(dlg, "ctlGoodsType").ID = 9;   // a category none of the batches is in
+                dlg.RefreshTheData(null, EventArgs.Empty);
+                Assert.Empty(Shown(dlg, "gridControl"));
             }
         }
         [Fact]

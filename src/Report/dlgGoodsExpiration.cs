@@ -193,6 +193,7 @@ namespace eldaVex.Report
             string strSql = string.Format(
                 @"SELECT 
                         1 TheType,      -- 保质期提醒
+                        SPCateID,
                         SPCateName,
                         GoodsName,
                         SupplierID,
