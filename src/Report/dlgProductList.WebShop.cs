@@ -204,15 +204,15 @@ namespace eldaVex.Report
             if (!SysCfg.m_bUseLibAlarm)
                 return;
 
-            XPDataTableObject xpdataTableObject = RF2W9ObHouZ.GetRow(e.RowHandle) as XPDataTableObject;
-            if (xpdataTableObject == null)
+            DataRowView drvRow = RF2W9ObHouZ.GetRow(e.RowHandle) as DataRowView;
+            if (drvRow == null)
                 return;
 
-            // Missing members fall back to zero, which returns early or skips the colouring
+            // Empty cells fall back to zero, which returns early or skips the colouring
             // instead of failing the cast.
-            int nControlPrice = (int)(xpdataTableObject.GetMemberValue("IsControlPrice") ?? 0);
-            decimal dcBalance = (decimal)(xpdataTableObject.GetMemberValue("BalanceNum") ?? decimal.Zero);
-            decimal dcMax = (decimal)(xpdataTableObject.GetMemberValue("dcMaxValue") ?? decimal.Zero);
+            int nControlPrice = (int)ZalneNex.PublicFunc.IsNull(drvRow["IsControlPrice"], 0);
+            decimal dcBalance = (decimal)ZalneNex.PublicFunc.IsNull(drvRow["BalanceNum"], decimal.Zero);
+            decimal dcMax = (decimal)ZalneNex.PublicFunc.IsNull(drvRow["dcMaxValue"], decimal.Zero);
             if (nControlPrice <= 0)
                 return;
 
