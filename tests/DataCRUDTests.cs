@@ -174,6 +174,16 @@ namespace eldaVex.Tests
             Assert.Equal(8m, (decimal)DataCRUD.GetSalePays(5).Rows.Cast<DataRow>().Single()["Amount"]);
         }
         [Fact]
+        public void CashPaymentDeletedAlone()
+        {
+            int nKept = DataCRUD.SavePayment(new PaymentInfo { Amount = 7, CustomerID = 1, LocationID = 1, Operator = "admin", Memo = "" });
+            int nID = DataCRUD.SavePayment(new PaymentInfo { Amount = 5, CustomerID = nKept, LocationID = 1, Operator = "admin", Memo = "" });
+            Assert.True(DataCRUD.DeleteCashPayments(nID.ToString()));
+            Assert.Null(DataCRUD.GetPaymentsInfo(nID));
+            Assert.Equal(7m, DataCRUD.GetPaymentsInfo(nKept).Amount);
+        }
+
+        [Fact]
         public void RegisterSaleSavedReadsBack()
         {
             DataTable lines = new DataTable(), pays = new DataTable();

@@ -258,8 +258,8 @@ namespace eldaVex.Data
                 return false;
             }
 
-            // CustomerID and AppendPaymentID are read before the delete, because the follow-up
-            // statements are built from them.
+            // AppendPaymentID is read before the delete, because the follow-up statements are
+            // built from it.
             string sql = String.Format("select ID, CustomerID, AppendPaymentID from [PaymentInfo] where ID in ({0})", strIDs);
             DataTable dt = DbHelper.ExecuteSql(_connStr, sql);
 
@@ -273,12 +273,14 @@ namespace eldaVex.Data
             sql = "";
             foreach (DataRow row in dt.Rows)
             {
-                // One delete statement per row is appended and all of them run as a single batch.
-                sql += string.Format("delete from [PaymentInfo] where ID in ({0}, {1});", row["CustomerID"], row["AppendPaymentID"]);
+                // The payment appended to a deleted one is deleted with it; the statements run as a
+                // single batch.
+                if (row["AppendPaymentID"] is int nAppendID && nAppendID > 0)
+                    sql += string.Format("delete from [PaymentInfo] where ID = {0};", nAppendID);
             }
             if (sql.Length <= 0)
             {
-                // No rows were read, so the result rests on the first delete alone.
+                // No deleted payment had one appended, so the result rests on the first delete alone.
                 return nCnt > 0;
             }
             nCnt = DbHelper.ExecuteNonQuery(_connStr, sql);
