@@ -114,6 +114,16 @@ namespace eldaVex.Tests
         }
 
         [Fact]
+        public void OldSaleDeletedRestoresItsMember()
+        {
+            int nMember = DataCRUD.SaveMemberInfo(new MemberInfo { CardNo = "M003", Name = "赵" });
+            int nID = (int)DataMgrSql.Instance.ExecuteScale("insert into DataPosInfo(FlowNo,WarehouseID,MemberID,Point,OperateDate) values('O1',1," + nMember + ",5,DATEADD(dd,-2000,getdate())) select cast(scope_identity() as int)");
+            DataMgrSql.Instance.ExecuteNonQuery("update T_Member set Point=5 where ID=" + nMember);
+            Assert.True(DataCRUD.DeletePosInfo(nID.ToString()));
+            Assert.Equal(0m, DataCRUD.GetMemberInfo(nMember).Point);
+        }
+
+        [Fact]
         public void SupplierSavedAndFoundByName()
         {
             int nID = DataCRUD.SaveSupplierInfo(new SupplierInfo { Name = "东方批发", Tel = "123" });

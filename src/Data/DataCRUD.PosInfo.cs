@@ -27,8 +27,9 @@ namespace eldaVex.Data
             // text below.
             strIDs = StringEx.ArrayToString<int>(ids, ",");
             // Member links are read before the delete because the sale rows are gone afterwards.
-            // Only sales from the last 3 days that point at an existing member are picked.
-            strSql = "select ID,MemberID,Type,WarehouseID from POSInfo a where getdate()-[OperateDate]<3 and a.ID in ({0}) and isnull(MemberID,0)>0 and exists(select top 1 1 from Member b where a.MemberID=b.id)";
+            // Only the sales the delete below removes (older than 120 days) that point at an
+            // existing member are picked.
+            strSql = "select ID,MemberID,Type,WarehouseID from POSInfo a where OperateDate < DATEADD(dd, -120, getdate()) and a.ID in ({0}) and isnull(MemberID,0)>0 and exists(select top 1 1 from Member b where a.MemberID=b.id)";
             strSql = string.Format(strSql, strIDs);
             dt = Execute.GetDataTable(strSql);
 
