@@ -243,6 +243,8 @@ namespace eldaVex.Tests
             Assert.Equal(strToday + "01", DataCRUD.GetNewFlowNo());
             DataMgrSql.Instance.ExecuteNonQuery("insert into DataPosInfo(FlowNo,WarehouseID) values('" + strToday + "01',1)");
             Assert.Equal(strToday + "02", DataCRUD.GetNewFlowNo());
+            DataMgrSql.Instance.ExecuteNonQuery("insert into DataPosInfo(FlowNo,WarehouseID) values('" + strToday + "99',1) insert into DataPosInfo(FlowNo,WarehouseID) values('" + strToday + "100',1)");
+            Assert.Equal(strToday + "101", DataCRUD.GetNewFlowNo());
             // the cash records' serial numbers of one day stay apart past the ninth
             var serials = new System.Collections.Generic.List<string>();
             for (int i = 0; i < 11; i++)

@@ -239,8 +239,9 @@ namespace eldaVex.Data
             int nl = 0;
             object obj;
 
-            // Only flow numbers from today's date are considered, compared as yyyyMMdd text.
-            strSql = string.Format("select max(FlowNo) from posinfo where CONVERT(varchar(8), OperateDate, 112)='{0}'", DateTime.Now.ToString("yyyyMMdd"));
+            // Only flow numbers from today's date are considered, compared as yyyyMMdd text; the
+            // longest comes first, so "...100" is found as later than "...99".
+            strSql = string.Format("select top 1 FlowNo from posinfo where CONVERT(varchar(8), OperateDate, 112)='{0}' order by len(FlowNo) desc, FlowNo desc", DateTime.Now.ToString("yyyyMMdd"));
             obj = Execute.ExecuteSqlScalar(strSql);
             string strVal = obj as string;
 
