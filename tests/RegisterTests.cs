@@ -51,7 +51,8 @@ namespace eldaVex.Tests
         }
 
         // Runs act; every message box it raises is recorded (its caption) and answered with reply.
-        internal static List<string> Answer(Action act, DialogResult reply = DialogResult.OK)
+        /// <summary>Runs act and answers each message box it shows with the next reply (the last one repeats; none gives OK)</summary>
+        internal static List<string> Answer(Action act, params DialogResult[] replies)
         {
             var seen = new List<string>();
             var done = new HashSet<Form>();
@@ -62,6 +63,7 @@ namespace eldaVex.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                         if (f.Modal && f.GetType().Name == "MessageBoxForm" && done.Add(f))
                         {
+                            DialogResult reply = replies.Length == 0 ? DialogResult.OK : replies[Math.Min(seen.Count, replies.Length - 1)];
                             seen.Add(f.Text);
                             f.BeginInvoke((Action)(() => f.DialogResult = reply));
                         }

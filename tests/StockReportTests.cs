@@ -198,14 +198,7 @@ namespace eldaVex.Tests
                 ThisPublic.SeelctComboIndex(Ctl<ComboBoxEdit>(dlg, "comboBoxEdit_Warehouse2"), 2);
                 // with the other store chosen, closed with "save?" answered yes and the save button's own question no: the window stays open, unsaved
                 FormClosingEventArgs close = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                var asked = new System.Collections.Generic.List<Form>();
-                using (Timer t = new Timer { Interval = 50 })
-                {
-                    t.Tick += (s, a) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.GetType().Name == "MessageBoxForm" && !asked.Contains(x)).ToArray()) { asked.Add(f); DialogResult r = asked.Count == 1 ? DialogResult.Yes : DialogResult.No; f.BeginInvoke((Action)(() => f.DialogResult = r)); } };
-                    t.Start();
-                    Call(dlg, "dlgGoodsDraw_Closing", dlg, close);
-                }
-                Assert.Equal(2, asked.Count);
+                Assert.Equal(2, RegisterTests.Answer(() => Call(dlg, "dlgGoodsDraw_Closing", dlg, close), DialogResult.Yes, DialogResult.No).Count);
                 Assert.True(close.Cancel);
             }
         }
