@@ -333,13 +333,12 @@ namespace eldaVex.Data
             string strSql = "";
             try
             {
-                strSql = mTouchPosLogClass.proc_Recal_GoodsInfoClass_NAME;
+                strSql = "exec " + mTouchPosLogClass.proc_Recal_GoodsInfoClass_NAME + " @" + mTouchPosLogClass.proc_Recal_GoodsInfoClass_in_nCOST_per_type_Name;
 
                 List<SqlParameter> parms = new List<SqlParameter>();
                 parms.Add(new SqlParameter("@" + mTouchPosLogClass.proc_Recal_GoodsInfoClass_in_nCOST_per_type_Name, SysCfg.m_nCostSettleType));
-                SysUtils.SqlExecNonQuery(strSql);
 
-                DbFunc.ExecteNonQuery(SysCfg.DefDb, mTouchPosLogClass.proc_Recal_GoodsInfoClass_NAME, parms.ToArray());
+                DbFunc.ExecteNonQuery(SysCfg.DefDb, strSql, parms.ToArray());
             }
             catch (System.Exception err)
             {
