@@ -210,7 +210,7 @@ namespace eldaVex.Data
                     break;
                 }
 
-                Convert.ToDouble(drRet["DATESPAN"]);
+                dRemainent = Convert.ToDouble(drRet["DATESPAN"]);
                 utType = (UnboxType)Convert.ToInt64(drRet["VALIDATETYPE"]);
                 break;
             }
