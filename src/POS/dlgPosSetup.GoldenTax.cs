@@ -93,11 +93,12 @@ namespace eldaVex.POS
             }
 
             // "***" is the masked placeholder, so the key is written only when the user has typed
-            // a new value, which must parse as an integer.
-            if (txtSGoldenGKey.Text != "***")
+            // a new value, which must parse as an integer. It is written once all checks pass.
+            int j = 0;
+            if (txtSGoldenGKey.Text != "***" && !int.TryParse(txtSGoldenGKey.Text, out j))
             {
-                int j = int.Parse(txtSGoldenGKey.Text);
-                new Ini(PublicFunc.GoldenTaxIniFile).IniWriteInt("SYSTEM", "GOLDENGKEY", j);
+                DevFunc.TextEditMsgError(txtSGoldenGKey, "金税密钥必须为整数");
+                return;
             }
 
             int p=0;
@@ -106,12 +107,29 @@ namespace eldaVex.POS
             {
                 // Accepts surrounding spaces, a sign and "1,000" as 1000, so a negative count reaches
                 // the check below. Empty text leaves the count at 0.
-                p = int.Parse(txtCopyNum.Text, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands);
+                if (!int.TryParse(txtCopyNum.Text, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, null, out p))
+                {
+                    PublicFunc.MsgError("打印份数必须为整数");
+                    return;
+                }
                 if (p<0)
                 {
                     PublicFunc.MsgError("打印份数不能为负数");
                     return;
                 }
+            }
+
+            // The delay must be an integer.
+            int nDelay;
+            if (!int.TryParse(tedtCashTimeOut.Text, out nDelay))
+            {
+                DevFunc.TextEditMsgError(tedtCashTimeOut, "钱箱延时必须为整数");
+                return;
+            }
+
+            if (txtSGoldenGKey.Text != "***")
+            {
+                new Ini(PublicFunc.GoldenTaxIniFile).IniWriteInt("SYSTEM", "GOLDENGKEY", j);
             }
 
             if (chkIsgolden.Checked)
@@ -165,8 +183,7 @@ namespace eldaVex.POS
             PublicFunc.SerialPosPrintParity = cbPosParity.SelectedIndex;
             PublicFunc.SerialPosPrintBaud = cbPosBaudRate.SelectedIndex;
             PublicFunc.Warehouse = cbxWarehouseName.SelectedIndex;
-            // The delay must be an integer.
-            PublicFunc.OpenCashDelayTime = int.Parse(tedtCashTimeOut.Text);
+            PublicFunc.OpenCashDelayTime = nDelay;
 
             PublicFunc.SerialVehiclePrintDestine = cboVehiclePrintDestine.SelectedIndex;
 
