@@ -135,7 +135,7 @@ namespace eldaVex.POS
             if (chkIsgolden.Checked)
             {
                 GoldenTaxIni ini = new GoldenTaxIni();
-                ini.GOLDENPORT = txtGoldenPort.EditValue.ToString();
+                ini.GOLDENPORT = Convert.ToString(txtGoldenPort.EditValue);
 
                 ini.COMPANY = txtGoldenCompany.Text;
                 ini.DAIMA = txtGoldenDaima.Text;
