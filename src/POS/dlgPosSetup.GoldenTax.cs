@@ -152,10 +152,8 @@ namespace eldaVex.POS
                 ss = ss.Replace(@"\GoldenSCLDes.ini", "");
                 ini.INVTYPE = ss;
 
-                // This reads the previously saved EnableWenWuDirect, because the checkbox value is
-                // only stored further down. The stored flag is inverted: direct mode enabled
-                // writes 0.
-                if (SysCfg.EnableWenWuDirect)
+                // The stored flag is inverted: direct mode enabled writes 0.
+                if (chkEnableWenWuDirect.Checked)
                 {
                     ini.ISWENWU = 0;
                 }
