@@ -265,13 +265,11 @@ namespace eldaVex.POS
             cbxWarehouseName.Properties.Items.Clear();
             string name = "";
 
-            // Empty warehouse names are skipped, so a combo index matches a Warehouse index only
-            // when no earlier name is empty.
+            // Empty warehouse names are listed too, so a combo index matches a Warehouse index.
             for (int i = 0; i < SysCfg.Warehouse.Count; i++)
             {
                 name = SysCfg.Warehouse.GetVice("WarehouseName", i);
-                if (name != "")
-                    cbxWarehouseName.Properties.Items.Add(name);
+                cbxWarehouseName.Properties.Items.Add(name);
             }
         }
 
