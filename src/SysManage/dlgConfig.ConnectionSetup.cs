@@ -43,8 +43,8 @@ namespace eldaVex.SysManage
             }
             this.spinEditRoundingCount.Value = SysCfg.Instance.roundingCount;
             this.calcEditRT01.Value = this.minValue.Count > 0 ? this.minValue[0].Value : 0;
-            this.calcEditRT02.Value = this.minValue.Count > 1 ? this.minValue[1].Value : 0;
-            this.calcEditRT03.Value = this.minValue.Count > 2 ? this.minValue[2].Value : 0;
+            this.calcEditRT02.Value = this.minValue.Count > 1 ? this.minValue[1].Key : 0;
+            this.calcEditRT03.Value = this.minValue.Count > 2 ? this.minValue[2].Key : 0;
 
             this.calcEditRTA.Value = SysCfg.Instance.roundingKeepDecimal;
             this.spinEditRTAL.Value = SysCfg.Instance.roundingType;
@@ -376,10 +376,11 @@ namespace eldaVex.SysManage
             }
             else
             {
-                // With three tiers or fewer, only the lowest band (RT03) goes into slot 0. Slot 1
-                // is reset to (0,0).
-                SysCfg.Instance.minValue[0] = this.minValue[2];
-                SysCfg.Instance.minValue[1] = new KeyValuePair<decimal, decimal>();
+                // With three tiers or fewer, the three bands go into slots 0 to 2, where the load
+                // reads RT01 from slot 0's upper end and RT02, RT03 from the thresholds of slots 1, 2.
+                SysCfg.Instance.minValue[0] = this.minValue[0];
+                SysCfg.Instance.minValue[1] = this.minValue[1];
+                SysCfg.Instance.minValue[2] = this.minValue[2];
             }
 
 
